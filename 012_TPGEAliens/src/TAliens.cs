@@ -1,0 +1,109 @@
+using System;
+using System.ComponentModel;
+
+namespace TPGEAliens {
+	public enum eDualPortAddress {
+      DSPCounter,
+      DSPCommand
+   }
+
+	public enum eMeanings {
+		READADDRESS,
+		SCOPESET,
+		RXPATHSET,
+		WRITEDATA,
+		ANTISPOOFTURNONOFF,
+		ANTENNADECODEREPLYTURNONOFF,
+		RANGEOFFSET,
+		DSPBUSY,
+		TXRFRCVDRDCOUNT,
+		TXRFRCVDRESETMASK,
+		RCVDTYPE,
+		RESPONSEFILERESET,
+		TXRFRCVDRDBUFFERCOUNT,
+		PHASEBIASTURNONOFF,
+		INTTURNON
+	}
+
+	public enum eTTG7000Meanings {
+		SUPP,
+		FREQ,
+		MOD,
+		PATH,
+		POWER,
+		PHASE,
+		EXTMOD,
+		SLEW,
+		DSP,
+		SQL
+	}
+
+	public class TAliens {
+		private eAliensSources _Source;
+		private eAliensActions _Action;
+		/// <summary>
+		/// Both are untyped, so readers must cast and check the payload themselves.
+		/// </summary>
+		private object _Sender, _Object;
+		
+		/// <summary>
+		/// A new container starts as Unknown/Unknown with no sender or payload, so a receiver can
+		/// tell an unset source or action from a real one.
+		/// </summary>
+		public TAliens() {
+			_Source = eAliensSources.Unknown;
+			_Action = eAliensActions.Unknown;
+			_Sender = null;
+			_Object = null;
+		}
+
+		[Description("Gets or Sets the Object's Source")] public eAliensSources Source {
+			get { return _Source; } set { _Source = value; }
+		}
+
+		[Description("Gets or Sets the Object's Action")] public eAliensActions Action {
+			get { return _Action; } set { _Action = value; }
+		}
+
+		[Description("Gets or Sets the Object's Sender")] public object Sender {
+			get { return _Sender; } set { _Sender = value; }
+		}
+
+		[Description("Gets or Sets the Object")] public object Object {
+			get { return _Object; }	set { _Object = value; }
+		}
+	}
+
+   /// <summary>
+   /// Public Enumerations - Aliens Source
+   /// </summary>
+   public enum eAliensSources {
+      /// <summary>
+      /// Unknown is declared last, so a default(eAliensSources) value is GPIBRS232; inserting
+      /// members shifts the numeric values of those after them.
+      /// </summary>
+      GPIBRS232,
+      USBRS232,
+      DSP,
+      Touchscreen,
+      ExternalAPI,
+      GPIB,
+      Kernel,
+      MelritixTG,
+      Unknown
+   }
+
+   /// <summary>
+   /// Public Enumerations - Aliens Actions
+   /// </summary>
+   public enum eAliensActions {
+      /// <summary>
+      /// Unknown is declared last, so a default(eAliensActions) value is TranslateSend, not
+      /// Unknown; only the constructor sets Unknown.
+      /// </summary>
+      TranslateSend,
+      TranslateIgnore,
+      Send,
+      Unknown
+   }
+}

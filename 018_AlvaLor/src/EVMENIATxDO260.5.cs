@@ -1,0 +1,22 @@
+using System.Windows.Forms;
+using EVMENIAUtilities;
+using System.Xml.Serialization;
+using System.Management;
+using DorbeVan;
+using System.Runtime.Serialization.Formatters.Binary;
+
+namespace AlvaLor
+{
+    public partial class EVMENIATxDO260 : UserControl
+    {
+        #region Constructor
+        public EVMENIATxDO260() {
+            InitializeComponent();
+            
+            // Runs after InitializeComponent, so the dataset, its tables and bound controls
+            // already exist.
+            Initialize();
+		}
+		#endregion
+    }
+}

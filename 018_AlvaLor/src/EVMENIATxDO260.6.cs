@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace AlvaLor
+{
+	public partial class EVMENIATxDO260 : UserControl
+	{
+	}
+}

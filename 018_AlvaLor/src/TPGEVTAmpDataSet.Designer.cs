@@ -1,0 +1,16 @@
+namespace AlvaLor {
+    public enum eTPGEVTAmpDataBitTableCols {
+        DataBit,
+        Amplitude
+    }
+
+    public enum eTPGEVTAmpDisplayTableCols {
+        SelectAll,
+        Amplitude
+    }
+
+    public enum eTPGEVTAmplitudeDataSet {
+        Display,
+        DataBit
+    }
+}

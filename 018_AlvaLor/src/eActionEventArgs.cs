@@ -1,0 +1,27 @@
+using CommunicationHandler;
+using System.Data.Sql;
+using System.Windows.Forms;
+using TPGEDictionary;
+using TPGEShared;
+
+namespace AlvaLor
+{
+	/// <summary>
+	/// Define the event actions for argument list.
+	/// </summary>
+	public enum eActionEventArgs
+	{
+		/// <summary>
+		/// The process has been activated by keyboard.
+		/// </summary>
+		ByKeyboard,
+		/// <summary>
+		/// The process has been activated by the mouse.
+		/// </summary>
+		ByMouse,
+		/// <summary>
+		/// The process has been activated by the software.
+		/// </summary>
+		Programmatic
+	}
+}

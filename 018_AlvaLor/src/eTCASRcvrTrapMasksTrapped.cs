@@ -1,0 +1,10 @@
+namespace AlvaLor
+{
+    /// <summary>
+    /// This table has a single column at index 0.
+    /// </summary>
+    public enum eTCASRcvrTrapMasksTrapped
+    {
+        MaskName = 0
+    }
+}

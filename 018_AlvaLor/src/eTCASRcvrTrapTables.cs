@@ -1,0 +1,10 @@
+namespace AlvaLor
+{
+    /// <summary>
+    /// This data set has a single table at index 0.
+    /// </summary>
+    public enum eTCASRcvrTrapTables
+    {
+        TrapOptions = 0
+    }
+}

@@ -1,0 +1,25 @@
+namespace AlvaLor
+{
+    /// <summary>
+    /// Grid column order for the intruder grid, 0 to 15.
+    /// </summary>
+    public enum eTPGEATGModeIntruderGrid
+    {
+        IntruderID = 0,
+        IType = 1,
+        IState = 2,
+        IMSAddress = 3,
+        IModeACode = 4,
+        IIdent = 5,
+        IVS = 6,
+        IAltitude = 7,
+        ILatitude = 8,
+        ILongitude = 9,
+        IHeading = 10,
+        IEWVelocity = 11,
+        INSVelocity = 12,
+        IVerticalRate = 13,
+        ITime = 14,
+        ITCASOper = 15
+    }
+}

@@ -1,0 +1,6 @@
+namespace AlvaLor {
+    public enum eTPGESWUpdateDataset {
+        Display,
+        Enable
+    }
+}

@@ -1,0 +1,14 @@
+namespace AlvaLor {
+    public enum eTPGETxDO260Dataset {
+        Test,
+        Enable,
+        Generators,
+        SpecialTest,
+        ATCRBSPWidth,
+        ATCRBSPPos,
+        ATCRBSPOnOff,
+        ModeSPWidth,
+        ModeSPPos,
+        ModeSPOnOff
+    }
+}

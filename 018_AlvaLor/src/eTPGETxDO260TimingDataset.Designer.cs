@@ -1,0 +1,7 @@
+namespace AlvaLor {
+    public enum eTPGETxDO260TimingDataset {
+        Timing,
+        Enable,
+        Visible
+    }
+}

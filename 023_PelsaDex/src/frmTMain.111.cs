@@ -1,0 +1,395 @@
+using NationalInstruments.UI;
+using NationalInstruments.UI.WindowsForms;
+using System;
+using System.Windows.Forms;
+
+namespace PelsaDex
+{
+	public partial class frmTMain : System.Windows.Forms.Form
+	{
+		public static AlvaLor.EVMENIATransponder evmeniaTransponder;
+		public static AlvaLor.TPGEXPDRSettings evmeniaXPDRSettings;
+
+		private void HandleEventXPDRGenOnOffOnStateChanged(object sender, ActionEventArgs e)
+		{
+			Switch tgl = (Switch)sender;
+			// Tag must hold at least three comma-separated parts, "generator,index,api". Part 0
+			// selects the generator (0 to 5) and picks every table used below; fewer than three
+			// parts throws IndexOutOfRangeException.
+			string[] arr = tgl.Tag.ToString().Split(',');
+			// Convert.ToInt16 throws FormatException on a non-numeric part and OverflowException
+			// outside -32768..32767, before any guard is checked.
+			int index = Convert.ToInt16(arr[1]);
+			string api = arr[2];
+			byte idx = 0;
+
+			double freq_ = 0;
+
+			// Full handling needs a non-negative index, a non-empty api part and no page load in
+			// progress. Otherwise the else branch only mirrors the switch into the controls and
+			// the flag table, with no main-table write and no signal command.
+			if (index >= 0 && api.Length > 0 && !evmeniaXPDRSettings.LoadingPage)
+			{
+				// The bound and unbound paths both store the switch state in column 7 of settings
+				// table generator+1. Bound switches do it through their binding; unbound ones are
+				// written by hand below.
+				if (((Control)tgl).DataBindings["Value"].IsBinding)
+				{
+					((Control)tgl).DataBindings["Value"].WriteValue();
+					// Parsed only after WriteValue, so the binding has already pushed the new
+					// state. A part 0 above 255 throws OverflowException here; 6..255 matches no
+					// case.
+					idx = Convert.ToByte(arr[0]);
+
+					// Generator n owns settings table n+8 for enable flags and table n+1 for its
+					// values, e.g. generator 2 uses tables 10 and 3.
+					switch (idx)
+					{
+						case 0:
+							((Control)evmeniaXPDRSettings.numSignalAFreq).Enabled = tgl.Value;
+							((Control)evmeniaXPDRSettings.swhSignalAModulation).Enabled = tgl.Value;
+							evmeniaXPDRSettings.cboSignalAPath.Enabled = tgl.Value;
+							((Control)evmeniaXPDRSettings.swhSignalAExtMod).Enabled = tgl.Value;
+							((Control)evmeniaXPDRSettings.numSignalAPower).Enabled = tgl.Value;
+							evmeniaXPDRSettings.cboSignalARiseFall.Enabled = tgl.Value;
+
+							// Columns 0..5 of row 0 are one enable flag per setting control, set
+							// in the same order as the controls above. Row 0 must exist or
+							// indexing throws.
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][0] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][1] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][2] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][3] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][4] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][5] = tgl.Value;
+							// Committing right away leaves the flag row Unchanged, so these writes
+							// never show as pending edits.
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[8].AcceptChanges();
+
+							break;
+						case 1:
+							((Control)evmeniaXPDRSettings.numSignalBFreq).Enabled = tgl.Value;
+							((Control)evmeniaXPDRSettings.swhSignalBModulation).Enabled = tgl.Value;
+							evmeniaXPDRSettings.cboSignalBPath.Enabled = tgl.Value;
+							((Control)evmeniaXPDRSettings.swhSignalBExtMod).Enabled = tgl.Value;
+							((Control)evmeniaXPDRSettings.numSignalBPower).Enabled = tgl.Value;
+							evmeniaXPDRSettings.cboSignalBRiseFall.Enabled = tgl.Value;
+
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][0] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][1] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][2] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][3] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][4] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][5] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[9].AcceptChanges();
+
+							break;
+						case 2:
+							((Control)evmeniaXPDRSettings.numSignalCFreq).Enabled = tgl.Value;
+							((Control)evmeniaXPDRSettings.swhSignalCModulation).Enabled = tgl.Value;
+							evmeniaXPDRSettings.cboSignalCPath.Enabled = tgl.Value;
+							((Control)evmeniaXPDRSettings.swhSignalCExtMod).Enabled = tgl.Value;
+							((Control)evmeniaXPDRSettings.numSignalCPower).Enabled = tgl.Value;
+							evmeniaXPDRSettings.cboSignalCRiseFall.Enabled = tgl.Value;
+
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][0] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][1] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][2] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][3] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][4] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][5] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[10].AcceptChanges();
+
+							break;
+						case 3:
+							((Control)evmeniaXPDRSettings.numSignalDFreq).Enabled = tgl.Value;
+							((Control)evmeniaXPDRSettings.swhSignalDModulation).Enabled = tgl.Value;
+							evmeniaXPDRSettings.cboSignalDPath.Enabled = tgl.Value;
+							((Control)evmeniaXPDRSettings.swhSignalDExtMod).Enabled = tgl.Value;
+							((Control)evmeniaXPDRSettings.numSignalDPower).Enabled = tgl.Value;
+							evmeniaXPDRSettings.cboSignalDRiseFall.Enabled = tgl.Value;
+
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][0] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][1] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][2] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][3] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][4] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][5] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[11].AcceptChanges();
+
+							break;
+						case 4:
+							((Control)evmeniaXPDRSettings.numSignalEFreq).Enabled = tgl.Value;
+							((Control)evmeniaXPDRSettings.swhSignalEModulation).Enabled = tgl.Value;
+							evmeniaXPDRSettings.cboSignalEPath.Enabled = tgl.Value;
+							((Control)evmeniaXPDRSettings.swhSignalEExtMod).Enabled = tgl.Value;
+							((Control)evmeniaXPDRSettings.numSignalEPower).Enabled = tgl.Value;
+							evmeniaXPDRSettings.cboSignalERiseFall.Enabled = tgl.Value;
+
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][0] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][1] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][2] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][3] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][4] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][5] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[12].AcceptChanges();
+
+							break;
+						case 5:
+							((Control)evmeniaXPDRSettings.numSignalFFreq).Enabled = tgl.Value;
+							((Control)evmeniaXPDRSettings.swhSignalFModulation).Enabled = tgl.Value;
+							evmeniaXPDRSettings.cboSignalFPath.Enabled = tgl.Value;
+							((Control)evmeniaXPDRSettings.swhSignalFExtMod).Enabled = tgl.Value;
+							((Control)evmeniaXPDRSettings.numSignalFPower).Enabled = tgl.Value;
+							evmeniaXPDRSettings.cboSignalFRiseFall.Enabled = tgl.Value;
+
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][0] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][1] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][2] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][3] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][4] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][5] = tgl.Value;
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[13].AcceptChanges();
+
+							break;
+						default:
+							break;
+					}
+				}
+				else
+				{
+					// Unbound switch: nothing has stored the value yet, so column 7 is set
+					// directly on the same table the bound path would reach.
+					idx = Convert.ToByte(arr[0]);
+					switch (idx)
+					{
+						case 0:
+							// Only the stored state changes here. Unlike the bound path, the
+							// setting controls and the flag table are left as they are.
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][7] = tgl.Value;
+							break;
+						case 1:
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][7] = tgl.Value;
+							break;
+						case 2:
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][7] = tgl.Value;
+							break;
+						case 3:
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][7] = tgl.Value;
+							break;
+						case 4:
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][7] = tgl.Value;
+							break;
+						case 5:
+							evmeniaXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][7] = tgl.Value;
+							break;
+						default:
+							break;
+					}
+				}
+
+				// Runs for both bound and unbound switches: commits the settings row and copies
+				// the state into column 7 of main table generator+1, so both data sets agree, e.g.
+				// generator 0 uses settings table 1 and main table 1.
+				idx = Convert.ToByte(arr[0]);
+				// No default case: a generator number from 6 to 255 skips both the commit and the
+				// main-table copy.
+				switch (idx)
+				{
+					case 0:
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[1].AcceptChanges();
+						evmeniaTransponder.dataSetXPDRMain.Tables[1].Rows[0][7] = tgl.Value;
+						evmeniaTransponder.dataSetXPDRMain.Tables[1].AcceptChanges();
+						break;
+					case 1:
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[2].AcceptChanges();
+						evmeniaTransponder.dataSetXPDRMain.Tables[2].Rows[0][7] = tgl.Value;
+						evmeniaTransponder.dataSetXPDRMain.Tables[2].AcceptChanges();
+						break;
+					case 2:
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[3].AcceptChanges();
+						evmeniaTransponder.dataSetXPDRMain.Tables[3].Rows[0][7] = tgl.Value;
+						evmeniaTransponder.dataSetXPDRMain.Tables[3].AcceptChanges();
+						break;
+					case 3:
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[4].AcceptChanges();
+						evmeniaTransponder.dataSetXPDRMain.Tables[4].Rows[0][7] = tgl.Value;
+						evmeniaTransponder.dataSetXPDRMain.Tables[4].AcceptChanges();
+						break;
+					case 4:
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[5].AcceptChanges();
+						evmeniaTransponder.dataSetXPDRMain.Tables[5].Rows[0][7] = tgl.Value;
+						evmeniaTransponder.dataSetXPDRMain.Tables[5].AcceptChanges();
+						break;
+					case 5:
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[6].AcceptChanges();
+						evmeniaTransponder.dataSetXPDRMain.Tables[6].Rows[0][7] = tgl.Value;
+						evmeniaTransponder.dataSetXPDRMain.Tables[6].AcceptChanges();
+						break;
+				}
+
+				// In factory setup the tables and controls still update, but no signal command is
+				// sent.
+				if (!evmeniaXPDRSettings.FactorySetting)
+				{
+					// Frequency is read only when switching on. When switching off, freq_ stays 0
+					// and the command carries 0 with state 0.
+					if (tgl.Value)
+					{
+						// The unboxing cast requires column 0 to hold a double. Any other stored
+						// type, or DBNull, throws InvalidCastException.
+						switch (Convert.ToByte(arr[0]))
+						{
+							case 0:
+								freq_ = (double)evmeniaXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][0];
+								break;
+							case 1:
+								freq_ = (double)evmeniaXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][0];
+								break;
+							case 2:
+								freq_ = (double)evmeniaXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][0];
+								break;
+							case 3:
+								freq_ = (double)evmeniaXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][0];
+								break;
+							case 4:
+								freq_ = (double)evmeniaXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][0];
+								break;
+							case 5:
+								freq_ = (double)evmeniaXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][0];
+								break;
+							// A generator number outside 0..5 leaves freq_ at 0. SetSignalOnOff
+							// below is still called with that number.
+							default:
+								break;
+						}
+					}
+
+					// The third argument is the on/off state as a byte, 1 for on and 0 for off.
+					// Example: generator 1 switched on with 1090.0 in column 0 of table 2 gives
+					// (1, 1090.0, 1).
+					SetSignalOnOff(Convert.ToUInt16(arr[0]), freq_, (byte)((tgl.Value) ? 1 : 0));
+				}
+
+				// Reached only on the fully handled path, after stored state and hardware are
+				// updated. During page load this step is skipped.
+				ThruCollectionForEnablingSoftKeys();
+			}
+			else
+			{
+				// Reached during page load, or when the tag has a negative index or an empty api
+				// part. Enable state and flags stay consistent with the switch, but no data is
+				// stored in column 7 and no signal command is sent.
+				switch (Convert.ToByte(arr[0]))
+				{
+					case 0:
+						((Control)evmeniaXPDRSettings.numSignalAFreq).Enabled = tgl.Value;
+						((Control)evmeniaXPDRSettings.swhSignalAModulation).Enabled = tgl.Value;
+						evmeniaXPDRSettings.cboSignalAPath.Enabled = tgl.Value;
+						((Control)evmeniaXPDRSettings.swhSignalAExtMod).Enabled = tgl.Value;
+						((Control)evmeniaXPDRSettings.numSignalAPower).Enabled = tgl.Value;
+						evmeniaXPDRSettings.cboSignalARiseFall.Enabled = tgl.Value;
+
+						// Same per-control flag columns 0..5 as the handled path, committed at
+						// once so loading a page leaves no pending changes.
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][0] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][1] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][2] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][3] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][4] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][5] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[8].AcceptChanges();
+
+						break;
+					case 1:
+						((Control)evmeniaXPDRSettings.numSignalBFreq).Enabled = tgl.Value;
+						((Control)evmeniaXPDRSettings.swhSignalBModulation).Enabled = tgl.Value;
+						evmeniaXPDRSettings.cboSignalBPath.Enabled = tgl.Value;
+						((Control)evmeniaXPDRSettings.swhSignalBExtMod).Enabled = tgl.Value;
+						((Control)evmeniaXPDRSettings.numSignalBPower).Enabled = tgl.Value;
+						evmeniaXPDRSettings.cboSignalBRiseFall.Enabled = tgl.Value;
+
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][0] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][1] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][2] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][3] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][4] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][5] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[9].AcceptChanges();
+
+						break;
+					case 2:
+						((Control)evmeniaXPDRSettings.numSignalCFreq).Enabled = tgl.Value;
+						((Control)evmeniaXPDRSettings.swhSignalCModulation).Enabled = tgl.Value;
+						evmeniaXPDRSettings.cboSignalCPath.Enabled = tgl.Value;
+						((Control)evmeniaXPDRSettings.swhSignalCExtMod).Enabled = tgl.Value;
+						((Control)evmeniaXPDRSettings.numSignalCPower).Enabled = tgl.Value;
+						evmeniaXPDRSettings.cboSignalCRiseFall.Enabled = tgl.Value;
+
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][0] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][1] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][2] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][3] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][4] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][5] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[10].AcceptChanges();
+
+						break;
+					case 3:
+						((Control)evmeniaXPDRSettings.numSignalDFreq).Enabled = tgl.Value;
+						((Control)evmeniaXPDRSettings.swhSignalDModulation).Enabled = tgl.Value;
+						evmeniaXPDRSettings.cboSignalDPath.Enabled = tgl.Value;
+						((Control)evmeniaXPDRSettings.swhSignalDExtMod).Enabled = tgl.Value;
+						((Control)evmeniaXPDRSettings.numSignalDPower).Enabled = tgl.Value;
+						evmeniaXPDRSettings.cboSignalDRiseFall.Enabled = tgl.Value;
+
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][0] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][1] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][2] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][3] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][4] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][5] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[11].AcceptChanges();
+
+						break;
+					case 4:
+						((Control)evmeniaXPDRSettings.numSignalEFreq).Enabled = tgl.Value;
+						((Control)evmeniaXPDRSettings.swhSignalEModulation).Enabled = tgl.Value;
+						evmeniaXPDRSettings.cboSignalEPath.Enabled = tgl.Value;
+						((Control)evmeniaXPDRSettings.swhSignalEExtMod).Enabled = tgl.Value;
+						((Control)evmeniaXPDRSettings.numSignalEPower).Enabled = tgl.Value;
+						evmeniaXPDRSettings.cboSignalERiseFall.Enabled = tgl.Value;
+
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][0] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][1] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][2] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][3] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][4] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][5] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[12].AcceptChanges();
+
+						break;
+					case 5:
+						((Control)evmeniaXPDRSettings.numSignalFFreq).Enabled = tgl.Value;
+						((Control)evmeniaXPDRSettings.swhSignalFModulation).Enabled = tgl.Value;
+						evmeniaXPDRSettings.cboSignalFPath.Enabled = tgl.Value;
+						((Control)evmeniaXPDRSettings.swhSignalFExtMod).Enabled = tgl.Value;
+						((Control)evmeniaXPDRSettings.numSignalFPower).Enabled = tgl.Value;
+						evmeniaXPDRSettings.cboSignalFRiseFall.Enabled = tgl.Value;
+
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][0] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][1] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][2] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][3] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][4] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][5] = tgl.Value;
+						evmeniaXPDRSettings.datasetXPDRMenu.Tables[13].AcceptChanges();
+
+						break;
+					default:
+						break;
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,632 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+using System.IO.Ports;
+using System.Text;
+using System.Windows.Forms;
+using EVMENIAUtilities;
+using CYVIDOR;
+
+namespace PelsaDex
+{
+    public partial class frmTMain : System.Windows.Forms.Form
+    {
+        /// <summary>
+        /// Handles a double-interrogation command sent as ASCII text "code,value". Code 6 turns
+        /// interlace on or off, 7 sets the interlace ratio, 8 sets the P1-to-P1 spacing and 30 sets
+        /// the power mode. Any other code changes nothing.
+        /// </summary>
+        private void XPDRDBL_Settings(byte[] data)
+        {
+            double d = 0.0D;
+            bool flag = false;
+            int powerMode = 0;
+
+            if (evmeniaXPDRSDX != null)
+            {
+                string[] strArray = Encoding.ASCII.GetString(data, 0, data.Length).Split(',');
+                // Double settings live in test mode index 1. The combo box is switched only while
+                // the transponder test menu is showing. On any other menu the value is still
+                // applied, but the visible mode is left as it is.
+                if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0 && evmeniaXPDRSDX.cboTestMode.SelectedIndex != 1)
+                    evmeniaXPDRSDX.cboTestMode.SelectedIndex = 1;
+                // Convert.ToByte throws on a non-numeric code or one above 255. A message without
+                // a comma makes strArray[1] throw. Either exception skips the
+                // doScenarioMember.Set() at the end.
+                byte settingCode = Convert.ToByte(strArray[0]);
+                if (settingCode != 6)
+                {
+                    if (settingCode != 7)
+                    {
+                        if (settingCode == 8)
+                        {
+                            // double.TryParse uses the current culture. The value cannot contain a
+                            // comma because the message is already split on commas, so decimals
+                            // must use a point. A value that fails to parse is ignored without any
+                            // message.
+                            if (double.TryParse(strArray[1], out d))
+                                evmeniaXPDRSDX.SetDoubleP1ToP1Spacing(d);
+                        }
+                        else if (settingCode == 30)
+                        {
+                            if (int.TryParse(strArray[1], out powerMode))
+                                evmeniaXPDRSDX.SetDoublePowerMode(powerMode);
+                        }
+                    }
+                    else if (double.TryParse(strArray[1], out d))
+                        evmeniaXPDRSDX.SetDoubleInterlaceRatio(d);
+                }
+                else if (bool.TryParse(strArray[1], out flag))
+                    evmeniaXPDRSDX.SetDoubleInterlace(flag);
+            }
+            // Signalled on every path that does not throw, even when nothing was applied. A
+            // waiting scenario step therefore cannot tell from this whether the setting took
+            // effect.
+            doScenarioMember.Set();
+        }
+
+        /// <summary>
+        /// Handles an interrogation-table command sent as "entry,command,value[,value2]". Width
+        /// commands 4 to 7 accept an optional fourth field. The shared setters act on the pulse
+        /// held in PulseVariable, so that property is assigned immediately before each SetPulseVar*
+        /// call.
+        /// </summary>
+        private void XPDRITable_SetInterrogations(byte[] data)
+        {
+            int entryNumbr = 0;
+            int tableEntry = 0;
+            double d = 0.0D;
+            double secondValue = 0.0D;
+            double correctedVal = 0.0D;
+            bool flag = false;
+
+            if (evmeniaXPDRSDX != null)
+            {
+                // Table commands live in test mode index 2. The combo box is switched only while
+                // the transponder test menu is showing.
+                if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0 && evmeniaXPDRSDX.cboTestMode.SelectedIndex != 2)
+                    evmeniaXPDRSDX.cboTestMode.SelectedIndex = 2;
+                string[] strArray = Encoding.ASCII.GetString(data, 0, data.Length).Split(',');
+                // A non-numeric entry field drops the whole command. Only the Set() at the end
+                // still runs.
+                if (int.TryParse(strArray[0], out tableEntry))
+                {
+                    // An entry of 0 or less does not change the selected table entry. It is still
+                    // passed as the entry number to the setters below.
+                    if (tableEntry > 0)
+                        evmeniaXPDRSDX.SetModeSTableEntry(tableEntry);
+                    string[] strArray2 = strArray;
+                    // The command byte is not range-checked. Codes with no case fall through to
+                    // default and do nothing.
+                    byte Command = Convert.ToByte(strArray2[1]);
+
+                    switch (Command)
+                    {
+                        case 0:
+
+                            if (int.TryParse(strArray2[2], out entryNumbr))
+                                evmeniaXPDRSDX.SetTTGModeSTableType(tableEntry, (byte)entryNumbr);
+
+                            break;
+
+                        case 2:
+
+                            if (double.TryParse(strArray2[2], out d))
+                                evmeniaXPDRSDX.SetPRF(tableEntry, d);
+
+                            break;
+
+                        case 3:
+
+                            evmeniaXPDRSDX.SetTTGModeSTableData(tableEntry, strArray2[2]);
+
+                            break;
+
+                        case 4:
+
+                            // With four or more fields the two numbers go to the setter
+                            // separately. With only three fields the single value is used for
+                            // both. For example "3,4,0.8" sends 0.8 and 0.8 for entry 3. If either
+                            // of the two numbers fails to parse, nothing is applied.
+                            if (strArray2.Length >= 4)
+                            {
+                                if (double.TryParse(strArray2[2], out d) && double.TryParse(strArray2[3], out secondValue))
+                                {
+                                    // Pulse index 28 selects the pulse for command 4. Commands 5,
+                                    // 6 and 7 use indexes 0, 1 and 2.
+                                    evmeniaXPDRSDX.PulseVariable = 28;
+                                    evmeniaXPDRSDX.SetPulseVarWidth(tableEntry, d, secondValue, false);
+                                }
+                            }
+                            else
+                            {
+                                if (double.TryParse(strArray2[2], out d))
+                                {
+                                    evmeniaXPDRSDX.PulseVariable = 28;
+                                    evmeniaXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
+                                }
+                            }
+
+                            break;
+
+                        case 5:
+
+                            if (strArray2.Length >= 4)
+                            {
+                                if (double.TryParse(strArray2[2], out d) && double.TryParse(strArray2[3], out secondValue))
+                                {
+                                    evmeniaXPDRSDX.PulseVariable = 0;
+                                    evmeniaXPDRSDX.SetPulseVarWidth(tableEntry, d, secondValue, false);
+                                }
+                            }
+                            else
+                            {
+                                if (double.TryParse(strArray2[2], out d))
+                                {
+                                    evmeniaXPDRSDX.PulseVariable = 0;
+                                    evmeniaXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
+                                }
+                            }
+
+                            break;
+
+                        case 6:
+
+                            if (strArray2.Length >= 4)
+                            {
+                                if (double.TryParse(strArray2[2], out d) && double.TryParse(strArray2[3], out secondValue))
+                                {
+                                    evmeniaXPDRSDX.PulseVariable = 1;
+                                    evmeniaXPDRSDX.SetPulseVarWidth(tableEntry, d, secondValue, false);
+                                }
+                            }
+                            else
+                            {
+                                if (double.TryParse(strArray2[2], out d))
+                                {
+                                    evmeniaXPDRSDX.PulseVariable = 1;
+                                    evmeniaXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
+                                }
+                            }
+
+                            break;
+
+                        case 7:
+
+                            // Looks up the entry's row in table 17 by its Number column. If no row
+                            // matches, the width is not applied. Column 2 holds the interrogation
+                            // type.
+                            DataRow[] rowArray = evmeniaXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                            // Width for pulse index 2 is applied here only when the type is not 6.
+                            // For type 6, command 9 sets the same pulse index instead.
+                            if (rowArray.Length > 0 && mytools.GetXPDRInterrogationType(rowArray[0][2].ToString()) != 6)
+                            {
+                                if (strArray2.Length >= 4)
+                                {
+                                    if (double.TryParse(strArray2[2], out d) && double.TryParse(strArray2[3], out secondValue))
+                                    {
+                                        evmeniaXPDRSDX.PulseVariable = 2;
+                                        evmeniaXPDRSDX.SetPulseVarWidth(tableEntry, d, secondValue, false);
+                                    }
+                                }
+                                else
+                                {
+                                    if (double.TryParse(strArray2[2], out d))
+                                    {
+                                        evmeniaXPDRSDX.PulseVariable = 2;
+                                        evmeniaXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
+                                    }
+                                }
+                            }
+                            break;
+
+                        case 8:
+
+                            if (double.TryParse(strArray2[2], out d))
+                            {
+                                DataRow[] rowArray6 = evmeniaXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                                // Pulse index 3 through command 8 applies only when the type is
+                                // not 6. Command 20 covers type 6 for the same index.
+                                if (rowArray6.Length > 0 && mytools.GetXPDRInterrogationType(rowArray6[0][2].ToString()) != 6)
+                                {
+                                    evmeniaXPDRSDX.PulseVariable = 3;
+                                    evmeniaXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
+                                }
+                            }
+                            break;
+
+                        case 9:
+
+                            // Commands 9 and 20 apply only to type 6 entries. They take a single
+                            // value used for both width arguments.
+                            if (double.TryParse(strArray2[2], out d))
+                            {
+                                DataRow[] rowArray7 = evmeniaXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                                if (rowArray7.Length > 0 && mytools.GetXPDRInterrogationType(rowArray7[0][2].ToString()) == 6)
+                                {
+                                    evmeniaXPDRSDX.PulseVariable = 2;
+                                    evmeniaXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
+                                }
+                            }
+                            break;
+
+                        case 20:
+
+                            if (double.TryParse(strArray2[2], out d))
+                            {
+                                DataRow[] rowArray8 = evmeniaXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                                if (rowArray8.Length > 0 && mytools.GetXPDRInterrogationType(rowArray8[0][2].ToString()) == 6)
+                                {
+                                    evmeniaXPDRSDX.PulseVariable = 3;
+                                    evmeniaXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
+                                }
+                            }
+                            break;
+
+                    case 10:
+
+                        // Power-level commands: 10 is P1, 11 is P2, 12 is P3, 13 is P4, 21 is P5
+                        // and 14 is P6. These map to pulse indexes 0 to 5. A numeric value is a
+                        // deviation applied under the level named by value 1 of
+                        // eXPDRSDXPulseLevel.
+                        if (double.TryParse(strArray2[2], out d))
+                        {
+                            // ValidPowerLevel writes the value to use into correctedVal. When it
+                            // reports the value invalid, a message is logged. The corrected value
+                            // is applied anyway, not skipped.
+                            if (!evmeniaXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
+                                TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P1.", false);
+                            evmeniaXPDRSDX.PulseVariable = 0;
+                            evmeniaXPDRSDX.SetPulseVarAmplitude(tableEntry, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal);
+                        }
+                        else
+                        {
+                            evmeniaXPDRSDX.PulseVariable = 0;
+                            evmeniaXPDRSDX.SetPulseVarAmplitude(tableEntry, strArray2[2], 0.0, strArray2[2], 0.0);
+                        }
+
+                        break;
+
+                    case 11:
+
+                        if (double.TryParse(strArray2[2], out d))
+                        {
+                            if (!evmeniaXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
+                                TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P2.", false);
+                            evmeniaXPDRSDX.PulseVariable = 1;
+                            evmeniaXPDRSDX.SetPulseVarAmplitude(tableEntry, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal);
+                        }
+                        else
+                        {
+                            evmeniaXPDRSDX.PulseVariable = 1;
+                            evmeniaXPDRSDX.SetPulseVarAmplitude(tableEntry, strArray2[2], 0.0, strArray2[2], 0.0);
+                        }
+                        break;
+
+                    case 12:
+
+                        if (double.TryParse(strArray2[2], out d))
+                        {
+                            if (!evmeniaXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
+                                TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P3.", false);
+                            evmeniaXPDRSDX.PulseVariable = 2;
+                            evmeniaXPDRSDX.SetPulseVarAmplitude(tableEntry, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal);
+                        }
+                        else
+                        {
+                            evmeniaXPDRSDX.PulseVariable = 2;
+                            evmeniaXPDRSDX.SetPulseVarAmplitude(tableEntry, strArray2[2], 0.0, strArray2[2], 0.0);
+                        }
+
+                        break;
+
+                    case 13:
+
+                        if (double.TryParse(strArray2[2], out d))
+                        {
+                            if (!evmeniaXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
+                                TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P4.", false);
+                            evmeniaXPDRSDX.PulseVariable = 3;
+                            evmeniaXPDRSDX.SetPulseVarAmplitude(tableEntry, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal);
+                        }
+                        else
+                        {
+                            evmeniaXPDRSDX.PulseVariable = 3;
+                            evmeniaXPDRSDX.SetPulseVarAmplitude(tableEntry, strArray2[2], 0.0, strArray2[2], 0.0);
+                        }
+
+                        break;
+
+                    case 14:
+
+                        if (double.TryParse(strArray2[2], out d))
+                        {
+                            if (!evmeniaXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
+                                TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P6.", false);
+                            evmeniaXPDRSDX.PulseVariable = 5;
+                            evmeniaXPDRSDX.SetPulseVarAmplitude(tableEntry, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal);
+                        }
+                        else
+                        {
+                            evmeniaXPDRSDX.PulseVariable = 5;
+                            evmeniaXPDRSDX.SetPulseVarAmplitude(tableEntry, strArray2[2], 0.0, strArray2[2], 0.0);
+                        }
+
+                        break;
+
+                    case 21:
+
+                        if (double.TryParse(strArray2[2], out d))
+                        {
+                            if (!evmeniaXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
+                                TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P5.", false);
+                            evmeniaXPDRSDX.PulseVariable = 4;
+                            evmeniaXPDRSDX.SetPulseVarAmplitude(tableEntry, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal);
+                        }
+                        else
+                        {
+                            evmeniaXPDRSDX.PulseVariable = 4;
+                            evmeniaXPDRSDX.SetPulseVarAmplitude(tableEntry, strArray2[2], 0.0, strArray2[2], 0.0);
+                        }
+                        break;
+
+                    case 15:
+
+                        // Spacing commands take one value, used for both arguments. Command 15
+                        // (pulse index 1) applies regardless of the block mode.
+                        if (double.TryParse(strArray2[2], out d))
+                        {
+                            evmeniaXPDRSDX.PulseVariable = 1;
+                            evmeniaXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);
+                        }
+                        break;
+
+                    case 16:
+
+                        if (double.TryParse(strArray2[2], out d))
+                        {
+                            DataRow[] rowArray2 = evmeniaXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                            // Column 1 of the entry's row holds the transmit block mode. Commands
+                            // 16 and 17 (indexes 2 and 3) apply only when that mode is not 0.
+                            // Commands 18, 19 and 22 (indexes 5, 6 and 4) apply only when it is 0.
+                            // A missing row blocks all of them.
+                            if (rowArray2.Length > 0 && (byte)mytools.GetSDXTxBlockMode(rowArray2[0][1].ToString()) != 0)
+                            {
+                                evmeniaXPDRSDX.PulseVariable = 2;
+                                evmeniaXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);
+                            }
+                        }
+                        break;
+
+                    case 17:
+
+                        if (double.TryParse(strArray2[2], out d))
+                        {
+                            DataRow[] rowArray9 = evmeniaXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                            if (rowArray9.Length > 0 && (byte)mytools.GetSDXTxBlockMode(rowArray9[0][1].ToString()) != 0)
+                            {
+                                evmeniaXPDRSDX.PulseVariable = 3;
+                                evmeniaXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);
+                            }
+                        }
+                        break;
+
+                    case 18:
+
+                        if (double.TryParse(strArray2[2], out d))
+                        {
+                            DataRow[] rowArray3 = evmeniaXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                            if (rowArray3.Length > 0 && (byte)mytools.GetSDXTxBlockMode(rowArray3[0][1].ToString()) == 0)
+                            {
+                                evmeniaXPDRSDX.PulseVariable = 5;
+                                evmeniaXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);
+                            }
+                        }
+                        break;
+
+                    case 19:
+
+                        if (double.TryParse(strArray2[2], out d))
+                        {
+                            DataRow[] rowArray4 = evmeniaXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                            if (rowArray4.Length > 0 && (byte)mytools.GetSDXTxBlockMode(rowArray4[0][1].ToString()) == 0)
+                            {
+                                evmeniaXPDRSDX.PulseVariable = 6;
+                                evmeniaXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);
+                            }
+                        }
+
+                        break;
+
+                    case 22:
+
+                        if (double.TryParse(strArray2[2], out d))
+                        {
+                            DataRow[] rowArray5 = evmeniaXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                            if (rowArray5.Length > 0 && (byte)mytools.GetSDXTxBlockMode(rowArray5[0][1].ToString()) == 0)
+                            {
+                                evmeniaXPDRSDX.PulseVariable = 4;
+                                evmeniaXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);
+                            }
+                        }
+                        break;
+
+                    case 23:
+                            
+                        if (double.TryParse(strArray2[2], out d))
+                            evmeniaXPDRSDX.SetAntennaPowerDeviation(tableEntry, d, d);
+
+                        break;
+
+                    case 24:
+                        
+                        // The first argument is the value coerced by GetCoercionValue with a step
+                        // of 0.025. The second argument is the raw parsed value.
+                        if (double.TryParse(strArray2[2], out d))
+                            evmeniaXPDRSDX.SetAntennaTimeDeviation(tableEntry, mytools.GetCoercionValue((decimal)d, 0.025M), d);
+
+                        break;
+                    
+                    case 25:
+                       
+                        // bool.TryParse accepts only "true" or "false", in any case. "1" and "0"
+                        // are rejected and the command is ignored.
+                        if (bool.TryParse(strArray2[2], out flag))
+                            evmeniaXPDRSDX.SetPulseSLS(tableEntry, flag, flag);
+                        break;
+
+                        case 26:
+
+                            // Burst commands 26 to 29 ignore the entry number and act on the
+                            // generator as a whole.
+                            if (bool.TryParse(strArray2[2], out flag))
+                            evmeniaXPDRSDX.SetBurstOperation(flag);
+
+                        break;
+
+                    case 27:
+                       
+                        if (double.TryParse(strArray2[2], out d))
+                            evmeniaXPDRSDX.SetBurstCount(d);
+                        break;
+
+                    case 28:
+                        
+                        if (double.TryParse(strArray2[2], out d))
+                            evmeniaXPDRSDX.SetBurstGap(d);
+
+                        break;
+
+                    case 29:
+                       
+                        if (bool.TryParse(strArray2[2], out flag))
+                            evmeniaXPDRSDX.SetSDXModeSBurstSwitch(flag);
+
+                        break;
+
+                    case 30:
+                       
+                        if (int.TryParse(strArray2[2], out entryNumbr))
+                            evmeniaXPDRSDX.SetEntrySync(entryNumbr);
+
+                        break;
+
+                    case 32:
+                        
+                        if (int.TryParse(strArray2[2], out entryNumbr))
+                        {
+                        // Command 32 clears the cached rows of table 17 before selecting the entry
+                        // given in the value field and syncing entry 1. Until the rows are filled
+                        // again, lookups by Number above find nothing, so the conditional width
+                        // and spacing commands do nothing.
+                        evmeniaXPDRSDX.dataSetSDX.Tables[17].Rows.Clear();
+                        evmeniaXPDRSDX.SetModeSTableEntry(entryNumbr);
+                        evmeniaXPDRSDX.SetEntrySync(1);
+                        }
+                        break;
+                    case 1:
+                        
+                            if (double.TryParse(strArray2[2], out d))
+                                evmeniaXPDRSDX.SetInterrPower(tableEntry, d);
+                            break;
+
+                        case 31:
+                      
+                            if (bool.TryParse(strArray2[2], out flag))
+                            {
+                                if (flag)
+                                    evmeniaXPDRSDX.SetInterrEnable(tableEntry, true);
+                                else
+                                    evmeniaXPDRSDX.SetInterrEnable(tableEntry, false);
+                            }
+                            break;
+
+                        // Command 33 sets the same double power mode as code 30 of
+                        // XPDRDBL_Settings.
+                        case 33:
+                            
+                            if (int.TryParse(strArray2[2], out entryNumbr))
+                                evmeniaXPDRSDX.SetDoublePowerMode(entryNumbr);
+                            break;
+                        default:
+                            break;
+                    }
+                }
+            }
+            // Signalled on every path that does not throw, including unknown commands and parse
+            // failures.
+            doScenarioMember.Set();
+        }
+
+        /// <summary>
+        /// Handles an interference command sent as "command,value". Unlike the other two handlers,
+        /// it applies the value only while the transponder test menu is showing. On any other menu
+        /// the command is dropped, though Set() still runs.
+        /// </summary>
+        private void XPDRInterference_SetInterrogations(byte[] data)
+        {
+            double d = 0.0D;
+            bool flag = false;
+
+            if (evmeniaXPDRSDX != null)
+            {
+                string[] strArray = Encoding.ASCII.GetString(data, 0, data.Length).Split(',');
+                // Throws on a non-numeric command or one above 255. When that happens, the Set()
+                // below is skipped.
+                byte command = Convert.ToByte(strArray[0]);
+                if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
+                {
+                    switch (command)
+                    {
+                        case (byte)XpdrInterferenceCommand.InterferenceOnOff:
+                            if (bool.TryParse(strArray[1], out flag))
+                                evmeniaXPDRSDX.SetInterferenceOnOff(flag);
+                            break;
+
+                        case (byte)XpdrInterferenceCommand.InterferencePRF:
+                            if (double.TryParse(strArray[1], out d))
+                                evmeniaXPDRSDX.SetInterferencePRF(d);
+                            break;
+
+                        case (byte)XpdrInterferenceCommand.InterferencePosition:
+                            if (double.TryParse(strArray[1], out d))
+                                evmeniaXPDRSDX.SetInterferencePosition(d);
+                            break;
+
+                        case (byte)XpdrInterferenceCommand.InterferenceP2Onoff:
+                            if (bool.TryParse(strArray[1], out flag))
+                                evmeniaXPDRSDX.SetInterferenceP2State(flag);
+                            break;
+
+                        case (byte)XpdrInterferenceCommand.InterferenceP2P1Spacing:
+                            if (double.TryParse(strArray[1], out d))
+                                evmeniaXPDRSDX.SetInterferenceP2Spacing(d);
+                            break;
+
+                        case (byte)XpdrInterferenceCommand.InterferenceP1Width:
+                            if (double.TryParse(strArray[1], out d))
+                                evmeniaXPDRSDX.SetInterferenceP1Width(d);
+                            break;
+
+                        case (byte)XpdrInterferenceCommand.InterferenceP2Width:
+                            if (double.TryParse(strArray[1], out d))
+                                evmeniaXPDRSDX.SetInterferenceP2Width(d);
+                            break;
+
+                        case (byte)XpdrInterferenceCommand.InterferenceLevel:
+                            // A numeric level is applied under the level named by value 1 of
+                            // eXPDRSDXPulseLevel. Any other text is passed as the level name with
+                            // a 0.0 value. Unlike the table power commands, there is no validity
+                            // check here.
+                            if (double.TryParse(strArray[1], out d))
+                                evmeniaXPDRSDX.SetInterferenceAmplitude(Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), d);
+                            else
+                                evmeniaXPDRSDX.SetInterferenceAmplitude(strArray[1], 0.0);
+                            break;
+                    }
+                }
+            }
+            doScenarioMember.Set();
+        }
+    }
+}

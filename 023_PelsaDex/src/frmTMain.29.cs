@@ -1,0 +1,910 @@
+using System;
+using System.Data;
+using System.ServiceProcess;
+using System.Text;
+using System.Windows.Forms;
+
+using AlvaLor;
+using EVMENIAMessage;
+using UATencoding;
+using DorbeVan;
+using EVMENIAUtilities;
+using EVMENIADictionary;
+using TalsaVex;
+using SYTATIX;
+using CYVIDOR;
+using TPGEATCTranspondTest;
+using GarneVik;
+using EVMENIAReedSol;
+
+using System.Xml.Serialization;
+namespace PelsaDex
+{
+    public partial class frmTMain : Form
+    {
+        /// <summary>
+        /// Handles one remote generator command. data is ASCII text split on commas: Parameters[0]
+        /// is the command number, Parameters[1] its value, and Parameters[2] (where read) the reply
+        /// style. What it acts on depends on the open menu: the transponder menus drive
+        /// evmeniaXPDRSDX and evmeniaTransponder, the DME menus drive evmeniaDMETx and
+        /// evmeniaDME, and any other menu does nothing and sends no reply.
+        /// </summary>
+        private void SDX2000_Gen(byte source, byte[] data)
+        {
+
+            double valor = 0;
+            // Fewer than three comma fields makes any case that reads Parameters[1] or
+            // Parameters[2] throw IndexOutOfRangeException. The catch below handles it, so no
+            // reply is sent for that command.
+            string[] Parameters = Encoding.ASCII.GetString(data).Split(',');
+            string strRet = "";
+
+            try
+            {
+                // Both the transponder main menu and its settings menu take commands. The finally
+                // block only clears DefineTestModeBySDXCmd when the main transponder menu is open.
+                if (this.collectionMenus[(int)currentMenu].ToString().CompareTo(myMenus.GetMenuName(eMenu.mnuTPx_Transponder)) == 0 || this.collectionMenus[(int)currentMenu].ToString().CompareTo(myMenus.GetMenuName(eMenu.mnuTPx_TransponderSettings)) == 0)
+                {
+                    if (evmeniaXPDRSDX != null)
+                    {
+
+                        // This flag stays set while the command runs and is cleared in finally, so
+                        // whatever reads it sees the test mode as coming from a remote command for
+                        // this call only.
+                        evmeniaXPDRSDX.DefineTestModeBySDXCmd = true;
+
+                        // A command that arrives while the plain transponder instrument is
+                        // selected first moves the panel to the ATC instrument with the top/bottom
+                        // switch set to true, so every case below works on that setup.
+                        if (evmeniaXPDRSDX.Instrument == eSDXInstruments.siTransponder)
+                        {
+                            evmeniaXPDRSDX.SetSDXInstrument(System.Enum.GetName(typeof(eSDXInstruments), (int)eSDXInstruments.siATC));
+                            evmeniaXPDRSDX.swTopBottom.Value = true;
+                        }
+
+                        // Convert.ToByte throws on text that is not a number from 0 to 255. The
+                        // catch then reports it, and no reply is sent.
+                        byte CmdSource = Convert.ToByte(Parameters[0]);
+                        switch (CmdSource)
+                        {
+                            case (int)eSDXCmdResponseModeS.mrmsFreq:
+                                // Text that does not parse becomes 1030.0, so a bad value still
+                                // sets that frequency as long as the range check passes.
+                                valor = Double.TryParse(Parameters[1], out valor) ? valor : 1030.0;
+
+                                // The range check is done on the frequency plus the stored offset,
+                                // because that sum is what the generators transmit. For example,
+                                // 1030.0 with an offset of 0.5 is checked and sent as 1030.5,
+                                // while GenFrequency keeps 1030.0.
+                                if (mytools.IsInRange(evmeniaXPDRSDX.numFreq.Range.Minimum, evmeniaXPDRSDX.numFreq.Range.Maximum, valor + evmeniaXPDRSDX.GenFrequencyOffset))
+                                {
+                                    // GenFrequency must be stored before valor has the offset
+                                    // added, so a later offset command or query sees the base
+                                    // value and not the transmitted one.
+                                    evmeniaXPDRSDX.GenFrequency = valor;
+                                    valor = valor + evmeniaXPDRSDX.GenFrequencyOffset;
+                                    evmeniaTransponder.SetFrequency("Gen A", valor);
+                                    evmeniaTransponder.SetFrequency("Gen B", valor);
+                                    evmeniaTransponder.SetFrequency("Gen C", valor);
+                                    evmeniaTransponder.SetFrequency("Gen D", valor);
+                                    evmeniaTransponder.SetFrequency("Gen E", valor);
+                                    evmeniaTransponder.SetFrequency("Gen F", valor);
+
+                                    // The table-driven generator refresh only runs when ITable has
+                                    // entries, so an empty table skips it.
+                                    if (evmeniaXPDRSDX.ITable.Count > 0)
+                                        TTG7000_XPDRMode_GensFrequency();
+                                    evmeniaXPDRSDX.SetFrequency(valor);
+                                    // The reply is only sent when Parameters[2] matches
+                                    // SDXCommand. Any other third field applies the setting and
+                                    // sends nothing back.
+                                    if (string.Compare(Parameters[2], SDXCommand) == 0)
+                                        FromUIToKernel.SDX2000_Instrument(source, SDXOutput);
+                                }
+                                else
+                                {
+                                    TTGInterface_Messages(System.DateTime.Now.ToString() + " - Transponder - SDX Commands - Invalid Generator Frequency (Parameter out of range).", false);
+                                    // This out-of-range reply is sent whatever the third field
+                                    // says, unlike the success reply just above.
+                                    FromUIToKernel.SDX2000_Instrument(source, SDXOutOfRange);
+                                }
+
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsFreqOffset:
+                                // Text that does not parse becomes an offset of 0.0, which clears
+                                // any offset that was there.
+                                valor = Double.TryParse(Parameters[1], out valor) ? valor : 0.0;
+
+                                // The check uses the stored base frequency plus the new offset,
+                                // the same sum as the frequency command. For example, a base of
+                                // 1030.0 with an offset of -0.3 transmits at 1029.7.
+                                if (mytools.IsInRange(evmeniaXPDRSDX.numFreq.Range.Minimum, evmeniaXPDRSDX.numFreq.Range.Maximum, evmeniaXPDRSDX.GenFrequency + valor))
+                                {
+                                    evmeniaXPDRSDX.GenFrequencyOffset = valor;
+                                    valor = valor + evmeniaXPDRSDX.GenFrequency;
+                                    evmeniaTransponder.SetFrequency("Gen A", valor);
+                                    evmeniaTransponder.SetFrequency("Gen B", valor);
+                                    evmeniaTransponder.SetFrequency("Gen C", valor);
+                                    evmeniaTransponder.SetFrequency("Gen D", valor);
+                                    evmeniaTransponder.SetFrequency("Gen E", valor);
+                                    evmeniaTransponder.SetFrequency("Gen F", valor);
+
+                                    if (evmeniaXPDRSDX.ITable.Count > 0)
+                                        TTG7000_XPDRMode_GensFrequency();
+                                    evmeniaXPDRSDX.SetFrequency(valor);
+                                    // Unlike most set commands here, this one always replies on
+                                    // success and does not look at Parameters[2].
+                                    FromUIToKernel.SDX2000_Instrument(source, SDXOutput);
+                                }
+                                else
+                                {
+                                    TTGInterface_Messages(System.DateTime.Now.ToString() + " - Transponder - SDX Commands - Invalid Generator Frequency Offset (Parameter out of range).", false);
+                                    FromUIToKernel.SDX2000_Instrument(source, SDXOutOfRange);
+                                }
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsQueryFreq:
+                                // When Parameters[1] matches SDXCommand, the panel's own frequency
+                                // text is returned. Otherwise the base frequency goes back as a
+                                // fixed-width field: for example, 1030 becomes " 1030.00" padded
+                                // to seven characters, followed by SDXEnd.
+                                if (string.Compare(Parameters[1], SDXCommand) == 0)
+                                    FromUIToKernel.SDX2000_Instrument(source, evmeniaXPDRSDX.GetFrequencyInfo());
+                                else
+                                    FromUIToKernel.SDX2000_Instrument(source, " " +evmeniaXPDRSDX.GenFrequency.ToString("0.00").PadLeft(7, '0') + SDXEnd);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsRFPower:
+
+                                // Text that does not parse becomes -50.0.
+                                valor = Double.TryParse(Parameters[1], out valor) ? valor : -50.0;
+
+                                // In pulsed mode, power goes through the panel. In CW mode it is
+                                // written straight to generators A and C, the only ones the CW
+                                // setup turns on.
+                                if (!SDX_RF_OUT_CW)
+                                {
+                                    evmeniaXPDRSDX.SetSDXPowerTop(valor);
+
+                                    if (evmeniaXPDRSDX.ITable.Count > 0)
+                                        TTG7000_XPDRMode_GensPower();
+
+                                    if (evmeniaXPDRSDX.cboTestMode.SelectedIndex == (int)eTestModeTransponder.tmSingleReply)
+                                    {
+                                        // Single-reply mode picks a double-power mode from the
+                                        // level: above -40 gives single, above -60 up to -40 gives
+                                        // half, and -60 or below gives double. Both top and bottom
+                                        // interrogation power are then set to the same value.
+                                        if (valor > -40)
+                                            evmeniaXPDRSDX.SetDoublePowerMode((int)eDoublePowerModeTransponder.dtmSingle);
+                                        else if (valor > -60)
+                                            evmeniaXPDRSDX.SetDoublePowerMode((int)eDoublePowerModeTransponder.dtmHalf);
+                                        else
+                                            evmeniaXPDRSDX.SetDoublePowerMode((int)eDoublePowerModeTransponder.dtmDouble);
+                                        evmeniaXPDRSDX.SetInterrPower((int)eInterrogationModeTransponder.imTOP, valor);
+                                        evmeniaXPDRSDX.SetInterrPower((int)eInterrogationModeTransponder.imBOTTOM, valor);
+                                    }
+
+                                }
+                                else
+                                {
+                                    evmeniaXPDRSDX.SetSDXPowerTop(valor);
+                                    // In CW mode the antenna path switch is picked again from the
+                                    // new top power, and the amplifier or attenuator is set before
+                                    // the generator power is sent. A result other than 0, 1 or 2
+                                    // leaves the switch as it was.
+                                    switch ((byte)mytools.GetAntennaPwrSwitch(TxReleaseNumber, this.Ready25ByEProcessor[1], evmeniaXPDRSDX.GenPowerTop))
+                                    {
+                                        case 0:
+                                            SetAntennaPowerSwitch(0);
+                                            evmeniaTransponder.SetAntPwrSwitch("Normal");
+                                            break;
+                                        case 1:
+                                            SetAntennaPowerSwitch(1);
+                                            evmeniaTransponder.SetAntPwrSwitch("20 dB Amplifier");
+                                            break;
+                                        case 2:
+                                            SetAntennaPowerSwitch(2);
+                                            evmeniaTransponder.SetAntPwrSwitch("20 dB Attenuator");
+                                            break;
+                                    }
+                                    evmeniaTransponder.SetPower("Gen A", valor);
+                                    evmeniaTransponder.SetPower("Gen C", valor);
+                                    TTG7000_XPDRMode_GensPower();
+                                }
+
+                                if (string.Compare(Parameters[2], SDXCommand) == 0)
+                                    FromUIToKernel.SDX2000_Instrument(source, SDXOutput);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsRFPowerOffset:
+                                // No range check is done on the raw offset. Only the sum of the
+                                // current top power and the offset has to fall within numPower's
+                                // range.
+                                valor = Double.TryParse(Parameters[1], out valor) ? valor : 0;
+
+                                if (mytools.IsInRange(evmeniaXPDRSDX.numPower.Range.Minimum, evmeniaXPDRSDX.numPower.Range.Maximum, evmeniaXPDRSDX.GenPowerTop + valor))
+                                {
+                                    evmeniaXPDRSDX.GenPowerTopOffset = valor;
+                                    // Sending GenPowerTop back through SetSDXPowerTop makes the
+                                    // offset just stored take effect at the current level.
+                                    evmeniaXPDRSDX.SetSDXPowerTop(evmeniaXPDRSDX.GenPowerTop);
+                                    if (evmeniaXPDRSDX.ITable.Count > 0)
+                                        TTG7000_XPDRMode_GensPower();
+                                    if (string.Compare(Parameters[2], SDXCommand) == 0)
+                                        FromUIToKernel.SDX2000_Instrument(source, SDXOutput);
+                                }
+                                else
+                                {
+                                    TTGInterface_Messages(System.DateTime.Now.ToString() + " - Transponder - SDX Commands - Invalid Generator Power Top Antenna Offset (Parameter out of range).", false);
+                                    // The out-of-range reply here is also controlled by
+                                    // Parameters[2], unlike the frequency commands, which always
+                                    // send it.
+                                    if (string.Compare(Parameters[2], SDXCommand) == 0)
+                                        FromUIToKernel.SDX2000_Instrument(source, SDXOutOfRange);
+                                }
+
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsRFPowerControl:
+                                // The control word is upper-cased before matching, so ON and OFF
+                                // match whatever their case. Any other word selects CW output.
+                                evmeniaXPDRSDX.GenPowerTopControl = Parameters[1].ToUpper();
+                                evmeniaXPDRSDX.SetBottomPowerDev();
+
+                                switch (evmeniaXPDRSDX.GenPowerTopControl)
+                                {
+                                    // ON means pulsed output: all six generators are enabled with
+                                    // modulation turned off, and the CW flag is cleared.
+                                    case SDXRFPwrON:
+                                        this.SDX_RF_OUT_CW = false;
+                                        evmeniaTransponder.SetOnOff("Gen A", true);
+                                        evmeniaTransponder.SetOnOff("Gen B", true);
+                                        evmeniaTransponder.SetOnOff("Gen C", true);
+                                        evmeniaTransponder.SetOnOff("Gen D", true);
+                                        evmeniaTransponder.SetOnOff("Gen E", true);
+                                        evmeniaTransponder.SetOnOff("Gen F", true);
+
+                                        evmeniaTransponder.SetModulation("Gen A", false);
+                                        evmeniaTransponder.SetModulation("Gen B", false);
+                                        evmeniaTransponder.SetModulation("Gen C", false);
+                                        evmeniaTransponder.SetModulation("Gen D", false);
+                                        evmeniaTransponder.SetModulation("Gen E", false);
+                                        evmeniaTransponder.SetModulation("Gen F", false);
+                                        DoMakePowerPathEffect(0);
+                                        break;
+                                    // OFF disables all six generators and also clears the CW flag,
+                                    // so the start check at the end of the method still sets
+                                    // chkStartStop.
+                                    case SDXRFPwrOFF:
+                                        this.SDX_RF_OUT_CW = false;
+                                        evmeniaTransponder.SetOnOff("Gen A", false);
+                                        evmeniaTransponder.SetOnOff("Gen B", false);
+                                        evmeniaTransponder.SetOnOff("Gen C", false);
+                                        evmeniaTransponder.SetOnOff("Gen D", false);
+                                        evmeniaTransponder.SetOnOff("Gen E", false);
+                                        evmeniaTransponder.SetOnOff("Gen F", false);
+
+                                        evmeniaTransponder.SetModulation("Gen A", false);
+                                        evmeniaTransponder.SetModulation("Gen B", false);
+                                        evmeniaTransponder.SetModulation("Gen C", false);
+                                        evmeniaTransponder.SetModulation("Gen D", false);
+                                        evmeniaTransponder.SetModulation("Gen E", false);
+                                        evmeniaTransponder.SetModulation("Gen F", false);
+                                        break;
+                                    // CW uses only generators A and C at the base GenFrequency,
+                                    // with modulation on and the rest off. Power and the antenna
+                                    // switch come from GenPowerTop. Setting SDX_RF_OUT_CW changes
+                                    // how later power commands are routed and stops the automatic
+                                    // start at the end of this method.
+                                    default:
+                                        this.SDX_RF_OUT_CW = true;
+                                        evmeniaTransponder.SetOnOff("Gen A", true);
+                                        evmeniaTransponder.SetOnOff("Gen B", false);
+                                        evmeniaTransponder.SetOnOff("Gen C", true);
+                                        evmeniaTransponder.SetOnOff("Gen D", false);
+                                        evmeniaTransponder.SetOnOff("Gen E", false);
+                                        evmeniaTransponder.SetOnOff("Gen F", false);
+
+                                        evmeniaTransponder.SetModulation("Gen A", true);
+                                        evmeniaTransponder.SetModulation("Gen B", false);
+                                        evmeniaTransponder.SetModulation("Gen C", true);
+                                        evmeniaTransponder.SetModulation("Gen D", false);
+                                        evmeniaTransponder.SetModulation("Gen E", false);
+                                        evmeniaTransponder.SetModulation("Gen F", false);
+
+                                        evmeniaTransponder.SetFrequency("Gen A", evmeniaXPDRSDX.GenFrequency);
+                                        evmeniaTransponder.SetFrequency("Gen C", evmeniaXPDRSDX.GenFrequency);
+
+                                        switch ((byte)mytools.GetAntennaPwrSwitch(TxReleaseNumber, this.Ready25ByEProcessor[1], evmeniaXPDRSDX.GenPowerTop))
+                                        {
+                                            case 0:
+                                                SetAntennaPowerSwitch(0);
+                                                evmeniaTransponder.SetAntPwrSwitch("Normal");
+                                                break;
+                                            case 1:
+                                                SetAntennaPowerSwitch(1);
+                                                evmeniaTransponder.SetAntPwrSwitch("20 dB Amplifier");
+                                                break;
+                                            case 2:
+                                                SetAntennaPowerSwitch(2);
+                                                evmeniaTransponder.SetAntPwrSwitch("20 dB Attenuator");
+                                                break;
+                                        }
+                                        evmeniaTransponder.SetPower("Gen A", evmeniaXPDRSDX.GenPowerTop);
+                                        evmeniaTransponder.SetPower("Gen C", evmeniaXPDRSDX.GenPowerTop);
+                                        TTG7000_XPDRMode_GensFrequency();
+                                        TTG7000_XPDRMode_GensModulation();
+                                        TTG7000_XPDRMode_GensPower();
+                                        DoMakePowerPathEffect(1);
+                                        break;
+                                }
+                                // The generators are refreshed from the table after any control
+                                // change, so table entries can overwrite what the case above set.
+                                if (evmeniaXPDRSDX.ITable.Count > 0)
+                                {
+                                    TTG7000_XPDRMode_GensFrequency();
+                                    TTG7000_XPDRMode_GensModulation();
+                                }
+                                if (string.Compare(Parameters[2], SDXCommand) == 0)
+                                    FromUIToKernel.SDX2000_Instrument(source, SDXOutput);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsRFPowerBottom:
+                                // In pulsed mode this sets the bottom-antenna power. In CW mode
+                                // there is only one output, so the value goes to the top power and
+                                // to generators A and C.
+                                valor = Double.TryParse(Parameters[1], out valor) ? valor : -50.0;
+
+                                if (!SDX_RF_OUT_CW)
+                                {
+                                    evmeniaXPDRSDX.SetSDXPowerBottom(valor);
+                                    if (evmeniaXPDRSDX.ITable.Count > 0)
+                                        TTG7000_XPDRMode_GensPower();
+                                }
+                                else
+                                {
+                                    evmeniaXPDRSDX.SetSDXPowerTop(valor);
+                                    switch ((byte)mytools.GetAntennaPwrSwitch(TxReleaseNumber, this.Ready25ByEProcessor[1], evmeniaXPDRSDX.GenPowerTop))
+                                    {
+                                        case 0:
+                                            SetAntennaPowerSwitch(0);
+                                            evmeniaTransponder.SetAntPwrSwitch("Normal");
+                                            break;
+                                        case 1:
+                                            SetAntennaPowerSwitch(1);
+                                            evmeniaTransponder.SetAntPwrSwitch("20 dB Amplifier");
+                                            break;
+                                        case 2:
+                                            SetAntennaPowerSwitch(2);
+                                            evmeniaTransponder.SetAntPwrSwitch("20 dB Attenuator");
+                                            break;
+                                    }
+                                    evmeniaTransponder.SetPower("Gen A", valor);
+                                    evmeniaTransponder.SetPower("Gen C", valor);
+                                    TTG7000_XPDRMode_GensPower();
+                                }
+                                // This reply is always sent and does not look at Parameters[2].
+                                FromUIToKernel.SDX2000_Instrument(source, SDXOutput);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsQueryRFPower:
+                                FromUIToKernel.SDX2000_Instrument(source, evmeniaXPDRSDX.GetPowerInfo());
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsSetPRF:
+                                // Text that does not parse becomes 100.0. GenPRF keeps only the
+                                // whole part, because it is cast to short, while SetPRF gets the
+                                // full double for all table entries.
+                                valor = Double.TryParse(Parameters[1], out valor) ? valor : 100.0;
+                                evmeniaXPDRSDX.GenPRF = (short)valor;
+                                evmeniaXPDRSDX.SetPRF(evmeniaXPDRSDX.AllTableEntry, valor);
+                                if (string.Compare(Parameters[2], SDXCommand) == 0)
+                                    FromUIToKernel.SDX2000_Instrument(source, SDXOutput);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsQueryPRF:
+                                // The short reply pads GenPRF to four digits, so 100 becomes "
+                                // 0100" followed by SDXEnd.
+                                if (string.Compare(Parameters[1], SDXCommand) == 0)
+                                    FromUIToKernel.SDX2000_Instrument(source, evmeniaXPDRSDX.GetPRFInfo());
+                                else
+                                    FromUIToKernel.SDX2000_Instrument(source, " " + evmeniaXPDRSDX.GenPRF.ToString().PadLeft(4, '0') + SDXEnd);
+
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsSetInterrogationMode:
+                                // Any value containing "INT" after upper-casing turns the scope
+                                // on. Every other value turns it off.
+                                if (Parameters[1].ToUpper().Contains("INT"))
+                                    evmeniaXPDRSDX.SetScope(true);
+                                else
+                                    evmeniaXPDRSDX.SetScope(false);
+
+                                if (string.Compare(Parameters[2], SDXCommand) == 0)
+                                    FromUIToKernel.SDX2000_Instrument(source, SDXOutput);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsSetScopeInterrOffset:
+                                valor = Double.TryParse(Parameters[1], out valor) ? valor : 0;
+                                evmeniaXPDRSDX.SetScopeInterrOffset(valor);
+                                if (string.Compare(Parameters[2], SDXCommand) == 0)
+                                    FromUIToKernel.SDX2000_Instrument(source, SDXOutput);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsQueryInterrogationMode:
+                                FromUIToKernel.SDX2000_Instrument(source, evmeniaXPDRSDX.GetScope());
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsSetTransmissionMode:
+                                // The transponder menu maps these mode names to fixed indices from
+                                // 0 to 4 in cboSync. An unknown name leaves the selection as it
+                                // was. The query below uses the same mapping in reverse.
+                                if (string.Compare(Parameters[1], "SQUITTER") == 0)
+                                    evmeniaDMETx.cboSync.SelectedIndex = 4;
+                                else if (string.Compare(Parameters[1], "IDENT") == 0)
+                                    evmeniaDMETx.cboSync.SelectedIndex = 3;
+                                else if (string.Compare(Parameters[1], "ECHO") == 0)
+                                    evmeniaDMETx.cboSync.SelectedIndex = 2;
+                                else if (string.Compare(Parameters[1], "REPLY") == 0)
+                                    evmeniaDMETx.cboSync.SelectedIndex = 1;
+                                else if (string.Compare(Parameters[1], "UUTINTERR") == 0)
+                                    evmeniaDMETx.cboSync.SelectedIndex = 0;
+                                if (string.Compare(Parameters[2], SDXCommand) == 0)
+                                    FromUIToKernel.SDX2000_Instrument(source, SDXOutput);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsQueryTransmissionMode:
+                                // An index outside 0 to 4 gives just "DME=" with no mode name.
+                                strRet = "DME=";
+                                switch (evmeniaDMETx.cboSync.SelectedIndex)
+                                {
+                                    case 0:
+                                        strRet += "UUTINTERR";
+                                        break;
+                                    case 1:
+                                        strRet += "REPLY";
+                                        break;
+                                    case 2:
+                                        strRet += "ECHO";
+                                        break;
+                                    case 3:
+                                        strRet += "IDENT";
+                                        break;
+                                    case 4:
+                                        strRet += "SQUITTER";
+                                        break;
+                                }
+                                FromUIToKernel.SDX2000_Instrument(source, strRet);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsSetPosSLSScopeInterr:
+                            case (int)eSDXCmdResponseModeS.mrmsSetPosSLSScopeUAT:
+                                FromUIToKernel.SDX2000_Instrument(source, SDXNotSuported);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsRFSuppressorSwitch:
+                                // Any value containing "ON" after upper-casing enables
+                                // suppression, so a word like "MONO" would also enable it.
+                                evmeniaXPDRSDX.SetSuppression(Parameters[1].ToUpper().Contains("ON"));
+                                if (string.Compare(Parameters[2], SDXCommand) == 0)
+                                    FromUIToKernel.SDX2000_Instrument(source, SDXOutput);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsPosSLSSoppSignalInterr:
+                            case (int)eSDXCmdResponseModeS.mrmsPosSLSSuppSignalUAT:
+                            case (int)eSDXCmdResponseModeS.mrmsRFSuppressorOffset:
+                                FromUIToKernel.SDX2000_Instrument(source, SDXNotSuported);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsQueryRFSuppressor:
+                                FromUIToKernel.SDX2000_Instrument(source, evmeniaXPDRSDX.GetSuppressorInfo());
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsPosSLSSuppSignalUUTRef:
+                            case (int)eSDXCmdResponseModeS.mrmsPosSLSScopeUUTRef:
+                            case (int)eSDXCmdResponseModeS.mrmsSetPosSLSScopeUUTRef:
+
+                                FromUIToKernel.SDX2000_Instrument(source, SDXNotSuported);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsQueryRefSetup:
+                                FromUIToKernel.SDX2000_Instrument(source, evmeniaXPDRSDX.GetRefSetupInfo());
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsFreqVariation:
+                                FromUIToKernel.SDX2000_Instrument(source, SDXNotSuported);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsQueryFreqVariation:
+                                FromUIToKernel.SDX2000_Instrument(source, evmeniaXPDRSDX.GetSetupPRFInfo());
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsModOutAmpVar:
+                                FromUIToKernel.SDX2000_Instrument(source, SDXNotSuported);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsQueryModOutAmpVar:
+                                FromUIToKernel.SDX2000_Instrument(source, evmeniaXPDRSDX.GetSetupModInfo());
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsModOutDelayVar:
+                                FromUIToKernel.SDX2000_Instrument(source, SDXNotSuported);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsQueryModOutDelayVar:
+                                FromUIToKernel.SDX2000_Instrument(source, evmeniaXPDRSDX.GetSetupGateInfo());
+
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsModOutDurationVar:
+                                FromUIToKernel.SDX2000_Instrument(source, SDXNotSuported);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsQueryModOutDurationVar:
+                                FromUIToKernel.SDX2000_Instrument(source, evmeniaXPDRSDX.GetSetupVideoInfo());
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsRFPowerBottomVar:
+                                FromUIToKernel.SDX2000_Instrument(source, SDXNotSuported);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsQueryRFPowerBottomVar:
+                                FromUIToKernel.SDX2000_Instrument(source, evmeniaXPDRSDX.GetSetupBottomInfo());
+                                break;
+                        }
+                        // After any command in pulsed mode the test is started, including after
+                        // queries and unsupported commands. In CW mode it is left as it is.
+                        if (!SDX_RF_OUT_CW)
+                            evmeniaXPDRSDX.chkStartStop.Checked = true;
+                        
+                    }
+                }
+                
+                else if (this.collectionMenus[(int)currentMenu].ToString().CompareTo(myMenus.GetMenuName(eMenu.mnuDME_Main)) == 0 || this.collectionMenus[(int)currentMenu].ToString().CompareTo(myMenus.GetMenuName(eMenu.mnuDME_InstrumentSettings)) == 0 )
+                {
+                    if (evmeniaDMETx != null)
+                    {
+                        // The DME menus read the command number the same way. Convert.ToByte
+                        // throws on values that are not numbers from 0 to 255.
+                        byte CmdSource = Convert.ToByte(Parameters[0]);
+                        switch (CmdSource)
+                        {
+                            case (int)eSDXCmdResponseModeS.mrmsFreq:
+                                // Text that does not parse becomes 1041.0. Anything outside 952 to
+                                // 1223 MHz is rejected with a text reply and nothing is changed.
+                                valor = Double.TryParse(Parameters[1], out valor) ? valor : 1041.0;
+
+                                if (mytools.IsInRange(952, 1223, valor))
+                                {
+
+                                    // The frequency is turned into a channel number according to
+                                    // the band in use. X channel: 962–1024 maps to channels 1–63
+                                    // (1000 gives channel 39), and 1151–1213 maps to channels
+                                    // 64–126 (1151 gives channel 64). Anything else falls back to
+                                    // channel 1. The cast truncates, so 1000.9 also gives channel
+                                    // 39.
+                                    switch ((eDMEModeTransponder)evmeniaDMETx.cboChannel.SelectedIndex)
+                                    {
+                                        case eDMEModeTransponder.tmX:
+                                            if (mytools.IsInRange(962, 1024, valor))
+                                                evmeniaDMETx.numChannel.Value = (int)(valor - 962) + 1;
+                                            else if (mytools.IsInRange(1151, 1213, valor))
+                                                evmeniaDMETx.numChannel.Value = (int)(valor - 1151) + 64;
+                                            else
+                                                evmeniaDMETx.numChannel.Value = 1;
+                                            break;
+                                        case eDMEModeTransponder.tmY:
+                                            // Y channel: 1088–1150 maps to channels 1–63 and
+                                            // 1025–1087 maps to channels 64–126. For example, 1100
+                                            // gives channel 13 and 1030 gives channel 69.
+                                            if (mytools.IsInRange(1088, 1150, valor))
+                                                evmeniaDMETx.numChannel.Value = (int)(valor - 1088) + 1;
+                                            else if (mytools.IsInRange(1025, 1087, valor))
+                                                evmeniaDMETx.numChannel.Value = (int)(valor - 1025) + 64;
+                                            else
+                                                evmeniaDMETx.numChannel.Value = 1;
+                                            break;
+
+                                        case eDMEModeTransponder.tmCustom:
+
+                                            // This first value is always replaced by one of the
+                                            // three assignments just below, so only those decide
+                                            // the channel. In each, the channel name is built with
+                                            // ToString("0"), which rounds rather than truncates,
+                                            // and looked up with GetDMEVOR.
+                                            evmeniaDMETx.numChannel.Value = myContainer.GetDMEVOR((valor - 1088 + 1).ToString("0") + "X");
+                                            if (mytools.IsInRange(962, 1024, valor))
+                                                evmeniaDMETx.numChannel.Value = myContainer.GetDMEVOR((valor - 962 + 1).ToString("0") + "X");
+                                            else if (mytools.IsInRange(1151, 1213, valor))
+                                                evmeniaDMETx.numChannel.Value = myContainer.GetDMEVOR((valor - 1151 + 64).ToString("0") + "X");
+                                            else
+                                                evmeniaDMETx.numChannel.Value = myContainer.GetDMEVOR("1X");
+                                            break;
+
+                                        case eDMEModeTransponder.tmCustomY:
+                                            if (mytools.IsInRange(1088, 1150, valor))
+                                                evmeniaDMETx.numChannel.Value = myContainer.GetDMEVOR((valor - 1088 + 1).ToString("0") + "Y");
+                                            else if (mytools.IsInRange(1025, 1087, valor))
+                                                evmeniaDMETx.numChannel.Value = myContainer.GetDMEVOR((valor - 1025 + 64).ToString("0") + "Y");
+                                            else
+                                                evmeniaDMETx.numChannel.Value = myContainer.GetDMEVOR("1Y");
+                                            break;
+
+                                        // The custom cross modes put the frequency straight into
+                                        // numChannel with no conversion to a channel.
+                                        case eDMEModeTransponder.tmCustomXY:
+                                        case eDMEModeTransponder.tmCustomYX:
+                                            evmeniaDMETx.numChannel.Value = valor;
+                                            break;
+                                    }
+
+                                    // In CW mode the generators are retuned at once to the
+                                    // frequency derived from the channel (numFreq), not the raw
+                                    // value that was received.
+                                    if (this.SDX_RF_OUT_CW)
+                                    {
+                                        evmeniaDME.SetFrequency("Gen A", evmeniaDMETx.numFreq.Value);
+                                        evmeniaDME.SetFrequency("Gen C", evmeniaDMETx.numFreq.Value);
+                                        SetSinalFrequency(0, evmeniaDMETx.numFreq.Value);
+                                        SetSinalFrequency(2, evmeniaDMETx.numFreq.Value);
+                                    }
+                                    if (string.Compare(Parameters[2], SDXCommand) == 0)
+                                        FromUIToKernel.SDX2000_Instrument(source, SDXOutput);
+                                        
+                                }
+                                else
+                                    FromUIToKernel.SDX2000_Instrument(source, "Frequency out of DME specification");
+
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsFreqOffset:
+                                FromUIToKernel.SDX2000_Instrument(source, SDXNotSuportedForDME);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsQueryFreq:
+                                // The DME query checks against ATCCommand, not SDXCommand. A match
+                                // gives the two-decimal short form. Otherwise a whole-number
+                                // frequency is returned with a fixed offset of 0.
+                                if (string.Compare(Parameters[1], ATCCommand) == 0)
+                                    strRet = " " + evmeniaDMETx.numFreq.Value.ToString("0.00") + SDXEnd;
+                                else
+                                    strRet = "FREQUENCY=" + evmeniaDMETx.numFreq.Value.ToString("0") + ";OFFSET=0";
+                                FromUIToKernel.SDX2000_Instrument(source, strRet);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsRFPower:
+
+                                valor = Double.TryParse(Parameters[1], out valor) ? valor : -50.0;
+
+                                // In pulsed mode only the panel's power value is set. In CW mode
+                                // the antenna switch is also set from the panel, and power is sent
+                                // to generator A and signal 0.
+                                if (!SDX_RF_OUT_CW)
+                                {
+                                    evmeniaDMETx.numPower.Value = valor;
+                                }
+                                else 
+                                {
+                                    evmeniaDMETx.numPower.Value = valor;
+                                    switch (evmeniaDMETx.GetAntennaPowerSwitch())
+                                    {
+                                        case 0:
+                                            SetAntennaPowerSwitch(0);
+                                            evmeniaDME.SetAntPwrSwitch("Normal");
+                                            break;
+                                        case 1:
+                                            SetAntennaPowerSwitch(1);
+                                            evmeniaDME.SetAntPwrSwitch("20 dB Amplifier");
+                                            break;
+                                        case 2:
+                                            SetAntennaPowerSwitch(2);
+                                            evmeniaDME.SetAntPwrSwitch("20 dB Attenuator");
+                                            break;
+                                    }
+                                    evmeniaDME.SetPower("Gen A", valor);
+                                    SetSignalPower((byte)0, valor);
+                                }
+                                
+                                if (string.Compare(Parameters[2], SDXCommand) == 0)
+                                    FromUIToKernel.SDX2000_Instrument(source, SDXOutput);
+
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsRFPowerOffset:
+                                FromUIToKernel.SDX2000_Instrument(source, SDXNotSuportedForDME);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsRFPowerControl:
+
+                                // ON and OFF also drive signals 0 and 2 on or off at the current
+                                // numFreq. Any other word selects CW: transmission mode is set to
+                                // CW and only generator A / signal 0 is set up, using the panel's
+                                // power and frequency.
+                                switch(Parameters[1].ToUpper())
+                                {
+                                    case SDXRFPwrON:
+                                        this.SDX_RF_OUT_CW =false;
+                                        evmeniaDME.SetRFNormal();
+                                        SetSignalOnOff((byte)0, evmeniaDMETx.numFreq.Value, (byte)1);
+                                        SetSignalOnOff((byte)2, evmeniaDMETx.numFreq.Value, (byte)1);
+                                        break;
+                                    case SDXRFPwrOFF:
+                                        this.SDX_RF_OUT_CW = false;
+                                        evmeniaDME.SetRFOff();
+                                        SetSignalOnOff((byte)0, evmeniaDMETx.numFreq.Value, (byte)0);
+                                        SetSignalOnOff((byte)2, evmeniaDMETx.numFreq.Value, (byte)0);
+                                        break;
+                                    default:
+                                        this.SDX_RF_OUT_CW = true;
+                                        evmeniaDME.SetRFCW();
+                                        SetTransmissionMode((byte)eMPSTransmissionMode.CW);
+                                        DoMakePowerPathEffect(1);
+                                        switch (evmeniaDMETx.GetAntennaPowerSwitch())
+                                        {
+                                            case 0:
+                                                SetAntennaPowerSwitch(0);
+                                                evmeniaDME.SetAntPwrSwitch("Normal");
+                                                break;
+                                            case 1:
+                                                SetAntennaPowerSwitch(1);
+                                                evmeniaDME.SetAntPwrSwitch("20 dB Amplifier");
+                                                break;
+                                            case 2:
+                                                SetAntennaPowerSwitch(2);
+                                                evmeniaDME.SetAntPwrSwitch("20 dB Attenuator");
+                                                break;
+                                        }
+                                        evmeniaDME.SetPower("Gen A", evmeniaDMETx.numPower.Value);
+                                        evmeniaDME.SetFrequency("Gen A", evmeniaDMETx.numFreq.Value);
+                                        evmeniaDME.SetModulation("Gen A", true);
+
+                                        SetSinalFrequency(0, evmeniaDMETx.numFreq.Value);
+                                        SetSignalModulation((byte)0, true, false);
+                                        SetSignalPower((byte)0, evmeniaDMETx.numPower.Value);
+
+                                        break;
+                                }
+                                if (string.Compare(Parameters[2], SDXCommand) == 0)
+                                    FromUIToKernel.SDX2000_Instrument(source, SDXOutput);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsRFPowerBottom:
+                                FromUIToKernel.SDX2000_Instrument(source, SDXNotSuportedForDME);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsQueryRFPower:
+                                // Only the top power is held here. The control is always reported
+                                // as ON, whatever the RF state really is.
+                                strRet = "CONTROL=ON;TOP=" + evmeniaDMETx.numPower.Value.ToString("F1") + ";BOTTOM=--;OFFSET=--;";
+                                FromUIToKernel.SDX2000_Instrument(source, strRet);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsSetPRF:
+
+                                // A value that does not parse leaves the squitter rate as it is,
+                                // yet the success reply is still sent.
+                                if (double.TryParse(Parameters[1], out valor))
+                                    evmeniaDMETx.numSquitter.Value = valor;
+
+                                if (string.Compare(Parameters[2], SDXCommand) == 0) 
+                                    FromUIToKernel.SDX2000_Instrument(source, SDXOutput);
+
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsQueryPRF:
+                                // The short form pads the rate to four digits, so 150 becomes "
+                                // 0150" followed by SDXEnd.
+                                if (string.Compare(Parameters[1], SDXCommand) == 0)
+                                    strRet = "PRF=" + evmeniaDMETx.numSquitter.Value.ToString("0");
+                                else
+                                    strRet = " " + evmeniaDMETx.numSquitter.Value.ToString("0").PadLeft(4, '0') + SDXEnd;
+                                FromUIToKernel.SDX2000_Instrument(source, strRet);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsSetInterrogationMode:
+                                FromUIToKernel.SDX2000_Instrument(source, SDXNotSuported);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsSetScopeInterrOffset:
+                                FromUIToKernel.SDX2000_Instrument(source, SDXNotSuported);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsQueryInterrogationMode:
+                                FromUIToKernel.SDX2000_Instrument(source, SDXNotSuported);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsSetTransmissionMode:
+                                // The DME menu maps the names onto eSyncTransponder values instead
+                                // of fixed numbers, and any unknown name, IDENT included, selects
+                                // stEchoREPLY. The query below reports stEchoREPLY as IDENT, so
+                                // IDENT survives the round trip.
+                                if (string.Compare(Parameters[1], "SQUITTER") == 0)
+                                    evmeniaDMETx.cboSync.SelectedIndex = (int)eSyncTransponder.stSQUITTER;
+                                else if (string.Compare(Parameters[1], "UUTINTERR") == 0)
+                                    evmeniaDMETx.cboSync.SelectedIndex = (int)eSyncTransponder.stInterrogationREPLY;
+                                else if (string.Compare(Parameters[1], "REPLY") == 0)
+                                    evmeniaDMETx.cboSync.SelectedIndex = (int)eSyncTransponder.stIdentREPLY;
+                                else if (string.Compare(Parameters[1], "ECHO") == 0)
+                                    evmeniaDMETx.cboSync.SelectedIndex = (int)eSyncTransponder.stEchoIdentREPLY;
+                                else 
+                                    evmeniaDMETx.cboSync.SelectedIndex = (int)eSyncTransponder.stEchoREPLY;
+
+                                if (string.Compare(Parameters[2], SDXCommand) == 0)
+                                    FromUIToKernel.SDX2000_Instrument(source, SDXOutput);
+                                
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsQueryTransmissionMode:
+                                // A selection that is not one of the five values sends no reply at
+                                // all.
+                                switch (evmeniaDMETx.cboSync.SelectedIndex)
+                                {
+                                    case (int)eSyncTransponder.stSQUITTER:
+                                        FromUIToKernel.SDX2000_Instrument(source, "DME=SQUITTER");
+                                        break;
+                                    case (int)eSyncTransponder.stInterrogationREPLY:
+                                        FromUIToKernel.SDX2000_Instrument(source, "DME=UUTINTERR");
+                                        break;
+                                    case (int)eSyncTransponder.stIdentREPLY:
+                                        FromUIToKernel.SDX2000_Instrument(source, "DME=REPLY");
+                                        break;
+                                    case (int)eSyncTransponder.stEchoIdentREPLY:
+                                        FromUIToKernel.SDX2000_Instrument(source, "DME=ECHO");
+                                        break;
+                                    case (int)eSyncTransponder.stEchoREPLY:
+                                        FromUIToKernel.SDX2000_Instrument(source, "DME=IDENT");
+                                        break;
+                                }
+                                break;
+
+                            case (int)eSDXCmdResponseModeS.mrmsSetPosSLSScopeInterr:
+                            case (int)eSDXCmdResponseModeS.mrmsSetPosSLSScopeUAT:
+                                FromUIToKernel.SDX2000_Instrument(source, SDXNotSuported);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsRFSuppressorSwitch:
+                                evmeniaDMETx.chkSuppressionOut.Checked = Parameters[1].ToUpper().Contains("ON");
+                                if (string.Compare(Parameters[2], SDXCommand) == 0)
+                                    FromUIToKernel.SDX2000_Instrument(source, SDXOutput);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsPosSLSSoppSignalInterr:
+                            case (int)eSDXCmdResponseModeS.mrmsPosSLSSuppSignalUAT:
+                            case (int)eSDXCmdResponseModeS.mrmsRFSuppressorOffset:
+                                FromUIToKernel.SDX2000_Instrument(source, SDXNotSuported);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsQueryRFSuppressor:
+
+                                strRet = "SUPPRESSOR=";
+                                strRet += evmeniaDMETx.chkSuppressionOut.Checked ? "ON;AMPLITUDE=--;POSITION=--;WIDTH=--" : "OFF;AMPLITUDE=--;POSITION=--;WIDTH=--";
+                                
+                                FromUIToKernel.SDX2000_Instrument(source, strRet);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsPosSLSSuppSignalUUTRef:
+                            case (int)eSDXCmdResponseModeS.mrmsPosSLSScopeUUTRef:
+                            case (int)eSDXCmdResponseModeS.mrmsSetPosSLSScopeUUTRef:
+                                FromUIToKernel.SDX2000_Instrument(source, SDXNotSuported);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsQueryRefSetup:
+                                // The DME side holds no setup for these, so the queries answer
+                                // with fixed INTERNAL strings.
+                                strRet = "REFERENCE=INTERNAL";
+                                FromUIToKernel.SDX2000_Instrument(source, strRet);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsFreqVariation:
+                                FromUIToKernel.SDX2000_Instrument(source, SDXNotSuported);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsQueryFreqVariation:
+                                strRet = "PRF=INTERNAL";
+                                FromUIToKernel.SDX2000_Instrument(source, strRet);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsModOutAmpVar:
+                                FromUIToKernel.SDX2000_Instrument(source, SDXNotSuported);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsQueryModOutAmpVar:
+                                strRet = "MODULATION=INTERNAL";
+                                FromUIToKernel.SDX2000_Instrument(source, strRet);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsModOutDelayVar:
+                                FromUIToKernel.SDX2000_Instrument(source, SDXNotSuported);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsQueryModOutDelayVar:
+                                strRet = "GATE=INTERNAL";
+                                FromUIToKernel.SDX2000_Instrument(source, strRet);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsModOutDurationVar:
+                                FromUIToKernel.SDX2000_Instrument(source, SDXNotSuported);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsQueryModOutDurationVar:
+                                strRet = "VIDEO=INTERNAL";
+                                FromUIToKernel.SDX2000_Instrument(source, strRet);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsRFPowerBottomVar:
+                                FromUIToKernel.SDX2000_Instrument(source, SDXNotSuported);
+                                break;
+                            case (int)eSDXCmdResponseModeS.mrmsQueryRFPowerBottomVar:
+                                FromUIToKernel.SDX2000_Instrument(source, SDXNotSuported);
+                                break;
+                        }
+                        // As on the transponder side, any command in pulsed mode starts the DME
+                        // test.
+                        if (!SDX_RF_OUT_CW)
+                            evmeniaDMETx.chkStartStop.Checked = true;
+                    }
+                }
+            }
+            catch (Exception SDXE)
+            {
+                // Any exception, such as a missing field or a bad number, is shown on the form and
+                // not re-thrown. No reply is sent to the controller.
+                ShowErrorIndicator(txtMenuName, "Refresh Controls - SDX-2000 Mode S Commands - " + SDXE.Message, "Update Failed", true);
+                
+            }
+            finally
+            {
+                if (this.collectionMenus[(int)currentMenu].ToString().CompareTo(myMenus.GetMenuName(eMenu.mnuTPx_Transponder)) == 0)
+                    evmeniaXPDRSDX.DefineTestModeBySDXCmd = false;
+
+                // This is always signalled, even after an error, so whoever waits on
+                // doScenarioMember is released.
+                this.doScenarioMember.Set();
+            }
+        }
+    }
+}

@@ -1,0 +1,444 @@
+using System;
+using System.Windows.Forms;
+using System.ServiceProcess;
+using System.Runtime.CompilerServices;
+using System.Runtime.Serialization.Json;
+using System.Data.SqlClient;
+using System.Security.Cryptography;
+using System.Drawing.Imaging;
+using SYTATIX;
+
+using TPGEMessage;
+using DataEncryptor;
+using BetterComboBox;
+using TPGEUtilities;
+using DorbeVan;
+using NationalInstruments.UI;
+using NationalInstruments.UI.WindowsForms;
+using System.Diagnostics;
+using TPGEReedSol;
+
+namespace PelsaDex
+{
+    public partial class frmTMain : System.Windows.Forms.Form
+    {
+        // This routine fires on a click of the instrument on,off switch on an Instrument driver
+        private void HandleEventGenOnOffOnStateChanged(System.Object sender, ActionEventArgs e)
+        {
+            NationalInstruments.UI.WindowsForms.Switch thisSwitch;
+            thisSwitch = ((NationalInstruments.UI.WindowsForms.Switch)(sender));
+            string[] thisArray;
+            // Field 0 selects the channel. Each channel maps to a fixed set of tables: settings
+            // table 1+channel, state table 9+channel, and main-screen table 4+channel. For
+            // example, channel 2 uses settings table 3, state table 11 and main table 6.
+            thisArray = thisSwitch.Tag.ToString().Split(',');
+
+            // convert number.
+            int iSymbolRateOffset = Convert.ToInt16(thisArray[1]);
+
+            string strName = thisArray[2];
+            double dSymbLimit = 0;
+
+            //test if the data is changing and results are range.
+            if ((iSymbolRateOffset >= 0) && (strName.Length > 0) && (tcasSettingScreen.LoadingPage == false))
+            {
+                // With a live binding, WriteValue pushes the switch value into its bound source
+                // before the tables are touched. The unbound branch instead writes column 9 of the
+                // settings table directly.
+                if (thisSwitch.DataBindings["Value"].IsBinding)
+                {
+                    thisSwitch.DataBindings["Value"].WriteValue();
+
+                    // Field 0 is parsed again in every comparison. Convert.ToByte throws on text
+                    // that is not a number in 0..255. An index above 5 matches no branch, so no
+                    // controls or tables change.
+                    if (Convert.ToByte(thisArray[0]) == 0)
+                    {
+                        tcasSettingScreen.numSignalAFreq.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.swhSignalAModulation.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.cboSignalAPath.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.swhSignalAExtMod.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.numSignalAPhase.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.numSignalAPower.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.cboSignalARiseFall.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+
+                        tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][0] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][2] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][3] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][4] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][6] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][8] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+
+                        tcasSettingScreen.datasetTCASMenu.Tables[9].AcceptChanges();
+                    }
+                    else if (Convert.ToByte(thisArray[0]) == 1)
+                    {
+                        tcasSettingScreen.numSignalBFreq.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.swhSignalBModulation.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.cboSignalBPath.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.swhSignalBExtMod.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.numSignalBPhase.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.numSignalBPower.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.cboSignalBRiseFall.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+
+                        tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][0] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][2] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][3] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][4] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][6] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][8] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+
+                        tcasSettingScreen.datasetTCASMenu.Tables[10].AcceptChanges();
+                    }
+                    else if (Convert.ToByte(thisArray[0]) == 2)
+                    {
+                        tcasSettingScreen.numSignalCFreq.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.swhSignalCModulation.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.cboSignalCPath.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.swhSignalCExtMod.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.numSignalCPhase.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.numSignalCPower.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.cboSignalCRiseFall.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+
+                        tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][0] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][2] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][3] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][4] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][6] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][8] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+
+                        tcasSettingScreen.datasetTCASMenu.Tables[11].AcceptChanges();
+                    }
+                    else if (Convert.ToByte(thisArray[0]) == 3)
+                    {
+                        tcasSettingScreen.numSignalDFreq.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.swhSignalDModulation.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.cboSignalDPath.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.swhSignalDExtMod.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.numSignalDPhase.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.numSignalDPower.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.cboSignalDRiseFall.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+
+                        tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][0] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][2] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][3] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][4] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][6] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][8] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+
+                        tcasSettingScreen.datasetTCASMenu.Tables[12].AcceptChanges();
+                    }
+                    else if (Convert.ToByte(thisArray[0]) == 4)
+                    {
+                        tcasSettingScreen.numSignalEFreq.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.swhSignalEModulation.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.cboSignalEPath.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.swhSignalEExtMod.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.numSignalEPhase.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.numSignalEPower.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.cboSignalERiseFall.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+
+                        tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][0] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][2] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][3] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][4] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][6] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][8] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+
+                        tcasSettingScreen.datasetTCASMenu.Tables[13].AcceptChanges();
+                    }
+                    else if (Convert.ToByte(thisArray[0]) == 5)
+                    {
+                        tcasSettingScreen.numSignalFFreq.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.swhSignalFModulation.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.cboSignalFPath.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.swhSignalFExtMod.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.numSignalFPhase.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.numSignalFPower.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.cboSignalFRiseFall.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+
+                        tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][0] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][2] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][3] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][4] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][6] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][8] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+
+                        tcasSettingScreen.datasetTCASMenu.Tables[14].AcceptChanges();
+                    }
+                }
+                else
+                {
+                    // Unbound switch: the on/off state is stored in column 9 of settings table
+                    // 1+channel. Channel 0 writes table 1, and channel 5 writes table 6.
+                    switch (Convert.ToByte(thisArray[0]))
+                    {
+                        case 0:
+                            tcasSettingScreen.datasetTCASMenu.Tables[1].Rows[0][9] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                            break;
+
+                        case 1:
+                            tcasSettingScreen.datasetTCASMenu.Tables[2].Rows[0][9] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                            break;
+
+                        case 2:
+                            tcasSettingScreen.datasetTCASMenu.Tables[3].Rows[0][9] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                            break;
+
+                        case 3:
+                            tcasSettingScreen.datasetTCASMenu.Tables[4].Rows[0][9] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                            break;
+
+                        case 4:
+                            tcasSettingScreen.datasetTCASMenu.Tables[5].Rows[0][9] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                            break;
+
+                        case 5:
+                            tcasSettingScreen.datasetTCASMenu.Tables[6].Rows[0][9] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                            break;
+                    }
+                }
+
+                switch (Convert.ToByte(thisArray[0]))
+                {
+                    case 0:
+                        tcasSettingScreen.datasetTCASMenu.Tables[1].AcceptChanges();
+                        tcasmainScreen.dataSetTCASMain.Tables[4].Rows[0][9] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[4].AcceptChanges();
+                        break;
+
+                    case 1:
+                        tcasSettingScreen.datasetTCASMenu.Tables[2].AcceptChanges();
+                        tcasmainScreen.dataSetTCASMain.Tables[5].Rows[0][9] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[5].AcceptChanges();
+                        break;
+
+                    case 2:
+                        tcasSettingScreen.datasetTCASMenu.Tables[3].AcceptChanges();
+                        tcasmainScreen.dataSetTCASMain.Tables[6].Rows[0][9] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[6].AcceptChanges();
+                        break;
+
+                    case 3:
+                        tcasSettingScreen.datasetTCASMenu.Tables[4].AcceptChanges();
+                        tcasmainScreen.dataSetTCASMain.Tables[7].Rows[0][9] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[7].AcceptChanges();
+                        break;
+
+                    case 4:
+                        tcasSettingScreen.datasetTCASMenu.Tables[5].AcceptChanges();
+                        tcasmainScreen.dataSetTCASMain.Tables[8].Rows[0][9] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[8].AcceptChanges();
+                        break;
+
+                    case 5:
+                        tcasSettingScreen.datasetTCASMenu.Tables[6].AcceptChanges();
+                        tcasmainScreen.dataSetTCASMain.Tables[9].Rows[0][9] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[9].AcceptChanges();
+                        break;
+                }
+
+                // Turning a channel on reads its limit from column 0 of settings table 1+channel.
+                // Turning it off leaves dSymbLimit at 0.
+                if (tcasSettingScreen.FactorySetting == false)
+                {
+                    if ((bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value == true)
+                    {
+                        switch (Convert.ToByte(thisArray[0]))
+                        {
+                            case 0:
+                                dSymbLimit = (double)(System.Double)tcasSettingScreen.datasetTCASMenu.Tables[1].Rows[0][0];
+                                break;
+
+                            case 1:
+                                dSymbLimit = (double)(System.Double)tcasSettingScreen.datasetTCASMenu.Tables[2].Rows[0][0];
+                                break;
+
+                            case 2:
+                                dSymbLimit = (double)(System.Double)tcasSettingScreen.datasetTCASMenu.Tables[3].Rows[0][0];
+                                break;
+
+                            case 3:
+                                dSymbLimit = (double)(System.Double)tcasSettingScreen.datasetTCASMenu.Tables[4].Rows[0][0];
+                                break;
+
+                            case 4:
+                                dSymbLimit = (double)(System.Double)tcasSettingScreen.datasetTCASMenu.Tables[5].Rows[0][0];
+                                break;
+
+                            case 5:
+                                dSymbLimit = (double)(System.Double)tcasSettingScreen.datasetTCASMenu.Tables[6].Rows[0][0];
+                                break;
+                        }
+                    }
+                    else
+                    {
+                        switch (Convert.ToByte(thisArray[0]))
+                        {
+                            case 0:
+                                tcasSettingScreen.datasetTCASMenu.Tables[1].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                                break;
+
+                            case 1:
+                                tcasSettingScreen.datasetTCASMenu.Tables[2].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                                break;
+
+                            case 2:
+                                tcasSettingScreen.datasetTCASMenu.Tables[3].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                                break;
+
+                            case 3:
+                                tcasSettingScreen.datasetTCASMenu.Tables[4].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                                break;
+
+                            case 4:
+                                tcasSettingScreen.datasetTCASMenu.Tables[5].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                                break;
+
+                            case 5:
+                                tcasSettingScreen.datasetTCASMenu.Tables[6].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                                break;
+                        }
+                    }
+
+                    SetSignalOnOff(Convert.ToUInt16(thisArray[0]), dSymbLimit, ((bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value ? (byte)1 : (byte)0));
+                }
+
+
+                ThruCollectionForEnablingSoftKeys();
+
+                return;
+            }
+
+            // An index outside 0..5 matches no case and leaves everything unchanged. Text that is
+            // not a number in 0..255 throws from Convert.ToByte.
+            switch (Convert.ToByte(thisArray[0]))
+            {
+                case 0:
+                    tcasSettingScreen.numSignalAFreq.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.swhSignalAModulation.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.cboSignalAPath.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.swhSignalAExtMod.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.numSignalAPhase.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.numSignalAPower.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.cboSignalARiseFall.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+
+                    tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][0] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][2] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][3] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][4] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][6] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][8] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+
+                    tcasSettingScreen.datasetTCASMenu.Tables[9].AcceptChanges();
+                    break;
+
+                case 1:
+                    tcasSettingScreen.numSignalBFreq.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.swhSignalBModulation.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.cboSignalBPath.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.swhSignalBExtMod.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.numSignalBPhase.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.numSignalBPower.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.cboSignalBRiseFall.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+
+                    tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][0] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][2] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][3] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][4] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][6] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][8] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+
+                    tcasSettingScreen.datasetTCASMenu.Tables[10].AcceptChanges();
+                    break;
+
+                case 2:
+                    tcasSettingScreen.numSignalCFreq.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.swhSignalCModulation.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.cboSignalCPath.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.swhSignalCExtMod.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.numSignalCPhase.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.numSignalCPower.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.cboSignalCRiseFall.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+
+                    tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][0] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][2] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][3] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][4] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][6] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][8] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+
+                    tcasSettingScreen.datasetTCASMenu.Tables[11].AcceptChanges();
+                    break;
+
+                case 3:
+                    tcasSettingScreen.numSignalDFreq.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.swhSignalDModulation.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.cboSignalDPath.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.swhSignalDExtMod.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.numSignalDPhase.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value; ;
+                    tcasSettingScreen.numSignalDPower.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.cboSignalDRiseFall.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+
+                    tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][0] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][2] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][3] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][4] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][6] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][8] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+
+                    tcasSettingScreen.datasetTCASMenu.Tables[12].AcceptChanges();
+                    break;
+
+                case 4:
+                    tcasSettingScreen.numSignalEFreq.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.swhSignalEModulation.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.cboSignalEPath.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.swhSignalEExtMod.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.numSignalEPhase.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.numSignalEPower.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.cboSignalERiseFall.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;  
+
+                    tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][0] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][2] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][3] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][4] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][6] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][8] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+
+                    tcasSettingScreen.datasetTCASMenu.Tables[13].AcceptChanges();
+                    break;
+                case 5:
+                    tcasSettingScreen.numSignalFFreq.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.swhSignalFModulation.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.cboSignalFPath.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.swhSignalFExtMod.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.numSignalFPhase.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.numSignalFPower.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.cboSignalFRiseFall.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+
+                    tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][0] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][2] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][3] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][4] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][6] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][8] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+
+                    tcasSettingScreen.datasetTCASMenu.Tables[14].AcceptChanges();
+                    break;
+            }
+        }
+    }
+}

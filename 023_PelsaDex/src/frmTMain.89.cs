@@ -1,0 +1,845 @@
+using System;
+using System.Collections.Generic;
+using System.Resources;
+using System.Data;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using IPAddressControlLib;
+using System.Collections;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.IO.Ports;
+using EVMENIAReedSol;
+using DorbeVan;
+using EVMENIAUtilities;
+using TalsaVex;
+using EVMENIAExportData;
+using EVMENIAFruitPower;
+using EVMENIAMessage;
+using SYTATIX;
+using EVMENIADictionary;
+using GarneVik;
+using DataEncryptor;
+using System.Security.Cryptography;
+using System.Net.NetworkInformation;
+using System.Reflection.Emit;
+using NationalInstruments;
+using System.Linq;
+using AlvaLor;
+using System.Security.Principal;
+
+using NumericEntry;
+using System.Xml.Linq;
+using System.ServiceProcess;
+using System.ServiceModel;
+using TrafficDisplay;
+using ListBox = System.Windows.Forms.ListBox;
+using MenuItem = System.Windows.Forms.MenuItem;
+using System.Windows.Markup;
+
+/// <summary>
+/// Entry into ADSBTouchScreen
+/// </summary>
+namespace PelsaDex
+{
+    public partial class frmTMain : System.Windows.Forms.Form
+    {
+        #region Safety Intruder Variables
+        internal const int TOKEN_ADJUST_PRIVILEGES = 32;
+        #endregion
+
+        #region GlobalClasses
+        public System.Windows.Forms.Panel panelDisplay;
+        private bool CreatingIntruderPage;
+        public AlvaLor.EVMENIAIntruder tcasIntruder;
+        public static AlvaLor.EVMENIAScenario currentScenario = new AlvaLor.EVMENIAScenario();
+        public static EVMENIAContainer myContainer = new EVMENIAContainer();
+        public static EVMENIAUtility mytools = new EVMENIAUtility(currentScenario);
+
+        #endregion
+
+        /// <summary>
+        /// Re-encodes an intruder's surface position squitter, and its BDS rows with value 6 or 9,
+        /// from the intruder's current speed and heading. Modes 0, 1, 2 and 5 are handled; any
+        /// other mode does nothing. Rows are edited in place, and nothing is removed or
+        /// rescheduled.
+        /// </summary>
+        private void UpdateSurfaceSquittersOfIntruder(short intruderNum, int intruderMode, string intruderType)
+        {
+            Type type1 = typeof(eIType);
+            eIType eIType = eIType.Ground;
+            int nTableIndex = 0;
+            int iType = 0;
+            short nMaskID = 0, nDF = 0;
+            double num = 0.0, result;
+            switch (intruderMode)
+            {
+                case 0:
+                case 5:
+                case 1:
+                case 2:
+                    // The type name is compared with the enum name at position 0 or 1. A name that
+                    // matches neither leaves table index 0 and the Ground type.
+                    if (intruderType == Enum.GetName(type1, 0))
+                    {
+                        eIType = eIType.Air;
+                        nTableIndex = 3;
+                    }
+                    if (intruderType == Enum.GetName(type1, 1))
+                    {
+                        eIType = eIType.Ground;
+                        nTableIndex = 2;
+                    }
+
+                    DataTable dataTable;
+                    DataRow[] rowArray1 = currentScenario.dataSetScenario.Tables[nTableIndex].Select("Number = " + intruderNum.ToString());
+                    // Both arms of this conditional read column 1, so Air and Ground take the
+                    // group from the same place.
+                    string modeSGroup1 = eIType == eIType.Air ? rowArray1[0][1].ToString() : rowArray1[0][1].ToString();
+                    // Only these three groups set the DO-260 level in the shared container. For
+                    // any other group, iType stays 0 and the container keeps whatever level it had
+                    // before.
+                    if (modeSGroup1.CompareTo("Mode S Extended") == 0 || modeSGroup1.CompareTo("TIS-B Only") == 0 || modeSGroup1.CompareTo("ADS-R") == 0)
+                    {
+                        string strDO260 = eIType == eIType.Air ? rowArray1[0][50].ToString() : rowArray1[0][50].ToString();
+                        if (strDO260.CompareTo("DO-260") == 0)
+                        {
+                            PelsaDex.frmTMain.myContainer.SetDO260(1);
+                            iType = 0;
+                        }
+                        else if (strDO260.CompareTo("DO-260A") == 0)
+                        {
+                            PelsaDex.frmTMain.myContainer.SetDO260(2);
+                            iType = 0;
+                        }
+                        else
+                        {
+                            // Any text other than "DO-260" or "DO-260A" is treated as level 3.
+                            // Only that case uses attribute table type 3 in the GetAttributeValue
+                            // calls below.
+                            PelsaDex.frmTMain.myContainer.SetDO260(3);
+                            iType = 3;
+                        }
+                    }
+                    DataRow[] rowArray2 = currentScenario.GetSquittersFromIntruder((int)intruderNum, eIType, "MaskID ASC");
+                    for (int index1 = 0; index1 < rowArray2.Length; ++index1)
+                    {
+                        // Only surface position squitters are re-encoded here. Every other
+                        // squitter keeps its stored frame.
+                        if (rowArray2[index1].ItemArray[3].ToString().ToUpper().Contains("SURFACE POSITION"))
+                        {
+                            nMaskID = Convert.ToInt16(rowArray2[index1][7].ToString());
+                            DataTable maskIdFieldsCollection1 = myContainer.GetMaskIDFieldsCollection((int)nMaskID, (byte[])rowArray2[index1][1]);
+                            for (int index2 = 0; index2 < maskIdFieldsCollection1.Rows.Count; ++index2)
+                            {
+                                // Only field codes 38 and 46 get new values. Every other code,
+                                // including the ones listed explicitly, leaves the field as it is.
+                                switch (Convert.ToInt16(maskIdFieldsCollection1.Rows[index2][4]))
+                                {
+                                    case 1:
+                                    case 6:
+                                    case 9:
+                                    case 33:
+                                        continue;
+                                    case 38:
+                                        switch (eIType)
+                                        {
+                                            case eIType.Air:
+                                                // When the mode column says "Speed", the numeric
+                                                // value in column 68 is encoded and column 8 is
+                                                // cleared. Otherwise the text in column 69 is mapped
+                                                // through attribute 24 and is also kept in column 8,
+                                                // so the chosen label can be shown again later.
+                                                if (rowArray1[0][67].ToString().CompareTo("Speed") == 0)
+                                                {
+                                                    maskIdFieldsCollection1.Rows[index2][2] = mytools.FieldFormat(Convert.ToDouble(rowArray1[0][68].ToString()), maskIdFieldsCollection1.Rows[index2][6].ToString(), maskIdFieldsCollection1.Rows[index2][11].ToString());
+                                                    maskIdFieldsCollection1.Rows[index2][8] = "";
+                                                    break;
+                                                }
+                                                maskIdFieldsCollection1.Rows[index2][2] = mytools.FieldFormat((double)myContainer.GetAttributeValue(24, iType, rowArray1[0][69].ToString()), maskIdFieldsCollection1.Rows[index2][6].ToString(), maskIdFieldsCollection1.Rows[index2][11].ToString());
+                                                maskIdFieldsCollection1.Rows[index2][8] = rowArray1[0][69].ToString();
+                                                break;
+                                            case eIType.Ground:
+                                                if (rowArray1[0][67].ToString().CompareTo("Speed") == 0)
+                                                {
+                                                    maskIdFieldsCollection1.Rows[index2][2] = mytools.FieldFormat(Convert.ToDouble(rowArray1[0][68].ToString()), maskIdFieldsCollection1.Rows[index2][6].ToString(), maskIdFieldsCollection1.Rows[index2][11].ToString());
+                                                    maskIdFieldsCollection1.Rows[index2][8] = "";
+                                                    break;
+                                                }
+                                                maskIdFieldsCollection1.Rows[index2][2] = mytools.FieldFormat((double)myContainer.GetAttributeValue(24, iType, rowArray1[0][69].ToString()), maskIdFieldsCollection1.Rows[index2][6].ToString(), maskIdFieldsCollection1.Rows[index2][11].ToString());
+                                                maskIdFieldsCollection1.Rows[index2][8] = rowArray1[0][69].ToString();
+                                                break;
+                                        }
+                                        break;
+                                    case 45:
+                                        continue;
+                                    case 46:
+                                        switch (eIType)
+                                        {
+                                            case eIType.Air:
+                                                if (double.TryParse(rowArray1[0][20].ToString(), out result))
+                                                {
+                                                    // Negative headings are moved into the 0 to 360
+                                                    // range before formatting. For example, -90 becomes
+                                                    // 270.
+                                                    num = result < 0.0 ? result + 360.0 : result;
+                                                }
+                                                else
+                                                {
+                                                    // If the cell does not parse as a number, the
+                                                    // heading falls back to 0 and is not left at the
+                                                    // previous field's value.
+                                                    num = 0.0;
+                                                }
+                                                maskIdFieldsCollection1.Rows[index2][2] = mytools.FieldFormat(num, maskIdFieldsCollection1.Rows[index2][6].ToString(), maskIdFieldsCollection1.Rows[index2][11].ToString());
+                                                break;
+                                            case eIType.Ground:
+                                                if (double.TryParse(rowArray1[0][18].ToString(), out result))
+                                                {
+                                                    num = result < 0.0 ? result + 360.0 : result;
+                                                }
+                                                else
+                                                {
+                                                    num = 0.0;
+                                                }
+                                                maskIdFieldsCollection1.Rows[index2][2] = mytools.FieldFormat(num, maskIdFieldsCollection1.Rows[index2][6].ToString(), maskIdFieldsCollection1.Rows[index2][11].ToString());
+                                                break;
+                                        }
+                                        break;
+                                    case 53:
+                                    case 54:
+                                    case 55:
+                                    case 72:
+                                        continue;
+                                    default:
+                                        continue;
+                                }
+                            }
+                            // The edited fields have to be pushed back into the container before
+                            // GetEncodingFrame. The frame is built from the container's current
+                            // fields for this MaskID.
+                            myContainer.UpdateDecodedFields(maskIdFieldsCollection1);
+                            ArrayList encodingFrame = myContainer.GetEncodingFrame((int)nMaskID);
+                            // An empty encoding frame leaves the stored row unchanged. Columns 1
+                            // and 2 are only ever replaced together.
+                            if (encodingFrame.Count > 0)
+                            {
+                                // BeginEdit and EndEdit let both columns change as one row edit.
+                                rowArray2[index1].BeginEdit();
+                                rowArray2[index1][1] = encodingFrame[0];
+                                rowArray2[index1][2] = encodingFrame[1];
+                                rowArray2[index1].EndEdit();
+                            }
+                        }
+                    }
+                    DataRow[] rowArray3 = currentScenario.GetBDSRegisterFromIntruder((int)intruderNum, eIType);
+                    for (int index3 = 0; index3 < rowArray3.Length; ++index3)
+                    {
+                        nDF = Convert.ToInt16(rowArray3[index3].ItemArray[2].ToString());
+                        // Only BDS rows whose column 2 value is 9 or 6 are re-encoded with the
+                        // same field rules as the surface squitters.
+                        if (nDF == 9 || nDF == 6)
+                        {
+                            nMaskID = Convert.ToInt16(rowArray3[index3][8].ToString());
+                            DataTable maskIdFieldsCollection2 = myContainer.GetMaskIDFieldsCollection((int)nMaskID, (byte[])rowArray3[index3][3]);
+                            for (int index4 = 0; index4 < maskIdFieldsCollection2.Rows.Count; ++index4)
+                            {
+                                switch (Convert.ToInt16(maskIdFieldsCollection2.Rows[index4][4]))
+                                {
+                                    case 1:
+                                    case 6:
+                                    case 9:
+                                    case 33:
+                                        continue;
+                                    case 38:
+                                        switch (eIType)
+                                        {
+                                            case eIType.Air:
+                                                if (rowArray1[0][67].ToString().CompareTo("Speed") == 0)
+                                                {
+                                                    maskIdFieldsCollection2.Rows[index4][2] = mytools.FieldFormat(Convert.ToDouble(rowArray1[0][68].ToString()), maskIdFieldsCollection2.Rows[index4][6].ToString(), maskIdFieldsCollection2.Rows[index4][11].ToString());
+                                                    maskIdFieldsCollection2.Rows[index4][8] = "";
+                                                    break;
+                                                }
+                                                maskIdFieldsCollection2.Rows[index4][2] = mytools.FieldFormat((double)myContainer.GetAttributeValue(24, iType, rowArray1[0][69].ToString()), maskIdFieldsCollection2.Rows[index4][6].ToString(), maskIdFieldsCollection2.Rows[index4][11].ToString());
+                                                maskIdFieldsCollection2.Rows[index4][8] = rowArray1[0][69].ToString();
+                                                break;
+                                            case eIType.Ground:
+                                                if (rowArray1[0][67].ToString().CompareTo("Speed") == 0)
+                                                {
+                                                    maskIdFieldsCollection2.Rows[index4][2] = mytools.FieldFormat(Convert.ToDouble(rowArray1[0][68].ToString()), maskIdFieldsCollection2.Rows[index4][6].ToString(), maskIdFieldsCollection2.Rows[index4][11].ToString());
+                                                    maskIdFieldsCollection2.Rows[index4][8] = "";
+                                                    break;
+                                                }
+                                                maskIdFieldsCollection2.Rows[index4][2] = mytools.FieldFormat((double)myContainer.GetAttributeValue(24, iType, rowArray1[0][69].ToString()), maskIdFieldsCollection2.Rows[index4][6].ToString(), maskIdFieldsCollection2.Rows[index4][11].ToString());
+                                                maskIdFieldsCollection2.Rows[index4][8] = rowArray1[0][69].ToString();
+                                                break;
+                                        }
+                                        break;
+                                    case 45:
+                                        continue;
+                                    case 46:
+                                        switch (eIType)
+                                        {
+                                            case eIType.Air:
+                                                if (double.TryParse(rowArray1[0][20].ToString(), out result))
+                                                {
+                                                    // Same normalisation as above: -45 becomes 315.
+                                                    num = result < 0.0 ? result + 360.0 : result;
+                                                }
+                                                else
+                                                {
+                                                    num = 0.0;
+                                                }
+                                                maskIdFieldsCollection2.Rows[index4][2] = mytools.FieldFormat(num, maskIdFieldsCollection2.Rows[index4][6].ToString(), maskIdFieldsCollection2.Rows[index4][11].ToString());
+                                                break;
+                                            case eIType.Ground:
+                                                if (double.TryParse(rowArray1[0][18].ToString(), out result))
+                                                {
+                                                    num = result < 0.0 ? result + 360.0 : result;
+                                                }
+                                                else
+                                                {
+                                                    num = 0.0;
+                                                }
+                                                maskIdFieldsCollection2.Rows[index4][2] = mytools.FieldFormat(num, maskIdFieldsCollection2.Rows[index4][6].ToString(), maskIdFieldsCollection2.Rows[index4][11].ToString());
+                                                break;
+                                        }
+                                        break;
+                                    case 53:
+                                    case 54:
+                                    case 55:
+                                    case 72:
+                                        continue;
+                                    default:
+                                        continue;
+                                }
+                            }
+                            myContainer.UpdateDecodedFields(maskIdFieldsCollection2);
+                            ArrayList encodingFrame = myContainer.GetEncodingFrame((int)nMaskID);
+                            if (encodingFrame.Count > 0)
+                            {
+                                rowArray3[index3].BeginEdit();
+                                rowArray3[index3][3] = encodingFrame[0];
+                                rowArray3[index3][4] = encodingFrame[1];
+                                rowArray3[index3].EndEdit();
+                            }
+                        }
+                    }
+                    break;
+            }
+        }
+        /// <summary>
+        /// Replaces the velocity squitter and register 9 of one intruder with freshly built
+        /// defaults. Only the first matching row of each kind is removed.
+        /// </summary>
+        private void UpdateVelocityTypeSquitterOfIntruderByGround(short intruderNum, int intruderMode, string intruderType, bool updatemsschedule)
+        {
+ 
+            Type type1 = typeof(eIType);
+            eIType eIType = eIType.Ground;
+            int nTableIndex = 0;
+            int nTableIndex1 = 0;
+            int nTableIndex2 = 0;
+            int num1 = 0;
+            int num2 = 0;
+            short nextExtDF;
+            // imf value 9 is passed to both Create calls so that the defaults are built for this
+            // one register only.
+            byte imf = 9;
+            switch (intruderMode)
+            {
+                case 0:
+                case 5:
+                case 1:
+                case 2:
+                    if (intruderType == Enum.GetName(type1, 0))
+                    {
+                        eIType = eIType.Air;
+                        nTableIndex = 6;
+                        nTableIndex1 = 8;
+                        nTableIndex2 = 3;
+                        num1 = 32;
+                        num2 = 33;
+                    }
+                    if (intruderType == Enum.GetName(type1, 1))
+                    {
+                        eIType = eIType.Ground;
+                        nTableIndex = 5;
+                        nTableIndex1 = 7;
+                        nTableIndex2 = 2;
+                        num1 = 30;
+                        num2 = 31;
+                    }
+                    DataTable defaultSquitters;
+                    DataRow[] rowArray1 = currentScenario.GetSquittersFromIntruder((int)intruderNum, eIType, "MaskID ASC");
+                    for (int index = 0; index < rowArray1.Length; ++index)
+                    {
+                        if (rowArray1[index].ItemArray[3].ToString().ToUpper().Contains("VELOCITY OVER GROUND") || rowArray1[index].ItemArray[3].ToString().ToUpper().Contains("AIRSPEED AND HEADING"))
+                        {
+                            // The transmission schedule entry is dropped only when it is not being
+                            // rebuilt. When updatemsschedule is true, the Create calls below are
+                            // left to handle the schedule.
+                            if (!updatemsschedule)
+                                currentScenario.RemoveMSSchedule("INumber = " + intruderNum.ToString() + " AND MaskID = " + rowArray1[index].ItemArray[7].ToString(), eIType);
+                            // The old row has to be removed before the defaults are created. If it
+                            // were not, the intruder could end up with two velocity squitters.
+                            currentScenario.dataSetScenario.Tables[nTableIndex].Rows.Remove(rowArray1[index]);
+                            break;
+                        }
+                    }
+                    DataRow[] rowArray2 = currentScenario.GetBDSRegisterFromIntruder((int)intruderNum, eIType);
+                    for (int index = 0; index < rowArray2.Length; ++index)
+                    {
+                        if (Convert.ToInt16(rowArray2[index].ItemArray[2].ToString()) == 9)
+                        {
+                            currentScenario.dataSetScenario.Tables[nTableIndex1].Rows.Remove(rowArray2[index]);
+                            break;
+                        }
+                    }
+                    DataRow[] rowArray3 = currentScenario.dataSetScenario.Tables[nTableIndex2].Select("Number = " + intruderNum.ToString());
+                    for (int index = 0; index < rowArray3.Length; ++index)
+                    {
+                        nextExtDF = Convert.ToInt16(rowArray3[index].ItemArray[num1].ToString());
+                        defaultSquitters = myContainer.GetDefaultSquitters((int)nextExtDF);
+                        currentScenario.CreateDefaultSquitters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, (int)nextExtDF, Convert.ToInt16(rowArray3[index].ItemArray[num2].ToString()), rowArray3[index].ItemArray, defaultSquitters, eIType, imf, updatemsschedule);
+                        // BDS defaults are only rebuilt when the intruder's DF equals the extended
+                        // DF.
+                        if (nextExtDF == mytools.ExtendedDF)
+                            currentScenario.CreateDefaultBDSRegisters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, rowArray3[index].ItemArray, eIType, imf);
+                    }
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Same replacement as for velocity, but for the identification squitter and register 8.
+        /// Afterwards the payload bits of register 32 are brought in line with the new register 8.
+        /// </summary>
+        private void UpdateIdentificationSquitterOfIntruder(short intruderNum, int intruderMode, string intruderType, uint iaddress,bool updatemsschedule)
+        {
+            Type type1 = typeof(eIType);
+            eIType eIType = eIType.Ground;
+            int nTableIndex = 0;
+            int nTableIndex1 = 0;
+            int nTableIndex2 = 0;
+            int num1 = 0;
+            int num2 = 0;
+            short nextExtDF;
+            short num8 = 0;
+            switch (intruderMode)
+            {
+                case 0:
+                case 5:
+                case 1:
+                case 2:
+                    if (intruderType == Enum.GetName(type1, 0))
+                    {
+                        eIType = eIType.Air;
+                        nTableIndex = 6;
+                        nTableIndex1 = 8;
+                        nTableIndex2 = 3;
+                        num1 = 32;
+                        num2 = 33;
+                    }
+                    if (intruderType == Enum.GetName(type1, 1))
+                    {
+                        eIType = eIType.Ground;
+                        nTableIndex = 5;
+                        nTableIndex1 = 7;
+                        nTableIndex2 = 2;
+                        num1 = 30;
+                        num2 = 31;
+                    }
+                    DataTable defaultSquitters;
+                    DataRow[] rowArray1 = currentScenario.GetSquittersFromIntruder((int)intruderNum, eIType, "MaskID ASC");
+                    for (int index = 0; index < rowArray1.Length; ++index)
+                    {
+                        if (rowArray1[index].ItemArray[3].ToString().ToUpper().Contains("IDENTIFICATION"))
+                        {
+                            if (!updatemsschedule)
+                                currentScenario.RemoveMSSchedule("INumber = " + intruderNum.ToString() + " AND MaskID = " + rowArray1[index].ItemArray[7].ToString(), eIType);
+                            currentScenario.dataSetScenario.Tables[nTableIndex].Rows.Remove(rowArray1[index]);
+                            break;
+                        }
+                    }
+                    DataRow[] rowArray2 = currentScenario.GetBDSRegisterFromIntruder((int)intruderNum, eIType);
+                    for (int index = 0; index < rowArray2.Length; ++index)
+                    {
+                        num8 = Convert.ToInt16(rowArray2[index].ItemArray[2].ToString());
+                        if (num8 == 8)
+                        {
+                            currentScenario.dataSetScenario.Tables[nTableIndex1].Rows.Remove(rowArray2[index]);
+                            break;
+                        }
+                    }
+                    DataRow[] rowArray3 = currentScenario.dataSetScenario.Tables[nTableIndex2].Select("Number = " + intruderNum.ToString());
+                    for (int index = 0; index < rowArray3.Length; ++index)
+                    {
+                        nextExtDF = Convert.ToInt16(rowArray3[index].ItemArray[num1].ToString());
+                        defaultSquitters = myContainer.GetDefaultSquitters((int)nextExtDF);
+                        currentScenario.CreateDefaultSquitters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, (int)nextExtDF, Convert.ToInt16(rowArray3[index].ItemArray[num2].ToString()), rowArray3[index].ItemArray, defaultSquitters, eIType, 8, updatemsschedule);
+                        if (nextExtDF == mytools.ExtendedDF)
+                        {
+                            currentScenario.CreateDefaultBDSRegisters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, rowArray3[index].ItemArray, eIType, 8);
+
+                            // This lookup reuses rowArray2. It has to come after
+                            // CreateDefaultBDSRegisters so it sees the register 8 row that call
+                            // just created.
+                            rowArray2 = currentScenario.GetBDSRegisterByRegisterNumber((int)intruderNum, 8, eIType);
+                            string strValue1 = "";
+                            for (int index3 = 0; index3 < rowArray2.Length; ++index3)
+                            {
+                                DataRow dataRow = rowArray2[index3];
+                                // Only the last row found for register 8 sets strValue1. Its bits
+                                // 40 to 87 become the source for the copy below.
+                                strValue1 = mytools.GetHexFormat(mytools.GetBinFormat(dataRow[4].ToString(), 112).Substring(40, 56 - 8));
+                            }
+                            // If there is no register 8 row, strValue1 stays empty and the
+                            // register 32 rows are left as they are.
+                            if (strValue1.Length > 0)
+                            {
+                                uint ulAA = 0;
+                                byte capability = 0;
+                                byte df = 0;
+                                byte imf;
+                                // Register number 32 is taken from the constant at line 52. Every
+                                // row found for it gets the 48 payload bits copied out of register
+                                // 8, and is then re-split with this intruder's address.
+                                rowArray2 = currentScenario.GetBDSRegisterByRegisterNumber((int)intruderNum, TOKEN_ADJUST_PRIVILEGES, eIType);
+                                for (int index3 = 0; index3 < rowArray2.Length; ++index3)
+                                {
+                                    DataRow dataRow = rowArray2[index3];
+                                    dataRow.BeginEdit();
+                                    short nLength1 = Convert.ToInt16(dataRow[6].ToString());
+                                    string strValue2 = mytools.GetBinFormat(dataRow[4].ToString(), nLength1);
+                                    // Replace bits 40 to 87 (48 bits, since 56 - 8 = 48) of this
+                                    // register's frame with the same span from register 8. For a
+                                    // 112-bit frame this leaves the first 40 bits and the last 24
+                                    // bits untouched.
+                                    strValue2 = strValue2.Remove(40, 56 - 8).Insert(40, mytools.GetBinFormat(strValue1, 56 - 8));
+                                    imf = Convert.ToByte(dataRow[5].ToString());
+                                    // SplitFrameMessage rebuilds the frame around the intruder
+                                    // address and the own Mode S address. Its result comes back
+                                    // through the last ref argument, and that value is what is
+                                    // stored in columns 3 and 4. strValue1 is also passed by ref,
+                                    // so it may be overwritten inside the loop.
+                                    mytools.SplitFrameMessage(iaddress, (uint)mytools.OwnModeSAA, imf, (byte)nLength1, mytools.GetHexFormat(strValue2), ref df, ref capability, ref strValue1, ref ulAA, ref strValue2);
+                                    // Column 3 holds the frame as bytes and column 4 holds it as
+                                    // hex. Both must be written from the same strValue2 so they
+                                    // stay in step.
+                                    dataRow[3] = mytools.GetBytes(mytools.GetBinFormat(strValue2, nLength1));
+                                    dataRow[4] = strValue2;
+                                    dataRow.EndEdit();
+                                }
+                            }
+                        }
+                    }
+                    break;
+            }
+        }
+        
+        /// <summary>
+        /// Rebuilds every squitter of the intruder. Schedules, FMS entries and squitter rows are
+        /// all removed first. Default BDS registers are dropped, while the others are edited in
+        /// place from the intruder's row.
+        /// </summary>
+        private void UpdateSquitterOfIntruder(short intruderNum, int intruderMode, string intruderType,  bool updatemsschedule)
+        {
+            Type type1 = typeof(eIType);
+            eIType eIType = eIType.Ground;
+            int nTableIndex = 0;
+            int nTableIndex1 = 0;
+            int nTableIndex2 = 0;
+            int num1 = 0;
+            int num2 = 0;
+            int num3 = 0;
+            int num4 = 0;
+            int num5 = 0;
+            int num6 = 0;
+            short extDF = 0, num7 = 0, nMaskID = 0;
+            long ulSquitterId = 0;
+            DataTable defaultSquitters;
+            DataTable maskIdFieldsCollection = new DataTable();
+            DataTable df11Squitter = new DataTable();
+            switch (intruderMode)
+            {
+                case 0:
+                case 5:
+                case 1:
+                case 2:
+                    if (intruderType == Enum.GetName(type1, 0))
+                    {
+                        eIType = eIType.Air;
+                        nTableIndex = 6;
+                        nTableIndex1 = 8;
+                        nTableIndex2 = 3;
+                        num1 = 32;
+                        num2 = 33;
+                        num3 = 3;
+                        num4 = 4;
+                        num5 = 13;
+                        num6 = 38;
+                    }
+                    if (intruderType == Enum.GetName(type1, 1))
+                    {
+                        eIType = eIType.Ground;
+                        nTableIndex = 5;
+                        nTableIndex1 = 7;
+                        nTableIndex2 = 2;
+                        num1 = 30;
+                        num2 = 31;
+                        num3 = 48;
+                        num4 = 49;
+                        num5 = 11;
+                        num6 = 36;
+                    }
+                    DataRow[] relatedMSsquitter1 = currentScenario.GetSquittersFromIntruder((int)intruderNum, eIType, "MaskID ASC");
+                    for (int index = 0; index < relatedMSsquitter1.Length; ++index)
+                    {
+                        if (!updatemsschedule)
+                            currentScenario.RemoveMSSchedule("INumber = " + intruderNum.ToString() + " AND MaskID = " + relatedMSsquitter1[index].ItemArray[7].ToString(), eIType);
+                        // DeleteFMS runs before the row is removed, while its ItemArray can still
+                        // be read.
+                        mytools.DeleteFMS(currentScenario.dataSetScenario, relatedMSsquitter1[index].ItemArray, eIType);
+                        currentScenario.dataSetScenario.Tables[nTableIndex].Rows.Remove(relatedMSsquitter1[index]);
+                    }
+                    DataRow[] bdsRegisterFromIntruder = currentScenario.GetBDSRegisterFromIntruder((int)intruderNum, eIType);
+                    DataRow[] rowArray3 = currentScenario.dataSetScenario.Tables[nTableIndex2].Select("Number = " + intruderNum.ToString());
+                    for (int index = 0; index < bdsRegisterFromIntruder.Length; ++index)
+                    {
+                        if (mytools.IsDefaultBDSRegister(Convert.ToInt16(bdsRegisterFromIntruder[index].ItemArray[2].ToString())))
+                            currentScenario.dataSetScenario.Tables[nTableIndex1].Rows.Remove(bdsRegisterFromIntruder[index]);
+                        else
+                        {
+                            num7 = Convert.ToInt16(bdsRegisterFromIntruder[index][8].ToString());
+                            maskIdFieldsCollection = myContainer.GetMaskIDFieldsCollection((int)num7, (byte[])bdsRegisterFromIntruder[index][3]);
+                            // rowArray3[0] is the intruder's own row, so this assumes Select found
+                            // the intruder.
+                            currentScenario.EditBDSRow(eIType, maskIdFieldsCollection, rowArray3[0].ItemArray, bdsRegisterFromIntruder[index]);                          
+                        }
+
+                    }
+                    for (int index1 = 0; index1 < rowArray3.Length; ++index1)
+                    {
+                        if (currentScenario.ScenarioType == eScenarioType.Intruder || currentScenario.ScenarioType == eScenarioType.ADSB || currentScenario.ScenarioType == eScenarioType.Trackfile || currentScenario.ScenarioType == eScenarioType.AircraftState)
+                        {
+                            // A DF11 squitter is only added for mode 0 and for the four scenario
+                            // types listed.
+                            if (intruderMode == 0)
+                            {
+                                df11Squitter = myContainer.GetSquitterByMaskID(5);
+                                num7 = Convert.ToInt16(df11Squitter.Rows[0][0]);
+                                maskIdFieldsCollection = myContainer.GetMaskIDFieldsCollection(num7, (byte[])df11Squitter.Rows[0][2]);
+                                // These checks run after row 0 and the field collection have
+                                // already been read, so they only guard the CreateDF11 call.
+                                if (df11Squitter != null && df11Squitter.Rows.Count > 0 && maskIdFieldsCollection != null && maskIdFieldsCollection.Rows.Count > 0)
+                                {
+                                    currentScenario.CreateDF11(intruderNum, eIType, Convert.ToInt16(df11Squitter.Rows[0][0].ToString()), df11Squitter.Rows[0][1].ToString(), Convert.ToInt16(df11Squitter.Rows[0][5].ToString()), Convert.ToInt16(df11Squitter.Rows[0][4].ToString()), maskIdFieldsCollection, rowArray3[index1].ItemArray, ref ulSquitterId);
+                                    // A new schedule is created only if none exists for this
+                                    // intruder and MaskID, or if a rebuild was asked for. This
+                                    // avoids duplicate DF11 entries.
+                                    if (currentScenario.GetWptMSScheduleCount("INumber = " + intruderNum.ToString() + " And MaskID = " + df11Squitter.Rows[0][0].ToString(), "", eIType) <= 0 || updatemsschedule)
+                                        currentScenario.CreateMSSchedule(intruderNum, rowArray3[index1][num6].ToString(), eIType, Convert.ToInt16(df11Squitter.Rows[0][0].ToString()), Convert.ToDouble(rowArray3[index1].ItemArray[num3].ToString()), Convert.ToDouble(rowArray3[index1].ItemArray[num4].ToString()), (currentScenario.ScenarioType == eScenarioType.ADSB || currentScenario.ScenarioType == eScenarioType.AircraftState), 1.0, Convert.ToInt16(rowArray3[index1].ItemArray[num5].ToString()), ulSquitterId, updatemsschedule, mytools.DF11MaskID, false, 0, df11Squitter.Rows[0][1].ToString());
+
+                                }
+                            }
+                        }
+                        short nextExtDF = Convert.ToInt16(rowArray3[index1].ItemArray[num1].ToString());
+                        defaultSquitters = myContainer.GetDefaultSquitters((int)nextExtDF);
+                        if (defaultSquitters != null && defaultSquitters.Rows.Count > 0)
+                        {
+                            // Scenario list entry 58 uses the priority builder and passes the
+                            // ground speed settings. That branch never builds BDS defaults.
+                            if (currentScenario.ddlScenarios.SelectedIndex == 58)
+                            {
+                                currentScenario.CreatePriorityDefaultSquitters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, (int)nextExtDF, Convert.ToInt16(rowArray3[index1].ItemArray[num2].ToString()), rowArray3[index1].ItemArray, defaultSquitters, eIType, 255, updatemsschedule, currentScenario.IGroundSpeedModifier, currentScenario.IGlobe_GroundSpeed);
+                            }
+                            else
+                            {
+                                currentScenario.CreateDefaultSquitters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, (int)nextExtDF, Convert.ToInt16(rowArray3[index1].ItemArray[num2].ToString()), rowArray3[index1].ItemArray, defaultSquitters, eIType, 255, updatemsschedule);
+                                if (nextExtDF == mytools.ExtendedDF)
+                                    currentScenario.CreateDefaultBDSRegisters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, rowArray3[index1].ItemArray, eIType, 255);
+                            }
+                        }
+                    }
+                    break;
+            }
+        }
+        /// <summary>
+        /// Moves the schedule rows of one intruder from the old address to the new one. This only
+        /// happens for mode 3 while the intruder page is shown. Rows with any other address are
+        /// left alone.
+        /// </summary>
+        private void UpdateOneShotAAOfIntruder(short inumber, string itype, int imode, int oldaa, int newaa)
+        {
+            Type type1 = typeof(eIType);
+            int num1 = 0;
+            // With a type name other than the two enum names, num1 stays 0 and table 0 is
+            // searched.
+            if (panelDisplay.Controls.Count > 0 && panelDisplay.Controls.Contains(tcasIntruder) && imode == 3)
+            {
+                if (itype == Enum.GetName(type1, 0))
+                    num1 = 36;
+                if (itype == Enum.GetName(type1, 1))
+                    num1 = 35;
+                DataRow[] rowArray = currentScenario.dataSetScenario.Tables[num1].Select("INumber = " + inumber.ToString());
+                for (int index = 0; index < rowArray.Length; ++index)
+                {
+                    if (Convert.ToInt32(rowArray[index].ItemArray[8].ToString()) == oldaa)
+                    {
+                        rowArray[index].BeginEdit();
+                        rowArray[index][8] = newaa;
+                        rowArray[index].EndEdit();
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// Rebuilds all squitters of the intruder for a given DF. The value is also shown in the
+        /// intruder page's DF box.
+        /// </summary>
+        private void ThruMSSquitterGridForChangingDF(short intruderNum, string intruderType, int intruderMode, int intruderPosType, uint intruderMSAA, int intruderDO260, bool intruderGround, byte df, bool populate,  bool updatemschedule, short intruderIMF)
+        {
+            Type type1 = typeof(eIType);
+            eIType eIType = eIType.Ground;
+            int nTableIndex = 0;
+            int nTableIndex1 = 0;
+            int nTableIndex2 = 0;
+            int num1 = 0;
+            int num3 = 0;
+            int num4 = 0;
+            int num8 = 0;
+            int num9 = 0;
+            long ulSquitterId = 0;
+            DataTable defaultSquitters;
+            DataTable dataTable1 = new DataTable();
+            DataTable dataTable2 = new DataTable();
+
+            if (tcasIntruder != null)
+                tcasIntruder.numDF.Value = df;
+
+            if (intruderType == Enum.GetName(type1, 0))
+            {
+                eIType = eIType.Air;
+                nTableIndex = 6;
+                nTableIndex1 = 8;
+                nTableIndex2 = 3;
+                num1 = 33;
+                num3 = 3;
+                num4 = 4;
+                num9 = 13;
+                num8 = 38;
+            }
+            if (intruderType == Enum.GetName(type1, 1))
+            {
+                eIType = eIType.Ground;
+                nTableIndex = 5;
+                nTableIndex1 = 7;
+                nTableIndex2 = 2;
+                num1 = 31;
+                num3 = 48;
+                num4 = 49;
+                num9 = 11;
+                num8 = 36;
+            }
+
+            DataRow[] rowArray1 = currentScenario.GetSquittersFromIntruder((int)intruderNum, eIType, "MaskID ASC");
+            for (int index = 0; index < rowArray1.Length; ++index)
+            {
+                if (!updatemschedule)
+                    currentScenario.RemoveMSSchedule("INumber = " + intruderNum.ToString() + " AND MaskID = " + rowArray1[index].ItemArray[7].ToString(), eIType);
+                mytools.DeleteFMS(currentScenario.dataSetScenario, rowArray1[index].ItemArray, eIType);
+                currentScenario.dataSetScenario.Tables[nTableIndex].Rows.Remove(rowArray1[index]);
+            }
+            DataRow[] bdsRegisterFromIntruder = currentScenario.GetBDSRegisterFromIntruder((int)intruderNum, eIType);
+            for (int index = 0; index < bdsRegisterFromIntruder.Length; ++index)
+            {
+                if (mytools.IsDefaultBDSRegister(Convert.ToInt16(bdsRegisterFromIntruder[index].ItemArray[2].ToString())))
+                    currentScenario.dataSetScenario.Tables[nTableIndex1].Rows.Remove(bdsRegisterFromIntruder[index]);
+            }
+            DataRow[] rowArray2 = currentScenario.dataSetScenario.Tables[nTableIndex2].Select("Number = " + intruderNum.ToString());
+            for (int index = 0; index < rowArray2.Length; ++index)
+            {
+                if (currentScenario.ScenarioType == eScenarioType.Intruder || currentScenario.ScenarioType == eScenarioType.ADSB || currentScenario.ScenarioType == eScenarioType.Trackfile || currentScenario.ScenarioType == eScenarioType.AircraftState)
+                {
+                    if (intruderMode == 0)
+                    {
+                        dataTable1 = myContainer.GetSquitterByMaskID(5);
+                        dataTable2 = myContainer.GetMaskIDFieldsCollection((int)dataTable1.Rows[0][0], (byte[])dataTable1.Rows[0][2]);
+
+                        currentScenario.CreateDF11(intruderNum, eIType, Convert.ToInt16(dataTable1.Rows[0][0].ToString()), dataTable1.Rows[0][1].ToString(), Convert.ToInt16(dataTable1.Rows[0][5].ToString()), Convert.ToInt16(dataTable1.Rows[0][4].ToString()), dataTable2, rowArray2[index].ItemArray, ref ulSquitterId);
+                        if (currentScenario.GetWptMSScheduleCount("INumber = " + intruderNum.ToString() + " And MaskID = " + dataTable1.Rows[0][0].ToString(), "", eIType) <= 0 || updatemschedule)
+                            currentScenario.CreateMSSchedule(intruderNum, rowArray2[index][num8].ToString(), eIType, Convert.ToInt16(dataTable1.Rows[0][0].ToString()), Convert.ToDouble(rowArray2[index].ItemArray[num3].ToString()), Convert.ToDouble(rowArray2[index].ItemArray[num4].ToString()), (currentScenario.ScenarioType == eScenarioType.ADSB || currentScenario.ScenarioType == eScenarioType.AircraftState), 1.0, Convert.ToInt16(rowArray2[index].ItemArray[num9].ToString()), ulSquitterId, updatemschedule, mytools.DF11MaskID, false, 0, dataTable1.Rows[0][1].ToString());
+
+
+                    }
+                }
+                // Here the defaults come from the df argument, not from the DF stored in the
+                // intruder row as in the other update methods.
+                defaultSquitters = myContainer.GetDefaultSquitters((int)df);
+                currentScenario.CreateDefaultSquitters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, (int)df, Convert.ToInt16(rowArray2[index].ItemArray[num1].ToString()), rowArray2[index].ItemArray, defaultSquitters, eIType, 255, updatemschedule);
+                // BDS defaults are skipped for the Intruder, DF4Intruder and Trackfile scenario
+                // types even when the DF is the extended one.
+                if (df == mytools.ExtendedDF && currentScenario.ScenarioType != eScenarioType.Intruder && currentScenario.ScenarioType != eScenarioType.DF4Intruder && currentScenario.ScenarioType != eScenarioType.Trackfile)
+                    currentScenario.CreateDefaultBDSRegisters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, rowArray2[index].ItemArray, eIType, 255);
+            }
+            // The grid is only refilled when asked. CreateModeSSquitters always passes false, so
+            // its callers refresh the grid themselves.
+            if (populate)
+                this.PopulateSquittersGrid(intruderNum, intruderMSAA, intruderType, intruderDO260, intruderGround, intruderMode, intruderPosType, intruderIMF, ref df);
+        }
+        /// <summary>
+        /// Chooses the DF from the mode and returns it through df. Modes outside 0, 1, 2 and 5
+        /// leave df at 0 and create nothing.
+        /// </summary>
+        private void CreateModeSSquitters(short intruderNum, string intruderType, int intruderMode, int intruderPosType, uint intruderMSAA, int intruderDO260, bool intruderGround, bool updatemschedule, short imf, ref byte df)
+        {
+            df = 0;
+            if (intruderMode == 0)
+            {
+                df = mytools.ExtendedDF;
+                this.ThruMSSquitterGridForChangingDF(intruderNum, intruderType, intruderMode, intruderPosType, intruderMSAA, intruderDO260, intruderGround, mytools.ExtendedDF, false, updatemschedule,imf);
+            }
+            // Mode 5 goes either to the FFS DF path or to the payload path, depending on whether
+            // the intruder page's scenario is AircraftState. Both paths need the page to be
+            // present.
+            if (intruderMode == 5 && tcasIntruder != null && tcasIntruder.scenarioType != eScenarioType.AircraftState)
+            {
+                df = mytools.FFSDF;
+                this.ThruMSSquitterGridForChangingDF(intruderNum, intruderType, intruderMode, intruderPosType, intruderMSAA, intruderDO260, intruderGround, mytools.FFSDF, false,  updatemschedule, imf);
+
+            }
+            if (intruderMode == 1 || intruderMode == 2)
+            {
+                df = mytools.ADSBOnlyDF;
+                this.ThruMSSquitterGridForChangingDF(intruderNum, intruderType, intruderMode, intruderPosType, intruderMSAA, intruderDO260, intruderGround, mytools.ADSBOnlyDF, false,  updatemschedule, imf);
+            }
+            if (intruderMode == 5 && tcasIntruder != null && tcasIntruder.scenarioType == eScenarioType.AircraftState)
+            {
+               
+               // The first test is already true inside this block, so the scenario list check
+               // never changes the outcome.
+               if ((tcasIntruder.scenarioType == eScenarioType.AircraftState) || (currentScenario.ddlScenarios.SelectedIndex == 77))
+                 {
+                    string itype = tcasIntruder.cboType.SelectedItem.ToString();/// intruder type :::::air or ground
+                    int imode = tcasIntruder.cboMode.SelectedIndex;
+                    int agstate= tcasIntruder.cboAGState.SelectedIndex;
+                    short inumber= (short)tcasIntruder.numIntruder.Value; 
+                    short ireference=(short)tcasIntruder.numIReference.Value;
+                    string channel=currentScenario.cboChannel.SelectedItem.ToString();
+                    // Both values are handed unchanged to ChangingTargetPayload.
+                    int df18cfvar= 71;
+                    int df18cfidx= 71;
+                    string payload=tcasIntruder.cboPayload.SelectedItem.ToString();
+                    int payloadidx=tcasIntruder.cboPayload.SelectedIndex;
+                    // The page creation flag is passed along so the payload change can tell when
+                    // it runs while the page is still being built.
+                    bool createpage=CreatingIntruderPage;
+                    bool mdate=true;
+                    this.ChangingTargetPayload(itype,imode,agstate,inumber,ireference, channel, df18cfvar, df18cfidx, payload, payloadidx, createpage, mdate);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,684 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using NationalInstruments.UI;
+using NationalInstruments.UI.WindowsForms;
+using EVMENIAUtilities;
+using TalsaVex;
+using CYVIDOR;
+
+namespace PelsaDex;
+
+public partial class frmTMain : Form
+{
+	/// <summary>
+	/// Updates the table data grid on the SDX tab page,
+	/// with the information that came externally to the SDX
+	/// through the transponder form.
+	/// </summary>
+	private void UpdateXPDRITableFromTX()
+	{
+		// LoadingPage is raised for the whole copy so the grid's own change handlers treat these
+		// writes as a page load and do not echo them back into the tables; it must be cleared at
+		// the end, and an exception partway leaves it set.
+		evmeniaXPDRSDXITable.LoadingPage = true;
+		// Writes go to the grid's current row; this throws if the grid has no current row, so a
+		// row must be selected before calling.
+		int rowIndex = evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index;
+		// Source is always the first row of the transponder transmitter table, and the grid
+		// columns do not follow its column order, so each pairing below must be kept as written.
+		evmeniaXPDRSDXITable.dgdTransmitter[10, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][2];
+		evmeniaXPDRSDXITable.dgdTransmitter[11, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][3];
+		evmeniaXPDRSDXITable.dgdTransmitter[12, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][4];
+		evmeniaXPDRSDXITable.dgdTransmitter[13, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][74];
+		evmeniaXPDRSDXITable.dgdTransmitter[14, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][5];
+		evmeniaXPDRSDXITable.dgdTransmitter[15, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][6];
+		evmeniaXPDRSDXITable.dgdTransmitter[16, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][7];
+		evmeniaXPDRSDXITable.dgdTransmitter[17, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][8];
+		evmeniaXPDRSDXITable.dgdTransmitter[18, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][9];
+		evmeniaXPDRSDXITable.dgdTransmitter[19, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][10];
+		evmeniaXPDRSDXITable.dgdTransmitter[20, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][11];
+		evmeniaXPDRSDXITable.dgdTransmitter[21, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][12];
+		evmeniaXPDRSDXITable.dgdTransmitter[22, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][13];
+		evmeniaXPDRSDXITable.dgdTransmitter[23, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][22];
+		evmeniaXPDRSDXITable.dgdTransmitter[24, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][47];
+		evmeniaXPDRSDXITable.dgdTransmitter[25, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][48];
+		evmeniaXPDRSDXITable.dgdTransmitter[26, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][49];
+		evmeniaXPDRSDXITable.dgdTransmitter[27, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][50];
+		evmeniaXPDRSDXITable.dgdTransmitter[28, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][55];
+		evmeniaXPDRSDXITable.dgdTransmitter[29, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][56];
+		evmeniaXPDRSDXITable.dgdTransmitter[30, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][57];
+		evmeniaXPDRSDXITable.dgdTransmitter[31, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][58];
+		evmeniaXPDRSDXITable.dgdTransmitter[37, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][68];
+		evmeniaXPDRSDXITable.dgdTransmitter[38, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][17];
+		evmeniaXPDRSDXITable.dgdTransmitter[39, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][69];
+		// Column 45 must hold a boxed int; the cast throws for any other type. The value is shown
+		// in lowercase hex without padding, so 255 becomes "ff".
+		evmeniaXPDRSDXITable.dgdTransmitter[5, rowIndex].Value = Convert.ToString((int)evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][45], 16);
+		evmeniaXPDRSDXITable.dgdTransmitter[8, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][1];
+		// Only interrogation type 6 carries the three interrogation-grid columns across, and only
+		// when that grid exists, has rows and has a current row; otherwise columns 1 to 3 keep
+		// their old values.
+		if (mytools.GetXPDRInterrogationType(evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][21].ToString()) == 6 && evmeniaXPDRTx.dgdInterrogation != null && evmeniaXPDRTx.dgdInterrogation.Rows.Count > 0 && evmeniaXPDRTx.dgdInterrogation.CurrentRow != null)
+		{
+			evmeniaXPDRSDXITable.dgdTransmitter[1, rowIndex].Value = evmeniaXPDRTx.dgdInterrogation[0, evmeniaXPDRTx.dgdInterrogation.CurrentRow.Index].Value;
+			evmeniaXPDRSDXITable.dgdTransmitter[2, rowIndex].Value = evmeniaXPDRTx.dgdInterrogation[1, evmeniaXPDRTx.dgdInterrogation.CurrentRow.Index].Value;
+			evmeniaXPDRSDXITable.dgdTransmitter[3, rowIndex].Value = evmeniaXPDRTx.dgdInterrogation[2, evmeniaXPDRTx.dgdInterrogation.CurrentRow.Index].Value;
+		}
+		evmeniaXPDRSDXITable.LoadingPage = false;
+	}
+
+	/// <summary>
+	/// Leaves table 8 of the main transponder dataset holding exactly one row, with every column at
+	/// its default value.
+	/// </summary>
+	private void CreateXPDRBlockTx()
+	{
+		evmeniaTransponder.dataSetXPDRMain.Tables[8].Rows.Clear();
+		DataRow dataRow = evmeniaTransponder.dataSetXPDRMain.Tables[8].NewRow();
+		evmeniaTransponder.dataSetXPDRMain.Tables[8].Rows.Add(dataRow);
+	}
+
+	private void SendXPDRSDXTxBlockBitmap()
+	{
+		// Sends only while a scenario runs and that scenario is the transmit-blocks menu; any
+		// other running scenario ignores the call.
+		if (IsScenarioRunning && scenarioRunning == eScenarioType.eTXBlocksMenu)
+		{
+			TxBlock_SendBlock();
+		}
+	}
+
+	private void HandleEventSDXInterrTypeOnSelectedIndexChanged(object sender, EventArgs e)
+	{
+		// Each handler reads its control's Tag as comma-separated fields. Index 1 must parse as a
+		// 16-bit integer and index 2 must be present, or the split and parse throw; a negative
+		// index or empty text turns the handler off.
+		ComboBox obj = (ComboBox)sender;
+		string[] array = obj.Tag.ToString().Split(',');
+		int num = Convert.ToInt16(array[1]);
+		string text = array[2];
+		if (num >= 0 && text.Length > 0 && !evmeniaXPDRSDX.LoadingPage)
+		{
+			// Skipped while the page loads, but the reverse sync below still runs on every change,
+			// loading or not.
+			evmeniaXPDRSDX.UpdateITable(mytools.ForEachElement, eXPDRSDXEditableFields.Mode, true, null);
+		}
+		UpdateXPDRFromSDX();
+	}
+
+	private void HandleEventSDXTestModeOnSelectedIndexChanged(object sender, EventArgs e)
+	{
+		ComboBox obj = (ComboBox)sender;
+		string[] array = obj.Tag.ToString().Split(',');
+		int num = Convert.ToInt16(array[1]);
+		string text = array[2];
+		if (num < 0 || text.Length <= 0)
+		{
+			return;
+		}
+		// The generator path is set before the loading check, so it follows the selected test mode
+		// during a page load too.
+		TTG7000_XPDRMode_GensPath(obj.SelectedIndex, reload: true);
+		if (evmeniaXPDRSDX.LoadingPage)
+		{
+			return;
+		}
+		int selectedIndex = obj.SelectedIndex;
+		// Index 0 and 4 are single interrogation, 1 double interrogation, 2 interrogation table
+		// and 3 block transmit, going by the populate call each case makes.
+		switch (selectedIndex)
+		{
+		case 0:
+		case 4:
+			UpdateXPDRSDXFromXPDR();
+			evmeniaXPDRSDX.PopulateSingleInterr();
+			break;
+		case 1:
+			// Data comes from the double-interrogation form when that form exists, unless the mode
+			// was set by an SDX command and a double-interrogation file is already loaded; in that
+			// case a fresh schema is built only when table 13 is empty, the data was imported from
+			// the interrogation table, or the SDX command set the mode.
+			if (evmeniaXPDRDBLInterr != null && (!evmeniaXPDRSDX.DefineTestModeBySDXCmd || !evmeniaXPDRSDX.LoadedDblInterrogationFile))
+			{
+				UpdateXPDRSDXFromXPDRDBLInterr();
+				evmeniaXPDRSDX.PopulateDBLInterrGrid();
+			}
+			else if (evmeniaXPDRSDX.dataSetSDX.Tables[13].Select().Length <= 0 || evmeniaXPDRSDX.ImportFromITable || evmeniaXPDRSDX.DefineTestModeBySDXCmd)
+			{
+				evmeniaXPDRSDX.SetDoubleInterrogationSchema();
+			}
+			break;
+		case 3:
+			// Existing block data in table 8 is carried into the SDX page; with none, a default
+			// block at 100.0 is made on the SDX side and the single empty row is created to match.
+			if (evmeniaTransponder.dataSetXPDRMain.Tables[8].Select().Length > 0)
+			{
+				UpdateXPDRSDXFromXPDRBlockTx(bSelectedTXChange: false);
+			}
+			else
+			{
+				evmeniaXPDRSDX.CreateBlockTx(100.0, bDefaultData: true);
+				CreateXPDRBlockTx();
+			}
+			evmeniaXPDRSDX.PopulateBlockTxGrid();
+			break;
+		case 2:
+			// The interrogation table is built only once, when table 17 is empty, so operator
+			// edits survive switching modes.
+			if (evmeniaXPDRSDX.dataSetSDX.Tables[17].Select().Length <= 0)
+			{
+				evmeniaXPDRSDX.CreateInterrTable();
+			}
+			evmeniaXPDRSDX.PopulateInterrTableGrid();
+			break;
+		}
+		// A pending refresh request is honoured only on these two menus, and the request is always
+		// cleared afterwards so it cannot fire later on another page.
+		if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0 || collectionMenus[currentMenu].ToString().CompareTo("Instrument Settings Menu") == 0)
+		{
+			switch (evmeniaXPDRSDX.actionEvent)
+			{
+			case eActionEvent.ForceRefresh:
+				RefreshSplitCollectionButtonOptionsInPages(true);
+				break;
+			case eActionEvent.Refresh:
+				AuthorizedRefreshPages = true;
+				break;
+			}
+		}
+		evmeniaXPDRSDX.actionEvent = eActionEvent.NoRefresh;
+		TTG7000_XPDR_GenSettings(obj.SelectedIndex);
+		// Block transmit (index 3) skips interference power, PRF and the per-mode generator
+		// updates; for other modes, frequency, antenna and mode are pushed only once the
+		// interrogation table holds entries.
+		if (obj.SelectedIndex != 3)
+		{
+			evmeniaXPDRSDX.SetInterferencePower(obj.SelectedIndex);
+			evmeniaXPDRSDX.SetInterferencePRF(obj.SelectedIndex);
+			if (evmeniaXPDRSDX.ITable.Count > 0)
+			{
+				TTG7000_XPDRMode_GensFrequency();
+				TTG7000_XPDRMode_SetDBGenAntenna();
+				evmeniaXPDRSDX.UpdateITable(mytools.ForEachElement, eXPDRSDXEditableFields.Mode, true, null);
+				XPDRSDX_SetMode(obj.SelectedIndex);
+			}
+		}
+	}
+
+	private void HandleEventSDXTriggerOnSelectedIndexChanged(object sender, EventArgs e)
+	{
+		ComboBox obj = (ComboBox)sender;
+		string[] array = obj.Tag.ToString().Split(',');
+		int num = Convert.ToInt16(array[1]);
+		string text = array[2];
+		if (num >= 0 && text.Length > 0 && !evmeniaXPDRSDX.LoadingPage)
+		{
+			if (collectionMenus[currentMenu].ToString().CompareTo("Measured Pulse Menu") == 0)
+			{
+				switch (evmeniaXPDRSDX.actionEvent)
+				{
+				case eActionEvent.ForceRefresh:
+					RefreshSplitCollectionButtonOptionsInPages(true);
+					break;
+				case eActionEvent.Refresh:
+					AuthorizedRefreshPages = true;
+					break;
+				}
+			}
+			evmeniaXPDRSDX.actionEvent = eActionEvent.NoRefresh;
+		}
+	}
+
+	private void HandleEventSDXAAOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
+	{
+		NumericEdit obj = (NumericEdit)sender;
+		string[] array = obj.Tag.ToString().Split(',');
+		int num = Convert.ToInt16(array[1]);
+		string text = array[2];
+		if (num >= 0 && text.Length > 0 && !evmeniaXPDRSDX.LoadingPage)
+		{
+			// Pushes the edited value into the bound dataset at once rather than waiting for
+			// validation, then commits it so the row no longer counts as changed.
+			obj.DataBindings["Value"].WriteValue();
+			currentDataSet.AcceptChanges();
+		}
+	}
+
+	private void HandleEventSDXPortOnSelectedIndexChanged(object sender, EventArgs e)
+	{
+		ComboBox obj = (ComboBox)sender;
+		string[] array = obj.Tag.ToString().Split(',');
+		int num = Convert.ToInt16(array[1]);
+		string text = array[2];
+		// The IsBinding check skips the write when the binding is not active, where WriteValue
+		// would have no live source to write to.
+		if (num >= 0 && text.Length > 0 && !evmeniaXPDRSDX.LoadingPage && obj.DataBindings["SelectedItem"].IsBinding)
+		{
+			obj.DataBindings["SelectedItem"].WriteValue();
+			currentDataSet.AcceptChanges();
+		}
+	}
+
+	private void HandleEventSDXPulseCharOnSelectedIndexChanged(object sender, EventArgs e)
+	{
+		ComboBox obj = (ComboBox)sender;
+		string[] array = obj.Tag.ToString().Split(',');
+		int num = Convert.ToInt16(array[1]);
+		string text = array[2];
+	}
+
+	private void HandleEventSDXSPROnVisibleChanged(object sender, EventArgs e)
+	{
+		if (!evmeniaXPDRSDX.LoadingPage)
+		{
+			if (collectionMenus[currentMenu].ToString().CompareTo("Measured Pulse Menu") == 0)
+			{
+				switch (evmeniaXPDRSDX.actionEvent)
+				{
+				case eActionEvent.ForceRefresh:
+					RefreshSplitCollectionButtonOptionsInPages(true);
+					break;
+				case eActionEvent.Refresh:
+					AuthorizedRefreshPages = true;
+					break;
+				}
+			}
+			evmeniaXPDRSDX.actionEvent = eActionEvent.NoRefresh;
+		}
+	}
+
+	private void HandleEventSDXQuadOnSelectedIndexChanged(object sender, EventArgs e)
+	{
+		ComboBox obj = (ComboBox)sender;
+		string[] array = obj.Tag.ToString().Split(',');
+		int num = Convert.ToInt16(array[1]);
+		string text = array[2];
+		if (num >= 0 && text.Length > 0 && !evmeniaXPDRSDX.LoadingPage && obj.DataBindings["SelectedItem"].IsBinding)
+		{
+			obj.DataBindings["SelectedItem"].WriteValue();
+			currentDataSet.AcceptChanges();
+		}
+	}
+
+	private void HandleEventSDXTopBottomOnStateChanged(object sender, ActionEventArgs e)
+	{
+		Switch obj = (Switch)sender;
+		string[] array = obj.Tag.ToString().Split(',');
+		int num = Convert.ToInt16(array[1]);
+		string text = array[2];
+		if (num >= 0 && text.Length > 0 && !evmeniaXPDRSDX.LoadingPage)
+		{
+			obj.DataBindings["Value"].WriteValue();
+			currentDataSet.AcceptChanges();
+		}
+	}
+
+	private void HandleEventSDXTriggerLevelOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
+	{
+		Slide obj = (Slide)sender;
+		string[] array = obj.Tag.ToString().Split(',');
+		int num = Convert.ToInt16(array[1]);
+		string text = array[2];
+		if (num >= 0 && text.Length > 0 && !evmeniaXPDRSDX.LoadingPage && obj.DataBindings["Value"].IsBinding)
+		{
+			obj.DataBindings["Value"].WriteValue();
+			currentDataSet.AcceptChanges();
+		}
+	}
+
+	private void HandleEventSDXWSOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
+	{
+		NumericEdit obj = (NumericEdit)sender;
+		string[] array = obj.Tag.ToString().Split(',');
+		int num = Convert.ToInt16(array[1]);
+		string text = array[2];
+		if (num >= 0 && text.Length > 0 && !evmeniaXPDRSDX.LoadingPage)
+		{
+			obj.DataBindings["Value"].WriteValue();
+			currentDataSet.AcceptChanges();
+		}
+	}
+
+	private void HandleEventSDXSPROnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
+	{
+		NumericEdit obj = (NumericEdit)sender;
+		string[] array = obj.Tag.ToString().Split(',');
+		int num = Convert.ToInt16(array[1]);
+		string text = array[2];
+		if (num >= 0 && text.Length > 0 && !evmeniaXPDRSDX.LoadingPage)
+		{
+			obj.DataBindings["Value"].WriteValue();
+			currentDataSet.AcceptChanges();
+		}
+	}
+
+	private void HandleEventSDXStartStopOnCheckedChanged(object sender, EventArgs e)
+	{
+		CheckBox obj = (CheckBox)sender;
+		string[] array = obj.Tag.ToString().Split(',');
+		int num = Convert.ToInt16(array[1]);
+		string text = array[2];
+		if (num < 0 || text.Length <= 0 || evmeniaXPDRSDX.LoadingPage)
+		{
+			return;
+		}
+		// Order matters: the bound value and the versions table are written before the scenario
+		// state, and the scenario state is set before the kernel and power-path calls that depend
+		// on it.
+		ThruCollectionForEnablingSoftKeys();
+		AuthorizedRefreshPages = true;
+		obj.DataBindings["Checked"].WriteValue();
+		currentDataSet.AcceptChanges();
+		mainScreen.dataSetVersions.Tables[0].Rows[0][2] = obj.Checked;
+		mainScreen.dataSetVersions.Tables[0].AcceptChanges();
+		IsScenarioRunning = obj.Checked;
+		// Stopping returns the scenario to the plain menu; scenarioTypeSelected changes only on
+		// start, so it keeps the last started type.
+		scenarioRunning = (IsScenarioRunning ? eScenarioType.eXPDRSDXMenu : eScenarioType.eMenu);
+		if (IsScenarioRunning)
+		{
+			scenarioTypeSelected = eScenarioType.eXPDRSDXMenu;
+		}
+		FromUIToKernel.XPDR_Trigger_Setting(2);
+		// The power path is switched for both start and stop, with Checked sent as byte 1 or 0.
+		DoMakePowerPathEffect(Convert.ToByte(obj.Checked));
+		if (obj.Checked)
+		{
+			// The wait cursor lasts only for start-up; the early return skips all stop-side work.
+			Cursor = Cursors.WaitCursor;
+			XPDRRcvrInitializeSwitches(bSingleSwitch: true);
+			Receiver_ClearLogFile();
+			evmeniaXPDRSDX.InitializeIntRplCnts();
+			BeginSendXPDRDatatoDSP(evmeniaXPDRSDX.cboTestMode.SelectedIndex);
+			Cursor = (ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default);
+			return;
+		}
+		XPDRRcvrInitializeSwitches(bSingleSwitch: false);
+		// On stop the interrogation table is emptied, so every handler guarded by ITable.Count
+		// does nothing until transmission is started again.
+		evmeniaXPDRSDX.ITable.Clear();
+		FromUIToKernel.TransmitterSettings_SetXPDRInterCWOnOff(0);
+		switch (evmeniaXPDRSDX.cboTestMode.SelectedIndex)
+		{
+		case 3:
+			// Block transmit needs its stopwatch and the kernel block transmission stopped as
+			// well; no other mode has extra stop steps here.
+			swatchtxblock.Stop();
+			FromUIToKernel.BlockTransmission_StopTx();
+			break;
+		case 2:
+			break;
+		}
+		SetTransmissionEnable(obj.Checked);
+		// Cancellation is only requested; the worker may still be running when this handler
+		// returns.
+		backXPDRTxMode.CancelAsync();
+		evmeniaXPDRSDX.EnableScopeMeasurement();
+		// Releases a background loop that is waiting on this event, so it does not stay blocked
+		// after stop.
+		if (doBackProcessWaitOne)
+		{
+			doBackProcess.Set();
+		}
+	}
+
+	private void HandleEventSDXCaptureOnCheckedChanged(object sender, EventArgs e)
+	{
+		CheckBox obj = (CheckBox)sender;
+		string[] array = obj.Tag.ToString().Split(',');
+		int num = Convert.ToInt16(array[1]);
+		string text = array[2];
+		// Unlike the other handlers this does not check LoadingPage, so logging and the receiver
+		// switch follow the checkbox during a page load too.
+		if (num >= 0 && text.Length > 0)
+		{
+			IsDataLogging = obj.Checked;
+			FromUIToKernel.ReceiverSettings_RcvdOnOff(Convert.ToByte(obj.Checked));
+			if (obj.DataBindings["Checked"].IsBinding)
+			{
+				obj.DataBindings["Checked"].WriteValue();
+			}
+			else
+			{
+				// With no active binding the flag is written straight into table 0, column 36 of
+				// the SDX dataset so the setting is still kept.
+				evmeniaXPDRSDX.dataSetSDX.Tables[0].Rows[0][36] = obj.Checked;
+			}
+			currentDataSet.AcceptChanges();
+		}
+	}
+
+	private void XPDRSDX_UpdatePulseSchema(eXPDRSDXEditableFields field, bool dobitmap)
+	{
+		// Only single interrogation modes 0 and 4 rebuild the pulse schema; other modes leave it
+		// unchanged.
+		switch (evmeniaXPDRSDX.cboTestMode.SelectedIndex)
+		{
+		case 0:
+		case 4:
+		{
+			int selectedIndex = evmeniaXPDRSDX.cboInterrType.SelectedIndex;
+			// Interrogation type 11 keeps two entries on row 0, modes 0 and 1. Both are updated
+			// and only the second may redraw the bitmap, so the redraw happens once after both are
+			// current.
+			if (selectedIndex == 11)
+			{
+				evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex((ISchema it) => it.RowIndex == 0 && it.Mode == 0), field, false, evmeniaXPDRSDX.GetSingleInterrSchema(0, 0));
+				evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex((ISchema it) => it.RowIndex == 0 && it.Mode == 1), field, dobitmap, evmeniaXPDRSDX.GetSingleInterrSchema(0, 1));
+			}
+			else
+			{
+				evmeniaXPDRSDX.UpdateITable(0, field, dobitmap, evmeniaXPDRSDX.GetSingleInterrSchema());
+			}
+			break;
+		}
+		}
+	}
+
+	private void HandleEventSDXPRFOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
+	{
+		NumericEdit obj = (NumericEdit)sender;
+		string[] array = obj.Tag.ToString().Split(',');
+		int num = Convert.ToInt16(array[1]);
+		string text = array[2];
+		if (num >= 0 && text.Length > 0 && !evmeniaXPDRSDX.LoadingPage)
+		{
+			obj.DataBindings["Value"].WriteValue();
+			currentDataSet.AcceptChanges();
+			if (evmeniaXPDRSDX.ITable.Count > 0)
+			{
+				XPDRSDX_UpdatePulseSchema(eXPDRSDXEditableFields.Period, dobitmap: true);
+			}
+			// While the transmit worker runs, a PRF change restarts this stopwatch so timing is
+			// measured from the new rate.
+			if (backXPDRTxMode.IsBusy)
+			{
+				cwatch.Reset();
+				cwatch.Start();
+			}
+		}
+	}
+
+	private void HandleEventSDXReplyOnCellDoubleClick(object sender, DataGridViewCellEventArgs e)
+	{
+		if (evmeniaXPDRSDX != null)
+		{
+			HandleOnClickOnButtonOptionEvent(evmeniaXPDRSDX.cmdReplyFields, new EventArgs());
+		}
+	}
+
+	private void HandleEventSDXLoadOnTextChanged(object sender, EventArgs e)
+	{
+		Button obj = (Button)sender;
+		try
+		{
+			// The button text is the command channel: another part of the program sets it to a
+			// "Loading" label, and this handler restores "Load" in both the button and column 34
+			// so the next request can be seen, even after a failure.
+			if (obj.Text.ToString().Contains("Loading"))
+			{
+				ExplorerStyleViewer_Open(sender, "Open File", eLoadSaveActions.LoadXPDRSDX, ".CSV");
+				obj.Text = "Load";
+				currentDataSet.Tables[0].Rows[0][34] = "Load";
+			}
+		}
+		catch (Exception ex)
+		{
+			// Any exception is swallowed; the only recovery is resetting the label, so a failed
+			// load shows nothing to the operator.
+			_ = ex.Message;
+			obj.Text = "Load";
+			currentDataSet.Tables[0].Rows[0][34] = "Load";
+		}
+	}
+
+	private void HandleEventSDXSaveOnTextChanged(object sender, EventArgs e)
+	{
+		Button obj = (Button)sender;
+		Cursor = Cursors.WaitCursor;
+		try
+		{
+			// Same text protocol as load, using the "Saving" label and column 35.
+			if (obj.Text.ToString().Contains("Saving"))
+			{
+				ExplorerStyleViewer_Open(sender, "Save File As", eLoadSaveActions.SaveXPDRSDX, ".CSV");
+				obj.Text = "Save";
+				currentDataSet.Tables[0].Rows[0][35] = "Save";
+			}
+		}
+		catch (Exception ex)
+		{
+			_ = ex.Message;
+			obj.Text = "Save";
+			currentDataSet.Tables[0].Rows[0][35] = "Save";
+		}
+		Cursor = (ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default);
+	}
+
+	private void HandleEventSDXDefaultOnTextChanged(object sender, EventArgs e)
+	{
+		Button obj = (Button)sender;
+		Cursor = Cursors.WaitCursor;
+		try
+		{
+			if (obj.Text.ToString().Contains("Resetting"))
+			{
+				evmeniaXPDRSDX.ResetControls();
+				// After a reset each mode rebuilds its own data: the double-interrogation grid for
+				// mode 1 and the block-transmit table for mode 3. Generator settings fall back to
+				// mode 0 when nothing is selected.
+				if (evmeniaXPDRDBLInterr != null && evmeniaXPDRSDX.cboTestMode.SelectedItem != null && evmeniaXPDRSDX.cboTestMode.SelectedIndex == 1)
+				{
+					PopulateDBLInterrGrid();
+				}
+				if (evmeniaXPDRSDX.cboTestMode.SelectedItem != null && evmeniaXPDRSDX.cboTestMode.SelectedIndex == 3)
+				{
+					UpdateXPDRBlockTxFromXPDRSDX();
+				}
+				TTG7000_XPDR_GenSettings((evmeniaXPDRSDX.cboTestMode.SelectedItem != null && evmeniaXPDRSDX.cboTestMode.SelectedIndex >= 0) ? evmeniaXPDRSDX.cboTestMode.SelectedIndex : 0);
+				if (evmeniaTransponder != null)
+				{
+					TTG7000_XPDRMode_GensPath((evmeniaXPDRSDX != null) ? evmeniaXPDRSDX.cboTestMode.SelectedIndex : 0, reload: false);
+					TTG7000_XPDRMode((evmeniaXPDRSDX != null) ? evmeniaXPDRSDX.cboTestMode.SelectedIndex : 0);
+				}
+				if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
+				{
+					RefreshSplitCollectionButtonOptionsInPages(true);
+				}
+				if (evmeniaXPDRSDX.ITable.Count > 0)
+				{
+					evmeniaXPDRSDX.UpdateITable(0, eXPDRSDXEditableFields.Mode, true, null);
+				}
+				obj.Text = "Reset";
+				currentDataSet.Tables[0].Rows[0][19] = "Reset";
+			}
+		}
+		catch (Exception ex)
+		{
+			_ = ex.Message;
+			obj.Text = "Reset";
+			currentDataSet.Tables[0].Rows[0][19] = "Reset";
+		}
+		Cursor = (ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default);
+	}
+
+	private void HandleEventSDXInterferenceOnCheckedChanged(object sender, EventArgs e)
+	{
+		CheckBox checkBox = (CheckBox)sender;
+		string[] array = checkBox.Tag.ToString().Split(',');
+		int num = Convert.ToInt16(array[1]);
+		string text = array[2];
+		if (num >= 0 && text.Length > 0 && !evmeniaXPDRSDX.LoadingPage)
+		{
+			if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
+			{
+				switch (evmeniaXPDRSDX.actionEvent)
+				{
+				case eActionEvent.ForceRefresh:
+					RefreshSplitCollectionButtonOptionsInPages(true);
+					break;
+				case eActionEvent.Refresh:
+					AuthorizedRefreshPages = true;
+					break;
+				}
+			}
+			evmeniaXPDRSDX.actionEvent = eActionEvent.NoRefresh;
+			if (evmeniaXPDRSDX.ITable.Count > 0)
+			{
+				// Turning interference on updates entry 0 with a new interference pulse schema.
+				// Turning it off targets the entry with mode 12 and no schema; if there is no such
+				// entry, FindIndex gives -1.
+				evmeniaXPDRSDX.UpdateITable(checkBox.Checked ? 0 : ((short)evmeniaXPDRSDX.ITable.FindIndex((ISchema it) => it.Mode == 12)), eXPDRSDXEditableFields.Filter, true, checkBox.Checked ? evmeniaXPDRSDX.GetInterPulseSchema() : null);
+				XPDRSDX_SetInterferenceControl(checkBox.Checked);
+			}
+		}
+	}
+
+	private void HandleEventSDXSuppressionOutOnCheckedChanged(object sender, EventArgs e)
+	{
+		CheckBox checkBox = (CheckBox)sender;
+		string[] array = checkBox.Tag.ToString().Split(',');
+		int num = Convert.ToInt16(array[1]);
+		string text = array[2];
+		if (num >= 0 && text.Length > 0 && !evmeniaXPDRSDX.LoadingPage)
+		{
+			if (collectionMenus[currentMenu].ToString().CompareTo("Instrument Settings Menu") == 0)
+			{
+				switch (evmeniaXPDRSDX.actionEvent)
+				{
+				case eActionEvent.ForceRefresh:
+					RefreshSplitCollectionButtonOptionsInPages(true);
+					break;
+				case eActionEvent.Refresh:
+					AuthorizedRefreshPages = true;
+					break;
+				}
+			}
+			evmeniaXPDRSDX.actionEvent = eActionEvent.NoRefresh;
+			if (evmeniaXPDRSDX.ITable.Count > 0)
+			{
+				// The percentage is cast to ushort, which drops the fraction; a value outside 0 to
+				// 65535 does not keep its meaning.
+				SetTransmissionSuppressionOut(checkBox.Checked, (ushort)evmeniaXPDRSDX.numSuppresionPerc.Value);
+			}
+		}
+	}
+
+	private void HandleEventSDXSuppresionPercOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
+	{
+		NumericEdit obj = (NumericEdit)sender;
+		string[] array = obj.Tag.ToString().Split(',');
+		int num = Convert.ToInt16(array[1]);
+		string text = array[2];
+		if (num >= 0 && text.Length > 0 && !evmeniaXPDRSDX.LoadingPage)
+		{
+			obj.DataBindings["Value"].WriteValue();
+			currentDataSet.AcceptChanges();
+			if (evmeniaXPDRSDX.ITable.Count > 0)
+			{
+				SetTransmissionSuppressionOut(evmeniaXPDRSDX.chkSuppressionOut.Checked, (ushort)obj.Value);
+			}
+		}
+	}
+}

@@ -1,0 +1,446 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.ServiceModel;
+using System.Windows.Forms;
+using NationalInstruments.UI;
+using NationalInstruments.UI.WindowsForms;
+using DorbeVan;
+using TPGEDictionary;
+using TPGEMessage;
+using AlvaLor;
+using TPGEUtilities;
+
+namespace PelsaDex
+{
+	public partial class frmTMain : Form
+	{
+		private void HandleEventMLatOSSendingOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
+		{
+			NumericEdit numericEdit = (NumericEdit)sender;
+			// The Tag holds comma-separated fields; field 1 must parse as a short and field 2 must
+			// be present, or Split/Convert throws before any check is made.
+			string[] array = numericEdit.Tag.ToString().Split(',');
+			short num = Convert.ToInt16(array[1]);
+			string text = array[2];
+			if (num >= 0 && text.Length > 0)
+			{
+				// Pushing the bound value before AcceptChanges makes the edit part of the data
+				// set's accepted state.
+				numericEdit.DataBindings["Value"].WriteValue();
+				currentDataSet.AcceptChanges();
+			}
+		}
+
+		private void HandleEventMLatOSMissingOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
+		{
+			NumericEdit numericEdit = (NumericEdit)sender;
+			string[] array = numericEdit.Tag.ToString().Split(',');
+			short num = Convert.ToInt16(array[1]);
+			string text = array[2];
+			if (num >= 0 && text.Length > 0)
+			{
+				numericEdit.DataBindings["Value"].WriteValue();
+				currentDataSet.AcceptChanges();
+			}
+		}
+
+		private void HandleEventMLatOSTxFramePeriodOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
+		{
+			NumericEdit numericEdit = (NumericEdit)sender;
+			string[] array = numericEdit.Tag.ToString().Split(',');
+			short num = Convert.ToInt16(array[1]);
+			string text = array[2];
+			if (num >= 0 && text.Length > 0)
+			{
+				numericEdit.DataBindings["Value"].WriteValue();
+				currentDataSet.AcceptChanges();
+			}
+		}
+
+		private void HandleEventSOSTxIDOnSelectedIndexChanged(object sender, EventArgs e)
+		{
+			ComboBox comboBox = (ComboBox)sender;
+			string[] array = comboBox.Tag.ToString().Split(',');
+			short num = Convert.ToInt16(array[1]);
+			string text = array[2];
+			if (num >= 0 && text.Length > 0)
+			{
+				// The action event is read once and then always reset to Neutral, so a pending
+				// refresh request is handled by only one selection change.
+				switch (tpgeMLatOneShotMsg.actionEvent)
+				{
+				case eActionEvent.RefreshSplittedCollection:
+					RefreshSplitCollectionButtonOptionsInPages(authorizedOnlyForRefreshPages: true);
+					break;
+				case eActionEvent.AuthorizeOnlyForRefreshPages:
+					AuthorizedRefreshPages = true;
+					break;
+				}
+				tpgeMLatOneShotMsg.actionEvent = eActionEvent.Neutral;
+			}
+		}
+
+		private void HandleEventSQuantityOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
+		{
+			NumericEdit numericEdit = (NumericEdit)sender;
+			string[] array = numericEdit.Tag.ToString().Split(',');
+			short num = Convert.ToInt16(array[1]);
+			string text = array[2];
+			if (num >= 0 && text.Length > 0)
+			{
+				numericEdit.DataBindings["Value"].WriteValue();
+				currentDataSet.AcceptChanges();
+			}
+		}
+
+		public void AddUF01030BTable(short index, uint iaddress, string schannel, short ninterval)
+		{
+			DataTable dataTable = myContainer.GetSquitterByMaskID(21);
+			if (dataTable.Rows.Count > 0)
+			{
+				// The converted value is discarded; the call only throws if the first column is
+				// not a short.
+				Convert.ToInt16(dataTable.Rows[0][0].ToString());
+				string mask = dataTable.Rows[0][1].ToString();
+				// The mask's field collection is looked up from the first column (as an int) and
+				// the third column (as a byte array) of the squitter row.
+				DataTable maskIDFieldsCollection = myContainer.GetMaskIDFieldsCollection((int)dataTable.Rows[0][0], (byte[])dataTable.Rows[0][2]);
+				if (maskIDFieldsCollection.Rows.Count > 0)
+				{
+					// The message is created only when both the squitter with mask ID 21 and its
+					// field collection have rows; otherwise nothing is added.
+					currentScenario.CreateUF0I1030B(mask, iaddress, schannel, maskIDFieldsCollection, ninterval);
+				}
+			}
+		}
+
+		private void UpdateScenarioS1030BMessages()
+		{
+			int result = 0;
+			short result2 = 0;
+			double result3 = 0.0;
+			Cursor = Cursors.WaitCursor;
+			DataRow dataRow = currentScenario.dataSetScenario.Tables[0].Rows[0];
+			dataRow.BeginEdit();
+			// The frame period is written into the scenario's first row under BeginEdit/EndEdit so
+			// the column change is committed as one edit.
+			dataRow[52] = tpgeMLat1030BlockMsg.numFramePeriod.Value;
+			dataRow.EndEdit();
+			// The block message table is rebuilt from the grid on every save, so a row removed
+			// from the grid disappears from the scenario as well.
+			currentScenario.dataSetScenario.Tables[44].Rows.Clear();
+			for (int i = 0; i < tpgeMLat1030BlockMsg.dgdTransmitter.Rows.Count; i++)
+			{
+				DataRow dataRow2 = currentScenario.dataSetScenario.Tables[44].NewRow();
+				dataRow2[1] = tpgeMLat1030BlockMsg.dgdTransmitter[1, i].Value.ToString();
+				dataRow2[2] = tpgeMLat1030BlockMsg.dgdTransmitter[2, i].Value.ToString();
+				dataRow2[3] = tpgeMLat1030BlockMsg.dgdTransmitter[3, i].Value.ToString();
+				// The grid holds the address as hex text, so it is parsed as hex; text that does
+				// not parse is stored as address 0.
+				dataRow2[4] = ((!int.TryParse(tpgeMLat1030BlockMsg.dgdTransmitter[5, i].Value.ToString(), System.Globalization.NumberStyles.HexNumber, null, out result)) ? 0 : result);
+				// Power text that does not parse is stored as -20.0 rather than failing the save.
+				dataRow2[6] = ((!double.TryParse(tpgeMLat1030BlockMsg.dgdTransmitter[10, i].Value.ToString(), out result3)) ? (-20.0) : result3);
+				// A row number that does not parse falls back to 1.
+				dataRow2[0] = (short.TryParse(tpgeMLat1030BlockMsg.dgdTransmitter[0, i].Value.ToString(), out result2) ? result2 : ((short)1));
+				dataRow2[5] = tpgeMLat1030BlockMsg.dgdTransmitter[6, i].Value.ToString();
+				currentScenario.dataSetScenario.Tables[44].Rows.Add(dataRow2);
+			}
+			Cursor = ((!ActivatedTouchCtrls) ? Cursors.Default : Cursors.Hand);
+		}
+
+		private void PopulateS1030BMessagesGrid()
+		{
+			int num = -1;
+			string[] array = new string[tpgeMLat1030BlockMsg.dgdTransmitter.Columns.Count];
+			Cursor = Cursors.WaitCursor;
+			// Rows are shown ordered by NInterval ascending, not in the order they were stored.
+			DataRow[] array2 = currentScenario.dataSetScenario.Tables[44].Select("", "NInterval Asc");
+			// The current row index is kept before the grid is cleared so the same position can be
+			// selected again after it is refilled.
+			if (tpgeMLat1030BlockMsg.dgdTransmitter.Rows.Count > 0)
+			{
+				num = tpgeMLat1030BlockMsg.dgdTransmitter.CurrentRow.Index;
+			}
+			tpgeMLat1030BlockMsg.dgdTransmitter.Rows.Clear();
+			for (int i = 0; i < array2.Length; i++)
+			{
+				array[0] = ((short)array2[i][0]).ToString();
+				array[1] = array2[i][1].ToString();
+				array[2] = array2[i][2].ToString();
+				array[3] = array2[i][3].ToString();
+				// The address is shown as upper-case hex padded to six digits, e.g. 0xABC becomes
+				// "000ABC"; columns 4 and 5 both get this value.
+				array[4] = ((int)array2[i][4]).ToString("X").ToUpper().PadLeft(6, '0');
+				array[5] = ((int)array2[i][4]).ToString("X").ToUpper().PadLeft(6, '0');
+				// The displayed power is derived from the stored power together with two values
+				// from the first row of transmitter table 2.
+				array[10] = mytools.GetCorrectPower(Convert.ToDouble(tpgeMLat1030BlockMsg.dataSetTransmitter.Tables[2].Rows[0][12]), Convert.ToDouble(tpgeMLat1030BlockMsg.dataSetTransmitter.Tables[2].Rows[0][13]), Convert.ToDouble(array2[i][6])).ToString();
+				array[6] = array2[i][5].ToString();
+				array[7] = "1";
+				array[8] = "1";
+				array[11] = "0";
+				array[12] = "0";
+				array[13] = "1";
+				array[14] = "0";
+				array[15] = "T1";
+				array[16] = "False";
+				array[9] = "0";
+				array[17] = "1";
+				tpgeMLat1030BlockMsg.dgdTransmitter.Rows.Add(array);
+			}
+			if (tpgeMLat1030BlockMsg.dgdTransmitter.Rows.Count > 0)
+			{
+				// If there was no selection, or the old index is now past the end because rows
+				// were removed, the selection falls back to the first row.
+				if (num == -1 || num >= tpgeMLat1030BlockMsg.dgdTransmitter.Rows.Count)
+				{
+					num = 0;
+				}
+				tpgeMLat1030BlockMsg.dgdTransmitter.ClearSelection();
+				if (tpgeMLat1030BlockMsg.dgdTransmitter.Rows.Count > 0)
+				{
+					tpgeMLat1030BlockMsg.dgdTransmitter.Rows[num].Selected = true;
+					tpgeMLat1030BlockMsg.dgdTransmitter.CurrentCell = tpgeMLat1030BlockMsg.dgdTransmitter.Rows[num].Cells[2];
+				}
+			}
+			// The message controls are enabled only while the grid has at least one message.
+			tpgeMLat1030BlockMsg.SetEnableControls(tpgeMLat1030BlockMsg.dgdTransmitter.Rows.Count > 0);
+			Cursor = ((!ActivatedTouchCtrls) ? Cursors.Default : Cursors.Hand);
+		}
+
+		private void HandleEventMLat1030BModeOnSelectedIndexChanged(object sender, EventArgs e)
+		{
+			Type typeFromHandle = typeof(eTransmitterDataSetTables);
+			ComboBox comboBox = (ComboBox)sender;
+			string[] array = comboBox.Tag.ToString().Split(',');
+			// The Tag index selects an enum name, and together with field 2 this gives the source
+			// string that soft keys are matched against.
+			int index = Convert.ToInt16(array[1]);
+			string funcSrc = array[2];
+			ArrayList arrayList;
+			string text = Enum.GetName(typeFromHandle, index) + "." + funcSrc;
+			for (int i = 0; i < collectionSoftkeyByMenuSplittedinPages.Count; i++)
+			{
+				arrayList = (ArrayList)collectionSoftkeyByMenuSplittedinPages[i];
+				for (int j = 0; j < arrayList.Count; j++)
+				{
+					SoftKey softKey = (SoftKey)arrayList[j];
+					if (!(softKey.Control.Source == text))
+					{
+						continue;
+					}
+					softKey.Control.Items = new ArrayList();
+					softKey.Control.Items = tpgeMLat1030BlockMsg.GetCollectionMaskName();
+					// The first mask name becomes the initial value, so an empty mask collection
+					// throws here.
+					softKey.Control.InitialValue = softKey.Control.Items[0].ToString();
+					softKey.Control.NItems = softKey.Control.Items.Count;
+					if (softKey.Control.Sender != null)
+					{
+						if (softKey.Control.Sender.GetType().Name == "TPGEDiscreteIncrement")
+						{
+							TPGEDiscreteIncrement tPGEDiscreteIncrement = (TPGEDiscreteIncrement)softKey.Control.Sender;
+							((ComboBox)tPGEDiscreteIncrement.List).Items.Clear();
+							((ComboBox)tPGEDiscreteIncrement.List).Items.AddRange(softKey.Control.Items.ToArray());
+							((ComboBox)tPGEDiscreteIncrement.List).SelectedItem = softKey.Control.InitialValue;
+							// The selected index is set again from the item list so that the index
+							// and the selected item agree.
+							tPGEDiscreteIncrement.List.SelectedIndex = softKey.Control.Items.IndexOf(softKey.Control.InitialValue);
+						}
+						if (softKey.Control.Sender.GetType().Name == "TPGEDiscreteIncrementTextBox")
+						{
+							TPGEDiscreteIncrementTextBox tPGEDiscreteIncrementTextBox = (TPGEDiscreteIncrementTextBox)softKey.Control.Sender;
+							((ComboBox)tPGEDiscreteIncrementTextBox.List).Items.Clear();
+							((ComboBox)tPGEDiscreteIncrementTextBox.List).Items.AddRange(softKey.Control.Items.ToArray());
+							((ComboBox)tPGEDiscreteIncrementTextBox.List).SelectedItem = softKey.Control.InitialValue;
+							tPGEDiscreteIncrementTextBox.List.SelectedIndex = softKey.Control.Items.IndexOf(softKey.Control.InitialValue);
+						}
+					}
+					arrayList[j] = softKey;
+					collectionSoftkeyByMenuSplittedinPages[i] = arrayList;
+					UpdateSourceCollection(softKey);
+					// Setting both loop counters past their bounds ends the search after the first
+					// soft key whose source matches, so only that one key is refilled with the
+					// mask names.
+					j = arrayList.Count + 1;
+					i = collectionSoftkeyByMenuSplittedinPages.Count + 1;
+				}
+			}
+			switch (tpgeMLat1030BlockMsg.actionEvent)
+			{
+			case eActionEvent.RefreshSplittedCollection:
+				RefreshSplitCollectionButtonOptionsInPages(authorizedOnlyForRefreshPages: true);
+				break;
+			case eActionEvent.AuthorizeOnlyForRefreshPages:
+				AuthorizedRefreshPages = true;
+				break;
+			}
+			tpgeMLat1030BlockMsg.actionEvent = eActionEvent.Neutral;
+		}
+
+		private void HandleEventMLat1030BMasksOnSelectedIndexChanged(object sender, EventArgs e)
+		{
+			ComboBox comboBox = (ComboBox)sender;
+			switch (tpgeMLat1030BlockMsg.actionEvent)
+			{
+			case eActionEvent.RefreshSplittedCollection:
+				RefreshSplitCollectionButtonOptionsInPages(authorizedOnlyForRefreshPages: true);
+				break;
+			case eActionEvent.AuthorizeOnlyForRefreshPages:
+				AuthorizedRefreshPages = true;
+				break;
+			}
+			tpgeMLat1030BlockMsg.actionEvent = eActionEvent.Neutral;
+		}
+
+		private void HandleEventS1030BTxIDOnSelectedIndexChanged(object sender, EventArgs e)
+		{
+			ComboBox comboBox = (ComboBox)sender;
+			string[] array = comboBox.Tag.ToString().Split(',');
+			short num = Convert.ToInt16(array[1]);
+			string text = array[2];
+			if (num >= 0 && text.Length > 0)
+			{
+				switch (tpgeMLat1030BlockMsg.actionEvent)
+				{
+				case eActionEvent.RefreshSplittedCollection:
+					RefreshSplitCollectionButtonOptionsInPages(authorizedOnlyForRefreshPages: true);
+					break;
+				case eActionEvent.AuthorizeOnlyForRefreshPages:
+					AuthorizedRefreshPages = true;
+					break;
+				}
+				tpgeMLat1030BlockMsg.actionEvent = eActionEvent.Neutral;
+			}
+		}
+
+		private void HandleEventMLat1030BTransmitterTableOnCellDoubleClick(object sender, DataGridViewCellEventArgs e)
+		{
+			if (tpgeMLat1030BlockMsg != null)
+			{
+				HandleOnClickOnButtonOptionEvent(tpgeMLat1030BlockMsg.cmdMEFields, new EventArgs());
+			}
+		}
+
+		private void HandleEventMLat1030BTransmitterTableOnRowEnter(object sender, DataGridViewCellEventArgs e)
+		{
+			DataGridView dataGridView = (DataGridView)sender;
+			RefreshSplitCollectionButtonOptionsInPages(authorizedOnlyForRefreshPages: true);
+		}
+
+		private void HandleEventMLat1030BRemoveMessageOnTextChanged(object sender, EventArgs e)
+		{
+			Button button = (Button)sender;
+			try
+			{
+				// The button text acts as a flag: only text containing "Removing" starts a
+				// removal, and every path below resets it to "Remove" in both the button and the
+				// data set.
+				if (button.Text.ToString().Contains("Removing"))
+				{
+					if (tpgeMLat1030BlockMsg.dgdTransmitter.CurrentRow != null)
+					{
+						string text = "Are you sure want to remove the message " + tpgeMLat1030BlockMsg.dgdTransmitter[2, tpgeMLat1030BlockMsg.dgdTransmitter.CurrentRow.Index].Value.ToString() + "?";
+						DialogResult dialogResult = MessageBox.Show(text, AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+						if (dialogResult == DialogResult.Yes)
+						{
+							tpgeMLat1030BlockMsg.dgdTransmitter.Rows.Remove(tpgeMLat1030BlockMsg.dgdTransmitter.CurrentRow);
+							for (int i = 0; i < tpgeMLat1030BlockMsg.dgdTransmitter.Rows.Count; i++)
+							{
+								// After a removal the remaining rows are renumbered from 1 so the
+								// numbers stay contiguous.
+								tpgeMLat1030BlockMsg.dgdTransmitter[0, i].Value = ((short)(i + 1)).ToString();
+							}
+							button.Text = "Remove";
+							currentDataSet.Tables[2].Rows[0][2] = "Remove";
+							// When the last message is removed, the controls are disabled and the
+							// soft keys are checked again for whether they should be enabled.
+							if (tpgeMLat1030BlockMsg.dgdTransmitter.Rows.Count <= 0)
+							{
+								tpgeMLat1030BlockMsg.SetEnableControls(state: false);
+								ThruCollectionForEnablingSoftKeys();
+							}
+						}
+						else
+						{
+							button.Text = "Remove";
+							currentDataSet.Tables[2].Rows[0][2] = "Remove";
+						}
+					}
+					else
+					{
+						button.Text = "Remove";
+						currentDataSet.Tables[2].Rows[0][2] = "Remove";
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				// Any exception during removal is caught and its message is only kept in a local
+				// variable, so the user sees no error.
+				string text2 = ex.Message;
+			}
+		}
+
+		private void HandleEventMLat1030BTxFramePeriodOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
+		{
+			NumericEdit numericEdit = (NumericEdit)sender;
+			string[] array = numericEdit.Tag.ToString().Split(',');
+			short num = Convert.ToInt16(array[1]);
+			string text = array[2];
+			if (num >= 0 && text.Length > 0)
+			{
+				numericEdit.DataBindings["Value"].WriteValue();
+				currentDataSet.AcceptChanges();
+			}
+		}
+
+		private void UpdateMLatOneShotFrameFields()
+		{
+			if (tpgeMLatOneShotFrameDetails.CellValueChanged)
+			{
+				// Mode index 3 uses the Mode C reply decoder; every other mode uses the general
+				// field decoder.
+				if (tpgeMLatOneShotMsg.cboMode.SelectedIndex == 3)
+				{
+					myContainer.UpdateModeCReplyDecodedFields((DataTable)tpgeMLatOneShotFrameDetails.dgdTxFields.DataSource);
+				}
+				else
+				{
+					string text = tpgeMLatOneShotMsg.dataSetTransmitter.Tables[1].Rows[tpgeMLatOneShotMsg.cboMasks.SelectedIndex][1]
+						.ToString();
+					// Target state and status messages of subtype 1 need their table refreshed
+					// before the fields are decoded.
+					if (text.ToUpper().Contains("TARGET STATE AND STATUS") && text.ToUpper().Contains("SUBTYPE 1"))
+					{
+						tpgeMLatOneShotFrameDetails.UpdateTargetStateDataTable();
+					}
+					myContainer.UpdateDecodedFields((DataTable)tpgeMLatOneShotFrameDetails.dgdTxFields.DataSource);
+				}
+				// The message is rebuilt from the details only when a cell was changed; otherwise
+				// it is left as it was.
+				tpgeMLatOneShotMsg.UpdateCurrentMessageFromDetails();
+			}
+		}
+
+		private void UpdateMLat1030BFrameFields()
+		{
+			// This checks the one-shot frame details control, because the block message edits its
+			// fields through that same details control.
+			if (tpgeMLatOneShotFrameDetails.CellValueChanged)
+			{
+				if (tpgeMLat1030BlockMsg.cboMode.SelectedIndex == 3)
+				{
+					myContainer.UpdateModeCReplyDecodedFields((DataTable)tpgeMLatOneShotFrameDetails.dgdTxFields.DataSource);
+				}
+				else
+				{
+					myContainer.UpdateDecodedFields((DataTable)tpgeMLatOneShotFrameDetails.dgdTxFields.DataSource);
+				}
+				tpgeMLat1030BlockMsg.UpdateCurrentMessageFromDetails();
+			}
+		}
+	}
+}

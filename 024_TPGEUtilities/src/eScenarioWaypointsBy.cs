@@ -1,0 +1,10 @@
+namespace TPGEUtilities
+{
+    /// <summary>
+    /// Time = 0 is the default for an unset value.
+    /// </summary>
+    public enum eScenarioWaypointsBy
+    {
+        Time, LatitudeLongitude, ForcedTrajectory
+    }
+}

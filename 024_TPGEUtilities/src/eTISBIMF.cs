@@ -1,0 +1,7 @@
+namespace TPGEUtilities
+{
+    /// <summary>
+    /// ICAOAA = 0 is the default.
+    /// </summary>
+    public enum eTISBIMF { ICAOAA, NonICAOAA }
+}

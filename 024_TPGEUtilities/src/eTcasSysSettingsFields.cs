@@ -1,0 +1,19 @@
+namespace TPGEUtilities
+{
+    public enum eTcasSysSettingsFields
+    {
+        /// <summary>
+        /// Has 53 positional members, from ReceiverPath = 0 to SetPhMeasurement = 52. Inserting in
+        /// the middle renumbers every later setting, so add new ones at the end.
+        /// </summary>
+        ReceiverPath, AntennaDecode, GenFrequency, GenMode, GenRiseFall, GenPower, GenPath, GenPhase,
+        GenOnOff, OEMSelect, FactorySetup, PowerMode, PulseWidth,
+        PhaseNoise, AllGensFrequency, XPDRFactorySetup, OEMRestore, SceTypeFactorySetup, AntennaPowerSwitch,
+        SetAttenuationdot25dB, SetTranmistterEnable, SetTransmissionMode, RGSOEMSelect, TPU67FactoryCalibration,
+        SuppressionOut, RotateIQTable, ScopeModeOnOff, TransmitterMode, ExternalModulation, DMETestSettings, SetRadialAceleration,
+        SetDistance, SetRadialVelocity, ResetScenario, XPDRInterrogationTableOffsetReset, SetXPDRInterferencePulse,
+        SetXPDRMode, SetInterrogationCWOnOff, SetInterferenceControl, SetXPDRBurstDefinition, SetXPDRBurstOnOff,
+        XPDRTransmitterEnable, TransmitterBitMapBlockDefinition, AntennaSimulatorOnOff,
+        TriggerSource, SetSignalFilter, SetAntenna, TriggerLevel, TriggerEdge, TriggerLevelAA, SetRxAutoAttenuation, VerticalSourceMux, SetPhMeasurement
+    };
+}

@@ -1,0 +1,21 @@
+using System.IO.Ports;
+using CommandHandeling;
+using Ini;
+using TPGEUtilities;
+using ESSILib;
+
+namespace MELRITIX
+{
+    partial class DO260Commands
+    {
+
+        /// <summary>
+        /// Empty constructor; the class is partial, so any members live in other declarations of
+        /// it.
+        /// </summary>
+        public DO260Commands()
+        {
+        }
+    }
+
+}
