@@ -1,0 +1,8 @@
+#!/usr/bin/env bash
+# Builds FrontEnd.sln for net48 and runs the xunit tests under Mono inside Xvfb.
+set -euo pipefail
+cd "$(dirname "$0")"
+dotnet restore FrontEnd.sln
+dotnet build FrontEnd.sln --no-restore -c Debug
+runner="$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48" -name xunit.console.exe | head -n 1)"
+MONO_IOMAP=all xvfb-run -a mono "$runner" tests/bin/Debug/Tests.dll -parallel none -noshadow "$@"
