@@ -3,7 +3,6 @@ using System.Collections;
 using System.Globalization;
 using System.Windows.Forms;
 using MELRITIX;
-using MELRITIX.Extensions;
 using RGS2000;
 
 

@@ -4,13 +4,9 @@ using System.Text;
 using System.Windows.Forms;
 using TPGEUtilities;
 using TPGEMessage;
-using TPGEMessage.Util;
 using ListenerClass;
-using ABTG;
-using AfG.Utilities;
 using GarneVik;
 using simulationMode;
-using TPGEUtilities.Controls;
 
 namespace BrireRex
 {

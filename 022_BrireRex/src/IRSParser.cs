@@ -4,7 +4,7 @@ using System;
 using ListenerClass;
 using MELRITIX;
 using TPGEUtilities;
-using rsimulationMode;
+using simulationMode;
 using TPGEMessage;
 using RGS2000;
 using DorbeVan;

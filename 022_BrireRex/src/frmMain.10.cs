@@ -4,7 +4,7 @@ using System.Drawing.Text;
 using System.Windows.Forms;
 using System.Text;
 using System.Data;
-using TPGEDictionary;
+using SoltaVel;
 using TPGEMessage;
 using DorbeVan;
 using TPGEUtilities;

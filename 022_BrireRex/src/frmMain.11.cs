@@ -16,14 +16,12 @@ using S1403DL;
 using SDX2000;
 using GarneVik; 
 using DorbeVan;
-using EVMENIAUtilities;
-using EVMENIAAliens;
-using EVMENIADictionary;
-using EVMENIAMessage;
+using TPGEUtilities;
+using TPGEAliens;
+using SoltaVel;
+using TPGEMessage;
 
 using NationalInstruments.NI4882;
-using N4882SimulationMode;
-using N4882;
 
 
 

@@ -2,28 +2,13 @@ using System;
 using System.Windows.Forms;
 using System.Threading;
 using System.Text;
-using EVMENIADictionary;
+using SoltaVel;
 using GarneVik;
-using EVMENIAUtilities;
-using XPDR;
-using ADSB;
-using TCAS;
-using DMECHECKBOX;
-using ILS;
-using BAT;
-using WXR;
-using CPDLC;
-using IFE;
-using ADFB;
-using PED;
+using TPGEUtilities;
 using System.IO;
-using PEDS;
 using System.IO.Ports;
 using DorbeVan;
-using LeapSecond;
-using EVMENIAGenericMethod;
-using EVMENIAMessage;
-using GPIB;
+using TPGEMessage;
 
 
 namespace BrireRex
@@ -31,28 +16,8 @@ namespace BrireRex
     public partial class frmMain : Form
     {
         
-        public bool LockedBufferAliens;
-        public bool ptrCircular;
-        public int ptrWrite;
-        private int myHost_mbufferOffset=0;
-        private DataGridViewTextBoxColumn Source;
-        public SerialPort serialPortGPIB;
-        public SerialPort serialPortUSB;
         static private Predicate<byte> d;
-        public AutoResetEvent doInterpret;
-        public EVMENIAAliens.TAliens[] bufferAliens;
-        public UInt32[] DualPort = new UInt32[32768];//Migrate CY7C09389
-        public string[] btc = {"",
-                               "",
-                               "",
-                               "",
-                               "GENA,45,CW,OFF",
-                               "",
-                               "GENC,45,CW,OFF",
-                               "GEND,45,CW,OFF"};
-        private Byte[] MyHost_bufferTruncate = new Byte[80];
 
-        private Object USBLock = new Object();
 
 
 

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 using TPGEAliens;
 using TPGEMessage;
-using TPGEDictionary;
+using SoltaVel;
 using ListenerClass;
 using TPGEUtilities;
 using DorbeVan;

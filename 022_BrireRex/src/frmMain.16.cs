@@ -11,24 +11,20 @@ using System.Diagnostics;
 
 
 using TPGEUtilities;
-using TPGEDictionary;
+using SoltaVel;
 using DorbeVan;
 using SDX2000;
 using GPIB_488P2_Status_Reporting;
 using ATC1400A;
 using RGS2000;
 using MELRITIX;
-using sim1;
 using TPGEAliens;
 using simulationMode;
 using System.Net.NetworkInformation;
-using ListenerClassDSP;
-using rsimulationMode;
 
 
 using GarneVik;
 using TPGEMessage;
-using DorbeVan.Sub_Classes;
 
 namespace BrireRex
 {

@@ -19,16 +19,15 @@ using MELRITIX;
 using ATC1400A;
 using S1403DL;
 using SDX2000;
-using SIMULATION_MODE;
-using GPIB_488p2_STATUS_REPORTING;
+using simulationMode;
+using GPIB_488P2_Status_Reporting;
 using I4882SR;
-using RSIM_MODE;
-using TPGE_Containers;
+using DorbeVan;
 using System.Net.Sockets;
 
-using TPGE_Message;
-using TPGE_AppConfig;
-using TPGE_Utilities;
+using TPGEMessage;
+using GarneVik;
+using TPGEUtilities;
 using NationalInstruments.NI4882;
 
 namespace BrireRex

@@ -9,14 +9,11 @@ namespace BrireRex
 	using System.Net.Sockets;
 
 	using DorbeVan;
-	using TPGEDictionary;
+	using SoltaVel;
 	using TPGEUtilities;
-	using GarneVikuration;
+	using GarneVik;
 
-	using TPGEListenerNode;
 	using TPGEMessage;
-	using TPGEConfigurationMessage;
-	using TPGEAliensHandler;
 
 	#region Public GlobalDLLConstants Class
 	public class GlobalConst
@@ -192,18 +189,6 @@ namespace BrireRex
 	public partial class frmMain : System.Windows.Forms.Form
 	{
 		#region Delegates
-		private delegate void RefreshControlsShowDelegate(System.Windows.Forms.Control ctrl,
-													 string cmdname,
-													 string strvalue,
-													 string[] row);
-
-		private delegate void ShowErrorIndicatorDelegate(System.Windows.Forms.Control ctrl,
-													 string msg,
-													 string strvalue,
-													 bool writetolog);
-		private delegate void ShowGPIBDelegate(System.Windows.Forms.Control ctrl,
-													 string msg);
-		private delegate void NetworkAddressChangedCallback();
 		/// <summary>
 		/// Callback signature for updating the DSP state on the toolbar. All three values arrive as
 		/// strings ready for display.

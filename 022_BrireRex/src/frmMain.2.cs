@@ -24,19 +24,16 @@ using TPGEUtilities;
 using DorbeVan;
 using GarneVik;
 
-using TPGEDictionary;
+using SoltaVel;
 using TPGEAliens;
 using ListenerClass;
 
 using S1403DL;
 using RGS2000;
 using ATC1400A;
-using ATC5000;
 using MELRITIX;
-using nsSimulationMode;
-using rSimulationMode;
+using simulationMode;
 using SDX2000;
-using TTG7000;
 
 namespace BrireRex
 {

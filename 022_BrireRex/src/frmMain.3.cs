@@ -589,8 +589,6 @@ namespace BrireRex
 
         #region Kernel<->UI
 
-        private object thisLock = new object();
-        private object BroadcastLock = new object();
 
         public void BroadcastTouchScreen(TPGEMessage.TMessage msg)
         {

@@ -10,7 +10,7 @@ using System.Net.Sockets;
 using DorbeVan;
 using ListenerClass;
 using MELRITIX;
-using rsimulationMode;
+using simulationMode;
 
 
 namespace BrireRex

@@ -7,12 +7,8 @@ using System.Net.NetworkInformation;
 using ListenerClass;
 using TPGEUtilities;
 using System.Security.Permissions;
-using TPGEPacket;
 using TPGEAliens;
-using TPGEClones;
-using TPGETypeGetByte;
-using TPGEDictionary;
-using TPGENetSocket;
+using SoltaVel;
 using TPGEMessage;
 using RGS2000;
 using MELRITIX;
@@ -20,7 +16,6 @@ using System.Data;
 using ATC1400A;
 using S1403DL;
 using SDX2000;
-using TTGReceiverMap;
 
 namespace BrireRex
 {

@@ -7,12 +7,11 @@ using System.Text;
 using TPGEUtilities;
 using System.Security.Cryptography;
 
-using TPGEDictionary;
+using SoltaVel;
 using MELRITIX;
 using TPGEMessage;
 using ATC1400A;
 using S1403DL;
-using rsimulationMode;
 using simulationMode;
 using GPIB_488P2_Status_Reporting;
 using I4882SR;

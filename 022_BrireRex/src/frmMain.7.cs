@@ -11,9 +11,8 @@ using ATC1400A;
 using MELRITIX;
 using TPGEMessage;
 using TPGEUtilities;
-using TPGEDictionary;
+using SoltaVel;
 using DorbeVan;
-using TPGEAliens.TPGTransponders;
 using ListenerClass;
 
 using GarneVik;

@@ -2,8 +2,7 @@ using DorbeVan;
 using TPGEMessage;
 using System;
 using GarneVik ;
-using TPGEDictionary ; 
-using TPGEDebugClass ;
+using SoltaVel ; 
 using System.Text ;
 using System.Data ;
 using Microsoft.Win32 ;
@@ -20,7 +19,6 @@ using S1403DL ;
 using SDX2000 ;
 using MELRITIX ;
 using I4882SR ;
-using rsimulationMode ;
 using TPGEAliens ;
 
 namespace BrireRex 

@@ -13,13 +13,11 @@ using System.Collections.Generic;
 using System.Timers;
 
 using BrireRex.Properties;
-using rsimulationMode;
 using simulationMode;
 using BrireRex;
 using ListenerClass;
 using TPGEUtilities;
 using TPGEMessage;
-using TPGEDictionary;
 using SoltaVel;
 using DorbeVan;
 using TPGEAliens;
