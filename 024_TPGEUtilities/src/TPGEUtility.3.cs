@@ -6,72 +6,6 @@ namespace TPGEUtilities
     public partial class TPGEUtility
     {
         /// <summary>
-        /// The array index is the code the lookup methods return, so reordering entries changes the
-        /// codes. Port 0 to 10 sit at indexes 0 to 10 and Starboard 0 to 10 at 11 to 21.
-        /// </summary>
-        public string[] GPSAntennaLateral = new string[] { "Port 0'0\"", "Port 1'", "Port 2'", "Port 3'", "Port 4'", "Port 5'", "Port 6'", "Port 7'", "Port 8'", "Port 9'", "Port 10'",
-                                                   "Starboard 0'0\"", "Starboard 1'", "Starboard 2'", "Starboard 3'", "Starboard 4'", "Starboard 5'", "Starboard 6'", "Starboard 7'", "Starboard 8'", "Starboard 9'", "Starboard 10'"}; // 22 values
-        public string[] GPSAntennaLateralDO260C = new string[] { "0", "1 Port", "2 Port", "3 Port", "4 Port", "5 Port", "6 Port", "7 Port", "8 Port", "9 Port", "10 Port",
-                                                   "0", "1 Starboard", "2 Starboard", "3 Starboard", "4 Starboard", "5 Starboard", "6 Starboard", "7 Starboard", "8 Starboard", "9 Starboard", "10 Starboard"}; // 22 values
-        public string[] GPSAntennaLongitudinal = new string[] { "Forward 0'0\"", "Forward 1'", "Forward 2'", "Forward 4'", "Forward 8'", "Forward 16'", "Forward 32'",
-                                                   "Aft 0'0\"", "Aft 1'", "Aft 2'", "Aft 4'", "Aft 8'", "Aft 16'", "Aft 32'"}; // 14 values
-        public string[] GPSAntennaLongitudinalDO260C = new string[] { "0", "1 Forward", "2 Forward", "4 Forward", "8 Forward", "16 Forward", "32 Forward",
-                                                   "0", "1 Aft", "2 Aft", "4 Aft", "8 Aft", "16 Aft", "32 Aft"}; // 14 values
-
-        public string[] XPDRAntennaOffsetDO260C = new string[] { "0", "1 Port", "2 Port", "3 Port", "4 Port", "5 Port", "6 Port", "7 Port",
-                                                   "0", "1 Starboard", "2 Starboard", "3 Starboard", "4 Starboard", "5 Starboard", "6 Starboard", "7 Starboard"}; // 16 values
-
-        public string[] IModeTCASScenario = new string[] { "Intruder A", "Intruder B", "Intruder C",
-                                                 "Intruder D", "INTR1 / INTR2", "SCN No. 102" }; // 6 values
-
-        public string[] AOSTSIDO260C = new string[] { "2 sec", "5 sec", "10 sec", "15 sec", "Variable (DO-282B)" }; // 5 values
-        public string[] AOSTxPowerDO260C = new string[] { "0", "3 dB", "10 dB" }; // 3 values
-        public string[] AOSRCEDO260C = new string[] { "Maximize RTCA DO-260", "Maximize ED-102", "Minimize silent operations" }; // 3 values
-
-        public string[] AOSDAADO260C = new string[] { "0", "1 Configuration A", "2 Configuration A", "3 Configuration A", "4 Configuration A", "5 Configuration A", "6 Configuration A", "7 Configuration A", "8 Configuration A", "9 Configuration A", "10 Configuration A"}; // 11 values
-        public string[] AOSSDADO260C = new string[] { "0", "1 Coasting", "2 Coasting", "3 Coasting", "4 Coasting", "5 Coasting", "255 Coasting"}; // 7 values
-        public string[] AOSHVDO260C = new string[] { "No Histroy", "Horizontal History", "2D History"}; // 3 values
-        public string[] AOSCASDO260C = new string[] { "960 knots", "1200 knots", "Indeterminate"}; // 3 values
-        public string[] AOSNACpDO260C = new string[] { "0 (RC -1 NM)", "1 (RC >= 18.52 km or >= 10.0 NM)", "2 (RC >= 7.408 km or >= 4.0 NM)", "3 (RC >= 3.704 km or >= 2.0 NM)", "4 (RC >= 1852 m or >= 1.0 NM)", "5 (RC >= 926 m or >= 0.5 NM)", "6 (RC >= 555.6 m or >= 0.3 NM)",
-                                                          "7 (RC >= 185.2 m or >= 0.1 NM)", "8 (RC >= 92.6 m or >= 0.05 NM)", "9 (RC >= 30 m)", "10 (RC >= 10 m)" }; // 11 values
-        public string[] AOSGVADO260B = new string[] { "0 (GVA > 150 m or uncertain)", "1 (GVA <= 150 m, >45 m or SBAS)", "2 (GVA <= 45 m, >15 m)", "3 (GVA <= 15 m, GBAS"}; // 4 values
-        public string[] AOSGVADO260C = new string[] { "0 (GVA>150 m or uncertain)", "1 (GVA<=150 m, >45 m or SBAS)", "2 (GVA<=45 m, >15 m)", "3 (GVA<=15 m)" }; // 4 values
-        public string[] AOSSILDO260C = new string[] { "0 (unknown)", "1 (PE <= 1.0e-3)", "2 (PE <= 1.0e-5)", "3 (PE <= 1.0e-7)" }; // 4 values
-        public string[] AOSVersionDO260C = new string[] { "Type 0", "Type 1", "Type 2" }; // 3 values
-        public string[] HVAPICDO260C = new string[] { "0 (Altitude Not Available or RIU Inhibit)", "1 (The value entered for the altitude is based on a standard pressure)",
-                                                      "2 (Lateral error limit exceeded in one or more air reference values)", "3 (Longitudinal error limit exceeded in one or more air reference values)",
-                                                      "4 (Decoder error limit exceeded in one or more air reference values)"}; // 5 values
-
-        public string[] ASEPSDO260 = new string[] { "Not Applicable", "Normal", "Limited", "Reserved" }; // 4 values
-        public string[] ASEPSDO260AB = new string[] { "Not Applicable", "Normal Operation", "Limited Operation", "Loss of Function" }; // 4 values
-        public string[] ASEPSDO260C = new string[] { "Not Installed or Unknown", "without reduction (normal)", "With 1 dB reduction (limited)", "With 2 dB reduction (limited)",
-                                                     "With 3 dB reduction (limited)", "With 4 dB reduction (limited)", "With 5 dB reduction (limited)", "With >5 dB reduction (limited)" }; // 8 values
-        public string[] ASEPSPeakEDROffsetDO260C = new string[] { "0", "1 Port", "2 Port", "3 Port", "4 Port", "5 Port", "6 Port", "7 Port",
-                                                    "0", "1 Starboard", "2 Starboard", "3 Starboard", "4 Starboard", "5 Starboard", "6 Starboard", "7 Starboard"}; // 16 values
-        
-        public string[] NACvDO260C = new string[] { "0 Not available or RIU Inhibit", "1 Not Assigned(M5C=001)", "2 Ownship HVEL >= 30 m/s (100 ft/s) using an Air Reference value",
-                                                    "3 Ownship VVEL >= 7.6 m/s (25 ft/s) using an Air Reference value", "4 Reserved for future use"}; // 5 values
-
-        public string[] EmitterCategorySetADO260C = new string[] { "No ADS-B Information", "Light", "Small", "Large", "High vortex large", "Heavy", "Highly manuevable (5g acceleration capability and >15 deg/sec)" }; // 7 values
-        public string[] EmitterCategorySetBDO260C = new string[] { "No ADS-B Emitter category information", "Glider / Sailplane", "Lighter-than-air", "Parachutist / Skydiver", "Ultra light", "Unmanned Aerial Vehicle", "Space / Transatmospheric vehicle" }; // 7 values
-        public string[] EmitterCategorySetCDO260C = new string[] { "No ADS-B Emmitter category information", "Surface Emergency Vehicle", "Surface Service Vehicle", "Point Obstacle", "Cluster Obstacle", "Line Obstacle" }; // 6 values
-
-        public string[] UATEmitterCategory = new string[] { "No ADS-B Information", "Glider/Sailplane", "Lighter-than-air", "Parachutist/Skydiver", "Ultralight/hang-glider/paraglider",
-            "Reserved", "Unmanned Aerial Vehicle", "Space/Transatmospheric vehicle", "Light", "Small", "Large",
-            "High vortex large (aircraft such as B757)", "Heavy", "Highly Manuevable (5g)","Reserved","Rotorcraft",
-            "Reserved", "Surface Emergency Vehicle", "Surface Service Vehicle", "Point Obstacle (including Tethered Ballon)", "Cluster Obstacle", 
-            "Line Obstacle"}; // 22 values
-
-        public string[] UATEmitterCategoryDO282C = new string[] { "No ADS-B Emitter category information", "", "Lighter-than-air", "Parachutist / Skydiver", 
-            "Ultra light / hang-glidder / paraglider", "", "Unmanned Aerial Vehicle", "Space / Transatmospheric vehicle", "Light", "Small", 
-            "Large", "High vortex large", "Heavy", "Highly manuevable", "Rotocraft CDI only", "GeoVertical CDI only", "Void - Not defined", 
-            "Void - Not defined", "Surface Emergency Vehicle", "Surface Service Vehicle", "Point Obstacle", "Cluster Obstacle", "Line Obstacle" }; // 23 values
-
-        private string[] UATAGState = new string[] {"Airborne", "On Ground"}; // 2 values
-
-        // ChamberPathLoss = [Up,NE,E,SE,Dn,SW,W,NW]
-        public ArrayList ChamberPathLoss = new ArrayList(new char[] { '5', '1', '0', '1', '5', '1', '0', '1' });
-        /// <summary>
         /// Places a point hor_range away on bearing brg from the own position and returns vlat and
         /// vlng in degrees. The bearing is in degrees clockwise from north: cos gives the north
         /// step and sin the east step. Below 80 degrees of own latitude it steps on a local flat
@@ -1487,7 +1421,7 @@ namespace TPGEUtilities
         /// <summary>
         /// "Airborne" gives 0 and "On Ground" gives 1.
         /// </summary>
-        public byte GetUATAGState(string svalue, int do260)
+        public byte GetUATAGState(string svalue, int do260 = 0)
         {
             int bvalue = Array.FindIndex((do260 == 3) ? UATAGState : UATAGState, s => s == svalue);
 

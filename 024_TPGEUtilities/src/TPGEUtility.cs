@@ -97,6 +97,94 @@ namespace TPGEUtilities
             uint FileSystemNameSize);
         #endregion
 
+        #region "Product Key"
+        /// <summary>
+        /// Serial number of the volume on the given drive letter, as 8 hex digits. Empty when it
+        /// can't be read, as where kernel32 is absent (Mono): no serial, no valid key.
+        /// </summary>
+        public string GetVolumeSerial(string drive)
+        {
+            uint serial = 0, maxlength = 0, flags = 0;
+            StringBuilder volumename = new StringBuilder(256), filesystemname = new StringBuilder(256);
+            try
+            {
+                if ((int)GetVolumeInformation(drive + ":\\", volumename, (uint)volumename.Capacity, ref serial, ref maxlength, ref flags, filesystemname, (uint)filesystemname.Capacity) == 0)
+                    return "";
+            }
+            catch (System.Exception)
+            {
+                return "";
+            }
+            return serial.ToString("X8");
+        }
+
+        /// <summary>
+        /// A key is valid only for the volume serial it was issued for. The issuer's encoding of
+        /// the serial into the key is not held here, so no key is accepted.
+        /// </summary>
+        public bool ValidateHD(string pkey, string volumeserial)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// A demo key is one the issuer marks as such; none is known here, so no key is a demo.
+        /// </summary>
+        public bool IsTTGDemo(string pkey)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// The DO-260C option is read from a valid key only; with no key accepted it stays off.
+        /// </summary>
+        public bool IsDO260CInclude(string pkey)
+        {
+            return false;
+        }
+        #endregion
+
+        #region "Geodesy"
+        // WGS-84 equatorial radius in nautical miles and first eccentricity squared.
+        private const double EarthRadiusNM = 3443.9185;
+        private const double EarthE2 = 0.00669437999014;
+
+        /// <summary>
+        /// Geocentric radius of the WGS-84 ellipsoid in nautical miles at geodetic latitude lat (degrees).
+        /// </summary>
+        private double Er(double lat)
+        {
+            double a = EarthRadiusNM, b = EarthRadiusNM * System.Math.Sqrt(1 - EarthE2);
+            double c = System.Math.Cos(lat * 0.0174532925199433), s = System.Math.Sin(lat * 0.0174532925199433);
+            return System.Math.Sqrt((a * a * a * a * c * c + b * b * b * b * s * s) / (a * a * c * c + b * b * s * s));
+        }
+
+        /// <summary>
+        /// Geodetic latitude in degrees to geocentric latitude in radians.
+        /// </summary>
+        private double ltg2ltc(double lat)
+        {
+            return System.Math.Atan((1 - EarthE2) * System.Math.Tan(lat * 0.0174532925199433));
+        }
+
+        /// <summary>
+        /// Geocentric latitude in radians to geodetic latitude in degrees.
+        /// </summary>
+        private double ltc2ltg(double ltc)
+        {
+            return System.Math.Atan(System.Math.Tan(ltc) / (1 - EarthE2)) / 0.0174532925199433;
+        }
+        #endregion
+
+        /// <summary>
+        /// Release numbers from TTG5000XPDROnly (50) up are the 5000 series (TTG-5000, ATC-5000NG);
+        /// those below are the 7000 series and the RGS-2000NG.
+        /// </summary>
+        public bool Is5000(byte releasenumber)
+        {
+            return releasenumber >= (byte)eHardwareRelease.TTG5000XPDROnly;
+        }
+
 		#endregion
     }
 }
