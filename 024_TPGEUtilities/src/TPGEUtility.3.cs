@@ -827,10 +827,9 @@ namespace TPGEUtilities
 
         /// <summary>
         /// Splits the bearing into eight 45-degree sectors centred on 0, 45, ..., 315, in
-        /// ChamberPathLoss order. Each entry is a char converted with ToString and Convert.ToInt16,
-        /// so a loss must be a single digit from 0 to 9. The result is power - loss + 30, with a
-        /// floor of 20. For example, bearing 90 and power 10 use entry 2 ('0') and give 40; bearing
-        /// 45 and power 0 use entry 1 ('1') and give 29.
+        /// ChamberPathLoss order. Each entry is converted with ToString and Convert.ToInt16,
+        /// so a loss must be a whole number. The result is power - loss + 30, with a
+        /// floor of 20. For example, bearing 90 and power 10 with a loss of 0 at entry 2 give 40.
         /// </summary>
         public UInt16 GetChamberPower(double bearing, UInt16 power)
         {
@@ -1195,9 +1194,7 @@ namespace TPGEUtilities
         }
 
         /// <summary>
-        /// do260 equal to 3 selects the DO260C table; any other value selects the other table. In
-        /// the DO260C table "0" appears at both 0 and 11, and FindIndex returns the first, so "0"
-        /// always gives 0 and never 11.
+        /// do260 equal to 3 selects the DO260C table; any other value selects the other table.
         /// </summary>
         public byte GetGPSAntennaLateral(string svalue, int do260)
         {
@@ -1206,9 +1203,6 @@ namespace TPGEUtilities
             return (bvalue < 0) ? (byte)0 : (byte)bvalue;
         }
 
-        /// <summary>
-        /// In the DO260C table "0" appears at both 0 and 7, so it always gives 0.
-        /// </summary>
         public byte GetGPSAntennaLongitudinal(string svalue, int do260)
         {
             int bvalue = Array.FindIndex((do260 == 3) ? GPSAntennaLongitudinalDO260C : GPSAntennaLongitudinal, s => s == svalue);
@@ -1216,9 +1210,6 @@ namespace TPGEUtilities
             return (bvalue < 0) ? (byte)0 : (byte)bvalue;
         }
 
-        /// <summary>
-        /// "0" appears at both 0 and 8, so it always gives 0.
-        /// </summary>
         public byte GetXPDRAntennaOffset(string svalue, int do260)
         {
             int bvalue = Array.FindIndex((do260 == 3) ? XPDRAntennaOffsetDO260C : XPDRAntennaOffsetDO260C, s => s == svalue);
@@ -1291,8 +1282,8 @@ namespace TPGEUtilities
         }
 
         /// <summary>
-        /// The two GVA tables differ in spacing ("GVA&gt;150" against "GVA &gt; 150"), so a label
-        /// from one table is not found in the other and gives 0.
+        /// The two GVA tables differ only at index 3, so "Reserved" and "&lt;= 10m" are each found
+        /// only in their own table.
         /// </summary>
         public byte GetAOSGVA(string svalue, int do260)
         {
@@ -1349,9 +1340,6 @@ namespace TPGEUtilities
             return (bvalue < 0) ? (byte)0 : (byte)bvalue;
         }
 
-        /// <summary>
-        /// "0" appears at both 0 and 8, so it always gives 0.
-        /// </summary>
         public byte GetASEPSPeakEDROffset(string svalue, int do260)
         {
             //Applies to both DO260 (A or B) and DO260C, same array
@@ -1393,9 +1381,7 @@ namespace TPGEUtilities
         }
 
         /// <summary>
-        /// do260 3 selects the 23-entry table; any other value selects the 22-entry table.
-        /// Duplicate labels give the first index: "Reserved" gives 5, and "Void - Not defined"
-        /// gives 16.
+        /// do260 3 selects the DO-282C table; any other value selects the other table.
         /// </summary>
         public byte GetUATEmitterCategory(string svalue, int do260)
         {
@@ -1419,7 +1405,7 @@ namespace TPGEUtilities
         }
 
         /// <summary>
-        /// "Airborne" gives 0 and "On Ground" gives 1.
+        /// "Airborne Subsonic" gives 0 and "On Ground" gives 2.
         /// </summary>
         public byte GetUATAGState(string svalue, int do260 = 0)
         {
