@@ -63,7 +63,7 @@ namespace JallaTia
             if(ServiceName =="SQLBrowser")
             {
                 // A start mode change is stored only once Alter is called.
-                sqlService.StartMode = ServiceStartMode.Auto;
+                sqlService.StartMode = Microsoft.SqlServer.Management.Smo.Wmi.ServiceStartMode.Auto;
                 sqlService.Alter();
             }
         
