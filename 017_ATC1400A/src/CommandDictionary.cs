@@ -260,5 +260,86 @@ namespace ATC1400A
             xv3p = 97,
             xv3n = 98
         }
+
+        // Parameter numbers of the test set's commands (SDXGEN/SDXMEAS, SDXATCRBS, SDXPULSE,
+        // DMEPARAMETERS, XPDRPARAMETERS, XPDRDBLPARAMETERS) that IdentifyCommand sends. Where
+        // S1403DL or MELRITIX send the same setting as a literal number, the member takes it.
+        public enum scpi_SDX_COMMANDS
+        {
+            SDX_GEN_XPDR_RF_FREQ = 0,
+            XPDR_RF_LEVEL = 1,
+            SDX_GEN_XPDR_SQUITTER = 2,
+            SDX_GEN_PULSE_FREQ = 3,
+            SDX_GEN_XPDR_FIRST_PP = 4,
+            XPDR_ONOFF = 5, //S1403DL: "SDXGEN 5,ON|OFF|CW"
+            SDX_GEN_XPDR_1090_EXT_TRIGGER_OUT = 6,
+            DME_ERROR_RPT = 7,
+            XPDR_ERROR_RPT = 10, //S1403DL: "SDXGEN 10,INT|REP"
+            XPDR_MEAS_UUT_RT_MODE_A = 11,
+            XPDR_MEAS_UUT_RT_MODE_C = 12,
+            XPDR_MEAS_UUT_RT_MODE_AC = 13,
+            XPDR_MEAS_CALC_SYST_DELAY = 14,
+            XPDR_MEAS_FREQ_TOL = 15,
+            DME_LVL = 16
+        }
+
+        public enum scpi_SDXATCRBS_COMMANDS
+        {
+            SDXATCRBS_XMTR_ATC_RBS_MODE,
+            SDXATCRBS_XMTR_INTERROGATION_MODE,
+            SDXATCRBS_XMTR_DI_TIMING,
+            SDXATCRBS_DELTAI_ONOFF
+        }
+
+        public enum SCPI_SDXPULSE_COMMANDS
+        {
+            SDXPULSE_DELTAI_SPACING
+        }
+
+        /// <summary>
+        /// The settings MELRITIX also sends keep its numbers: efficiency 0, squitter 2, range 4,
+        /// reply delay 7, velocity 10, reply in/out 11, acceleration 14, ident 16, dot 18, echo
+        /// on/off 33 and echo level 34.
+        /// </summary>
+        public enum scpi_DME_COMMANDS
+        {
+            DME_SQ_TELE = 0,
+            DME_SQ_OUTPUT = 2,
+            DME_HIGH_DWELL_TIME = 4,
+            DME_REPLY_DELAY = 7,
+            DME_COUNT = 10,
+            DME_REPLY_TYPE = 11,
+            DME_DI_TIME = 14,
+            DME_CLK = 16,
+            DME_DOT_TIME = 18,
+            DME_MODE = 23,
+            DME_SP_INTRVL_SEARCH = 31,
+            DME_PS_INTRVL = 32,
+            DME_PWR_ACQ_OPTION = 33,
+            DME_PWR_ACQ_CAL = 34,
+            DME_ACQ_PWR_MODE = 41,
+            DME_DRIFT = 42,
+            DME_SP_DWELL_SEARCH = 43,
+            DME_PULSE_TO_PULSE = 44,
+            DME_SY_SP_SQ = 45
+        }
+
+        public enum xpdr_PARAMS_COMMANDS
+        {
+            XPDR_POWER,
+            XPDR_POWER_MODE_A_MODE_C,
+            XPDR_CAL_POWER,
+            XPDR_P1_WIDTH,
+            XPDR_P2_WIDTH,
+            XPDR_P3_WIDTH,
+            XPDR_P2_TIME,
+            XPDR_P3_TIME,
+            XPDR_P6_LOCK
+        }
+
+        public enum scpi_XPDRDBLPARAMETERS_VAR_COMMANDS
+        {
+            XPDRDBL_POWER
+        }
     }
 };
