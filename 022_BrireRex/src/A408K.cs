@@ -14,6 +14,16 @@ namespace BrireRex
     }
 
     /// <summary>
+    /// What the GPIB notification callback is doing: waiting, reading a command or writing a reply.
+    /// </summary>
+    public enum ioState
+    {
+        IDLE,
+        READING,
+        WRITING,
+    }
+
+    /// <summary>
     /// Implicit values from 0 as well, so new commands go at the end if stored or compared numeric
     /// values must stay stable.
     /// </summary>

@@ -58,7 +58,7 @@ namespace BrireRex
         private byte _ibpad;
         private byte _ibsad;
         private byte _ibrsv;
-        private GTimeOutValue _ibtmo;
+        private TimeoutValue _ibtmo;
         private Boolean _ibopen;
         private Boolean _rgsterminator;
         private string _outbuffer;
@@ -212,7 +212,7 @@ namespace BrireRex
             set { _ibsad = value; }
         }
 
-        public GTimeOutValue ibtimeout
+        public TimeoutValue ibtimeout
         {
             get { return _ibtmo; }
             set { _ibtmo = value; }
@@ -291,7 +291,7 @@ namespace BrireRex
             }
         }
 
-        public Boolean GPIBConnect(Int32 boardNumber, byte primaryAddress, byte secondaryAddress, GTimeOutValue timeoutValue)
+        public Boolean GPIBConnect(Int32 boardNumber, byte primaryAddress, byte secondaryAddress, TimeoutValue timeoutValue)
         {
             Boolean result = true;
 

@@ -391,7 +391,7 @@ namespace BrireRex
         public simulationMode.vcomParser myVCOMParser = new simulationMode.vcomParser();
         public GPIB_488P2_Status_Reporting.GPIBESR myGPIBESR = new GPIB_488P2_Status_Reporting.GPIBESR();
         public I4882SR.I4882 myI4882Parser = new I4882SR.I4882();
-        public simParser mySimParser = new simParser();
+        public vcomParser mySimParser = new vcomParser();
 
         //
         // create containers
@@ -839,7 +839,7 @@ namespace BrireRex
                     // The assignment is deliberate: GPIBConnected keeps the connect result, and
                     // the poll thread starts only when it is true. TTG7000GPIBpad (default 9) is
                     // passed as the second argument, with a 1 s timeout.
-                    if (GPIBConnected = myGPIBComm.GPIBConnect(0, this.TTG7000GPIBpad, 0, GTimeOutValue.T1s))
+                    if (GPIBConnected = myGPIBComm.GPIBConnect(0, this.TTG7000GPIBpad, 0, NationalInstruments.NI4882.TimeoutValue.T1s))
                     {
                         ReStartGPIBThread();
                     }
