@@ -52,18 +52,6 @@ namespace TPGEMessage
     /// <summary>
     ///  Message SubIDs
     /// </summary>
-    #region enum eXPDRMessageSubID
-    public enum eXPDRMessageSubID
-    {
-        /// <summary>
-        /// Sub-ID values are only meaningful together with their message ID, and each must fit in
-        /// the MessageSubID byte. Adding a member to any sub-ID enum makes ValidMessageId accept
-        /// that value immediately.
-        /// </summary>
-        InitiateXPDR            =0X00
-    }
-    #endregion
-
     #region enum eAcknowledgeMessageSubID
     public enum eAcknowledgeMessageSubID
     {
@@ -123,44 +111,6 @@ namespace TPGEMessage
         //but defined in requirement R-795
         DSPAntiSpoofTog         =0X80,
         DSPAntiSpoofKeys        =0X81
-    }
-
-    #endregion
-
-    #region enum eSystemSettingsMessageSubID
-    public enum eSystemSettingsMessageSubID
-    {
-        SystemHWReport          =0X00,
-        Reboot                  =0X01,
-        SWVersion               =0X02,
-        Shutdown                =0X03,
-        ReadHWConfig            =0X04,
-        Beep                    =0X05,
-        GetConnectionStatus     =0X06,
-        SetConnStatus           =0X07,
-        GetTimeStampMode        =0X08,
-        SetTimeStampMode        =0X09,
-        UseLiveIntruder         =0X0A,
-        ReadBrickEQ             =0X0B,
-        AllowRAMAccess          =0X0C,
-        ReadWritePort           =0X80,
-        ReadPORTStatus          =0X81,
-        /// <summary>
-        /// Members are not in numeric order: 0x88 follows 0x8B, and 0x8A is listed before it. Check
-        /// for clashes by value, not by position.
-        /// </summary>
-        ReadTestPoint           =0x82,
-        ReadWriteTestPoint      =0X83,
-        ReadHWVer               =0X84,
-        Calibrate               =0X85,
-        EEPROMBlockRead         =0X8A,
-        SelectMUX               =0X8B,
-        WritePORTStatus         =0X88,
-        SelectResBitPort        =0X90,
-        AntennaSelect           =0xA8,
-        RGSGetConfig            =0xA9,
-        RGSMagicWord            =0xAA,
-        CalPulseAmp             =0xC9
     }
 
     #endregion
@@ -271,63 +221,6 @@ namespace TPGEMessage
     }
     #endregion
 
-    #region enum eScenarioMessageSubID
-    public enum eScenarioMessageSubID
-    {
-        PlaceOwnAircraft    =0X00,
-        PlaceUATIntruder    =0X01,
-        PlaceXPDRIntruder   =0X02,
-        PlaceRFInterferer   =0X03,
-        PlaceBlockReplyLog  =0X04,
-        PlaceBlkRpInfo      =0X05,
-        PauseRSIActivity    =0X06,
-        ChangeFakeUATStatus =0X07,
-        ChangeUATICAO       =0X08,
-        ChangeUATMode       =0X09,
-        ChangeUATLatLong    =0X0A,
-        ChangeUATAlt        =0X0B,
-        ChangeUATHdg        =0X0C,
-        ChangeUATSpeeds     =0X0D,
-        ChangeUATClimbRate  =0X0E,
-        ChangeFakeXPDRStatus=0X0F,
-        ChangeXPDRPara      =0X10,
-        ChangeRFIntMode     =0X11,
-        ChangeRFFormat      =0X12,
-        ChangeRFDuration    =0X13,
-        ChangeRFPRF         =0X14,
-        ChangeRFPW          =0X15,
-        ChangeRFA2          =0X16,
-        ChangeRFA4          =0X17,
-        ChangeRFB1          =0X18,
-        ChangeRFB2          =0X19,
-        ChangeRFD2          =0X1A,
-        ChangeRFD4          =0X1B,
-        ChangeRFAMPD        =0X1C,  //Select D pulse based on Amplitude
-        ChangeRFAMPDBlock   =0X1D,  //Remove pulse in multiple ATC block based on amplitude
-        ChangeRFPositionDBlock  =0X1E,  //Remove pulse in multiple ATC block based on pulse position
-        PlaceScrambler      = 0X20,  //Scrambler
-        InitiateScenario    = 0X30,
-        StopScenario        = 0X31,
-        RemoveAllUATInts    = 0X32,
-        RemoveAllXPDRInts    = 0X33,
-        RemoveRFInt = 0X34,
-        ChangeXPDRSG = 0x35,
-        ChangeXPDRFS = 0x36,
-        //MelriTix Traffic Generator
-        MessageHeaderID04   = 0X40,
-        IntruderContent     = 0X41,
-        OwnAircraftSource   = 0X42,
-        RecordingToPathName = 0X43,
-        TurnOnOffRecordingTo = 0X44,
-        OwnAircraftPosition = 0X45,
-        LongTimeNoSee       = 0X46,
-        AllInactiveIntruders = 0X47,
-        VCOMConnectOnOff     = 0X48,
-        SetMTGCOUNTERMTGPARAM  = 0X49,  
-        KillNonActiveIntruders = 0X4A
-    }
-    #endregion
-
     #region enum eMLatScenarioMessageSubID
     public enum eMLatScenarioMessageSubID
     {
@@ -342,49 +235,10 @@ namespace TPGEMessage
     }
     #endregion
 
-    #region enum eTransmitterSettingsMessageSubID
-    public enum eTransmitterSettingsMessageSubID
-    {
-        UATDuty40       =0X00,
-        UATDuty30       =0X01,
-        UATDuty20       =0X02,
-        UATDutyM05      =0X03,
-        SetXPDRTestParams=0X04,
-        SetXPDRTestPower=0X05,
-        SetXPDRTargetInfo=0X06,
-        GetXPDRTargetInfo=0X07,
-        SetRFIntParams  =0X08,
-        SetRFIntPulsePower=0X09,
-        GetRFIntPower   =0X0A,
-        SetRFInt        =0X0B,
-
-        NCO             =0X0C,
-        DUC             =0X0D,
-        DACRange        =0X0E,
-        UATPreStatus    =0X0F
-    }
-    #endregion
-
     #region enum eAuxPanelMessageSubID
     public enum eAuxPanelMessageSubID
     {
         AntennaSettings=0x00
-    }
-    #endregion
-
-    #region enum eScopeModeMessageSubID
-    public enum eScopeModeMessageSubID
-    {
-        TriggerMode     =0X00,
-        TriggerLevel    =0X01,
-        CaptureTime     =0X02,
-        SweepMode       =0X03,
-        FFTMode         =0X04,
-        PRFDisplay      =0X05,
-        SelectChannel   =0X06,
-        Reset           =0X07,
-        SelectFSXTal    =0X08,
-        ASPVideoLog      =0x09
     }
     #endregion
 
@@ -419,19 +273,6 @@ namespace TPGEMessage
         ResetTest               =0X89
     }
 
-    #endregion
-
-    #region eSystemStatusMessageSubID
-
-    public enum eSystemStatusMessageSubID
-    {
-        GetReport               = 0X00,
-        DecodingOn              = 0X01,
-        /// <summary>
-        /// 0x02 is unused and therefore rejected.
-        /// </summary>
-        Reset                   = 0X03
-    }
     #endregion
 
     #region eHwexecMessageSubID
@@ -605,20 +446,6 @@ namespace TPGEMessage
         OwnAircraftSource   = 0x03,
         IntruderContent     = 0x04,
         TurnOnOffMode       = 0x05
-    }
-    #endregion
-
-    #region eSimulaMessageSubID
-    public enum eSimulaMessageSubID
-    {
-        StartScenario       = 0x01,
-        StopScenario        = 0x02,
-        OwnAircraftSource   = 0x03,
-        IntruderContent     = 0x04,
-        SimTime             = 0x05,
-        CoordinatorData     = 0x06,
-        RepliesData         = 0x07,
-        ICOMConnect         = 0x08
     }
     #endregion
 

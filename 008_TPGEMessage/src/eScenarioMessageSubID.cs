@@ -2,8 +2,7 @@ namespace TPGEMessage
 {
     /// <summary>
     /// Sub-IDs for scenario commands and replies. The numbers are wire codes shared with the test
-    /// set, so an existing value must never be renumbered or reused. Gaps such as 4 to 6 and 8 to
-    /// 21 have no member here, and casting one of those codes gives an unnamed enum value.
+    /// set, so an existing value must never be renumbered or reused.
     /// </summary>
     public enum eScenarioMessageSubID : int
     {
@@ -203,5 +202,55 @@ namespace TPGEMessage
         UpdateIntrudersBearing = 193,
         ReDefineModeCStaticIntruder = 194,// 0x000000C2
         ReDefineModeSStaticModeCModeSDynamic = 195,// 0x000000C3
+        PlaceOwnAircraft    =0X00,
+        PlaceUATIntruder    =0X01,
+        PlaceXPDRIntruder   =0X02,
+        PlaceRFInterferer   =0X03,
+        PlaceBlockReplyLog  =0X04,
+        PlaceBlkRpInfo      =0X05,
+        PauseRSIActivity    =0X06,
+        ChangeFakeUATStatus =0X07,
+        ChangeUATICAO       =0X08,
+        ChangeUATMode       =0X09,
+        ChangeUATLatLong    =0X0A,
+        ChangeUATAlt        =0X0B,
+        ChangeUATHdg        =0X0C,
+        ChangeUATSpeeds     =0X0D,
+        ChangeUATClimbRate  =0X0E,
+        ChangeFakeXPDRStatus=0X0F,
+        ChangeXPDRPara      =0X10,
+        ChangeRFIntMode     =0X11,
+        ChangeRFFormat      =0X12,
+        ChangeRFDuration    =0X13,
+        ChangeRFPRF         =0X14,
+        ChangeRFPW          =0X15,
+        ChangeRFA2          =0X16,
+        ChangeRFA4          =0X17,
+        ChangeRFB1          =0X18,
+        ChangeRFB2          =0X19,
+        ChangeRFD2          =0X1A,
+        ChangeRFD4          =0X1B,
+        ChangeRFAMPD        =0X1C,  //Select D pulse based on Amplitude
+        ChangeRFAMPDBlock   =0X1D,  //Remove pulse in multiple ATC block based on amplitude
+        ChangeRFPositionDBlock  =0X1E,  //Remove pulse in multiple ATC block based on pulse position
+        PlaceScrambler      = 0X20,  //Scrambler
+        InitiateScenario    = 0X30,
+        RemoveAllUATInts    = 0X32,
+        RemoveAllXPDRInts    = 0X33,
+        RemoveRFInt = 0X34,
+        ChangeXPDRSG = 0x35,
+        ChangeXPDRFS = 0x36,
+        //MelriTix Traffic Generator
+        MessageHeaderID04   = 0X40,
+        IntruderContent     = 0X41,
+        OwnAircraftSource   = 0X42,
+        RecordingToPathName = 0X43,
+        TurnOnOffRecordingTo = 0X44,
+        OwnAircraftPosition = 0X45,
+        LongTimeNoSee       = 0X46,
+        AllInactiveIntruders = 0X47,
+        VCOMConnectOnOff     = 0X48,
+        SetMTGCOUNTERMTGPARAM  = 0X49,  
+        KillNonActiveIntruders = 0X4A
     }
 }

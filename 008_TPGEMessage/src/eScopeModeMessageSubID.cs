@@ -36,5 +36,13 @@ namespace TPGEMessage
         DSPReportFillCalInfo = 35,
         DSPUndefinedTask = 36,
         SetSignalFilter = 37,
+        CaptureTime     =0X02,
+        SweepMode       =0X03,
+        FFTMode         =0X04,
+        PRFDisplay      =0X05,
+        SelectChannel   =0X06,
+        Reset           =0X07,
+        SelectFSXTal    =0X08,
+        ASPVideoLog      =0x09
     }
 }

@@ -20,5 +20,9 @@ namespace TPGEMessage
         IntruderDataPacket = 12,
         KillNonActiveIntruders = 13,
         SimulationStatus = 14,
+        SimTime             = 0x05,
+        CoordinatorData     = 0x06,
+        RepliesData         = 0x07,
+        ICOMConnect         = 0x08
     }
 }

@@ -52,5 +52,36 @@ namespace TPGEMessage
         TXModuleTemperature = 128,
         DSPScopeCtrl = 129,
         DSPGetVersion = 138,
+        SystemHWReport          =0X00,
+        Reboot                  =0X01,
+        SWVersion               =0X02,
+        Shutdown                =0X03,
+        ReadHWConfig            =0X04,
+        Beep                    =0X05,
+        GetConnectionStatus     =0X06,
+        SetConnStatus           =0X07,
+        GetTimeStampMode        =0X08,
+        SetTimeStampMode        =0X09,
+        UseLiveIntruder         =0X0A,
+        ReadBrickEQ             =0X0B,
+        AllowRAMAccess          =0X0C,
+        ReadWritePort           =0X80,
+        ReadPORTStatus          =0X81,
+        /// <summary>
+        /// Members are not in numeric order: 0x88 follows 0x8B, and 0x8A is listed before it. Check
+        /// for clashes by value, not by position.
+        /// </summary>
+        ReadTestPoint           =0x82,
+        ReadWriteTestPoint      =0X83,
+        ReadHWVer               =0X84,
+        Calibrate               =0X85,
+        EEPROMBlockRead         =0X8A,
+        SelectMUX               =0X8B,
+        WritePORTStatus         =0X88,
+        SelectResBitPort        =0X90,
+        AntennaSelect           =0xA8,
+        RGSGetConfig            =0xA9,
+        RGSMagicWord            =0xAA,
+        CalPulseAmp             =0xC9
     }
 }

@@ -1,7 +1,7 @@
 namespace TPGEMessage
 {
     /// <summary>
-    /// System-status sub-IDs run densely from 1 to 17. 0 matches no member.
+    /// System-status sub-IDs run densely from 0 to 17.
     /// </summary>
     public enum eSystemStatusMessageSubID : int
     {
@@ -22,5 +22,8 @@ namespace TPGEMessage
         DBAccessible = 15,
         SetHardwareRelease = 16,
         ReportKernelLogFail = 17,
+        GetReport               = 0X00,
+        DecodingOn              = 0X01,
+        Reset                   = 0X03
     }
 }

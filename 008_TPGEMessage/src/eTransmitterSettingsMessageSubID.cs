@@ -107,5 +107,22 @@ namespace TPGEMessage
         SetFactoryCalibrationParameters = 176, // 0x000000B0
         RGSTxFrequency = 177, // 0x000000B1
         TPU67FactoryCalibration = 178, // 0x000000B2
+        UATDuty40       =0X00,
+        UATDuty30       =0X01,
+        UATDuty20       =0X02,
+        UATDutyM05      =0X03,
+        SetXPDRTestParams=0X04,
+        SetXPDRTestPower=0X05,
+        SetXPDRTargetInfo=0X06,
+        GetXPDRTargetInfo=0X07,
+        SetRFIntParams  =0X08,
+        SetRFIntPulsePower=0X09,
+        GetRFIntPower   =0X0A,
+        SetRFInt        =0X0B,
+
+        NCO             =0X0C,
+        DUC             =0X0D,
+        DACRange        =0X0E,
+        UATPreStatus    =0X0F
     }
 }

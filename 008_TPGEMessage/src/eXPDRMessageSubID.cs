@@ -1,7 +1,7 @@
 namespace TPGEMessage
 {
     /// <summary>
-    /// Transponder-test sub-IDs run densely from 1 to 21.
+    /// Transponder-test sub-IDs run densely from 0 to 21.
     /// </summary>
     public enum eXPDRMessageSubID : int
     {
@@ -30,5 +30,11 @@ namespace TPGEMessage
         TransmitterBlockMsgUpdateField = 19,
         SetXPDRSyncTo = 20,
         RestoreXPDRSyncTo = 21,
+        /// <summary>
+        /// Sub-ID values are only meaningful together with their message ID, and each must fit in
+        /// the MessageSubID byte. Adding a member to any sub-ID enum makes ValidMessageId accept
+        /// that value immediately.
+        /// </summary>
+        InitiateXPDR            =0X00
     }
 }

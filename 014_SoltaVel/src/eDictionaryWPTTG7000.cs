@@ -35,12 +35,12 @@ namespace SoltaVel
         ReplyLength,
         AcquisitionSpecial,
         TransponderCap,
-        RIAQ1,
+        RI1,
         SensitivityLevel,
         CrosslinkCapability,
-        RIAQ0Equipage,
-        TransponderStatusReadoutsUM,
-        DownlinkRequestDR,
+        RI2,
+        Transponder,
+        DownlinkRequest,
         FlightStatus,
         ReplyProbPattern,
         SquitterProbPattern,
@@ -54,7 +54,7 @@ namespace SoltaVel
         WS2ReplyCriteria,
         MSReplyCriteria,
         ReplyCriteriaII,
-        ReplyTo,
+        ReplyToMSInterr,
         /// <summary>
         /// The VT members mirror the earlier reply, WS, quadrant, antenna and channel settings.
         /// Keep them together when adding members.
@@ -64,8 +64,8 @@ namespace SoltaVel
         VTReplyQuadrant,
         VTReplyAntenna,
         VTTxChannel,
-        AQReply,
-        TRKReply,
-        CoordReply
+        AcquisitionReply,
+        TrackReply,
+        CoordinationReply
     }
 }
