@@ -1029,7 +1029,17 @@ namespace TPGEUtilities
 		T6,
 		S,
 		C,
-		A
+		A,
+		// The same types, in the same order, under the names the RGS-2000 command set reads.
+		T_INTERROGATION_ONLY = T1,
+		T_INTERROGATION_REPLY = T2,
+		RECEIVER_SIGNAL_STRENGTH = T3,
+		RECEIVER_SIGNAL_PRESENCE = T4,
+		R_INTERROGATION_ONLY = T5,
+		R_INTERROGATION_REPLY = T6,
+		T_PRECISION = S,
+		F_DATA = C,
+		R_PRECISION = A
 	}
 
 	public enum eRGSMeasurementQueries
@@ -1071,7 +1081,16 @@ namespace TPGEUtilities
 	{
 		JustInAnswer,
 		NoAnswer,
-		NoJustInAnswer
+		NoJustInAnswer,
+		// The command sets name the same kinds differently: one value per kind, so what one
+		// parser sets the kernel reads under its own name.
+		Command,
+		Cmd = Command,
+		NON_QUERY = Command,
+		query,
+		Query = query,
+		S1403_QUERY = query,
+		not_applicable
 	}
 
 	public enum eS1403InterrogationModes
