@@ -138,4 +138,46 @@ namespace RGS2000
       TDB,
       VDB
    };
+
+   /// <summary>
+   /// Measurement mode kept in measurement_settings.mode, one per ITS type in eRGSITSType order.
+   /// </summary>
+   public enum measurementmode
+   {
+      T_INTERROGATION_ONLY, T_WITH_REPLIES, R_STRENGTH, R_PRESENCE, R_INTERROGATION_ONLY,
+      R_WITH_REPLIES, T_PRECISION, F_DATA, R_PRECISION
+   };
+
+   /// <summary>
+   /// Reply antenna as the kernel numbers it (eReplyAntenna): 0 bottom, 1 top, 3 both. The ITS
+   /// antenna select takes T for the main (top) antenna and B for the other.
+   /// </summary>
+   public enum antennaID
+   {
+      ANT1 = 0, ANT2 = 1, BOTH = 3, ELEV = ANT1, MAIN = ANT2
+   };
+
+   /// <summary>
+   /// Reply quadrant, one per bit 0 to 3 of reply criteria 1; ALL (4) is the kernel's any quadrant.
+   /// </summary>
+   public enum AzimuthQuadrants
+   {
+      LEFT_FORWARD, RIGHT_FORWARD, RIGHT_AFT, LEFT_AFT, ALL
+   };
+
+   /// <summary>
+   /// Reply criteria 1 of a fresh waypoint.
+   /// </summary>
+   public enum replycriteria
+   {
+      DEFAULT = 0x40
+   };
+
+   /// <summary>
+   /// Bit 9 of reply criteria 1: clear, the intruder replies to all interrogations.
+   /// </summary>
+   public enum replyoptions
+   {
+      REPLYTOALL = 0
+   };
 }
