@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Collections;//need this .NET standard useful namespace for list manipulation etc.
 using TalsaVex;
-using EVMENIAUtilities;
+using TPGEUtilities;
 
 namespace CYVIDOR
 {

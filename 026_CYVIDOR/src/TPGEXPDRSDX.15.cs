@@ -29,7 +29,7 @@ namespace CYVIDOR
             // Enum.GetName returns null when PulseVariable has no named member, and appending a
             // null string adds nothing. An unknown pulse therefore yields "VARIABLE=;" rather than
             // an exception.
-            sb.Append(Enum.GetName(typeof(EVMENIAUtilities.eSDXPulseVariable), (int)PulseVariable));
+            sb.Append(Enum.GetName(typeof(TPGEUtilities.eSDXPulseVariable), (int)PulseVariable));
             sb.Append(";");
 
             // The switch keys on the combo box position, not the item text, so the items in
@@ -52,7 +52,7 @@ namespace CYVIDOR
 
                             switch (PulseVariable)
                             {
-                                case (byte)EVMENIAUtilities.eSDXPulseVariable.eTxPulse:
+                                case (byte)TPGEUtilities.eSDXPulseVariable.eTxPulse:
                                     // String.Compare here is case-sensitive, so only the exact
                                     // text "CAL" forces the amplitude to 0; "cal" falls through
                                     // and the level column is printed. Amplitude is printed with
@@ -81,7 +81,7 @@ namespace CYVIDOR
                                         sb.Append("STATE=ON");
 
                                     break;
-                                case (byte)EVMENIAUtilities.eSDXPulseVariable.eReferencePulse:
+                                case (byte)TPGEUtilities.eSDXPulseVariable.eReferencePulse:
                                     if (String.Compare((String)dataSetSDX.Tables[0].Rows[0].ItemArray[27], "CAL") == 0) // TriggerCh2Polarity
                                         sb.Append("AMPLITUDE=0;");
                                     else
@@ -103,7 +103,7 @@ namespace CYVIDOR
                                         sb.Append("STATE=ON");
 
                                     break;
-                                case (byte)EVMENIAUtilities.eSDXPulseVariable.eTestPulse:
+                                case (byte)TPGEUtilities.eSDXPulseVariable.eTestPulse:
                                     if (String.Compare((String)dataSetSDX.Tables[0].Rows[0].ItemArray[28], "CAL") == 0) // TriggerCh3Polarity
                                         sb.Append("AMPLITUDE=0;");
                                     else
@@ -132,7 +132,7 @@ namespace CYVIDOR
                             // 4.
                             switch (PulseVariable)
                             {
-                                case (byte)EVMENIAUtilities.eSDXPulseVariable.eTxPulse:
+                                case (byte)TPGEUtilities.eSDXPulseVariable.eTxPulse:
                                     if (String.Compare((String)dataSetSDX.Tables[0].Rows[0].ItemArray[26], "CAL") == 0) // TriggerCh1Polarity
                                         sb.Append("AMPLITUDE=0;");
                                     else
@@ -147,7 +147,7 @@ namespace CYVIDOR
                                         sb.Append("STATE=ON");
 
                                     break;
-                                case (byte)EVMENIAUtilities.eSDXPulseVariable.eReferencePulse:
+                                case (byte)TPGEUtilities.eSDXPulseVariable.eReferencePulse:
                                     if (String.Compare((String)dataSetSDX.Tables[0].Rows[0].ItemArray[27], "CAL") == 0) // TriggerCh2Polarity
                                         sb.Append("AMPLITUDE=0;");
                                     else
@@ -162,7 +162,7 @@ namespace CYVIDOR
                                         sb.Append("STATE=ON");
 
                                     break;
-                                case (byte)EVMENIAUtilities.eSDXPulseVariable.eTestPulse:
+                                case (byte)TPGEUtilities.eSDXPulseVariable.eTestPulse:
                                     if (String.Compare((String)dataSetSDX.Tables[0].Rows[0].ItemArray[28], "CAL") == 0) // TriggerCh3Polarity
                                         sb.Append("AMPLITUDE=0;");
                                     else
@@ -179,7 +179,7 @@ namespace CYVIDOR
                                 // The comparator reads channel 4 from Tables[0]: polarity in
                                 // column 29, level in 33, on-offset in 4 and width in 8. Its
                                 // corrections come from columns 4 and 11 of Tables[1].
-                                case (byte)EVMENIAUtilities.eSDXPulseVariable.eComparatorPulse:
+                                case (byte)TPGEUtilities.eSDXPulseVariable.eComparatorPulse:
                                     if (String.Compare((String)dataSetSDX.Tables[0].Rows[0].ItemArray[29], "CAL") == 0) // TriggerCh4Polarity
                                         sb.Append("AMPLITUDE=0;");
                                     else
@@ -205,7 +205,7 @@ namespace CYVIDOR
                         case (int)eInterrogatorType.eDemoUtility:
                             switch (PulseVariable)
                             {
-                                case (byte)EVMENIAUtilities.eSDXPulseVariable.eTxPulse:
+                                case (byte)TPGEUtilities.eSDXPulseVariable.eTxPulse:
                                     if (String.Compare((String)dataSetSDX.Tables[0].Rows[0].ItemArray[26], "CAL") == 0) // TriggerCh1Polarity
                                         sb.Append("AMPLITUDE=0;");
                                     else
@@ -220,7 +220,7 @@ namespace CYVIDOR
                                         sb.Append("STATE=ON");
 
                                     break;
-                                case (byte)EVMENIAUtilities.eSDXPulseVariable.eReferencePulse:
+                                case (byte)TPGEUtilities.eSDXPulseVariable.eReferencePulse:
                                     if (String.Compare((String)dataSetSDX.Tables[0].Rows[0].ItemArray[27], "CAL") == 0) // TriggerCh2Polarity
                                         sb.Append("AMPLITUDE=0;");
                                     else
@@ -235,7 +235,7 @@ namespace CYVIDOR
                                         sb.Append("STATE=ON");
 
                                     break;
-                                case (byte)EVMENIAUtilities.eSDXPulseVariable.eTestPulse:
+                                case (byte)TPGEUtilities.eSDXPulseVariable.eTestPulse:
                                     if (String.Compare((String)dataSetSDX.Tables[0].Rows[0].ItemArray[28], "CAL") == 0) // TriggerCh3Polarity
                                         sb.Append("AMPLITUDE=0;");
                                     else
@@ -249,7 +249,7 @@ namespace CYVIDOR
                                     else
                                         sb.Append("STATE=ON");
                                     break;
-                                case (byte)EVMENIAUtilities.eSDXPulseVariable.eComparatorPulse:
+                                case (byte)TPGEUtilities.eSDXPulseVariable.eComparatorPulse:
                                     if (String.Compare((String)dataSetSDX.Tables[0].Rows[0].ItemArray[29], "CAL") == 0) // TriggerCh4Polarity
                                         sb.Append("AMPLITUDE=0;");
                                     else
@@ -281,7 +281,7 @@ namespace CYVIDOR
                     // placeholders here.
                     switch (PulseVariable)
                     {
-                        case (byte)EVMENIAUtilities.eSDXPulseVariable.eTxPulse:
+                        case (byte)TPGEUtilities.eSDXPulseVariable.eTxPulse:
                             if (String.Compare((String)dataSetSDX.Tables[0].Rows[0].ItemArray[26], "CAL") == 0) // TriggerCh1Polarity
                                 sb.Append("AMPLITUDE=0;");
                             else
@@ -298,7 +298,7 @@ namespace CYVIDOR
                                 sb.Append("STATE=ON");
 
                             break;
-                        case (byte)EVMENIAUtilities.eSDXPulseVariable.eReferencePulse:
+                        case (byte)TPGEUtilities.eSDXPulseVariable.eReferencePulse:
                             if (String.Compare((String)dataSetSDX.Tables[0].Rows[0].ItemArray[27], "CAL") == 0) // TriggerCh2Polarity
                                 sb.Append("AMPLITUDE=0;");
                             else
@@ -313,7 +313,7 @@ namespace CYVIDOR
                                 sb.Append("STATE=ON");
 
                             break;
-                        case (byte)EVMENIAUtilities.eSDXPulseVariable.eTestPulse:
+                        case (byte)TPGEUtilities.eSDXPulseVariable.eTestPulse:
                             if (String.Compare((String)dataSetSDX.Tables[0].Rows[0].ItemArray[28], "CAL") == 0) // TriggerCh3Polarity
                                 sb.Append("AMPLITUDE=0;");
                             else
@@ -338,7 +338,7 @@ namespace CYVIDOR
                     // corrected from columns 27 and 32 of Tables[1].
                     switch (PulseVariable)
                     {
-                        case (byte)EVMENIAUtilities.eSDXPulseVariable.eTxPulse:
+                        case (byte)TPGEUtilities.eSDXPulseVariable.eTxPulse:
                             if (String.Compare((String)dataSetSDX.Tables[0].Rows[0].ItemArray[26], "CAL") == 0) // TriggerCh1Polarity
                                 sb.Append("AMPLITUDE=0;");
                             else
@@ -353,7 +353,7 @@ namespace CYVIDOR
                                 sb.Append("STATE=ON");
 
                             break;
-                        case (byte)EVMENIAUtilities.eSDXPulseVariable.eReferencePulse:
+                        case (byte)TPGEUtilities.eSDXPulseVariable.eReferencePulse:
                             if (String.Compare((String)dataSetSDX.Tables[0].Rows[0].ItemArray[27], "CAL") == 0) // TriggerCh2Polarity
                                 sb.Append("AMPLITUDE=0;");
                             else
@@ -368,7 +368,7 @@ namespace CYVIDOR
                                 sb.Append("STATE=ON");
 
                             break;
-                        case (byte)EVMENIAUtilities.eSDXPulseVariable.eTestPulse:
+                        case (byte)TPGEUtilities.eSDXPulseVariable.eTestPulse:
                             if (String.Compare((String)dataSetSDX.Tables[0].Rows[0].ItemArray[28], "CAL") == 0) // TriggerCh3Polarity
                                 sb.Append("AMPLITUDE=0;");
                             else
@@ -382,7 +382,7 @@ namespace CYVIDOR
                             else
                                 sb.Append("STATE=ON");
                             break;
-                        case (byte)EVMENIAUtilities.eSDXPulseVariable.eComparatorPulse:
+                        case (byte)TPGEUtilities.eSDXPulseVariable.eComparatorPulse:
                             if (String.Compare((String)dataSetSDX.Tables[0].Rows[0].ItemArray[29], "CAL") == 0) // TriggerCh4Polarity
                                 sb.Append("AMPLITUDE=0;");
                             else
@@ -407,7 +407,7 @@ namespace CYVIDOR
                     // column 31 of Tables[1] instead of 32.
                     switch (PulseVariable)
                     {
-                        case (byte)EVMENIAUtilities.eSDXPulseVariable.eTxPulse:
+                        case (byte)TPGEUtilities.eSDXPulseVariable.eTxPulse:
                             if (String.Compare((String)dataSetSDX.Tables[0].Rows[0].ItemArray[26], "CAL") == 0) // TriggerCh1Polarity
                                 sb.Append("AMPLITUDE=0;");
                             else
@@ -422,7 +422,7 @@ namespace CYVIDOR
                                 sb.Append("STATE=ON");
 
                             break;
-                        case (byte)EVMENIAUtilities.eSDXPulseVariable.eReferencePulse:
+                        case (byte)TPGEUtilities.eSDXPulseVariable.eReferencePulse:
                             if (String.Compare((String)dataSetSDX.Tables[0].Rows[0].ItemArray[27], "CAL") == 0) // TriggerCh2Polarity
                                 sb.Append("AMPLITUDE=0;");
                             else
@@ -437,7 +437,7 @@ namespace CYVIDOR
                                 sb.Append("STATE=ON");
 
                             break;
-                        case (byte)EVMENIAUtilities.eSDXPulseVariable.eTestPulse:
+                        case (byte)TPGEUtilities.eSDXPulseVariable.eTestPulse:
                             if (String.Compare((String)dataSetSDX.Tables[0].Rows[0].ItemArray[28], "CAL") == 0) // TriggerCh3Polarity
                                 sb.Append("AMPLITUDE=0;");
                             else
@@ -451,7 +451,7 @@ namespace CYVIDOR
                             else
                                 sb.Append("STATE=ON");
                             break;
-                        case (byte)EVMENIAUtilities.eSDXPulseVariable.eComparatorPulse:
+                        case (byte)TPGEUtilities.eSDXPulseVariable.eComparatorPulse:
                             if (String.Compare((String)dataSetSDX.Tables[0].Rows[0].ItemArray[29], "CAL") == 0) // TriggerCh4Polarity
                                 sb.Append("AMPLITUDE=0;");
                             else
@@ -476,7 +476,7 @@ namespace CYVIDOR
                 case (int)eTestMode.SDXTest4_GivenDistanceAndVelocity2LaserSources:
                     switch (PulseVariable)
                     {
-                        case (byte)EVMENIAUtilities.eSDXPulseVariable.eTxPulse:
+                        case (byte)TPGEUtilities.eSDXPulseVariable.eTxPulse:
                             if (String.Compare((String)dataSetSDX.Tables[0].Rows[0].ItemArray[26], "CAL") == 0) // TriggerCh1Polarity
                                 sb.Append("AMPLITUDE=0;");
                             else
@@ -492,7 +492,7 @@ namespace CYVIDOR
                                 sb.Append("STATE=ON");
 
                             break;
-                        case (byte)EVMENIAUtilities.eSDXPulseVariable.eReferencePulse:
+                        case (byte)TPGEUtilities.eSDXPulseVariable.eReferencePulse:
                             if (String.Compare((String)dataSetSDX.Tables[0].Rows[0].ItemArray[27], "CAL") == 0) // TriggerCh2Polarity
                                 sb.Append("AMPLITUDE=0;");
                             else
@@ -510,7 +510,7 @@ namespace CYVIDOR
                             break;
                         // eTest2Pulse reads the channel-3 settings, the same Tables[0] columns
                         // that eTestPulse uses in the other modes.
-                        case (byte)EVMENIAUtilities.eSDXPulseVariable.eTest2Pulse:
+                        case (byte)TPGEUtilities.eSDXPulseVariable.eTest2Pulse:
                             if (String.Compare((String)dataSetSDX.Tables[0].Rows[0].ItemArray[28], "CAL") == 0) // TriggerCh3Polarity
                                 sb.Append("AMPLITUDE=0;");
                             else
@@ -524,7 +524,7 @@ namespace CYVIDOR
                             else
                                 sb.Append("STATE=ON");
                             break;
-                        case (byte)EVMENIAUtilities.eSDXPulseVariable.eComparator2Pulse:
+                        case (byte)TPGEUtilities.eSDXPulseVariable.eComparator2Pulse:
                             if (String.Compare((String)dataSetSDX.Tables[0].Rows[0].ItemArray[26], "CAL") == 0) // TriggerCh1Polarity
                                 sb.Append("AMPLITUDE=0;");
                             else
@@ -543,7 +543,7 @@ namespace CYVIDOR
                         // Only the position is derived for the compensation pulse. Amplitude and
                         // width are fixed dashes and the state is always ON, whatever the polarity
                         // columns hold.
-                        case (byte)EVMENIAUtilities.eSDXPulseVariable.eCompensationPulse:
+                        case (byte)TPGEUtilities.eSDXPulseVariable.eCompensationPulse:
                             sb.Append("AMPLITUDE=-;");
                             sb.Append("POSITION=" + ((double)dataSetSDX.Tables[0].Rows[0].ItemArray[4] - (double)dataSetSDX.Tables[1].Rows[0].ItemArray[7]).ToString("0.000") + ";");// TriggerCh4OnOffset - CompFalling2Offset
                             sb.Append("WIDTH=-;");
@@ -559,7 +559,7 @@ namespace CYVIDOR
                 case (int)eTestMode.SDXTest5_TwoScanNoInterpolation:
                     switch (PulseVariable)
                     {
-                        case (byte)EVMENIAUtilities.eSDXPulseVariable.eTxPulse:
+                        case (byte)TPGEUtilities.eSDXPulseVariable.eTxPulse:
                             if (String.Compare((String)dataSetSDX.Tables[0].Rows[0].ItemArray[26], "CAL") == 0) // TriggerCh1Polarity
                                 sb.Append("AMPLITUDE=0;");
                             else
@@ -574,7 +574,7 @@ namespace CYVIDOR
                                 sb.Append("STATE=ON");
 
                             break;
-                        case (byte)EVMENIAUtilities.eSDXPulseVariable.eReferencePulse:
+                        case (byte)TPGEUtilities.eSDXPulseVariable.eReferencePulse:
                             if (String.Compare((String)dataSetSDX.Tables[0].Rows[0].ItemArray[27], "CAL") == 0) // TriggerCh2Polarity
                                 sb.Append("AMPLITUDE=0;");
                             else
@@ -600,7 +600,7 @@ namespace CYVIDOR
 
                     switch (PulseVariable)
                     {
-                        case (byte)EVMENIAUtilities.eSDXPulseVariable.eTxPulse:
+                        case (byte)TPGEUtilities.eSDXPulseVariable.eTxPulse:
                             if (String.Compare((String)dataSetSDX.Tables[0].Rows[0].ItemArray[26], "CAL") == 0) // TriggerCh1Polarity
                                 sb.Append("AMPLITUDE=0;");
                             else
@@ -628,7 +628,7 @@ namespace CYVIDOR
                     {
                         switch (PulseVariable)
                         {
-                            case (byte)EVMENIAUtilities.eSDXPulseVariable.eTxPulse:
+                            case (byte)TPGEUtilities.eSDXPulseVariable.eTxPulse:
                                 if (String.Compare((String)dataSetSDX.Tables[18].Rows[0].ItemArray[15], "CAL") == 0) // TriggerCh1Polarity
                                     sb.Append("AMPLITUDE=0;");
                                 else
@@ -643,7 +643,7 @@ namespace CYVIDOR
                                     sb.Append("STATE=ON");
 
                                 break;
-                            case (byte)EVMENIAUtilities.eSDXPulseVariable.eReferencePulse:
+                            case (byte)TPGEUtilities.eSDXPulseVariable.eReferencePulse:
                                 if (String.Compare((String)dataSetSDX.Tables[18].Rows[0].ItemArray[16], "CAL") == 0) // TriggerCh2Polarity
                                     sb.Append("AMPLITUDE=0;");
                                 else
@@ -658,7 +658,7 @@ namespace CYVIDOR
                                     sb.Append("STATE=ON");
 
                                 break;
-                            case (byte)EVMENIAUtilities.eSDXPulseVariable.eTestPulse:
+                            case (byte)TPGEUtilities.eSDXPulseVariable.eTestPulse:
                                 if (String.Compare((String)dataSetSDX.Tables[18].Rows[0].ItemArray[17], "CAL") == 0) // TriggerCh3Polarity
                                     sb.Append("AMPLITUDE=0;");
                                 else

@@ -81,19 +81,19 @@ namespace CYVIDOR
                             // A pulse level is re-clamped only when its option equals the
                             // AbsoluteValue enum name. Relative or other options keep their stored
                             // number untouched.
-                            if (drMA["InterPlevelOption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                            if (drMA["InterPlevelOption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                 drMA["P1level"] =
                                     mytools.ApplyCoerceToInterval(
                                         double.TryParse(drMA["P1level"].ToString(), out dbl) ? dbl : 0,
                                         (short)HPMinDevRange, (short)HPMaxDevRange);
                             // P2 follows the same AbsoluteValue rule as P1.
-                            if (drMA["InterP2levelOption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                            if (drMA["InterP2levelOption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                 drMA["P2level"] =
                                     mytools.ApplyCoerceToInterval(
                                         double.TryParse(drMA["P2level"].ToString(), out dbl) ? dbl : 0,
                                         (short)HPMinDevRange, (short)HPMaxDevRange);
                             // P3 follows the same AbsoluteValue rule as P1.
-                            if (drMA["InterP3levelOption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                            if (drMA["InterP3levelOption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                 drMA["P3level"] =
                                     mytools.ApplyCoerceToInterval(
                                         double.TryParse(drMA["P3level"].ToString(), out dbl) ? dbl : 0,
@@ -117,7 +117,7 @@ namespace CYVIDOR
                             {
                                 // The first call refreshes the high power column and passes false.
                                 UpdateITable(0, 
-                                    EVMENIAUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
+                                    TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
                                     false, 
                                     GetSingleInterrSchema());
 
@@ -125,7 +125,7 @@ namespace CYVIDOR
                                 // same boolean is true on the final refresh in every branch that
                                 // has one.
                                 UpdateITable(0, 
-                                    EVMENIAUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
+                                    TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
                                     true, 
                                     GetSingleInterrSchema());
                             }
@@ -145,24 +145,24 @@ namespace CYVIDOR
                             drMS2["HPTOPANTPWR"] = value;
                             drMS2["HPTOPANTPwrMinDevRange"] = HPMinDevRange;
                             drMS2["HPTOPANTPwrMaxDevRange"] = HPMaxDevRange;
-                            if (drMS2["InterPlevelOption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                            if (drMS2["InterPlevelOption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                 drMS2["P1level"] =
                                     mytools.ApplyCoerceToInterval(
                                         double.TryParse(drMS2["P1level"].ToString(), out dbl) ? dbl : 0,
                                         (short)HPMinDevRange, (short)HPMaxDevRange);
-                            if (drMS2["InterP2levelOption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                            if (drMS2["InterP2levelOption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                 drMS2["P2level"] =
                                     mytools.ApplyCoerceToInterval(
                                         double.TryParse(drMS2["P2level"].ToString(), out dbl) ? dbl : 0,
                                         (short)HPMinDevRange, (short)HPMaxDevRange);
-                            if (drMS2["InterP3levelOption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                            if (drMS2["InterP3levelOption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                 drMS2["P3level"] =
                                     mytools.ApplyCoerceToInterval(
                                         double.TryParse(drMS2["P3level"].ToString(), out dbl) ? dbl : 0,
                                         (short)HPMinDevRange, (short)HPMaxDevRange);
                             // The Pri level is clamped to the same high power deviation range as
                             // P1 to P3.
-                            if (drMS2["InterPrilevelOption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                            if (drMS2["InterPrilevelOption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                 drMS2["Prilevel"] =
                                     mytools.ApplyCoerceToInterval(
                                         double.TryParse(drMS2["Prilevel"].ToString(), out dbl) ? dbl : 0,
@@ -179,11 +179,11 @@ namespace CYVIDOR
                             if (ITable.Count > 0)
                             {
                                 UpdateITable(0, 
-                                    EVMENIAUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
+                                    TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
                                     false, 
                                     GetSingleInterrSchema());
                                 UpdateITable(0, 
-                                    EVMENIAUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
+                                    TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
                                     true, 
                                     GetSingleInterrSchema());
                             }
@@ -198,7 +198,7 @@ namespace CYVIDOR
                             drM127["HPTOPANTPWR"] = value;
                             drM127["HPTOPANTPwrMinDevRange"] = HPMinDevRange;
                             drM127["HPTOPANTPwrMaxDevRange"] = HPMaxDevRange;
-                            if (drM127["InterPlevelOption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                            if (drM127["InterPlevelOption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                 drM127["P1level"] =
                                     mytools.ApplyCoerceToInterval(
                                         double.TryParse(drM127["P1level"].ToString(), out dbl) ? dbl : 0,
@@ -215,11 +215,11 @@ namespace CYVIDOR
                             if (ITable.Count > 0)
                             {
                                 UpdateITable(0, 
-                                    EVMENIAUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
+                                    TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
                                     false, 
                                     GetSingleInterrSchema());
                                 UpdateITable(0, 
-                                    EVMENIAUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
+                                    TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
                                     true, 
                                     GetSingleInterrSchema());
                             }
@@ -245,11 +245,11 @@ namespace CYVIDOR
                             if (ITable.Count > 0)
                             {
                                 UpdateITable(0, 
-                                    EVMENIAUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
+                                    TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
                                     false, 
                                     GetSingleInterrSchema());
                                 UpdateITable(0, 
-                                    EVMENIAUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
+                                    TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
                                     true, 
                                     GetSingleInterrSchema());
                             }
@@ -279,22 +279,22 @@ namespace CYVIDOR
                                 // the clamp of its paired level column, using the same
                                 // AbsoluteValue rule as the main row.
                                 if (r["MONPLEV"].ToString() ==
-                                    System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel),
-                                        EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                                    System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel),
+                                        TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                     r["MONP1LEV"] =
                                         mytools.ApplyCoerceToInterval(
                                             double.TryParse(r["MONP1LEV"].ToString(), out dbl) ? dbl : 0,
                                             (short)HPMinDevRange, (short)HPMaxDevRange);
                                 if (r["LBCOPLEV"].ToString() ==
-                                    System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel),
-                                        EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                                    System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel),
+                                        TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                     r["LBCOPULSELEV"] =
                                         mytools.ApplyCoerceToInterval(
                                             double.TryParse(r["LBCOPULSELEV"].ToString(), out dbl) ? dbl : 0,
                                             (short)HPMinDevRange, (short)HPMaxDevRange);
                                 if (r["MBCOPULSLEV"].ToString() ==
-                                    System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel),
-                                        EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                                    System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel),
+                                        TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                     r["MBCOPULSELEV"] =
                                         mytools.ApplyCoerceToInterval(
                                             double.TryParse(r["MBCOPULSELEV"].ToString(), out dbl) ? dbl : 0,
@@ -317,39 +317,39 @@ namespace CYVIDOR
                                 UpdateITable(ITable.FindIndex(it =>
                                         it.RowIndex == refval &&
                                         it.Mode == 0),
-                                    EVMENIAUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
+                                    TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
                                     false, 
 
                                     GetSingleInterrSchema
-                                        (EVMENIAUtilities.eXPDRSDXAntennaType.Top, 
-                                        EVMENIAUtilities.eXPDRSDXTestType.High));
+                                        (TPGEUtilities.eXPDRSDXAntennaType.Top, 
+                                        TPGEUtilities.eXPDRSDXTestType.High));
                                 UpdateITable(ITable.FindIndex(it =>
                                         it.RowIndex == refval &&
                                         it.Mode == 1),
-                                    EVMENIAUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
+                                    TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
                                     false, 
                                     GetSingleInterrSchema
-                                        (EVMENIAUtilities.eXPDRSDXAntennaType.Top, 
-                                        EVMENIAUtilities.eXPDRSDXTestType.Low));
+                                        (TPGEUtilities.eXPDRSDXAntennaType.Top, 
+                                        TPGEUtilities.eXPDRSDXTestType.Low));
 
                                 // TB refresh for High passes false and the Low one passes true.
                                 // Only the last call of the group carries true.
                                 UpdateITable(ITable.FindIndex(it =>
                                         it.RowIndex == refval &&
                                         it.Mode == 0),
-                                    EVMENIAUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
+                                    TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
                                     false,
                                     GetSingleInterrSchema
-                                        (EVMENIAUtilities.eXPDRSDXAntennaType.Top, 
-                                        EVMENIAUtilities.eXPDRSDXTestType.High));
+                                        (TPGEUtilities.eXPDRSDXAntennaType.Top, 
+                                        TPGEUtilities.eXPDRSDXTestType.High));
                                 UpdateITable(ITable.FindIndex(it =>
                                         it.RowIndex == refval &&
                                         it.Mode == 1),
-                                    EVMENIAUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
+                                    TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
                                     true,
                                     GetSingleInterrSchema
-                                        (EVMENIAUtilities.eXPDRSDXAntennaType.Top, 
-                                        EVMENIAUtilities.eXPDRSDXTestType.Low));
+                                        (TPGEUtilities.eXPDRSDXAntennaType.Top, 
+                                        TPGEUtilities.eXPDRSDXTestType.Low));
 
                             }
 
@@ -366,19 +366,19 @@ namespace CYVIDOR
                     drMSR["HPTOPANTPWR"] = value;
                     drMSR["HPTOPANTPwrMinDevRange"] = HPMinDevRange;
                     drMSR["HPTOPANTPwrMaxDevRange"] = HPMaxDevRange;
-                    if (drMSR["InterPlevelOption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                    if (drMSR["InterPlevelOption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                         drMSR["P1level"] =
                             mytools.ApplyCoerceToInterval(double.TryParse(drMSR["P1level"].ToString(), out dbl) ? dbl : 0,
                                 (short)HPMinDevRange, (short)HPMaxDevRange);
-                    if (drMSR["InterP2levelOption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                    if (drMSR["InterP2levelOption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                         drMSR["P2level"] =
                             mytools.ApplyCoerceToInterval(double.TryParse(drMSR["P2level"].ToString(), out dbl) ? dbl : 0,
                                 (short)HPMinDevRange, (short)HPMaxDevRange);
-                    if (drMSR["InterP3levelOption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                    if (drMSR["InterP3levelOption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                         drMSR["P3level"] =
                             mytools.ApplyCoerceToInterval(double.TryParse(drMSR["P3level"].ToString(), out dbl) ? dbl : 0,
                                 (short)HPMinDevRange, (short)HPMaxDevRange);
-                    if (drMSR["InterPrilevelOption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                    if (drMSR["InterPrilevelOption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                         drMSR["Prilevel"] =
                             mytools.ApplyCoerceToInterval(double.TryParse(drMSR["Prilevel"].ToString(), out dbl) ? dbl : 0,
                                 (short)HPMinDevRange, (short)HPMaxDevRange);
@@ -413,17 +413,17 @@ namespace CYVIDOR
                                 r["HPTOPANTPWR"] = value;
                                 r["INTERPlevelMIN"] = HPMinDevRange;
                                 r["INTERPlevelMAX"] = HPMaxDevRange;
-                                if (r["InterPlevelOption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                                if (r["InterPlevelOption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                     r["P1level"] =
                                         mytools.ApplyCoerceToInterval(
                                             double.TryParse(r["P1level"].ToString(), out dbl) ? dbl : 0,
                                             (short)HPMinDevRange, (short)HPMaxDevRange);
-                                if (r["InterP2levelOption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                                if (r["InterP2levelOption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                     r["P2level"] =
                                         mytools.ApplyCoerceToInterval(
                                             double.TryParse(r["P2level"].ToString(), out dbl) ? dbl : 0,
                                             (short)HPMinDevRange, (short)HPMaxDevRange);
-                                if (r["InterP3levelOption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                                if (r["InterP3levelOption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                     r["P3level"] =
                                         mytools.ApplyCoerceToInterval(
                                             double.TryParse(r["P3level"].ToString(), out dbl) ? dbl : 0,
@@ -447,7 +447,7 @@ namespace CYVIDOR
                                     UpdateITable(ITable
                                             .FindIndex(it =>
                                                 it.RowIndex == x && it.Mode == mode),
-                                        EVMENIAUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
+                                        TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
                                         false, 
                                         GetSingleDoubleInterrSchema(r));
 
@@ -458,7 +458,7 @@ namespace CYVIDOR
                                                 .FindIndex(it =>
                                                     it.RowIndex == x &&
                                                     it.Mode == mode),
-                                            EVMENIAUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
+                                            TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
                                             true, 
                                             GetSingleDoubleInterrSchema(r));
                                 }
@@ -474,22 +474,22 @@ namespace CYVIDOR
                                 r["HPTOPANTPWR"] = value;
                                 r["INTERPlevelMIN"] = HPMinDevRange;
                                 r["INTERPlevelMAX"] = HPMaxDevRange;
-                                if (r["InterPlevelOption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                                if (r["InterPlevelOption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                     r["P1level"] =
                                         mytools.ApplyCoerceToInterval(
                                             double.TryParse(r["P1level"].ToString(), out dbl) ? dbl : 0,
                                             (short)HPMinDevRange, (short)HPMaxDevRange);
-                                if (r["InterP2levelOption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                                if (r["InterP2levelOption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                     r["P2level"] =
                                         mytools.ApplyCoerceToInterval(
                                             double.TryParse(r["P2level"].ToString(), out dbl) ? dbl : 0,
                                             (short)HPMinDevRange, (short)HPMaxDevRange);
-                                if (r["InterP3levelOption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                                if (r["InterP3levelOption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                     r["P3level"] =
                                         mytools.ApplyCoerceToInterval(
                                             double.TryParse(r["P3level"].ToString(), out dbl) ? dbl : 0,
                                             (short)HPMinDevRange, (short)HPMaxDevRange);
-                                if (r["InterPrilevelOption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                                if (r["InterPrilevelOption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                     r["Prilevel"] =
                                         mytools.ApplyCoerceToInterval(
                                             double.TryParse(r["Prilevel"].ToString(), out dbl) ? dbl : 0,
@@ -508,7 +508,7 @@ namespace CYVIDOR
                                     continue;
                                 UpdateITable(ITable
                                         .FindIndex(it => it.RowIndex == x && it.Mode == mode),
-                                    EVMENIAUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
+                                    TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
                                     false, 
                                     GetSingleDoubleInterrSchema(r));
 
@@ -517,7 +517,7 @@ namespace CYVIDOR
                                 if (j == rc)
                                     UpdateITable(ITable
                                             .FindIndex(it => it.RowIndex == x && it.Mode == mode),
-                                        EVMENIAUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
+                                        TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
                                         true, 
                                         GetSingleDoubleInterrSchema(r));
                                 break;
@@ -527,7 +527,7 @@ namespace CYVIDOR
                                 r["HPTOPANTPWR"] = value;
                                 r["INTERPlevelMIN"] = HPMinDevRange;
                                 r["INTERPlevelMAX"] = HPMaxDevRange;
-                                if (r["InterPlevelOption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                                if (r["InterPlevelOption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                     r["P1level"] =
                                         mytools.ApplyCoerceToInterval(
                                             double.TryParse(r["P1level"].ToString(), out dbl) ? dbl : 0,
@@ -543,13 +543,13 @@ namespace CYVIDOR
                                     continue;
                                 UpdateITable(ITable
                                         .FindIndex(it => it.RowIndex == x && it.Mode == mode),
-                                    EVMENIAUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
+                                    TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
                                     false, 
                                     GetSingleDoubleInterrSchema(r));
                                 // Unlike the high power call above, this TB refresh passes x
                                 // itself as the index, not the result of FindIndex.
                                 if (j == rc)
-                                    UpdateITable(x, EVMENIAUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
+                                    UpdateITable(x, TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
                                         true, 
                                         GetSingleDoubleInterrSchema(r));
                                 break;
@@ -563,12 +563,12 @@ namespace CYVIDOR
                                 r["HPTOPANTPWR"] = value;
                                 r["INTERPlevelMIN"] = HPMinDevRange;
                                 r["INTERPlevelMAX"] = HPMaxDevRange;
-                                if (r["InterPlevelOption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                                if (r["InterPlevelOption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                     r["P1level"] =
                                         mytools.ApplyCoerceToInterval(
                                             double.TryParse(r["P1level"].ToString(), out dbl) ? dbl : 0,
                                             (short)HPMinDevRange, (short)HPMaxDevRange);
-                                if (r["InterP2levelOption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                                if (r["InterP2levelOption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                     r["P2level"] =
                                         mytools.ApplyCoerceToInterval(
                                             double.TryParse(r["P2level"].ToString(), out dbl) ? dbl : 0,
@@ -586,11 +586,11 @@ namespace CYVIDOR
                                     continue;
                                 UpdateITable(ITable
                                         .FindIndex(it => it.RowIndex == x && it.Mode == mode),
-                                    EVMENIAUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
+                                    TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
                                     false, GetSingleDoubleInterrSchema(r));
                                 // The TB refresh here also passes x directly, matching mode 127.
                                 if (j == rc)
-                                    UpdateITable(x, EVMENIAUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
+                                    UpdateITable(x, TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
                                         true, 
                                         GetSingleDoubleInterrSchema(r));
                                 break;
@@ -613,22 +613,22 @@ namespace CYVIDOR
                                 {
                                     t.BeginEdit();
                                     if (t["MONPLEV"].ToString() ==
-                                        System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel),
-                                            EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                                        System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel),
+                                            TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                         t["MONP1LEV"] =
                                             mytools.ApplyCoerceToInterval(
                                                 double.TryParse(t["MONP1LEV"].ToString(), out dbl) ? dbl : 0,
                                                 (short)HPMinDevRange, (short)HPMaxDevRange);
                                     if (t["LBCOPLEV"].ToString() ==
-                                        System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel),
-                                            EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                                        System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel),
+                                            TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                         t["LBCOPULSELEV"] =
                                             mytools.ApplyCoerceToInterval(
                                                 double.TryParse(t["LBCOPULSELEV"].ToString(), out dbl) ? dbl : 0,
                                                 (short)HPMinDevRange, (short)HPMaxDevRange);
                                     if (t["MBCOPULSLEV"].ToString() ==
-                                        System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel),
-                                            EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                                        System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel),
+                                            TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                         t["MBCOPULSELEV"] =
                                             mytools.ApplyCoerceToInterval(
                                                 double.TryParse(t["MBCOPULSELEV"].ToString(), out dbl) ? dbl : 0,
@@ -647,14 +647,14 @@ namespace CYVIDOR
                                 // built from this schedule row with the matching test type.
                                 UpdateITable(ITable.FindIndex(it =>
                                         it.RowIndex == x && it.Mode == 0),
-                                    EVMENIAUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
+                                    TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
                                     false, 
-                                    GetSingleDoubleInterrSchema(r, EVMENIAUtilities.eXPDRSDXTestType.High));
+                                    GetSingleDoubleInterrSchema(r, TPGEUtilities.eXPDRSDXTestType.High));
                                 UpdateITable(ITable.FindIndex(it =>
                                         it.RowIndex == x && it.Mode == 1),
-                                    EVMENIAUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
+                                    TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
                                     false, 
-                                    GetSingleDoubleInterrSchema(r, EVMENIAUtilities.eXPDRSDXTestType.Low));
+                                    GetSingleDoubleInterrSchema(r, TPGEUtilities.eXPDRSDXTestType.Low));
 
                                 // Rows before the last stop here, so only the final row sends the
                                 // TB refreshes.
@@ -664,14 +664,14 @@ namespace CYVIDOR
                                 // false and the closing Low call passes true.
                                 UpdateITable(ITable.FindIndex(it =>
                                         it.RowIndex == x && it.Mode == 0),
-                                    EVMENIAUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
+                                    TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
                                     false, 
-                                    GetSingleDoubleInterrSchema(r, EVMENIAUtilities.eXPDRSDXTestType.High));
+                                    GetSingleDoubleInterrSchema(r, TPGEUtilities.eXPDRSDXTestType.High));
                                 UpdateITable(ITable.FindIndex(it =>
                                         it.RowIndex == x && it.Mode == 1),
-                                    EVMENIAUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
+                                    TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
                                     true, 
-                                    GetSingleDoubleInterrSchema(r, EVMENIAUtilities.eXPDRSDXTestType.Low));
+                                    GetSingleDoubleInterrSchema(r, TPGEUtilities.eXPDRSDXTestType.Low));
                                 break;
                         }
                     }
@@ -690,19 +690,19 @@ namespace CYVIDOR
                     dr["HPTOPANTPWR"] = value;
                     dr["HPTOPANTPwrMinDevRange"] = HPMinDevRange;
                     dr["HPTOPANTPwrMaxDevRange"] = HPMaxDevRange;
-                    if (dr["InterPlevelOption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                    if (dr["InterPlevelOption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                         dr["P1level"] =
                             mytools.ApplyCoerceToInterval(double.TryParse(dr["P1level"].ToString(), out dbl) ? dbl : 0,
                                 (short)HPMinDevRange, (short)HPMaxDevRange);
-                    if (dr["InterP2levelOption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                    if (dr["InterP2levelOption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                         dr["P2level"] =
                             mytools.ApplyCoerceToInterval(double.TryParse(dr["P2level"].ToString(), out dbl) ? dbl : 0,
                                 (short)HPMinDevRange, (short)HPMaxDevRange);
-                    if (dr["InterP3levelOption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                    if (dr["InterP3levelOption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                         dr["P3level"] =
                             mytools.ApplyCoerceToInterval(double.TryParse(dr["P3level"].ToString(), out dbl) ? dbl : 0,
                                 (short)HPMinDevRange, (short)HPMaxDevRange);
-                    if (dr["InterPrilevelOption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                    if (dr["InterPrilevelOption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                         dr["Prilevel"] =
                             mytools.ApplyCoerceToInterval(double.TryParse(dr["Prilevel"].ToString(), out dbl) ? dbl : 0,
                                 (short)HPMinDevRange, (short)HPMaxDevRange);
@@ -737,7 +737,7 @@ namespace CYVIDOR
                                 r["HPTOPANTPWR"] = value;
                                 r["P1levelMIN"] = HPMinDevRange;
                                 r["P1levelMAX"] = HPMaxDevRange;
-                                if (r["P1leveloption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                                if (r["P1leveloption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                     r["P1level"] =
                                         mytools.ApplyCoerceToInterval(
                                             double.TryParse(r["P1level"].ToString(), out dbl) ? dbl : 0,
@@ -759,12 +759,12 @@ namespace CYVIDOR
                                 // In this table the IT entry is matched on row index alone, with
                                 // no mode test.
                                 UpdateITable(ITable.FindIndex(it => it.RowIndex == x),
-                                    EVMENIAUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
+                                    TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
                                     false, 
                                     GetSingleITableSchema(r));
                                 if (j == rc)
                                     UpdateITable(ITable.FindIndex(it => it.RowIndex == x),
-                                        EVMENIAUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
+                                        TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
                                         true, 
                                         GetSingleITableSchema(r));
 
@@ -783,17 +783,17 @@ namespace CYVIDOR
                                         r["HPTOPANTPWR"] = value;
                                         r["P1levelMIN"] = HPMinDevRange;
                                         r["P1levelMAX"] = HPMaxDevRange;
-                                        if (r["P1leveloption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                                        if (r["P1leveloption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                             r["P1level"] =
                                                 mytools.ApplyCoerceToInterval(
                                                     double.TryParse(r["P1level"].ToString(), out dbl) ? dbl : 0,
                                                     (short)HPMinDevRange, (short)HPMaxDevRange);
-                                        if (r["P2leveloption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                                        if (r["P2leveloption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                             r["P2level"] =
                                                 mytools.ApplyCoerceToInterval(
                                                     double.TryParse(r["P2level"].ToString(), out dbl) ? dbl : 0, 
                                                     (short)HPMinDevRange, (short)HPMaxDevRange);
-                                        if (r["P3leveloption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                                        if (r["P3leveloption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                             r["P3level"] =
                                                 mytools.ApplyCoerceToInterval(
                                                     double.TryParse(r["P3level"].ToString(), out dbl) ? dbl : 0, 
@@ -811,13 +811,13 @@ namespace CYVIDOR
                                         {
                                             UpdateITable(
                                                 ITable.FindIndex(it => it.RowIndex == x),
-                                                EVMENIAUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
+                                                TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
                                                 false, 
                                                 GetSingleITableSchema(r));
 
                                             if (j == rc)
                                                 UpdateITable(ITable.FindIndex(it => it.RowIndex == x),
-                                                    EVMENIAUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
+                                                    TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
                                                     true, 
                                                     GetSingleITableSchema(r));
                                         }
@@ -831,17 +831,17 @@ namespace CYVIDOR
                                         r["HPTOPANTPWR"] = value;
                                         r["P1levelMIN"] = HPMinDevRange;
                                         r["P1levelMAX"] = HPMaxDevRange;
-                                        if (r["P1leveloption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                                        if (r["P1leveloption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                             r["P1level"] =
                                                 mytools.ApplyCoerceToInterval(
                                                     double.TryParse(r["P1level"].ToString(), out dbl) ? dbl : 0,
                                                     (short)HPMinDevRange, (short)HPMaxDevRange);
-                                        if (r["P2leveloption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                                        if (r["P2leveloption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                             r["P2level"] =
                                                 mytools.ApplyCoerceToInterval(
                                                     double.TryParse(r["P2level"].ToString(), out dbl) ? dbl : 0, 
                                                     (short)HPMinDevRange, (short)HPMaxDevRange);
-                                        if (r["P3leveloption"].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                                        if (r["P3leveloption"].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                             r["P3level"] =
                                                 mytools.ApplyCoerceToInterval(
                                                     double.TryParse(r["P3level"].ToString(), out dbl) ? dbl : 0, 
@@ -850,7 +850,7 @@ namespace CYVIDOR
                                         // fourth option and level pair that only Mode S rows use,
                                         // so reordering table 17 columns would silently clamp the
                                         // wrong cell.
-                                        if (r[27].ToString() == System.Enum.GetName(typeof(EVMENIAUtilities.eXPDRSDXPulseLevel), EVMENIAUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
+                                        if (r[27].ToString() == System.Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), TPGEUtilities.eXPDRSDXPulseLevel.AbsoluteValue))
                                             r[31] =
                                                 mytools.ApplyCoerceToInterval(
                                                     double.TryParse(r[31].ToString(), out dbl) ? dbl : 0, 
@@ -866,7 +866,7 @@ namespace CYVIDOR
                                         if (ITable.Count <= 0)
                                             continue;
                                         UpdateITable(ITable.FindIndex(it => it.RowIndex == x),
-                                            EVMENIAUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
+                                            TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
                                             false, 
                                             GetSingleITableSchema(r));
 
@@ -874,7 +874,7 @@ namespace CYVIDOR
                                         // the other loops.
                                         if (j == rc)
                                             UpdateITable(ITable.FindIndex(it => it.RowIndex == x),
-                                                EVMENIAUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
+                                                TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
                                                 true, 
                                                 GetSingleITableSchema(r));
                                         break;

@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using TalsaVex;
-using EVMENIAUtilities;
+using TPGEUtilities;
 
 namespace CYVIDOR
 {

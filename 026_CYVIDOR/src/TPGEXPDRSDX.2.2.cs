@@ -3,7 +3,7 @@ using System.Data;
 using System.Linq;
 using EVMENIASignalProc;
 using EVMENIADataBlocks;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using TalsaVex;
 
 namespace CYVIDOR

@@ -1,6 +1,6 @@
 using BetterComboBox;
 using DorbeVan;
-using EVMENIAUtilities;
+using TPGEUtilities;
 
 namespace CYVIDOR
 {

@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using TalsaVex;
 using ExpandableGridView;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using CylaLor;
 using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.UI;

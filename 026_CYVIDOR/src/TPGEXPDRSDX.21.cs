@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.UI;
 using DorbeVan;

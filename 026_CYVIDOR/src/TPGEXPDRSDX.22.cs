@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using TalsaVex;
 
 namespace CYVIDOR

@@ -5,7 +5,7 @@ using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 using NationalInstruments.UI;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using TalsaVex;
 
 

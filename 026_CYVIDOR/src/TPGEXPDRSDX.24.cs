@@ -5,16 +5,14 @@ using System.Data.Linq;
 using System.Linq;
 using System.Xml.Schema;
 using System.Globalization;
-using dataset1 = TalsaVex.dataset1;
 using DorbeVan;
 using uctrlScope;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using containers = DorbeVan;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 using BetterComboBox;
-using XPDRdataset = TalsaVex.dataset1;
 using CYVIDOR.Properties;
 
 namespace CYVIDOR

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using ExpandableGridView;
 using NationalInstruments.UI.WindowsForms;
 using TalsaVex;

@@ -6,7 +6,7 @@ using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using DorbeVan;
 using TalsaVex;
-using EVMENIAUtilities;
+using TPGEUtilities;
 
 namespace CYVIDOR
 { 

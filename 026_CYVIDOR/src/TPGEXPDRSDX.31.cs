@@ -6,7 +6,7 @@ using NationalInstruments.UI.WindowsForms;
 using NationalInstruments;
 using System.IO.Ports;
 using System.Linq;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using DorbeVan;
 using TPGEADSB;
 using TalsaVex;

@@ -29,7 +29,7 @@ public void SetModeSTableType(byte type)
 
     // Both mode comparisons are always evaluated, and either mode selects the single-table path
     // keyed by Number.
-    if (this.msmode == (EVMENIAUtilities.eSDXModeSModes.STABLE) | this.msmode == (EVMENIAUtilities.eSDXModeSModes.INTERROG15))
+    if (this.msmode == (TPGEUtilities.eSDXModeSModes.STABLE) | this.msmode == (TPGEUtilities.eSDXModeSModes.INTERROG15))
     {
         Int16 tmpTableNum = 0;
         // Number is the 1-based entry number shown to the user. Select returns an empty array when
@@ -38,7 +38,7 @@ public void SetModeSTableType(byte type)
         if (tmpRow.Length > 0)
         {
             this.ModeSTableType = type;
-            this.ModeSTableStyle = EVMENIAUtilities.eSDXModeSTableStyle.DEFAULT;
+            this.ModeSTableStyle = TPGEUtilities.eSDXModeSTableStyle.DEFAULT;
 
             // This converts Number to the 0-based index that the interrogation list uses in
             // RowIndex. For example, Number 5 gives index 4. If Number cannot be parsed, the index
@@ -60,9 +60,9 @@ public void SetModeSTableType(byte type)
             {
                 // UF16 and UF21 do not write column 12 or column 17. Those cells keep whatever
                 // value the entry held before.
-                case (byte)EVMENIAUtilities.eXPDR1030SDXModeSType.UF16_REQUEST:
-                    tmpRow[0][1] = mytools.XPDR1030BMessageModes[(int)EVMENIAUtilities.eXPDR1030BSDXMessageMode.SSTABLE];
-                    tmpRow[0][2] = mytools.SDXInterrogationTypeName[(int)EVMENIAUtilities.eXPDRSDXInterrogationType.UF16_REQUEST];
+                case (byte)TPGEUtilities.eXPDR1030SDXModeSType.UF16_REQUEST:
+                    tmpRow[0][1] = mytools.XPDR1030BMessageModes[(int)TPGEUtilities.eXPDR1030BSDXMessageMode.SSTABLE];
+                    tmpRow[0][2] = mytools.SDXInterrogationTypeName[(int)TPGEUtilities.eXPDRSDXInterrogationType.UF16_REQUEST];
                     // Fixed types carry no user data, so the data column shows "N/A" instead of a
                     // hex string.
                     tmpRow[0][3] = "N/A";
@@ -85,9 +85,9 @@ public void SetModeSTableType(byte type)
                     tmpRow[0][26] = (dataSetSDX.Tables[1].Rows[0][41]).ToString();
                     tmpRow[0][27] = (dataSetSDX.Tables[1].Rows[0][42]).ToString();
                     break;
-                case (byte)EVMENIAUtilities.eXPDR1030SDXModeSType.UF21_REPLY:
-                    tmpRow[0][1] = mytools.XPDR1030BMessageModes[(int)EVMENIAUtilities.eXPDR1030BSDXMessageMode.SSTABLE];
-                    tmpRow[0][2] = mytools.SDXInterrogationTypeName[(int)EVMENIAUtilities.eXPDRSDXInterrogationType.UF21_REPLY];
+                case (byte)TPGEUtilities.eXPDR1030SDXModeSType.UF21_REPLY:
+                    tmpRow[0][1] = mytools.XPDR1030BMessageModes[(int)TPGEUtilities.eXPDR1030BSDXMessageMode.SSTABLE];
+                    tmpRow[0][2] = mytools.SDXInterrogationTypeName[(int)TPGEUtilities.eXPDRSDXInterrogationType.UF21_REPLY];
                     tmpRow[0][3] = "N/A";
                     tmpRow[0][10] = (dataSetSDX.Tables[1].Rows[0][25]).ToString();
                     tmpRow[0][11] = (dataSetSDX.Tables[1].Rows[0][26]).ToString();
@@ -108,9 +108,9 @@ public void SetModeSTableType(byte type)
                     tmpRow[0][26] = (dataSetSDX.Tables[1].Rows[0][41]).ToString();
                     tmpRow[0][27] = (dataSetSDX.Tables[1].Rows[0][42]).ToString();
                     break;
-                case (byte)EVMENIAUtilities.eXPDR1030SDXModeSType.UF24_REQUEST:
-                    tmpRow[0][1] = mytools.XPDR1030BMessageModes[(int)EVMENIAUtilities.eXPDR1030BSDXMessageMode.SSTABLE];
-                    tmpRow[0][2] = mytools.SDXInterrogationTypeName[(int)EVMENIAUtilities.eXPDRSDXInterrogationType.UF24_REQUEST];
+                case (byte)TPGEUtilities.eXPDR1030SDXModeSType.UF24_REQUEST:
+                    tmpRow[0][1] = mytools.XPDR1030BMessageModes[(int)TPGEUtilities.eXPDR1030BSDXMessageMode.SSTABLE];
+                    tmpRow[0][2] = mytools.SDXInterrogationTypeName[(int)TPGEUtilities.eXPDRSDXInterrogationType.UF24_REQUEST];
                     tmpRow[0][3] = "N/A";
                     tmpRow[0][10] = (dataSetSDX.Tables[1].Rows[0][2]).ToString();
                     tmpRow[0][11] = (dataSetSDX.Tables[1].Rows[0][3]).ToString();
@@ -133,8 +133,8 @@ public void SetModeSTableType(byte type)
                     tmpRow[0][26] = (dataSetSDX.Tables[1].Rows[0][41]).ToString();
                     tmpRow[0][27] = (dataSetSDX.Tables[1].Rows[0][42]).ToString();
                     break;
-                case (byte)EVMENIAUtilities.eXPDR1030SDXModeSType.UF20_REPLY:
-                    tmpRow[0][1] = mytools.XPDR1030BMessageModes[(int)EVMENIAUtilities.eXPDR1030BSDXMessageMode.SSTABLE];
+                case (byte)TPGEUtilities.eXPDR1030SDXModeSType.UF20_REPLY:
+                    tmpRow[0][1] = mytools.XPDR1030BMessageModes[(int)TPGEUtilities.eXPDR1030BSDXMessageMode.SSTABLE];
                     tmpRow[0][2] = mytools.SDXInterrogationTypeName[3];
                     tmpRow[0][3] = "N/A";
                     tmpRow[0][10] = (dataSetSDX.Tables[1].Rows[0][25]).ToString();
@@ -158,9 +158,9 @@ public void SetModeSTableType(byte type)
                     tmpRow[0][26] = (dataSetSDX.Tables[1].Rows[0][41]).ToString();
                     tmpRow[0][27] = (dataSetSDX.Tables[1].Rows[0][42]).ToString();
                     break;
-                case (byte)EVMENIAUtilities.eXPDR1030SDXModeSType.UF18_REQUEST:
-                    tmpRow[0][1] = mytools.XPDR1030BMessageModes[(int)EVMENIAUtilities.eXPDR1030BSDXMessageMode.SSTABLE];
-                    tmpRow[0][2] = mytools.SDXInterrogationTypeName[(int)EVMENIAUtilities.eXPDRSDXInterrogationType.UF18_REQUEST];
+                case (byte)TPGEUtilities.eXPDR1030SDXModeSType.UF18_REQUEST:
+                    tmpRow[0][1] = mytools.XPDR1030BMessageModes[(int)TPGEUtilities.eXPDR1030BSDXMessageMode.SSTABLE];
+                    tmpRow[0][2] = mytools.SDXInterrogationTypeName[(int)TPGEUtilities.eXPDRSDXInterrogationType.UF18_REQUEST];
                     tmpRow[0][3] = "N/A";
                     tmpRow[0][10] = (dataSetSDX.Tables[1].Rows[0][2]).ToString();
                     tmpRow[0][11] = (dataSetSDX.Tables[1].Rows[0][3]).ToString();
@@ -185,9 +185,9 @@ public void SetModeSTableType(byte type)
                     tmpRow[0][26] = (dataSetSDX.Tables[1].Rows[0][41]).ToString();
                     tmpRow[0][27] = (dataSetSDX.Tables[1].Rows[0][42]).ToString();
                     break;
-                case (byte)EVMENIAUtilities.eXPDR1030SDXModeSType.UF24_REPLY:
-                    tmpRow[0][1] = mytools.XPDR1030BMessageModes[(int)EVMENIAUtilities.eXPDR1030BSDXMessageMode.SSTABLE];
-                    tmpRow[0][2] = mytools.SDXInterrogationTypeName[(int)EVMENIAUtilities.eXPDRSDXInterrogationType.UF24_REPLY];
+                case (byte)TPGEUtilities.eXPDR1030SDXModeSType.UF24_REPLY:
+                    tmpRow[0][1] = mytools.XPDR1030BMessageModes[(int)TPGEUtilities.eXPDR1030BSDXMessageMode.SSTABLE];
+                    tmpRow[0][2] = mytools.SDXInterrogationTypeName[(int)TPGEUtilities.eXPDRSDXInterrogationType.UF24_REPLY];
                     tmpRow[0][3] = "N/A";
                     tmpRow[0][10] = (dataSetSDX.Tables[1].Rows[0][25]).ToString();
                     tmpRow[0][11] = (dataSetSDX.Tables[1].Rows[0][26]).ToString();
@@ -217,7 +217,7 @@ public void SetModeSTableType(byte type)
                 default:
                     if (tmpUFRow != null)
                     {
-                        tmpRow[0][1] = this.mytools.XPDR1030BMessageModes[(int)EVMENIAUtilities.eXPDR1030BSDXMessageMode.USER_DEFINED];
+                        tmpRow[0][1] = this.mytools.XPDR1030BMessageModes[(int)TPGEUtilities.eXPDR1030BSDXMessageMode.USER_DEFINED];
                         tmpRow[0][2] = tmpUFRow[1];
 
                         ushort[] codeA = new ushort[14];
@@ -302,7 +302,7 @@ public void SetModeSTableType(byte type)
             {
                 // The list is searched by RowIndex and not by position. FindIndex returns -1 when
                 // no item has that index.
-                UpdateITable((short)ITable.FindIndex(it => it.RowIndex == tmpTableNum), EVMENIAUtilities.eXPDRSDXEditableFields.MODES, true, GetSingleITableSchema(tmpRow[0]));
+                UpdateITable((short)ITable.FindIndex(it => it.RowIndex == tmpTableNum), TPGEUtilities.eXPDRSDXEditableFields.MODES, true, GetSingleITableSchema(tmpRow[0]));
             }
         }
     }
@@ -329,8 +329,8 @@ public void SetModeSTableType(byte type)
                 // indices are shifted. Column 0 is the type name, 1 and 2 show the data, 13 to 19
                 // hold timing, 20 to 24 hold the shared values and 26 to 33 hold the columns from
                 // 35 to 42.
-                case (byte)EVMENIAUtilities.eXPDR1030SDXModeSType.UF16_REQUEST:
-                    tmpRow[0][0] = mytools.InterrogationTypeName[(int)EVMENIAUtilities.eXPDRSDXInterrogationType.UF16_REQUEST];
+                case (byte)TPGEUtilities.eXPDR1030SDXModeSType.UF16_REQUEST:
+                    tmpRow[0][0] = mytools.InterrogationTypeName[(int)TPGEUtilities.eXPDRSDXInterrogationType.UF16_REQUEST];
                     tmpRow[0][1] = "N/A";
                     tmpRow[0][2] = "N/A";
                     // Fixed types clear column 5, which is the flag passed to GetUFData, so a
@@ -355,8 +355,8 @@ public void SetModeSTableType(byte type)
                     tmpRow[0][28] = (dataSetSDX.Tables[1].Rows[0][41]).ToString();
                     tmpRow[0][29] = (dataSetSDX.Tables[1].Rows[0][42]).ToString();
                     break;
-                case (byte)EVMENIAUtilities.eXPDR1030SDXModeSType.UF21_REPLY:
-                    tmpRow[0][0] = mytools.InterrogationTypeName[(int)EVMENIAUtilities.eXPDRSDXInterrogationType.UF21_REPLY];
+                case (byte)TPGEUtilities.eXPDR1030SDXModeSType.UF21_REPLY:
+                    tmpRow[0][0] = mytools.InterrogationTypeName[(int)TPGEUtilities.eXPDRSDXInterrogationType.UF21_REPLY];
                     tmpRow[0][1] = "N/A";
                     tmpRow[0][2] = "N/A";
                     tmpRow[0][5] = false;
@@ -379,8 +379,8 @@ public void SetModeSTableType(byte type)
                     tmpRow[0][28] = (dataSetSDX.Tables[1].Rows[0][41]).ToString();
                     tmpRow[0][29] = (dataSetSDX.Tables[1].Rows[0][42]).ToString();
                     break;
-                case (byte)EVMENIAUtilities.eXPDR1030SDXModeSType.UF24_REQUEST:
-                    tmpRow[0][0] = mytools.InterrogationTypeName[(int)EVMENIAUtilities.eXPDRSDXInterrogationType.UF24_REQUEST];
+                case (byte)TPGEUtilities.eXPDR1030SDXModeSType.UF24_REQUEST:
+                    tmpRow[0][0] = mytools.InterrogationTypeName[(int)TPGEUtilities.eXPDRSDXInterrogationType.UF24_REQUEST];
                     tmpRow[0][1] = "N/A";
                     tmpRow[0][2] = "N/A";
                     tmpRow[0][5] = false;
@@ -405,7 +405,7 @@ public void SetModeSTableType(byte type)
                     tmpRow[0][28] = (dataSetSDX.Tables[1].Rows[0][41]).ToString();
                     tmpRow[0][29] = (dataSetSDX.Tables[1].Rows[0][42]).ToString();
                     break;
-                case (byte)EVMENIAUtilities.eXPDR1030SDXModeSType.UF20_REPLY:
+                case (byte)TPGEUtilities.eXPDR1030SDXModeSType.UF20_REPLY:
                     tmpRow[0][0] = mytools.InterrogationTypeName[3];
                     tmpRow[0][1] = "N/A";
                     tmpRow[0][2] = "N/A";
@@ -431,8 +431,8 @@ public void SetModeSTableType(byte type)
                     tmpRow[0][28] = (dataSetSDX.Tables[1].Rows[0][41]).ToString();
                     tmpRow[0][29] = (dataSetSDX.Tables[1].Rows[0][42]).ToString();
                     break;
-                case (byte)EVMENIAUtilities.eXPDR1030SDXModeSType.UF18_REQUEST:
-                    tmpRow[0][0] = mytools.InterrogationTypeName[(int)EVMENIAUtilities.eXPDRSDXInterrogationType.UF18_REQUEST];
+                case (byte)TPGEUtilities.eXPDR1030SDXModeSType.UF18_REQUEST:
+                    tmpRow[0][0] = mytools.InterrogationTypeName[(int)TPGEUtilities.eXPDRSDXInterrogationType.UF18_REQUEST];
                     tmpRow[0][1] = "N/A";
                     tmpRow[0][2] = "N/A";
                     tmpRow[0][5] = false;
@@ -457,8 +457,8 @@ public void SetModeSTableType(byte type)
                     tmpRow[0][28] = (dataSetSDX.Tables[1].Rows[0][41]).ToString();
                     tmpRow[0][29] = (dataSetSDX.Tables[1].Rows[0][42]).ToString();
                     break;
-                case (byte)EVMENIAUtilities.eXPDR1030SDXModeSType.UF24_REPLY:
-                    tmpRow[0][0] = mytools.InterrogationTypeName[(int)EVMENIAUtilities.eXPDRSDXInterrogationType.UF24_REPLY];
+                case (byte)TPGEUtilities.eXPDR1030SDXModeSType.UF24_REPLY:
+                    tmpRow[0][0] = mytools.InterrogationTypeName[(int)TPGEUtilities.eXPDRSDXInterrogationType.UF24_REPLY];
                     tmpRow[0][1] = "N/A";
                     tmpRow[0][2] = "N/A";
                     tmpRow[0][5] = false;
@@ -489,7 +489,7 @@ public void SetModeSTableType(byte type)
                     {
                         // Here the user-defined path writes the record name into column 1 and the
                         // encoded hex into column 2. No table style is derived on this path.
-                        tmpRow[0][0] = this.mytools.InterrogationTypeName[(int)EVMENIAUtilities.eXPDRSDXInterrogationType.USER_DEFINED];
+                        tmpRow[0][0] = this.mytools.InterrogationTypeName[(int)TPGEUtilities.eXPDRSDXInterrogationType.USER_DEFINED];
                         tmpRow[0][1] = tmpUFRow[1];
 
                         // The encoding order matches the single-table path. CommC and short/long
@@ -551,7 +551,7 @@ public void SetModeSTableType(byte type)
         {
             // Here the table number read from column 12 is passed directly as the list index.
             // There is no lookup by RowIndex as in the single-table path.
-            UpdateITable((short)tmpTableNum, EVMENIAUtilities.eXPDRSDXEditableFields.MODES, true, GetSingleDoubleInterrSchema(tmpRow[0]));
+            UpdateITable((short)tmpTableNum, TPGEUtilities.eXPDRSDXEditableFields.MODES, true, GetSingleDoubleInterrSchema(tmpRow[0]));
         }
     }
 }

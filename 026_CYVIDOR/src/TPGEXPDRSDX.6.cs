@@ -1,6 +1,6 @@
 using System.Data;
 using System.Windows.Forms;
-using EVMENIAUtilities;
+using TPGEUtilities;
 
 namespace CYVIDOR
 {

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using BetterComboBox;
 using NationalInstruments.UI;
 using DorbeVan;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using TalsaVex;
 
 

@@ -7,7 +7,7 @@ namespace CYVIDOR
     using System.Windows.Forms;   
 
     using TalsaVex;
-    using EVMENIAUtilities;
+    using TPGEUtilities;
     using DorbeVan;
 
     public partial class TPGEXPDRSDX : UserControl
