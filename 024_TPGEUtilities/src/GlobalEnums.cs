@@ -1087,10 +1087,16 @@ namespace TPGEUtilities
 		Command,
 		Cmd = Command,
 		NON_QUERY = Command,
+		eSetCommand = Command,
 		query,
 		Query = query,
 		S1403_QUERY = query,
-		not_applicable
+		TYPEOFQUERY_ANS = query,
+		CHAR = query,
+		not_applicable,
+		eRGSSetupandLog,
+		NO_RESPONSE = NoAnswer,
+		RGS_QUERY_NONE = NoAnswer
 	}
 
 	public enum eS1403InterrogationModes

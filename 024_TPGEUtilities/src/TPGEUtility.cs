@@ -186,5 +186,43 @@ namespace TPGEUtilities
         }
 
 		#endregion
+
+        #region "Remote command helpers"
+        /// <summary>
+        /// Hex text to a string of bits, four a digit, padded on the left with zeros to length bits.
+        /// </summary>
+        public string GetBinFormat(string hexvalue, int length)
+        {
+            StringBuilder bits = new StringBuilder();
+            foreach (char c in hexvalue)
+                bits.Append(System.Convert.ToString(System.Convert.ToInt32(c.ToString(), 16), 2).PadLeft(4, '0'));
+            return bits.ToString().PadLeft(length, '0');
+        }
+
+        /// <summary>
+        /// A dotted IPv4 address of four decimal fields.
+        /// </summary>
+        public bool IsIPAddressValid(string address)
+        {
+            System.Net.IPAddress ip;
+            return address.Split('.').Length == 4 && System.Net.IPAddress.TryParse(address, out ip);
+        }
+
+        /// <summary>
+        /// The OEM selections a key unlocks are read from a valid key only; none is accepted, so none is valid.
+        /// </summary>
+        public bool IsOEMValid(byte oem, string pkey)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// Index of a scope pulse name in eScopePulseChar, or -1 when the name is not one.
+        /// </summary>
+        public int GetScopePulseChar(string name)
+        {
+            return System.Enum.IsDefined(typeof(eScopePulseChar), name) ? (int)System.Enum.Parse(typeof(eScopePulseChar), name) : -1;
+        }
+        #endregion
     }
 }

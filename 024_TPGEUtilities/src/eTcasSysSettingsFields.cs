@@ -16,4 +16,14 @@ namespace TPGEUtilities
         XPDRTransmitterEnable, TransmitterBitMapBlockDefinition, AntennaSimulatorOnOff,
         TriggerSource, SetSignalFilter, SetAntenna, TriggerLevel, TriggerEdge, TriggerLevelAA, SetRxAutoAttenuation, VerticalSourceMux, SetPhMeasurement
     };
+
+    /// <summary>
+    /// OEM selections 0 to 15, in the order of TPGEUtility.TOEMSelectsName.
+    /// </summary>
+    public enum eOEM
+    {
+        HoneywellDirectional, HoneywellOmni, CollinsPhaseDirectional, CollinsPhaseOmni, ACSSDirectional, ACSSOmni,
+        CollinsMagnitudeDirectional, CollinsMagnitudeOmni, Garmin, PELRIZA, AvidyneADSB, AvidyneTAS,
+        HoneywellTXDDirectional, HoneywellTXDOmni, TPU67, ATGTest
+    }
 }
