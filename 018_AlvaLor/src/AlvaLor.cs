@@ -155,7 +155,6 @@ namespace AlvaLor
     public delegate void swhContInterrupt_OnStateChanged(object sender, ActionEventArgs e);
     public delegate void swhDisplay_OnStateChanged(object sender, ActionEventArgs e);
     public delegate void swhAC_OnStateChanged(object sender, ActionEventArgs e);
-    public delegate void swhBroadcasting_OnStateChanged(object sender, ActionEventArgs e);
     public delegate void swhMasks_OnStateChanged(object sender, ActionEventArgs e);
     public delegate void swhVVSource_OnStateChanged(object sender, ActionEventArgs e);
     public delegate void swhVBAC_OnStateChanged(object sender, ActionEventArgs e);
@@ -167,7 +166,6 @@ namespace AlvaLor
     /// the typed character before it reaches the text.
     /// </summary>
     public delegate void txtbox_OnKeyPress(object sender, KeyPressEventArgs e);
-    public delegate void txtScriptFile_OnTextChanged(object sender, EventArgs e);
     /// <summary>
     /// This is the only delegate here with a parameter between sender and the event args. The
     /// target argument lets a browse click name a second object, such as the box the chosen path
@@ -185,7 +183,6 @@ namespace AlvaLor
     /// KeyPress.
     /// </summary>
     public delegate void txtbox_OnKeyDown(object sender, KeyEventArgs e);
-    public delegate void txtScriptFile_OnReadOnlyChanged(object sender, EventArgs e);
     /// <summary>
     /// The host can set e.Cancel to true to reject the entry. Focus then stays in the box, and the
     /// Validated event that would follow is not raised.
@@ -199,9 +196,6 @@ namespace AlvaLor
     public delegate void txtAirIdentification_OnValidated(object sender, EventArgs e);
     public delegate void txtAirIdentification_OnKeyPress(object sender, KeyPressEventArgs e);
     public delegate void txtAirIdentification_OnTextChanged(object sender, EventArgs e);
-    public delegate void txtIFData_OnValidated(object sender, EventArgs e);
-    public delegate void txtIFData_OnKeyPress(object sender, KeyPressEventArgs e);
-    public delegate void txtIFData_OnTextChanged(object sender, EventArgs e);
     public delegate void txtFECParity_OnValidated(object sender, EventArgs e);
     public delegate void txtFECParity_OnTextChanged(object sender, EventArgs e);
     public delegate void txtRSBFEC_OnTextChanged(object sender, EventArgs e);
@@ -211,7 +205,6 @@ namespace AlvaLor
     public delegate void txtADSBMsg_OnValidated(object sender, EventArgs e);
     public delegate void txtADSBMsg_OnTextChanged(object sender, EventArgs e);
     public delegate void txtADSBMsg_OnKeyPress(object sender, KeyPressEventArgs e);
-    public delegate void txtDO260MessageData_OnTextChanged(object sender, EventArgs e);
     public delegate void swhModeSSuppression_OnStateChanged(object sender, ActionEventArgs e);
     public delegate void txtVTAmplitude_OnTextChanged(object sender, EventArgs e);
     public delegate void txtVTVideo_OnTextChanged(object sender, EventArgs e);
@@ -245,10 +238,6 @@ namespace AlvaLor
     /// signatures. The two sets are distinct types and cannot be assigned to each other.
     /// </summary>
     public delegate void txtbbox_OnKeyDown(object sender, KeyEventArgs e);
-    public delegate void txtbbox_OnValidated(object sender, EventArgs e);
-    public delegate void txtbbox_OnValidating(object sender, CancelEventArgs e);
-    public delegate void txtbbox_OnKeyPress(object sender, KeyPressEventArgs e);
-    public delegate void txtbbox_OnTextChanged(object sender, EventArgs e);
     public delegate void swhSuppressionOut_OnStateChanged(object sender, ActionEventArgs e);
     public delegate void swhXPDRSuppressionOut_OnStateChanged(object sender, ActionEventArgs e);
     public delegate void swhTime_OnStateChanged(object sender, ActionEventArgs e);
@@ -269,13 +258,8 @@ namespace AlvaLor
     public delegate void txtTGDSName_OnTextChanged(object sender, EventArgs e);
     public delegate void txtTGDSAttributes_OnTextChanged(object sender, EventArgs e);
     public delegate void txtTGFileName_OnTextChanged(object sender, EventArgs e);
-    public delegate void txtTGCIP_OnTextChanged(object sender, EventArgs e);
-    public delegate void txtTGCDSName_OnTextChanged(object sender, EventArgs e);
     public delegate void txtTTGIP_OnTextChanged(object sender, EventArgs e);
     public delegate void numFileStreamInterval_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
-    public delegate void txtSimRecordingTo_OnTextChanged(object sender, EventArgs e);
-    public delegate void txtSimFileName_OnTextChanged(object sender, EventArgs e);
-    public delegate void txtSimRePlayFrom_OnTextChanged(object sender, EventArgs e);
     public delegate void numScreenScale_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
     public delegate void numGlideSlope_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
     public delegate void numOffsetAngle_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
@@ -292,7 +276,6 @@ namespace AlvaLor
     public delegate void numGSMiddle_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
     public delegate void wbtnOSK_OnClick(object sender, EventArgs e);
     public delegate void picOSK_OnClick(object sender, EventArgs e);
-    public delegate void picBOSK_OnClick(object sender, EventArgs e);
     public delegate void numDLGamma_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
     public delegate void numDLStart_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
     public delegate void numGT_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
@@ -305,7 +288,6 @@ namespace AlvaLor
     public delegate void numNavigationError_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
     public delegate void numAccuracyClass_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
     public delegate void numRTCAXThreshold_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
-    public delegate void numRange_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
     public delegate void numFrontCourseRange_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
     public delegate void numMethod_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
     public delegate void numSourceType_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);

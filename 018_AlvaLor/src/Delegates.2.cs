@@ -19,7 +19,6 @@ namespace AlvaLor
     public delegate void chkReplyIntFruits_OnCheckedChanged(object sender, EventArgs e);
     public delegate void chkReplyToMS_OnCheckedChanged(object sender, EventArgs e);
     public delegate void chkReply_OnCheckedChanged(object sender, EventArgs e);
-    public delegate void chkSFruitStartStop_OnCheckedChanged(object sender, EventArgs e);
     public delegate void chkSMLatAutoMix_OnCheckedChanged(object sender, EventArgs e);
     public delegate void chkSMLatBSDI_OnCheckedChanged(object sender, EventArgs e);
     public delegate void chkSMLatBXBit_OnCheckedChanged(object sender, EventArgs e);
@@ -37,9 +36,6 @@ namespace AlvaLor
     public delegate void chkSelectDoSquitter_OnCheckedChanged(object sender, EventArgs e);
     public delegate void chkSelectGround_OnCheckedChanged(object sender, EventArgs e);
     public delegate void chkShowDisplay_OnCheckedChanged(object sender, EventArgs e);
-    public delegate void chkSimCapture_OnCheckedChanged(object sender, EventArgs e);
-    public delegate void chkSimMode_OnCheckedChanged(object sender, EventArgs e);
-    public delegate void chkSimStartStop_OnCheckedChanged(object sender, EventArgs e);
     public delegate void chkSlantRange_OnCheckedChanged(object sender, EventArgs e);
     public delegate void chkStartStop_OnCheckedChanged(object sender, EventArgs e);
     public delegate void chkStaticTM_OnCheckedChanged(object sender, EventArgs e);
@@ -93,10 +89,6 @@ namespace AlvaLor
     /// control event raises them.
     /// </summary>
     public delegate void cmdATEExport_OnTextChanged(object sender, EventArgs e);
-    public delegate void cmdATEImport_OnTextChanged(object sender, EventArgs e);
-    public delegate void cmdATELogging_OnTextChanged(object sender, EventArgs e);
-    public delegate void cmdATERefresh_OnTextChanged(object sender, EventArgs e);
-    public delegate void cmdATETruncate_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdAddW_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdAlign_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdBAdd_OnTextChanged(object sender, EventArgs e);
@@ -120,29 +112,23 @@ namespace AlvaLor
     /// arguments. A WinForms handler needs an adapter before it can subscribe.
     /// </summary>
     public delegate void cmdCancel_OnClick(object sender, string value, int index, System.Windows.RoutedEventArgs e);
-    public delegate void cmdCancel_OnTextChanged(object sender, EventArgs e);
-    public delegate void cmdClearATE_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdClearAllBitsMask_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdClearAllBitsPattern_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdClear_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdCompile_OnClick(object sender, EventArgs e);
     public delegate void cmdCompile_OnTextChanged(object sender, EventArgs e);
-    public delegate void cmdDAdd_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdDMELoad_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdDMEReset_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdDMESave_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdDO260Load_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdDO260Reset_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdDO260Save_OnTextChanged(object sender, EventArgs e);
-    public delegate void cmdDRemove_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdDefault_OnTextChanged(object sender, EventArgs e);
     /// <summary>
     /// Only the entered string is passed, with no sender or event arguments. A subscriber cannot
     /// tell which control raised the call from the arguments alone.
     /// </summary>
     public delegate void cmdEnter_OnClick(string value);
-    public delegate void cmdExecute_OnClick(object sender, EventArgs e);
-    public delegate void cmdExecute_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdExport_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdFECCalculate_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdFactorySetting_OnTextChanged(object sender, EventArgs e);
@@ -152,8 +138,6 @@ namespace AlvaLor
     public delegate void cmdHiLiteSelectAll_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdHiLiteUnselectAll_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdHome_OnTextChanged(object sender, EventArgs e);
-    public delegate void cmdIFAdd_OnTextChanged(object sender, EventArgs e);
-    public delegate void cmdIFRemove_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdIPHostRefresh_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdImport_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdLBrowse_OnClick(object sender, object target, EventArgs e);
@@ -167,8 +151,6 @@ namespace AlvaLor
     public delegate void cmdMBAdd_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdMBRemove_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdMSReset_OnTextChanged(object sender, EventArgs e);
-    public delegate void cmdMSSchedAdd_OnTextChanged(object sender, EventArgs e);
-    public delegate void cmdMSSchedRemove_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdModeAAllCallDefault_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdModeAMSAllCallDefault_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdModeCAllCallDefault_OnTextChanged(object sender, EventArgs e);
@@ -194,16 +176,10 @@ namespace AlvaLor
     /// </summary>
     public delegate void cmdOk_OnClick(object sender, string value, int index, System.Windows.RoutedEventArgs e);
     public delegate void cmdOpenPDF_OnClick(object sender, EventArgs e);
-    public delegate void cmdOpenScript_OnClick(object sender, EventArgs e);
-    public delegate void cmdOpenScript_OnTextChanged(object sender, EventArgs e);
-    public delegate void cmdPFrameAdd_OnTextChanged(object sender, EventArgs e);
-    public delegate void cmdPFrameRemove_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdPReset_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdPlay_OnTextChanged(object sender, EventArgs e);
-    public delegate void cmdRAdd_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdRPWAdd_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdRPWRemove_OnTextChanged(object sender, EventArgs e);
-    public delegate void cmdRRemove_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdRTCAClearTable_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdRTCAPlay_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdRTCARecord_OnTextChanged(object sender, EventArgs e);
@@ -214,7 +190,6 @@ namespace AlvaLor
     /// reverse of the Browse delegates. Keep that order when invoking, or the arguments will not
     /// line up.
     /// </summary>
-    public delegate void cmdRecord_OnClick(object sender, EventArgs e, object conatiner);
     public delegate void cmdRefresh_OnClick(object sender, EventArgs e);
     /// <summary>
     /// This refresh variant also passes a trailing container object, whereas cmdRefresh_OnClick
@@ -225,9 +200,6 @@ namespace AlvaLor
     public delegate void cmdRemove_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdReport_TextChanged(object sender, EventArgs e);
     public delegate void cmdReset_OnTextChanged(object sender, EventArgs e);
-    public delegate void cmdSFruitLoad_OnTextChanged(object sender, EventArgs e);
-    public delegate void cmdSFruitReset_OnTextChanged(object sender, EventArgs e);
-    public delegate void cmdSFruitSave_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdSLoad_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdSMLatLoad_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdSMLatReset_OnTextChanged(object sender, EventArgs e);
@@ -240,32 +212,16 @@ namespace AlvaLor
     public delegate void cmdSMSRemove_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdSSave_TextChanged(object sender, EventArgs e);
     public delegate void cmdSTDO260GensReset_OnTextChanged(object sender, EventArgs e);
-    public delegate void cmdSWAssign_OnClick(object sender, EventArgs e);
-    public delegate void cmdSWUpdRefresh_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdSave_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdSelectAll_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdSetAlignExe_OnClick(object sender, EventArgs e);
     public delegate void cmdSetAllBitsMask_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdSetAllBitsPattern_OnTextChanged(object sender, EventArgs e);
-    public delegate void cmdSimClearTable_OnTextChanged(object sender, EventArgs e);
-    public delegate void cmdSimPlay_OnTextChanged(object sender, EventArgs e);
-    public delegate void cmdSimRecord_OnTextChanged(object sender, EventArgs e);
-    public delegate void cmdSimRecording_OnTextChanged(object sender, EventArgs e);
-    public delegate void cmdSimStop_OnTextChanged(object sender, EventArgs e);
-    /// <summary>
-    /// The trailing container object follows the same order as cmdRecord_OnClick, so one method can
-    /// serve both Record and Stop.
-    /// </summary>
-    public delegate void cmdStop_OnClick(object sender, EventArgs e, object container);
     public delegate void cmdSysErrorSave_OnEnabledChanged(object sender, EventArgs e);
     public delegate void cmdSysErrorSave_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdSysErrorsClear_OnEnabledChanged(object sender, EventArgs e);
     public delegate void cmdSysErrorsClear_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdTGBind_OnClick(object sender, EventArgs e);
-    public delegate void cmdTGCAdd_OnTextChanged(object sender, EventArgs e);
-    public delegate void cmdTGCLoad_OnTextChanged(object sender, EventArgs e);
-    public delegate void cmdTGCRemove_OnTextChanged(object sender, EventArgs e);
-    public delegate void cmdTGCSave_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdTGClearTable_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdTGConnect_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdTGDisconnect_OnTextChanged(object sender, EventArgs e);
@@ -306,16 +262,9 @@ namespace AlvaLor
     public delegate void dgdBroadcasts_OnCellDoubleClick(object sender, DataGridViewCellEventArgs e);
     public delegate void dgdBroadcasts_OnKeyDown(object sender, KeyEventArgs e);
     public delegate void dgdBroadcasts_OnRowEnter(object sender, DataGridViewCellEventArgs e);
-    public delegate void dgdConnections_OnKeyDown(object sender, KeyEventArgs e);
-    public delegate void dgdConnections_OnRowEnter(object sender, DataGridViewCellEventArgs e);
     public delegate void dgdCoordinations_OnCellDoubleClick(object sender, DataGridViewCellEventArgs e);
     public delegate void dgdCoordinations_OnKeyDown(object sender, KeyEventArgs e);
     public delegate void dgdCoordinations_OnRowEnter(object sender, DataGridViewCellEventArgs e);
-    public delegate void dgdDF16Replies_OnCellDoubleClick(object sender, DataGridViewCellEventArgs e);
-    public delegate void dgdDF16Replies_OnKeyDown(object sender, KeyEventArgs e);
-    public delegate void dgdDF16Replies_OnRowEnter(object sender, DataGridViewCellEventArgs e);
-    public delegate void dgdDUATSquitter_OnCellDoubleClick(object sender, DataGridViewCellEventArgs e);
-    public delegate void dgdDUATSquitter_OnRowEnter(object sender, DataGridViewCellEventArgs e);
     public delegate void dgdExtended_OnCellClick(object sender, DataGridViewCellEventArgs e);
     public delegate void dgdExtended_OnCellDoubleClick(object sender, DataGridViewCellEventArgs e);
     public delegate void dgdExtended_OnKeyDown(object sender, KeyEventArgs e);
@@ -324,19 +273,12 @@ namespace AlvaLor
     public delegate void dgdGndInterrogation_OnKeyDown(object sender, KeyEventArgs e);
     public delegate void dgdGndInterrogation_OnRowEnter(object sender, DataGridViewCellEventArgs e);
     public delegate void dgdGroups_OnSelectionChanged(object sender, EventArgs e);
-    public delegate void dgdIFrame_OnKeyDown(object sender, KeyEventArgs e);
-    public delegate void dgdIFrame_OnRowEnter(object sender, DataGridViewCellEventArgs e);
     public delegate void dgdInterrogation_OnCellValueChanged(object sender, DataGridViewCellEventArgs e);
     public delegate void dgdMR1030Interrogation_OnCellValueChanged(object sender, DataGridViewCellEventArgs e);
-    public delegate void dgdMSSchedule_OnCellDoubleClick(object sender, DataGridViewCellEventArgs e);
-    public delegate void dgdMSSchedule_OnKeyDown(object sender, KeyEventArgs e);
-    public delegate void dgdMSSchedule_OnRowEnter(object sender, DataGridViewCellEventArgs e);
     public delegate void dgdMSSquitter_OnCellDoubleClick(object sender, DataGridViewCellEventArgs e);
     public delegate void dgdOSFrame_OnCellDoubleClick(object sender, DataGridViewCellEventArgs e);
     public delegate void dgdOSFrame_OnKeyDown(object sender, KeyEventArgs e);
     public delegate void dgdOSFrame_OnRowEnter(object sender, DataGridViewCellEventArgs e);
-    public delegate void dgdPFrame_OnCellDoubleClick(object sender, DataGridViewCellEventArgs e);
-    public delegate void dgdPFrame_OnRowEnter(object sender, DataGridViewCellEventArgs e);
     public delegate void dgdPosWaypoints_OnRowEnter(object sender, DataGridViewCellEventArgs e);
     public delegate void dgdRcvr_OnCellDoubleClick(object sender, DataGridViewCellEventArgs e);
     /// <summary>
@@ -347,7 +289,6 @@ namespace AlvaLor
     public delegate void dgdRcvr_OnKeyDown(object sender, KeyEventArgs e);
     public delegate void dgdRcvr_OnRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e);
     public delegate void dgdRcvr_OnRowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e);
-    public delegate void dgdSFruitTable_OnCellValueChanged(object sender, DataGridViewCellEventArgs e);
     public delegate void dgdSMLatBTransmitter_OnCellDoubleClick(object sender, DataGridViewCellEventArgs e);
     public delegate void dgdSMLatBTransmitter_OnKeyDown(object sender, KeyEventArgs e);
     public delegate void dgdSMLatBTransmitter_OnRowEnter(object sender, DataGridViewCellEventArgs e);
@@ -361,7 +302,6 @@ namespace AlvaLor
     public delegate void dgdTrap_OnCellValueChanged(object sender, DataGridViewCellEventArgs e);
     public delegate void dgdTrap_OnCurrentCellChanged(object sender, EventArgs e);
     public delegate void dgdTrap_OnCurrentCellDirtyStateChanged(object sender, EventArgs e);
-    public delegate void dgdUATSquitter_OnCellDoubleClick(object sender, DataGridViewCellEventArgs e);
     public delegate void dgdUF0_OnCellDoubleClick(object sender, DataGridViewCellEventArgs e);
     public delegate void dgdUF0_OnRowEnter(object sender, DataGridViewCellEventArgs e);
     public delegate void dgdVTBOSFrame_OnKeyDown(object sender, KeyEventArgs e);

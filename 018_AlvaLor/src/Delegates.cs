@@ -55,7 +55,6 @@ namespace AlvaLor
     /// same list.
     /// </summary>
     public delegate void HList_OnSelectedIndexChanged(object sender, EventArgs e);
-    public delegate void HList_OnSelectionChangeCommitted(object sender, EventArgs e);
 
 
     /// <summary>
@@ -65,7 +64,6 @@ namespace AlvaLor
     /// context.
     /// </summary>
     public delegate void backProgramming_OnDoWork(object sender, DoWorkEventArgs e);
-    public delegate void backProgramming_OnProgressChanged(object sender, ProgressChangedEventArgs e);
     /// <summary>
     /// When DoWork throws, BackgroundWorker reports the exception in
     /// RunWorkerCompletedEventArgs.Error. Reading Result while Error is set rethrows it, so a
@@ -74,8 +72,6 @@ namespace AlvaLor
     public delegate void backProgramming_OnRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e);
 
     // Buttons
-    public delegate void MUp_OnClick(object sender, EventArgs e, object c);
-    public delegate void MDown_OnClick(object sender, EventArgs e, object c);
 
     public delegate void OctalUp_OnClick(object sender, EventArgs e, object c);
     public delegate void OctalDown_OnClick(object sender, EventArgs e, object c);
@@ -86,8 +82,6 @@ namespace AlvaLor
     public delegate void DownIChar_OnClick(object sender, EventArgs e, object c);
     public delegate void UpIChar_OnClick(object sender, EventArgs e, object c);
 
-    public delegate void DownIField_OnClick(object sender, EventArgs e, object c);
-    public delegate void UpIField_OnClick(object sender, EventArgs e, object c);
 
     public delegate void ListUp_OnClick(object sender, EventArgs e, object c);
     public delegate void ListDown_OnClick(object sender, EventArgs e, object c);
@@ -103,8 +97,6 @@ namespace AlvaLor
     public delegate void UpDN_OnClick(object sender, EventArgs e, object c);
     public delegate void DownField_OnClick(object sender, EventArgs e, object c);
     public delegate void UpField_OnClick(object sender, EventArgs e, object c);
-    public delegate void HListDown_OnClick(object sender, EventArgs e, object c);
-    public delegate void HListUp_OnClick(object sender, EventArgs e, object c);
 
     /// <summary>
     /// AfterChangeNumericValueEventArgs comes from Measurement Studio's numeric controls, so these
@@ -127,19 +119,15 @@ namespace AlvaLor
     public delegate void cboChannel_OnSelectedIndexChanged(object sender, EventArgs e);
     public delegate void cboMode_OnSelectedIndexChanged(object sender, EventArgs e);
     public delegate void cboMovement_OnSelectedIndexChanged(object sender, EventArgs e);
-    public delegate void cboDPayload_OnSelectedIndexChanged(object sender, EventArgs e);
     public delegate void cboNIC_OnSelectedIndexChanged(object sender, EventArgs e);
     public delegate void cboPayload_OnSelectedIndexChanged(object sender, EventArgs e);
     public delegate void cboVelocityType_OnSelectedIndexChanged(object sender, EventArgs e);
     public delegate void cboRFSwitch_OnSelectedIndexChanged(object sender, EventArgs e);
-    public delegate void cboATESource_OnSelectedIndexChanged(object sender, EventArgs e);
     public delegate void cboAntennaConfig_OnSelectedIndexChanged(object sender, EventArgs e);
     public delegate void cboPFall_OnSelectedIndexChanged(object sender, EventArgs e);
     public delegate void cboPRise_OnSelectedIndexChanged(object sender, EventArgs e);
     public delegate void cboPRiseFall_OnSelectedIndexChanged(object sender, EventArgs e);
     public delegate void cboAPwrSwitch_OnSelectedIndexChanged(object sender, EventArgs e);
-    public delegate void cboPFramePFTC_OnSelectedIndexChanged(object sender, EventArgs e);
-    public delegate void cboPFramePFTLC_OnSelectedIndexChanged(object sender, EventArgs e);
 
     public delegate void cboNBits_OnSelectedIndexChanged(object sender, EventArgs e);
     public delegate void cboMiscInput_OnSelectedIndexChanged(object sender, EventArgs e);
@@ -148,12 +136,6 @@ namespace AlvaLor
     /// are part of the public type names, so renaming one breaks every place it is referenced.
     /// </summary>
     public delegate void cboProbability_SelectedIndexChanged(object sender, EventArgs e);
-    public delegate void cboIFType_OnSelectedIndexChanged(object sender, EventArgs e);
-    public delegate void cboLatPos_OnSelectedIndexChanged(object sender, EventArgs e);
-    public delegate void cboLongPos_OnSelectedIndexChanged(object sender, EventArgs e);
-    public delegate void cboHeadingPos_OnSelectedIndexChanged(object sender, EventArgs e);
-    public delegate void cboAltPos_OnSelectedIndexChanged(object sender, EventArgs e);
-    public delegate void cboUTCTimePos_OnSelectedIndexChanged(object sender, EventArgs e);
     public delegate void cboSL_OnSelectedIndexChanged(object sender, EventArgs e);
     public delegate void cboReplyQuad_OnSelectedIndexChanged(object sender, EventArgs e);
     public delegate void cboReplyAntenna_OnSelectedIndexChanged(object sender, EventArgs e);
@@ -164,9 +146,6 @@ namespace AlvaLor
     public delegate void cboPosType_OnSelectedIndexChanged(object sender, EventArgs e);
     public delegate void cboGPSLateral_OnSelectedIndexChanged(object sender, EventArgs e);
     public delegate void cboGPSLongitudinal_OnSelectedIndexChanged(object sender, EventArgs e);
-    public delegate void cboLatLabel_OnSelectedIndexChanged(object sender, EventArgs e);
-    public delegate void cboLongLabel_OnSelectedIndexChanged(object sender, EventArgs e);
-    public delegate void cboHeadingLabel_OnSelectedIndexChanged(object sender, EventArgs e);
     public delegate void cboIMode_OnSelectedIndexChanged(object sender, EventArgs e);
 
     public delegate void cboTAHType_OnSelectedIndexChanged(object sender, EventArgs e);
@@ -177,7 +156,6 @@ namespace AlvaLor
     public delegate void cboMR1030Mode_OnSelectedIndexChanged(object sender, EventArgs e);
 
     public delegate void cboDO260_OnSelectedIndexChanged(object sender, EventArgs e);
-    public delegate void cboDO260Trigger_OnSelectedIndexChanged(object sender, EventArgs e);
 
     public delegate void cboDMEChannel_OnSelectedIndexChanged(object sender, EventArgs e);
     public delegate void cboDMEDirection_OnSelectedIndexChanged(object sender, EventArgs e);
@@ -204,7 +182,6 @@ namespace AlvaLor
     
     public delegate void cboUTCSource_OnSelectedIndexChanged(object sender, EventArgs e);
     public delegate void cboOwnID_OnSelectedIndexChanged(object sender, EventArgs e);
-    public delegate void cboSimOwnID_OnSelectedIndexChanged(object sender, EventArgs e);
     public delegate void cboOwnSource_OnSelectedIndexChanged(object sender, EventArgs e);
     public delegate void cboOEM_OnSelectedIndexChanged(object sender, EventArgs e);
     /// <summary>
@@ -256,10 +233,6 @@ namespace AlvaLor
     public delegate void cboSelectMode_OnSelectedIndexChanged(object sender, EventArgs e);
     public delegate void cboSelectPayload_OnSelectedIndexChanged(object sender, EventArgs e);
     public delegate void cboMSPRiseFall_OnSelectedIndexChanged(object sender, EventArgs e);
-    public delegate void cboDO260GensTestType_SelectedIndexChanged(object sender, EventArgs e);
-    public delegate void cboDO260GensSignalPath_OnSelectedIndexChanged(object sender, EventArgs e);
-    public delegate void cboDO260GensMessageName_SelectedIndexChanged(object sender, EventArgs e);
-    public delegate void cboDO260GensGenerators_SelectedIndexChanged(object sender, EventArgs e);
     public delegate void cboSTBadChipsReference_OnSelectedIndexChanged(object sender, EventArgs e);
     public delegate void cboSTDO260PGenPwr_OnSelectedIndexChanged(object sender, EventArgs e);
     public delegate void cboSTPreambleValReference_OnSelectedIndexChanged(object sender, EventArgs e);
@@ -267,8 +240,6 @@ namespace AlvaLor
     public delegate void cboDO260SMode_OnSelectedIndexChanged(object sender, EventArgs e);
     public delegate void cboDO260SpecialTest_OnSelectedIndexChanged(object sender, EventArgs e);
 
-    public delegate void cboDO260NTransmissions_OnSelectedIndexChanged(object sender, EventArgs e);
-    public delegate void cboDO260TMode_OnSelectedIndexChanged(object sender, EventArgs e);
 
     public delegate void cboVTAmplitude_OnSelectedIndexChanged(object sender, EventArgs e);
     public delegate void cboVTDataBit_OnSelectedIndexChanged(object sender, EventArgs e);
@@ -292,7 +263,6 @@ namespace AlvaLor
     /// reaching the control. This is the usual way to filter keys before ValueChanged fires.
     /// </summary>
     public delegate void Mnum_OnKeyPress(object sender, KeyPressEventArgs e);
-    public delegate void Mnum_OnValueChanged(object sender, EventArgs e);
 
     /// <summary>
     /// ActionEventArgs is the Measurement Studio argument for switch state changes. StateChanged
@@ -343,7 +313,6 @@ namespace AlvaLor
 
     public delegate void chkMSEnable_OnCheckedChanged(object sender, EventArgs e);
     public delegate void chkMSPOnOff_OnCheckedChanged(object sender, EventArgs e);
-    public delegate void chkMSSchedEnable_OnCheckedChanged(object sender, EventArgs e);
 
     public delegate void chkModeSStartStop_OnCheckedChanged(object sender, EventArgs e);
     public delegate void chkModeAStartStop_OnCheckedChanged(object sender, EventArgs e);
@@ -374,12 +343,6 @@ namespace AlvaLor
     public delegate void chkDMESelfInterr_OnCheckedChanged(object sender, EventArgs e);
     public delegate void chkDMESuppressionOut_OnCheckedChanged(object sender, EventArgs e);
     public delegate void chkDO260StartStop_OnCheckedChanged(object sender, EventArgs e);
-    public delegate void chkDO260Walk_OnCheckedChanged(object sender, EventArgs e);
-    public delegate void chkDO260RandomCode_OnCheckedChanged(object sender, EventArgs e);
-    public delegate void chkDO260IdentBit_OnCheckedChanged(object sender, EventArgs e);
-    public delegate void chkDO260GensCoherence_OnCheckedChanged(object sender, EventArgs e);
-    public delegate void chkDO260GensRandomStartPos_OnCheckedChanged(object sender, EventArgs e);
-    public delegate void chkDO260GensRandomModeS_OnCheckedChanged(object sender, EventArgs e);
 
     /// <summary>
     /// Also without the On prefix. The signature is the same as the other CheckedChanged delegates.
@@ -406,7 +369,6 @@ namespace AlvaLor
     public delegate void chkAC_OnCheckedChanged(object sender, EventArgs e);
     public delegate void chkCC_OnCheckedChanged(object sender, EventArgs e);
     public delegate void chkPulseOnOff_OnCheckedChanged(object sender, EventArgs e);
-    public delegate void chkREnable_OnCheckedChanged(object sender, EventArgs e);
 
     public delegate void chkGrndSpeedNoData_OnCheckedChanged(object sender, EventArgs e);
     public delegate void chkPValid_OnCheckedChanged(object sender, EventArgs e);
@@ -414,7 +376,6 @@ namespace AlvaLor
 
     public delegate void chkGPSSync_OnCheckedChanged(object sender, EventArgs e);
     public delegate void chkOwnInputEnable_OnCheckedChanged(object sender, EventArgs e);
-    public delegate void chkMode_OnCheckedChanged(object sender, EventArgs e);
     public delegate void chkParameterValue_OnCheckedChanged(object sender, EventArgs e);
     public delegate void chkBadParity_OnCheckedChanged(object sender, EventArgs e);
     public delegate void chkEnable_OnCheckedChanged(object sender, EventArgs e);
@@ -431,7 +392,6 @@ namespace AlvaLor
 
     public delegate void chkAutoSpacing_OnCheckedChanged(object sender, EventArgs e);
 
-    public delegate void chkDefault_OnCheckedChanged(object sender, EventArgs e);
     public delegate void chkCapture_OnCheckedChanged(object sender, EventArgs e);
     public delegate void chkCompileALoad_OnCheckedChanged(object sender, EventArgs e);
     public delegate void chkINI_OnCheckedChanged(object sender, EventArgs e);

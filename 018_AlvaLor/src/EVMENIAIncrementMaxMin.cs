@@ -9,7 +9,6 @@ namespace AlvaLor
     public delegate void MUp_OnClick(object sender, EventArgs e, NumericUpDown ctlNum);
     public delegate void MDown_OnClick(object sender, EventArgs e, NumericUpDown ctlNum);
     public delegate void Mnum_OnValueChanged(object sender, EventArgs e);
-    public delegate void Mnum_OnKeyPress(object sender, KeyPressEventArgs e);
 
     public class EVMENIAIncrementMaxMin : UserControl
     {

@@ -182,6 +182,5 @@ namespace AlvaLor
     public delegate void DownIField_OnClick(object sender, EventArgs e, NationalInstruments.UI.WindowsForms.NumericEdit control);
     public delegate void numIField_OnAfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e);
     public delegate void numIField_OnKeyPress(object sender, KeyPressEventArgs e);
-    public delegate void Check_OnCheckedChanged(object sender, EventArgs e);
     #endregion
 }

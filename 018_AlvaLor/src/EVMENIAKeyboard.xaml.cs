@@ -13,7 +13,6 @@ using EVMENIAUtilities;
 
 namespace AlvaLor
 {
-    public delegate void cmdEnter_OnClick(string intext);
     
     public partial class EVMENIAKeyboard : UserControl
     {

@@ -11,7 +11,6 @@ using System.Net.NetworkInformation;
 namespace AlvaLor
 {
     public delegate void swhBroadcasting_OnStateChanged(object sender, NationalInstruments.UI.ActionEventArgs e);
-    public delegate void swhIPAddress_OnStateChanged(object sender, NationalInstruments.UI.ActionEventArgs e);
     public delegate void numPort_OnAfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e);
 
     /// <summary>

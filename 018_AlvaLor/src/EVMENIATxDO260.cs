@@ -630,12 +630,6 @@ namespace AlvaLor
         }
     }
 
-    //Added for exposing event to Form
-    public delegate void cmdDO260Load_OnTextChanged(object myobject);
-    public delegate void cmdDO260Save_OnTextChanged(object myobject);
-    public delegate void chkDO260StartStop_OnCheckedChanged(object myobject);
-    public delegate void cmdDO260Reset_OnTextChanged(object myobject);
-    public delegate void cboDO260SMode_OnSelectedIndexChanged(object myobject);
 
 
 }

@@ -17,7 +17,6 @@ namespace AlvaLor
     /// relays, so sender and arguments pass through unchanged.
     /// </summary>
     public delegate void cboDO260GensGenerators_SelectedIndexChanged(object sender, EventArgs e);
-    public delegate void chkDO260GensGenEnable_CheckedChanged(object sender, EventArgs e);
     public delegate void numDO260GensSignalPower_AfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
     public delegate void cboDO260GensTestType_SelectedIndexChanged(object sender, EventArgs e);
     public delegate void cboDO260GensMessageName_SelectedIndexChanged(object sender, EventArgs e);

@@ -544,10 +544,8 @@ namespace AlvaLor
     /// </summary>
     public delegate void cmdClearATE_OnTextChanged(object sender, EventArgs e);
     public delegate void chkMode_OnCheckedChanged(object sender, EventArgs e);
-    public delegate void chkDisplay_CheckedChanged(object sender, EventArgs e);
     public delegate void cmdATETruncate_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdATEImport_OnTextChanged(object sender, EventArgs e);
-    public delegate void cmdATEExport_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdATELogging_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdATERefresh_OnTextChanged(object sender, EventArgs e);
     public delegate void cboATESource_OnSelectedIndexChanged(object sender, EventArgs e);

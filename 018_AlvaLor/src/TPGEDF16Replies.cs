@@ -7,7 +7,6 @@ namespace AlvaLor
     public delegate void cmdRAdd_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdRRemove_OnTextChanged(object sender, EventArgs e);
     public delegate void numRStart_OnAfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e);
-    public delegate void numRStop_OnAfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e);
     public delegate void chkREnable_OnCheckedChanged(object sender, EventArgs e);
     public delegate void dgdDF16Replies_OnCellDoubleClick(object sender, DataGridViewCellEventArgs e);
     public delegate void dgdDF16Replies_OnRowEnter(object sender, DataGridViewCellEventArgs e);

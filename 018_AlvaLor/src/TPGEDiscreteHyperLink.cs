@@ -26,9 +26,7 @@ namespace AlvaLor {
 
     public delegate void HList_OnSelectionChangeCommitted(object sender, EventArgs e);
 
-    public delegate void HList_OnSelectedIndexChanged(object sender, EventArgs e);
 
-    public delegate void LinkGo_OnClick(object sender, EventArgs e);
 
     public partial class TPGEDiscreteHyperLink : UserControl {
         public TPGEDiscreteHyperLink() {

@@ -32,8 +32,6 @@ namespace AlvaLor {
     public delegate void numSFruitDF21_OnAfterChangeValue(object sender,
                                                           NationalInstruments.UI.AfterChangeNumericValueEventArgs e);
 
-    public delegate void numSFruitDF17_OnAfterChangeValue(object sender,
-                                                          NationalInstruments.UI.AfterChangeNumericValueEventArgs e);
 
     public delegate void dgdSFruitTable_OnCellValueChanged(object sender, DataGridViewCellEventArgs e);
 

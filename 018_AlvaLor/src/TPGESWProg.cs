@@ -20,8 +20,6 @@ namespace AlvaLor
     public delegate void cmdSWAssign_OnClick(object sender, System.EventArgs e);
     public delegate void cmdCancel_OnTextChanged(object sender, System.EventArgs e);
     public delegate void txtScriptFile_OnTextChanged(object sender, System.EventArgs e);
-    public delegate void backProgramming_OnDoWork(object sender, System.ComponentModel.DoWorkEventArgs e);
-    public delegate void backProgramming_OnRunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e);
     public delegate void backProgramming_OnProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e);
     public delegate void txtScriptFile_OnReadOnlyChanged(object sender, System.EventArgs e);
 

@@ -3,10 +3,6 @@ using System.Data;
 
 namespace AlvaLor
 {
-    /// <summary>
-    /// Member names must equal the DataSet table names.
-    /// </summary>
-    enum eTCASDisplayDataSetTables : byte { Range, CDisplay }
 
     public partial class TPGETCASDisplay : System.Windows.Forms.UserControl
     {

@@ -10,7 +10,6 @@ using EVMENIAUtilities;
 
 namespace AlvaLor
 {
-	public delegate void TPGETCASTxFields_OnKeyDown(object sender, KeyEventArgs e);
 
 	/// <summary>
 	/// Read-only grid of message fields whose column layout is chosen per field source when a table

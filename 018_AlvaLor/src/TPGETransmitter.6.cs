@@ -27,7 +27,7 @@ namespace AlvaLor
 		//
 		#region I N I T I A L I Z E . . . From Designer
 
-		private DataGridView dgdTransmitter; // Of Tx
+		public DataGridView dgdTransmitter; // Of Tx
 		/// <summary>
 		/// Grid columns are unbound; they are filled in code, not through dataSetTransmitter.
 		/// </summary>
@@ -54,8 +54,8 @@ namespace AlvaLor
 		/// strings carry that index in their middle field (Display 0, Block 2), so reordering the
 		/// tables breaks that match.
 		/// </summary>
-		private DataSet dataSetTransmitter;
-		private DataTable Display;
+		public DataSet dataSetTransmitter;
+		public DataTable Display;
 		private DataColumn CMode;
 		private DataColumn CAAO;
 		private DataColumn CAAI;
@@ -136,24 +136,24 @@ namespace AlvaLor
 		private DataColumn dataColumn56;
 		private DataColumn dataColumn52;
 		private DataColumn dataColumn57;
-		private ComboBox cboMode;
-		private ComboBox cboMasks;
+		public ComboBox cboMode;
+		public ComboBox cboMasks;
 		/// <summary>
 		/// The address range 0 to 16777215 is 0xFFFFFF, the largest value that fits the six hex
 		/// digits shown.
 		/// </summary>
-		private NumericEdit numAAOrig;
-		private NumericEdit numAAInt;
-		private NumericEdit numWS1;
-		private NumericEdit numWS2;
-		private NumericEdit numTime;
-		private ComboBox cboRFSwitch;
-		private NumericEdit numPhase;
+		public NumericEdit numAAOrig;
+		public NumericEdit numAAInt;
+		public NumericEdit numWS1;
+		public NumericEdit numWS2;
+		public NumericEdit numTime;
+		public ComboBox cboRFSwitch;
+		public NumericEdit numPhase;
 		/// <summary>
 		/// The range -90 to -20 matches the PowerMin and PowerMax defaults in Block.
 		/// </summary>
-		private NumericEdit numPwrLvl;
-		private NumericEdit numFramePeriod;
+		public NumericEdit numPwrLvl;
+		public NumericEdit numFramePeriod;
 		/// <summary>
 		/// The button Text values are bound to Block columns, so their TextChanged handlers run
 		/// whenever those columns change.
@@ -163,30 +163,30 @@ namespace AlvaLor
 		private Button cmdLoad;
 		private Button cmdSave;
 		private CheckBox chkAC;
-		private Button cmdMEFields;
-		private CheckBox chkStartStop;
-		private CheckBox chkTxMode;
-		private NumericEdit numSending;
-		private NumericEdit numMissing;
+		public Button cmdMEFields;
+		public CheckBox chkStartStop;
+		public CheckBox chkTxMode;
+		public NumericEdit numSending;
+		public NumericEdit numMissing;
 		/// <summary>
 		/// Start and stop snap to 0.1 steps within 0 to 6550; 6550 is also the StoppingAt default.
 		/// </summary>
-		private NumericEdit numStop;
-		private NumericEdit numStart;
+		public NumericEdit numStop;
+		public NumericEdit numStart;
 		/// <summary>
 		/// Rate snaps to 0.5 steps within 0 to 5.
 		/// </summary>
-		private NumericEdit numRate;
-		private ComboBox cboTxID;
-		private NumericEdit numQuantity;
-		private Button cmdReset;
-		private NumericEdit numNTx;
-		private CheckBox chkNoLimit;
+		public NumericEdit numRate;
+		public ComboBox cboTxID;
+		public NumericEdit numQuantity;
+		public Button cmdReset;
+		public NumericEdit numNTx;
+		public CheckBox chkNoLimit;
 		/// <summary>
 		/// The cable loss editors have no data binding, and their Tags begin with "0".
 		/// </summary>
-		private NumericEdit numCabLossBot;
-		private NumericEdit numCabLoss;
+		public NumericEdit numCabLossBot;
+		public NumericEdit numCabLoss;
 
 		private void InitializeComponent()
 		{

@@ -178,9 +178,7 @@ namespace AlvaLor
 
     public delegate void numRTCALongTimeNoSee_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
 
-    public delegate void numSimOwnSource_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
 
-    public delegate void numSimLongTimeNoSee_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
 
     /// <summary>
     /// This one takes plain EventArgs, not AfterChangeNumericValueEventArgs. A subscriber gets no
@@ -224,7 +222,6 @@ namespace AlvaLor
 
     public delegate void numPIREPSubType_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
 
-    public delegate void numPort_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
 
     public delegate void numOwnSource_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
 
@@ -376,7 +373,6 @@ namespace AlvaLor
 
     public delegate void numTGPort_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
 
-    public delegate void numTGCPort_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
 
     public delegate void numTEPS_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
 
@@ -418,7 +414,6 @@ namespace AlvaLor
     /// </summary>
     public delegate void numRStop_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
 
-    public delegate void numRStart_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
 
     public delegate void numRPAtTime_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
 
@@ -486,17 +481,11 @@ namespace AlvaLor
     /// </summary>
     public delegate void numSFruitDF17_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
 
-    public delegate void numSFruitDF21_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
 
-    public delegate void numSFruitDF20_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
 
-    public delegate void numSFruitDF5_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
 
-    public delegate void numSFruitDF4_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
 
-    public delegate void numSFruitModeSGens_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
 
-    public delegate void numSFruitATCRBSGens_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
 
     public delegate void numSelectRange_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
 

@@ -11,11 +11,6 @@ namespace AlvaLor
     public delegate void txtbbox_OnKeyPress(object sender, KeyPressEventArgs e);
     public delegate void picBOSK_OnClick(object sender, EventArgs e);
     public delegate void txtbbox_OnValidated(object sender, EventArgs e);
-    public delegate void txtbbox_OnKeyDown(object sender, KeyEventArgs e);
-    /// <summary>
-    /// The inner text box is passed so the handler can write the chosen value into it.
-    /// </summary>
-    public delegate void picTBrowse_OnClick(object sender, TextBox txt, EventArgs e);
     public partial class EVMENIATextBrowse : UserControl
     {
         /// <summary>
