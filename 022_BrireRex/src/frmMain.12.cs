@@ -810,7 +810,7 @@ namespace BrireRex
         /// Splits incoming bytes at LF (10) into messages and queues each one for the interpreter
         /// thread. Bytes after the last handled terminator are kept for the next call.
         /// </summary>
-        private void GPIBSplitDataReceived(SerialPort sender, EVMENIAAliens.eAliensSources source, byte[] bufferRead, int bytesRead)
+        private void GPIBSplitDataReceived(SerialPort sender, TPGEAliens.eAliensSources source, byte[] bufferRead, int bytesRead)
         {
 
             int offset = 0;
@@ -880,10 +880,10 @@ namespace BrireRex
                         // Slot objects are created on first use and reused on each later pass
                         // round the ring.
                         if (bufferAliens[ptrWrite] == null)
-                            bufferAliens[ptrWrite] = new EVMENIAAliens.TAliens();
+                            bufferAliens[ptrWrite] = new TPGEAliens.TAliens();
 
                         bufferAliens[ptrWrite].Source = source;
-                        bufferAliens[ptrWrite].Action = EVMENIAAliens.eAliensActions.DECODE_DATA;
+                        bufferAliens[ptrWrite].Action = TPGEAliens.eAliensActions.DECODE_DATA;
                         bufferAliens[ptrWrite].Sender = (Object)sender;
                         bufferAliens[ptrWrite].Object = (Object)new Object[] { message, fragment };
 
@@ -945,7 +945,7 @@ namespace BrireRex
             serialPortGPIB.Read(inBuffer, 0, numBytes);
 
 
-            GPIBSplitDataReceived(serialPortGPIB, EVMENIAAliens.eAliensSources.GPIB, inBuffer, inBuffer.Length);
+            GPIBSplitDataReceived(serialPortGPIB, TPGEAliens.eAliensSources.GPIB, inBuffer, inBuffer.Length);
 
         }
 
