@@ -1,0 +1,95 @@
+using System;
+using TPGEUtilities;
+using Xunit;
+
+namespace Tests
+{
+    public class TPGEUtilitiesTests
+    {
+        readonly TPGEUtility tools = new TPGEUtility();
+
+        [Fact]
+        public void TxPaths_CodeByRelease()
+        {
+            // 7000 series: T1..T4, Top, then B1..B4, Bottom from 8; 5000 series: Top 0, Bottom 8.
+            Assert.Equal(9, tools.GetPath(2, "B2"));
+            Assert.Equal(12, tools.GetPath(2, "Bottom(All)"));
+            Assert.Equal(8, tools.GetPath(2, 5));
+            Assert.Equal(8, tools.GetPath(50, "Bottom"));
+            Assert.Equal(8, tools.GetPath(85, 3));
+            Assert.Equal("B1", tools.GetPathName(5));
+            Assert.Equal("B2", tools.GetChamberPathName("Gen A", 3));
+        }
+
+        [Fact]
+        public void LatLongAndRangeBearing_AreInverse()
+        {
+            double lat = 0, lng = 0, range = 0, brg = 0;
+            tools.CalculateLatitudeLongitude(false, 10, 45, 0, 0, 40, -3, ref lat, ref lng);
+            tools.CalculateRangeBrgPosition(0, lat, lng, 0, 0, 40, -3, ref range, ref brg);
+            Assert.Equal(10, range, 6);
+            Assert.Equal(45, brg, 6);
+            // 60 NM due north at the equator is about one degree of latitude.
+            tools.CalculateLatitudeLongitude(false, 60, 0, 0, 0, 0, 10, ref lat, ref lng);
+            Assert.Equal(1.0, lat, 1);
+            Assert.Equal(10, lng, 9);
+        }
+
+        [Fact]
+        public void LatLong_WrapsLongitudeAndUsesThePolarPlane()
+        {
+            double lat = 0, lng = 0;
+            tools.CalculateLatitudeLongitude(false, 60, 90, 0, 0, 0, 179.5, ref lat, ref lng);
+            Assert.True(lng < -179 && lng > -180);
+            tools.CalculateLatitudeLongitude(false, 0, 0, 0, 0, 85, 20, ref lat, ref lng);
+            Assert.Equal(85, lat, 6);
+            Assert.Equal(20, lng, 6);
+        }
+
+        [Fact]
+        public void ChamberPower_TakesTheLossOfTheBearingSector()
+        {
+            foreach (string loss in new[] { "5", "1", "3", "1", "15", "1", "0", "1" })
+                tools.ChamberPathLoss.Add(loss);
+            Assert.Equal(37, tools.GetChamberPower(90, 10));
+            Assert.Equal(25, tools.GetChamberPower(359, 0));
+            Assert.Equal(20, tools.GetChamberPower(180, 0));
+        }
+
+        [Fact]
+        public void Tracks_VelocityVectors()
+        {
+            double vx = 0, vy = 0, v = 0, track = 0;
+            tools.GetRectFromPolar(270, 100, ref vx, ref vy);
+            tools.GetPolarFromRect(vx, vy, ref v, ref track);
+            Assert.Equal(100, v, 9);
+            Assert.Equal(-90, track, 9);
+            Assert.Equal(270, tools.AdjustTrackTo360Interval(-90));
+        }
+
+        [Fact]
+        public void Labels_MapToTheirCodesPerVersion()
+        {
+            Assert.Equal(5, tools.GetGPSAntennaLateral("2 m Right", 2));
+            Assert.Equal(3, tools.GetGPSAntennaLateral("GAOLat > 4 m Left", 3));
+            Assert.Equal(0, tools.GetGPSAntennaLateral("GAOLat > 4 m Left", 2));
+            Assert.Equal(6, tools.GetASEPS("Downed Aircraft", 1));
+            Assert.Equal(6, tools.GetASEPS("Aircraft in Distress - Automatic Activation", 3));
+            Assert.Equal(2, tools.GetUATAGState("On Ground"));
+            Assert.Equal(3, tools.GetSL("Sensitivity Level 3"));
+            Assert.Equal("Sensitivity Level 3", tools.GetSLName(3));
+        }
+
+        [Fact]
+        public void ProductKeyCheck_Refuses()
+        {
+            // Under Mono kernel32 is absent: no serial, and no key passes.
+            string serial = tools.GetVolumeSerial("C");
+            Assert.Equal("", serial);
+            Assert.False(tools.ValidateHD("ANY-KEY", serial));
+            Assert.False(tools.ValidateHD("ANY-KEY", "1234ABCD"));
+            Assert.False(tools.IsTTGDemo("DEMO"));
+            Assert.False(tools.IsDO260CInclude("ANY-KEY"));
+        }
+    }
+}
