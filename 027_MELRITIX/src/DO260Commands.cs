@@ -1,8 +1,5 @@
 using System.IO.Ports;
-using CommandHandeling;
-using Ini;
 using TPGEUtilities;
-using ESSILib;
 
 namespace MELRITIX
 {

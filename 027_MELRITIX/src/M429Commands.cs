@@ -47,20 +47,20 @@ namespace MELRITIX
                             if (string.Compare(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().ToUpper(), "A1B1") == 0)
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)eRGSM429Options.ChannelConfigArinc + ","
                                                                                                                            + (byte)eRGSM429OptionTypes.Channel + ","
-                                                                                                                           + (byte)eRGSM429Busses.A1B1);
+                                                                                                                           + (byte)eM429Positions.A1B1);
 
 
                             else if (string.Compare(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().ToUpper(), "A2B2") == 0)
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)eRGSM429Options.ChannelConfigArinc + ","
                                                                                                                            + (byte)eRGSM429OptionTypes.Channel + ","
-                                                                                                                           + (byte)eRGSM429Busses.A2B2);
+                                                                                                                           + (byte)eM429Positions.A2B2);
 
 
 
                             else if (string.Compare(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().ToUpper(), "A3B3") == 0)
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)eRGSM429Options.ChannelConfigArinc + ","
                                                                                                                            + (byte)eRGSM429OptionTypes.Channel + ","
-                                                                                                                           + (byte)eRGSM429Busses.A3B3);
+                                                                                                                           + (byte)eM429Positions.A3B3);
 
 
 
@@ -93,20 +93,20 @@ namespace MELRITIX
                             if (string.Compare(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().ToUpper(), "A1B1") == 0)
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)eRGSM429Options.ChannelConfigTxSchArinc + ","
                                                                                                                            + (byte)eRGSM429OptionTypes.Channel + ","
-                                                                                                                           + (byte)eRGSM429Busses.A1B1);
+                                                                                                                           + (byte)eM429Positions.A1B1);
 
 
                             else if (string.Compare(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().ToUpper(), "A2B2") == 0)
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)eRGSM429Options.ChannelConfigTxSchArinc + ","
                                                                                                                            + (byte)eRGSM429OptionTypes.Channel + ","
-                                                                                                                           + (byte)eRGSM429Busses.A2B2);
+                                                                                                                           + (byte)eM429Positions.A2B2);
 
 
 
                             else if (string.Compare(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().ToUpper(), "A3B3") == 0)
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)eRGSM429Options.ChannelConfigTxSchArinc + ","
                                                                                                                            + (byte)eRGSM429OptionTypes.Channel + ","
-                                                                                                                           + (byte)eRGSM429Busses.A3B3);
+                                                                                                                           + (byte)eM429Positions.A3B3);
 
 
 
@@ -136,20 +136,20 @@ namespace MELRITIX
                             if (string.Compare(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().ToUpper(), "A1B1") == 0)
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)eRGSM429Options.ChannelConfigRxSchArinc + ","
                                                                                                                            + (byte)eRGSM429OptionTypes.Channel + ","
-                                                                                                                           + (byte)eRGSM429Busses.A1B1);
+                                                                                                                           + (byte)eM429Positions.A1B1);
 
 
                             else if (string.Compare(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().ToUpper(), "A2B2") == 0)
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)eRGSM429Options.ChannelConfigRxSchArinc + ","
                                                                                                                            + (byte)eRGSM429OptionTypes.Channel + ","
-                                                                                                                           + (byte)eRGSM429Busses.A2B2);
+                                                                                                                           + (byte)eM429Positions.A2B2);
 
 
 
                             else if (string.Compare(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().ToUpper(), "A3B3") == 0)
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)eRGSM429Options.ChannelConfigRxSchArinc + ","
                                                                                                                            + (byte)eRGSM429OptionTypes.Channel + ","
-                                                                                                                           + (byte)eRGSM429Busses.A3B3);
+                                                                                                                           + (byte)eM429Positions.A3B3);
 
 
 
@@ -178,20 +178,20 @@ namespace MELRITIX
                             if (string.Compare(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().ToUpper(), "A1B1") == 0)
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)eRGSM429Options.ChannelConfigTxRate + ","
                                                                                                                            + (byte)eRGSM429OptionTypes.Channel + ","
-                                                                                                                           + (byte)eRGSM429Busses.A1B1);
+                                                                                                                           + (byte)eM429Positions.A1B1);
 
 
                             else if (string.Compare(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().ToUpper(), "A2B2") == 0)
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)eRGSM429Options.ChannelConfigTxRate + ","
                                                                                                                            + (byte)eRGSM429OptionTypes.Channel + ","
-                                                                                                                           + (byte)eRGSM429Busses.A2B2);
+                                                                                                                           + (byte)eM429Positions.A2B2);
 
 
 
                             else if (string.Compare(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().ToUpper(), "A3B3") == 0)
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)eRGSM429Options.ChannelConfigTxRate + ","
                                                                                                                            + (byte)eRGSM429OptionTypes.Channel + ","
-                                                                                                                           + (byte)eRGSM429Busses.A3B3);
+                                                                                                                           + (byte)eM429Positions.A3B3);
 
 
 
@@ -221,22 +221,22 @@ namespace MELRITIX
                             // to its eLatitude429Labels value, so the number sent depends on that
                             // enum, not on the typed digits.
                             if (string.Compare(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().ToUpper(), "110") == 0)
-                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)eRGSM429Words.Latitude + ","
+                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)e429Config.Latitude + ","
                                                                                                                            + (byte)eRGSM429OptionTypes.Word + ","
-                                                                                                                           + (byte)eLatitude429Labels.Latitude110);
+                                                                                                                           + (byte)eLatitude429Labels.L110120);
 
 
                             else if (string.Compare(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().ToUpper(), "254") == 0)
-                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)eRGSM429Words.Latitude + ","
+                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)e429Config.Latitude + ","
                                                                                                                            + (byte)eRGSM429OptionTypes.Word + ","
-                                                                                                                           + (byte)eLatitude429Labels.Latitude254);
+                                                                                                                           + (byte)eLatitude429Labels.L254);
 
 
 
                             else if (string.Compare(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().ToUpper(), "310") == 0)
-                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)eRGSM429Words.Latitude + ","
+                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)e429Config.Latitude + ","
                                                                                                                            + (byte)eRGSM429OptionTypes.Word + ","
-                                                                                                                           + (byte)eLatitude429Labels.Latitude310);
+                                                                                                                           + (byte)eLatitude429Labels.L310);
 
 
 
@@ -245,7 +245,7 @@ namespace MELRITIX
                             MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + (string)((object[])lparsed[command_no])[2] + "> Invalid Argument");
                     else
                         if ((bool)((object[])lparsed[command_no])[4] == true)
-                            MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)eRGSM429Words.Latitude + ","
+                            MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)e429Config.Latitude + ","
                                                                                                                            + (byte)eRGSM429OptionTypes.Word + ","
                                                                                                                            + ((int)System.Linq.Enumerable.Max(System.Linq.Enumerable.Cast<eLatitude429Labels>(Enum.GetValues(typeof(eLatitude429Labels))))+1));
                         else
@@ -267,22 +267,22 @@ namespace MELRITIX
                             // Each label string maps to its eLongitude429Labels member. Adding a
                             // label needs both the outer check and a new branch here.
                             if (string.Compare(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().ToUpper(), "111") == 0)
-                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)eRGSM429Words.Longitude + ","
+                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)e429Config.Longitude + ","
                                                                                                                            + (byte)eRGSM429OptionTypes.Word + ","
-                                                                                                                           + (byte)eLongitude429Labels.Longitude111);
+                                                                                                                           + (byte)eLongitude429Labels.L111121);
 
 
                             else if (string.Compare(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().ToUpper(), "255") == 0)
-                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)eRGSM429Words.Longitude + ","
+                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)e429Config.Longitude + ","
                                                                                                                            + (byte)eRGSM429OptionTypes.Word + ","
-                                                                                                                           + (byte)eLongitude429Labels.Longitude255);
+                                                                                                                           + (byte)eLongitude429Labels.L255);
 
 
 
                             else if (string.Compare(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().ToUpper(), "311") == 0)
-                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)eRGSM429Words.Longitude + ","
+                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)e429Config.Longitude + ","
                                                                                                                            + (byte)eRGSM429OptionTypes.Word + ","
-                                                                                                                           + (byte)eLongitude429Labels.Longitude311);
+                                                                                                                           + (byte)eLongitude429Labels.L311);
 
                             
                         }
@@ -290,7 +290,7 @@ namespace MELRITIX
                             MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + (string)((object[])lparsed[command_no])[2] + "> Invalid Argument");
                     else
                         if ((bool)((object[])lparsed[command_no])[4] == true)
-                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)eRGSM429Words.Longitude + ","
+                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)e429Config.Longitude + ","
                                                                                                                            + (byte)eRGSM429OptionTypes.Word + ","
                                                                                                                            + ((int)System.Linq.Enumerable.Max(System.Linq.Enumerable.Cast<eLongitude429Labels>(Enum.GetValues(typeof(eLongitude429Labels))))+1));
                         else
@@ -309,22 +309,22 @@ namespace MELRITIX
                         {
                             // Each label string maps to its eHeading429Labels member.
                             if (string.Compare(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().ToUpper(), "320") == 0)
-                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)eRGSM429Words.Heading + ","
+                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)e429Config.Heading + ","
                                                                                                                            + (byte)eRGSM429OptionTypes.Word + ","
-                                                                                                                           + (byte)eHeading429Labels.Heading320);
+                                                                                                                           + (byte)eHeading429Labels.L320);
 
 
                             else if (string.Compare(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().ToUpper(), "314") == 0)
-                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)eRGSM429Words.Heading + ","
+                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)e429Config.Heading + ","
                                                                                                                            + (byte)eRGSM429OptionTypes.Word + ","
-                                                                                                                           + (byte)eHeading429Labels.Heading314);
+                                                                                                                           + (byte)eHeading429Labels.L314);
 
 
 
                             else if (string.Compare(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().ToUpper(), "313") == 0)
-                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)eRGSM429Words.Heading + ","
+                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)e429Config.Heading + ","
                                                                                                                            + (byte)eRGSM429OptionTypes.Word + ","
-                                                                                                                           + (byte)eHeading429Labels.Heading313);
+                                                                                                                           + (byte)eHeading429Labels.L313);
 
                             
                         }
@@ -332,7 +332,7 @@ namespace MELRITIX
                             MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + (string)((object[])lparsed[command_no])[2] + "> Invalid Argument");
                     else
                         if ((bool)((object[])lparsed[command_no])[4] == true)
-                            MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)eRGSM429Words.Heading + ","
+                            MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)e429Config.Heading + ","
                                                                                                                            + (byte)eRGSM429OptionTypes.Word + ","
                                                                                                                            + ((int)System.Linq.Enumerable.Max(System.Linq.Enumerable.Cast<eHeading429Labels>(Enum.GetValues(typeof(eHeading429Labels))))+1));
                         else
@@ -355,13 +355,13 @@ namespace MELRITIX
                             if (string.Compare(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().ToUpper(), "A1B1") == 0)
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)eRGSM429Options.Command + ","
                                                                                                                            + (byte)eRGSM429OptionTypes.Channel + ","
-                                                                                                                           + (byte)eRGSM429Busses.A1B1);
+                                                                                                                           + (byte)eM429Positions.A1B1);
 
 
                             else if (string.Compare(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().ToUpper(), "A2B2") == 0)
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)eRGSM429Options.Command + ","
                                                                                                                            + (byte)eRGSM429OptionTypes.Channel + ","
-                                                                                                                           + (byte)eRGSM429Busses.A2B2);
+                                                                                                                           + (byte)eM429Positions.A2B2);
 
 
 
@@ -369,7 +369,7 @@ namespace MELRITIX
                             else if (string.Compare(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString().ToUpper(), "A3B3") == 0)
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("M429 " + (byte)eRGSM429Options.Command + ","
                                                                                                                            + (byte)eRGSM429OptionTypes.Channel + ","
-                                                                                                                           + (byte)eRGSM429Busses.A3B3);
+                                                                                                                           + (byte)eM429Positions.A3B3);
                         }
                         else
                             MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + (string)((object[])lparsed[command_no])[2] + "> Invalid Argument");

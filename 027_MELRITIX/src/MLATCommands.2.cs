@@ -2,8 +2,6 @@ using System.CodeDom.Compiler;
 using System.Resources;
 using System.Runtime.CompilerServices;
 using System.Diagnostics.CodeAnalysis;
-using Pat = PAT2.Core;
-using LTA;
 
 namespace MELRITIX
 {

@@ -6,7 +6,7 @@ using TPGEUtilities;
 
 namespace MELRITIX
 {
-    class MLATCommands
+    partial class MLATCommands
     {
         const string InvalidArgument = "Invalid Argument";
         const string OutOfRange = "Out of Range";

@@ -197,21 +197,21 @@ namespace MELRITIX
                         {
                             if (string.Compare(((ArrayList)((Object[])lparsed[command_no])[1])[0].ToString().ToUpper(), "FORWARD") == 0)
                             {
-                                MELRITIXCommand.command = System.Text.Encoding.ASCII.GetBytes("MEASPARAMETERS " + (byte)TPGEUtilities.eMinidriverCommands.SET_SCOPE_CHAR_FORCE + "," + (byte)TPGEUtilities.eRGSQuadrant.FORWARD);
+                                MELRITIXCommand.command = System.Text.Encoding.ASCII.GetBytes("MEASPARAMETERS " + (byte)TPGEUtilities.eMinidriverCommands.SET_SCOPE_CHAR_FORCE + "," + (byte)TPGEUtilities.eRGSQuadrant.Forward);
                             }
                             else if (string.Compare(((ArrayList)((Object[])lparsed[command_no])[1])[0].ToString().ToUpper(), "RIGHT") == 0)
                             {
-                                MELRITIXCommand.command = System.Text.Encoding.ASCII.GetBytes("MEASPARAMETERS " + (byte)TPGEUtilities.eMinidriverCommands.SET_SCOPE_CHAR_FORCE + "," + (byte)TPGEUtilities.eRGSQuadrant.RIGHT);
+                                MELRITIXCommand.command = System.Text.Encoding.ASCII.GetBytes("MEASPARAMETERS " + (byte)TPGEUtilities.eMinidriverCommands.SET_SCOPE_CHAR_FORCE + "," + (byte)TPGEUtilities.eRGSQuadrant.Right);
                             }
                             else if (string.Compare(((ArrayList)((Object[])lparsed[command_no])[1])[0].ToString().ToUpper(), "AFTER") == 0)
                             {
-                                MELRITIXCommand.command = System.Text.Encoding.ASCII.GetBytes("MEASPARAMETERS " + (byte)TPGEUtilities.eMinidriverCommands.SET_SCOPE_CHAR_FORCE + "," + (byte)TPGEUtilities.eRGSQuadrant.AFTER);
+                                MELRITIXCommand.command = System.Text.Encoding.ASCII.GetBytes("MEASPARAMETERS " + (byte)TPGEUtilities.eMinidriverCommands.SET_SCOPE_CHAR_FORCE + "," + (byte)TPGEUtilities.eRGSQuadrant.After);
                             }
                             else
                             {
                                 // LEFT is the only remaining accepted word, so it is handled by
                                 // the final else branch.
-                                MELRITIXCommand.command = System.Text.Encoding.ASCII.GetBytes("MEASPARAMETERS " + (byte)TPGEUtilities.eMinidriverCommands.SET_SCOPE_CHAR_FORCE + "," + (byte)TPGEUtilities.eRGSQuadrant.LEFT);
+                                MELRITIXCommand.command = System.Text.Encoding.ASCII.GetBytes("MEASPARAMETERS " + (byte)TPGEUtilities.eMinidriverCommands.SET_SCOPE_CHAR_FORCE + "," + (byte)TPGEUtilities.eRGSQuadrant.Left);
                             }
                         }
                         else

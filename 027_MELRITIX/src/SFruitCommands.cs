@@ -3,10 +3,7 @@ using System.Collections;
 using System.IO.Ports;
 using System.IO;
 using System.Text;
-using CommandHandeling;
-using Ini;
 using TPGEUtilities;
-using ESSILib;
 
 namespace MELRITIX
 {

@@ -2,10 +2,7 @@ using System;
 using System.Collections;
 using System.IO.Ports;
 using System.Text;
-using CommandHandeling;
-using Ini;
 using TPGEUtilities;
-using ESSILib;
 
 namespace MELRITIX
 {

@@ -1,11 +1,7 @@
-using NP.Ensemble;
-using NP.NECommon;
-using NP.NECommon.Communication;
 
 using TPGEUtilities;
 
 
-using NLog;
 
 namespace MELRITIX
 {
