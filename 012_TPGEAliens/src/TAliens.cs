@@ -90,6 +90,26 @@ namespace TPGEAliens {
       GPIB,
       Kernel,
       MelritixTG,
+      /// <summary>
+      /// The kernel's own links: IR is the touch front end, CLIENT the DSP board, ExternalAPI the
+      /// front/back hosts' text commands; the others tag the remaining sockets and ports.
+      /// </summary>
+      IR,
+      CLIENT,
+      UDP,
+      USB,
+      AIRBUSTG,
+      VCOMBroadcast,
+      HostSimulation,
+      UI,
+      SourceGPIB,
+      vHostPort,
+      vUSBPort,
+      RSBN,
+      asABTGClient,
+      SourceALIENDSP,
+      SourceALIENWEB,
+      SourceALIENDTG,
       Unknown
    }
 
@@ -104,6 +124,16 @@ namespace TPGEAliens {
       TranslateSend,
       TranslateIgnore,
       Send,
+      Commands,
+      TPGE,
+      PARSE,
+      Write,
+      Requests,
+      Response,
+      Receive,
+      DoReceivedMessage,
+      DECODE_DATA,
+      aaNone,
       Unknown
    }
 }

@@ -655,12 +655,12 @@ namespace BrireRex
 						// Each source type is tested with its own if, and the Sender and Object of
 						// the slot are cast to the type that source stores; a slot whose Source
 						// matches none of them is skipped and the read index still advances.
-						if ((myform.bufferAliens[myform.ptrRead].Source == TPGEAliens.eAliensSources.TCP) || (myform.bufferAliens[myform.ptrRead].Source == TPGEAliens.eAliensSources.UDP))
+						if ((myform.bufferAliens[myform.ptrRead].Source == TPGEAliens.eAliensSources.CLIENT) || (myform.bufferAliens[myform.ptrRead].Source == TPGEAliens.eAliensSources.UDP))
 						{
 							AnalyzeMessagePacket((ListenerClass.UserConnection)myform.bufferAliens[myform.ptrRead].Sender, myform.bufferAliens[myform.ptrRead].Source, (TPGEMessage.TMessage)myform.bufferAliens[myform.ptrRead].Object);
 						}
 
-						if (myform.bufferAliens[myform.ptrRead].Source == TPGEAliens.eAliensSources.EXTERNALAPI)
+						if (myform.bufferAliens[myform.ptrRead].Source == TPGEAliens.eAliensSources.ExternalAPI)
 						{
 							AnalyzeExternalAPIRead((ListenerClass.UserConnection)myform.bufferAliens[myform.ptrRead].Sender, myform.bufferAliens[myform.ptrRead].Action, TPGEMessage.eSourceChr.EXTERNALAPI, (Object[])myform.bufferAliens[myform.ptrRead].Object);
 						}
@@ -723,7 +723,7 @@ namespace BrireRex
 					// CERO AMBIGUITY IN LOGIC
 					if ((myform.txptrRead != myform.txptrWrite) && (myform.txptrRead < 16384))
 					{
-						if ((myform.txbufferAliens[myform.txptrRead].Source == TPGEAliens.eAliensSources.TCP) || (myform.txbufferAliens[myform.txptrRead].Source == TPGEAliens.eAliensSources.UDP))
+						if ((myform.txbufferAliens[myform.txptrRead].Source == TPGEAliens.eAliensSources.IR) || (myform.txbufferAliens[myform.txptrRead].Source == TPGEAliens.eAliensSources.UDP))
 						{
 							// UDP packets whose SourceChr marks AIRBUST6 go to the MelriTix
 							// handler; all other TCP and UDP packets go to the generic message
@@ -738,7 +738,7 @@ namespace BrireRex
 							}
 						}
 
-						if (myform.txbufferAliens[myform.txptrRead].Source == TPGEAliens.eAliensSources.EXTERNALAPI)
+						if (myform.txbufferAliens[myform.txptrRead].Source == TPGEAliens.eAliensSources.ExternalAPI)
 						{
 							AnalyzeExternalAPIRead((ListenerClass.UserConnection)myform.txbufferAliens[myform.txptrRead].Sender, myform.txbufferAliens[myform.txptrRead].Action, TPGEMessage.eSourceChr.EXTERNALAPI, (Object[])myform.txbufferAliens[myform.txptrRead].Object);
 						}

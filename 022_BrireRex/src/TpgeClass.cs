@@ -288,7 +288,7 @@ namespace BrireRex
                                                 if (frm.bufferAliens[frm.ptrWrite]==null)
                                                     frm.bufferAliens[frm.ptrWrite]=new TPGEAliens.TAliens();
 
-                                                frm.bufferAliens[frm.ptrWrite].Source = eAliensSources.asClient;
+                                                frm.bufferAliens[frm.ptrWrite].Source = eAliensSources.CLIENT;
                                                 frm.bufferAliens[frm.ptrWrite].Action = eAliensActions.aaNone;
                                                 frm.bufferAliens[frm.ptrWrite].Sender = null;
                                                 frm.bufferAliens[frm.ptrWrite].Object = msgValue;

@@ -307,7 +307,7 @@ namespace BrireRex
 
         private void MyTouchHost_HandleOnLineReceivedEvent(ListenerClass.UserConnection sender, byte[] readBuffer, int BytesRead)
         {
-            MyTouchHost_SplitReceiverBuffer(sender, TPGEAliens.eAliensSources.Touch, readBuffer, BytesRead, false, ref dstOffset);
+            MyTouchHost_SplitReceiverBuffer(sender, TPGEAliens.eAliensSources.IR, readBuffer, BytesRead, false, ref dstOffset);
         }
 
 
@@ -529,7 +529,7 @@ namespace BrireRex
 
         private void MyFrontHost_HandleOnLineReceivedEvent(ListenerClass.UserConnection sender, byte[] readBuffer, int BytesRead)
         {
-            MyHost_SplitReceiverBuffer(sender, TPGEAliens.eAliensSources.FrontHost, readBuffer, BytesRead);
+            MyHost_SplitReceiverBuffer(sender, TPGEAliens.eAliensSources.ExternalAPI, readBuffer, BytesRead);
         }
 
         #endregion
@@ -546,7 +546,7 @@ namespace BrireRex
 
         private void MyBackHost_HandleOnLineReceivedEvent(ListenerClass.UserConnection sender, byte[] readBuffer, int BytesRead)
         {
-            MyHost_SplitReceiverBuffer(sender, TPGEAliens.eAliensSources.FrontHost, readBuffer, BytesRead);
+            MyHost_SplitReceiverBuffer(sender, TPGEAliens.eAliensSources.ExternalAPI, readBuffer, BytesRead);
         }
         #endregion
 
