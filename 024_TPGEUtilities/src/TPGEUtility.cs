@@ -224,5 +224,76 @@ namespace TPGEUtilities
             return System.Enum.IsDefined(typeof(eScopePulseChar), name) ? (int)System.Enum.Parse(typeof(eScopePulseChar), name) : -1;
         }
         #endregion
+            #region "SDX pulse blocks"
+        /// <summary>
+        /// A string of bits, eight a byte, most significant first; a short last byte is padded on the right.
+        /// </summary>
+        public byte[] GetBytes(string bits)
+        {
+            byte[] bytes = new byte[(bits.Length + 7) / 8];
+            for (int i = 0; i < bytes.Length; i++)
+                bytes[i] = System.Convert.ToByte(bits.Substring(i * 8, System.Math.Min(8, bits.Length - i * 8)).PadRight(8, '0'), 2);
+            return bytes;
+        }
+
+        /// <summary>
+        /// The four bytes in reverse order, so a little-endian word goes out high byte first.
+        /// </summary>
+        public byte[] SwapFourBytes(byte[] value)
+        {
+            return new byte[] { value[3], value[2], value[1], value[0] };
+        }
+
+        /// <summary>
+        /// A time in microseconds as a count of the 25 ns generator clock, rounded half to even.
+        /// </summary>
+        public int GetStuffLength(double usec)
+        {
+            return System.Convert.ToInt32((usec * 1000) / 25);
+        }
+
+        /// <summary>
+        /// The power held within minpwr..maxpwr.
+        /// </summary>
+        public double GetCorrectPower(double minpwr, double maxpwr, double power)
+        {
+            return power < minpwr ? minpwr : (power > maxpwr ? maxpwr : power);
+        }
+
+        /// <summary>
+        /// Power at the generator: the power asked for at the unit plus the cable loss, held within minpwr..maxpwr.
+        /// </summary>
+        public double GetSDXPower(double power, double cableloss, double minpwr, double maxpwr)
+        {
+            return GetCorrectPower(minpwr, maxpwr, power + cableloss);
+        }
+
+        /// <summary>
+        /// Power to the nearest quarter dB, the step of the attenuation tables.
+        /// </summary>
+        public double GetDot25Power(double power)
+        {
+            return System.Math.Round(power * 4) / 4;
+        }
+
+        /// <summary>
+        /// The band a frequency in MHz is calibrated under: 1030 (interrogations) or 1090 (replies).
+        /// </summary>
+        public int GetFrequencyGroup(int frequency)
+        {
+            return frequency < 1060 ? 1030 : 1090;
+        }
+
+        /// <summary>
+        /// Output switch range for a power raised by maxdev: 2 up to -40 dBm, 0 up to -20 dBm, 1 above
+        /// (the ranges' high limits in the attenuation tables). Without ready25 no switch is used: 0.
+        /// </summary>
+        public int GetAntennaPwrSwitch(byte releasenumber, bool ready25, double power, int maxdev = 0)
+        {
+            if (!ready25)
+                return 0;
+            return power + maxdev <= -40 ? 2 : (power + maxdev <= -20 ? 0 : 1);
+        }
+        #endregion
     }
 }
