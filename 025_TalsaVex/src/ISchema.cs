@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Text;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using DorbeVan;
 
 namespace TalsaVex
@@ -73,15 +73,15 @@ namespace TalsaVex
         private double _minpwr;
         private double _maxpwr;
         private bool _prfsync;
-        private EVMENIAContainer myContainer;
-        private EVMENIAUtility mytools = new EVMENIAUtility();
+        private TPGEContainer myContainer;
+        private TPGEUtility mytools = new TPGEUtility();
 
         /// <summary>
         /// Leaves every setting at its default: zero, false or null, with a bitmap size of 64. The
         /// properties must be filled before a block is built. With null level strings no pulse
         /// counts as suppressed or at Dev, and a null MSFrame makes mode 6 throw.
         /// </summary>
-        public ISchema(EVMENIAContainer mc)
+        public ISchema(TPGEContainer mc)
         {
             myContainer = mc;
         }
@@ -90,7 +90,7 @@ namespace TalsaVex
         /// Copies every setting in one step. The minimum and maximum power are not among the
         /// arguments; they arrive with each GetPulseBitmap call.
         /// </summary>
-        public ISchema(EVMENIAContainer mc, short rowindex, bool ready25, byte releasenumber, byte mode, short prf, double power, double frequency, double topcabloss,
+        public ISchema(TPGEContainer mc, short rowindex, bool ready25, byte releasenumber, byte mode, short prf, double power, double frequency, double topcabloss,
             double bottomcabloss, double psp1, double psp2, double psp3, double psp4, double psp5, double pwp1, double pwp2, double pwp3, double pwp4, bool suppression, bool sls, short slspwrdev,
             double tbpwrdev, double tbtime, string p1level, string p2level, string p3level, string p4level, double p1pwrdev, double p2pwrdev, double p3pwrdev, double p4pwrdev, string msframe, bool sync,
             double pwidth, double delayinterference, bool doubleint, byte memberof, bool alternate, bool enable, bool interlace, short iratio, int pmode, double maxpwrdev, bool prfsync)
