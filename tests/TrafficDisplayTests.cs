@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Threading;
+using System.Windows.Forms;
 using NationalInstruments.UI;
 using TPGEUtilities;
 using Xunit;
@@ -47,6 +49,30 @@ namespace Tests
                     Assert.Equal(Color.Yellow.ToArgb(), bmp.GetPixel(735 / 4, 298).ToArgb());
                     Assert.Equal(Color.Black.ToArgb(), bmp.GetPixel(600, 100).ToArgb());
                 }
+            }
+        }
+
+        [Fact]
+        public void DisplayTimer_RebuildsTheGraphFromTheList_LeavingOutIntrudersOffScale()
+        {
+            using (TD td = new TD { MSAddressFormat = eMSAddressFormat.Hexadecimal })
+            {
+                // As the kernel's intruder frames fill the list; an address that is no number stays as it is.
+                td.LIntruders.Add(new TrafficDisplay.IPosition(33, 0, 1, 90, 5000, 5000, true, "SMC001", 0, 0, 5000, false, 0));
+                td.LIntruders.Add(new TrafficDisplay.IPosition(34, 0, 3, 0, 5000, 5000, true, "SMC002", 0, 0, 5000, false, 0));
+                td.DisplayTimer.Interval = 10;
+                td.DisplayTimer.Enabled = true;
+                for (int i = 0; i < 200 && td.Traffic_Display.Annotations.Count == 0; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+                td.DisplayTimer.Enabled = false;
+
+                Assert.Equal(1, td.Traffic_Display.Annotations.Count);
+                Assert.Equal(75, Mark(td, 0).XPosition, 6);
+                Assert.Equal("SMC001/50", Mark(td, 0).Caption);
+                Assert.Equal(-1, td.LIntruders[1].XYAnnotationIndex);
             }
         }
 
