@@ -1,7 +1,4 @@
-using CommunicationHandler;
 using System.Windows.Forms;
-using TPGEDictionary;
-using TPGEShared;
 
 namespace AlvaLor
 {

@@ -404,5 +404,43 @@ namespace AlvaLor
     public delegate void chkEWVAvailable_OnCheckedChanged(object sender, EventArgs e);
     public delegate void chkNSVAvailable_OnCheckedChanged(object sender, EventArgs e);
 
+        // Raised by the controls' events that no other file declares; the arguments are those of the control event forwarded.
+    public delegate void ledRTCARePlaying_OnStateChanged(object sender, ActionEventArgs e);
+    public delegate void numAAInt_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numAAOrig_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numAFCA_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numBAQ_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numBRL_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numBStart_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numBStop_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numDF_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numDN_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e);
+    public delegate void numDN_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numGPIBAddress_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numGndStart_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numGndStationAA_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numGndStation_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numGndStop_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numIPhase_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numIWS1_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numIWS2_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numMBIntruder_OnValueChanged(object sender, EventArgs e);
+    public delegate void numMR1030AAInt_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numMR1030BDS_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numMR1030IIS_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numMR1030PRF_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numMR1030Power_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numMSPPos_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numMSPPwr_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numMSPReply_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numMSPWidth_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numMSRate_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numMTGCounterID_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numMTGPATRAM1Id_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numMisCompPhase_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numMissCompAltitude_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numMissCompRange_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numMissing_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+
     #endregion
 }

@@ -9,7 +9,7 @@ using System.Net.Mime;
 using System.Text.RegularExpressions;
 using System.Windows.Input;
 
-using EVMENIAUtilities;
+using TPGEUtilities;
 
 namespace AlvaLor
 {

@@ -7,11 +7,9 @@ using System.Text;
 using System.Data;
 using System.Collections.Generic;
 using DorbeVan;
-using EVMENIAUtilities;
-using EVMENIADictionary;
-using UATEncoding;
+using TPGEUtilities;
+using UATencoding;
 using TrafficDisplay;
-using Uctrl_Scope;
 using TalsaVex;
 
 namespace AlvaLor
@@ -24,7 +22,7 @@ namespace AlvaLor
     {
         #region Private Attributes, Events and Delegates
 
-        EVMENIAUtility myTools = new EVMENIAUtility();
+        TPGEUtility myTools = new TPGEUtility();
         /// <summary>
         /// Each event is raised at the end of the matching control handler, and only while a
         /// handler is attached.
@@ -84,7 +82,7 @@ namespace AlvaLor
 
         #region Public Constructors
 
-        public EVMENIAMultiBlock(EVMENIAContainer mc)
+        public EVMENIAMultiBlock(TPGEContainer mc)
             : base()
         {
             InitializeComponent();
@@ -1548,7 +1546,7 @@ namespace AlvaLor
         /// <summary>
         /// Every Create method calls into this container.
         /// </summary>
-        EVMENIAContainer myContainer;
+        TPGEContainer myContainer;
         /// <summary>
         /// Set by InitializeControls and 0 until then.
         /// </summary>

@@ -45,7 +45,7 @@ namespace AlvaLor
         public TextBox txtNetID;
         public Button cmdSave;
         public Button cmdDefault;
-        private EVMENIAUtilities.EVMENIAUtility myTools = new EVMENIAUtilities.EVMENIAUtility();
+        private TPGEUtilities.TPGEUtility myTools = new TPGEUtilities.TPGEUtility();
         private DataColumn dataColumn2;
         private DataColumn dataColumn3;
         private DataTable dataTable3;

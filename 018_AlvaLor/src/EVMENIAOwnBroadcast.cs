@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using IPAddressControlLib;
 using System.Data;
 using System.Collections.Generic;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using System.Drawing;
 using System.Net;
 using System.Net.NetworkInformation;

@@ -4,7 +4,7 @@ using System.Data;
 using System.Text;
 using System.Globalization;
 using System.Windows.Forms;
-using EVMENIAUtilities;
+using TPGEUtilities;
 
 namespace AlvaLor
 {
@@ -326,7 +326,7 @@ namespace AlvaLor
         /// the same mode adds duplicates. Ids start at 1 in list order, and column 3 is not set
         /// here. Modes not listed add nothing.
         /// </summary>
-        public void PopulateMasksTable(EVMENIAUtilities.eModeTransmission emode)
+        public void PopulateMasksTable(TPGEUtilities.eModeTransmission emode)
         {
             DataRow newRow;
 

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Management;
 using System.Windows.Forms;
-using EVMENIAUtilities;
+using TPGEUtilities;
 
 namespace AlvaLor
 {

@@ -8,8 +8,8 @@ using System.IO.Ports;
 using System.Windows.Forms;
 
 using DorbeVan;
-using EVMENIAReedSol;
-using EVMENIAUtilities;
+using TPGEReedSol;
+using TPGEUtilities;
 
 namespace AlvaLor
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using NationalInstruments.UI;
 
 namespace AlvaLor
@@ -66,21 +66,21 @@ namespace AlvaLor
             short PowerValue = 0;
             int pos = 0;
 
-            EVMENIAUtilities.eScenarioMode LocalMode = EVMENIAUtilities.eScenarioMode.Normal;
+            TPGEUtilities.eScenarioMode LocalMode = TPGEUtilities.eScenarioMode.Normal;
             switch (cboSMode.SelectedIndex)
             {
                 case 0: //Normal Mode
-                    LocalMode = EVMENIAUtilities.eScenarioMode.Normal;
+                    LocalMode = TPGEUtilities.eScenarioMode.Normal;
                     break;
                 case 1: //Power Match Mode
-                    LocalMode = EVMENIAUtilities.eScenarioMode.PwrMatch;
+                    LocalMode = TPGEUtilities.eScenarioMode.PwrMatch;
                     break;
                 case 2: //Power and Throughput Mode
-                    LocalMode = EVMENIAUtilities.eScenarioMode.PwrTPt;
+                    LocalMode = TPGEUtilities.eScenarioMode.PwrTPt;
                     break;
                 // Any other index, including -1 when nothing is selected, is treated as Normal.
                 default:
-                    LocalMode = EVMENIAUtilities.eScenarioMode.Normal;
+                    LocalMode = TPGEUtilities.eScenarioMode.Normal;
                     break;
             }
 

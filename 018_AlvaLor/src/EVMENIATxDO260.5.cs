@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using System.Xml.Serialization;
 using System.Management;
 using DorbeVan;

@@ -4,8 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using NationalInstruments.UI;
 using DorbeVan;
-using AlvaLor.TxDO260ModeInfo;
-using EVMENIAUtilities;
+using TPGEUtilities;
 
 namespace AlvaLor
 {
@@ -36,9 +35,9 @@ namespace AlvaLor
         public bool[] GenWalk = new bool[6];
         public bool[] GenCoherence = new bool[6];
         public Byte[] GenDF = new Byte[6];
-        EVMENIAUtility myTools = new EVMENIAUtility();
+        TPGEUtility myTools = new TPGEUtility();
         #region Vars
-        private EVMENIAContainer myContainer;
+        private TPGEContainer myContainer;
         bool _availableStart;
         bool _loadingtest;
         byte txrelnum;
@@ -384,7 +383,7 @@ namespace AlvaLor
         /// anything else touches them. The panel starts as available to start and not loading a
         /// test.
         /// </summary>
-        public EVMENIATxDO260(EVMENIAContainer mc)
+        public EVMENIATxDO260(TPGEContainer mc)
         {
             InitializeComponent();
             this.myContainer = mc;
@@ -569,7 +568,7 @@ namespace AlvaLor
         /// scenario mode. InitializeControls must run first, because until then txrelnum is 0 and
         /// ready25 is false.
         /// </summary>
-        private short GetEnergyPower(EVMENIAUtilities.eScenarioMode smode, Int16 edb, Int16 gendb)
+        private short GetEnergyPower(TPGEUtilities.eScenarioMode smode, Int16 edb, Int16 gendb)
         {
             short gPwr = gendb;
             short min = 0;

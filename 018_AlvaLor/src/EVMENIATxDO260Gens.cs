@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using System.Linq;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using DorbeVan;
 
 namespace AlvaLor
@@ -67,16 +67,16 @@ namespace AlvaLor
 
 
         public string CurrentGenerator = "";
-        public EVMENIATxDO260Gens(EVMENIAContainer mc)
+        public EVMENIATxDO260Gens(TPGEContainer mc)
         {
             InitializeComponent();
             myContainer = mc;
         }
 
         // utility methods
-        EVMENIAUtility myTools = new EVMENIAUtility();
+        TPGEUtility myTools = new TPGEUtility();
 
-        private EVMENIAContainer myContainer;
+        private TPGEContainer myContainer;
         private bool wasffsadded;
         private eScenarioMode smode;
         private eTxDO260Modes tmode;

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using EVMENIAUtilities;
+using TPGEUtilities;
 namespace AlvaLor
 {
     public delegate void numDO260TPeriod_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
@@ -56,7 +56,7 @@ namespace AlvaLor
         /// InitializeTimingTest overwrites this on every call.
         /// </summary>
         public eTxDO260GensSpecialTest TypeSpecialTest = eTxDO260GensSpecialTest.Normal;
-        EVMENIAUtility myTools = new EVMENIAUtility();
+        TPGEUtility myTools = new TPGEUtility();
         /// <summary>
         /// Only InitializeTimingTest sets this value, so before that call it holds the enum
         /// default.

@@ -189,7 +189,7 @@ namespace AlvaLor
         /// <summary> Do a webrequest or not?  This must be synchronized with the other copies in RemoteRadarSetup, Directional36Setup, OmniSetup MainForm and AlvaLor.TCPIPProperties.</summary>
         public bool DoWebRequest = true;
         //====================================================
-        EVMENIAUtilities.EVMENIAUtility mytools = new EVMENIAUtilities.EVMENIAUtility();
+        TPGEUtilities.TPGEUtility mytools = new TPGEUtilities.TPGEUtility();
 
         /// <summary>Currently loading initializations conditions on form or not? </summary>
         public bool LoadingPage;

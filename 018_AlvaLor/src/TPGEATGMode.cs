@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.IO;
 using System.Xml.Linq;
-using EVMENIAUtilities;
+using TPGEUtilities;
 
 namespace AlvaLor
 {

@@ -23,9 +23,9 @@ namespace AlvaLor
 
         #region Attributes of the current class
 
-        private DorbeVan.EVMENIAContainer myContainer;
+        private DorbeVan.TPGEContainer myContainer;
         private IContainer components;
-        private EVMENIAUtilities.EVMENIAUtility myTools = new EVMENIAUtilities.EVMENIAUtility();
+        private TPGEUtilities.TPGEUtility myTools = new TPGEUtilities.TPGEUtility();
         public DataGridView dgdExtended;
         private DataGridViewTextBoxColumn BDS;
         private DataGridViewTextBoxColumn BDSName;
@@ -69,7 +69,7 @@ namespace AlvaLor
         /// contains the tools to access the database.
         /// </summary>
         /// <param name="mc">The current parameter passed that contain the access to the database and the various DLLs</param>
-        public TPGEBDSRegister(DorbeVan.EVMENIAContainer mc)
+        public TPGEBDSRegister(DorbeVan.TPGEContainer mc)
         {
             // Initialize the control components
             this.InitializeComponent();

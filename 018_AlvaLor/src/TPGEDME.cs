@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using EVMENIAUtilities;
+using TPGEUtilities;
 
 using System.Data;
 
@@ -109,7 +109,7 @@ namespace AlvaLor
         private DataColumn dataColumn3;
         public DataGridView dgdAddIns;
         private DataGridViewTextBoxColumn CName;
-        private EVMENIAUtility mytools = new EVMENIAUtility();
+        private TPGEUtility mytools = new TPGEUtility();
         public TPGEDME()
         {
             InitializeComponent();

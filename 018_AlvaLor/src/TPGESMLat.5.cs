@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
 
-using TpgeUtilities;
+using TPGEUtilities;
 
 namespace AlvaLor
 {

@@ -8,7 +8,6 @@ using TPGEFruitPower;
 using TPGEUtilities;
 using TalsaVex;
 using AlvaLor;
-using TPGEDictionary;
 
 namespace AlvaLor
 {

@@ -4,7 +4,7 @@ namespace AlvaLor
     using System.Collections;
     using System.Windows.Forms;
     using DorbeVan;
-    using EVMENIAUtilities;
+    using TPGEUtilities;
     using NI = NationalInstruments.UI;
 
     /// <summary>
@@ -56,15 +56,15 @@ namespace AlvaLor
         /// </summary>
         private uint myownaddress;
 
-        private EVMENIAContainer myContainer;
+        private TPGEContainer myContainer;
 
-        private EVMENIAUtility myTools = new EVMENIAUtility();
+        private TPGEUtility myTools = new TPGEUtility();
 
         #endregion
 
         #region Constructor
 
-        public TPGESMLatBlock(EVMENIAContainer mc)
+        public TPGESMLatBlock(TPGEContainer mc)
         {
             InitializeComponent();
             myContainer = mc;
@@ -235,13 +235,13 @@ namespace AlvaLor
                 {
                     switch (pmode)
                     {
-                        case (byte)EVMENIAUtilities.MessageMode.ModeS:
+                        case (byte)TPGEUtilities.MessageMode.ModeS:
                             modenumber = Convert.ToInt16(dataSetSMLatBlock.Tables[1].Rows[cboMasks.SelectedIndex]["MaskID"].ToString());
                             break;
-                        case (byte)EVMENIAUtilities.MessageMode.ModeAC:
+                        case (byte)TPGEUtilities.MessageMode.ModeAC:
                             modenumber = 1041;
                             break;
-                        case (byte)EVMENIAUtilities.MessageMode.ModeC:
+                        case (byte)TPGEUtilities.MessageMode.ModeC:
                             modenumber = 1042;
                             break;
                     }
@@ -260,14 +260,14 @@ namespace AlvaLor
 
                         switch (pmode)
                         {
-                            case (byte)EVMENIAUtilities.MessageMode.ModeC:
+                            case (byte)TPGEUtilities.MessageMode.ModeC:
                             {
                                 // For Mode A/C rows the first three characters of the returned
                                 // frame text are dropped before display.
                                 dgdTransmitter[3, dgdTransmitter.CurrentRow.Index].Value = information[1].ToString().Substring(3);
                                 break;
                             }
-                            case (byte)EVMENIAUtilities.MessageMode.ModeS:
+                            case (byte)TPGEUtilities.MessageMode.ModeS:
                             {
                                 dgdTransmitter[3, dgdTransmitter.CurrentRow.Index].Value = myTools.GetHexFormat(GetFrameMessage((uint)numAAOrig.Value, myownaddress, information[1].ToString()));
                                 var length = Convert.ToByte(dataSetSMLatBlock.Tables[1].Rows[cboMasks.SelectedIndex]["Length"].ToString());
@@ -285,7 +285,7 @@ namespace AlvaLor
                                 numAAOrig.Value = Convert.ToInt32(frame.Substring(8, 24), 2);
                                 break;
                             }
-                            case (byte)EVMENIAUtilities.MessageMode.ModeAC:
+                            case (byte)TPGEUtilities.MessageMode.ModeAC:
                             {
                                 // Column 13 holds the parent message type, which decides whether
                                 // neighbouring rows are also updated.
@@ -293,12 +293,12 @@ namespace AlvaLor
                                 {
                                     switch (ptype)
                                     {
-                                        case (byte)EVMENIAUtilities.MessageType.Normal:
+                                        case (byte)TPGEUtilities.MessageType.Normal:
                                         {
                                             dgdTransmitter[3, dgdTransmitter.CurrentRow.Index].Value = information[1].ToString().Substring(3);
                                             break;
                                         }
-                                        case (byte)EVMENIAUtilities.MessageType.SPI:
+                                        case (byte)TPGEUtilities.MessageType.SPI:
                                         {
                                             dgdTransmitter[3, dgdTransmitter.CurrentRow.Index].Value = information[1].ToString().Substring(3);
 
@@ -358,7 +358,7 @@ namespace AlvaLor
 
                                             break;
                                         }
-                                        case (byte)EVMENIAUtilities.MessageType.Pulse:
+                                        case (byte)TPGEUtilities.MessageType.Pulse:
                                         {
                                             dgdTransmitter[3, dgdTransmitter.CurrentRow.Index].Value = information[1].ToString().Substring(3);
                                             break;
@@ -543,7 +543,7 @@ namespace AlvaLor
                 {
                     switch (mode)
                     {
-                        case (byte)EVMENIAUtilities.MessageMode.ModeS:
+                        case (byte)TPGEUtilities.MessageMode.ModeS:
                         {
                             // The combo is only set once masks have been loaded.
                             if (cboMasks.Items.Count > 0)
@@ -556,21 +556,21 @@ namespace AlvaLor
                             SetEnableDetailsControlsForModeS();
                             break;
                         }
-                        case (byte)EVMENIAUtilities.MessageMode.ModeA:
+                        case (byte)TPGEUtilities.MessageMode.ModeA:
                         {
                             chkXBit.Checked = dgdTransmitter[6, e.RowIndex].Value.ToString().Contains("Yes");
                             chkSDI.Checked = dgdTransmitter[7, e.RowIndex].Value.ToString().Contains("Yes");
                             SetEnableDetailsControlsForModeA();
                             break;
                         }
-                        case (byte)EVMENIAUtilities.MessageMode.ModeAC:
+                        case (byte)TPGEUtilities.MessageMode.ModeAC:
                         {
                             chkXBit.Checked = dgdTransmitter[6, e.RowIndex].Value.ToString().Contains("Yes");
                             chkSDI.Checked = dgdTransmitter[7, e.RowIndex].Value.ToString().Contains("Yes");
                             SetEnableDetailsControlsForModeA();
                             break;
                         }
-                        case (byte)EVMENIAUtilities.MessageMode.ModeC:
+                        case (byte)TPGEUtilities.MessageMode.ModeC:
                         {
                             chkXBit.Checked = dgdTransmitter[6, e.RowIndex].Value.ToString().Contains("Yes");
                             // Mode C has no SPI, so the box is cleared rather than read from the

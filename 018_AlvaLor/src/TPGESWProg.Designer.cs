@@ -1,6 +1,6 @@
 using System;
 using TalsaVex;
-using EVMENIAFruitPower;
+using TPGEFruitPower;
 using GarneVik;
 using System.IO;
 using System.Windows.Forms;

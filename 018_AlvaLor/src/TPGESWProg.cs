@@ -3,7 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Collections;
 using TalsaVex;
-using EVMENIAFruitPower;
+using TPGEFruitPower;
 using GarneVik;
 
 namespace AlvaLor

@@ -9,7 +9,6 @@ using NationalInstruments.UI;
 using TPGEUtilities;
 using BetterComboBox;
 using System.Net;
-using TPG.Controls;
 
 namespace AlvaLor
 {

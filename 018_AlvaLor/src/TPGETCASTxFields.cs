@@ -4,9 +4,8 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DorbeVan;
-using EVMENIAReedSol;
-using EVMENIADictionary;
-using EVMENIAUtilities;
+using TPGEReedSol;
+using TPGEUtilities;
 
 namespace AlvaLor
 {

@@ -15,77 +15,66 @@ namespace AlvaLor
         /// Each event below passes add and remove through to its own private delegate field, so
         /// handlers are stored in that field.
         /// </summary>
-        public delegate void chkTxStartStop_OnCheckedChanged(object sender, EventArgs e);
         public event chkTxStartStop_OnCheckedChanged EventTxStartStopOnCheckedChanged
         {
             add { ma += value; }
             remove { ma -= value; }
         }
 
-        public delegate void numTxFramePeriod_OnAfterChangeValue(object sender, DoubleEventArgs e);
         public event numTxFramePeriod_OnAfterChangeValue EventTxFramePeriodOnAfterChangeValue
         {
             add { mb += value; }
             remove { mb -= value; }
         }
 
-        public delegate void dgdTransmitter_OnKeyDown(object sender, KeyEventArgs e);
         public event dgdTransmitter_OnKeyDown EventTransmitterTableOnKeyDown
         {
             add { md += value; }
             remove { md -= value; }
         }
 
-        public delegate void numTxStart_OnAfterChangeValue(object sender, DoubleEventArgs e);
         public event numTxStart_OnAfterChangeValue EventTxStartOnAfterChangeValue
         {
             add { me += value; }
             remove { me -= value; }
         }
 
-        public delegate void numTxStop_OnAfterChangeValue(object sender, DoubleEventArgs e);
         public event numTxStop_OnAfterChangeValue EventTxStopOnAfterChangeValue
         {
             add { mf += value; }
             remove { mf -= value; }
         }
 
-        public delegate void numTxRate_OnAfterChangeValue(object sender, DoubleEventArgs e);
         public event numTxRate_OnAfterChangeValue EventTxRateOnAfterChangeValue
         {
             add { mg += value; }
             remove { mg -= value; }
         }
 
-        public delegate void cboSOSTxID_OnSelectedIndexChanged(object sender, EventArgs e);
         public event cboSOSTxID_OnSelectedIndexChanged EventSOSTxIDOnSelectedIndexChanged
         {
             add { mh += value; }
             remove { mh -= value; }
         }
 
-        public delegate void numSQuantity_OnAfterChangeValue(object sender, DoubleEventArgs e);
         public event numSQuantity_OnAfterChangeValue EventSQuantityOnAfterChangeValue
         {
             add { mi += value; }
             remove { mi -= value; }
         }
 
-        public delegate void cmdBlockReset_OnTextChanged(object sender, StringEventArgs e);
         public event cmdBlockReset_OnTextChanged EventBlockResetOnTextChanged
         {
             add { mj += value; }
             remove { mj -= value; }
         }
 
-        public delegate void chkTxBNoLimit_OnCheckedChanged(object sender, EventArgs e);
         public event chkTxBNoLimit_OnCheckedChanged EventTxBNoLimitOnCheckedChanged
         {
             add { mk += value; }
             remove { mk -= value; }
         }
 
-        public delegate void numTxBNTx_OnAfterChangeValue(object sender, DoubleEventArgs e);
         public event numTxBNTx_OnAfterChangeValue EventTxBNTxOnAfterChangeValue
         {
             add { ml += value; }
@@ -116,11 +105,6 @@ namespace AlvaLor
             _availableStart = true;
         }
 
-        public bool AvailableStart
-        {
-            get { return _availableStart; }
-            set { _availableStart = value; }
-        }
 
         /// <summary>
         /// Sets up the panel for one transmitter type and model. minws and maxws bound both

@@ -5,13 +5,11 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using TPGEUtilities;
-using TPGEDictionary;
-using TPGEUATencoding;
+using UATencoding;
 using IPAddressControlLib;
 using NationalInstruments.UI;
 using BetterComboBox;
 using DorbeVan;
-using TPGEReedSolGen;
 using System.Globalization;
 
 #endregion

@@ -616,16 +616,6 @@ namespace AlvaLor
 
 		public event cboMasks_OnSelectedIndexChanged EventMasksOnSelectedIndexChanged;
 
-		private void cboMasks_SelectedIndexChanged(object sender, EventArgs e)
-		{
-			eMode mode = (eMode)cboMode.SelectedIndex;
-			byte userMask = myContainer.Utilities.GetUserMask(mode, cboMasks.SelectedIndex);
-
-			if (this.EventMasksOnSelectedIndexChanged != null)
-			{
-				EventMasksOnSelectedIndexChanged(this.myContainer, mode, userMask);
-			}
-		}
 
 
 
@@ -727,17 +717,6 @@ cboMasks.SelectedIndex);
 
 		public event cboRFSwitch_OnSelectedIndexChanged EventRFSwitchOnSelectedIndexChanged;
 
-		public void cboRFSwitch_SelectedIndexChanged(object sender, System.EventArgs e)
-		{
-			// The payload comes from column 9 of row 0 in Tables[1], not from the combo, so that
-			// table must hold at least one row.
-			myContainer.Utilities.EvalAttr(12, dataSetTransmitter.Tables["Display"]);
-			if (EventRFSwitchOnSelectedIndexChanged != null)
-			{
-				// The stored value must be between 0 and 255 to pass Convert.ToByte.
-				EventRFSwitchOnSelectedIndexChanged(myContainer, Convert.ToByte(System.Convert.ToInt32(dataSetTransmitter.Tables[1].Rows[0].ItemArray[9])));
-			}
-		}
 
 
 		public event numIPhase_OnAfterChangeValue EventPhaseOnAfterChangeValue;
@@ -864,7 +843,6 @@ cboMasks.SelectedIndex);
 			}
 		}
 
-		public event cmdBlockReset_OnTextChanged EventBlockResetOnTextChanged;
 
 		public void cmdReset_Click(object sender, System.EventArgs e)
 		{
@@ -880,13 +858,6 @@ cboMasks.SelectedIndex);
 
 		public event chkBadParity_OnCheckedChanged EventBadParityOnCheckedChanged;
 
-		private void chkBadParity_CheckedChanged(object sender, System.EventArgs e)
-		{
-			if (this.EventBadParityOnCheckedChanged != null)
-			{
-				EventBadParityOnCheckedChanged(myContainer, chkBadParity.Checked);
-			}
-		}
 
 
 		public event cmdLoad_OnTextChanged EventLoadOnTextChanged;
@@ -925,30 +896,7 @@ cboMasks.SelectedIndex);
 
 		public event dgdTransmitter_OnRowEnter EventTransmitterTableOnRowEnter;
 
-        public void dgdTransmitter_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
-		{
-			// Column 0 does not load the row into the editors, but the row-enter event is still
-			// raised.
-			if (e.ColumnIndex != 0 && dgdTransmitter.CurrentCell != null)
-			{
-				ListRow = e.RowIndex;
-				UpdateWithList(myContainer);
-			}
-			actionEvent = eActionEvent.CellDoubleClick;
-			if (this.EventTransmitterTableOnRowEnter != null)
-			{
-				EventTransmitterTableOnRowEnter(this.myContainer);
-			}
-		}
 
-		public void dgdTransmitter_RowEnter(object sender, DataGridViewCellEventArgs e)
-		{
-			actionEvent = eActionEvent.RowEnter;
-			if (this.EventTransmitterTableOnRowEnter != null)
-			{
-				EventTransmitterTableOnRowEnter(this.myContainer);
-			}
-		}
 
 
 		private void UpdateWithList(DorbeVan.TPGEContainer container)
@@ -1016,15 +964,6 @@ cboMasks.SelectedIndex);
 
 		public event cboSOSTxID_OnSelectedIndexChanged EventTxIDOnSelectedIndexChanged;
 
-		public void cboTxID_SelectedIndexChanged(object sender, System.EventArgs e)
-		{
-			if (this.EventTxIDOnSelectedIndexChanged != null)
-			{
-				// Column 25 is read from the Display row at ListRow, so ListRow must be a valid
-				// index here.
-				EventTxIDOnSelectedIndexChanged(myContainer, Convert.ToUInt16(System.Convert.ToInt32(dataSetTransmitter.Tables["Display"].Rows[this.ListRow].ItemArray[25])));
-			}
-		}
 
 		public event numSQuantity_OnAfterChangeValue EventQuantityOnAfterChangeValue;
 
@@ -1033,42 +972,12 @@ cboMasks.SelectedIndex);
 
 		#region "Pulse Modulation Parameters"
 		public event chkAC_OnCheckedChanged EventACOnCheckedChanged;
-		public void chkAC_CheckedChanged(object sender, System.EventArgs e)
-		{
-
-			myContainer.Adapter.ParseUsrMsgToAttributes(dataSetTransmitter.Tables["Display"]);
-			updatedisp();
-			if (this.EventACOnCheckedChanged != null)
-			{
-				EventACOnCheckedChanged(myContainer, chkAC.Checked);
-
-			}
-		}
 
 
 		public event chkTxMode_OnCheckedChanged EventTxModeOnCheckedChanged;
-		public void chkTxMode_CheckedChanged(object sender, System.EventArgs e)
-		{
-			grpTxModeBlock.Enabled = chkTxMode.Checked;
-			if (this.EventTxModeOnCheckedChanged != null)
-			{
-				EventTxModeOnCheckedChanged(this.myContainer, chkTxMode.Checked);
-
-			}
-
-		}
 
 		public event chkTxBNoLimit_OnCheckedChanged EventNoLimitOnCheckedChanged;
 
-		public void chkNoLimit_CheckedChanged(object sender, System.EventArgs e)
-		{
-			if (this.EventNoLimitOnCheckedChanged != null)
-			{
-				EventNoLimitOnCheckedChanged(this.myContainer, chkNoLimit.Checked);
-
-			}
-
-		}
 
 		public event numSending_OnAfterChangeValue EventSendingOnAfterChangeValue;
 
@@ -1098,17 +1007,6 @@ cboMasks.SelectedIndex);
 
 
 		public event chkTxStartStop_OnCheckedChanged EventStartStopOnCheckedChanged;
-		public void chkStartStop_CheckedChanged(object sender, System.EventArgs e)
-		{
-			GrpStartStop.Enabled = chkStartStop.Checked;
-
-			if (this.EventStartStopOnCheckedChanged != null)
-			{
-				EventStartStopOnCheckedChanged(this.myContainer, chkStartStop.Checked);
-
-			}
-
-		}
 
 		public event numTxFramePeriod_OnAfterChangeValue EventFramePeriodOnAfterChangeValue;
 
@@ -1124,92 +1022,6 @@ cboMasks.SelectedIndex);
 		public event dgdTransmitter_OnKeyDown EventDataGridViewOnKeyDown;
 
 
-		public void dgdTransmitter_KeyDown(object sender, KeyEventArgs e)
-		{
-
-			switch (e.KeyCode)
-			{
-				// Up and Down are left to the grid's own navigation.
-				case Keys.Down:
-					{
-						break;
-					}
-
-				case Keys.Up:
-					{
-						break;
-					}
-
-				case Keys.Enter:
-					{
-						this.cmdEdit_Click(null, null);
-						break;
-					}
-				case Keys.F1:
-					{
-						{
-							if (Display.Rows[ListRow][3].ToString() == "WLD")
-							{
-								RemoveWLD();
-							}
-                            // The loop runs to ListLength, so Tables[3] must hold at least that
-                            // many rows. Entries whose type letter is "f" and whose column 2 is
-                            // not "0" supply the mode. There is no break, so the last match wins.
-                            // With no match, column 1 keeps its mode.
-                            for (int i = 0; i < myContainer.System.ListLength; i++)
-                            {
-                                if (Display.Rows[ListRow][3].ToString() == dataSetTransmitter.Tables[3].Rows[i].ItemArray[0].ToString() && dataSetTransmitter.Tables[3].Rows[i].ItemArray[1].ToString() == "f" && dataSetTransmitter.Tables[3].Rows[i].ItemArray[2].ToString() != "0")
-                                {
-                                    Display.Rows[ListRow][1] = dataSetTransmitter.Tables[3].Rows[i].ItemArray[2];
-                                }
-                            }
-                            cboMode.SelectedIndex = Convert.ToInt32(Display.Rows[ListRow][1]);
-                        }
-                        break;
-                    }
-				case Keys.F2:
-					{
-						if (Display.Rows[ListRow][3].ToString() == "WLD")
-						{
-							RemoveWLD();
-						}
-                        for (int i = 0; i < myContainer.System.ListLength; i++)
-                        {
-                            // F2 accepts any non-empty mode value, including "0", unlike F1 and
-                            // F3.
-                            if (Display.Rows[ListRow][3].ToString() == dataSetTransmitter.Tables[3].Rows[i].ItemArray[0].ToString() && dataSetTransmitter.Tables[3].Rows[i].ItemArray[1].ToString() == "v" && !String.IsNullOrEmpty(dataSetTransmitter.Tables[3].Rows[i].ItemArray[2].ToString()) == true)
-                            {
-                                Display.Rows[ListRow][1] = dataSetTransmitter.Tables[3].Rows[i].ItemArray[2];
-                            }
-                        }
-						cboMode.SelectedIndex = Convert.ToInt32(Display.Rows[ListRow][1]);
-					}
-					break;
-				case Keys.F3:
-					{
-						if (Display.Rows[ListRow][3].ToString() == "WLD")
-						{
-							RemoveWLD();
-						}
-                        for (int i = 0; i < myContainer.System.ListLength; i++)
-                        {
-                            if (Display.Rows[ListRow][3].ToString() == dataSetTransmitter.Tables[3].Rows[i].ItemArray[0].ToString() && dataSetTransmitter.Tables[3].Rows[i].ItemArray[1].ToString() == "a" && dataSetTransmitter.Tables[3].Rows[i].ItemArray[2].ToString() != "0")
-                            {
-                                Display.Rows[ListRow][1] = dataSetTransmitter.Tables[3].Rows[i].ItemArray[2];
-                            }
-                        }
-                        cboMode.SelectedIndex = Convert.ToInt32(Display.Rows[ListRow][1]);
-					}
-					break;
-			}
-			// The key event is raised for every key, handled above or not.
-			if (this.EventDataGridViewOnKeyDown != null)
-			{
-				EventDataGridViewOnKeyDown(this.myContainer);
-
-			}
-
-		}
 
 
 
@@ -1231,7 +1043,6 @@ cboMasks.SelectedIndex);
 		}
 
 
-		public event numTxStart_OnAfterChangeValue EventTxStartOnAfterChangeValue;
 
 		void numTxStart_OnAfterChangingValue(Object sender, AfterChangeNumericValueEventArgs e)
 		{
@@ -1243,7 +1054,6 @@ cboMasks.SelectedIndex);
 		}
 
 
-		public event numTxStop_OnAfterChangeValue EventTxStopOnAfterChangeValue;
 
 		void numTxStop_OnAfterChangingValue(Object sender, AfterChangeNumericValueEventArgs e)
 		{
@@ -1255,7 +1065,6 @@ cboMasks.SelectedIndex);
 		}
 
 
-		public event numTxRate_OnAfterChangeValue EventTxRateOnAfterChangeValue;
 
 		void numTxRate_OnAfterChangingValue(Object sender, AfterChangeNumericValueEventArgs e)
 		{

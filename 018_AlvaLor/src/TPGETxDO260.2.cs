@@ -6,14 +6,12 @@ using System.Windows.Forms;
 using System.IO;
 using BetterComboBox;
 
-using TPGEDictionary;
 using TPGEUtilities;
 using DorbeVan;
 using TPGEReedSol;
 using TPGEFruitPower;
 using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.UI;
-using uctrlScope;
 using IPAddressControlLib;
 
 namespace AlvaLor

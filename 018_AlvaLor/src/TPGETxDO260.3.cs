@@ -6,8 +6,6 @@ using System.Windows.Forms;
 
 using BetterComboBox;
 
-using TPGEGenericTools;
-using AlvaLor.GenericDialogs;
 using TPGEUtilities;
 
 namespace AlvaLor {

@@ -6,7 +6,6 @@ using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using System.Data.SqlClient;
 using TPGEUtilities;
-using WpfKb.Controls;
 using System.Globalization;
 using System.Linq;
 using System.Text;

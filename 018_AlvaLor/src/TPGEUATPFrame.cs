@@ -4,7 +4,7 @@ using System;
 using System.Linq;
 using System.Data;
 using System.Windows.Forms;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using DorbeVan;
 
 namespace AlvaLor
@@ -18,7 +18,7 @@ namespace AlvaLor
 
     public partial class TPGEUATPFrame : UserControl
     {
-        public TPGEUATPFrame(EVMENIAContainer mc)
+        public TPGEUATPFrame(TPGEContainer mc)
         {
             this.InitializeComponent();            
             this.myContainer = mc;            
@@ -31,7 +31,7 @@ namespace AlvaLor
         public event dgdPFrame_OnRowEnter EventDataGridPFrameOnRowEnter;
         public event dgdPFrame_OnCellDoubleClick EventDataGriddPFrameOnCellDoubleClick;
 
-        private EVMENIAUtility myTools = new EVMENIAUtility();
+        private TPGEUtility myTools = new TPGEUtility();
         
         public bool ChangingRow = false;
         public eActionEvent actionEvent = eActionEvent.NotUsed;
@@ -39,7 +39,7 @@ namespace AlvaLor
         
         public short PLReference = 0;
         private int totalpfbytes;
-        private EVMENIAContainer myContainer;
+        private TPGEContainer myContainer;
 
         public void SetEnableControls() 
         {

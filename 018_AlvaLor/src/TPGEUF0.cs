@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using DorbeVan;
-using UATCOMBINATOR;
 
 namespace AlvaLor
 {

@@ -1,8 +1,5 @@
-using CommunicationHandler;
 using System.Data.Sql;
 using System.Windows.Forms;
-using TPGEDictionary;
-using TPGEShared;
 
 namespace AlvaLor
 {

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using TPGEUtilities;
-using TPGEUtilities.Globals;
+using TPGEUtilities;
 
 namespace AlvaLor 
 {

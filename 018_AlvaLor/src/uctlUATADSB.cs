@@ -7,8 +7,8 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using DorbeVan;
-using EVMENIAReedSol;
-using EVMENIAUtilities;
+using TPGEReedSol;
+using TPGEUtilities;
 
 namespace AlvaLor
 {
@@ -286,11 +286,11 @@ namespace AlvaLor
 
         public event dgdUATSquitter_OnCellDoubleClick EventUATADSBMsgOnCellDoubleClick;
 
-        EVMENIAUtility myTools = new EVMENIAUtility();
-        EVMENIAReedSolomon myReedS = new EVMENIAReedSolomon();
-        EVMENIAContainer myContainer;
+        TPGEUtility myTools = new TPGEUtility();
+        TPGEReedSolomon myReedS = new TPGEReedSolomon();
+        TPGEContainer myContainer;
 
-        public TPGEUATADSB(EVMENIAContainer mc)
+        public TPGEUATADSB(TPGEContainer mc)
         {
             InitializeComponent();
 

@@ -5,7 +5,7 @@ namespace AlvaLor {
   using System.Windows.Forms;
   using System.Data;
   using System.Globalization;
-  using EVMENIAUtilities;
+  using TPGEUtilities;
 
   public delegate void cmdMSSchedAdd_OnTextChanged(object sender, EventArgs e);
   public delegate void cmdMSSchedRemove_OnTextChanged(object sender, EventArgs e);
@@ -37,7 +37,7 @@ namespace AlvaLor {
     public event dgdMSSchedule_OnKeyDown EventMSScheduleOnKeyDown;
     public event numMSSchedPowerSquitter_OnAfterChangeValue EventMSSchedPowerSquitterOnAfterChangeValue;
     #endregion
-    EVMENIAUtilities.EVMENIAUtility myTools = new EVMENIAUtilities.EVMENIAUtility();
+    TPGEUtilities.TPGEUtility myTools = new TPGEUtilities.TPGEUtility();
     /// <summary>
     /// True only while dgdSchedule_RowEnter copies a grid row into Display.
     /// </summary>
