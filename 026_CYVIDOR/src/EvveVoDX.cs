@@ -8,7 +8,7 @@ using BetterComboBox;
 
 namespace CYVIDOR
 {
-    public partial class EVVEVODX : UserControl
+    public partial class TPGEXPDRSDX : UserControl
     {
         /// <summary>
         /// Returns "A", "C" or "AC" for the ATCRBS mode, or "?" when the selection maps to none of
@@ -158,11 +158,11 @@ namespace CYVIDOR
             {
                 case TPGEUtilities.eSDXInstFormat.SDX1000:
                 case TPGEUtilities.eSDXInstFormat.SDX2100:
-                    ModeSTableDataFormat = TPGEUtilities.eFieldFormats.Decimal;
+                    ModeSTableDataFormat = TPGEUtilities.eFieldFormats.D;
                     break;
                 case TPGEUtilities.eSDXInstFormat.SDX2000:
                 case TPGEUtilities.eSDXInstFormat.SDX2200:
-                    ModeSTableDataFormat = TPGEUtilities.eFieldFormats.Hex;
+                    ModeSTableDataFormat = TPGEUtilities.eFieldFormats.H;
                     break;
             }
         }

@@ -16,7 +16,6 @@ using BetterComboBox;
 using uctrlScope;
 using System.Data.OleDb;
 using System.Linq;
-using static uctrlScope.plotDataContainer;
 
 namespace CYVIDOR
 {

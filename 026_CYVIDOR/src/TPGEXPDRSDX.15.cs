@@ -3,7 +3,6 @@ using System.Text;
 using TalsaVex;
 using System.Windows.Forms;
 using DorbeVan;
-using ExpandableGridView;
 using uctrlScope;
 using NationalInstruments.UI;
 

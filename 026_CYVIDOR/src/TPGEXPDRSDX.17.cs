@@ -649,12 +649,12 @@ namespace CYVIDOR
                                         it.RowIndex == x && it.Mode == 0),
                                     TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
                                     false, 
-                                    GetSingleDoubleInterrSchema(r, TPGEUtilities.eXPDRSDXTestType.High));
+                                    GetSingleDoubleInterrSchema(r, (int)TPGEUtilities.eXPDRSDXTestType.High));
                                 UpdateITable(ITable.FindIndex(it =>
                                         it.RowIndex == x && it.Mode == 1),
                                     TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
                                     false, 
-                                    GetSingleDoubleInterrSchema(r, TPGEUtilities.eXPDRSDXTestType.Low));
+                                    GetSingleDoubleInterrSchema(r, (int)TPGEUtilities.eXPDRSDXTestType.Low));
 
                                 // Rows before the last stop here, so only the final row sends the
                                 // TB refreshes.
@@ -666,12 +666,12 @@ namespace CYVIDOR
                                         it.RowIndex == x && it.Mode == 0),
                                     TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
                                     false, 
-                                    GetSingleDoubleInterrSchema(r, TPGEUtilities.eXPDRSDXTestType.High));
+                                    GetSingleDoubleInterrSchema(r, (int)TPGEUtilities.eXPDRSDXTestType.High));
                                 UpdateITable(ITable.FindIndex(it =>
                                         it.RowIndex == x && it.Mode == 1),
                                     TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
                                     true, 
-                                    GetSingleDoubleInterrSchema(r, TPGEUtilities.eXPDRSDXTestType.Low));
+                                    GetSingleDoubleInterrSchema(r, (int)TPGEUtilities.eXPDRSDXTestType.Low));
                                 break;
                         }
                     }

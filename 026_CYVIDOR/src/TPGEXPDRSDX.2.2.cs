@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using EVMENIASignalProc;
-using EVMENIADataBlocks;
 using TPGEUtilities;
 using TalsaVex;
 

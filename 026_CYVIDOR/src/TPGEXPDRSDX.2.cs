@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using TalsaVex;
-using ExpandableGridView;
 using TPGEUtilities;
 using CylaLor;
 using NationalInstruments.UI.WindowsForms;

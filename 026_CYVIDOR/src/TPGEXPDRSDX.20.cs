@@ -369,7 +369,7 @@ namespace CYVIDOR
                                 // so the matching timing entry is found even though the row now
                                 // holds the new mode.
                                 UpdateITable(ITable.FindIndex(it => it.RowIndex == defct && it.Mode == op),
-                                    (mode == (byte)GBLLib.eLRUInterrType.Simp_FlightID || op == (byte)GBLLib.eLRUInterrType.Simp_FlightID)
+                                    (mode == (byte)eXPDR.SIMP_FLIGHTID || op == (byte)eXPDR.SIMP_FLIGHTID)
                                     ? TPGEUtilities.eXPDRSDXEditableFields.eMode
                                     : TPGEUtilities.eXPDRSDXEditableFields.eSpecAddrs,
                                     true, GetSingleDoubleInterrSchema(tmp[0]));

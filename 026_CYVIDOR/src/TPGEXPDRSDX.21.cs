@@ -9,7 +9,6 @@ using NationalInstruments.UI;
 using DorbeVan;
 using TalsaVex;
 using System.Data.SqlClient;
-using ExpandableGridView;
 using uctrlScope;
 using System.Text;
 using System.Globalization;
@@ -101,7 +100,7 @@ namespace CYVIDOR
                     if (modetrresult != null)
                         mode = modetrresult.Value;
                     else
-                        mode = (byte)InterrogationType.Mode_ATCRBS;
+                        mode = (byte)InterrogationType.ModeA;
                     break;
             }
             return mode;

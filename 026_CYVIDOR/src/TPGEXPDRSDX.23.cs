@@ -1061,7 +1061,7 @@ namespace CYVIDOR
 
             // Column 9 of the block transmit grid is shown only for 7000 release numbers.
             dgdBlockTx.Columns[9].Visible = mytools.Is7000(txreleasenumber);
-            measScope.InitializeControls(txreleasenumber, oem, Convert.ToInt16(minws), Convert.ToInt16(maxws), mytools.Is5000(txreleasenumber), false, eEProcessor.My_ARM);
+            measScope.InitializeControls(txreleasenumber, oem, Convert.ToInt16(minws), Convert.ToInt16(maxws), mytools.Is5000(txreleasenumber), false, eEProcessor.XPDR);
         }
 
 

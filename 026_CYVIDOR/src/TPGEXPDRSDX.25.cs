@@ -8,7 +8,6 @@ using DorbeVan;
 using TPGEUtilities;
     using TalsaVex;
     using NationalInstruments.UI;
-using ExpandableGridView;
 using System.Globalization;
 
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 using TPGEUtilities;
-using ExpandableGridView;
 using NationalInstruments.UI.WindowsForms;
 using TalsaVex;
 using DorbeVan;

@@ -3,7 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Data;
 using NationalInstruments.UI;
-using NationalInstruments.UI.WindowsForms;
 using DorbeVan;
 using TalsaVex;
 using TPGEUtilities;

@@ -13,7 +13,6 @@ using System.Text;
 using System.Linq;
 
 using NationalInstruments.UI;
-using TPGEExpandableGridView;
 using TalsaVex;
 using NationalInstruments.UI.WindowsForms;
 

@@ -1,10 +1,8 @@
 using System.Windows.Forms;
 using NationalInstruments.UI;
 using BetterComboBox;
-using ExpandableGridView;
 using System;
 using System.Data;
-using Common;
 
 namespace CYVIDOR
 {
@@ -424,12 +422,12 @@ namespace CYVIDOR
                 {
                     if (Convert.ToBoolean(dataSetSDX.Tables[0].Rows[0][70].ToString()) != chkInterference.Checked)
                     {
-                        actionEvent = TPGEUtilities.eActionEvent.ChangedbyUser;
+                        actionEvent = TPGEUtilities.eActionEvent.ByUser;
                         chkInterference.DataBindings["Checked"].WriteValue();
                         dataSetSDX.AcceptChanges();
                     }
                     else
-                        actionEvent = TPGEUtilities.eActionEvent.CodedChange;
+                        actionEvent = TPGEUtilities.eActionEvent.Programatic;
                 }
                 dataSetSDX.Tables[12].Rows[0][12] = chkInterference.Checked;
                 InterferenceChanged(sender, e);
@@ -494,12 +492,12 @@ namespace CYVIDOR
                 {
                     if (Convert.ToBoolean(dataSetSDX.Tables[0].Rows[0][71].ToString()) != chkBurst.Checked)
                     {
-                        actionEvent = TPGEUtilities.eActionEvent.ChangedbyUser;
+                        actionEvent = TPGEUtilities.eActionEvent.ByUser;
                         chkBurst.DataBindings["Checked"].WriteValue();
                         dataSetSDX.AcceptChanges();
                     }
                     else
-                        actionEvent = TPGEUtilities.eActionEvent.CodedChange;
+                        actionEvent = TPGEUtilities.eActionEvent.Programatic;
                 }
                 //If is in block TX form update table as well
                 if (cboTestMode.SelectedIndex == 2)
@@ -628,12 +626,12 @@ namespace CYVIDOR
                 {
                     if (Convert.ToBoolean(dataSetSDX.Tables[0].Rows[0][9].ToString()) != chkSuppressionOut.Checked)
                     {
-                        actionEvent = TPGEUtilities.eActionEvent.ChangedbyUser;
+                        actionEvent = TPGEUtilities.eActionEvent.ByUser;
                         chkSuppressionOut.DataBindings["Checked"].WriteValue();
                         dataSetSDX.AcceptChanges();
                     }
                     else
-                        actionEvent = TPGEUtilities.eActionEvent.CodedChange;
+                        actionEvent = TPGEUtilities.eActionEvent.Programatic;
                 }
                 numSuppresionPerc.Visible = chkSuppressionOut.Checked;
                 SuppressionChanged(sender, e);

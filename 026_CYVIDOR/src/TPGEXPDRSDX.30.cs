@@ -270,13 +270,13 @@ namespace CYVIDOR
 					// (ValueChange) or the same item was reselected (Change).
 					if (dataSetSDX.Tables[0].Rows[0][48].ToString().CompareTo(cboTrigger.SelectedItem.ToString()) != 0)
 					{
-						actionEvent = eActionEvent.actEventValueChange;
+						actionEvent = eActionEvent.ByUser;
 						cboTrigger.DataBindings["SelectedItem"].WriteValue();
 						dataSetSDX.AcceptChanges();
 					}
 					else
 					{
-						actionEvent = eActionEvent.actEventChange;
+						actionEvent = eActionEvent.None;
 					}
 				}
 				switch (cboTrigger.SelectedIndex)
@@ -396,13 +396,13 @@ namespace CYVIDOR
 				{
 					if (dataSetSDX.Tables[0].Rows[0][43].ToString().CompareTo(cboTestMode.SelectedItem.ToString()) != 0)
 					{
-						actionEvent = eActionEvent.actEventValueChange;
+						actionEvent = eActionEvent.ByUser;
 						cboTestMode.DataBindings["SelectedItem"].WriteValue();
 						dataSetSDX.AcceptChanges();
 					}
 					else
 					{
-						actionEvent = eActionEvent.actEventChange;
+						actionEvent = eActionEvent.None;
 					}
 				}
 
@@ -666,7 +666,7 @@ namespace CYVIDOR
 		{
 			if (cd != null)
 			{
-				actionEvent = eActionEvent.actEventValueChange;
+				actionEvent = eActionEvent.ByUser;
 				dataSetSDX.Tables[12].Rows[0][4] = SPR.Visible;
 				cd.Invoke(sender, e);
 			}

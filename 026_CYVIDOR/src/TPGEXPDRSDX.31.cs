@@ -8,7 +8,6 @@ using System.IO.Ports;
 using System.Linq;
 using TPGEUtilities;
 using DorbeVan;
-using TPGEADSB;
 using TalsaVex;
 
 namespace CYVIDOR

@@ -343,13 +343,13 @@ namespace CYVIDOR
                     // update, and cy receives that classification.
                     if (Convert.ToBoolean(dataSetSDX.Tables[(int)eSDXSQLTable.AntennaTABLE1].Rows[(int)eSDX2000Tables.FirstInterrogator][(int)eSQLAntennaTable.ScopeTrigger].ToString()) != chkScopeTrigger.Checked)
                     {
-                        actionEvent = eActionEvent.UserGenerated;
+                        actionEvent = eActionEvent.ByUser;
                         chkScopeTrigger.DataBindings["Checked"].WriteValue();
                         dataSetSDX.AcceptChanges();
                     }
                     else
                     {
-                        actionEvent = eActionEvent.ExternalUpdate;
+                        actionEvent = eActionEvent.Programatic;
                     }
                 }
                 cy(sender, e);

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using EVMENIABaseClasses;
-using EVMENIAGeneralVar;
 using System.Xml.XPath;
 using NationalInstruments;
 using System.Collections.ObjectModel;

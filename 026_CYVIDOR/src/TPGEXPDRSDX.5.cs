@@ -12,7 +12,6 @@ using BetterComboBox;
 using TalsaVex;
 using TPGEUtilities;
 
-using ExpandableGridView;
 
 namespace CYVIDOR
 {
@@ -315,10 +314,10 @@ namespace CYVIDOR
                     // entry is re-encoded with address 0. A malformed string makes Convert throw.
                     switch (ModeSTableDataFormat)
                     {
-                        case eFieldFormats.HEX:
+                        case eFieldFormats.H:
                             value = Convert.ToInt32(svalue, 16);
                             break;
-                        case eFieldFormats.OCT:
+                        case eFieldFormats.O:
                             value = Convert.ToInt32(svalue, 8);
                             break;
                     }
@@ -670,12 +669,12 @@ namespace CYVIDOR
                     data32 = mytools.GetBinFormat(rows[0][ 3].ToString(), topbot);
                     switch (ModeSTableDataFormat)
                     {
-                        case eFieldFormats.HEX:
+                        case eFieldFormats.H:
                             // Only the 27 or 83 data bits are reported. They are padded to 28 or
                             // 84 bits so the hex output has 7 or 21 whole digits.
                             message.Append(mytools.GetHexFormat(data32.Substring(5, topbot == 56 ? 27 : 83).PadLeft(topbot == 56 ? 28 : 84, '0')));
                             break;
-                        case eFieldFormats.OCT:
+                        case eFieldFormats.O:
                             message.Append(mytools.GetOctalFormat(data32.Substring(5, topbot == 56 ? 27 : 83).PadLeft(topbot == 56 ? 27 : 84, '0')));
                             break;
                     }
@@ -687,10 +686,10 @@ namespace CYVIDOR
                     value = Convert.ToInt32(rows[0][ 5].ToString());
                     switch (ModeSTableDataFormat)
                     {
-                        case eFieldFormats.HEX:
+                        case eFieldFormats.H:
                             message.Append(Convert.ToString(value, 16).PadLeft(6, '0'));
                             break;
-                        case eFieldFormats.OCT:
+                        case eFieldFormats.O:
                             message.Append(Convert.ToString(value, 8).PadLeft(6, '0'));
                             break;
                     }
@@ -732,10 +731,10 @@ namespace CYVIDOR
                         data32 = mytools.GetBinFormat(rows[0][ 2].ToString(), topbot);
                         switch (ModeSTableDataFormat)
                         {
-                            case eFieldFormats.HEX:
+                            case eFieldFormats.H:
                                 message.Append(mytools.GetHexFormat(data32.Substring(5, topbot == 56 ? 27 : 83).PadLeft(topbot == 56 ? 28 : 84, '0')));
                                 break;
-                            case eFieldFormats.OCT:
+                            case eFieldFormats.O:
                                 message.Append(mytools.GetOctalFormat(data32.Substring(5, topbot == 56 ? 27 : 83).PadLeft(topbot == 56 ? 27 : 84, '0')));
                                 break;
                         }
@@ -748,10 +747,10 @@ namespace CYVIDOR
 
                         switch (ModeSTableDataFormat)
                         {
-                            case eFieldFormats.HEX:
+                            case eFieldFormats.H:
                                 message.Append(Convert.ToString(time, 16).PadLeft(6, '0'));
                                 break;
-                            case eFieldFormats.OCT:
+                            case eFieldFormats.O:
                                 message.Append(Convert.ToString(time, 8).PadLeft(6, '0'));
                                 break;
                         }

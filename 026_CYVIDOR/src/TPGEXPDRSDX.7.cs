@@ -26,14 +26,14 @@ namespace CYVIDOR
             {
                 // Fixed and Verification both use a single interrogation and share the same
                 // default mapping.
-                case (int)eXPDRSDXTestMode.XPDRMode.Fixed:
-                case (int)eXPDRSDXTestMode.XPDRMode.Verification:
+                case (int)XPDRMode.Fixed:
+                case (int)XPDRMode.Verification:
                     //Single Interrogation
                     switch (cboInterrType.SelectedIndex)
                     {
                         // Mode S leaves target columns 4 and 8 untouched, so they keep whatever
                         // value they held before the reset.
-                        case (int)eXPDRSDXInterrType.SDXInterrType.SDXFXInterrogationMode_S:
+                        case (int)SDXInterrType.SDXFXInterrogationMode_S:
                             // BeginEdit and EndEdit group the copies into one edit of the row.
                             // This is why the order of the assignments below, such as column 9
                             // after 10 and 11, has no effect on the result.
@@ -65,7 +65,7 @@ namespace CYVIDOR
                             break;
                         // CommD also restores target columns 4 and 8, taking column 8 from default
                         // column 11.
-                        case (int)eXPDRSDXInterrType.SDXInterrType.SDXCommD:
+                        case (int)SDXInterrType.SDXCommD:
                             dataSetSDX.Tables[0].Rows[0].BeginEdit();
                             dataSetSDX.Tables[0].Rows[0][2] = dataSetSDX.Tables[1].Rows[0][2];
                             dataSetSDX.Tables[0].Rows[0][3] = dataSetSDX.Tables[1].Rows[0][3];
@@ -91,7 +91,7 @@ namespace CYVIDOR
                             break;
                         // This case matches CommD except that target column 8 comes from default
                         // column 33.
-                        case (int)eXPDRSDXInterrType.SDXInterrType.SDXCommD_Extended:
+                        case (int)SDXInterrType.SDXCommD_Extended:
                             dataSetSDX.Tables[0].Rows[0].BeginEdit();
                             dataSetSDX.Tables[0].Rows[0][2] = dataSetSDX.Tables[1].Rows[0][2];
                             dataSetSDX.Tables[0].Rows[0][3] = dataSetSDX.Tables[1].Rows[0][3];
@@ -117,7 +117,7 @@ namespace CYVIDOR
                             break;
                         // The Mark1 types take their first timing block from default columns 25 to
                         // 30, not from the columns the Comm types use.
-                        case (int)eXPDRSDXInterrType.SDXInterrType.SDXMark1:
+                        case (int)SDXInterrType.SDXMark1:
                             dataSetSDX.Tables[0].Rows[0].BeginEdit();
                             // Mark1 restores neither target column 4 nor 8, so both keep their
                             // earlier values.
@@ -143,7 +143,7 @@ namespace CYVIDOR
                             break;
                         // Mark1_Extended adds target column 4 from default 27 and target column 8
                         // from default 31.
-                        case (int)eXPDRSDXInterrType.SDXInterrType.SDXMark1_Extended:
+                        case (int)SDXInterrType.SDXMark1_Extended:
                             dataSetSDX.Tables[0].Rows[0].BeginEdit();
                             dataSetSDX.Tables[0].Rows[0][2] = dataSetSDX.Tables[1].Rows[0][25];
                             dataSetSDX.Tables[0].Rows[0][3] = dataSetSDX.Tables[1].Rows[0][26];
@@ -169,7 +169,7 @@ namespace CYVIDOR
                             break;
                         // Mark1_Extended2 differs from Mark1_Extended only in target column 8,
                         // which comes from default 32.
-                        case (int)eXPDRSDXInterrType.SDXInterrType.SDXMark1_Extended2:
+                        case (int)SDXInterrType.SDXMark1_Extended2:
                             dataSetSDX.Tables[0].Rows[0].BeginEdit();
                             dataSetSDX.Tables[0].Rows[0][2] = dataSetSDX.Tables[1].Rows[0][25];
                             dataSetSDX.Tables[0].Rows[0][3] = dataSetSDX.Tables[1].Rows[0][26];
@@ -196,7 +196,7 @@ namespace CYVIDOR
                         // Mark10 is the only type that also restores target columns 14 to 18 and
                         // column 59. Its first block comes from default columns 5 to 7 and 12 to
                         // 14, and column 8 comes from default 46.
-                        case (int)eXPDRSDXInterrType.SDXInterrType.SDXMark10:
+                        case (int)SDXInterrType.SDXMark10:
                             dataSetSDX.Tables[0].Rows[0].BeginEdit();
                             dataSetSDX.Tables[0].Rows[0][2] = dataSetSDX.Tables[1].Rows[0][5];
                             dataSetSDX.Tables[0].Rows[0][3] = dataSetSDX.Tables[1].Rows[0][6];
@@ -229,10 +229,10 @@ namespace CYVIDOR
                             break;
                         // The random types restore only target columns 39 and 40. All other pulse
                         // fields keep their current values.
-                        case (int)eXPDRSDXInterrType.SDXInterrType.SDXCommBRANDOM:
-                        case (int)eXPDRSDXInterrType.SDXInterrType.SDXRandom_CommA_CommC:
-                        case (int)eXPDRSDXInterrType.SDXInterrType.SDXRandomCommB_Extended:
-                        case (int)eXPDRSDXInterrType.SDXInterrType.SDXRandomFS_Extended:
+                        case (int)SDXInterrType.SDXCommBRANDOM:
+                        case (int)SDXInterrType.SDXRandom_CommA_CommC:
+                        case (int)SDXInterrType.SDXRandomCommB_Extended:
+                        case (int)SDXInterrType.SDXRandomFS_Extended:
                             dataSetSDX.Tables[0].Rows[0].BeginEdit();
                             dataSetSDX.Tables[0].Rows[0][39] = dataSetSDX.Tables[1].Rows[0][43];
                             dataSetSDX.Tables[0].Rows[0][40] = dataSetSDX.Tables[1].Rows[0][44];
@@ -240,7 +240,7 @@ namespace CYVIDOR
                             break;
                         // Single Comm A has a pulse pair, so its reset goes through the
                         // alternate-pulse routine with row 0.
-                        case (int)eXPDRSDXInterrType.SDXInterrType.SDXSingleCommA:
+                        case (int)SDXInterrType.SDXSingleCommA:
                             ResetAlternatePulse(0, true);
                             break;
                     }
@@ -248,10 +248,10 @@ namespace CYVIDOR
                     break;
                 // Double interrogation and I-Table modes keep their pulses in other tables, so
                 // each has its own reset routine.
-                case (int)eXPDRSDXTestMode.XPDRMode.DoubleInterrogation:
+                case (int)XPDRMode.DoubleInterrogation:
                     ResetDoubleInterrogationPulse();
                     break;
-                case (int)eXPDRSDXTestMode.XPDRMode.ITable:
+                case (int)XPDRMode.ITable:
                     ResetITablePulse();
                     break;
             }
@@ -278,19 +278,19 @@ namespace CYVIDOR
 
                 switch (cboTestMode.SelectedIndex)
                 {
-                    case (int)eXPDRSDXTestMode.XPDRMode.Fixed:
-                    case (int)eXPDRSDXTestMode.XPDRMode.Verification:
+                    case (int)XPDRMode.Fixed:
+                    case (int)XPDRMode.Verification:
                         switch (cboInterrType.SelectedIndex)
                         {
                             // Single Comm A has two entries in the table, one for P1 and one for
                             // P2, both at row 0. P1 always gets false for the interference-related
                             // flag. P2 gets true only when interference is unchecked.
-                            case (int)eXPDRSDXInterrType.SDXInterrType.SDXSingleCommA:
+                            case (int)SDXInterrType.SDXSingleCommA:
                                 if (ITable.Count > 0)
                                 {
-                                    UpdateITable(ITable.FindIndex(m =>  m.RowIndex == 0 && m.Mode == (int)eXPDRISchemaTableMode.Mode.P1),
+                                    UpdateITable(ITable.FindIndex(m =>  m.RowIndex == 0 && m.Mode == (int)eXPDRSDXInterrogationType.P1),
                                         eXPDRSDXEditableFields.Mode, false, GetSingleInterrSchema(0, 0));
-                                    UpdateITable(ITable.FindIndex(m => m.RowIndex == 0 && m.Mode == (int)eXPDRISchemaTableMode.Mode.P2),
+                                    UpdateITable(ITable.FindIndex(m => m.RowIndex == 0 && m.Mode == (int)eXPDRSDXInterrogationType.P2),
                                         eXPDRSDXEditableFields.Mode, chkInterference.Checked == false, GetSingleInterrSchema(0, 1));
                                 }
                                 break;
@@ -302,7 +302,7 @@ namespace CYVIDOR
                                 break;
                         }
                         break;
-                    case (int)eXPDRSDXTestMode.XPDRMode.DoubleInterrogation:
+                    case (int)XPDRMode.DoubleInterrogation:
                         // j holds the total row count, so the loop can tell when it has reached
                         // the last row.
                         j = dataSetSDX.Tables[13].Rows.Count;
@@ -315,16 +315,16 @@ namespace CYVIDOR
                             var mode = mytools.GetXPDRInterrogationType(r[0].ToString());
                             switch (mode)
                             {
-                                case (int)eXPDRSDXInterrType.SDXInterrType.SDXSingleCommA:
+                                case (int)SDXInterrType.SDXSingleCommA:
                                     row++;
                                     if (ITable.Count > 0)
                                     {
-                                        UpdateITable(ITable.FindIndex(m => m.RowIndex == z && m.Mode == (int)eXPDRISchemaTableMode.Mode.P1),
+                                        UpdateITable(ITable.FindIndex(m => m.RowIndex == z && m.Mode == (int)eXPDRSDXInterrogationType.P1),
                                             eXPDRSDXEditableFields.Mode, false, GetSingleDoubleInterrSchema(r, 0));
                                         // Only the last row can have the interference-related flag
                                         // set, and only when interference is unchecked. Every
                                         // earlier row gets false.
-                                        UpdateITable(ITable.FindIndex(m =>  m.RowIndex == z && m.Mode == (int)eXPDRISchemaTableMode.Mode.P2),
+                                        UpdateITable(ITable.FindIndex(m =>  m.RowIndex == z && m.Mode == (int)eXPDRSDXInterrogationType.P2),
                                             eXPDRSDXEditableFields.Mode, row == j ? chkInterference.Checked == false : false, GetSingleDoubleInterrSchema(r, 1));
                                     }
                                     break;
@@ -339,7 +339,7 @@ namespace CYVIDOR
                             }
                         }
                         break;
-                    case (int)eXPDRSDXTestMode.XPDRMode.ITable:
+                    case (int)XPDRMode.ITable:
                         // The I-Table rows are refreshed the same way, with the last-row rule
                         // applied to the flag.
                         j = dataSetSDX.Tables[17].Rows.Count;
@@ -384,8 +384,8 @@ namespace CYVIDOR
             // mode. In any other mode coerce is left as the caller passed it.
             switch (cboTestMode.SelectedIndex)
             {
-                case (int)eXPDRSDXTestMode.XPDRMode.Fixed:
-                case (int)eXPDRSDXTestMode.XPDRMode.Verification:
+                case (int)XPDRMode.Fixed:
+                case (int)XPDRMode.Verification:
                     // The lower limit comes from column 41 and the upper limit from column 42. If
                     // either does not parse, it falls back to -19 or 9. For example, a value of 12
                     // with an upper limit of 9 is coerced to 9, and the method returns false.
@@ -393,7 +393,7 @@ namespace CYVIDOR
                         double.TryParse(dataSetSDX.Tables[0].Rows[0][41].ToString(), out x) ? x : -19,
                         double.TryParse(dataSetSDX.Tables[0].Rows[0][42].ToString(), out x) ? x : 9);
                     break;
-                case (int)eXPDRSDXTestMode.XPDRMode.DoubleInterrogation:
+                case (int)XPDRMode.DoubleInterrogation:
                     // Rows are matched on the topbot column equal to rowindex. rowindex is an int,
                     // so the filter text is always a plain number.
                     var y = dataSetSDX.Tables[13].Select("topbot = " + rowindex);
@@ -405,7 +405,7 @@ namespace CYVIDOR
                             double.TryParse(y[0][34].ToString(), out x) ? x : -19,
                             double.TryParse(y[0][35].ToString(), out x) ? x : 9);
                     break;
-                case (int)eXPDRSDXTestMode.XPDRMode.ITable:
+                case (int)XPDRMode.ITable:
                     // The I-Table is looked up by its 1-based Number column, using rowindex as
                     // given.
                     var z = dataSetSDX.Tables[17].Select("Number = " + rowindex);

@@ -70,7 +70,7 @@ namespace CYVIDOR
 
                             switch (PulseVariable)
                             {
-                                case TPGEUtilities.ePulseVariable.A1:
+                                case (byte)TPGEUtilities.ePulseVariable.A1:
                                     // Single interrogation always keeps its settings in row 0 of
                                     // table 0. Pulse A1..A4 map to level columns 26..29 and offset
                                     // columns 30..33, four apart. For example, A3 writes level to
@@ -84,7 +84,7 @@ namespace CYVIDOR
                                     dr.EndEdit();
                                     break;
 
-                                case TPGEUtilities.ePulseVariable.A2:
+                                case (byte)TPGEUtilities.ePulseVariable.A2:
                                     dr = dataSetSDX.Tables[0].Rows[0];
                                     dr.BeginEdit();
                                     dr[27] = level;//PulseLevel
@@ -92,7 +92,7 @@ namespace CYVIDOR
                                     dr.EndEdit();
                                     break;
 
-                                case TPGEUtilities.ePulseVariable.A3:
+                                case (byte)TPGEUtilities.ePulseVariable.A3:
                                     dr = dataSetSDX.Tables[0].Rows[0];
                                     dr.BeginEdit();
                                     dr[28] = level;//PulseLevel
@@ -107,7 +107,7 @@ namespace CYVIDOR
                             // The refresh runs only for pulses the switch above handles, and only
                             // when the interrogation table has entries. With an empty ITable the
                             // row is still edited but nothing is refreshed.
-                            if (PulseVariable == TPGEUtilities.ePulseVariable.A1 || PulseVariable == TPGEUtilities.ePulseVariable.A2 || PulseVariable == TPGEUtilities.ePulseVariable.A3)
+                            if (PulseVariable == (byte)TPGEUtilities.ePulseVariable.A1 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A2 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A3)
                             {
                                 if (ITable.Count > 0)
                                 {
@@ -122,7 +122,7 @@ namespace CYVIDOR
                             // Mode C accepts a fourth pulse A4, which writes columns 29 and 33.
                             switch (PulseVariable)
                             {
-                                case TPGEUtilities.ePulseVariable.A1:
+                                case (byte)TPGEUtilities.ePulseVariable.A1:
                                     dr = dataSetSDX.Tables[0].Rows[0];
                                     dr.BeginEdit();
                                     dr[26] = level;//PulseLevel
@@ -130,7 +130,7 @@ namespace CYVIDOR
                                     dr.EndEdit();
                                     break;
 
-                                case TPGEUtilities.ePulseVariable.A2:
+                                case (byte)TPGEUtilities.ePulseVariable.A2:
                                     dr = dataSetSDX.Tables[0].Rows[0];
                                     dr.BeginEdit();
                                     dr[27] = level;//PulseLevel
@@ -138,14 +138,14 @@ namespace CYVIDOR
                                     dr.EndEdit();
                                     break;
 
-                                case TPGEUtilities.ePulseVariable.A3:
+                                case (byte)TPGEUtilities.ePulseVariable.A3:
                                     dr = dataSetSDX.Tables[0].Rows[0];
                                     dr.BeginEdit();
                                     dr[28] = level;//PulseLevel
                                     dr[32] = value;
                                     dr.EndEdit();
                                     break;
-                                case TPGEUtilities.ePulseVariable.A4:
+                                case (byte)TPGEUtilities.ePulseVariable.A4:
                                     dr = dataSetSDX.Tables[0].Rows[0];
                                     dr.BeginEdit();
                                     dr[29] = level;//PulseLevel
@@ -154,7 +154,7 @@ namespace CYVIDOR
                                     break;			
                             }
                             
-                            if (PulseVariable == TPGEUtilities.ePulseVariable.A1 || PulseVariable == TPGEUtilities.ePulseVariable.A2 || PulseVariable == TPGEUtilities.ePulseVariable.A3 || PulseVariable == TPGEUtilities.ePulseVariable.A4)
+                            if (PulseVariable == (byte)TPGEUtilities.ePulseVariable.A1 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A2 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A3 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A4)
                             {
                                 if (ITable.Count > 0)
                                 {
@@ -166,7 +166,7 @@ namespace CYVIDOR
                         case 4://Mode S All Call
                             switch (PulseVariable)
                             {
-                                case TPGEUtilities.ePulseVariable.A1:
+                                case (byte)TPGEUtilities.ePulseVariable.A1:
                                     dr = dataSetSDX.Tables[0].Rows[0];
                                     dr.BeginEdit();
                                     dr[26] = level;//PulseLevel
@@ -174,7 +174,7 @@ namespace CYVIDOR
                                     dr.EndEdit();
                                     break;
 
-                                case TPGEUtilities.ePulseVariable.A2:
+                                case (byte)TPGEUtilities.ePulseVariable.A2:
                                     dr = dataSetSDX.Tables[0].Rows[0];
                                     dr.BeginEdit();
                                     dr[27] = level;//PulseLevel
@@ -182,14 +182,14 @@ namespace CYVIDOR
                                     dr.EndEdit();
                                     break;
 
-                                case TPGEUtilities.ePulseVariable.A3:
+                                case (byte)TPGEUtilities.ePulseVariable.A3:
                                     dr = dataSetSDX.Tables[0].Rows[0];
                                     dr.BeginEdit();
                                     dr[28] = level;//PulseLevel
                                     dr[32] = value;
                                     dr.EndEdit();
                                     break;
-                                case TPGEUtilities.ePulseVariable.A4:
+                                case (byte)TPGEUtilities.ePulseVariable.A4:
                                     dr = dataSetSDX.Tables[0].Rows[0];
                                     dr.BeginEdit();
                                     dr[29] = level;//PulseLevel
@@ -198,7 +198,7 @@ namespace CYVIDOR
                                     break;
                             }
                             
-                            if (PulseVariable == TPGEUtilities.ePulseVariable.A1 || PulseVariable == TPGEUtilities.ePulseVariable.A2 || PulseVariable == TPGEUtilities.ePulseVariable.A3 || PulseVariable == TPGEUtilities.ePulseVariable.A4)
+                            if (PulseVariable == (byte)TPGEUtilities.ePulseVariable.A1 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A2 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A3 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A4)
                             {
                                 if (ITable.Count > 0)
                                 {
@@ -212,7 +212,7 @@ namespace CYVIDOR
                          case 1://Mode S
                             switch (PulseVariable)
                             {
-                                case TPGEUtilities.ePulseVariable.A1:
+                                case (byte)TPGEUtilities.ePulseVariable.A1:
                                     dr = dataSetSDX.Tables[0].Rows[0];
                                     dr.BeginEdit();
                                     dr[26] = level;//PulseLevel
@@ -220,7 +220,7 @@ namespace CYVIDOR
                                     dr.EndEdit();
                                     break;
 
-                                case TPGEUtilities.ePulseVariable.A2:
+                                case (byte)TPGEUtilities.ePulseVariable.A2:
                                     dr = dataSetSDX.Tables[0].Rows[0];
                                     dr.BeginEdit();
                                     dr[27] = level;//PulseLevel
@@ -228,7 +228,7 @@ namespace CYVIDOR
                                     dr.EndEdit();
                                     break;
 
-                                case TPGEUtilities.ePulseVariable.A3:
+                                case (byte)TPGEUtilities.ePulseVariable.A3:
                                     dr = dataSetSDX.Tables[0].Rows[0];
                                     dr.BeginEdit();
                                     dr[28] = level;//PulseLevel
@@ -237,7 +237,7 @@ namespace CYVIDOR
                                     break;
                             }
                             
-                            if (PulseVariable == TPGEUtilities.ePulseVariable.A1 || PulseVariable == TPGEUtilities.ePulseVariable.A2 || PulseVariable == TPGEUtilities.ePulseVariable.A3)
+                            if (PulseVariable == (byte)TPGEUtilities.ePulseVariable.A1 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A2 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A3)
                             {
                                 if (ITable.Count > 0)
                                 {
@@ -249,7 +249,7 @@ namespace CYVIDOR
                         case 3://S with sel address
                             switch (PulseVariable)
                             {
-                                case TPGEUtilities.ePulseVariable.A1:
+                                case (byte)TPGEUtilities.ePulseVariable.A1:
                                     dr = dataSetSDX.Tables[0].Rows[0];
                                     dr.BeginEdit();
                                     dr[26] = level;//PulseLevel
@@ -257,7 +257,7 @@ namespace CYVIDOR
                                     dr.EndEdit();
                                     break;
 
-                                case TPGEUtilities.ePulseVariable.A2:
+                                case (byte)TPGEUtilities.ePulseVariable.A2:
                                     dr = dataSetSDX.Tables[0].Rows[0];
                                     dr.BeginEdit();
                                     dr[27] = level;//PulseLevel
@@ -265,14 +265,14 @@ namespace CYVIDOR
                                     dr.EndEdit();
                                     break;
 
-                                case TPGEUtilities.ePulseVariable.A3:
+                                case (byte)TPGEUtilities.ePulseVariable.A3:
                                     dr = dataSetSDX.Tables[0].Rows[0];
                                     dr.BeginEdit();
                                     dr[28] = level;//PulseLevel
                                     dr[32] = value;
                                     dr.EndEdit();
                                     break;
-                                case TPGEUtilities.ePulseVariable.A4:
+                                case (byte)TPGEUtilities.ePulseVariable.A4:
                                     dr = dataSetSDX.Tables[0].Rows[0];
                                     dr.BeginEdit();
                                     dr[29] = level;//PulseLevel
@@ -281,7 +281,7 @@ namespace CYVIDOR
                                     break;
                             }
                             
-                            if (PulseVariable == TPGEUtilities.ePulseVariable.A1 || PulseVariable == TPGEUtilities.ePulseVariable.A2 || PulseVariable == TPGEUtilities.ePulseVariable.A3 || PulseVariable == TPGEUtilities.ePulseVariable.A4)
+                            if (PulseVariable == (byte)TPGEUtilities.ePulseVariable.A1 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A2 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A3 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A4)
                             {
                                 if (ITable.Count > 0)
                                 {
@@ -293,7 +293,7 @@ namespace CYVIDOR
                         case 5://Mode S A/C/MS
                             switch (PulseVariable)
                             {
-                                case TPGEUtilities.ePulseVariable.A1:
+                                case (byte)TPGEUtilities.ePulseVariable.A1:
                                     dr = dataSetSDX.Tables[0].Rows[0];
                                     dr.BeginEdit();
                                     dr[26] = level;//PulseLevel
@@ -301,7 +301,7 @@ namespace CYVIDOR
                                     dr.EndEdit();
                                     break;
 
-                                case TPGEUtilities.ePulseVariable.A2:
+                                case (byte)TPGEUtilities.ePulseVariable.A2:
                                     dr = dataSetSDX.Tables[0].Rows[0];
                                     dr.BeginEdit();
                                     dr[27] = level;//PulseLevel
@@ -309,14 +309,14 @@ namespace CYVIDOR
                                     dr.EndEdit();
                                     break;
 
-                                case TPGEUtilities.ePulseVariable.A3:
+                                case (byte)TPGEUtilities.ePulseVariable.A3:
                                     dr = dataSetSDX.Tables[0].Rows[0];
                                     dr.BeginEdit();
                                     dr[28] = level;//PulseLevel
                                     dr[32] = value;
                                     dr.EndEdit();
                                     break;
-                                case TPGEUtilities.ePulseVariable.A4:
+                                case (byte)TPGEUtilities.ePulseVariable.A4:
                                     dr = dataSetSDX.Tables[0].Rows[0];
                                     dr.BeginEdit();
                                     dr[29] = level;//PulseLevel
@@ -325,7 +325,7 @@ namespace CYVIDOR
                                     break;
                             }
                             
-                            if (PulseVariable == TPGEUtilities.ePulseVariable.A1 || PulseVariable == TPGEUtilities.ePulseVariable.A2 || PulseVariable == TPGEUtilities.ePulseVariable.A3 || PulseVariable == TPGEUtilities.ePulseVariable.A4)
+                            if (PulseVariable == (byte)TPGEUtilities.ePulseVariable.A1 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A2 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A3 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A4)
                             {
                                 if (ITable.Count > 0)
                                 {
@@ -341,7 +341,7 @@ namespace CYVIDOR
                             switch (PulseVariable)
                             {
                                 // P2 takes the slot that A1 uses in the other types.
-                                case TPGEUtilities.ePulseVariable.P2:
+                                case (byte)TPGEUtilities.ePulseVariable.P2:
                                     dr = dataSetSDX.Tables[0].Rows[0];
                                     dr.BeginEdit();
                                     dr[26] = level;//PulseLevel
@@ -349,7 +349,7 @@ namespace CYVIDOR
                                     dr.EndEdit();
                                     break;
 
-                                case TPGEUtilities.ePulseVariable.A2:
+                                case (byte)TPGEUtilities.ePulseVariable.A2:
                                     dr = dataSetSDX.Tables[0].Rows[0];
                                     dr.BeginEdit();
                                     dr[27] = level;//PulseLevel
@@ -368,7 +368,7 @@ namespace CYVIDOR
                                     dr.EndEdit();
                                     break;
 
-                                case TPGEUtilities.ePulseVariable.E3:
+                                case (byte)TPGEUtilities.ePulseVariable.E3:
                                     dr = dataSetSDX.Tables[0].Rows[0];
                                     dr.BeginEdit();
                                     dr[28] = level;//PulseLevel
@@ -390,7 +390,7 @@ namespace CYVIDOR
                             }
                             
                             // The refresh set matches the three pulses this type edits.
-                            if (PulseVariable == TPGEUtilities.ePulseVariable.P2|| PulseVariable == TPGEUtilities.ePulseVariable.A2 || PulseVariable == TPGEUtilities.ePulseVariable.E3)
+                            if (PulseVariable == (byte)TPGEUtilities.ePulseVariable.P2|| PulseVariable == (byte)TPGEUtilities.ePulseVariable.A2 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.E3)
                             {
                                 if (ITable.Count > 0)
                                 {
@@ -404,7 +404,7 @@ namespace CYVIDOR
                             // nothing, and the refresh below is limited to A1 to match.
                             switch (PulseVariable)
                             {
-                                case TPGEUtilities.ePulseVariable.A1:
+                                case (byte)TPGEUtilities.ePulseVariable.A1:
                                     dr = dataSetSDX.Tables[0].Rows[0];
                                     dr.BeginEdit();
                                     dr[26] = level;//PulseLevel
@@ -412,16 +412,16 @@ namespace CYVIDOR
                                     dr.EndEdit();
                                     break;
 
-                                case TPGEUtilities.ePulseVariable.A2:
+                                case (byte)TPGEUtilities.ePulseVariable.A2:
 
                                     break;
 
-                                case TPGEUtilities.ePulseVariable.A3:
+                                case (byte)TPGEUtilities.ePulseVariable.A3:
 
                                     break;
                             }
                             
-                            if (PulseVariable == TPGEUtilities.ePulseVariable.A1)
+                            if (PulseVariable == (byte)TPGEUtilities.ePulseVariable.A1)
                             {
                                 if (ITable.Count > 0)
                                 {
@@ -437,7 +437,7 @@ namespace CYVIDOR
                         case 10://GICB(U2F)
                             switch (PulseVariable)
                             {
-                                case TPGEUtilities.ePulseVariable.A1:
+                                case (byte)TPGEUtilities.ePulseVariable.A1:
                                     dr = dataSetSDX.Tables[0].Rows[0];
                                     dr.BeginEdit();
                                     dr[26] = level;//PulseLevel
@@ -445,7 +445,7 @@ namespace CYVIDOR
                                     dr.EndEdit();
                                     break;
 
-                                case TPGEUtilities.ePulseVariable.A2:
+                                case (byte)TPGEUtilities.ePulseVariable.A2:
                                     dr = dataSetSDX.Tables[0].Rows[0];
                                     dr.BeginEdit();
                                     dr[27] = level;//PulseLevel
@@ -453,12 +453,12 @@ namespace CYVIDOR
                                     dr.EndEdit();
                                     break;
 
-                                case TPGEUtilities.ePulseVariable.A3:
+                                case (byte)TPGEUtilities.ePulseVariable.A3:
 
                                     break;
                             }
                             
-                            if (PulseVariable == TPGEUtilities.ePulseVariable.A1 || PulseVariable == TPGEUtilities.ePulseVariable.A2)
+                            if (PulseVariable == (byte)TPGEUtilities.ePulseVariable.A1 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A2)
                             {
                                 if (ITable.Count > 0)
                                 {
@@ -479,7 +479,7 @@ namespace CYVIDOR
                             {
                                 switch (PulseVariable)
                                 {
-                                    case TPGEUtilities.ePulseVariable.A1:
+                                    case (byte)TPGEUtilities.ePulseVariable.A1:
                                         dre.BeginEdit();
 
                                         // Column 0 selects the pair: 0 takes level/value, and 1
@@ -504,7 +504,7 @@ namespace CYVIDOR
                                         dre.EndEdit();
                                         break;
 
-                                    case TPGEUtilities.ePulseVariable.A2:
+                                    case (byte)TPGEUtilities.ePulseVariable.A2:
                                         dre.BeginEdit();
 
                                         switch (byte.TryParse(dre[0x00].ToString(), out pulse) ? pulse : (byte)0x00)
@@ -524,7 +524,7 @@ namespace CYVIDOR
 
                                         break;
 
-                                    case TPGEUtilities.ePulseVariable.A3:
+                                    case (byte)TPGEUtilities.ePulseVariable.A3:
 
                                         dre.BeginEdit();
 
@@ -549,9 +549,9 @@ namespace CYVIDOR
                             // The refresh set is A1..A3, matching the pulses written to the custom
                             // rows.
                             if (
-                                    (PulseVariable == TPGEUtilities.ePulseVariable.A1)
-                                    || (PulseVariable == TPGEUtilities.ePulseVariable.A2)
-                                    || (PulseVariable == TPGEUtilities.ePulseVariable.A3)
+                                    (PulseVariable == (byte)TPGEUtilities.ePulseVariable.A1)
+                                    || (PulseVariable == (byte)TPGEUtilities.ePulseVariable.A2)
+                                    || (PulseVariable == (byte)TPGEUtilities.ePulseVariable.A3)
                                     )
                             {
                                 if (ITable.Count > 0)
@@ -602,28 +602,28 @@ namespace CYVIDOR
                                 // 26..29 and offsets 30..33.
                                 switch (PulseVariable)
                                 {
-                                    case TPGEUtilities.ePulseVariable.A1:
+                                    case (byte)TPGEUtilities.ePulseVariable.A1:
                                         dr1.BeginEdit();
                                         dr1[26] = level;//PulseLevel
                                         dr1[30] = value;
                                         dr1.EndEdit();
                                         break;
 
-                                    case TPGEUtilities.ePulseVariable.A2:
+                                    case (byte)TPGEUtilities.ePulseVariable.A2:
                                         dr1.BeginEdit();
                                         dr1[27] = level;//PulseLevel
                                         dr1[31] = value;
                                         dr1.EndEdit();
                                         break;
 
-                                    case TPGEUtilities.ePulseVariable.A3:
+                                    case (byte)TPGEUtilities.ePulseVariable.A3:
                                         dr1.BeginEdit();
                                         dr1[28] = level;//PulseLevel
                                         dr1[32] = value;
                                         dr1.EndEdit();
                                         break;
                                 }
-                                if (PulseVariable == TPGEUtilities.ePulseVariable.A1 || PulseVariable == TPGEUtilities.ePulseVariable.A2 || PulseVariable == TPGEUtilities.ePulseVariable.A3)
+                                if (PulseVariable == (byte)TPGEUtilities.ePulseVariable.A1 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A2 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A3)
                                 {
                                     if (ITable.Count > 0)
                                     {
@@ -641,35 +641,35 @@ namespace CYVIDOR
 
                                 switch (PulseVariable)
                                 {
-                                    case TPGEUtilities.ePulseVariable.A1:
+                                    case (byte)TPGEUtilities.ePulseVariable.A1:
                                         dr1.BeginEdit();
                                         dr1[26] = level;//PulseLevel
                                         dr1[30] = value;
                                         dr1.EndEdit();
                                         break;
 
-                                    case TPGEUtilities.ePulseVariable.A2:
+                                    case (byte)TPGEUtilities.ePulseVariable.A2:
                                         dr1.BeginEdit();
                                         dr1[27] = level;//PulseLevel
                                         dr1[31] = value;
                                         dr1.EndEdit();
                                         break;
 
-                                    case TPGEUtilities.ePulseVariable.A3:
+                                    case (byte)TPGEUtilities.ePulseVariable.A3:
                                         dr1.BeginEdit();
                                         dr1[28] = level;//PulseLevel
                                         dr1[32] = value;
                                         dr1.EndEdit();
                                         break;
 
-                                    case TPGEUtilities.ePulseVariable.A4:
+                                    case (byte)TPGEUtilities.ePulseVariable.A4:
                                         dr1.BeginEdit();
                                         dr1[29] = level;//PulseLevel
                                         dr1[33] = value;
                                         dr1.EndEdit();
                                         break;
                                 }
-                                if (PulseVariable == TPGEUtilities.ePulseVariable.A1 || PulseVariable == TPGEUtilities.ePulseVariable.A2 || PulseVariable == TPGEUtilities.ePulseVariable.A3 || PulseVariable == TPGEUtilities.ePulseVariable.A4)
+                                if (PulseVariable == (byte)TPGEUtilities.ePulseVariable.A1 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A2 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A3 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A4)
                                 {
                                     if (ITable.Count > 0)
                                     {
@@ -682,35 +682,35 @@ namespace CYVIDOR
                             case 0x04:
                                 switch (PulseVariable)
                                 {
-                                    case TPGEUtilities.ePulseVariable.A1:
+                                    case (byte)TPGEUtilities.ePulseVariable.A1:
                                         dr1.BeginEdit();
                                         dr1[26] = level;//PulseLevel
                                         dr1[30] = value;
                                         dr1.EndEdit();
                                         break;
 
-                                    case TPGEUtilities.ePulseVariable.A2:
+                                    case (byte)TPGEUtilities.ePulseVariable.A2:
                                         dr1.BeginEdit();
                                         dr1[27] = level;//PulseLevel
                                         dr1[31] = value;
                                         dr1.EndEdit();
                                         break;
 
-                                    case TPGEUtilities.ePulseVariable.A3:
+                                    case (byte)TPGEUtilities.ePulseVariable.A3:
                                         dr1.BeginEdit();
                                         dr1[28] = level;//PulseLevel
                                         dr1[32] = value;
                                         dr1.EndEdit();
                                         break;
 
-                                    case TPGEUtilities.ePulseVariable.A4:
+                                    case (byte)TPGEUtilities.ePulseVariable.A4:
                                         dr1.BeginEdit();
                                         dr1[29] = level;//PulseLevel
                                         dr1[33] = value;
                                         dr1.EndEdit();
                                         break;
                                 }
-                                if (PulseVariable == TPGEUtilities.ePulseVariable.A1 || PulseVariable == TPGEUtilities.ePulseVariable.A2 || PulseVariable == TPGEUtilities.ePulseVariable.A3 || PulseVariable == TPGEUtilities.ePulseVariable.A4)
+                                if (PulseVariable == (byte)TPGEUtilities.ePulseVariable.A1 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A2 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A3 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A4)
                                 {
                                     if (ITable.Count > 0)
                                     {
@@ -724,21 +724,21 @@ namespace CYVIDOR
                             case 0x01:
                                 switch (PulseVariable)
                                 {
-                                    case TPGEUtilities.ePulseVariable.A1:
+                                    case (byte)TPGEUtilities.ePulseVariable.A1:
                                         dr1.BeginEdit();
                                         dr1[26] = level;//PulseLevel
                                         dr1[30] = value;
                                         dr1.EndEdit();
                                         break;
 
-                                    case TPGEUtilities.ePulseVariable.A2:
+                                    case (byte)TPGEUtilities.ePulseVariable.A2:
                                         dr1.BeginEdit();
                                         dr1[27] = level;//PulseLevel
                                         dr1[31] = value;
                                         dr1.EndEdit();
                                         break;
 
-                                    case TPGEUtilities.ePulseVariable.A3:
+                                    case (byte)TPGEUtilities.ePulseVariable.A3:
                                         dr1.BeginEdit();
                                         dr1[28] = level;//PulseLevel
                                         dr1[32] = value;
@@ -746,8 +746,8 @@ namespace CYVIDOR
                                         break;
                                 }
 
-                                if (PulseVariable == TPGEUtilities.ePulseVariable.A1 || PulseVariable == TPGEUtilities.ePulseVariable.A2 
-                                    || PulseVariable == TPGEUtilities.ePulseVariable.A3)
+                                if (PulseVariable == (byte)TPGEUtilities.ePulseVariable.A1 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A2 
+                                    || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A3)
                                 {
                                     if (ITable.Count > 0)
                                     {
@@ -761,34 +761,34 @@ namespace CYVIDOR
                             case 0x03:
                                     switch (PulseVariable)
                                     {
-                                    case TPGEUtilities.ePulseVariable.A1:
+                                    case (byte)TPGEUtilities.ePulseVariable.A1:
                                         dr1.BeginEdit();
                                         dr1[26] = level;//PulseLevel
                                         dr1[30] = value;
                                         dr1.EndEdit();
                                         break;
 
-                                    case TPGEUtilities.ePulseVariable.A2:
+                                    case (byte)TPGEUtilities.ePulseVariable.A2:
                                         dr1.BeginEdit();
                                         dr1[27] = level;//PulseLevel
                                         dr1[31] = value;
                                         dr1.EndEdit();
                                         break;
 
-                                    case TPGEUtilities.ePulseVariable.A3:
+                                    case (byte)TPGEUtilities.ePulseVariable.A3:
                                         dr1.BeginEdit();
                                         dr1[28] = level;//PulseLevel
                                         dr1[32] = value;
                                         dr1.EndEdit();
                                         break;
-                                    case TPGEUtilities.ePulseVariable.A4:
+                                    case (byte)TPGEUtilities.ePulseVariable.A4:
                                         dr1.BeginEdit();
                                         dr1[29] = level;//PulseLevel
                                         dr1[33] = value;
                                         dr1.EndEdit();
                                         break;
                                 }
-                                if (PulseVariable == TPGEUtilities.ePulseVariable.A1 || PulseVariable == TPGEUtilities.ePulseVariable.A2 || PulseVariable == TPGEUtilities.ePulseVariable.A3 || PulseVariable == TPGEUtilities.ePulseVariable.A4)
+                                if (PulseVariable == (byte)TPGEUtilities.ePulseVariable.A1 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A2 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A3 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A4)
                                 {
                                     if (ITable.Count > 0)
                                     {
@@ -801,34 +801,34 @@ namespace CYVIDOR
                             case 0x05:
                                 switch (PulseVariable)
                                 {
-                                    case TPGEUtilities.ePulseVariable.A1:
+                                    case (byte)TPGEUtilities.ePulseVariable.A1:
                                         dr1.BeginEdit();
                                         dr1[26] = level;//PulseLevel
                                         dr1[30] = value;
                                         dr1.EndEdit();
                                         break;
 
-                                    case TPGEUtilities.ePulseVariable.A2:
+                                    case (byte)TPGEUtilities.ePulseVariable.A2:
                                         dr1.BeginEdit();
                                         dr1[27] = level;//PulseLevel
                                         dr1[31] = value;
                                         dr1.EndEdit();
                                         break;
 
-                                    case TPGEUtilities.ePulseVariable.A3:
+                                    case (byte)TPGEUtilities.ePulseVariable.A3:
                                         dr1.BeginEdit();
                                         dr1[28] = level;//PulseLevel
                                         dr1[32] = value;
                                         dr1.EndEdit();
                                         break;
-                                    case TPGEUtilities.ePulseVariable.A4:
+                                    case (byte)TPGEUtilities.ePulseVariable.A4:
                                         dr1.BeginEdit();
                                         dr1[29] = level;//PulseLevel
                                         dr1[33] = value;
                                         dr1.EndEdit();
                                         break;
                                 }
-                                if (PulseVariable == TPGEUtilities.ePulseVariable.A1 || PulseVariable == TPGEUtilities.ePulseVariable.A2 || PulseVariable == TPGEUtilities.ePulseVariable.A3 || PulseVariable == TPGEUtilities.ePulseVariable.A4)
+                                if (PulseVariable == (byte)TPGEUtilities.ePulseVariable.A1 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A2 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A3 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A4)
                                 {
                                     if (ITable.Count > 0)
                                     {
@@ -846,14 +846,14 @@ namespace CYVIDOR
 
                                 switch (PulseVariable)
                                 {
-                                    case TPGEUtilities.ePulseVariable.P2:
+                                    case (byte)TPGEUtilities.ePulseVariable.P2:
                                         dr1.BeginEdit();
                                         dr1[26] = level;//PulseLevel
                                         dr1[30] = value;
                                         dr1.EndEdit();
                                         break;
 
-                                    case TPGEUtilities.ePulseVariable.A2:
+                                    case (byte)TPGEUtilities.ePulseVariable.A2:
                                         dr1.BeginEdit();
                                         dr1[27] = level;//PulseLevel
                                         dr1[31] = value;
@@ -869,7 +869,7 @@ namespace CYVIDOR
                                         dr1.EndEdit();
                                         break;
 
-                                    case TPGEUtilities.ePulseVariable.E3:
+                                    case (byte)TPGEUtilities.ePulseVariable.E3:
                                         dr1.BeginEdit();
                                         dr1[28] = level;//PulseLevel
                                         dr1[32] = value;
@@ -885,11 +885,11 @@ namespace CYVIDOR
                                         dr1.EndEdit();
                                         break;
                                 }
-                                if (PulseVariable == TPGEUtilities.ePulseVariable.P2 
+                                if (PulseVariable == (byte)TPGEUtilities.ePulseVariable.P2 
                                     || 
-                                    PulseVariable == TPGEUtilities.ePulseVariable.A2 
+                                    PulseVariable == (byte)TPGEUtilities.ePulseVariable.A2 
                                     || 
-                                    PulseVariable == TPGEUtilities.ePulseVariable.E3
+                                    PulseVariable == (byte)TPGEUtilities.ePulseVariable.E3
                                     )
                                 {
                                     if (ITable.Count > 0)
@@ -906,22 +906,22 @@ namespace CYVIDOR
                             
                                 switch (PulseVariable)
                                 {
-                                    case TPGEUtilities.ePulseVariable.A1:
+                                    case (byte)TPGEUtilities.ePulseVariable.A1:
                                         dr1.BeginEdit();
                                         dr1[26] = level;//PulseLevel
                                         dr1[30] = value;
                                         dr1.EndEdit();
                                         break;
 
-                                    case TPGEUtilities.ePulseVariable.A2:
+                                    case (byte)TPGEUtilities.ePulseVariable.A2:
 
                                         break;
 
-                                    case TPGEUtilities.ePulseVariable.A3:
+                                    case (byte)TPGEUtilities.ePulseVariable.A3:
 
                                         break;
                                 }
-                                if (PulseVariable == TPGEUtilities.ePulseVariable.A1)
+                                if (PulseVariable == (byte)TPGEUtilities.ePulseVariable.A1)
                                 {
                                     if (ITable.Count > 0)
                                     {
@@ -939,25 +939,25 @@ namespace CYVIDOR
                             case 0x0A:
                                 switch (PulseVariable)
                                 {
-                                    case TPGEUtilities.ePulseVariable.A1:
+                                    case (byte)TPGEUtilities.ePulseVariable.A1:
                                         dr1.BeginEdit();
                                         dr1[26] = level;//PulseLevel
                                         dr1[30] = value;
                                         dr1.EndEdit();
                                         break;
 
-                                    case TPGEUtilities.ePulseVariable.A2:
+                                    case (byte)TPGEUtilities.ePulseVariable.A2:
                                         dr1.BeginEdit();
                                         dr1[27] = level;//PulseLevel
                                         dr1[31] = value;
                                         dr1.EndEdit();
                                         break;
 
-                                    case TPGEUtilities.ePulseVariable.A3:
+                                    case (byte)TPGEUtilities.ePulseVariable.A3:
 
                                         break;
                                 }
-                                if (PulseVariable == TPGEUtilities.ePulseVariable.A1 || PulseVariable == TPGEUtilities.ePulseVariable.A2)
+                                if (PulseVariable == (byte)TPGEUtilities.ePulseVariable.A1 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A2)
                                 {
                                     if (ITable.Count > 0)
                                     {
@@ -975,7 +975,7 @@ namespace CYVIDOR
                                 {
                                     switch (PulseVariable)
                                     {
-                                        case TPGEUtilities.ePulseVariable.A1:
+                                        case (byte)TPGEUtilities.ePulseVariable.A1:
                                             dre.BeginEdit();
                                             // As in single custom mode, column 0 selects the pair.
                                             // Text that is not a byte counts as 0, so the row
@@ -994,7 +994,7 @@ namespace CYVIDOR
                                             dre.EndEdit();
                                             break;
 
-                                        case TPGEUtilities.ePulseVariable.A2:
+                                        case (byte)TPGEUtilities.ePulseVariable.A2:
                                             dre.BeginEdit();
                                             switch (pulse = byte.TryParse(dre[0x00].ToString(), out pulse) ? pulse : (byte)0x00)
                                             {
@@ -1010,7 +1010,7 @@ namespace CYVIDOR
                                             dre.EndEdit();
                                             break;
 
-                                        case TPGEUtilities.ePulseVariable.A3:
+                                        case (byte)TPGEUtilities.ePulseVariable.A3:
                                             dre.BeginEdit();
                                             switch (pulse = byte.TryParse(dre[0x00].ToString(), out pulse) ? pulse : (byte)0x00)
                                             {
@@ -1028,7 +1028,7 @@ namespace CYVIDOR
                                             
                                     }
                                 }
-                                if (PulseVariable == TPGEUtilities.ePulseVariable.A1 || PulseVariable == TPGEUtilities.ePulseVariable.A2 || PulseVariable == TPGEUtilities.ePulseVariable.A3)
+                                if (PulseVariable == (byte)TPGEUtilities.ePulseVariable.A1 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A2 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A3)
                                 {
                                     if (ITable.Count > 0)
                                     {
@@ -1087,18 +1087,18 @@ namespace CYVIDOR
                                     // reset to 0.0, which overrides the value stored at the top of
                                     // the method. This reset happens even when the pulse-amp
                                     // sub-mode is off.
-                                    case TPGEUtilities.ePulseVariable.A1:
-                                    case TPGEUtilities.ePulseVariable.P3:
+                                    case (byte)TPGEUtilities.ePulseVariable.A1:
+                                    case (byte)TPGEUtilities.ePulseVariable.P3:
                                         pulseampoffset = 0.0;
                                         break;
-                                    case TPGEUtilities.ePulseVariable.P2:
+                                    case (byte)TPGEUtilities.ePulseVariable.P2:
                                         drs[0].BeginEdit();
                                         drs[0][24] = level;//PulseLevel
                                         drs[0][28] = value;
                                         drs[0].EndEdit();
                                         break;
 
-                                    case TPGEUtilities.ePulseVariable.A2:
+                                    case (byte)TPGEUtilities.ePulseVariable.A2:
                                         drs[0].BeginEdit();
                                         drs[0][25] = level;//PulseLevel
                                         drs[0][29] = value;
@@ -1115,7 +1115,7 @@ namespace CYVIDOR
                                         drs[0].EndEdit();
                                         break;
 
-                                    case TPGEUtilities.ePulseVariable.E3:
+                                    case (byte)TPGEUtilities.ePulseVariable.E3:
                                         drs[0].BeginEdit();
                                         drs[0][26] = level;//PulseLevel
                                         drs[0][30] = value;
@@ -1133,7 +1133,7 @@ namespace CYVIDOR
                                 }//end switch pulsevariable
                                 // A1 and P3 are not in this set, so resetting the offset triggers
                                 // no refresh.
-                                if (PulseVariable == TPGEUtilities.ePulseVariable.P2 || PulseVariable == TPGEUtilities.ePulseVariable.A2 || PulseVariable == TPGEUtilities.ePulseVariable.E3)
+                                if (PulseVariable == (byte)TPGEUtilities.ePulseVariable.P2 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A2 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.E3)
                                 {
                                     if (ITable.Count > 0)
                                     {
@@ -1163,21 +1163,21 @@ namespace CYVIDOR
                                         {
                                             // Type 0 writes A1..A3 into the reply columns 24..26
                                             // and 28..30.
-                                            case TPGEUtilities.ePulseVariable.A1:
+                                            case (byte)TPGEUtilities.ePulseVariable.A1:
                                                 drs[0].BeginEdit();
                                                 drs[0][24] = level;//PulseLevel
                                                 drs[0][28] = value;
                                                 drs[0].EndEdit();
                                                 break;
 
-                                            case TPGEUtilities.ePulseVariable.A2:
+                                            case (byte)TPGEUtilities.ePulseVariable.A2:
                                                 drs[0].BeginEdit();
                                                 drs[0][25] = level;//PulseLevel
                                                 drs[0][29] = value;
                                                 drs[0].EndEdit();
                                                 break;
 
-                                            case TPGEUtilities.ePulseVariable.A3:
+                                            case (byte)TPGEUtilities.ePulseVariable.A3:
                                                 drs[0].BeginEdit();
                                                 drs[0][26] = level;//PulseLevel
                                                 drs[0][30] = value;
@@ -1185,7 +1185,7 @@ namespace CYVIDOR
                                                 break;
                                         }
 
-                                        if (PulseVariable == TPGEUtilities.ePulseVariable.A1 || PulseVariable == TPGEUtilities.ePulseVariable.A2 || PulseVariable == TPGEUtilities.ePulseVariable.A3)
+                                        if (PulseVariable == (byte)TPGEUtilities.ePulseVariable.A1 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A2 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A3)
                                         {
                                             if (ITable.Count > 0)
                                             {
@@ -1199,28 +1199,28 @@ namespace CYVIDOR
 
                                         switch (PulseVariable)
                                         {
-                                            case TPGEUtilities.ePulseVariable.A1:
+                                            case (byte)TPGEUtilities.ePulseVariable.A1:
                                                 drs[0].BeginEdit();
                                                 drs[0][24] = level;//PulseLevel
                                                 drs[0][28] = value;
                                                 drs[0].EndEdit();
                                                 break;
 
-                                            case TPGEUtilities.ePulseVariable.A2:
+                                            case (byte)TPGEUtilities.ePulseVariable.A2:
                                                 drs[0].BeginEdit();
                                                 drs[0][25] = level;//PulseLevel
                                                 drs[0][29] = value;
                                                 drs[0].EndEdit();
                                                 break;
 
-                                            case TPGEUtilities.ePulseVariable.A3:
+                                            case (byte)TPGEUtilities.ePulseVariable.A3:
                                                 drs[0].BeginEdit();
                                                 drs[0][26] = level;//PulseLevel
                                                 drs[0][30] = value;
                                                 drs[0].EndEdit();
                                                 break;
 
-                                            case TPGEUtilities.ePulseVariable.A4:
+                                            case (byte)TPGEUtilities.ePulseVariable.A4:
                                                 drs[0].BeginEdit();
                                                 drs[0][27] = level;//PulseLevel
                                                 drs[0][31] = value;
@@ -1228,7 +1228,7 @@ namespace CYVIDOR
                                                 break;
                                         }
 
-                                        if (PulseVariable == TPGEUtilities.ePulseVariable.A1 || PulseVariable == TPGEUtilities.ePulseVariable.A2 || PulseVariable == TPGEUtilities.ePulseVariable.A3 || PulseVariable == TPGEUtilities.ePulseVariable.A4)
+                                        if (PulseVariable == (byte)TPGEUtilities.ePulseVariable.A1 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A2 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A3 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A4)
                                         {
                                             if (ITable.Count > 0)
                                             {
@@ -1241,27 +1241,27 @@ namespace CYVIDOR
 
                                         switch (PulseVariable)
                                         {
-                                            case TPGEUtilities.ePulseVariable.A1:
+                                            case (byte)TPGEUtilities.ePulseVariable.A1:
                                                 drs[0].BeginEdit();
                                                 drs[0][24] = level;//PulseLevel
                                                 drs[0][28] = value;
                                                 drs[0].EndEdit();
                                                 break;
 
-                                            case TPGEUtilities.ePulseVariable.A2:
+                                            case (byte)TPGEUtilities.ePulseVariable.A2:
                                                 drs[0].BeginEdit();
                                                 drs[0][25] = level;//PulseLevel
                                                 drs[0][29] = value;
                                                 drs[0].EndEdit();
                                                 break;
 
-                                            case TPGEUtilities.ePulseVariable.A3:
+                                            case (byte)TPGEUtilities.ePulseVariable.A3:
                                                 drs[0].BeginEdit();
                                                 drs[0][26] = level;//PulseLevel
                                                 drs[0][30] = value;
                                                 drs[0].EndEdit();
                                                 break;
-                                            case TPGEUtilities.ePulseVariable.A4:
+                                            case (byte)TPGEUtilities.ePulseVariable.A4:
                                                 drs[0].BeginEdit();
                                                 drs[0][27] = level;//PulseLevel
                                                 drs[0][31] = value;
@@ -1269,7 +1269,7 @@ namespace CYVIDOR
                                                 break;
                                         }
 
-                                        if (PulseVariable == TPGEUtilities.ePulseVariable.A1 || PulseVariable == TPGEUtilities.ePulseVariable.A2 || PulseVariable == TPGEUtilities.ePulseVariable.A3 || PulseVariable == TPGEUtilities.ePulseVariable.A4)
+                                        if (PulseVariable == (byte)TPGEUtilities.ePulseVariable.A1 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A2 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A3 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A4)
                                         {
                                             if (ITable.Count > 0)
                                             {
@@ -1284,21 +1284,21 @@ namespace CYVIDOR
                                     case 0x01:
                                         switch (PulseVariable)
                                         {
-                                            case TPGEUtilities.ePulseVariable.A1:
+                                            case (byte)TPGEUtilities.ePulseVariable.A1:
                                                 drs[0].BeginEdit();
                                                 drs[0][24] = level;//PulseLevel
                                                 drs[0][28] = value;
                                                 drs[0].EndEdit();
                                                 break;
 
-                                            case TPGEUtilities.ePulseVariable.A2:
+                                            case (byte)TPGEUtilities.ePulseVariable.A2:
                                                 drs[0].BeginEdit();
                                                 drs[0][25] = level;//PulseLevel
                                                 drs[0][29] = value;
                                                 drs[0].EndEdit();
                                                 break;
 
-                                            case TPGEUtilities.ePulseVariable.A3:
+                                            case (byte)TPGEUtilities.ePulseVariable.A3:
                                                 drs[0].BeginEdit();
                                                 drs[0][26] = level;//PulseLevel
                                                 drs[0][30] = value;
@@ -1306,8 +1306,8 @@ namespace CYVIDOR
                                                 break;
                                         }
 
-                                        if (PulseVariable == TPGEUtilities.ePulseVariable.A1 || PulseVariable == TPGEUtilities.ePulseVariable.A2 
-                                            || PulseVariable == TPGEUtilities.ePulseVariable.A3)
+                                        if (PulseVariable == (byte)TPGEUtilities.ePulseVariable.A1 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A2 
+                                            || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A3)
                                         {
                                             if (ITable.Count > 0)
                                             {
@@ -1319,27 +1319,27 @@ namespace CYVIDOR
                                     case 0x03:
                                         switch (PulseVariable)
                                         {
-                                            case TPGEUtilities.ePulseVariable.A1:
+                                            case (byte)TPGEUtilities.ePulseVariable.A1:
                                                 drs[0].BeginEdit();
                                                 drs[0][24] = level;//PulseLevel
                                                 drs[0][28] = value;
                                                 drs[0].EndEdit();
                                                 break;
 
-                                            case TPGEUtilities.ePulseVariable.A2:
+                                            case (byte)TPGEUtilities.ePulseVariable.A2:
                                                 drs[0].BeginEdit();
                                                 drs[0][25] = level;//PulseLevel
                                                 drs[0][29] = value;
                                                 drs[0].EndEdit();
                                                 break;
 
-                                            case TPGEUtilities.ePulseVariable.A3:
+                                            case (byte)TPGEUtilities.ePulseVariable.A3:
                                                 drs[0].BeginEdit();
                                                 drs[0][26] = level;//PulseLevel
                                                 drs[0][30] = value;
                                                 drs[0].EndEdit();
                                                 break;
-                                            case TPGEUtilities.ePulseVariable.A4:
+                                            case (byte)TPGEUtilities.ePulseVariable.A4:
                                                 drs[0].BeginEdit();
                                                 drs[0][27] = level;//PulseLevel
                                                 drs[0][31] = value;
@@ -1348,7 +1348,7 @@ namespace CYVIDOR
 
                                         }
 
-                                        if (PulseVariable == TPGEUtilities.ePulseVariable.A1 || PulseVariable == TPGEUtilities.ePulseVariable.A2 || PulseVariable == TPGEUtilities.ePulseVariable.A3 || PulseVariable == TPGEUtilities.ePulseVariable.A4)
+                                        if (PulseVariable == (byte)TPGEUtilities.ePulseVariable.A1 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A2 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A3 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A4)
                                         {
                                             if (ITable.Count > 0)
                                             {
@@ -1360,27 +1360,27 @@ namespace CYVIDOR
                                     case 0x05:
                                         switch (PulseVariable)
                                         {
-                                            case TPGEUtilities.ePulseVariable.A1:
+                                            case (byte)TPGEUtilities.ePulseVariable.A1:
                                                 drs[0].BeginEdit();
                                                 drs[0][24] = level;//PulseLevel
                                                 drs[0][28] = value;
                                                 drs[0].EndEdit();
                                                 break;
 
-                                            case TPGEUtilities.ePulseVariable.A2:
+                                            case (byte)TPGEUtilities.ePulseVariable.A2:
                                                 drs[0].BeginEdit();
                                                 drs[0][25] = level;//PulseLevel
                                                 drs[0][29] = value;
                                                 drs[0].EndEdit();
                                                 break;
 
-                                            case TPGEUtilities.ePulseVariable.A3:
+                                            case (byte)TPGEUtilities.ePulseVariable.A3:
                                                 drs[0].BeginEdit();
                                                 drs[0][26] = level;//PulseLevel
                                                 drs[0][30] = value;
                                                 drs[0].EndEdit();
                                                 break;
-                                            case TPGEUtilities.ePulseVariable.A4:
+                                            case (byte)TPGEUtilities.ePulseVariable.A4:
                                                 drs[0].BeginEdit();
                                                 drs[0][27] = level;//PulseLevel
                                                 drs[0][31] = value;
@@ -1389,7 +1389,7 @@ namespace CYVIDOR
 
                                         }
 
-                                        if (PulseVariable == TPGEUtilities.ePulseVariable.A1 || PulseVariable == TPGEUtilities.ePulseVariable.A2 || PulseVariable == TPGEUtilities.ePulseVariable.A3 || PulseVariable == TPGEUtilities.ePulseVariable.A4)
+                                        if (PulseVariable == (byte)TPGEUtilities.ePulseVariable.A1 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A2 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A3 || PulseVariable == (byte)TPGEUtilities.ePulseVariable.A4)
                                         {
                                             if (ITable.Count > 0)
                                             {

@@ -480,7 +480,7 @@ namespace CYVIDOR
             string sd;
             switch (mstabledataformat)
             {
-                case eFieldFormats.BIN:
+                case eFieldFormats.O:
                     // Binary format converts the hex data of the first reply row to bits using the
                     // bit count in cell 8, then reports those bits as octal. Other formats pass
                     // the cell text through unchanged.
@@ -659,7 +659,7 @@ namespace CYVIDOR
                 // The trailing 24 bits are replaced by the slot's iq value before conversion to a
                 // 112-bit string.
                 sdata = sdata.Substring(0, sdata.Length - 6) + iq.ToString("X6");
-                string sbdata = mytools.GetBinFormat(eFieldFormats.HEX, sdata, 112);
+                string sbdata = mytools.GetBinFormat(eFieldFormats.H, sdata, 112);
                 int startIndex = 0, objectlength = 0;
                 if (String.Compare(sdata.Substring(0, 2), "00") == 0) //Uplink
                 {

@@ -16,6 +16,13 @@ namespace NationalInstruments.UI.WindowsForms
     {
         private SwitchStyle _switchStyle;
 
+        /// <summary>Text shown beside the switch.</summary>
+        public string Caption
+        {
+            get { return Text; }
+            set { Text = value; }
+        }
+
         public SwitchStyle SwitchStyle
         {
             get { return _switchStyle; }

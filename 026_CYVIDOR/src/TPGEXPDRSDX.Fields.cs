@@ -1,0 +1,192 @@
+// The SDX screen's controls, state and events that its files use and the first commit does not declare.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using DorbeVan;
+using System.Windows.Forms;
+using NationalInstruments.UI;
+using NationalInstruments.UI.WindowsForms;
+using TalsaVex;
+using TPGEUtilities;
+
+namespace CYVIDOR
+{
+    public partial class TPGEXPDRSDX : UserControl
+    {
+        #region Controls
+        private ComboBox cboTestMode = new ComboBox(), cboInterrType = new ComboBox(), cboPMode = new ComboBox(), cboPulseChar = new ComboBox();
+        private ComboBox cboQuad = new ComboBox(), cboTrigger = new ComboBox(), Port = new ComboBox();
+        private CheckBox chkBurst = new CheckBox(), chkDouble = new CheckBox(), chkInterference = new CheckBox(), chkInterlace = new CheckBox();
+        private CheckBox chkMSBurstSquitter = new CheckBox(), chkScopeTrigger = new CheckBox(), chkStartStop = new CheckBox(), chkSuppressionOut = new CheckBox();
+        private Button cmdDefault = new Button(), cmdLoad = new Button();
+        private DataGridView dgdBlockTx = new DataGridView(), dgdDBLReply = new DataGridView(), dgdInterrTable = new DataGridView();
+        private DataGridView dgdReply = new DataGridView(), dgdTransmitter = new DataGridView();
+        private GroupBox grpBlockTx = new GroupBox(), grpDBLInterr = new GroupBox(), grpDBLReplyInfo = new GroupBox(), grpIReplyInfo = new GroupBox();
+        private GroupBox grpIReplyInfoSync = new GroupBox(), grpInterrTable = new GroupBox(), grpNormal = new GroupBox(), grpTestMode = new GroupBox();
+        private Label lblAA = new Label(), lblQuadrant = new Label(), lblWS = new Label();
+        private NumericEdit numAA = new NumericEdit(), numAAInt = new NumericEdit(), numAAOrig = new NumericEdit(), numBurstNSquitter = new NumericEdit();
+        private NumericEdit numBurstSpacing = new NumericEdit(), numCabLoss = new NumericEdit(), numCabLossBot = new NumericEdit();
+        private NumericEdit numDBLInterrMC = new NumericEdit(), numDBLInterrMS = new NumericEdit(), numDBLRplyMC = new NumericEdit(), numDBLRplyMS = new NumericEdit();
+        private NumericEdit numDBLSpacing = new NumericEdit(), numFreq = new NumericEdit(), numIPerBurst = new NumericEdit(), numIRatio = new NumericEdit();
+        private NumericEdit numInterrTriggerOffset = new NumericEdit(), numMCBottomPercReply = new NumericEdit(), numMCTopPercReply = new NumericEdit();
+        private NumericEdit numMSBottomPercReply = new NumericEdit(), numMSTopPercReply = new NumericEdit();
+        private NumericEdit numPLP1 = new NumericEdit(), numPLP2 = new NumericEdit(), numPLP3 = new NumericEdit(), numPLP4 = new NumericEdit();
+        private NumericEdit numPRF = new NumericEdit(), numPower = new NumericEdit(), numPwrBottom = new NumericEdit();
+        private NumericEdit numReplyBModeC = new NumericEdit(), numReplyBModeS = new NumericEdit(), numReplyBPRF = new NumericEdit();
+        private NumericEdit numReplyMSBPRF = new NumericEdit(), numReplyMSBPerc = new NumericEdit(), numReplyMSTPRF = new NumericEdit(), numReplyMSTPerc = new NumericEdit();
+        private NumericEdit numReplyTModeC = new NumericEdit(), numReplyTModeS = new NumericEdit(), numReplyTPRF = new NumericEdit();
+        private NumericEdit numSuppresionPerc = new NumericEdit(), numWS = new NumericEdit(), SPR = new NumericEdit(), triggerLevel = new NumericEdit();
+        private SplitContainer splitMain = new SplitContainer();
+        private Switch swTopBottom = new Switch(), swhBurst = new Switch();
+        private TextBox txtBottomInterr = new TextBox(), txtDBLReplyDelay = new TextBox(), txtDBLReplyJitter = new TextBox(), txtIReplyDelay = new TextBox();
+        private TextBox txtIReplyJitter = new TextBox(), txtMCBottomPercReply = new TextBox(), txtMCTopPercReply = new TextBox();
+        private TextBox txtMSBottomPercReply = new TextBox(), txtMSTopPercReply = new TextBox(), txtRCModeACode = new TextBox(), txtReplayDelay = new TextBox();
+        private TextBox txtReplyAltitude = new TextBox(), txtReplyBModeC = new TextBox(), txtReplyBModeS = new TextBox(), txtReplyBPRF = new TextBox();
+        private TextBox txtReplyContent = new TextBox(), txtReplyDelayMS = new TextBox(), txtReplyJitter = new TextBox(), txtReplyJitterMS = new TextBox();
+        private TextBox txtReplyModeACode = new TextBox(), txtReplyTModeC = new TextBox(), txtReplyTModeS = new TextBox(), txtReplyTPRF = new TextBox();
+        private TextBox txtTopInterr = new TextBox();
+        private uctrlScope.rtcaScope measScope = new uctrlScope.rtcaScope();
+        private BackgroundWorker backBurstOneShot = new BackgroundWorker(), backBurstOneShotCounters = new BackgroundWorker(), backRateData = new BackgroundWorker();
+        #endregion
+
+        #region State
+        private DataSet dataSetSDX = new DataSet();
+        public List<ISchema> ITable = new List<ISchema>();
+        private TPGEUtility mytools = new TPGEUtility();
+        private TPGEContainer myContainer;
+        public byte PulseVariable;
+        private readonly int AllTableEntry = -1;
+        private string TailString = "", CountryString = "", MSFormat = "", S1403SmenuFormat = "", measpulse = "", ReplyAATrapped = "", ReplyFrameTrapped = "";
+        private string pulseinterfstate = "OFF", pulsevarstate = "OFF", genpowertopcontrol = "";
+        private bool LoadingPage, skipactions, canrefreshit = true, pendinggetratedata, ImportFromITable, LoadedDblInterrogationFile, NoOneShotBurstRunning = true;
+        private bool burstspacing, SPI_Pulse_present, AllowSendITableToDSP = true, ready25, readyverylow, DoubleMode, ModeSExtSquitter;
+        private double _diversity;
+        private byte releasenumber, _atcrbssubmode, _modessubmode, InterrogationMode, S1403AtcrbsMode, ModeSAddress, ModeSTableType, ReplyDFTrapped = 255;
+        private eSDXInstruments _instrument;
+        private eSDXModeSModes msmode;
+        private eSDXModeSTableStyle ModeSTableStyle;
+        private eFieldFormats ModeSTableDataFormat, mstabledataformat;
+        private eSDXATCRBSModes ATCRBSMode;
+        private eXPDRFrameCounts TDFTrapped, BDFTrapped;
+        private eXPDRSDXPathTarget genpowertarget;
+        private eXPDRReplySource _synctarget;
+        private eActionEvent actionEvent;
+        private short restoresyncSlot;
+        private int ModeSTableEntry, TypeTableEntry, ModeSSyncEntry, InterrogationMaskIdTrapped = -1, previousMode, previousTest, _previousstep;
+        private int _maxdelay, _maxjitter, _mindelay = 1000000, _minjitter = 1000000;
+        private short syncSlot, _genprf, _sqtratemask;
+        private int[][] _modeminmaxdelay = new int[2][];
+        private double ModeSPrePulsePosition, minpwr, maxpwr, CPeriodicPercentReply, PeriodicQueriesRate, PeriodicDBQueriesRate;
+        private double pulseampoffset, pulseposoffset, pulsewidthoffset, pulseslsampoffset, pulseslsposoffset, pulseslswidthoffset;
+        private double pulseinterfamp, pulseinterfpos, pulseinterfspacing, pulseinterfwidth;
+        private double bursttopintr, burstbotintr, bursttotalTopATCRBS, bursttotalTopATCRBSReplies, bursttotalTopMS, bursttotalTopMSReplies;
+        private double bursttotalBotATCRBS, bursttotalBotATCRBSReplies, bursttotalBotMS, bursttotalBotMSReplies;
+        private double genpowertop, genpowertopoffset, genpowerbottom, genpowerbottomcoerce, genfrequency, genfrequencyoffset, genextsync;
+        private double gensuppamp, gensupppos, gensuppwidth, genscopetriggerpos;
+        private int genscopesyncout, genscopesyncoutdme, gensetupref, gensetupprf, gensetupmod, gensetupgate, gensetupvideo, gensetupbottom;
+        private List<int[]> llcount = new List<int[]>();
+        private System.Diagnostics.Stopwatch StartStandBy = new System.Diagnostics.Stopwatch();
+        private s1403_smenu[] S1403Smenu { get { return smenu; } }
+        #endregion
+
+        #region Events
+        private cboSDXInterrType_OnSelectedIndexChanged br;
+        private cboSDXTestMode_OnSelectedIndexChanged bs;
+        private cboSDXTrigger_OnSelectedIndexChanged bt;
+        private cboSDXPulseChar_OnSelectedIndexChanged bu;
+        private swSDXTopBottom_OnStateChanged bv;
+        private numSDXWS_OnAfterChangeValue bx;
+        private numSDXAA_OnAfterChangeValue bz;
+        private numSDXtriggerLevel_OnAfterChangeValue ca;
+        private cboSDXQuad_OnSelectedIndexChanged cb;
+        private numSDXSPR_OnAfterChangeValue cc;
+        private numSDXSPR_OnVisibleChanged cd;
+        private chkSDXStartStop_OnCheckedChanged ce;
+        private chkSDXCapture_OnCheckedChanged cf;
+        private numSDXPRF_OnAfterChangeValue cg;
+        private backSDXRateData_OnDoWork cv;
+        private numSuppresionPerc_OnAfterChangeValue cw;
+        private numSDXPwrBottom_OnAfterChangeValue cx;
+        private chkSDXScopeTrigger_OnCheckedChanged cy;
+        private numSDXInterrScopeOffset_OnAfterChangeValue cz;
+        private ReTransmission dc;
+        private cboSDXPort_OnSelectedIndexChanged bw;
+        private numSDXBurstSpacing_OnAfterChangeValue BurstSpacingChanged;
+        private swhSDXBurst_OnStateChanged BurstStateChanged;
+        private numCablosBottom_OnAfterChangeValue CableLossBotChanged;
+        private numCablos_OnAfterChangeValue ChoiceClosing;
+        private cmdSDXDefault_OnTextChanged DefaultClicked;
+        private chkSDXDouble_OnCheckedChanged DoubleModeChanged;
+        private numSDXFreq_OnAfterChangeValue InitialInterrogationIntervalChanged;
+        private chkSDXInterference_OnCheckedChanged InterferenceChanged;
+        private numSDXIPerBurst_OnAfterChangeValue InterrPerBurstChanged;
+        private chkSDXBurst_OnCheckedChanged IsBurstModeChanged;
+        private swhSDXBurst_OnInteractionModeChanged IsMode;
+        private cmdSDXLoad_OnTextChanged LoadClicked;
+        private numPower_OnAfterChangeValue PowerChange;
+        private cmdSDXSave_OnTextChanged SaveClicked;
+        private chkSuppressionOut_OnCheckedChanged SuppressionChanged;
+        private dgdSDXReply_OnCellDoubleClick ViewBitsClicked;
+
+        public event cboSDXInterrType_OnSelectedIndexChanged EventSDXInterrTypeOnSelectedIndexChanged { add { br += value; } remove { br -= value; } }
+        public event cboSDXTestMode_OnSelectedIndexChanged EventSDXTestModeOnSelectedIndexChanged { add { bs += value; } remove { bs -= value; } }
+        public event cboSDXTrigger_OnSelectedIndexChanged EventSDXTriggerOnSelectedIndexChanged { add { bt += value; } remove { bt -= value; } }
+        public event cboSDXPulseChar_OnSelectedIndexChanged EventSDXPulseCharOnSelectedIndexChanged { add { bu += value; } remove { bu -= value; } }
+        public event swSDXTopBottom_OnStateChanged EventSDXTopBottomOnStateChanged { add { bv += value; } remove { bv -= value; } }
+        public event numSDXWS_OnAfterChangeValue EventSDXWSOnAfterChangeValue { add { bx += value; } remove { bx -= value; } }
+        public event numSDXAA_OnAfterChangeValue EventSDXAAOnAfterChangeValue { add { bz += value; } remove { bz -= value; } }
+        public event numSDXtriggerLevel_OnAfterChangeValue EventSDXTriggerLevelOnAfterChangeValue { add { ca += value; } remove { ca -= value; } }
+        public event cboSDXQuad_OnSelectedIndexChanged EventSDXQuadOnSelectedIndexChanged { add { cb += value; } remove { cb -= value; } }
+        public event numSDXSPR_OnAfterChangeValue EventSDXSPROnAfterChangeValue { add { cc += value; } remove { cc -= value; } }
+        public event numSDXSPR_OnVisibleChanged EventSDXSPROnVisibleChanged { add { cd += value; } remove { cd -= value; } }
+        public event chkSDXStartStop_OnCheckedChanged EventSDXStartStopOnCheckedChanged { add { ce += value; } remove { ce -= value; } }
+        public event chkSDXCapture_OnCheckedChanged EventSDXCaptureOnCheckedChanged { add { cf += value; } remove { cf -= value; } }
+        public event numSDXPRF_OnAfterChangeValue EventSDXPRFOnAfterChangeValue { add { cg += value; } remove { cg -= value; } }
+        public event backSDXRateData_OnDoWork EventSDXPeriodicGetRateDataOnDoWork { add { cv += value; } remove { cv -= value; } }
+        public event numSuppresionPerc_OnAfterChangeValue EventSDXSuppresionPercOnAfterChangeValue { add { cw += value; } remove { cw -= value; } }
+        public event numSDXPwrBottom_OnAfterChangeValue EventSDXPwrBottomOnAfterChangeValue { add { cx += value; } remove { cx -= value; } }
+        public event chkSDXScopeTrigger_OnCheckedChanged EventSDXScopeTriggerOnCheckedChanged { add { cy += value; } remove { cy -= value; } }
+        public event numSDXInterrScopeOffset_OnAfterChangeValue EventSDXInterrScopeOffsetOnAfterChangeValue { add { cz += value; } remove { cz -= value; } }
+        public event ReTransmission EventReTransmission { add { dc += value; } remove { dc -= value; } }
+        public event numSDXBurstSpacing_OnAfterChangeValue EventSDXBurstSpacingOnAfterChangeValue { add { BurstSpacingChanged += value; } remove { BurstSpacingChanged -= value; } }
+        public event swhSDXBurst_OnStateChanged EventSDXBurstStartOnStateChanged { add { BurstStateChanged += value; } remove { BurstStateChanged -= value; } }
+        public event numCablosBottom_OnAfterChangeValue EventSDXCablosBottomOnAfterChangeValue { add { CableLossBotChanged += value; } remove { CableLossBotChanged -= value; } }
+        public event numCablos_OnAfterChangeValue EventSDXCablosOnAfterChangeValue { add { ChoiceClosing += value; } remove { ChoiceClosing -= value; } }
+        public event cmdSDXDefault_OnTextChanged EventSDXDefaultOnTextChanged { add { DefaultClicked += value; } remove { DefaultClicked -= value; } }
+        public event chkSDXDouble_OnCheckedChanged EventSDXDoubleOnCheckedChanged { add { DoubleModeChanged += value; } remove { DoubleModeChanged -= value; } }
+        public event chkSDXInterference_OnCheckedChanged EventSDXInterferenceOnCheckedChanged { add { InterferenceChanged += value; } remove { InterferenceChanged -= value; } }
+        public event numSDXIPerBurst_OnAfterChangeValue EventSDXIPerBurstOnAfterChangeValue { add { InterrPerBurstChanged += value; } remove { InterrPerBurstChanged -= value; } }
+        public event chkSDXBurst_OnCheckedChanged EventSDXBurstOnCheckedChanged { add { IsBurstModeChanged += value; } remove { IsBurstModeChanged -= value; } }
+        public event swhSDXBurst_OnInteractionModeChanged EventSDXBurstOnInteractionModeChanged { add { IsMode += value; } remove { IsMode -= value; } }
+        public event cmdSDXLoad_OnTextChanged EventSDXLoadOnTextChanged { add { LoadClicked += value; } remove { LoadClicked -= value; } }
+        public event numPower_OnAfterChangeValue EventSDXPowerOnAfterChangeValue { add { PowerChange += value; } remove { PowerChange -= value; } }
+        public event cmdSDXSave_OnTextChanged EventSDXSaveOnTextChanged { add { SaveClicked += value; } remove { SaveClicked -= value; } }
+        public event chkSuppressionOut_OnCheckedChanged EventSDXSuppressionOutOnCheckedChanged { add { SuppressionChanged += value; } remove { SuppressionChanged -= value; } }
+        public event dgdSDXReply_OnCellDoubleClick EventSDXReplyOnCellDoubleClick { add { ViewBitsClicked += value; } remove { ViewBitsClicked -= value; } }
+        public event cboSDXPort_OnSelectedIndexChanged EventSDXPortOnSelectedIndexChanged { add { bw += value; } remove { bw -= value; } }
+        #endregion
+
+        /// <summary>
+        /// Signal parameters the native Mode S decoder (EVMENIA_XPDRModeSCore.dll) takes by reference.
+        /// </summary>
+        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential)]
+        private struct phaseparam
+        {
+        }
+
+        /// <summary>
+        /// The schema of a single interrogation on an antenna for the high (mode 0) or low (mode 1) power test.
+        /// </summary>
+        public ISchema GetSingleInterrSchema(eXPDRSDXAntennaType antenna, eXPDRSDXTestType test)
+        {
+            return GetSingleInterrSchema((int)antenna, (int)test);
+        }
+
+        public TPGEXPDRSDX(TPGEContainer container)
+        {
+            myContainer = container;
+            InitializeComponent();
+        }
+    }
+}
