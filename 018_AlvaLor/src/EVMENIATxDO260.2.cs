@@ -6,7 +6,7 @@ using TPGEUtilities;
 
 namespace AlvaLor
 {
-    public partial class EVMENIATxDO260 : UserControl
+    public partial class TPGETxDO260 : UserControl
     {
 		/// <summary>
 		/// Copies one generator's settings in table 2 onto another, each found by GenName. Only the

@@ -13,9 +13,9 @@ using TPGEUtilities;
 
 namespace AlvaLor
 {
-    #region EVMENIATxDO260
+    #region TPGETxDO260
 
-    public partial class EVMENIATxDO260 : UserControl
+    public partial class TPGETxDO260 : UserControl
     {
         #region LoadTest
 
@@ -1149,5 +1149,5 @@ namespace AlvaLor
         }
         #endregion GetReplyPulse
     }
-    #endregion EVMENIATxDO260
+    #endregion TPGETxDO260
 }

@@ -6,7 +6,7 @@ using NationalInstruments.UI;
 
 namespace AlvaLor
 {
-    public partial class EVMENIATxDO260 : UserControl
+    public partial class TPGETxDO260 : UserControl
     {
         /// <summary>
         /// Handles a click, on the start/stop CheckBox. Keeps cboSMode enabled, when

@@ -7,10 +7,10 @@ using System.Runtime.Serialization.Formatters.Binary;
 
 namespace AlvaLor
 {
-    public partial class EVMENIATxDO260 : UserControl
+    public partial class TPGETxDO260 : UserControl
     {
         #region Constructor
-        public EVMENIATxDO260() {
+        public TPGETxDO260() {
             InitializeComponent();
             
             // Runs after InitializeComponent, so the dataset, its tables and bound controls

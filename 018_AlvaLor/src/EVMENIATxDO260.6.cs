@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace AlvaLor
 {
-	public partial class EVMENIATxDO260 : UserControl
+	public partial class TPGETxDO260 : UserControl
 	{
 	}
 }

@@ -1,7 +1,7 @@
 namespace AlvaLor {
     using System;
     
-    public partial class EVMENIATxDO260 {
+    public partial class TPGETxDO260 {
         
         private System.Drawing.Graphics graph1;
 
@@ -3091,7 +3091,7 @@ namespace AlvaLor {
             this.label5.Text = "Reference :";
             this.label5.Visible = false;
             // 
-            // EVMENIATxDO260
+            // TPGETxDO260
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -3117,7 +3117,7 @@ namespace AlvaLor {
             this.Controls.Add(this.grpPulse);
             this.Controls.Add(this.dgdGenerators);
             this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.Name = "EVMENIATxDO260";
+            this.Name = "TPGETxDO260";
             this.Size = new System.Drawing.Size(631, 686);
             ((System.ComponentModel.ISupportInitialize)(this.datasetTxDO260)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTableTest)).EndInit();

@@ -8,7 +8,7 @@ using TPGEUtilities;
 
 namespace AlvaLor
 {
-    public partial class EVMENIATxDO260 : UserControl
+    public partial class TPGETxDO260 : UserControl
     {
         /// <summary>
         /// Every generator waveform buffer is allocated at this fixed byte length.
@@ -383,7 +383,7 @@ namespace AlvaLor
         /// anything else touches them. The panel starts as available to start and not loading a
         /// test.
         /// </summary>
-        public EVMENIATxDO260(TPGEContainer mc)
+        public TPGETxDO260(TPGEContainer mc)
         {
             InitializeComponent();
             this.myContainer = mc;
