@@ -1,14 +1,9 @@
 using System.Windows.Forms;
-using ADSBMessages;
-using DataEncryptor;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using TPGEData;
 using AlvaLor;
 using TPGEUtilities;
 using DorbeVan;
-using TPGEMessage.Encoders;
-using TPGEMessage.Decoders;
 using TPGEFruitPower;
 
 namespace PelsaDex

@@ -9,7 +9,6 @@ using TPGEMessage;
 using TPGEReedSol;
 using TPGEUtilities;
 using TPGEFruitPower;
-using uctrlScope;
 using UATencoding;
 using TrafficDisplay;
 

@@ -6,12 +6,10 @@ using TPGEUtilities;
 using TPGEMessage;
 using System.Windows;
 using System.Data;
-using TPGECrypto;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.IO.Ports;
 using System.Text;
-using TRMConstants;
 
 namespace PelsaDex
 {    

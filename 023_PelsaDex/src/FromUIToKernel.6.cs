@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
-using EVMENIAMessage;
+using TPGEMessage;
 
 namespace PelsaDex
 {

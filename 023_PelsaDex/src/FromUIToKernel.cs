@@ -3,7 +3,7 @@ using System.Linq;
 using System.Text;
 using TPGEMessage;
 using System.Net.Sockets;
-using TPGEDictionary;
+using SoltaVel;
 using TrafficDisplay;
 
 using TPGEUtilities;

@@ -10,7 +10,6 @@ namespace PelsaDex
         /// assigned here, so it has to be set before ang() is evaluated. See ang() for the only
         /// path where its value is actually reached.
         /// </summary>
-        private frmTMain myform;
 
       
         #region TP2154 Visibility and Enabled states for TCAS II, PELRIZA IACE, UAT and MR tab

@@ -8,14 +8,11 @@ using TPGEMessage;
 using AlvaLor;
 using DorbeVan;
 using TPGEReedSol;
-using CyviDor;
+using CYVIDOR;
 using TPGEFruitPower;
-using TPGEFPGateway;
 using TalsaVex;
 using GarneVik;
 
-using TPGE1090FruitPower;
-using TPGEModeSFruitGateway;
 
 namespace PelsaDex
 {

@@ -1,4 +1,4 @@
-using EVMENIAUtilities;
+using TPGEUtilities;
 
 namespace PelsaDex
 {

@@ -1,10 +1,9 @@
 using System.Resources;
 using GarneVik;
-using TPGEDictionary;
+using SoltaVel;
 using TPGEExportData;
 using TPGEMessage;
 using TPGEUtilities;
-using TPGEUtilities.FileParsing;
 
 namespace PelsaDex
 {

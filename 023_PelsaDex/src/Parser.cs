@@ -2,27 +2,11 @@ using System.Collections.Concurrent;
 using System.Windows.Forms;
 using System.ServiceModel;
 using System.Data.SqlClient;
-using AppConfig;
 using System.Net.Mail;
-using CsvHelper;
-using NationalInstruments.DAQmx;
 using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.UI;
-using NationalInstruments.Analysis.Math;
-using NationalInstruments.Analysis.Conversion;
-using MessageLib;
-using Dictionary;
-using Comm;
-using Containers;
-using ReedSolomonRS;
-using UserControls;
-using XPDRISchemaLib;
-using XPDRSDX2000;
-using FPNUM;
-using AppLog;
-using EventViewerLib;
 using TrafficDisplay;
-using ExportData;
+using TPGEExportData;
 
 namespace PelsaDex
 {

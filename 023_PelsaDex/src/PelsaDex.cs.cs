@@ -19,9 +19,7 @@ using DorbeVan;
 using TPGEUtilities;
 using AlvaLor;
 
-using UATenc;
-using TPGEDictionary;
-using TPGEXpdr;
+using SoltaVel;
 
 namespace PelsaDex
 {

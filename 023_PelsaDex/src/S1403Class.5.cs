@@ -7,17 +7,10 @@ using System.Data;
 
 namespace PelsaDex
 {
-    public static class S1403Class
+    public static partial class S1403Class
     {
         private static DataTable CaptureTable;
         private static UInt32[] CaptureMaskid;
-        public static bool RTCA_ORIG;
-        public static UInt16 CaptureFilter;
-        public static bool CaptureState;
-        private static bool FirstCapture;
-        private static long PreviousCaptureTime;
-        private static bool CaptureClear;
-        private static AutoResetEvent autoEvent;
         /// <summary>
         /// Builds CaptureMaskid from the CaptureFilter bits. 0x04 is DF11, 0x08 is I, 0x10 is S,
         /// 0x20 is A, 0x40 is T then V, 0x80 is E then P, and 0x100 is O. Bits 0x01 and 0x02 add

@@ -4,7 +4,6 @@ using PelsaDex;
 using TPGEUtilities;
 using System.Data;
 using System.Threading;
-using static TPGEUtilities.eSDXEnum;
 
 
 namespace PelsaDex

@@ -1,11 +1,10 @@
 using System;
 using System.Windows.Forms;
-using EVMENIADictionary;
+using SoltaVel;
 using GarneVik;
 using TalsaVex;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using DorbeVan;
-using ThreadSafeControlProperty;
 using System.Linq;
 using System.Data;
 

@@ -11,21 +11,13 @@ using System.Windows.Forms;
 using System.Timers;
 using Timer = System.Windows.Forms.Timer;
 using GarneVik;
-using TPGEDictionary;
-using TPGEMessageOut;
+using SoltaVel;
 using TPGEReedSol;
-using TPGESiteResolve;
 using TPGEUtilities;
-using TPGEClientSocketSender;
-using TPGEVariousConversion;
 using AlvaLor;
-using uctrlScope;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using System.IO;
-using IPAddressControlLib;
-using EEPROMEntrySelectionCS;
-using SuperVisionCS;
 using TPGEExportData;
 #endregion
 
@@ -59,17 +51,12 @@ namespace PelsaDex
         #endregion
 
         #region Public Variables
-        public static eEProcessor WhichEProcessor;
-        public static string TTG7000SysSettingFile;
-        public static TPGEUtility mytools;
         #endregion
 
         #region Private Variables
         /// <summary>
         /// Indexed by (int)WhichEProcessor, one flag per processor.
         /// </summary>
-        bool[] Ready25ByEProcessor = new bool[2];
-        public static AutoResetEvent doScenarioMember;
         #endregion
                
         void SetSignalOnOff(ushort txnum, double value, byte state)

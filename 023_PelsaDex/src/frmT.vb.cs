@@ -6,8 +6,6 @@ using NationalInstruments.UI;
 using System.ServiceModel;
 using NationalInstruments.UI.WindowsForms;
 using System.Runtime.Serialization.Formatters;
-using DSX2000Net;
-using PelsaDex.My;
 using AlvaLor;
 
 namespace PelsaDex
@@ -19,10 +17,7 @@ namespace PelsaDex
 		public TPGEModeSPulse tcasSModeSPulse;
 		public TPGEATCRBSPulse tcasSMBATCRBSPulse;
 		public TPGEModeSPulse tcasSMBModeSPulse;
-		public static DataSet currentDataSet;
-		public static TPGEScenario currentScenario;
 		
-		public static TPGEUtilities.TPGEUtility mytools;
 		
 		/// <summary>
 		/// Rebuilds all 20 pulse slots (16 ATCRBS followed by 4 Mode S) from the SMLat tables and

@@ -12,7 +12,7 @@ using AlvaLor;
 using TPGEMessage;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using UatEncoding;
+using UATencoding;
 using System.ServiceModel;
 using System.Data.SqlClient;
 using System.ServiceModel.Description;

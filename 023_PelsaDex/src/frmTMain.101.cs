@@ -13,7 +13,7 @@ using TPGEMessage;
 using TPGEReedSol;
 using SYTATIX;
 using UATencoding;
-using TPGEDictionary;
+using SoltaVel;
 using DorbeVan;
 using TPGEUtilities;
 using TPGEFruitPower;

@@ -11,37 +11,27 @@ using TPGEFruitPower;
 using AlvaLor;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using uctrlScope;
 using System.Data;
 using System.Net.Sockets;
 using System.Globalization;
-using ComponentLibrary;
-using PositionWayPoints;
-using VectorGraphLibrary;
 using System.Linq;
 using System.Xml.Serialization;
 using System.IO.Compression;
 using Microsoft.Win32;
-using IPAddressControlLib;
 
 namespace PelsaDex
 {
     public partial class frmTMain : Form
     {
         private byte currentPage;
-        public TPGEIntruder tcasIntruder;
         public TPGEWaypoints tcasWaypoints;
         public TPGEPosWaypoints tcasPosWaypoints;
-        public static DataSet currentDataSet;       
         public static TPGEScenario currentScenario = null;
 
         public ArrayList collectionSoftkeyByMenu; // contains all Soft keys user control sorted by Menu
         public bool ActivatedTouchCtrls = false;
         public string AppTitle = "";
-        public static byte currentMenu = (byte)eMenu.Intruders;
 
-        public static TPGEContainer myContainer;
-        public static TPGEUtility mytools;
         
         #region Waypoint Display Land
         private void HandleEventRemoveWaypointOnTextChanged(object sender, EventArgs e)

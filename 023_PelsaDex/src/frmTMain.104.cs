@@ -7,7 +7,7 @@ using System.ServiceProcess;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 
-using TPGEDictionary;
+using SoltaVel;
 using TPGEExportData;
 using TPGEMessage;
 using AlvaLor;

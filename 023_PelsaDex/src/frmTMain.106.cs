@@ -1,8 +1,4 @@
 namespace PelsaDex {
-    using APIErrorNumbers;
-    using BetterControlLibraries;
-    using BetterControlLibraries.BetterComboBox;
-    using IPAddressControlLib;
     using Microsoft.Win32;
     using NationalInstruments.UI;
     using NationalInstruments.UI.WindowsForms;
@@ -22,9 +18,7 @@ namespace PelsaDex {
     using System.Linq;
     using SYTATIX;
     using CYVIDOR;
-    using static uctrlScope.frmScope;
     using TPGEExportData;
-    using uctrlScope;
 
     public partial class frmTMain : Form {
 

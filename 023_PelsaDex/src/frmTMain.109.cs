@@ -4,9 +4,9 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using System.ServiceModel;
 using DorbeVan;
-using EVMENIAMessage;
+using TPGEMessage;
 using AlvaLor;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using GarneVik;
 using CYVIDOR;
 
@@ -18,15 +18,8 @@ namespace PelsaDex
         public static TPGEXPDRSettings evmeniaXPDRSettings;
         public static TPGEXPDRSDX evmeniaXPDRSDX;
 
-        public bool ActivatedTouchCtrls;
 
-        bool[] Ready25ByEProcessor;
 
-        public static eEProcessor WhichEProcessor;
-        public static eScenarioType scenarioRunning;
-        public static bool IsScenarioRunning;
-        public static byte TxReleaseNumber;
-        public static EVMENIAUtility mytools;
         /// <summary>
         /// The test argument is compared against TestType values cast to int. A value with no case
         /// falls through and nothing is sent to the generators.

@@ -8,8 +8,8 @@ using System.Security.Principal;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 
-using EVMENIAMessage;
-using EVMENIAUtilities;
+using TPGEMessage;
+using TPGEUtilities;
 using AlvaLor;
 
 

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using TPGEMessage;
-using TPGEDictionary;
+using SoltaVel;
 using AlvaLor;
 using TPGEReedSol;
 using DorbeVan;

@@ -7,8 +7,6 @@ namespace PelsaDex
 {
 	public partial class frmTMain : System.Windows.Forms.Form
 	{
-		public static AlvaLor.EVMENIATransponder evmeniaTransponder;
-		public static AlvaLor.TPGEXPDRSettings evmeniaXPDRSettings;
 
 		private void HandleEventXPDRGenOnOffOnStateChanged(object sender, ActionEventArgs e)
 		{

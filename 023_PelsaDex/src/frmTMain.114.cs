@@ -10,7 +10,7 @@ using TPGEUtilities;
 using DorbeVan;
 using GarneVik;
 using AlvaLor;
-using TPGEDictionary;
+using SoltaVel;
 using CYVIDOR;
 using UATencoding;
 using System.Linq;

@@ -5,7 +5,7 @@ using System.Data;
 using SYTATIX;
 using NationalInstruments.UI;//for scopes
 using NationalInstruments.UI.WindowsForms;
-using TPGEDictionary;
+using SoltaVel;
 using TalsaVex;
 using AlvaLor;
 using GarneVik;
@@ -14,7 +14,7 @@ using System.Security.Cryptography;
 
 namespace PelsaDex
 {
-    public class frmTMain : System.Windows.Forms.Form
+    public partial class frmTMain : System.Windows.Forms.Form
     {
         internal const int TOKEN_ADJUST_PRIVILEGES = 32;
 
@@ -22,9 +22,6 @@ namespace PelsaDex
 
         public AlvaLor.TPGEXPDRTx tpgeXPDRTx;
         public static CYVIDOR.TPGEXPDRSDX tpgeXPDRSDX;
-        public static System.Collections.ArrayList collectionMenus;
-        public static byte currentMenu;
-        public static TPGEUtility mytools;
 
         private void UpdateXPDRTxFromXPDRSDX()
         {

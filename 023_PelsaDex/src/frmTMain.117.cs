@@ -2,22 +2,18 @@ using System;
 using System.Windows.Forms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using TPGEMessages;
 using GarneVik;
 using TPGEUtilities;
 using SYTATIX;
-using TPGEDictionary;
+using SoltaVel;
 using TPGEReedSol;
 using DorbeVan;
 using AlvaLor;
-using uctrlTraffic;
-using uctrlScope;
-using DataEncryptor;
 using System.Data;
 using System.ServiceProcess;
 using System.IO.Ports;
 using System.Xml.Serialization;
-using TPGExportData;
+using TPGEExportData;
 
 namespace PelsaDex
 {

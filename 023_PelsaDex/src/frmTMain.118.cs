@@ -5,30 +5,24 @@ using System.Linq;
 using System.Security.Principal;
 using System.Windows;
 using System.Windows.Forms;
-using System.Windows.Forms.Integration;
 using System.Xml.Linq;
 
 using AlvaLor;
 using CYVIDOR;
-using EVMENIAUtilities;
-using Ipc;
+using TPGEUtilities;
 using GarneVik;
 using System.Security.Permissions;
-using EVMENIAFruitPower;
+using TPGEFruitPower;
 
-using BetterComboBox;
 
 namespace PelsaDex
 {
     public partial class frmTMain : System.Windows.Forms.Form
     {      
-        internal const int TOKEN_ADJUST_PRIVILEGES = 0x00000020;
         
         public TPGEXPDRTx evmeniaXPDRTx = null;
         public TPGEXPDRDBLInterr evmeniaXPDRDBLInterr = null;
         
-        public static TPGEXPDRSDX evmeniaXPDRSDX;       
-        public static EVMENIAUtility mytools;
         
         /// <summary>
         /// Copies the transmitter page's settings into the interference-pulse (SDX) page. Column

@@ -7,21 +7,16 @@ using System.Windows.Forms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using DorbeVan;
-using EVMENIADictionary;
-using EVMENIADictionary.Receive;
-using EVMENIADictionary.Send;
+using SoltaVel;
 using AlvaLor;
-using EVMENIAExportData;
-using EVMENIAFruitPower;
-using EVMENIAMessage;
-using EVMENIAReedSol;
+using TPGEExportData;
+using TPGEFruitPower;
+using TPGEMessage;
+using TPGEReedSol;
 using PelsaDex.Properties;
-using EVMENIATransponderServiceClasses;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using SYTATIX;
 using CYVIDOR;
-using static UATencoding.UAT_Encoding;
-using System.Windows.Media.Animation;
 using System.Linq;
 
 namespace PelsaDex

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Collections;
 using System.Windows.Forms;
-using System.Windows.Forms.Integration;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using System.IO.Ports;

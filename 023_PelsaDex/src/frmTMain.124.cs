@@ -9,11 +9,10 @@ namespace PelsaDex
 	using System.Windows.Forms;
 	using NationalInstruments.UI;
 	using NationalInstruments.UI.WindowsForms;
-	using SytaTix;
-	using EVMENIAControls;
+	using SYTATIX;
 	using DorbeVan;
-	using EVMENIAMessage;
-	using EVMENIAUtilities;
+	using TPGEMessage;
+	using TPGEUtilities;
 
 
 	#endregion

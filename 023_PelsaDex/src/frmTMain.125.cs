@@ -9,7 +9,7 @@ using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using GarneVik;
 using DorbeVan;
-using TPGEDictionary;
+using SoltaVel;
 using TPGEExportData;
 using TPGEReedSol;
 using AlvaLor;

@@ -8,21 +8,16 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
-using EVMENIAUtilities;
+using TPGEUtilities;
 using GarneVik;
 using AlvaLor;
-using PelsaDexDisplay.BetterControls;
-using EVMENIAControls;
 
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using System.ServiceProcess;
 using System.Drawing.Drawing2D;
 
-using DataEncryptor;
-using uctrlScope;
-using EVMENIAValidations;
-using EVMENIAExportData.EVMENIAExportExtentions;
+using TPGEExportData;
 
 namespace PelsaDex
 {
@@ -30,19 +25,13 @@ namespace PelsaDex
 	{
 		#region Class Attributes
 
-		private eActionEvent actionEvent;
-		private bool AuthorizedRefreshPages;
-		public bool doBackProcessWaitOne;
 		public static EVMENIAVersions mainScreen;
 		public static TPGESMLat evmeniaSMLat;
 		public TPGESMLatBlock evmeniaSMLatB;
-		public static System.Data.DataSet currentDataSet;
-		public bool ActivatedTouchCtrls;
 		#endregion
 
 		#region Class ManagedStrings
 
-		public string AppTitle;
 
 		#endregion
 
@@ -50,15 +39,10 @@ namespace PelsaDex
 
 		public AutoResetEvent doBackProcess = new AutoResetEvent(false);
 
-        public static eScenarioType scenarioRunning = eScenarioType.NONE;
-        public static eScenarioType scenarioTypeSelected = eScenarioType.NONE;
 
-        public static bool IsScenarioRunning = false;
 
-        public static EVMENIAUtilities.EVMENIAUtility mytools;
 
         // Infrastructure
-        public static AutoResetEvent doScenarioMember = new AutoResetEvent(false);
         #region Scenario Common Routinus/Functions
 
         #region Multilateration

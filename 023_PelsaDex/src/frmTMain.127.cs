@@ -9,20 +9,18 @@ using System.Security.Principal;
 
 
 
-using EVMENIAUtilities;
+using TPGEUtilities;
 using DorbeVan;
-using EVMENIADictionary;
-using ReedSol;
-using EVMENIAMessage;
+using SoltaVel;
+using TPGEReedSol;
+using TPGEMessage;
 using CYVIDOR;
-using uctrlScope;
-using DataEncryptor;
-using EVMENIAFruitPower;
+using TPGEFruitPower;
 using TalsaVex;
 using PelsaDex;
 using AlvaLor;
 
-using EVMENIAExportData;
+using TPGEExportData;
 using GarneVik;
 using TrafficDisplay;
 using System.Diagnostics.Eventing.Reader;

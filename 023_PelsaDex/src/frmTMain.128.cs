@@ -5,7 +5,7 @@ using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using GarneVik;
 using DorbeVan;
-using TPGEDictionary;
+using SoltaVel;
 using TPGEFruitPower;
 using TPGEMessage;
 using PelsaDex.Properties;

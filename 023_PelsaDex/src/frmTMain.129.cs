@@ -1,5 +1,5 @@
-using EVMENIADictionary;
-using EVMENIAUtilities;
+using SoltaVel;
+using TPGEUtilities;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using System;
@@ -15,16 +15,10 @@ namespace PelsaDex
     public partial class frmTMain : Form
     {
         public BackgroundWorker backWaitingForHighPwr;
-        private eActionEvent actionEvent;
-        private bool AuthorizedRefreshPages;
         public eScenarioMode PowerMode;
         public eTimeStampMode RcvrTimeStampMode;
-        public static DataSet currentDataSet;
-        public static AlvaLor.EVMENIAScenario currentScenario;
         private eScenarioMode[] PowerModeByEProcessor;
         public string TTG7000PELRIZAConfigFile;
-        public static eEProcessor WhichEProcessor;
-        public static EVMENIAUtilities.EVMENIAUtility mytools;
         private void HandleEventMultiScenarioModeOnSelectedIndexChanged(object sender, EventArgs e)
         {
             var cboSMode = (ComboBox)sender;

@@ -7,7 +7,6 @@ using Microsoft.Win32;
 using System.Security;
 using System.Net.NetworkInformation;
 using System.Data.SqlClient;
-using DataEncryptor;
 using PelsaDex.Properties;
 
 namespace PelsaDex

@@ -3,8 +3,8 @@ using System.Windows.Forms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using GarneVik;
-using EVMENIADictionary;
-using EVMENIAMessage;
+using SoltaVel;
+using TPGEMessage;
 using System.IO;
 
 namespace PelsaDex

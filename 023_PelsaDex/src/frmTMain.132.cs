@@ -6,7 +6,6 @@ namespace PelsaDex
     using System.Globalization;
     using System.Windows.Forms;
     using System.ServiceModel;
-    using DataEncryptor;
 
     using NationalInstruments.UI;
     using NationalInstruments.UI.WindowsForms;
@@ -14,7 +13,7 @@ namespace PelsaDex
     using TPGEUtilities;
     using TPGEMessage;
     using UATencoding;
-    using TPGEDictionary;
+    using SoltaVel;
     using DorbeVan;
     using SYTATIX;
     using AlvaLor;
@@ -23,7 +22,6 @@ namespace PelsaDex
     using CYVIDOR;
     using TalsaVex;
 
-    using IPAddressControlLib;
 
     #region "Public Class"
 

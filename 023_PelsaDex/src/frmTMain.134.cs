@@ -5,13 +5,12 @@ using System.Collections;
 using System.Data;
 using System.Drawing.Drawing2D;
 using AlvaLor;
-using EVMENIAUtilities;
+using TPGEUtilities;
 namespace PelsaDex
 {
     public partial class frmTMain:Form
     {
         #region Constants
-        internal const int TOKEN_ADJUST_PRIVILEGES = 32;
         #endregion
         #region Public Declarations
         public EVMENIAIntruder tcasIntruder = null ;
@@ -19,11 +18,7 @@ namespace PelsaDex
         public TPGETCASTxFields evmeniaMLatMSSquitterDetails;
         public TPGEMLatMSSquitters evmeniaMLatOtherMS;
         public TPGETCASTxFields evmeniaMLatOtherMSDetails;
-        public static EVMENIAScenario currentScenario;
 
-        public bool ActivatedTouchCtrls;
-        public static DorbeVan.EVMENIAContainer myContainer;
-        public static EVMENIAUtilities.EVMENIAUtility mytools;
         #endregion
         #region MLat DropDown
         /// <summary>

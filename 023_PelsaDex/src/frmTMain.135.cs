@@ -10,14 +10,11 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using System.Net.Sockets;
 using AlvaLor;
-using DataEncryptor;
-using uctrlScope;
 using DorbeVan;
 using TPGEUtilities;
 using PelsaDex;
 using TrafficDisplay;
 
-using vbCYVIDOR;
 
 namespace PelsaDex 
 {

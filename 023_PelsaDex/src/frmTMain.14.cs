@@ -6,21 +6,18 @@ using System.Data;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Net.NetworkInformation;
-using EVMENIAUtilities;
-using EVMENIAMessage;
-using TPGEUATEncoder;
-using EVMENIAReedSol;
+using TPGEUtilities;
+using TPGEMessage;
+using TPGEReedSol;
 using SYTATIX;
 using System.Security.Cryptography;
 using Microsoft.Win32;
-using EVMENIADictionary;
+using SoltaVel;
 using DorbeVan;
 using uctrlScope;
 using NationalInstruments.UI;
-using NationalInstruments.Restricted;
 using System.ServiceModel;
 using NationalInstruments.UI.WindowsForms;
-using EVMENIAUtilities;
 using AlvaLor;
 
 namespace PelsaDex
@@ -29,7 +26,6 @@ namespace PelsaDex
     public partial class frmTMain : System.Windows.Forms.Form
     {
 
-        internal const int TOKEN_ADJUST_PRIVILEGES = 32;
 
         public TextBox txtMenuName;
 
@@ -37,8 +33,6 @@ namespace PelsaDex
 
         public byte FruitBoardNumber = 0;
 
-        public static EVMENIAScenario currentScenario;
-        public static rtcaScope currentScope;
         /// <summary>
         /// Signalled by HWEXEC_ScenarioNumGround once the ground station count has been set.
         /// </summary>
@@ -46,16 +40,11 @@ namespace PelsaDex
 
         public static eScenarioType scenarioTypeSelected;
         public static eTTGScenarioMode ScenarioMode;
-        public static string TTG7000ProductKey;
-        public static byte TxReleaseNumber;
-        public static short SpecialTestNumber;
-        public static EVMENIAUtility mytools;
 
         /// <summary>
         /// Signalled when a scenario member update finishes, including after a failed update or an
         /// ignored value.
         /// </summary>
-        public static AutoResetEvent doScenarioMember = new AutoResetEvent(false);
 
 
         /// <summary>

@@ -8,7 +8,6 @@ using NationalInstruments.UI.WindowsForms;
 using System.Windows.Forms;
 using System.ServiceModel;
 using System.Diagnostics;
-using IPAddressControlLib;
 using Microsoft.Win32;
 using System.Globalization;
 

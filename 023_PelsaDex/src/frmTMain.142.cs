@@ -20,24 +20,13 @@ namespace PelsaDex
 	{
 #region Variable Declaration
 
-		public eScenarioMode PowerMode;
-		public static TPGEVersions mainScreen;
 		public TPGEATGMode tcasATGMode;
 		public TPGEIPDialog tcasIPDialog;
 		public TPGEUAT tpgeUAT;
 		public TPGETGConnections tpgeTGConnections;
-		public static DataSet currentDataSet;
 		private bool DoTTG7000UATMode;
-		public bool ActivatedTouchCtrls;
 
-		private bool[] Ready25ByEProcessor;
 		public string TTG7000TGSettingsFile;
-		public string AppTitle;
-		public static eEProcessor WhichEProcessor;
-		public static bool IsScenarioRunning;
-		public static byte TxReleaseNumber;
-		public static TPGEContainer myContainer;
-		public static TPGEUtility mytools;
 
 #endregion
 

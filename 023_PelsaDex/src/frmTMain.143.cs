@@ -5,13 +5,13 @@ using System.IO;
 using System.Data;
 using System.Windows.Forms;
 
-using EVMENIAUtilities;
+using TPGEUtilities;
 using SYTATIX;
 using AlvaLor;
-using EVMENIAMessage;
+using TPGEMessage;
 using GarneVik;
 
-using EVMENIAReedSol;
+using TPGEReedSol;
 using NationalInstruments.UI.WindowsForms;
 
 namespace PelsaDex

@@ -12,22 +12,17 @@ using System.Globalization;
 using System.ServiceModel;
 using Microsoft.Win32;
 using GarneVik;
-using DataEncryptor;
 using TalsaVex;
 using CYVIDOR;
 
-using EVMENIAMessage.UI;
 
-using EVMENIATrafficDisplay;
-using EVMENIAReedSol;
-using UATDecoder;
+using TrafficDisplay;
+using TPGEReedSol;
 using System.ServiceProcess;
-using PelsaDex.UI;
-using PelsaDex.ENUMERADORES;
-using EVMENIAFruitPower;
-using EVMENIAMessage;
+using TPGEFruitPower;
+using TPGEMessage;
 using AlvaLor;
-using EVMENIAUtilities;
+using TPGEUtilities;
 
 namespace PelsaDex
 {

@@ -8,8 +8,7 @@ using System.Windows.Forms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms ;
 
-using BetterComboBoxNS;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using AlvaLor;
 
 namespace PelsaDex

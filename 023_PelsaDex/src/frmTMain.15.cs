@@ -3,15 +3,13 @@ using System.Data;
 using System.Linq;
 using System.ServiceModel;
 using System.Text;
-using System.Windows.Controls;
 using System.Windows.Forms;
 using DorbeVan;
-using EVMENIAMessage;
-using EVMENIAReedSol;
+using TPGEMessage;
+using TPGEReedSol;
 using AlvaLor;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using SYTATIX;
-using uctrlScope;
 
 namespace PelsaDex
 {

@@ -12,7 +12,7 @@ using NationalInstruments.UI;
 using GarneVik;
 using DorbeVan;
 using AlvaLor;
-using TPGEDictionary;
+using SoltaVel;
 using TPGEMessage;
 using SYTATIX;
 using TPGEUtilities;

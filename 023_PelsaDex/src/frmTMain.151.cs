@@ -6,7 +6,7 @@ using System.Resources;
 using TPGEUtilities;
 using DorbeVan;
 using TPGEMessage;
-using TPGEDictionary;
+using SoltaVel;
 using GarneVik;
 using TPGEFruitPower;
 using _Runtime_ = System.Runtime;

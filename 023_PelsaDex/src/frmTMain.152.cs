@@ -7,7 +7,6 @@ using PelsaDex.Properties;
 using AlvaLor;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using System.Windows.Forms.Integration;
 using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
@@ -16,8 +15,6 @@ using System.Data;
 using System.Security;
 using System.ServiceModel;
 using System.Linq;
-using BetterComboBox;
-using PPFChart = NationalInstruments.UI.WindowsForms.Chart;
 using System.Timers;
 using System.ComponentModel.Design.Serialization;
 

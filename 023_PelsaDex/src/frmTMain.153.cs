@@ -15,15 +15,14 @@ using NationalInstruments.UI.WindowsForms;
 
 using DorbeVan;
 using SYTATIX;
-using EVMENIAReedSol;
-using EVMENIADictionary;
+using TPGEReedSol;
+using SoltaVel;
 
-using EVMENIAUtilities;
+using TPGEUtilities;
 using AlvaLor;
 
-using uctrlScope;
 
-using EVMENIAFruitPower;
+using TPGEFruitPower;
 
 using GarneVik;
 

@@ -2,24 +2,16 @@ using System;
 using System.Windows.Forms;
 using System.ServiceModel;
 
-using System.Windows.Threading;
-using evmenia_container;
-using HWConfiguration;
-using EVMENIAValidation;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using AlvaLor;
-using EVMENIAFruitPower;
-using EVMENIAReedSol;
+using TPGEFruitPower;
+using TPGEReedSol;
 using System.ServiceModel.Description;
-using EVMENIADictionary;
+using SoltaVel;
 using NationalInstruments.UI.WindowsForms;
 using CYVIDOR;
-using evmenia_constants;
 using TalsaVex;
 using System.Timers;
-using DataEncryptor;
-using hex_message_decoder;
-using EVMENIASocketConnection;
 using NationalInstruments.UI;
 
 namespace PelsaDex

@@ -8,7 +8,7 @@ using System.Xml.Serialization;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using DorbeVan;
-using TPGEDictionary;
+using SoltaVel;
 using TPGEMessage;
 using TPGEReedSol;
 using AlvaLor;
@@ -16,7 +16,6 @@ using TPGEUtilities;
 using SYTATIX;
 using TalsaVex;
 using UATencoding;
-using uctrlScope;
 
 namespace PelsaDex
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using EVMENIAUtilities;
+using TPGEUtilities;
 
 namespace PelsaDex
 {

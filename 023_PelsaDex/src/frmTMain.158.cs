@@ -7,10 +7,7 @@ namespace PelsaDex
 {
     public partial class frmTMain : Form
     {
-        public System.Windows.Forms.TextBox txtMenuName;
-        public static AlvaLor.TPGEScenario currentScenario = new AlvaLor.TPGEScenario();
         public SoltaVel.TDictionary myTTG7000Dictionary;
-        public static TPGEUtilities.TPGEUtility mytools = new TPGEUtilities.TPGEUtility();
 
         /// <summary>
         /// Given the scenario table, build the vt transponder waypoint list

@@ -5,15 +5,10 @@ namespace PelsaDex
 {
     public partial class frmTMain : Form
     {
-        internal const int TOKEN_ADJUST_PRIVILEGES = 32;
 
-        public TextBox txtMenuName;
 
-        public static AlvaLor.EVMENIAScenario currentScenario;
 
-        public SoltaVel.TDictionary myTTG7000Dictionary;
 
-        public static EVMENIAUtilities.EVMENIAUtility mytools;
 
         /// <summary>
         /// Build schedule waypoints.

@@ -1,6 +1,6 @@
 using System;
 using System.Threading;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using System.Windows.Forms;
 
 namespace PelsaDex

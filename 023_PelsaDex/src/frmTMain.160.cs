@@ -5,18 +5,15 @@ using System.Text;
 using System.Windows.Forms;
 using System.ServiceModel;
 
-using TPGEDictionary;
+using SoltaVel;
 using DorbeVan;
 using TPGEMessage;
 using TPGEUtilities;
 using AlvaLor;
-using TicTacTec.TestSuite.ReedSolomon;
 using TPGEExportData;
 
 using System.Xml.Serialization;
 using System.Xml.Schema;
-using Utility.ModifyRegistry;
-using TPGEEventViewer;
 
 using System.Resources;
 
@@ -29,17 +26,12 @@ using System.ServiceProcess;
 using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.UI;
 
-using TPGEWiresharkCapture;
-using BetterComboBoxDLL;
-using uctrlScopeDLL;
-using NumericEntryX;
-using TPGEConnStringConfiguration;
+using NumericEntry;
 using System.Data.SqlTypes;
 using System.Linq;
 
 using System.Data.SqlClient;
 
-using TrafficTest;
 
 
 
@@ -50,26 +42,16 @@ namespace PelsaDex
 /// Main-screen form that builds interrogation buffers and timed message lists, picks UAT attenuator
 /// and antenna-switch settings, and adds sweep copies of reply messages.
 /// </summary>
-public class frmTMain : System.Windows.Forms.Form
+public partial class frmTMain : System.Windows.Forms.Form
 {
-    public AlvaLor.TPGEUAT tpgeUAT;
 
-    public static AlvaLor.TPGEScenario currentScenario;
 
-    private bool[] Ready25ByEProcessor = new bool[] { false, false, false };
-    public static eEProcessor WhichEProcessor;
 
-    public static eTTGScenarioMode ScenarioMode = eTTGScenarioMode.eTTGScenarioModeNone;
 
-    public static bool[] ReadyVeryLowByEProcessor = new bool[] { false, false, false };
-    public static byte TTG7000Mode = 0;
-    public static byte TxReleaseNumber = 1;
 
-    public static TPGEContainer myContainer;
 
     #region Methods
 
-    public static TPGEUtilities.TPGEUtility mytools;
 
     #region MR1030 Methods
 

@@ -11,17 +11,12 @@ using System.Text;
 using System.Windows;
 using System.Windows.Forms;
 using System.Windows.Forms.PropertyGridInternal;
-using BetterComboBoxNS;
-using DataEncryptor;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using AlvaLor;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using uctrlScope;
 using NumericEntry;
-using EVMENIAMessage;
-using NationalInstruments.ApplicationBuilder;
-using WinFormsXSDEditor;
+using TPGEMessage;
 using DorbeVan;
 namespace PelsaDex
 {

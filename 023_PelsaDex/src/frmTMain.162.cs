@@ -14,7 +14,7 @@ using System.Windows.Forms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using DorbeVan;
-using TPGEDictionary;
+using SoltaVel;
 using TPGEMessage;
 using TPGEReedSol;
 using AlvaLor;

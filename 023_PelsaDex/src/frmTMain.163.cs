@@ -7,7 +7,7 @@ using System.Threading;       // note the inclusion of the Threading namespace -
 using DorbeVan;
 using TPGEMessage;
 using TPGEReedSol;
-using TPGEDictionary;
+using SoltaVel;
 using AlvaLor;
 using TPGEUtilities;
 using System.ComponentModel;

@@ -16,25 +16,21 @@ using System.Linq;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 
-using StripRecorde;
-using GlobalConst;
-using WinDisplayScrollingPanel;
-using TPGEBITMaskLib;
 
 
-using EVMENIAUtilities;
+using TPGEUtilities;
 using DorbeVan;
 using AlvaLor;
 using CYVIDOR;
 using TalsaVex;
 using GarneVik;
-using EVMENIAExportData;
+using TPGEExportData;
 
-using uATEncoding;
-using EVMENIAMessage;
-using EVMENIAReedSol;
+using UATencoding;
+using TPGEMessage;
+using TPGEReedSol;
 using SYTATIX;
-using EVMENIADictionary;
+using SoltaVel;
 
 namespace PelsaDex
 {
@@ -61,7 +57,6 @@ namespace PelsaDex
         private bool UpdateRcvrData;
         private bool UpdateATELines;
         private bool IsRcvdSetToRelativeTime;
-        private bool AuthorizedRefreshPages;
         private bool ReplayJustCompleted;
         private bool RefreshPagesNoBack;
         public bool IsOSKOpen;
@@ -69,39 +64,26 @@ namespace PelsaDex
         /// verify if the configfile is ffs add-ins based
         /// </summary>
         public bool IsFFSAddIns;
-        public bool doBackProcessWaitOne;
 
-        public static EVMENIAVersions mainScreen;
         public TPGETCASRcvr tcasrcvrScreen;
         public TPGETCASRcvrTrap tcasrcvrTrap;
         public TPGETCASRcvrTrap tcasrcvrHigh;
         public TPGEATELines tcasATELines;
-        public static EVMENIATransponder evmeniaTransponder;
-        public TPGEATGMode tcasATGMode;
 
-        public static TPGEXPDRSDX evmeniaXPDRSDX;
-        public static EVMENIAScenario currentScenario;
 
         private BinaryReader br_abtgreader;
         private ushort avgCountJitter;
         private ushort avgCountDelay;
 
-        public string AppTitle;
         public string UserManualName;
 
         private byte sourceACKExportData;
         private Stopwatch cwatch = new Stopwatch();
         private Stopwatch swatchcompiling = new Stopwatch();
 
-        public AutoResetEvent doBackProcess;
         private AutoResetEvent doRefresh;
              
-        public static bool IsDEMO;
-        public static bool IsScenarioRunning;
 
-        public static byte TxReleaseNumber;
-        public static EVMENIAContainer myContainer;
-        public static EVMENIAUtility mytools;
 
         #endregion
         #region FromUIToDB ...

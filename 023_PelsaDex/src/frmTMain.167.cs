@@ -14,15 +14,12 @@ using System.ServiceModel;   //Necessary for the WCF implementation
 using System.ComponentModel;   //Necessary for the WCF implementation
 
 using GarneVik;
-using EVMENIAApplicationSetting;
-using SytaTix;
-using EVMENIAMessage;
-using EVMENIAExportData;
+using SYTATIX;
+using TPGEMessage;
+using TPGEExportData;
 using DorbeVan;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using AlvaLor;
-using uctrlScope;
-using PelsaDex.WCFTTGStatus;  //This is the wrapper
 
 namespace PelsaDex
 {

@@ -7,18 +7,8 @@ using System.Threading;
 
 using TPGEUtilities;
 using TPGEMessage;
-using PelsaDex.TPGEScenario;
-using PelsaDex.TCASSetting;
-using PelsaDex.TCASMain;
-using PelsaDex.PELRIZASettings;
-using PelsaDex.XPDRSettings;
-using PelsaDex.UATSettings;
-using PelsaDex.MULTISettings;
-using PelsaDex.MULTIMain;
 using System.Dynamic;
 using System.Drawing.Drawing2D;
-using SigGen;
-using DE2;
 
 namespace PelsaDex
 {

@@ -1,7 +1,5 @@
 namespace PelsaDex
 {
-    using BetterComboBox;
-    using DataEncryptor;
     using System;
     using System.Collections;
     using System.ComponentModel;
@@ -17,22 +15,18 @@ namespace PelsaDex
     using System.Threading;
     using System.Windows;
     using System.Windows.Forms;
-    using System.Windows.Forms.Integration;
     using GarneVik;
     using DorbeVan;
-    using TPGEDictionary;
+    using SoltaVel;
     using TPGEMessage;
-    using PelsaDex.My;
     using TPGEUtilities;
     using AlvaLor;
     using TalsaVex;
     using CYVIDOR;
     using TrafficDisplay;
-    using uctrlScope;
 
     public partial class frmTMain : Form
     {
-        internal const int TOKEN_ADJUST_PRIVILEGES = 32;                              // 0x0020
         public BackgroundWorker backWaitingForOEM;
         private bool DoBackRangeCalculation;
         private bool PendingdoMoveToPageSet;
@@ -40,7 +34,6 @@ namespace PelsaDex
         private double ownLongitude429;
         private double ownAltitude429;
         private double ownHeading429;
-        public bool doBackProcessWaitOne;
         private ushort pendingReCreateMSPosSquitters;
         private ushort pendingReUpdateGndInterrogationByOwnAddress;
         public TPGETCASMain tcasmainScreen;
@@ -48,22 +41,9 @@ namespace PelsaDex
         public static TPGETransponder tpgeTransponder;
         public static TPGESysErrors tpgeSysErrors;
         public TPGETxDO260 tpgeTxDO260;
-        public TPGEUAT tpgeUAT;
-        public static TPGEXPDRSDX tpgeXPDRSDX;
         public TPGEMultiReceiver tpgemulti;
-        public static TPGEScenario currentScenario;
         private byte sourceACT;
-        public AutoResetEvent doBackProcess;
         public static eScenarioType scenarioRunning;
-        public static eScenarioType scenarioTypeSelected;
-        public static ArrayList collectionMenus;
-        public static eTTGScenarioMode ScenarioMode;
-        public static bool IsScenarioRunning;
-        public static string TTG7000ProductKey;
-        public static byte TxReleaseNumber;
-        public static byte currentMenu;
-        public static TPGEUtility mytools;
-        public static AutoResetEvent doScenarioMember;
 
         /// <summary>
         /// Applies one remote own-aircraft command. Every path, including short or null data and

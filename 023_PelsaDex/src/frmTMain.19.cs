@@ -7,23 +7,18 @@ using UATencoding;
 using TPGEReedSol;
 using TPGEUtilities;
 using DorbeVan;
-using TPGEDictionary;
+using SoltaVel;
 using AlvaLor;
 
 namespace PelsaDex
 {
     public partial class frmTMain
     {
-        internal const int TOKEN_ADJUST_PRIVILEGES = 0x00000020;
 
-        public TPGETxDO260 tpgeTxDO260;
-        public static TPGEUtilities.eTTGScenarioMode ScenarioMode = TPGEUtilities.eTTGScenarioMode.eTTGScenarioMode_Default;
-        public static byte TxReleaseNumber = 0x00;
         public static TPGEContainer myContainer = new TPGEContainer();
         public static TPGEUtilities.TPGEUtility mytools = new TPGEUtilities.TPGEUtility();
 
         // Event based Execution for RTIP Calls
-        public static System.Threading.AutoResetEvent doScenarioMember = new System.Threading.AutoResetEvent(false);
 
         /// <summary>
         /// Handles one remote field command. The ASCII payload is split on commas as test index,

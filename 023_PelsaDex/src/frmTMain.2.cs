@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using TPGEMessage;
-using TPGEDictionary;
+using SoltaVel;
 using TPGEReedSol;
 using DorbeVan;
 using AlvaLor;

@@ -9,10 +9,10 @@ using System.Resources;
 using System.Runtime.Remoting.Messaging;
 using System.ServiceModel;
 using AlvaLor;
-using EVMENIAExportData;
-using EVMENIAUtilities;
+using TPGEExportData;
+using TPGEUtilities;
 using CYVIDOR;
-using EVMENIAFruitPower;
+using TPGEFruitPower;
 using uctrlScope;
 
 namespace PelsaDex
@@ -20,11 +20,6 @@ namespace PelsaDex
     public partial class frmTMain : Form
     {
         public static TTGVersions myVersions;
-        public static rtcaScope currentScope;
-        public static eEProcessor WhichEProcessor;
-        public static eTTGScenarioMode ScenarioMode;
-        public static EVMENIAUtility mytools;
-        public static AutoResetEvent doScenarioMember;
 
         #region Measurement_SetParameters
         /// <summary>

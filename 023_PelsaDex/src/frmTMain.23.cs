@@ -11,30 +11,21 @@ using System.Net.Sockets;
 using System.Net.NetworkInformation;
 using Microsoft.Win32;
 
-using UATHandleEncoding;
-using EVMENIAExportData;
+using TPGEExportData;
 using NumericEntry;
-using EVMENIADictionary;
-using EVMENIAMessage;
+using SoltaVel;
+using TPGEMessage;
 using SYTATIX;
 using DorbeVan;
-using EVMENIAUtilities;
-using EVMENIAFruitPower;
+using TPGEUtilities;
+using TPGEFruitPower;
 using TalsaVex;
 using CYVIDOR;
 using TrafficDisplay;
 using AlvaLor;
-using BetterComboBox;
-using DataEncryptor;
 using GarneVik;
-using TPGEXMLConfigurationReader;
-using TPGEXPDRTXConfigurationReader;
-using EVMENIAUtilities.MessageLog;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using EVMENIAUtilities.SettingsManager;
-using System.Windows.Interop;
-using IPAddressControlLib;
 using System.Windows;
 
 namespace PelsaDex

@@ -4,7 +4,7 @@ using System.Data.OleDb;
 using System.IO.Ports;
 using System.Text;
 using System.Windows.Forms;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using CYVIDOR;
 
 namespace PelsaDex

@@ -3,13 +3,8 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using System.ServiceProcess;
-using TPGEMiscellaneous;
-using TPGEDictionary;
-using TPGEScriptModel;
-using TPGETools;
+using SoltaVel;
 using AlvaLor;
-using TPGECommandList;
-using TPGECommandHelpLibrary;
 using NumericEntry;
 using System.Linq;
 

@@ -10,14 +10,12 @@ using System.Windows.Forms;
 using System.ServiceModel;
 using System.Security.Cryptography;
 using GarneVik;
-using TPGECommon.Enums;
 using DorbeVan;
 using TPGEReedSol;
 using AlvaLor;
 using TPGEUtilities;
 using CYVIDOR;
 using TPGEFruitPower;
-using ScenarioSetting;
 using SYTATIX;
 
 namespace PelsaDex

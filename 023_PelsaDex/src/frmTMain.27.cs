@@ -3,7 +3,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Diagnostics;
 using AlvaLor;
-using EVMENIAUtilities;
+using TPGEUtilities;
 
 
 namespace PelsaDex

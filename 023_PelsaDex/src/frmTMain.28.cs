@@ -4,10 +4,9 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ServiceProcess;
-using EVMENIAExportData;
-using EVMENIAMessages;
+using TPGEExportData;
 using AlvaLor;
-using EVMENIAUtilities;
+using TPGEUtilities;
 
 namespace PelsaDex
 {

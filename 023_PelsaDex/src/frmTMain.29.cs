@@ -5,17 +5,16 @@ using System.Text;
 using System.Windows.Forms;
 
 using AlvaLor;
-using EVMENIAMessage;
+using TPGEMessage;
 using UATencoding;
 using DorbeVan;
-using EVMENIAUtilities;
-using EVMENIADictionary;
+using TPGEUtilities;
+using SoltaVel;
 using TalsaVex;
 using SYTATIX;
 using CYVIDOR;
-using TPGEATCTranspondTest;
 using GarneVik;
-using EVMENIAReedSol;
+using TPGEReedSol;
 
 using System.Xml.Serialization;
 namespace PelsaDex

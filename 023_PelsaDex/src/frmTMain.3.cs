@@ -17,20 +17,12 @@ namespace PelsaDex
     public partial class frmTMain : Form
     {
 
-        public TextBox txtMenuName;
-        public static TPGEScenario currentScenario = null;
         public static rtcaScope currentScope = null;
-        public static eScenarioType scenarioTypeSelected = eScenarioType.NONE;
-        public static eTTGScenarioMode ScenarioMode = eTTGScenarioMode.EDIT;
-        public static string TTG7000ProductKey;
-        public static byte TxReleaseNumber;
-        public static TPGEUtility mytools = new TPGEUtility();
 
         /// <summary>
         /// Set at the end of every handler so the caller waiting on a panel command can continue.
         /// It is auto-reset, so each Set releases one waiter.
         /// </summary>
-        public static System.Threading.AutoResetEvent doScenarioMember = new AutoResetEvent(false);
 
 
         #region Double Tapping

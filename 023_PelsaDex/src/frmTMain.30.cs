@@ -5,30 +5,20 @@ using System.Security.Cryptography.X509Certificates;
 using System.Security.Principal;
 using System.Text;
 using System.Windows.Forms;
-using System.Windows.Forms.Integration;
 
-using DataEncryptor;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using GarneVik;
 using DorbeVan;
-using TPGEDictionary;
-using TPGEESA;
+using SoltaVel;
 using TPGEExportData;
 using TPGEFruitPower;
-using BrireRex;
 using TPGEMessage;
-using TPGEMOPsUtilities;
-using TPGENetwork;
-using TPGERFConfigTESFT;
-using TPGEScript;
-using TPGETDSpectrum;
 using AlvaLor;
 using TPGEUtilities;
 using SYTATIX;
 using TalsaVex;
 using CYVIDOR;
-using uctrlScope;
 
 namespace PelsaDex
 {

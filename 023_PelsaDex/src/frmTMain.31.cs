@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using System.ServiceProcess;
 
-using EVMENIAUtilities;
+using TPGEUtilities;
 using DorbeVan;
 using NationalInstruments;
 using NationalInstruments.UI;

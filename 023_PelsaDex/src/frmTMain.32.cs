@@ -6,14 +6,13 @@ using System.Security;
 using System.Security.Policy;
 using System.Security.Principal;
 
-using EVMENIAUtilities;
-using EVMENIAMessage;
-using EVMENIADictionary;
-using EVMENIAReedSol;
+using TPGEUtilities;
+using TPGEMessage;
+using SoltaVel;
+using TPGEReedSol;
 using DorbeVan;
 using SYTATIX;
 using GarneVik;
-using uctrlScope;
 
 namespace PelsaDex
 {

@@ -8,7 +8,7 @@ using TPGEMessage;
 using TPGEReedSol;
 using TPGEExportData;
 using TPGEUtilities;
-using TPGEDictionary;
+using SoltaVel;
 using DorbeVan;
 using PelsaDex.Properties;
 using UATencoding;

@@ -12,15 +12,13 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using GarneVik;
 using DorbeVan;
-using TPGEDictionary;
+using SoltaVel;
 using TPGEExportData;
 using TPGEMessage;
 using AlvaLor;
 using TPGEUtilities;
 using TalsaVex;
 using CYVIDOR;
-using static PelsaDex.GblModule_TPGE;
-using BetterComboBox;
 using System.Data;
 using System.Runtime.Serialization.Json;
 

@@ -15,20 +15,13 @@ namespace PelsaDex
 {
     public partial class frmTMain : System.Windows.Forms.Form
     {
-        public static TTGVersions myVersions;
-        public static AlvaLor.TPGEVersions mainScreen;
-        public AlvaLor.TPGESWProg tpgeswprogScreen;
-        public static AlvaLor.TPGETransponder tpgeTransponder;
 
-        public AlvaLor.TPGEXPDRTx tpgeXPDRTx;
         public AlvaLor.TPGETCASTxFields tpgeXPDRTxIntrFields;
         public AlvaLor.TPGETCASTxFields tpgeXPDRTxReplyFields;
 
         public AlvaLor.TPGEXPDRDBLInterr tpgeXPDRDBLInterr;
         public AlvaLor.TPGETCASTxFields tpgeXPDRBDLIntrFields;
 
-        public static CYVIDOR.TPGEXPDRSDX tpgeXPDRSDX;
-        public static DorbeVan.TPGEContainer myContainer;
 
         /// <summary>
         /// PutVersionsDataGridSotfwareUpdate: puts versions to DataGrid SotfwareUpdate die to the updates on it.

@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using AlvaLor;
 using DorbeVan;
 
@@ -15,15 +15,11 @@ namespace PelsaDex
 		public EVMENIAScenario ttgMultilaterationScenario;
 
 		// Other Mode S Squitter table and screen for Alterantive Address and non-ADSB messages 09-Jan-2016
-		public TPGEMLatMSSquitters evmeniaMLatSquitters;
 		public TPGEMLatMSSchedule evmeniaMLatMSSchedule;
-		public TPGETCASTxFields evmeniaMLatMSSquitterDetails;
 		public EVMENIATransmitter evmeniaMLatOneShotMsg;
 		public TPGESConfigs evmeniaMLatSConfigs;
 
 		//Other Mode S Squitter
-		public TPGEMLatMSSquitters evmeniaMLatOtherMS;
-		public TPGETCASTxFields evmeniaMLatOtherMSDetails;
 		public TPGEMLatMSSchedule evmeniaMLatOtherMSSchedule;
 
 		//UAT ADSB
@@ -45,8 +41,6 @@ namespace PelsaDex
 		/// be assigned before any Initialize method here runs. Being static, they are shared by
 		/// every instance of the window.
 		/// </summary>
-		public static EVMENIAContainer myContainer;
-		public static EVMENIAUtility mytools;
 
 
 		private void InitializeTTGMultilaterationScenarioControlEvents()

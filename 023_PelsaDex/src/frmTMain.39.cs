@@ -5,9 +5,8 @@ using System.Xml.XPath;
 using System.Runtime.CompilerServices;
 using System.Net.Sockets;
 
-using TPGEPCMsg;
-using UATEncoding;
-using TPGEDictionary;
+using UATencoding;
+using SoltaVel;
 using AlvaLor;
 using DorbeVan;
 using TPGEMessage;
@@ -17,26 +16,12 @@ using TPGEUtilities;
 using TPGEReedSol;
 using CYVIDOR;
 using TPGEFruitPower;
-using TcasFile;
-using TPGESDEncoding;
-using TPGEAlert;
-using TPGEIRinput;
-using TPGEMF195Encoding;
-using TPGEReplay;
 using GarneVik;
 using Microsoft.VisualBasic.Devices;
-using TPGEConversionMath;
-using GpsFile;
-using TPGEGPS;
 using System.Xml.Serialization;
-using TPGEToteMessage;
 using TrafficDisplay;
-using TPGEGetMACAddress;
-using TPGEXMLParser;
-using TPGEEngSCETester;
 using System.ServiceProcess;
 
-using  DataEncryptor;
 
 namespace PelsaDex
 {
@@ -47,7 +32,6 @@ namespace PelsaDex
         /// one-shot panels. It must be assigned before their Initialize methods run, because each
         /// panel receives the value current at construction time.
         /// </summary>
-        public static TPGEContainer myContainer;
 
         #region Screen Variables
        // MLat 1030/1090 TX Blocks
@@ -64,9 +48,7 @@ namespace PelsaDex
         //Misscompare
         public TPGEMisscompare tcasMissCompare;
         // ATG Mode
-        public TPGEATGMode tcasATGMode;
         // IP Dialog
-        public TPGEIPDialog tcasIPDialog;
         // 1030/1090 OSs
         public TPGETCASTxFields tpgeMLatOneShotFrameDetails;
         // MLat 1030B TXing
@@ -80,7 +62,6 @@ namespace PelsaDex
         // Sce/Data Schema
         public TPGESceSchema tpgeSceDataSchema;
         //UAT
-        public TPGEUAT tpgeUAT;
         // UAT Settings
         public TPGETCASSettings uatSettingScreen;
         #endregion // Screen Variables

@@ -5,7 +5,7 @@ using System.Diagnostics;
 using System.Timers;
 using GarneVik;
 using DorbeVan;
-using TPGEDictionary;
+using SoltaVel;
 using TPGEUtilities;
 using AlvaLor;
 

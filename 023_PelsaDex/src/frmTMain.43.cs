@@ -9,13 +9,12 @@ using System.Collections;
 using System.Text.RegularExpressions;
 using Microsoft.Win32.SafeHandles;
 
-using TPGEDictionary;
+using SoltaVel;
 using DorbeVan;
 using TPGEMessage;
-using SytaTix;
+using SYTATIX;
 using TPGEUtilities;
 using AlvaLor;
-using uctrlScope;
 using CYVIDOR;
 using TPGEFruitPower;
 using NumericEntry;
@@ -23,9 +22,7 @@ using NumericEntry;
 using NationalInstruments.UI; 
 using NationalInstruments.UI.WindowsForms;
 
-using BetterComboBox;
 using TalsaVex;
-using DataEncryptor;
 
 namespace PelsaDex
 {

@@ -8,32 +8,20 @@ using System.ServiceProcess;
 using System.Timers;
 using System.Windows.Forms;
 
-using Ini;
-using DataEncryptor;
 
 using GarneVik;
 using DorbeVan;
-using TPGEControls;
-using TPGEDataProvider;
-using TPGEDictionary;
-using TPGEEngDB;
+using SoltaVel;
 using TPGEMessage;
-using TPGEModesInterface;
-using TPGENumericEntry;
-using TPGERand;
+using NumericEntry;
 using TPGEReedSol;
-using TPGETimeSeriesViewer;
-using TPGETrafficDisplay;
-using TPGEUATEncoding;
+using TrafficDisplay;
+using UATencoding;
 using AlvaLor;
 using TPGEUtilities;
 using SYTATIX;
 using TalsaVex;
-using TPGEDevModeIF;
-using TPGEXPDRSDX;
 using CYVIDOR;
-using TPGEISCFSIF;
-using uctrlScope;
 namespace PelsaDex
 {
     public partial class frmTMain

@@ -6,10 +6,9 @@ using System.ServiceModel;
 using System.ServiceProcess;
 using System.Linq;
 using TPGEUtilities;
-using TPGEDictionary;
+using SoltaVel;
 using DorbeVan;
 using PelsaDex;
-using System.Windows.Controls;
 using System.Drawing;
 
 namespace PelsaDex

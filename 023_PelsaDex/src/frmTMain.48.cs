@@ -10,7 +10,6 @@ using System.Data.SqlClient;
 using System.Runtime.InteropServices;
 using System.Linq ;
 using System.ComponentModel.Design ;
-using DataEncryptor;
 using System.Security.Cryptography;
 using System.ServiceProcess;
 using System.Xml.Serialization;

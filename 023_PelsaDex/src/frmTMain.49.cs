@@ -9,8 +9,6 @@ using System.Media;
 using System.ServiceProcess;
 using System.Text;
 using System.Windows.Forms;
-using System.Windows.Forms.Integration;
-using System.Windows.Media.Animation;
 using NationalInstruments.UI.WindowsForms;
 using GarneVik;
 using AlvaLor;

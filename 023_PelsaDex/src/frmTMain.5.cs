@@ -9,7 +9,6 @@ using Microsoft.Win32;
 using AlvaLor;
 using TPGEUtilities;
 using System.ServiceModel;
-using IPAddressControlLib;
 using System.Net.NetworkInformation;
 using SYTATIX;
 using NationalInstruments.UI.WindowsForms;
@@ -23,20 +22,14 @@ namespace PelsaDex
     {
         #region Variable Declarations
 
-        public static TPGEScenario currentScenario;
-        public TextBox txtMenuName;
 
-        public static eScenarioType scenarioTypeSelected = eScenarioType.Standard;
-        public static TPGEUtility mytools;
 
         //eActionEvent Enumeration defines the setting environment
-        private eActionEvent actionEvent = eActionEvent.Locked;
 
         /// <summary>
         /// AutoResetEvent: each Set releases one waiting thread and resets. Every handler here
         /// calls Set once, in its finally block.
         /// </summary>
-        public static System.Threading.AutoResetEvent doScenarioMember;
 
         #endregion
 

@@ -15,11 +15,10 @@ using DorbeVan;
 using TPGEUtilities;
 using TPGEMessage;
 using TPGEReedSol;
-using TPGEDictionary;
+using SoltaVel;
 using SYTATIX;
 using AlvaLor;
 using CYVIDOR;
-using uatBSDpacket;
 using TalsaVex;
 
 namespace PelsaDex

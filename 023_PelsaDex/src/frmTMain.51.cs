@@ -2,9 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.Threading;
 using DorbeVan;
-using EVMENIADictionary;
+using SoltaVel;
 using System.Security.Cryptography;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using AlvaLor;
 
 namespace PelsaDex

@@ -13,11 +13,11 @@ using AlvaLor;
 using CYVIDOR;
 using TalsaVex;
 using System.Windows.Forms;
-using EVMENIAReedSol;
+using TPGEReedSol;
 
 using TrafficDisplay;
-using EVMENIADictionary;
-using EVMENIAExportData;
+using SoltaVel;
+using TPGEExportData;
 using GarneVik;
 
 

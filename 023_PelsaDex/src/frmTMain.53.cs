@@ -8,9 +8,9 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DorbeVan;
-using EVMENIAMessage;
+using TPGEMessage;
 using AlvaLor;
-using EVMENIAUtilities ;
+using TPGEUtilities;
 namespace PelsaDex
 {
     public partial class frmTMain : Form

@@ -10,12 +10,11 @@ using System.ServiceModel;
 using System.ServiceModel.Description;
 using TPGEReedSol;
 using AlvaLor;
-using TPGEDictionary;
+using SoltaVel;
 using DorbeVan;
 using System.ServiceProcess;
-using DataEncryptor;
 using GarneVik;
-using ExportData;
+using TPGEExportData;
 
 namespace PelsaDex
 {
@@ -29,18 +28,10 @@ namespace PelsaDex
     public partial class frmTMain : System.Windows.Forms.Form
     {
 
-        public TPGETCASMain tcasmainScreen;
-        public static TPGETransponder tpgeTransponder;
-        public TPGEUAT tpgeUAT;
-        public TPGEMultiReceiver tpgemulti;
         private bool[] Ready25ByEProcessor = new bool[] { false, false, false, false, false, false, false};
 
-        public static eEProcessor WhichEProcessor = eEProcessor.Main;
 
-        public static byte TxReleaseNumber = 2;
 
-        public static TPGEContainer myContainer;
-        public static TPGEUtility mytools;
 
         /// <summary>
         /// Set ATT code for quarter resolution code

@@ -1,19 +1,15 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using TPGEDictionary;
+using SoltaVel;
 using System.ComponentModel;
 using System.ServiceProcess;
-using PelsaDex.TPGEService;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Linq;
-using ClientService;
-using LightTouches;
 using System.Runtime.InteropServices;
 using UATencoding;
 using System.IO;
-using IPAddressControlLib;
 using PelsaDex;
 
 namespace PelsaDex

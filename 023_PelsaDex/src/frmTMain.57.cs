@@ -12,7 +12,6 @@ using NationalInstruments.UI.WindowsForms;
 using TPGEUtilities;
 using AlvaLor;
 using DorbeVan;
-using DataEncryptor;
 using System.Collections.Generic;
 
 
@@ -26,10 +25,7 @@ namespace PelsaDex
 		private System.Windows.Forms.Button cmdReturn;
 		public System.Windows.Forms.Panel panelMenu;
 		public System.Windows.Forms.Panel panelDisplay;
-		public System.ComponentModel.BackgroundWorker backWaitingForOEM;
 		public System.ComponentModel.BackgroundWorker backWaitingForFS;
-		public System.ComponentModel.BackgroundWorker backWaitingForHighPwr;
-		public System.ComponentModel.BackgroundWorker backExternalCmdsCompile;
         private System.ComponentModel.BackgroundWorker backRestoreClearTables;
 		
 		private bool FirmwareChipSizeNotGotItDuringInstallation;
@@ -37,11 +33,8 @@ namespace PelsaDex
 
 		private bool IsAvidyneAndOEMWasChanged;
 
-        private bool PendingdoMoveToPageSet;
 
-		public eScenarioMode PowerMode;
 		public bool VersionsAnswered;
-		public bool doBackProcessWaitOne;
 		public bool AddToCollectionCmdHexAcknowledgement;
 		public bool IsProgrammingRunning, IsTTGResetRunning;
 		private byte fsMode;
@@ -49,27 +42,18 @@ namespace PelsaDex
 
 		private bool DoTTG7000TCASMode;
 
-        public bool ActivatedTouchCtrls;
 
         private string previousOEMSelected;
 
         #region Variable declarations
 
-        public static TPGEVersions mainScreen;
-        public TPGESWProg tpgeswprogScreen;
 
-        public TPGETCASMain tcasmainScreen;
         public TPGETCASSettings tcasSettingScreen;
 
-        public static TPGETransponder tpgeTransponder;
-        public TPGEXPDRTx tpgeXPDRTx;
         public static TPGEXPDRSettings tpgeXPDRSettings;
 
-        public TPGEMLat tpgemlat;
         public TPGETCASSettings pelrizaSettingScreen;
         
-		public TPGEUAT tpgeUAT;
-        public TPGETCASSettings uatSettingScreen;
         public TPGETCASSettings tmlatSettingScreen;
 
 		public TPGEDME tpgeDME;
@@ -77,31 +61,20 @@ namespace PelsaDex
 		
 		public TPGETCASSettings tpgemultiSettingScreen;
         
-		public static DataSet currentDataSet;
-		public static TPGEScenario currentScenario;
         public TPGETCASSettings currentSettings;
 
 		public static eEProcessor WhichEProcessor;
 
-		public static ArrayList collectionMenus;
 		
 		public ArrayList collectioncmdHexAcknowledgement;
 		public ArrayList collectionDSPIDAcknowledgement;
 		
-		public static bool IsValidKey;
-		public static bool DoTTG7000OEMSelect;
 
-		public static bool IsAvidyne;
 
-		public static eTTGScenarioMode ScenarioMode;
-		public static bool IsScenarioRunning;
         
-        public static string TTG7000SysSettingFile;
-        public static byte TTG7000Mode;
 
 		eProgrammingMode PrgMode;
 		
-		private eScenarioMode[] PowerModeByEProcessor;
 
 		public byte TTGResetSourceACT;
 		private bool[] UnitTaskFailed;
@@ -109,20 +82,13 @@ namespace PelsaDex
 		public string cmdHexAcknowledgement;
 		public byte DSPIDAcknowledgement;
 
-		public static byte currentMenu;
-		public static byte TxReleaseNumber;
 
-		private byte sourceACT;
 
 		private System.Diagnostics.Stopwatch StartStandBy;
         private System.Diagnostics.Stopwatch OEMStartStandBy;
 
-		public static TPGEContainer myContainer;
-		public static TPGEUtility mytools;
 
-        public AutoResetEvent doBackProcess;
 
-		public string AutoPrgPathName;
 
         private Queue<eTasks>[] QueueTasks;
 

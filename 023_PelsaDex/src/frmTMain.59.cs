@@ -5,7 +5,7 @@ using System.Security.Cryptography;
 using PelsaDex.Properties;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using TPGEDictionary;
+using SoltaVel;
 using TPGEReedSol;
 using TPGEMessage;
 using DorbeVan;
@@ -13,7 +13,6 @@ using TPGEUtilities;
 using AlvaLor;
 using GarneVik;
 using System.Data;
-using DataEncryptor;
 
 namespace PelsaDex
 {

@@ -1,25 +1,22 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using EVMENIAUtilities;
-using EVMENIADictionary;
+using TPGEUtilities;
+using SoltaVel;
 using DorbeVan;
-using EVMENIAMessage;
+using TPGEMessage;
 using AlvaLor;
 using SYTATIX;
-using PelsaDex.PelsaDex;
 using System.ServiceModel;
 using CYVIDOR;
-using DataEncryptor;
 using System.ServiceProcess;
 using TrafficDisplay;
 using GarneVik;
 using System.ServiceModel.Description;
 using System.ServiceModel.Channels;
-using EVMENIAFruitPower;
+using TPGEFruitPower;
 using System.Text;
-using TPGEXPDR_V1;
-using EVMENIAExportData;
+using TPGEExportData;
 
 
 namespace PelsaDex

@@ -6,13 +6,12 @@ using System.ServiceModel;
 using System.Windows.Forms;
 using System.Runtime.Serialization.Json;
 using NumericEntry;
-using EVMENIAMessage;
-using EVMENIADictionary;
+using TPGEMessage;
+using SoltaVel;
 using DorbeVan;
 using AlvaLor;
 using GarneVik;
-using EVMENIAUtilities;
-using DataEncryptor;
+using TPGEUtilities;
 using System.Collections.Concurrent;
 using System.Xml.Serialization;
 using System.Net.NetworkInformation;
@@ -20,18 +19,14 @@ using System.ServiceProcess;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using UATencoding;
-using EVMENIAReedSol;
+using TPGEReedSol;
 using SYTATIX;
 
 namespace PelsaDex
 {
     public partial class frmTMain : Form
     {
-        public AlvaLor.TPGETCASMain tcasmainScreen;
-        public AlvaLor.TPGETCASSettings tcasSettingScreen;
-        public static byte TxReleaseNumber;
 
-        public static EVMENIAUtilities.EVMENIAUtility mytools;
 
         /// <summary>
         /// Each handler expects the sender's Tag to be "generator,index,column". The first part

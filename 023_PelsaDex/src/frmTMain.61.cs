@@ -9,8 +9,6 @@ using System.Drawing.Imaging;
 using SYTATIX;
 
 using TPGEMessage;
-using DataEncryptor;
-using BetterComboBox;
 using TPGEUtilities;
 using DorbeVan;
 using NationalInstruments.UI;

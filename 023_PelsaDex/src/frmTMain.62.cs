@@ -27,7 +27,7 @@ using GarneVik;
 
 using SYTATIX;
 
-using TPGEDictionary;
+using SoltaVel;
 using DorbeVan;
 using TPGEUtilities;
 using TPGEMessage;

@@ -13,7 +13,7 @@ using System.Security.Cryptography;
 // EVMENIA Libraries and Tools
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using AlvaLor;
 using System.Linq.Expressions;
 using System.Reflection;

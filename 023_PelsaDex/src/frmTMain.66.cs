@@ -15,8 +15,8 @@ using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 
 
-using EVMENIAUtilities;
-using EVMENIADictionary;
+using TPGEUtilities;
+using SoltaVel;
 
 using System.Reflection;
 

@@ -1,7 +1,7 @@
 using System;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using EVMENIAUtilities;
+using TPGEUtilities;
 
 namespace PelsaDex
 {

@@ -8,7 +8,6 @@ using SYTATIX;
 using NationalInstruments.UI;
 using NationalInstruments;
 using System.Data;
-using MessageBoxController;
 
 namespace PelsaDex
 {

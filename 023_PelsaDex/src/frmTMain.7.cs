@@ -5,18 +5,14 @@ using System.Linq;
 using System.ServiceModel.Description;
 using System.Text;
 using System.Windows.Forms;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using AlvaLor;
-using TPGEUTLxDScope;
-using EVMENIAFruitPower;
+using TPGEFruitPower;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using System.Net.NetworkInformation;
 using Microsoft.Win32;
-using BetterComboBoxNS;
 using System.ServiceModel;
-using EVMENIA.Message;
-using EVMENIATools;
 using System.Media;
 
 namespace PelsaDex {

@@ -11,9 +11,8 @@ using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.UI;
 
 using DorbeVan;
-using TPGEDictionary;
+using SoltaVel;
 using TPGEMessage;
-using TPGEMessage.Interfaces;
 using TPGEReedSol;
 using GarneVik;
 using TPGEUtilities;

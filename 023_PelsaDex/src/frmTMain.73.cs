@@ -1,11 +1,11 @@
 using System;
 using System.Windows.Forms;
-using EVMENIAMessage;
+using TPGEMessage;
 using AlvaLor;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using Microsoft.Win32; //This Library is used for Editing Windows Registry Values
 using System.ServiceModel;
-using EVMENIADictionary;
+using SoltaVel;
 using GarneVik;
 using System.ServiceProcess;
 namespace PelsaDex

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using AlvaLor;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using Switch = NationalInstruments.UI.WindowsForms.Switch;
 
 namespace PelsaDex
@@ -13,7 +13,6 @@ namespace PelsaDex
     {
         #region Constant data
 
-        internal const int TOKEN_ADJUST_PRIVILEGES = 32;
 
         #endregion
 
@@ -22,7 +21,6 @@ namespace PelsaDex
         #region FactoryFree
 
         // Page Navigation
-        private eActionEvent actionEvent = eActionEvent.Nothing;
 
         #endregion
 
@@ -32,20 +30,15 @@ namespace PelsaDex
         private bool AuthorizedRefreshPages = false;
 
         #region Intruder
-        public EVMENIAIntruder tcasIntruder;
         
         #endregion
 
         #endregion
 
         #region own form generic data
-        public static DataSet currentDataSet;
-        public static EVMENIAScenario currentScenario;
-        public bool ActivatedTouchCtrls = false;
 
         #endregion
 
-        public static EVMENIAUtility mytools = new EVMENIAUtility();
 
         #endregion
 

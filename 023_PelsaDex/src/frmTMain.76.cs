@@ -4,10 +4,9 @@ using System.Data;
 using System.Windows.Forms;
 
 
-using EVMENIAUtilities;
+using TPGEUtilities;
 using AlvaLor;
 using NumericEntry;
-using BetterComboBox;
 
 
 namespace PelsaDex

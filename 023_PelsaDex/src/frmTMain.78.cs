@@ -8,13 +8,11 @@ using System.Text;
 using System.Data.SqlClient;
 using System.ServiceModel;
 using System.Xml.Serialization;
-using DataEncryptor;
 using NationalInstruments;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using TPGEMessage;
-using TPGEDictionary;
-using TPGEContainer;
+using SoltaVel;
 using TPGEUtilities;
 using TPGEReedSol;
 using CYVIDOR;
@@ -25,7 +23,6 @@ using TrafficDisplay;
 using GarneVik;
 using SYTATIX;
 using TPGEExportData;
-using IPAddressControlLib;
 
 //
 //   `%%%%%%%%%%%%%%%`

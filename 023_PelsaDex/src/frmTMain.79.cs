@@ -5,23 +5,17 @@ using System.ServiceModel;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using UATencoding;
-using EVMENIATrafficDisplay;
-using BetterComboBox;
-using EVMENIAEncodeDecode;
-using EVMENIAExceptions;
+using TrafficDisplay;
 using GarneVik;
 using DorbeVan;
-using EVMENIADictionary;
+using SoltaVel;
 using TalsaVex;
 using CYVIDOR;
-using EVMENIAFruitPower;
-using EVMENIAMessage;
-using EVMENIATestOutput;
+using TPGEFruitPower;
+using TPGEMessage;
 using SYTATIX;
 using AlvaLor;
-using EVMENIAUtilities;
-using XPDRDataMgmt;
-using XPDRDataExport;
+using TPGEUtilities;
 
 namespace PelsaDex
 {

@@ -9,12 +9,12 @@ using NationalInstruments.UI.WindowsForms;
 
 using PelsaDex.Properties;
 using AlvaLor;
-using EVMENIAUtilities;
-using EVMENIAMessage;
-using EVMENIAReedSol;
-using EVMENIADictionary;
+using TPGEUtilities;
+using TPGEMessage;
+using TPGEReedSol;
+using SoltaVel;
 using DorbeVan;
-using EVMENIAFruitPower;
+using TPGEFruitPower;
 using SYTATIX;
 using GarneVik;
 

@@ -5,9 +5,7 @@ using System.ServiceModel;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using Microsoft.Win32;
-using ActionMessenger;
-using EVMENIADictionary;
-using ACASX_API;
+using SoltaVel;
 using AlvaLor;
 
 namespace PelsaDex

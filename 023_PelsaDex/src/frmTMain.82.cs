@@ -6,26 +6,13 @@ using System.ServiceModel;
 using System.Windows.Forms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using EVMENIACommon;
-using EVMENIACommon.AppConfig;
-using EVMENIACommon.DataWriterService;
-using EVMENIACommon.FileWriterService;
-using EVMENIACommon.Utilities;
 using DorbeVan;
-using EVMENIAScenarioControls;
 using AlvaLor;
-using static DorbeVan.TPGEJSONContainer;
 using System.Data.SqlClient;
 using Color = System.Drawing.Color;
-using EVMENIACommon.Containers;
 using System.Net.Sockets;
-using EVMENIACommon.AppLogger;
 using System.Security.Cryptography;
-using DataEncryptor;
-using EVMENIACommon.SDA;
-using EVMENIAReedSol;
-using EVMENIACommon.Interfaces;
-using EVMENIACommon.Commands;
+using TPGEReedSol;
 
 namespace PelsaDex
 {

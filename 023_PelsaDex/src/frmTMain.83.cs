@@ -12,7 +12,6 @@ using System.IO.Ports;
 using System.ServiceModel;
 
 using System.Timers;
-using System.Windows.Media.Effects;
 using AlvaLor;
 
 
@@ -27,18 +26,15 @@ namespace PelsaDex
          /// read. The handlers assume the first row of each table and these controls describe the
          /// selected target.
          /// </summary>
-         public AlvaLor.EVMENIAIntruder tcasIntruder = new AlvaLor.EVMENIAIntruder();
          /// <summary>
          /// This field is static, so every frmTMain instance edits this one scenario. The handlers
          /// read its channel selection and write intruder and ADS-B fields into it.
          /// </summary>
-         public static AlvaLor.EVMENIAScenario currentScenario = new AlvaLor.EVMENIAScenario();
         
          /// <summary>
          /// Chooses the cursor the handlers put back after a write: Hand when true, Default when
          /// false. Whatever cursor was showing before the wait cursor is not kept.
          /// </summary>
-         public bool ActivatedTouchCtrls = false;
 #endregion
          
 

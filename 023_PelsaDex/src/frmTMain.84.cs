@@ -6,16 +6,14 @@ namespace PelsaDex
     using NationalInstruments.UI.WindowsForms;
     using NationalInstruments.UI;
 
-    using EVMENIAUtilities;
-    using EVMENIAMessage;
-    using EVMENIADictionary;
-    using EVMENIAInterface;
+    using TPGEUtilities;
+    using TPGEMessage;
+    using SoltaVel;
     using SYTATIX;
     using AlvaLor;
     using DorbeVan;
     using TrafficDisplay;
-    using TPGExportData;
-    using DataEncryptor;
+    using TPGEExportData;
 
     public partial class frmTMain : Form
     {

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Timers;
 using System.Windows.Forms;
-using TPGEDictionary;
+using SoltaVel;
 using TPGEMessage;
 using TPGEReedSol;
 using AlvaLor;

@@ -7,12 +7,12 @@ using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.UI;
 using System.Timers;
 using DorbeVan;
-using EVMENIADictionary;
-using EVMENIAUtilities;
+using SoltaVel;
+using TPGEUtilities;
 using AlvaLor;
 using GarneVik;
-using EVMENIAMessage;
-using EVMENIAReedSol;
+using TPGEMessage;
+using TPGEReedSol;
 
 namespace PelsaDex
 {

@@ -7,8 +7,6 @@ using System.Net.Sockets;
 using System.ServiceModel;
 using NationalInstruments.UI;
 using AlvaLor;
-using uctrlScope;
-using IPAddressControlLib;
 using PelsaDex.Properties;
 using DorbeVan;
 using TPGEUtilities;

@@ -6,13 +6,10 @@ namespace PelsaDex
     using System.Windows.Forms;
     using DorbeVan;
     using AlvaLor;
-    using EVMENIAUtilities;
+    using TPGEUtilities;
 
-    public class frmTMain : Form
+    public partial class frmTMain : Form
     {
-        public static EVMENIAScenario currentScenario;
-        public static EVMENIAContainer myContainer;
-        public static EVMENIAUtility mytools;
 
         /// <summary>
         /// Pushes the intruder's current kinematics into every extended squitter and BDS register

@@ -5,21 +5,19 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using IPAddressControlLib;
 using System.Collections;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.IO.Ports;
-using EVMENIAReedSol;
+using TPGEReedSol;
 using DorbeVan;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using TalsaVex;
-using EVMENIAExportData;
-using EVMENIAFruitPower;
-using EVMENIAMessage;
+using TPGEExportData;
+using TPGEFruitPower;
+using TPGEMessage;
 using SYTATIX;
-using EVMENIADictionary;
+using SoltaVel;
 using GarneVik;
-using DataEncryptor;
 using System.Security.Cryptography;
 using System.Net.NetworkInformation;
 using System.Reflection.Emit;
@@ -45,16 +43,9 @@ namespace PelsaDex
     public partial class frmTMain : System.Windows.Forms.Form
     {
         #region Safety Intruder Variables
-        internal const int TOKEN_ADJUST_PRIVILEGES = 32;
         #endregion
 
         #region GlobalClasses
-        public System.Windows.Forms.Panel panelDisplay;
-        private bool CreatingIntruderPage;
-        public AlvaLor.EVMENIAIntruder tcasIntruder;
-        public static AlvaLor.EVMENIAScenario currentScenario = new AlvaLor.EVMENIAScenario();
-        public static EVMENIAContainer myContainer = new EVMENIAContainer();
-        public static EVMENIAUtility mytools = new EVMENIAUtility(currentScenario);
 
         #endregion
 

@@ -7,13 +7,11 @@ using System.Diagnostics;
 using System.ServiceProcess;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using BetterComboBox;
 
 // Utility Defined DLLs
 //
 using AlvaLor;
 using TPGEUtilities;
-using TPGEMsgInterface;
 using TPGEReedSol;
 using TPGEExportData;
 

@@ -5,8 +5,7 @@ using System.Windows.Forms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using AlvaLor;
-using EVMENIAUtilities;
-using EVMENIAUtilities.XPDRISchema;
+using TPGEUtilities;
 using DorbeVan;
 
 namespace PelsaDex

@@ -8,8 +8,7 @@ using System.Data;
 using System.Linq;
 
 using GarneVik;
-using TPGEInterfaces;
-using TPGEDictionary;
+using SoltaVel;
 using DorbeVan;
 using TPGEMessage;
 using TPGEUtilities;
@@ -18,38 +17,28 @@ using TalsaVex;
 using CYVIDOR;
 using TPGEFruitPower;
 using TPGEExportData;
-using TPGEImportData;
 using TrafficDisplay;
 
-using uctrlScope;
 using AlvaLor;
 
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 
-using BetterComboBox;
 using SYTATIX;
 
 namespace PelsaDex
 {
     public partial class frmTMain : Form
     {
-        internal const int TOKEN_ADJUST_PRIVILEGES = 0x20;
 
-        public TPGEIntruder tcasIntruder;
         public TPGEBDSRegister tcasBDSRegisters;
         public TPGETCASTxFields tcasBDSRegisterMV;
 
         public TPGECoordinations tcasCoordinations;
 
-        public static TPGEScenario currentScenario;
 
-        public bool ActivatedTouchCtrls = false;
-        public string AppTitle = "";
 
-        public static TPGEContainer myContainer;
 
-        public static TPGEUtility mytools;
 
         /// <summary>
         /// Builds one soft key per visible field of the register selected in the extended grid and

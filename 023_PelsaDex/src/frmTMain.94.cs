@@ -12,7 +12,6 @@ using NationalInstruments.UI.WindowsForms;
 using System.Data;
 using CYVIDOR;
 using NationalInstruments;
-using uctrlScope;
 using System.Net.Sockets;
 
 namespace PelsaDex

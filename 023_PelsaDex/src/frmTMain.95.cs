@@ -4,8 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ServiceModel;
-using GarneVik = DorbeVan.GarneVik;
-using CommServerProxy = TPGEProxyFactory.CommServerProxy;
 using System.Linq;
 
 namespace PelsaDex
@@ -17,18 +15,10 @@ namespace PelsaDex
         /// CreateMUFieldsDetailSoftkeys, so it acts as that coding ID there and nowhere else in
         /// this code.
         /// </summary>
-        internal const Int32 TOKEN_ADJUST_PRIVILEGES = 32;
-        public AlvaLor.TPGEIntruder tcasIntruder;
-        public AlvaLor.TPGECoordinations tcasCoordinations;
         public AlvaLor.TPGETCASTxFields tcasCoordinationMU;
         public AlvaLor.TPGEBroadcasts tcasBroadcasts;
-        public static AlvaLor.TPGEScenario currentScenario;
 
-        public bool ActivatedTouchCtrls = false;
-        public string AppTitle = "TCAS Manual Message/Scenario Controller";
 
-        public static DorbeVan.TPGEContainer myContainer;
-        public static TPGEUtilities.TPGEUtility mytools;
 
         #region Create Soft Keys
 

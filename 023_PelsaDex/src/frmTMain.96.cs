@@ -9,7 +9,7 @@ using DorbeVan;
 using TPGEMessage;
 using AlvaLor;
 using GarneVik;
-using TPGEDictionary;
+using SoltaVel;
 using TPGEReedSol;
 using TPGEExportData;
 
@@ -18,7 +18,6 @@ using System.Net.Sockets;
 using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.UI;
 
-using IPAddressControlLib;
 
 namespace PelsaDex {
 	public partial class frmTMain : Form {

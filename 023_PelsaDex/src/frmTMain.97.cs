@@ -8,11 +8,10 @@ using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.UI;
 using GarneVik;
 using DorbeVan;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using SYTATIX;
-using EVMENIAMessage;
+using TPGEMessage;
 using AlvaLor;
-using uctrlScope;
 using System.Media;
 namespace PelsaDex
 {

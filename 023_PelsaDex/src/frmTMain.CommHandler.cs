@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using TalsaVex;
 using CYVIDOR;
 

@@ -20,11 +20,11 @@ using GarneVik;
 using TPGEMessage;
 using TPGEReedSol;
 using UATencoding;
-using TPGEDictionary;
+using SoltaVel;
 
 using TPGEExportData;
 using CYVIDOR;
-using FruitPower;
+using TPGEFruitPower;
 using TalsaVex;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
@@ -32,7 +32,6 @@ using NationalInstruments.UI.WindowsForms;
 using System.Runtime;
 
 using System.ServiceProcess;
-using DataEncryptor;
 
 using System.Net.Sockets;
 

@@ -6,17 +6,15 @@ namespace PelsaDex
     using System.Threading;
     using System.Windows.Forms;
     using DorbeVan;
-    using EVMENIADictionary;
-    using EVMENIAFruitPower;
-    using EVMENIAMessage;
+    using SoltaVel;
+    using TPGEFruitPower;
+    using TPGEMessage;
     using AlvaLor;
-    using EVMENIAUtilities;
+    using TPGEUtilities;
     using SYTATIX;
     using TalsaVex;
     using CYVIDOR;
-    using TSClient;
-    using uctrlNumEntry;
-    using uctrlScope;
+    using NumericEntry;
 
     public partial class frmTMain : Form
     {

@@ -5,14 +5,12 @@ using System.Data;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using DataEncryptor;
 using DorbeVan;
-using TPGEDictionary;
+using SoltaVel;
 using TPGEMessage;
 using TPGEReedSol;
 using AlvaLor;
 using UATencoding;
-using uctrlScope;
 
 namespace PelsaDex
 {

@@ -5,10 +5,9 @@ using System.Windows.Forms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 
-using EVMENIADictionary;
-using EVMENIASupportPages;
+using SoltaVel;
 using AlvaLor;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using CYVIDOR;
 
 namespace PelsaDex

@@ -19,11 +19,8 @@ namespace PelsaDex
     public partial class frmTMain : Form
     {
         #region Fields
-        public static TPGEUtilities.eEProcessor WhichEProcessor = TPGEUtilities.eEProcessor.Undefined;
         public static TPGEUtilities.eRealSimStatus simStatus = TPGEUtilities.eRealSimStatus.eSimulationSuspended;
         public static ArrayList QueueLIFO_currentMenu = new ArrayList();
-        public static TPGEUtilities.eScenarioType scenarioRunning = TPGEUtilities.eScenarioType.ST_UNDEFINED;
-        public static TPGEUtilities.eScenarioType scenarioTypeSelected = TPGEUtilities.eScenarioType.ST_UNDEFINED;
         public static ArrayList collectionMenus = new ArrayList();
         public static bool IsValidKey = false;
         public static bool DoTTG7000OEMSelect = true;
@@ -36,7 +33,6 @@ namespace PelsaDex
 
         public static bool GoToSettingsForAllScenarioType = true;
         public static bool MSAddressHexFormat = true;
-        public static TPGEUtilities.eTTGScenarioMode ScenarioMode = TPGEUtilities.eTTGScenarioMode.Mode_USER;
         public static bool IsScenarioRunning = false;
         /// <summary>
         /// Holds one flag per product-key feature, 33 in total. An index of 33 or more throws
@@ -64,8 +60,6 @@ namespace PelsaDex
         public static byte TTG7000GPIBpad = 1;
         public static byte currentMenu = 0;
         public static short SpecialTestNumber = 0;
-        public static DorbeVan.TPGEContainer myContainer = new DorbeVan.TPGEContainer();
-        public static TPGEUtilities.TPGEUtility mytools = new TPGEUtilities.TPGEUtility();
         public static System.Threading.AutoResetEvent doScenarioMember = new AutoResetEvent(false);
         public static System.Threading.AutoResetEvent doMoveToPage = new AutoResetEvent(false);
         public static double ESlevel = 0;

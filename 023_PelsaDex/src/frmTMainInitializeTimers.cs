@@ -9,15 +9,9 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using GarneVik;
 using DorbeVan;
-using EVMENIACountdownDialog;
-using EVMENIAExportData;
-using TPGEGNSS;
-using BrireRex;
-using EVMENIAMessage;
-using EVMENIANetworkConnection;
-using EVMENIAReportProduction;
+using TPGEExportData;
+using TPGEMessage;
 using SYTATIX;
-using EVMENIAWservNode;
 using TalsaVex;
 using CYVIDOR;
 

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.IO.Ports;
 using System.Globalization;
 using DorbeVan;
-using DataEncryptor;
 using System.Resources;
 using NationalInstruments.UI;
 using System.Linq;

@@ -7,7 +7,6 @@ using System.Security.Cryptography;
 using System.Xml.Serialization;
 using System.Text;
 using System.IO.Ports;
-using DataEncryptor;
 
 
 using NationalInstruments.UI;
@@ -23,8 +22,6 @@ using CYVIDOR;
 using TalsaVex;
 using TPGEExportData;
 using TPGEFruitPower;
-using PelsaDex.msmlat;
-using PelsaDex.TPGEAircraftSims;
 
 namespace PelsaDex
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using System.Data;
-using EVMENIAUtilities;
+using TPGEUtilities;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using DorbeVan;

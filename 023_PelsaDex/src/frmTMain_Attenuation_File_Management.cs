@@ -14,7 +14,7 @@ namespace PelsaDex
     using NationalInstruments.UI;
     using NationalInstruments.UI.WindowsForms;
     using DorbeVan;
-    using EVMENIAUtilities;
+    using TPGEUtilities;
     using AlvaLor;
 
 

@@ -5,7 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using AlvaLor;
 using TPGEMessage;
-using TPGEDictionary;
+using SoltaVel;
 using DorbeVan;
 using TPGEUtilities;
 

@@ -3,11 +3,10 @@ using System.Data;
 using System.Text;
 using TPGEMessage;
 using TPGEUtilities;
-using TPGEDictionary;
+using SoltaVel;
 using AlvaLor;
 using System.Windows.Forms;
 using CYVIDOR;
-using TPGEXPDRFruitPower;
 
 namespace PelsaDex 
 {
