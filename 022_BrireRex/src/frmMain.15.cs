@@ -407,7 +407,7 @@ namespace BrireRex
       {
         case eSourceChr.USB: { FromKernelToUSB_ACK_Message((SerialPort)(((ArrayList)e.Result)[0]), answer); break; }
         case eSourceChr.REMOTE: { FromKernelToExtAPI_ACK_Message((UserConnection)(((ArrayList)e.Result)[0]), answer); break; }
-        case eSourceChr.RGS2000: { SetStatusRegisterByAnswer(answer, (byte)(((ArrayList)e.Result)[2])); break; }
+        case eSourceChr.GPIB: { SetStatusRegisterByAnswer(answer, (byte)(((ArrayList)e.Result)[2])); break; }
       }
     }
 
@@ -458,7 +458,7 @@ namespace BrireRex
         // The value is sent as four upper-case hex digits, e.g. 0x1F gives "001F".
         case eSourceChr.USB: { FromKernelToUSB_Scenario_Runtime((SerialPort)((ArrayList)e.Result)[0], Encoding.ASCII.GetBytes(Convert.ToString(DualPort[4], 16).ToUpper().PadLeft(4, '0'))); break; }
         case eSourceChr.REMOTE: { FromKernelToExtAPI_Scenario_Runtime((UserConnection)((ArrayList)e.Result)[0], Convert.ToString(DualPort[4], 16).ToUpper().PadLeft(4, '0')); break; }
-        case eSourceChr.RGS2000: { myGPIBComm.OutBuffer = Convert.ToString(DualPort[4], 16).ToUpper().PadLeft(4, '0'); break; }
+        case eSourceChr.GPIB: { myGPIBComm.OutBuffer = Convert.ToString(DualPort[4], 16).ToUpper().PadLeft(4, '0'); break; }
       }
     }
 
@@ -556,7 +556,7 @@ namespace BrireRex
       switch (source)
       {
         case eSourceChr.USB: { FromKernelToUSB_ACK_Message((SerialPort)sender, sb.ToString()); break; }
-        case eSourceChr.RGS2000: { SetStatusRegisterByAnswer(sb.ToString(), reference); break; }
+        case eSourceChr.GPIB: { SetStatusRegisterByAnswer(sb.ToString(), reference); break; }
         case eSourceChr.REMOTE: { FromKernelToExtAPI_ACK_Message((UserConnection)sender, sb.ToString()); break; }
       }
     }
@@ -620,7 +620,7 @@ namespace BrireRex
       switch (source)
       {
         case eSourceChr.USB: { FromKernelToUSB_ACK_Message((SerialPort)sender, sb.ToString()); break; }
-        case eSourceChr.RGS2000: { SetStatusRegisterByAnswer(sb.ToString(), reference); break; }
+        case eSourceChr.GPIB: { SetStatusRegisterByAnswer(sb.ToString(), reference); break; }
         case eSourceChr.REMOTE: { FromKernelToExtAPI_ACK_Message((UserConnection)sender, sb.ToString()); break; }
       }
     }
@@ -797,7 +797,7 @@ namespace BrireRex
       switch ((eSourceChr)(((ArrayList)e.Result)[1]))
       {
         case (eSourceChr.USB): { FromKernelToUSB_ACK_Message((SerialPort)(((ArrayList)e.Result)[0]), answer); break; }
-        case (eSourceChr.RGS2000): { SetStatusRegisterByAnswer(answer, (byte)(((ArrayList)e.Result)[2])); break; }
+        case (eSourceChr.GPIB): { SetStatusRegisterByAnswer(answer, (byte)(((ArrayList)e.Result)[2])); break; }
         case (eSourceChr.REMOTE): { FromKernelToExtAPI_ACK_Message((UserConnection)(((ArrayList)e.Result)[0]), answer); break; }
       }
     }
