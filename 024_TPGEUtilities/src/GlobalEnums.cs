@@ -396,7 +396,10 @@ namespace TPGEUtilities
 		C,
 		S,
 		L,
-		T
+		T,
+		HEX,
+		OCT,
+		BIN
 	}
 
 	public enum eGPSAntennaLateralOffset
@@ -1095,6 +1098,12 @@ namespace TPGEUtilities
 		CHAR = query,
 		not_applicable,
 		eRGSSetupandLog,
+		// The RGS-2000 set's kinds as the kernel reads them: a command is answered "*", a query is
+		// copied to the DSP for its answer, and a scenario state is always answered ('#' for none).
+		scenario_state,
+		ANSWER_TO_DSP = Command,
+		COPY_QUERY_TO_DSP = query,
+		UNCONDITIONAL_ANSWER_TO_DSP = scenario_state,
 		NO_RESPONSE = NoAnswer,
 		RGS_QUERY_NONE = NoAnswer
 	}
