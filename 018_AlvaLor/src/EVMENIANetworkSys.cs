@@ -16,7 +16,7 @@ namespace AlvaLor
         public void InitializeControls(string netname, string netid, bool auto, string ip, string subnet, string gateway, bool validipauto)
             {
             // The factory-default button is shown only for the internal processor connection.
-            cmdDefault.Visible = (netname.CompareTo(myTools.RALRENORIntranetDSPConnection) == 0);
+            cmdDefault.Visible = (netname.CompareTo(myTools.TTGIntranetDSPConnection) == 0);
 
             grpNetName.Text = netname;
             txtNetID.Text = netid;
@@ -143,9 +143,9 @@ namespace AlvaLor
             {
             if (EventNetDefaultOnTextChanged != null)
                {
-               ipAddressControl.Text = myTools.RALRENORIntranetDefaultDSPIPAddress;
-               Subnet.Text = myTools.RALRENORIntranetDefaultDSPSubnet;
-               Gateway.Text = myTools.RALRENORIntranetDefaultDSPGateway;
+               ipAddressControl.Text = myTools.TTGIntranetDefaultDSPIPAddress;
+               Subnet.Text = myTools.TTGIntranetDefaultDSPSubnet;
+               Gateway.Text = myTools.TTGIntranetDefaultDSPGateway;
                EventNetDefaultOnTextChanged(sender, ipAddressControl.Text, Subnet.Text, Gateway.Text, e);
                }
             }
@@ -169,7 +169,7 @@ namespace AlvaLor
          IPAddressControlLib.IPAddressControl t = (IPAddressControlLib.IPAddressControl) sender;
          // For the internal processor connection, every edit of the address is copied into
          // Gateway, so its gateway always mirrors the address.
-         if(grpNetName.Text.CompareTo(myTools.RALRENORIntranetDSPConnection)==0)
+         if(grpNetName.Text.CompareTo(myTools.TTGIntranetDSPConnection)==0)
             Gateway.Text = t.Text;
          }
 

@@ -8,7 +8,7 @@ using TPGEUtilities;
 
 namespace AlvaLor
 {
-    public partial class EVMENIATransmitter : UserControl
+    public partial class TPGETransmitter : UserControl
     {
         public bool AddFrameMessage()
         {

@@ -3,12 +3,12 @@ namespace AlvaLor
 	/// <summary>
 	/// Returns the columns of the firmware table.
 	/// </summary>
-	public enum eFirmWareCols
+	public enum eFirmWareColumns
 	{
 		/// <summary>
 		/// Device name
 		/// </summary>
-		Name,
+		SWFirmware,
 		/// <summary>
 		/// Current version
 		/// </summary>
@@ -24,7 +24,7 @@ namespace AlvaLor
 		/// <summary>
 		/// Firmware file name
 		/// </summary>
-		FileName,
+		ImageFile,
 		/// <summary>
 		/// Status
 		/// </summary>
@@ -37,20 +37,20 @@ namespace AlvaLor
 	public enum eFirmWareRows
 	{
 		/// <summary>
-		/// Row indices follow declaration order from zero; SWITCH and CHAMBER differ from
+		/// Row indices follow declaration order from zero; Switch and Chamber differ from
 		/// eEPLDIndex, so the two indices are not interchangeable.
 		/// </summary>
 		IORX,
-		IOTX,
-		MOD1RX,
-		MOD2RX,
-		MOD1TX,
-		MOD2TX,
-		MOD3TX,
-		SWITCH,
-		CHAMBER,
-		DSPTX,
-		DSPRX,
+		IOTx,
+		RxMod1,
+		RxMod2,
+		TxMod1,
+		TxMod2,
+		TxMod3,
+		Switch,
+		Chamber,
+		TxDSP,
+		RxDSP,
 		DSPTXTransitional
 	}
 }

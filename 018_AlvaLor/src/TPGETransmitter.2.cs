@@ -180,21 +180,21 @@ namespace AlvaLor
             {
                 numPwrLvl.CoercionInterval = myTools.PowerResolutionDotOne;
                 numPwrLvl.FormatMode = NumericFormatMode.CreateSimpleDoubleMode(myTools.PowerPrecisionDotOne);
-                numPwrLvl.Range = myTools.Is7000(txreleasenumber) ? new Range(myTools.RALRENOR7000PwrRanges[0][3, 0],
-                    myTools.RALRENOR7000PwrRanges[0][3, 1]) :
-                    new Range(myTools.RALRENOR5000PwrRanges[0][3, 0],
-                    myTools.RALRENOR5000PwrRanges[0][3, 1]);
-                minpwr = myTools.Is7000(txreleasenumber) ? myTools.RALRENOR7000PwrRanges[0][3, 0] :
-                    myTools.RALRENOR5000PwrRanges[0][3, 0];
-                maxpwr = myTools.Is7000(txreleasenumber) ? myTools.RALRENOR7000PwrRanges[0][3, 1] :
-                    myTools.RALRENOR5000PwrRanges[0][3, 1];
+                numPwrLvl.Range = myTools.Is7000(txreleasenumber) ? new Range(myTools.TTG7000PwrRanges[0][3, 0],
+                    myTools.TTG7000PwrRanges[0][3, 1]) :
+                    new Range(myTools.TTG5000PwrRanges[0][3, 0],
+                    myTools.TTG5000PwrRanges[0][3, 1]);
+                minpwr = myTools.Is7000(txreleasenumber) ? myTools.TTG7000PwrRanges[0][3, 0] :
+                    myTools.TTG5000PwrRanges[0][3, 0];
+                maxpwr = myTools.Is7000(txreleasenumber) ? myTools.TTG7000PwrRanges[0][3, 1] :
+                    myTools.TTG5000PwrRanges[0][3, 1];
 
                 dataSetTransmitter.Tables["tblBlockTime"].Rows[0]["dot1sresolution"] = myTools.PowerPrecisionDotOne;
                 dataSetTransmitter.Tables["tblBlockTime"].Rows[0]["dot1resolution"] = myTools.PowerResolutionDotOne;
-                dataSetTransmitter.Tables["tblBlockTime"].Rows[0]["mindot1"] = (myTools.Is7000(txreleasenumber) ? myTools.RALRENOR7000PwrRanges[0][3,0] : 
-                    myTools.RALRENOR5000PwrRanges[0][3,0]);
-                dataSetTransmitter.Tables["tblBlockTime"].Rows[0]["maxdot1"] = (myTools.Is7000(txreleasenumber) ? myTools.RALRENOR7000PwrRanges[0][3,1] : 
-                    myTools.RALRENOR5000PwrRanges[0][3,1]);
+                dataSetTransmitter.Tables["tblBlockTime"].Rows[0]["mindot1"] = (myTools.Is7000(txreleasenumber) ? myTools.TTG7000PwrRanges[0][3,0] : 
+                    myTools.TTG5000PwrRanges[0][3,0]);
+                dataSetTransmitter.Tables["tblBlockTime"].Rows[0]["maxdot1"] = (myTools.Is7000(txreleasenumber) ? myTools.TTG7000PwrRanges[0][3,1] : 
+                    myTools.TTG5000PwrRanges[0][3,1]);
             }
             else
             {
@@ -362,21 +362,21 @@ namespace AlvaLor
             {
                 numPwrLvl.CoercionInterval = myTools.PowerResolutionDotOne;
                 numPwrLvl.FormatMode = NumericFormatMode.CreateSimpleDoubleMode(myTools.PowerPrecisionDotOne);
-                numPwrLvl.Range = myTools.Is7000(txreleasenumber) ? new Range(myTools.RALRENOR7000PwrRanges[0][3, 0],
-                    myTools.RALRENOR7000PwrRanges[0][3, 1]) :
-                    new Range(myTools.RALRENOR5000PwrRanges[0][3, 0],
-                    myTools.RALRENOR5000PwrRanges[0][3, 1]);
-                minpwr = myTools.Is7000(txreleasenumber) ? myTools.RALRENOR7000PwrRanges[0][3, 0] :
-                    myTools.RALRENOR5000PwrRanges[0][3, 0];
-                maxpwr = myTools.Is7000(txreleasenumber) ? myTools.RALRENOR7000PwrRanges[0][3, 1] :
-                    myTools.RALRENOR5000PwrRanges[0][3, 1];
+                numPwrLvl.Range = myTools.Is7000(txreleasenumber) ? new Range(myTools.TTG7000PwrRanges[0][3, 0],
+                    myTools.TTG7000PwrRanges[0][3, 1]) :
+                    new Range(myTools.TTG5000PwrRanges[0][3, 0],
+                    myTools.TTG5000PwrRanges[0][3, 1]);
+                minpwr = myTools.Is7000(txreleasenumber) ? myTools.TTG7000PwrRanges[0][3, 0] :
+                    myTools.TTG5000PwrRanges[0][3, 0];
+                maxpwr = myTools.Is7000(txreleasenumber) ? myTools.TTG7000PwrRanges[0][3, 1] :
+                    myTools.TTG5000PwrRanges[0][3, 1];
 
                 dataSetTransmitter.Tables["tblBlockTime"].Rows[0]["dot1sresolution"] = myTools.PowerPrecisionDotOne;
                 dataSetTransmitter.Tables["tblBlockTime"].Rows[0]["dot1resolution"] = myTools.PowerResolutionDotOne;
-                dataSetTransmitter.Tables["tblBlockTime"].Rows[0]["mindot1"] = (myTools.Is7000(txreleasenumber) ? myTools.RALRENOR7000PwrRanges[0][3, 0] :
-                    myTools.RALRENOR5000PwrRanges[0][3, 0]);
-                dataSetTransmitter.Tables["tblBlockTime"].Rows[0]["maxdot1"] = (myTools.Is7000(txreleasenumber) ? myTools.RALRENOR7000PwrRanges[0][3, 1] :
-                    myTools.RALRENOR5000PwrRanges[0][3, 1]);
+                dataSetTransmitter.Tables["tblBlockTime"].Rows[0]["mindot1"] = (myTools.Is7000(txreleasenumber) ? myTools.TTG7000PwrRanges[0][3, 0] :
+                    myTools.TTG5000PwrRanges[0][3, 0]);
+                dataSetTransmitter.Tables["tblBlockTime"].Rows[0]["maxdot1"] = (myTools.Is7000(txreleasenumber) ? myTools.TTG7000PwrRanges[0][3, 1] :
+                    myTools.TTG5000PwrRanges[0][3, 1]);
             }
             else
             {
