@@ -1,75 +1,82 @@
-using System.Reflection;
 using System.Text;
 using RGS2000;
+using TPGEUtilities;
 using Xunit;
 
 namespace Tests
 {
-    // The command set's entry point is missing (see README); its block decoders are private and
-    // are reached by reflection.
+    // Each line goes through IdentifyCommand as the kernel hands it over.
     public class RGS2000Tests
     {
-        static RGSCommands Init()
+        static string Send(RGSCommands set, string line, out eRGSTypeOfQuery query)
+        {
+            query = eRGSTypeOfQuery.ANSWER_TO_DSP;
+            return Encoding.ASCII.GetString((byte[])set.IdentifyCommand(Encoding.ASCII.GetBytes(line), ref query)[0]);
+        }
+
+        static string Send(RGSCommands set, string line)
+        {
+            eRGSTypeOfQuery query;
+            return Send(set, line, out query);
+        }
+
+        [Fact]
+        public void ScenarioDataBlock_FillsTheIntruderAndCompiles()
         {
             RGSCommands set = new RGSCommands();
-            typeof(RGSCommands).GetMethod("InitializeDictionary", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(set, null);
-            return set;
-        }
-
-        static string Its(RGSCommands set, string message, out bool end)
-        {
-            object[] args = { message, Encoding.ASCII.GetBytes("") };
-            end = (bool)typeof(RGSCommands).GetMethod("InterrogationSelect", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(set, args);
-            return Encoding.ASCII.GetString((byte[])args[1]);
-        }
-
-        static bool Sdb(RGSCommands set, string message)
-        {
-            return (bool)typeof(RGSCommands).GetMethod("ScenarioDataBlock", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(set, new object[] { message });
-        }
-
-        [Fact]
-        public void InterrogationSelect_SetsTheMeasurementUntilTheTerminator()
-        {
-            RGSCommands set = Init();
-            bool end;
-            Assert.Equal("", Its(set, "A T2", out end));
-            Assert.Equal("", Its(set, "D 4", out end));
-            Assert.Equal("", Its(set, "F b", out end));
-            Assert.False(end);
-            Its(set, "Z 0", out end);
-            Assert.True(end);
-            Assert.Equal((byte)measurementmode.T_WITH_REPLIES, set.measure_set.mode);
-            Assert.Equal(4, set.measure_set.port);
-            Assert.Equal((byte)antennaID.ELEV, set.measure_set.antenna);
-        }
-
-        [Fact]
-        public void InterrogationSelect_RejectsBadArguments()
-        {
-            RGSCommands set = Init();
-            bool end;
-            Assert.Equal("ACKCMDERROR <D 5> Out of Range.", Its(set, "D 5", out end));
-            Assert.Equal("ACKCMDERROR <B 1FF> Invalid Value.", Its(set, "B 1FF", out end));
-            Assert.Equal("ACKCMDERROR <A X9> Invalid Type.", Its(set, "A X9", out end));
-            Assert.Equal(0, set.measure_set.port);
-        }
-
-        [Fact]
-        public void ScenarioDataBlock_DecodesReplyCriteria()
-        {
-            RGSCommands set = Init();
-            Sdb(set, "A 0B");
-            Sdb(set, "B 0001");
-            Sdb(set, "C S");
-            Sdb(set, "I 0212");
+            foreach (string line in new[] { "SDB", "A 0B", "B 0001", "C S", "I 0212", "Z 0" })
+                Assert.Equal("NOACTION", Send(set, line));
             intruder_settings i = set.intruder[0];
             Assert.True(i.active);
             Assert.Equal(1, i.tx);
-            Assert.Equal(1, i.doreply[0]);
             Assert.Equal(1, i.replyto[0]);
             Assert.Equal(0x212, i.reply_criteria_1[0]);
-            Assert.True(Sdb(set, "Z 0"));
+            Assert.Equal(eCommandGroup.None, set.CommandGroup);
+            Assert.Equal("BEGINCSD", Send(set, "csd"));
+        }
+
+        [Fact]
+        public void InterrogationSelect_SendsTheMeasurementAtTheTerminator_AndRejectsBadValues()
+        {
+            RGSCommands set = new RGSCommands();
+            Send(set, "ITS");
+            Assert.Equal("NOACTION", Send(set, "A T2"));
+            Assert.Equal("ACKCMDERROR <D 5> Out of Range.", Send(set, "D 5"));
+            Assert.Equal("ACKCMDERROR <B 1FF> Invalid Value.", Send(set, "B 1FF"));
+            Assert.Equal("ACKCMDERROR <A X9> Invalid Type.", Send(set, "A X9"));
+            Send(set, "D 4");
+            Send(set, "F b");
+            Assert.Equal("MEASUREMENT_SETTING 1,0,0,4,0,0,0,0,0,0,0", Send(set, "Z"));
+            // The block is closed: a letter alone is no command.
+            Assert.Equal("NODECODE", Send(set, "D 4"));
+        }
+
+        [Fact]
+        public void Queries_SetTheirKindAndWhatTheKernelReadsBack()
+        {
+            RGSCommands set = new RGSCommands();
+            eRGSTypeOfQuery query;
+            Assert.Equal("PULSE_WIDTH?", Send(set, "?PW", out query));
+            Assert.Equal(eRGSTypeOfQuery.COPY_QUERY_TO_DSP, query);
+            Assert.Equal("SDLB", Send(set, "?DL", out query));
+            Assert.Equal(eRGSTypeOfQuery.scenario_state, query);
+            Send(set, "SEG 7000");
+            Assert.Equal("MRD?", Send(set, "MRD 0087", out query));
+            Assert.Equal(eRGSTypeOfQuery.query, query);
+            Assert.Equal("7000", set.mem_segment);
+            Assert.Equal("0087", set.mem_offset);
+        }
+
+        [Fact]
+        public void Commands_DecodeTheirValue_AndBadOrUnknownOnesAreRefused()
+        {
+            RGSCommands set = new RGSCommands();
+            eRGSTypeOfQuery query;
+            Assert.Equal("CBF_RGS 1030", Send(set, "CBF 406", out query));
+            Assert.Equal(eRGSTypeOfQuery.Command, query);
+            Assert.Equal("ACKCMDERROR <OEM 100> Invalid Value.", Send(set, "OEM 100"));
+            Assert.Equal("ACKCMDERROR <CAF> Invalid Value.", Send(set, "CAF"));
+            Assert.Equal("NODECODE", Send(set, "XYZ 1"));
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Globalization;
 using System.Text;
 using System.Collections.Generic;
 using System.Collections;
+using System.Linq;
 using TPGEUtilities;
 
 namespace RGS2000
@@ -136,7 +137,281 @@ namespace RGS2000
             set { _cmdgrp = value; }
         }
 
+        // public methods
+
+        /// <summary>
+        /// Translates one line of the RGS-2000 command set into the kernel command it makes, the
+        /// only entry of the list returned. An unknown keyword, or a line that throws while it is
+        /// decoded, gives "NODECODE"; a command with nothing for the kernel to do gives "NOACTION";
+        /// a bad value gives "ACKCMDERROR &lt;line&gt; ...". Values are hexadecimal, as in the blocks.
+        /// SDB, ITS, TDB and VDB open a block, whose single-letter lines go to BlockToken until Z.
+        /// query stays Command (answered "*") unless the line asks for an answer.
+        /// </summary>
+        public ArrayList IdentifyCommand(byte[] input, ref eRGSTypeOfQuery query)
+        {
+            ArrayList command_list = new ArrayList();
+            // The measurement queries ?RP to ?FC, in eRGSMeasurementQueries order.
+            string[] measurequeries = { "PHASE?", "FREQ_ERROR?", "PULSE_POWER?", "PULSE_SPACING?", "PULSE_WIDTH?", "PULSE_RISE?",
+                                        "PULSE_FALL?", "PULSE_POWER? MIN", "PULSE_POWER? MAX", "SPR_WIDTH?", "SPR_POSITION?", "FREQ_COMP?" };
+            string channel = "ABC";
+            uint intcommand;
+            ushort value;
+
+            query = eRGSTypeOfQuery.Command;
+            command = Encoding.ASCII.GetBytes("NODECODE");
+            try
+            {
+                if (!dictionary_initialized)
+                    InitializeDictionary();
+
+                string message = Encoding.ASCII.GetString(input).ToUpper().Trim(new char[] { ' ', '\r', '\n', '\t' });
+                int pos = message.IndexOf(' ');
+                string argument = (pos < 0) ? "" : message.Substring(pos + 1).Trim();
+
+                if (ParserDictionary.TryGetValue((pos < 0) ? message : message.Substring(0, pos), out intcommand))
+                {
+                    command = Encoding.ASCII.GetBytes("NOACTION");
+                    CommandNumber cmd = (CommandNumber)intcommand;
+                    switch (cmd)
+                    {
+                        case CommandNumber.act:
+                            command = Encoding.ASCII.GetBytes("GOACTIVE");
+                            query = eRGSTypeOfQuery.UNCONDITIONAL_ANSWER_TO_DSP;
+                            break;
+                        case CommandNumber.caf:
+                        case CommandNumber.cbf:
+                        case CommandNumber.ccf:
+                            if (HexValue(message, argument, UInt16.MaxValue, out value))
+                                command = Encoding.ASCII.GetBytes("C" + channel[cmd - CommandNumber.caf] + "F_RGS " + value);
+                            break;
+                        case CommandNumber.csd:
+                            // The next SDB starts a new scenario.
+                            firstsdbblock = true;
+                            command = Encoding.ASCII.GetBytes("BEGINCSD");
+                            break;
+                        case CommandNumber.cs0:
+                            command = Encoding.ASCII.GetBytes("MS_SQUITTER ON");
+                            break;
+                        case CommandNumber.cs1:
+                            command = Encoding.ASCII.GetBytes("MS_SQUITTER OFF");
+                            break;
+                        case CommandNumber.ax1:
+                        case CommandNumber.ax2:
+                            if (HexValue(message, argument, Byte.MaxValue, out value))
+                                ax = (byte)value;
+                            break;
+                        case CommandNumber.bx1:
+                        case CommandNumber.bx2:
+                            if (HexValue(message, argument, Byte.MaxValue, out value))
+                                bx = (byte)value;
+                            break;
+                        case CommandNumber.cx1:
+                        case CommandNumber.cx2:
+                            if (HexValue(message, argument, Byte.MaxValue, out value))
+                                cx = (byte)value;
+                            break;
+                        case CommandNumber.sdl:
+                            command = Encoding.ASCII.GetBytes("CAPTURE ON");
+                            break;
+                        case CommandNumber.edl:
+                            command = Encoding.ASCII.GetBytes("CAPTURE OFF");
+                            break;
+                        case CommandNumber.rst:
+                            ResetIntruderData();
+                            num_tdb_intruder = 0;
+                            firstsdbblock = false;
+                            command = Encoding.ASCII.GetBytes("RST_SCENARIO");
+                            break;
+                        case CommandNumber.sby:
+                            command = Encoding.ASCII.GetBytes("STOPRUNNING");
+                            break;
+                        case CommandNumber.saf:
+                        case CommandNumber.sbf:
+                        case CommandNumber.scf:
+                            if (HexValue(message, argument, UInt16.MaxValue, out value))
+                                command = Encoding.ASCII.GetBytes("FRUIT " + channel[cmd - CommandNumber.saf] + "," + value);
+                            break;
+                        case CommandNumber.sdb:
+                            if (firstsdbblock)
+                            {
+                                ResetIntruderData();
+                                num_tdb_intruder = 0;
+                                firstsdbblock = false;
+                            }
+                            _cmdgrp = eCommandGroup.SDB;
+                            break;
+                        case CommandNumber.its:
+                            _cmdgrp = eCommandGroup.ITS;
+                            break;
+                        case CommandNumber.tdb:
+                            Array.Clear(tdb_string, 0, tdb_string.Length);
+                            _cmdgrp = eCommandGroup.TDB;
+                            break;
+                        case CommandNumber.vdb:
+                            Array.Clear(vdb_string, 0, vdb_string.Length);
+                            _cmdgrp = eCommandGroup.VDB;
+                            break;
+                        case CommandNumber.st:
+                            command = Encoding.ASCII.GetBytes("TTGSTATUS");
+                            query = eRGSTypeOfQuery.query;
+                            break;
+                        case CommandNumber.oem:
+                            if (HexValue(message, argument, Byte.MaxValue, out value))
+                                command = Encoding.ASCII.GetBytes("RGSOEM " + value);
+                            break;
+                        case CommandNumber.dl:
+                            command = Encoding.ASCII.GetBytes("SDLB");
+                            query = eRGSTypeOfQuery.scenario_state;
+                            break;
+                        case CommandNumber.sc:
+                            command = Encoding.ASCII.GetBytes("SCENARIOTIME?");
+                            query = eRGSTypeOfQuery.query;
+                            break;
+                        case CommandNumber.mod:
+                            if (HexValue(message, argument, Byte.MaxValue, out value))
+                                command = Encoding.ASCII.GetBytes("SYSMODE " + value);
+                            break;
+                        case CommandNumber.sva:
+                        case CommandNumber.svb:
+                        case CommandNumber.svc:
+                        case CommandNumber.svd:
+                        case CommandNumber.svm:
+                            command = Encoding.ASCII.GetBytes("TTGSW");
+                            query = eRGSTypeOfQuery.query;
+                            break;
+                        case CommandNumber.rfa:
+                        case CommandNumber.rfb:
+                        case CommandNumber.rfc:
+                            // A rise/fall index past the last one asks for the present setting.
+                            command = Encoding.ASCII.GetBytes("RISEFALL" + channel[cmd - CommandNumber.rfa] + " " + ((int)Enum.GetValues(typeof(eRiseFallIndex)).Cast<eRiseFallIndex>().Max() + 1));
+                            query = eRGSTypeOfQuery.query;
+                            break;
+                        case CommandNumber.srf:
+                            if (HexValue(message, argument, Byte.MaxValue, out value))
+                                command = Encoding.ASCII.GetBytes("RISEFALLC " + value);
+                            break;
+                        case CommandNumber.fl:
+                            command = Encoding.ASCII.GetBytes("SENDFAULTTYPE");
+                            query = eRGSTypeOfQuery.query;
+                            break;
+                        case CommandNumber.rp:
+                        case CommandNumber.fe:
+                        case CommandNumber.pa:
+                        case CommandNumber.ps:
+                        case CommandNumber.pw:
+                        case CommandNumber.rt:
+                        case CommandNumber.ft:
+                        case CommandNumber.mp:
+                        case CommandNumber.xp:
+                        case CommandNumber.tw:
+                        case CommandNumber.tp:
+                        case CommandNumber.fc:
+                            command = Encoding.ASCII.GetBytes(measurequeries[cmd - CommandNumber.rp]);
+                            query = eRGSTypeOfQuery.COPY_QUERY_TO_DSP;
+                            break;
+                        case CommandNumber.seg:
+                            // Kept as the text given: the kernel's memory answer echoes it.
+                            if (HexValue(message, argument, UInt16.MaxValue, out value))
+                            {
+                                mem_segment = argument;
+                                command = Encoding.ASCII.GetBytes("MSEGMENT " + argument);
+                            }
+                            break;
+                        case CommandNumber.mrd:
+                            if (HexValue(message, argument, UInt16.MaxValue, out value))
+                            {
+                                mem_offset = argument;
+                                command = Encoding.ASCII.GetBytes("MRD?");
+                                query = eRGSTypeOfQuery.query;
+                            }
+                            break;
+                        case CommandNumber.mwr:
+                            command = Encoding.ASCII.GetBytes("MEMWRITE " + mem_segment + "," + argument.Replace(' ', ','));
+                            break;
+                        case CommandNumber.btc:
+                            if (HexValue(message, argument, Byte.MaxValue, out value))
+                            {
+                                btcfault = (byte)value;
+                                command = Encoding.ASCII.GetBytes("BTC " + btcfault);
+                            }
+                            break;
+                        case CommandNumber.sb:
+                            command = Encoding.ASCII.GetBytes("BTC_SB?");
+                            query = eRGSTypeOfQuery.query;
+                            break;
+                        default:
+                            if (cmd >= CommandNumber.subcmdA && cmd <= CommandNumber.subcmdZ)
+                                BlockToken(message, argument, cmd);
+                            break;
+                    }
+                }
+            }
+            catch
+            {
+                command = Encoding.ASCII.GetBytes("NODECODE");
+            }
+            command_list.Add(command);
+            return command_list;
+        }
+
         // private methods
+
+        /// <summary>
+        /// A hexadecimal argument up to maximum. Otherwise command answers "Invalid Value." as the
+        /// ITS decoder does, and false is returned.
+        /// </summary>
+        private bool HexValue(string message, string argument, ushort maximum, out ushort value)
+        {
+            if (UInt16.TryParse(argument, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out value) && value <= maximum)
+                return true;
+            command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + message + "> Invalid Value.");
+            return false;
+        }
+
+        /// <summary>
+        /// One line of the open block. SDB and ITS lines go to their decoders; TDB and VDB lines A
+        /// to L fill tdb_string or vdb_string. Z closes the block: ITS then sends its measurement
+        /// settings, TDB and VDB give their lines to the current intruder's data or video block.
+        /// Outside a block a letter is not decoded.
+        /// </summary>
+        private void BlockToken(string message, string argument, CommandNumber cmd)
+        {
+            bool end = (cmd == CommandNumber.subcmdZ);
+            string[] block = (_cmdgrp == eCommandGroup.TDB) ? tdb_string : vdb_string;
+            switch (_cmdgrp)
+            {
+                case eCommandGroup.SDB:
+                    end = ScenarioDataBlock(message);
+                    break;
+                case eCommandGroup.ITS:
+                    end = InterrogationSelect(message, ref command);
+                    if (end)
+                        command = Encoding.ASCII.GetBytes("MEASUREMENT_SETTING " + measure_set.mode + "," + measure_set.ms_addr + "," +
+                            measure_set.ws + "," + measure_set.port + "," + measure_set.spr + "," + measure_set.antenna + "," + measure_set.pulse + "," +
+                            measure_set.sync + "," + measure_set.quadrant + "," + measure_set.measmode + "," + measure_set.dataformat);
+                    break;
+                case eCommandGroup.TDB:
+                case eCommandGroup.VDB:
+                    if (end && _cmdgrp == eCommandGroup.TDB)
+                    {
+                        intruder[current_intruder].data_block = string.Concat(tdb_string);
+                        num_tdb_intruder++;
+                    }
+                    else if (end)
+                        intruder[current_intruder].video_block = string.Concat(vdb_string);
+                    else if (cmd - CommandNumber.subcmdA < block.Length)
+                        block[cmd - CommandNumber.subcmdA] = argument;
+                    else
+                        command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + message + "> Out of Range.");
+                    break;
+                default:
+                    end = false;
+                    command = Encoding.ASCII.GetBytes("NODECODE");
+                    break;
+            }
+            if (end)
+                _cmdgrp = eCommandGroup.None;
+        }
 
         private bool InterrogationSelect(string message, ref byte[] command)
         {

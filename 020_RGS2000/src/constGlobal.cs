@@ -133,6 +133,10 @@ namespace RGS2000
       /// Zero marks a code that belongs to no block and is read as a plain command.
       /// </summary>
       None = 0,
+      /// <summary>
+      /// The kernel's name for the same state at start: plain commands, no block open.
+      /// </summary>
+      HW_SCENARIO_GENERIC = None,
       SDB,
       ITS,
       TDB,
