@@ -1,4 +1,4 @@
-// What the SDX transponder screen (026 CYVIDOR) alone reads from TPGEUtility: value coercion, instrument format by name, a reply's DF field.
+// What the SDX transponder screen (026 CYVIDOR) alone reads from TPGEUtility: value coercion, instrument format by name, a reply's DF field, test mode and interrogation type by name, PRF and running mean.
 using System;
 
 namespace TPGEUtilities
@@ -29,6 +29,39 @@ namespace TPGEUtilities
         {
             string bits = GetBinFormat(hexframe, length);
             return Convert.ToInt32(bits.Substring(0, 5), 2);
+        }
+
+        /// <summary>
+        /// Index of a test mode name in SDXTestModes (0 single, 1 double interrogation), or -1 when it is not one.
+        /// </summary>
+        public int GetSDXTestMode(string name)
+        {
+            return Array.IndexOf(SDXTestModes, name);
+        }
+
+        /// <summary>
+        /// Index of an interrogation type name in SDXInterrogationTypeName (the schema's mode byte), or 0xFF when it is not one.
+        /// </summary>
+        public byte GetInterrogationType(string name)
+        {
+            int index = Array.IndexOf(SDXInterrogationTypeName, name);
+            return index < 0 ? (byte)0xFF : (byte)index;
+        }
+
+        /// <summary>
+        /// The PRF a double-interrogation row is sent at: held to what the SDX's 9-bit PRF field holds (1 to 511).
+        /// </summary>
+        public double GetCorrectXPDRDBLPRF(byte mode, double prf)
+        {
+            return ApplyCoerceToInterval(prf, 1, 511);
+        }
+
+        /// <summary>
+        /// Running mean over count samples: the previous mean weighted count - 1, the new sample once.
+        /// </summary>
+        public double GetMM(double previous, double sample, int count)
+        {
+            return (previous * (count - 1) + sample) / count;
         }
     }
 }

@@ -250,7 +250,7 @@ namespace CYVIDOR
 
     public enum eXPDRSDXTestMode
     {
-        Double, Single, XPDR, TCAS, ADSB, REP, RF_VERIFY, DBLPIRREPLY, SNGPIRREPLY
+        Single, Double, XPDR, TCAS, ADSB, REP, RF_VERIFY, DBLPIRREPLY, SNGPIRREPLY
     }
 
     public enum eXPDRSDXTxBlockMode
