@@ -217,5 +217,204 @@ namespace TPGEUtilities
         {
             return Enum.IsDefined(typeof(eXPDRSDXInterrogationType), name) ? (byte)(eXPDRSDXInterrogationType)Enum.Parse(typeof(eXPDRSDXInterrogationType), name) : (byte)0xFF;
         }
+
+        #region "Kernel: commands and intruders"
+        /// <summary>
+        /// A command in the test set's own set: it starts with the relative header :TTG: or a model's header.
+        /// </summary>
+        public bool IsTTGCmdHeader(string command)
+        {
+            string cmd = command.TrimStart(' ').ToUpper();
+            return cmd.StartsWith(":TTG:") || cmd.StartsWith(":TTG7000:") || cmd.StartsWith(":TTG5000:");
+        }
+
+        /// <summary>
+        /// A command under the relative header :TTG:, which names no model.
+        /// </summary>
+        public bool IsRelativeCmdHeader(string command)
+        {
+            return command.TrimStart(' ').ToUpper().StartsWith(":TTG:");
+        }
+
+        /// <summary>
+        /// The relative header :TTG: replaced by the header of the release's model (:TTG5000: or :TTG7000:).
+        /// </summary>
+        public string ReplaceCommandHeader(string command, byte releasenumber)
+        {
+            string cmd = command.TrimStart(' ');
+            return (Is5000(releasenumber) ? ":TTG5000:" : ":TTG7000:") + cmd.Substring(":TTG:".Length);
+        }
+
+        /// <summary>
+        /// Whether a waypoint value changes during the run: any of the first waypoints values, up to
+        /// stoptime, differs from the first.
+        /// </summary>
+        public bool Discontinuity<T>(T[] values, double[] time, double stoptime, ushort waypoints)
+        {
+            for (int i = 1; i < waypoints && i < values.Length && i < time.Length && time[i] <= stoptime; i++)
+                if (!values[i].Equals(values[0]))
+                    return true;
+            return false;
+        }
+
+        /// <summary>
+        /// Transponder modes whose interrogation has an S1 pulse.
+        /// </summary>
+        public bool IsS1Present(byte mode)
+        {
+            return WithS1.Contains(mode);
+        }
+
+        /// <summary>
+        /// Transponder modes that reply as Mode A.
+        /// </summary>
+        public bool IsModeAType(byte mode)
+        {
+            return ModeAType.Contains(mode);
+        }
+
+        /// <summary>
+        /// Four bytes, most significant first, as an int.
+        /// </summary>
+        public int GetInt32Value(byte[] value)
+        {
+            return (value[0] << 24) | (value[1] << 16) | (value[2] << 8) | value[3];
+        }
+
+        /// <summary>
+        /// An intruder's power from the hardware executive: a signed byte in dB.
+        /// </summary>
+        public short GetHWExecPower(byte value)
+        {
+            return (short)(sbyte)value;
+        }
+
+        /// <summary>
+        /// The 14 bits of a resolution advisory (ARA) as the hardware executive gives them.
+        /// </summary>
+        public short GetHWExecARA(short value)
+        {
+            return (short)(value & 0x3FFF);
+        }
+
+        /// <summary>
+        /// The 4 bits of the RA complement (RAC) as the hardware executive gives them.
+        /// </summary>
+        public byte GetHWExecRAC(byte value)
+        {
+            return (byte)(value & 0x0F);
+        }
+        #endregion
+
+        #region "Altitude codes"
+        // 100-foot part (C1 C2 C4) of a Gillham code by its count of 100 ft within a 500-ft step.
+        private static readonly byte[] Gillham100 = { 1, 3, 2, 6, 4 };
+
+        /// <summary>
+        /// An altitude in 100-ft steps above -1200 ft (low 11 bits) as the 12-bit Gillham code
+        /// C1 A1 C2 A2 C4 A4 B1 Q B2 D2 B4 D4, Q clear.
+        /// </summary>
+        public ushort GetModeCAltitudeCode(ushort altcode)
+        {
+            int steps = altcode & 0x7FF, n500 = steps / 5, n100 = steps % 5;
+            if ((n500 & 1) == 1)
+                n100 = 4 - n100;
+            int c = Gillham100[n100], g = n500 ^ (n500 >> 1);
+            // g, most significant first: D2 D4 A1 A2 A4 B1 B2 B4
+            int d2 = (g >> 7) & 1, d4 = (g >> 6) & 1, a1 = (g >> 5) & 1, a2 = (g >> 4) & 1, a4 = (g >> 3) & 1, b1 = (g >> 2) & 1, b2 = (g >> 1) & 1, b4 = g & 1;
+            int c1 = (c >> 2) & 1, c2 = (c >> 1) & 1, c4 = c & 1;
+            return (ushort)((c1 << 11) | (a1 << 10) | (c2 << 9) | (a2 << 8) | (c4 << 7) | (a4 << 6) | (b1 << 5) | (b2 << 3) | (d2 << 2) | (b4 << 1) | d4);
+        }
+
+        /// <summary>
+        /// An altitude in 25-ft steps above -1000 ft (low 11 bits) as the 12-bit code with the Q bit (0x10) set.
+        /// </summary>
+        public ushort GetModeSAltitudeCode(ushort altcode)
+        {
+            int steps = altcode & 0x7FF;
+            return (ushort)(((steps & 0x7F0) << 1) | 0x10 | (steps & 0x0F));
+        }
+
+        /// <summary>
+        /// Altitude in feet of a 12-bit altitude code (25-ft steps with Q set, Gillham without); with
+        /// acfield the code is the 13-bit AC field and its M bit (0x40) is dropped first. 0 is no altitude.
+        /// </summary>
+        public double DecodedAltitude(uint code, bool acfield)
+        {
+            if (acfield)
+                code = ((code & 0x1F80) >> 1) | (code & 0x3F);
+            if (code == 0)
+                return 0;
+            if ((code & 0x10) != 0)
+                return ((((code & 0xFE0) >> 1) | (code & 0x0F)) * 25) - 1000;
+            uint b = code;
+            int g = (int)((((b >> 2) & 1) << 7) | ((b & 1) << 6) | (((b >> 10) & 1) << 5) | (((b >> 8) & 1) << 4) | (((b >> 6) & 1) << 3) | (((b >> 5) & 1) << 2) | (((b >> 3) & 1) << 1) | ((b >> 1) & 1));
+            int n500 = 0;
+            for (; g != 0; g >>= 1)
+                n500 ^= g;
+            int c = (int)((((b >> 11) & 1) << 2) | (((b >> 9) & 1) << 1) | ((b >> 7) & 1));
+            int n100 = Array.IndexOf(Gillham100, (byte)c);
+            if (n100 < 0)
+                return 0;
+            if ((n500 & 1) == 1)
+                n100 = 4 - n100;
+            return (n500 * 5 + n100) * 100 - 1200;
+        }
+        #endregion
+
+        #region "Reply quadrants"
+        /// <summary>
+        /// Index of a reply quadrant name in IReplyQuadrant (0 when it is not one).
+        /// </summary>
+        public byte GetReplyQuadrant(string name)
+        {
+            int i = Array.IndexOf(IReplyQuadrant, name);
+            return (byte)(i < 0 ? 0 : i);
+        }
+
+        /// <summary>
+        /// Name of a reply quadrant by its index in IReplyQuadrant.
+        /// </summary>
+        public string GetReplyQuadrantName(byte quadrant)
+        {
+            return IReplyQuadrant[quadrant];
+        }
+
+        /// <summary>
+        /// A reply quadrant (IReplyQuadrant order) in the RGS-2000 order of IRGSQuadrant; any other (Any, By Location) is Forward, 0.
+        /// </summary>
+        public byte GetRGSReplyQuadrant(byte quadrant)
+        {
+            int i = quadrant < IReplyQuadrant.Length ? Array.IndexOf(IRGSQuadrant, IReplyQuadrant[quadrant]) : -1;
+            return (byte)(i < 0 ? 0 : i);
+        }
+        #endregion
+
+        #region "Product key options"
+        /// <summary>
+        /// The add-in flags a key carries, one character each, are read from a valid key only; none is
+        /// accepted, so no add-in is given.
+        /// </summary>
+        public string GetAddInsFromProductKey(string pkey)
+        {
+            return "";
+        }
+
+        /// <summary>
+        /// The DO-282C option is read from a valid key only; with no key accepted it stays off.
+        /// </summary>
+        public bool IsDO282CInclude(string pkey)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// The maker a key was issued by is read from a valid key only; none is accepted, so it is not this maker's.
+        /// </summary>
+        public bool IsMadeInZALLENIX(string pkey)
+        {
+            return false;
+        }
+        #endregion
     }
 }
