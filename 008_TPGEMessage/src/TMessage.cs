@@ -23,6 +23,9 @@ namespace TPGEMessage
         private byte[] _Packet;
         private byte _IntruderIndex;
 
+        /// <summary>Sync byte that opens each frame on the kernel's links.</summary>
+        public const byte syncTTG = 0xCC;
+
         // initial parameters that is common to all messages
         public TMessage()
         {

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace simulationMode
 {
-    public class vcomParser
+    public partial class vcomParser
     {
         #region  ------------------------------------------------ DATA MEMBERS ------------------------------------------------
         private int dspMsgIdx;
@@ -896,6 +896,11 @@ namespace simulationMode
         {
             VCOM = 0,
             DO317 = 1,
+            // The kernel's modes of the traffic source
+            None,
+            Simulation,
+            Live,
+            ABTGTransparentMode,
         }
 
         /// <summary>

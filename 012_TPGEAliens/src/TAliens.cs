@@ -35,10 +35,26 @@ namespace TPGEAliens {
 		EXTMOD,
 		SLEW,
 		DSP,
-		SQL
+		SQL,
+		RF,
+		// The kernel's names for the meanings above
+		MODE = MOD,
+		ATT = POWER,
+		TTG_CALIBRATION_SELFSUPPRESSIONCAL = SUPP,
+		TTG_CALIBRATION_TXFREQUENCYCAL = FREQ,
+		TTG_CALIBRATION_TXCWPULSECAL = MOD,
+		TTG_CALIBRATION_TXPATHCAL = PATH,
+		TTG_CALIBRATION_TXPOWERCAL = POWER,
+		TTG_CALIBRATION_TXPHASECAL = PHASE,
+		TTG_CALIBRATION_TXEXTERNALCAL = EXTMOD,
+		TTG_CALIBRATION_TXRISEFALLCAL = SLEW,
+		TTG_CALIBRATION_DSPCALIBRATION = DSP,
+		TTG_CALIBRATION_SQLCALIBRATION = SQL
 	}
 
 	public class TAliens {
+		/// <summary>Slots in the kernel's ring buffers of aliens.</summary>
+		public const int maxBuffer = 16384;
 		private eAliensSources _Source;
 		private eAliensActions _Action;
 		/// <summary>

@@ -244,7 +244,7 @@ namespace BrireRex
                                             if ((msgValue.MessageID == 0x52) && ((msgValue.MessageSubID == 4) || (msgValue.MessageSubID == 5)))
                                             {
                                                 frm.bufferDB[frm.dbptrWrite] = new byte[msgValue.Packet.Length+1];
-                                                frm.bufferDB[frm.dbptrWrite][0] = msgValue.MessageSubID;
+                                                ((byte[])frm.bufferDB[frm.dbptrWrite])[0] = msgValue.MessageSubID;
                                                 System.Buffer.BlockCopy(msgValue.Packet, 0, (byte[])frm.bufferDB[frm.dbptrWrite] , 1, msgValue.Packet.Length);
                                                 frm.dbptrWriteToDB = frm.dbptrWrite;
 
@@ -261,7 +261,7 @@ namespace BrireRex
                                             else if (msgValue.MessageID == 0x41 && msgValue.MessageSubID == 3) //0x41 -> paineis, 0x03 -> resultados
                                             {
                                                 frm.bufferDB[frm.dbptrWrite] = new byte[msgValue.Packet.Length + 1];
-                                                frm.bufferDB[frm.dbptrWrite][0] = msgValue.MessageSubID;
+                                                ((byte[])frm.bufferDB[frm.dbptrWrite])[0] = msgValue.MessageSubID;
                                                 System.Buffer.BlockCopy(msgValue.Packet, 0, (byte[])frm.bufferDB[frm.dbptrWrite], 1, msgValue.Packet.Length);
                                                 frm.dbptrWriteToDB = frm.dbptrWrite;
 

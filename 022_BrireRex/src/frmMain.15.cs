@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using TPGEAliens;
 using TPGEMessage;
 using SoltaVel;
+using TPGEDictionary = SoltaVel;
 using ListenerClass;
 using TPGEUtilities;
 using DorbeVan;

@@ -209,7 +209,7 @@ namespace BrireRex
                                             txbufferAliens[txptrWrite].Sender = sender;
                                             txbufferAliens[txptrWrite].Object = mymsg;
 
-                                            if (txptrWrite >= TPGEAliens.maxBuffer - 1)
+                                            if (txptrWrite >= TPGEAliens.TAliens.maxBuffer - 1)
                                             {
                                                 txptrWrite = 0;
                                                 txptrCircular = true;
@@ -321,7 +321,7 @@ namespace BrireRex
 
             int dstOffset = 0;
             byte[] myBuffer;
-            byte[] bufferTruncate = new byte[TPGEAliens.maxBuffer];
+            byte[] bufferTruncate = new byte[TPGEAliens.TAliens.maxBuffer];
             string sDSPCommand = string.Empty;
             TPGEMessage.TMessage mymsg = new TPGEMessage.TMessage();
             int loclength = 0;
@@ -472,7 +472,7 @@ namespace BrireRex
                                     }
                                 }
 
-                                if (ptrWrite >= TPGEAliens.maxBuffer - 1)
+                                if (ptrWrite >= TPGEAliens.TAliens.maxBuffer - 1)
                                 {
                                     ptrWrite = 0;
                                     ptrCircular = true;
@@ -491,7 +491,7 @@ namespace BrireRex
 
                     if (dstOffset < loclength)
                     {
-                        if (myHost_mbufferOffset + (bytesRead - dstOffset) < TPGEAliens.maxBuffer)
+                        if (myHost_mbufferOffset + (bytesRead - dstOffset) < TPGEAliens.TAliens.maxBuffer)
                         {
                             Buffer.BlockCopy(myHost_bufferDecoding, dstOffset, bufferTruncate, 0, loclength - dstOffset);
                             myHost_mbufferOffset += (bytesRead - dstOffset);
