@@ -81,6 +81,19 @@ namespace AlvaLor
             remove { ml -= value; }
         }
 
+        // Handlers the events above hold
+        private chkTxStartStop_OnCheckedChanged ma;
+        private numTxFramePeriod_OnAfterChangeValue mb;
+        private dgdTransmitter_OnKeyDown md;
+        private numTxStart_OnAfterChangeValue me;
+        private numTxStop_OnAfterChangeValue mf;
+        private numTxRate_OnAfterChangeValue mg;
+        private cboSOSTxID_OnSelectedIndexChanged mh;
+        private numSQuantity_OnAfterChangeValue mi;
+        private cmdBlockReset_OnTextChanged mj;
+        private chkTxBNoLimit_OnCheckedChanged mk;
+        private numTxBNTx_OnAfterChangeValue ml;
+
         // My object variables
         private TPGEUtility myTools = new TPGEUtility();
         public double MillisecondsToMicroseconds = 1000;
