@@ -17,7 +17,9 @@ namespace TPGEUtilities
 		TGMODE,
 		RTCA317,
 		SIMULATION,
-		LIVEDATA
+		LIVEDATA,
+		ABTG6E, AIR_SIMULA_FILE, AIR_SIMULA_SQL, ATC1400A, INDEXOFINTERPRETER, INS_ADSB_ICD_Sim, INS_ADSB_Monitor, INS_ARINC_Monitor, INS_Chameleon, INS_Intruder,
+		INS_Keyboard_Search, INS_NIACQ, INS_Rmetrics, INS_SurWarFly, INS_TOGAXPDR, INS_VDLLink, Line10_Extra_Instrument, Line8_Extra_Instrument, S1403DL, SDXSIM, SIMULA_SQL, Winglets, brSIM
 	}
 
 	public enum eAllIntruderMode
@@ -722,7 +724,8 @@ namespace TPGEUtilities
 		P1,
 		P2,
 		P3,
-		P4
+		P4,
+		DF, UF
 	}
 
 	public enum eModeTransmission
@@ -905,7 +908,9 @@ namespace TPGEUtilities
 	{
 		None,
 		On,
-		Off
+		Off,
+		// the kernel switches simulation under these names and reads it under others: one value per state
+		ON = On, SIM = On, Sim = On, SIMULATION = On, ENABLED = On, OFF = Off, DISABLED = Off
 	}
 
 	public enum eReceiverPath
@@ -1105,7 +1110,8 @@ namespace TPGEUtilities
 		COPY_QUERY_TO_DSP = query,
 		UNCONDITIONAL_ANSWER_TO_DSP = scenario_state,
 		NO_RESPONSE = NoAnswer,
-		RGS_QUERY_NONE = NoAnswer
+		RGS_QUERY_NONE = NoAnswer,
+		OPC = scenario_state + 1, noquery = NoAnswer
 	}
 
 	public enum eS1403InterrogationModes

@@ -68,6 +68,7 @@ namespace TPGEUtilities
         /// <summary>
         /// Indicates Special Position Identification (SPI) pulse
         /// </summary>
-        SPI
+        SPI,
+        D3, F1C, F2C, P1, P1C, P2, P3, P4, X1
     }
 } 
