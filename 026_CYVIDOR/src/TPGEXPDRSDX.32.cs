@@ -1099,5 +1099,79 @@ namespace CYVIDOR
 				TailString = TailString + (char)('A' + Sector);
 			return(0);
 		}
+
+		/*
+		 * Tail numbers for the USA (FAA N-numbers, N1 to N99999 with up to two letters).
+		 * The address less one counts through nine blocks of 101711, one per first digit; inside
+		 * each block the number alone comes first, then its 600 letter suffixes, then the blocks
+		 * of the next digit (10111, 951, then 35 for the last digit: one letter or a fifth digit).
+		 * Letters I and O are not used.
+		 */
+
+		private const string UsaLetters = "ABCDEFGHJKLMNPQRSTUVWXYZ";
+
+		public int tail_usa(uint ModesAddr)
+		{
+			uint[] blocks = { 101711, 10111, 951, 35 };
+			uint rest;
+
+			if(ModesAddr == 0 || ModesAddr > 9 * 101711)
+			{
+				TailString = TailString + '*';
+				return(1);
+			}
+
+			rest = ModesAddr - 1;
+			TailString = TailString + (char)('1' + rest / blocks[0]);
+			rest = rest % blocks[0];
+
+			for(int digit = 1; digit < blocks.Length; digit++)
+			{
+				if(rest == 0)
+					return(0);
+				if(rest <= 600)
+				{
+					rest = rest - 1;
+					TailString = TailString + UsaLetters[(int)(rest / 25)];
+					if(rest % 25 != 0)
+						TailString = TailString + UsaLetters[(int)(rest % 25) - 1];
+					return(0);
+				}
+				rest = rest - 601;
+				TailString = TailString + (char)('0' + rest / blocks[digit]);
+				rest = rest % blocks[digit];
+			}
+
+			// Last digit's block of 35: the digits alone, one letter, or a fifth digit.
+			if(rest > 0 && rest <= 24)
+				TailString = TailString + UsaLetters[(int)rest - 1];
+			else if(rest > 24)
+				TailString = TailString + (char)('0' + (rest - 25));
+			return(0);
+		}
+
+		/*
+		 * Tail numbers for Canada: the address less one counts through the series C-F, C-G and
+		 * C-I, 26*26*26 registrations each, three letters after the series letter.
+		 */
+
+		public int tail_canada(uint ModesAddr)
+		{
+			uint rest;
+
+			if(ModesAddr == 0 || ModesAddr > 3 * 26 * 26 * 26)
+			{
+				TailString = TailString + '*';
+				return(1);
+			}
+
+			rest = ModesAddr - 1;
+			TailString = TailString + "FGI"[(int)(rest / (26 * 26 * 26))];
+			rest = rest % (26 * 26 * 26);
+			TailString = TailString + (char)('A' + rest / (26 * 26));
+			TailString = TailString + (char)('A' + (rest / 26) % 26);
+			TailString = TailString + (char)('A' + rest % 26);
+			return(0);
+		}
     }
 }

@@ -222,6 +222,43 @@ namespace CYVIDOR
             new countrystruct(0xF00000,0xFF8000,"","?"),
             new countrystruct(0xF09000,0xFFFC00,"","?")
         });                
+        // State of each row of CountryStruct, in the same order (ICAO address block allocation); "Reserved" for
+        // blocks no state holds, "ICAO" for ICAO's own.
+        private static readonly string[] CountryName =
+        {
+            "Zimbabwe", "Mozambique", "South Africa", "Egypt", "Libya", "Morocco", "Tunisia", "Botswana",
+            "Burundi", "Cameroon", "Comoros", "Congo", "Cote d'Ivoire", "Gabon", "Ethiopia",
+            "Equatorial Guinea", "Ghana", "Guinea", "Guinea-Bissau", "Lesotho", "Kenya", "Liberia",
+            "Madagascar", "Malawi", "Maldives", "Mali", "Mauritania", "Mauritius", "Niger", "Nigeria",
+            "Uganda", "Qatar", "Central African Republic", "Rwanda", "Senegal", "Seychelles", "Sierra Leone",
+            "Somalia", "Swaziland", "Sudan", "Tanzania", "Chad", "Togo", "Zambia",
+            "Democratic Republic of the Congo", "Angola", "Benin", "Cape Verde", "Djibouti", "Gambia",
+            "Burkina Faso", "Sao Tome and Principe", "Algeria", "Bahamas", "Barbados", "Belize", "Colombia",
+            "Costa Rica", "Cuba", "El Salvador", "Guatemala", "Guyana", "Haiti", "Honduras",
+            "Saint Vincent and the Grenadines", "Jamaica", "Nicaragua", "Panama", "Dominican Republic",
+            "Trinidad and Tobago", "Suriname", "Antigua and Barbuda", "Grenada", "Mexico", "Venezuela",
+            "Russian Federation", "Reserved", "Namibia", "Eritrea", "Reserved", "Italy", "Spain", "France",
+            "Germany", "United Kingdom", "Austria", "Belgium", "Bulgaria", "Denmark", "Finland", "Greece",
+            "Hungary", "Norway", "Netherlands", "Poland", "Portugal", "Czech Republic", "Romania", "Sweden",
+            "Switzerland", "Turkey", "Yugoslavia", "Cyprus", "Ireland", "Iceland", "Luxembourg", "Malta",
+            "Monaco", "Reserved", "San Marino", "Albania", "Croatia", "Latvia", "Lithuania", "Moldova",
+            "Slovakia", "Slovenia", "Uzbekistan", "Ukraine", "Belarus", "Estonia", "Macedonia",
+            "Bosnia and Herzegovina", "Georgia", "Tajikistan", "Montenegro", "Reserved", "Armenia",
+            "Azerbaijan", "Kyrgyzstan", "Turkmenistan", "Reserved", "Bhutan", "Micronesia", "Mongolia",
+            "Kazakhstan", "Palau", "Afghanistan", "Bangladesh", "Myanmar", "Kuwait", "Laos", "Nepal", "Oman",
+            "Cambodia", "Saudi Arabia", "Republic of Korea", "Democratic People's Republic of Korea", "Iraq",
+            "Iran", "Israel", "Jordan", "Lebanon", "Malaysia", "Philippines", "Pakistan", "Singapore",
+            "Sri Lanka", "Syria", "China", "Australia", "India", "Japan", "Thailand", "Viet Nam", "Yemen",
+            "Bahrain", "Brunei Darussalam", "United Arab Emirates", "Solomon Islands", "Papua New Guinea",
+            "Reserved", "Indonesia", "Reserved", "Marshall Islands", "Cook Islands", "Samoa", "United States",
+            "Reserved", "Canada", "New Zealand", "Fiji", "Nauru", "Saint Lucia", "Tonga", "Kiribati",
+            "Vanuatu", "Reserved", "Argentina", "Brazil", "Chile", "Ecuador", "Paraguay", "Peru", "Uruguay",
+            "Bolivia", "Reserved", "Reserved", "ICAO", "ICAO"
+        };
+
+        // First letter of the newer German registrations (four base-26 letters, the first one of nine); the nine
+        // letters are held nowhere in the files, so they stay blank.
+        private static readonly char[] GermanyNew1st = new char[9];
         /// <summary>
         /// One menu set of Mode S reply settings; the control keeps ten of these, one per "Set"
         /// entry in cboMenu.

@@ -59,6 +59,33 @@ namespace CYVIDOR
         {
             S1403Smenu[idx].addr = addr;
         }
+        // The menu of ten sets: the selected set is shown, and its Enabled box is kept in it.
+        private void cboSelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cboMenu.SelectedIndex < 0)
+                return;
+            s1403_smenu set = S1403Smenu[cboMenu.SelectedIndex];
+            chkEnable.Checked = set.enable;
+            txtData.Text = set.data;
+            txtAddress.Text = set.addr;
+            txtFormat.Text = set.format;
+            progDF.Value = Math.Min((int)set.df, progDF.Maximum);
+        }
+
+        private void chkEnabledchanged(object sender, EventArgs e)
+        {
+            if (cboMenu.SelectedIndex >= 0)
+                S1403Smenu[cboMenu.SelectedIndex].enable = chkEnable.Checked;
+        }
+
+        // No set or field in the files keeps the comment or the archive box.
+        private void txtChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void chklogchanged(object sender, EventArgs e)
+        {
+        }
         #endregion Get,Set Messages
 
         #region " Populate Data Tables "
