@@ -154,4 +154,12 @@ namespace BrireRex
     public enum eCommID { Touch }
     /// <summary>Type byte that leads a receiver datagram (WriteToDB, the DL buffer frames).</summary>
     public enum DataGramType { SSR_Short = 1, SSR_Long, SSR_Long_UPL, SSR_Short_UPL_SUPl, SSR_Long_UPL_SUPl, SQUITTER, EXTENDED, MULTIPLE_ATES }
+
+    public partial class IRSParser
+    {
+        // The slots of the HWEXEC pulse tables (14 ATCRBS, 4 Mode S), in the order the kernel fills
+        // and sends them; the interpreter matches their names in the command text (Enum.GetName).
+        private enum eATCRBSInfoPulses { F1, F2, P1, P2, P3, P4, X1, D1, D2, D3, D4, F1C, F2C, P1C }
+        private enum eModeSInfoPulse { P1, P2, DF, UF }
+    }
 }
