@@ -416,5 +416,106 @@ namespace TPGEUtilities
             return false;
         }
         #endregion
+
+        #region "Product key options of the front end"
+        // Each option, the maker and the test key are read from a valid key only; none is accepted,
+        // so every one of them is off.
+        public bool IsACSSInclude(string pkey) { return false; }
+        public bool IsATC1400Include(string pkey) { return false; }
+        public bool IsAvidyneInclude(string pkey) { return false; }
+        public bool IsCollinsMagnitudeInclude(string pkey) { return false; }
+        public bool IsCollinsPhaseInclude(string pkey) { return false; }
+        public bool IsDMEInclude(string pkey) { return false; }
+        public bool IsDO260TESTInclude(string pkey) { return false; }
+        public bool IsGNDStationInclude(string pkey) { return false; }
+        public bool IsGarminInclude(string pkey) { return false; }
+        public bool IsHWEXECInclude(string pkey) { return false; }
+        public bool IsHoneywellInclude(string pkey) { return false; }
+        public bool IsHoneywellTXDInclude(string pkey) { return false; }
+        public bool IsLiveDataInclude(string pkey) { return false; }
+        public bool IsMELRITIXInclude(string pkey) { return false; }
+        public bool IsMLatInclude(string pkey) { return false; }
+        public bool IsMULTISCEInclude(string pkey) { return false; }
+        public bool IsRGS2000Include(string pkey) { return false; }
+        public bool IsRTCA317Include(string pkey) { return false; }
+        public bool IsS1403DLInclude(string pkey) { return false; }
+        public bool IsSDX2000Include(string pkey) { return false; }
+        public bool IsSIMInclude(string pkey) { return false; }
+        public bool IsTGModeInclude(string pkey) { return false; }
+        public bool IsTPGTPLInclude(string pkey) { return false; }
+        public bool IsTPU67Include(string pkey) { return false; }
+        public bool IsTrueMLatInclude(string pkey) { return false; }
+        public bool IsUATInclude(string pkey) { return false; }
+        public bool IsMadeInATG(string pkey) { return false; }
+        public bool IsOEMOptions(string pkey) { return false; }
+        public bool IsATGGTest(string pkey) { return false; }
+        public bool IsTCASInclude(byte releasenumber, string pkey) { return false; }
+        public bool IsXPDRInclude(byte releasenumber, string pkey) { return false; }
+
+        /// <summary>
+        /// The OEM a key selects by default; with no key accepted, the first of TOEMSelectsName.
+        /// </summary>
+        public byte GetDefaultOEM(string pkey)
+        {
+            return 0;
+        }
+
+        /// <summary>
+        /// The OEM names a key unlocks; with no key accepted, the default one alone.
+        /// </summary>
+        public System.Collections.Generic.List<string> GetOEMList(string pkey)
+        {
+            return new System.Collections.Generic.List<string> { TOEMSelectsName[GetDefaultOEM(pkey)] };
+        }
+        #endregion
+
+        #region "OEM selection"
+        /// <summary>
+        /// Index of an OEM name in TOEMSelectsName, 0 (the default) when it is not one.
+        /// </summary>
+        public byte GetOEM(string name)
+        {
+            int i = Array.IndexOf(TOEMSelectsName, name);
+            return (byte)(i < 0 ? 0 : i);
+        }
+
+        public string GetOEMName(byte oem)
+        {
+            return TOEMSelectsName[oem];
+        }
+
+        /// <summary>
+        /// Position of a name in a list, -1 when it is not there.
+        /// </summary>
+        public int GetItemIndex(System.Collections.Generic.List<string> list, string name)
+        {
+            return list.IndexOf(name);
+        }
+
+        /// <summary>
+        /// Receiver paths of a release: with the combiner (7000 series from the Combiner release) or without.
+        /// </summary>
+        private string[] GetRxPaths(byte releasenumber)
+        {
+            return Is7000(releasenumber) && releasenumber >= (byte)eHardwareRelease.Combiner ? RxPathCombiner : RxPathNoCombiner;
+        }
+
+        /// <summary>
+        /// A receiver path index the release has, else the first path.
+        /// </summary>
+        public int GetOEMRxPathIndex(byte releasenumber, int index)
+        {
+            return index >= 0 && index < GetRxPaths(releasenumber).Length ? index : 0;
+        }
+
+        /// <summary>
+        /// A receiver path name the release has, else the first path's name.
+        /// </summary>
+        public string GetOEMRxPathName(byte releasenumber, string name)
+        {
+            string[] paths = GetRxPaths(releasenumber);
+            return Array.IndexOf(paths, name) >= 0 ? name : paths[0];
+        }
+        #endregion
     }
 }
