@@ -609,7 +609,7 @@ namespace PelsaDex
             str_data = ((Convert.ToByte(str_data.Substring(0, 2), 16) & 0x7) & 0xff).ToString("X") + str_data.Substring(2, (str_data.Length - 8));
             // Data and address are stored as hex and converted to octal only when the table
             // displays octal.
-            if (frmTMain.evmeniaXPDRSDX.ModeSTableDataFormat == EVMENIAUtilities.eFieldFormats.Hex)
+            if (frmTMain.evmeniaXPDRSDX.ModeSTableDataFormat == TPGEUtilities.eFieldFormats.Hex)
             {
                 frmTMain.evmeniaXPDRSDX.SetModeSTableData(str_data);
             }
@@ -618,7 +618,7 @@ namespace PelsaDex
                 frmTMain.evmeniaXPDRSDX.SetModeSTableData(frmTMain.mytools.StringHextoStringOctal(str_data));
             }
 
-            if (frmTMain.evmeniaXPDRSDX.ModeSTableDataFormat == EVMENIAUtilities.eFieldFormats.Hex)
+            if (frmTMain.evmeniaXPDRSDX.ModeSTableDataFormat == TPGEUtilities.eFieldFormats.Hex)
             {
                 frmTMain.evmeniaXPDRSDX.SetModeSTableAddress(frmTMain.evmeniaXPDRSDX.GetS1403SMenuAddress(index));
             }
@@ -687,10 +687,10 @@ namespace PelsaDex
                 {
                     // In LINE0 or LINE100 mode, entries are loaded only when smenunumber is 0. The
                     // other modes load them for any smenunumber.
-                    if (frmTMain.evmeniaXPDRSDX.ModeSMode == EVMENIAUtilities.eSDXModeSModes.SIMULTANEOUS
-                        || frmTMain.evmeniaXPDRSDX.ModeSMode == EVMENIAUtilities.eSDXModeSModes.ALL_CALL
-                        || ((frmTMain.evmeniaXPDRSDX.ModeSMode == EVMENIAUtilities.eSDXModeSModes.LINE0 ||
-                            frmTMain.evmeniaXPDRSDX.ModeSMode == EVMENIAUtilities.eSDXModeSModes.LINE100)
+                    if (frmTMain.evmeniaXPDRSDX.ModeSMode == TPGEUtilities.eSDXModeSModes.SIMULTANEOUS
+                        || frmTMain.evmeniaXPDRSDX.ModeSMode == TPGEUtilities.eSDXModeSModes.ALL_CALL
+                        || ((frmTMain.evmeniaXPDRSDX.ModeSMode == TPGEUtilities.eSDXModeSModes.LINE0 ||
+                            frmTMain.evmeniaXPDRSDX.ModeSMode == TPGEUtilities.eSDXModeSModes.LINE100)
                             && smenunumber == 0))
                     {
                         UpdateS1403InterrogationTable(i, row);
@@ -750,19 +750,19 @@ namespace PelsaDex
         /// Row 0 is used for the ATCRBS pulse levels. Only VAR carries the ESlevel amplitude, CAL
         /// and OFF send 0.0, and any other enum value sends nothing.
         /// </summary>
-        public static void SetATCRBSPulseLevel(EVMENIAUtilities.eXPDRSDXPulseLevel level)
+        public static void SetATCRBSPulseLevel(TPGEUtilities.eXPDRSDXPulseLevel level)
         {
             switch (level)
             {
-                case EVMENIAUtilities.eXPDRSDXPulseLevel.VAR:
+                case TPGEUtilities.eXPDRSDXPulseLevel.VAR:
                     frmTMain.evmeniaXPDRSDX.SetPulseVarAmplitude(0, "VAR", frmTMain.ESlevel, "VAR", frmTMain.ESlevel);
                     break;
 
-                case EVMENIAUtilities.eXPDRSDXPulseLevel.CAL:
+                case TPGEUtilities.eXPDRSDXPulseLevel.CAL:
                     frmTMain.evmeniaXPDRSDX.SetPulseVarAmplitude(0, "CAL", 0.0, "CAL", 0.0);
                     break;
 
-                case EVMENIAUtilities.eXPDRSDXPulseLevel.OFF:
+                case TPGEUtilities.eXPDRSDXPulseLevel.OFF:
                     frmTMain.evmeniaXPDRSDX.SetPulseVarAmplitude(0, "OFF", 0.0, "OFF", 0.0);
                     break;
             }
@@ -771,19 +771,19 @@ namespace PelsaDex
         /// <summary>
         /// This is the same mapping as SetATCRBSPulseLevel, applied to the given table row.
         /// </summary>
-        public static void SetSEQPulseLevel(int row, EVMENIAUtilities.eXPDRSDXPulseLevel level)
+        public static void SetSEQPulseLevel(int row, TPGEUtilities.eXPDRSDXPulseLevel level)
         {
             switch (level)
             {
-                case EVMENIAUtilities.eXPDRSDXPulseLevel.VAR:
+                case TPGEUtilities.eXPDRSDXPulseLevel.VAR:
                     frmTMain.evmeniaXPDRSDX.SetPulseVarAmplitude(row, "VAR", frmTMain.ESlevel, "VAR", frmTMain.ESlevel);
                     break;
 
-                case EVMENIAUtilities.eXPDRSDXPulseLevel.CAL:
+                case TPGEUtilities.eXPDRSDXPulseLevel.CAL:
                     frmTMain.evmeniaXPDRSDX.SetPulseVarAmplitude(row, "CAL", 0.0, "CAL", 0.0);
                     break;
 
-                case EVMENIAUtilities.eXPDRSDXPulseLevel.OFF:
+                case TPGEUtilities.eXPDRSDXPulseLevel.OFF:
                     frmTMain.evmeniaXPDRSDX.SetPulseVarAmplitude(row, "OFF", 0.0, "OFF", 0.0);
                     break;
             }
@@ -806,19 +806,19 @@ namespace PelsaDex
         /// Row -1 is used for the DI and interlace pulse levels, and the level mapping is the same
         /// as for ATCRBS.
         /// </summary>
-        public static void SetDIInterlacePulseLevel(EVMENIAUtilities.eXPDRSDXPulseLevel level)
+        public static void SetDIInterlacePulseLevel(TPGEUtilities.eXPDRSDXPulseLevel level)
         {
             switch (level)
             {
-                case EVMENIAUtilities.eXPDRSDXPulseLevel.VAR:
+                case TPGEUtilities.eXPDRSDXPulseLevel.VAR:
                     frmTMain.evmeniaXPDRSDX.SetPulseVarAmplitude(-1, "VAR", frmTMain.ESlevel, "VAR", frmTMain.ESlevel);
                     break;
 
-                case EVMENIAUtilities.eXPDRSDXPulseLevel.CAL:
+                case TPGEUtilities.eXPDRSDXPulseLevel.CAL:
                     frmTMain.evmeniaXPDRSDX.SetPulseVarAmplitude(-1, "CAL", 0.0, "CAL", 0.0);
                     break;
 
-                case EVMENIAUtilities.eXPDRSDXPulseLevel.OFF:
+                case TPGEUtilities.eXPDRSDXPulseLevel.OFF:
                     frmTMain.evmeniaXPDRSDX.SetPulseVarAmplitude(-1, "OFF", 0.0, "OFF", 0.0);
                     break;
             }

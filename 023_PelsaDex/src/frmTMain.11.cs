@@ -46,7 +46,7 @@ namespace PelsaDex
 				// Make sure the member counter is at least INumber. For example, a counter of 3
 				// with INumber 5 becomes 3 + |3 - 5| = 5. A counter already at or above INumber is
 				// left alone.
-				switch ((EVMENIAUtilities.eScenarioType)scenarioTypeSelected) 
+				switch ((TPGEUtilities.eScenarioType)scenarioTypeSelected) 
 				{
 					case eScenarioType.Q1090_RX23:
 						if ( (currentScenario.numStatQ1090RX1.Value - inum) < 0 ) 
@@ -133,7 +133,7 @@ namespace PelsaDex
 			{
 				// Dynamic members are counted separately from static ones, so only the dynamic
 				// counter is raised here.
-				switch ((EVMENIAUtilities.eScenarioType)scenarioTypeSelected) 
+				switch ((TPGEUtilities.eScenarioType)scenarioTypeSelected) 
 				{
 					case eScenarioType.Q1090_RX23:
 						if ( (currentScenario.numDynQ1090RX1.Value - inum) < 0 ) 
@@ -222,7 +222,7 @@ namespace PelsaDex
 
 			try 
 			{
-				switch ((EVMENIAUtilities.eScenarioType)scenarioTypeSelected) 
+				switch ((TPGEUtilities.eScenarioType)scenarioTypeSelected) 
 				{
 					case eScenarioType.Q1090_RX23:
 						if ( (currentScenario.numStatQ1090RX1.Value - inum) < 0 )
@@ -428,7 +428,7 @@ namespace PelsaDex
 			
 			try 
 			{
-				switch ((EVMENIAUtilities.eScenarioType)scenarioTypeSelected) 
+				switch ((TPGEUtilities.eScenarioType)scenarioTypeSelected) 
 				{
 					case eScenarioType.Q1090_RX23:
 						if ( (currentScenario.numDynQ1090RX1.Value - inum) < 0 )
@@ -601,7 +601,7 @@ namespace PelsaDex
 			
 			try 
 			{
-				switch ((EVMENIAUtilities.eScenarioType)scenarioTypeSelected) 
+				switch ((TPGEUtilities.eScenarioType)scenarioTypeSelected) 
 				{
 					case eScenarioType.Q1090_RX23:
 						if ( (currentScenario.numStatQ1090RX1.Value - inum) < 0 ) 
@@ -669,7 +669,7 @@ namespace PelsaDex
 			
 			try 
 			{
-				switch ((EVMENIAUtilities.eScenarioType)scenarioTypeSelected) 
+				switch ((TPGEUtilities.eScenarioType)scenarioTypeSelected) 
 				{
 					case eScenarioType.Q1090_RX23:
 						if ( (currentScenario.numDynQ1090RX1.Value - inum) < 0 ) 
@@ -747,7 +747,7 @@ namespace PelsaDex
 
 			try 
 			{
-				switch ((EVMENIAUtilities.eScenarioType)scenarioTypeSelected) 
+				switch ((TPGEUtilities.eScenarioType)scenarioTypeSelected) 
 				{
 					case eScenarioType.Q1090_RX23:
 						if ( (currentScenario.numStatQ1090RX1.Value - inum) < 0 ) 

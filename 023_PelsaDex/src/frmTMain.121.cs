@@ -34,7 +34,7 @@ namespace PelsaDex
                             {
                                 // FindIndex returns -1 when no ITable entry has a RowIndex equal
                                 // to the current grid row.
-                                evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index), EVMENIAUtilities.eXPDRSDXEditableFields.InterferenceReplyData, true, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
+                                evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index), TPGEUtilities.eXPDRSDXEditableFields.InterferenceReplyData, true, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
                             }
 
                             // If there is more than 1 row in the grid, then enable a few of the controls
@@ -96,7 +96,7 @@ namespace PelsaDex
                 // And... if that's not happening right now && there IS a collection && there are rows in the data grid && one of them is the current one... 
                 if (evmeniaXPDRSDX.ITable.Count > 0 && !evmeniaXPDRSDXITable.changingRow && evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow != null && evmeniaXPDRSDXITable.dgdTransmitter[9, evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
                 {
-                    evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index), EVMENIAUtilities.eXPDRSDXEditableFields.InterferencePower, true, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
+                    evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index), TPGEUtilities.eXPDRSDXEditableFields.InterferencePower, true, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
                 }
             }
         }
@@ -127,7 +127,7 @@ namespace PelsaDex
                     // entry is updated.
                     for (int i = 0; i < evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count - 1; i++)
                     {
-                        evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == evmeniaXPDRSDXITable.dgdTransmitter.Rows[i].Index), EVMENIAUtilities.eXPDRSDXEditableFields.InterrogationSync, false, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.Rows[i].Index));
+                        evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == evmeniaXPDRSDXITable.dgdTransmitter.Rows[i].Index), TPGEUtilities.eXPDRSDXEditableFields.InterrogationSync, false, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.Rows[i].Index));
                     }
 
                     // Then, update the last row now
@@ -136,7 +136,7 @@ namespace PelsaDex
                         // This is the index of the final grid row. It is the only row whose Sync
                         // update is sent with true.
                         int deDupedIndex = evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count - 1;
-                        evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == evmeniaXPDRSDXITable.dgdTransmitter.Rows[deDupedIndex].Index), EVMENIAUtilities.eXPDRSDXEditableFields.InterrogationSync, true, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.Rows[deDupedIndex].Index));
+                        evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == evmeniaXPDRSDXITable.dgdTransmitter.Rows[deDupedIndex].Index), TPGEUtilities.eXPDRSDXEditableFields.InterrogationSync, true, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.Rows[deDupedIndex].Index));
                     }
                 }
             }
@@ -176,7 +176,7 @@ namespace PelsaDex
                         // mytools.ForEachElement is passed in place of a single entry index,
                         // unlike the per-row updates that use FindIndex. The schema passed is
                         // still that of the current row.
-                        evmeniaXPDRSDX.UpdateITable(mytools.ForEachElement, EVMENIAUtilities.eXPDRSDXEditableFields.PeriodicRate, true, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
+                        evmeniaXPDRSDX.UpdateITable(mytools.ForEachElement, TPGEUtilities.eXPDRSDXEditableFields.PeriodicRate, true, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
                     }
                 }
             }
@@ -215,11 +215,11 @@ namespace PelsaDex
                     // The third argument is true for every row except the top one. The top row
                     // first gets false here, and then a second SingleTimeAndSignal update with
                     // true below, so true still comes last.
-                    evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index), EVMENIAUtilities.eXPDRSDXEditableFields.InterferencePower, !(evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index == 0), evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
+                    evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index), TPGEUtilities.eXPDRSDXEditableFields.InterferencePower, !(evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index == 0), evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
                     // For the top row, also update its single time and signal
                     if (evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index == 0)
                     {
-                        evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index), EVMENIAUtilities.eXPDRSDXEditableFields.SingleTimeAndSignal, true, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
+                        evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index), TPGEUtilities.eXPDRSDXEditableFields.SingleTimeAndSignal, true, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
                     }
                 }
             }
@@ -268,7 +268,7 @@ namespace PelsaDex
                         // Every row's power entry is updated with false. The CWCapable update on
                         // the top row after this loop is the one call in this block that passes
                         // true.
-                        evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == evmeniaXPDRSDXITable.dgdTransmitter.Rows[i].Index), EVMENIAUtilities.eXPDRSDXEditableFields.InterferencePower, false, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.Rows[i].Index));
+                        evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == evmeniaXPDRSDXITable.dgdTransmitter.Rows[i].Index), TPGEUtilities.eXPDRSDXEditableFields.InterferencePower, false, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.Rows[i].Index));
                     }
 
                     // Just in case the user changed the range of the top entry (index = 0) make sure that's changed as well
@@ -277,17 +277,17 @@ namespace PelsaDex
                         // This only runs when TopRowChanged is set. The flag is cleared below only
                         // inside this block, so if the ITable or grid checks fail, it stays set
                         // for the next range change.
-                        evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == evmeniaXPDRSDXITable.dgdTransmitter.Rows[0].Index), EVMENIAUtilities.eXPDRSDXEditableFields.SingleTimeAndSignal, false, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.Rows[0].Index));
+                        evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == evmeniaXPDRSDXITable.dgdTransmitter.Rows[0].Index), TPGEUtilities.eXPDRSDXEditableFields.SingleTimeAndSignal, false, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.Rows[0].Index));
                     }
 
                     // Toggle CW capitability to the top row
-                    evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == evmeniaXPDRSDXITable.dgdTransmitter.Rows[0].Index), EVMENIAUtilities.eXPDRSDXEditableFields.CWCapable, true, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.Rows[0].Index));
+                    evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == evmeniaXPDRSDXITable.dgdTransmitter.Rows[0].Index), TPGEUtilities.eXPDRSDXEditableFields.CWCapable, true, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.Rows[0].Index));
 
                     // Turn off changed range flag for next time
                     evmeniaXPDRSDXITable.TopRowChanged = false;
                 }
                 // Reset flag for next time
-                evmeniaXPDRSDXITable.actionEvent = EVMENIAUtilities.eActionEvent.None;
+                evmeniaXPDRSDXITable.actionEvent = TPGEUtilities.eActionEvent.None;
             }
         }
 
@@ -321,7 +321,7 @@ namespace PelsaDex
                     TTG7000_XPDRMode_GensFrequency();
                     // The generator frequencies are refreshed by TTG7000_XPDRMode_GensFrequency
                     // before the table entries are updated.
-                    evmeniaXPDRSDX.UpdateITable(mytools.ForEachElement, EVMENIAUtilities.eXPDRSDXEditableFields.CFOMaxResSyncHz, true, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
+                    evmeniaXPDRSDX.UpdateITable(mytools.ForEachElement, TPGEUtilities.eXPDRSDXEditableFields.CFOMaxResSyncHz, true, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
                 }
             }
         }
@@ -332,7 +332,7 @@ namespace PelsaDex
             // Update the current row in the Interrogation table
             if (evmeniaXPDRSDX.ITable.Count > 0 && !evmeniaXPDRSDXITable.changingRow && !evmeniaXPDRSDXITable.ChangingMessageType && evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow != null && evmeniaXPDRSDXITable.dgdTransmitter[1, evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
             {
-                evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index), EVMENIAUtilities.eXPDRSDXEditableFields.InterferencePower, true, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
+                evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index), TPGEUtilities.eXPDRSDXEditableFields.InterferencePower, true, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
             }
         }
     }

@@ -19,7 +19,7 @@ namespace PelsaDex
 		/// </summary>
 		private ArrayList CreateXPDRSDXITableIntrFieldsDetailSoftkeys()
 		{
-			Type eFieldFormats = typeof(EVMENIAUtilities.eFieldFormats);
+			Type eFieldFormats = typeof(TPGEUtilities.eFieldFormats);
 			SoftKey sk;
 			ArrayList SFields = new ArrayList();
 			byte[] IntrFieldValue = new byte[14];
@@ -89,7 +89,7 @@ namespace PelsaDex
 						{
 							switch (Convert.ToByte(Enum.Parse(eFieldFormats, dtable.Rows[i][6].ToString())))
 							{
-								case (byte)EVMENIAUtilities.eFieldFormats.OCTAL:
+								case (byte)TPGEUtilities.eFieldFormats.OCTAL:
 
 									sk = new SoftKey();
 									sk.Control.Name = "UCtrlOctalField";
@@ -127,7 +127,7 @@ namespace PelsaDex
 									SFields.Add(sk);
 									break;
 
-								case (byte)EVMENIAUtilities.eFieldFormats.ASCII:
+								case (byte)TPGEUtilities.eFieldFormats.ASCII:
 
 									sk = new SoftKey();
 									sk.Control.Name = "UCtrlCharField";
@@ -176,8 +176,8 @@ namespace PelsaDex
 									SFields.Add(sk);
 									break;
 
-								case (byte)EVMENIAUtilities.eFieldFormats.INTEGER:
-								case (byte)EVMENIAUtilities.eFieldFormats.FLOAT:
+								case (byte)TPGEUtilities.eFieldFormats.INTEGER:
+								case (byte)TPGEUtilities.eFieldFormats.FLOAT:
 
 									sk = new SoftKey();
 
@@ -229,7 +229,7 @@ namespace PelsaDex
 									SFields.Add(sk);
 									break;
 
-								case (byte)EVMENIAUtilities.eFieldFormats.DISCRETE:
+								case (byte)TPGEUtilities.eFieldFormats.DISCRETE:
 
 									sk = new SoftKey();
 									sk.Name = dtable.Rows[i][1].ToString();
@@ -432,11 +432,11 @@ namespace PelsaDex
 			{
 				switch (evmeniaXPDRSDXRxInfoSetup.actionEvent)
 				{
-					case EVMENIAUtilities.eActionEvent.VISIBLE:
+					case TPGEUtilities.eActionEvent.VISIBLE:
 
 						RefreshSplitCollectionButtonOptionsInPages(true);
 						break;
-					case EVMENIAUtilities.eActionEvent.INMMSET:
+					case TPGEUtilities.eActionEvent.INMMSET:
 
 						this.AuthorizedRefreshPages = true;
 						break;
@@ -445,7 +445,7 @@ namespace PelsaDex
 
 			// The pending action is cleared on every call, even when another menu is showing, so a
 			// stale event is never handled later.
-			evmeniaXPDRSDXRxInfoSetup.actionEvent = EVMENIAUtilities.eActionEvent.NONE;
+			evmeniaXPDRSDXRxInfoSetup.actionEvent = TPGEUtilities.eActionEvent.NONE;
 		}
 
 		/// <summary>
@@ -551,7 +551,7 @@ namespace PelsaDex
         {
             // Scope settings are copied into row 0 of table 13 only for this processor type.
             // Column order in dr must match the order the values are written here.
-            if (WhichEProcessor == EVMENIAUtilities.eEProcessor.EFRAMEWORK)
+            if (WhichEProcessor == TPGEUtilities.eEProcessor.EFRAMEWORK)
             {
                 DataRow dr = tcasmainScreen.dataSetTCASMain.Tables[13].Rows[0];
                 dr.BeginEdit();

@@ -78,7 +78,7 @@ namespace PelsaDex
             //do only if good  MLat in the MLatList
             if (evmeniaSMLat.MLatList.Count > 0)
             {
-                foreach (EVMENIAFruitPower.MLatMessage item in evmeniaSMLat.MLatList)
+                foreach (TPGEFruitPower.MLatMessage item in evmeniaSMLat.MLatList)
                 {
                     if (item.Time <= LastTime)
                     {

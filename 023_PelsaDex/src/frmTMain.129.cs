@@ -74,7 +74,7 @@ namespace PelsaDex
                 if (btnResetScenario.Text.ToString().Contains("Resetting"))
                 {
                     PELRIZASystem_ScenarioReset(false);
-                    if (currentScenario.ScenarioType == EVMENIAUtilities.eScenarioType.DualScenarioMap)
+                    if (currentScenario.ScenarioType == TPGEUtilities.eScenarioType.DualScenarioMap)
                     {
                         currentScenario.RefreshScenarioMap(0x7f);
                     }

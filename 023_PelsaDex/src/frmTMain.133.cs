@@ -16,7 +16,7 @@ namespace PelsaDex {
         /// no row is selected, and also when nothing is available.
         /// </summary>
         private ArrayList CreateMLatMSSquitterFrameFieldsDetailSoftkeys() {
-            Type eDataFormat = typeof(EVMENIAUtilities.eFieldFormats);
+            Type eDataFormat = typeof(TPGEUtilities.eFieldFormats);
             SoftKey controlsMLatMSquitter = new SoftKey();
             ArrayList softKey = new ArrayList();
             Byte[] aFrame = new Byte[14];
@@ -82,7 +82,7 @@ namespace PelsaDex {
                         Byte iFormat = Convert.ToByte(Enum.Parse(eDataFormat, myTable.Rows[row][6].ToString()));
 
                         switch (iFormat) {
-                            case (byte)EVMENIAUtilities.eFieldFormats.eOctal:
+                            case (byte)TPGEUtilities.eFieldFormats.eOctal:
                                 controlsMLatMSquitter = new SoftKey();
                                 controlsMLatMSquitter.Control.Name = "UCtrlOctalField";
                                 controlsMLatMSquitter.Name = myTable.Rows[row][1].ToString();
@@ -120,7 +120,7 @@ namespace PelsaDex {
                                 softKey.Add(controlsMLatMSquitter);
                                 break;
 
-                            case (byte)EVMENIAUtilities.eFieldFormats.eSText:
+                            case (byte)TPGEUtilities.eFieldFormats.eSText:
                                 controlsMLatMSquitter = new SoftKey();
                                 if (bRelative) {
                                     controlsMLatMSquitter.Control.Name = "UCtrlICharField";
@@ -161,8 +161,8 @@ namespace PelsaDex {
                                 softKey.Add(controlsMLatMSquitter);
                                 break;
 
-                            case (byte)EVMENIAUtilities.eFieldFormats.eInteger:
-                            case (byte)EVMENIAUtilities.eFieldFormats.eBit:
+                            case (byte)TPGEUtilities.eFieldFormats.eInteger:
+                            case (byte)TPGEUtilities.eFieldFormats.eBit:
                                 controlsMLatMSquitter = new SoftKey();
                                 if (bRelative) {
                                     controlsMLatMSquitter.Control.Name = "UCtrlIField";
@@ -276,7 +276,7 @@ namespace PelsaDex {
                                 softKey.Add(controlsMLatMSquitter);
                                 break;
 
-                            case (byte)EVMENIAUtilities.eFieldFormats.eDecimal:
+                            case (byte)TPGEUtilities.eFieldFormats.eDecimal:
                                 controlsMLatMSquitter = new SoftKey();
                                 if (bRelative) {
                                     controlsMLatMSquitter.Control.Name = "UCtrlIField";
@@ -325,7 +325,7 @@ namespace PelsaDex {
                                 softKey.Add(controlsMLatMSquitter);
                                 break;
 
-                            case (byte)EVMENIAUtilities.eFieldFormats.eText:
+                            case (byte)TPGEUtilities.eFieldFormats.eText:
                                 controlsMLatMSquitter = new SoftKey();
                                 controlsMLatMSquitter.Name = myTable.Rows[row][1].ToString();
 

@@ -359,10 +359,10 @@ namespace PelsaDex
             // The running state follows the checkbox even when the tag check fails, so starting
             // and stopping always update the hardware path.
             IsScenarioRunning = myCheckBox.Checked;
-            scenarioRunning = (IsScenarioRunning) ? EVMENIAUtilities.eScenarioType.UAT : EVMENIAUtilities.eScenarioType.Undefined;
+            scenarioRunning = (IsScenarioRunning) ? TPGEUtilities.eScenarioType.UAT : TPGEUtilities.eScenarioType.Undefined;
             if (IsScenarioRunning)
             {
-                scenarioTypeSelected = EVMENIAUtilities.eScenarioType.UAT;
+                scenarioTypeSelected = TPGEUtilities.eScenarioType.UAT;
             }
             // The power path is switched before the mode flags change. The argument is 1 when
             // starting and 0 when stopping.
@@ -425,7 +425,7 @@ namespace PelsaDex
                 {
                     currentScenario.chkCapture.Checked = false;
                 }
-                ScenarioMode = EVMENIAUtilities.eTTGScenarioMode.Stopped;
+                ScenarioMode = TPGEUtilities.eTTGScenarioMode.Stopped;
             }
             ThruCollectionForEnablingSoftKeys();
         }
@@ -439,7 +439,7 @@ namespace PelsaDex
                 if (myButton.Text.ToString().Contains("Resetting"))
                 {
                     UATSystem_ScenarioReset(false, false);
-                    if (currentScenario.ScenarioType == EVMENIAUtilities.eScenarioType.UAT)
+                    if (currentScenario.ScenarioType == TPGEUtilities.eScenarioType.UAT)
                     {
                         currentScenario.RefreshScenarioMap((byte)48);
                     }
@@ -525,16 +525,16 @@ namespace PelsaDex
             {
                 switch (currentScenario.actionEvent)
                 {
-                    case EVMENIAUtilities.eActionEvent.change:
+                    case TPGEUtilities.eActionEvent.change:
                         RefreshSplitCollectionButtonOptionsInPages(true);
                         break;
-                    case EVMENIAUtilities.eActionEvent.loading:
+                    case TPGEUtilities.eActionEvent.loading:
                         AuthorizedRefreshPages = true;
                         break;
                 }
                 // The pending action is consumed here so the next selection change is treated as
                 // new.
-                currentScenario.actionEvent = EVMENIAUtilities.eActionEvent.undefined;
+                currentScenario.actionEvent = TPGEUtilities.eActionEvent.undefined;
 
                 evmeniaUAT.SetupNormal(TxReleaseNumber, myComboBox.SelectedIndex);
                 if (!currentScenario.LoadingFile)
@@ -764,7 +764,7 @@ namespace PelsaDex
             // Otherwise the value is only stored through the data binding.
             if (IsScenarioRunning)
             {
-                if (scenarioRunning == EVMENIAUtilities.eScenarioType.UAT)
+                if (scenarioRunning == TPGEUtilities.eScenarioType.UAT)
                 {
                     // The frequency control stays disabled until the acknowledgement handling
                     // re-enables it. This stops the operator from queuing a second command while

@@ -33,7 +33,7 @@ namespace PelsaDex
         #region 1030 Multi Decoder
         private ArrayList CreateMulti1030IntrFieldsDetailSoftkeys()
         {
-            Type fieldFormatType = typeof(EVMENIAUtilities.eFieldFormats);
+            Type fieldFormatType = typeof(TPGEUtilities.eFieldFormats);
             SoftKey softKey;
             ArrayList softKeys = new ArrayList();
             byte[] messageBytes = new byte[14];
@@ -355,7 +355,7 @@ namespace PelsaDex
             // The antenna power switch is left alone only while the internal loop calibration
             // scenario is running, and is only set when the current processor reports ready.
             if (!IsScenarioRunning ||
-                scenarioRunning != EVMENIAUtilities.eScenarioType.exptdrInternalLoopCal)
+                scenarioRunning != TPGEUtilities.eScenarioType.exptdrInternalLoopCal)
             {
                 if (Ready25ByEProcessor[(int)WhichEProcessor])
                 {

@@ -39,7 +39,7 @@ namespace PelsaDex
             int squittermaskid;
             double[] bitvalue = new double[3];
             System.Collections.ArrayList wpvalue;
-            EVMENIAUtilities.eSqtsMap rstsqtsmap = EVMENIAUtilities.eSqtsMap.CSQTs_APos;
+            TPGEUtilities.eSqtsMap rstsqtsmap = TPGEUtilities.eSqtsMap.CSQTs_APos;
             int[] rstsqtsmaskid = new int[] { -1, -1, -1, -1, -1, -1, -1, -1 };
             byte intruderpostypebyte = 0;
             string intrudersendmodescenario;
@@ -91,17 +91,17 @@ namespace PelsaDex
                     rstsqtsquittername = rstsquittername.Contains("AIRCRAFT OPERATIONAL STATUS") || rstsquittername.Contains("TARGET STATE AND STATUS") ? "Squitter" : "Squitters Flag";
                     if (rstsquittername.Contains("AIRCRAFT OPERATIONAL STATUS"))
                     {
-                        rstsqtsmap = EVMENIAUtilities.eSqtsMap.CSQTs_ACOP;
+                        rstsqtsmap = TPGEUtilities.eSqtsMap.CSQTs_ACOP;
                     }
                     else if (rstsquittername.Contains("TARGET STATE AND STATUS"))
                     {
-                        rstsqtsmap = EVMENIAUtilities.eSqtsMap.CSQTs_TGt;
+                        rstsqtsmap = TPGEUtilities.eSqtsMap.CSQTs_TGt;
                     }
                     else
                     {
                         if (rstsquittername.Contains("AIRBORNE POSITION") || rstsquittername.Contains("SURFACE POSITION") || rstsquittername.Contains("NO POSITION INFORMATION"))
                         {
-                            rstsqtsmap = EVMENIAUtilities.eSqtsMap.CSQTs_APos;
+                            rstsqtsmap = TPGEUtilities.eSqtsMap.CSQTs_APos;
                             if (intrudermode.Contains(mytools.AllIntruderModeScenario[1]))
                             {
                                 if (intrudertype.Contains(mytools.TISBPosTypes[2]))
@@ -124,29 +124,29 @@ namespace PelsaDex
                             switch (intruderpostypebyte)
                             {
                                 case 0:
-                                    rstsqtsmap = EVMENIAUtilities.eSqtsMap.CSQTs_APos;
+                                    rstsqtsmap = TPGEUtilities.eSqtsMap.CSQTs_APos;
                                     break;
                                 case 1:
-                                    rstsqtsmap = EVMENIAUtilities.eSqtsMap.CSQTs_SPos;
+                                    rstsqtsmap = TPGEUtilities.eSqtsMap.CSQTs_SPos;
                                     break;
                             }
                         }
                         else if (rstsquittername.Contains("VELOCITY OVER GROUND") || rstsquittername.Contains("AIRSPEED AND HEADING"))
                         {
-                            rstsqtsmap = EVMENIAUtilities.eSqtsMap.CSQTs_Vel;
+                            rstsqtsmap = TPGEUtilities.eSqtsMap.CSQTs_Vel;
                         }
                         else if (rstsquittername.Contains("IDENTIFICATION"))
                         {
-                            rstsqtsmap = EVMENIAUtilities.eSqtsMap.CSQTs_IDENTIFICATION;
+                            rstsqtsmap = TPGEUtilities.eSqtsMap.CSQTs_IDENTIFICATION;
                         }
                         else if (rstsquittername.Contains("AIRCRAFT STATUS"))
                         {
-                            rstsqtsmap = EVMENIAUtilities.eSqtsMap.CSQTs_ACSTS;
+                            rstsqtsmap = TPGEUtilities.eSqtsMap.CSQTs_ACSTS;
                         }
                         //"DF11"
                         else if (rstsquittername.Contains("DF11"))
                         {
-                            rstsqtsmap = EVMENIAUtilities.eSqtsMap.CSQTs_SQT11;
+                            rstsqtsmap = TPGEUtilities.eSqtsMap.CSQTs_SQT11;
                         }
                     }
                     // Schedules come back ordered by StartTime, so drmss[mi + 1] is the next
@@ -228,7 +228,7 @@ namespace PelsaDex
                                     switch (sscheList[tSqtscount].SqtMap)
                                     {
                                         //Target State and Status
-                                        case EVMENIAUtilities.eSqtsMap.CSQTs_TGt:
+                                        case TPGEUtilities.eSqtsMap.CSQTs_TGt:
                                             intvalue = Convert.ToUInt16(WPL[wpindex].FrameArray[3]);
                                             // Bit 1 of the header word carries the send-mode flag.
                                             // A squitter bit is only set while that bit is set and
@@ -256,7 +256,7 @@ namespace PelsaDex
                                             WPL[wpindex].Visible += inttmp;
                                             break;
                                         //Aircraft OPERATIONAL Status
-                                        case EVMENIAUtilities.eSqtsMap.CSQTs_ACOP:
+                                        case TPGEUtilities.eSqtsMap.CSQTs_ACOP:
                                             intvalue = Convert.ToUInt16(WPL[wpindex].FrameArray[3]);
                                             intruder_send_mode_c = Convert.ToBoolean((intvalue & 0x2) >> 1);
                                             //Unique 13
@@ -292,7 +292,7 @@ namespace PelsaDex
                                     }
                                     switch (sscheList[tSqtscount].SqtMap)
                                     {
-                                        case EVMENIAUtilities.eSqtsMap.CSQTs_APos:
+                                        case TPGEUtilities.eSqtsMap.CSQTs_APos:
                                             intvalue = Convert.ToUInt16(WPL[wpindex].FrameArray[3]);
                                             //Squitter Flag 1
                                             inttmp = 0x1;
@@ -308,7 +308,7 @@ namespace PelsaDex
                                             //update visiable byte.
                                             WPL[wpindex].Visible += inttmp;
                                             break;
-                                        case EVMENIAUtilities.eSqtsMap.CSQTs_SPos:
+                                        case TPGEUtilities.eSqtsMap.CSQTs_SPos:
                                             intvalue = Convert.ToUInt16(WPL[wpindex].FrameArray[3]);
                                             //Squitter Flag 2
                                             inttmp = 0x2;
@@ -320,7 +320,7 @@ namespace PelsaDex
                                             //update visiable byte.
                                             WPL[wpindex].Visible += inttmp;
                                             break;
-                                        case EVMENIAUtilities.eSqtsMap.CSQTs_IDENTIFICATION:
+                                        case TPGEUtilities.eSqtsMap.CSQTs_IDENTIFICATION:
                                             intvalue = Convert.ToUInt16(WPL[wpindex].FrameArray[3]);
                                             //Squitter Flag 3
                                             inttmp = 0x4;
@@ -332,7 +332,7 @@ namespace PelsaDex
                                             //update visiable byte.
                                             WPL[wpindex].Visible += inttmp;
                                             break;
-                                        case EVMENIAUtilities.eSqtsMap.CSQTs_Vel:
+                                        case TPGEUtilities.eSqtsMap.CSQTs_Vel:
                                             intvalue = Convert.ToUInt16(WPL[wpindex].FrameArray[3]);
                                             //Squitter Flag 4
                                             inttmp = 0x8;
@@ -344,7 +344,7 @@ namespace PelsaDex
                                             //update visiable byte.
                                             WPL[wpindex].Visible += inttmp;
                                             break;
-                                        case EVMENIAUtilities.eSqtsMap.CSQTs_ACSTS:
+                                        case TPGEUtilities.eSqtsMap.CSQTs_ACSTS:
                                             intvalue = Convert.ToUInt16(WPL[wpindex].FrameArray[3]);
                                             //Squitter Flag 5
                                             inttmp = 0x10;
@@ -356,7 +356,7 @@ namespace PelsaDex
                                             //update visiable byte.
                                             WPL[wpindex].Visible += inttmp;
                                             break;
-                                        case EVMENIAUtilities.eSqtsMap.CSQTs_SQT11:
+                                        case TPGEUtilities.eSqtsMap.CSQTs_SQT11:
                                             intvalue = Convert.ToUInt16(WPL[wpindex].FrameArray[3]);
                                             //Squitter Flag 6
                                             inttmp = 0x20;
@@ -588,7 +588,7 @@ namespace PelsaDex
                                     switch (sscheList[tSqtscount].SqtMap)
                                     {
                                         //Target State and Status
-                                        case EVMENIAUtilities.eSqtsMap.CSQTs_TGt:
+                                        case TPGEUtilities.eSqtsMap.CSQTs_TGt:
                                             //Unique 12
                                             inttmp = 0x1000;
                                             intvalue = (ushort)((intvalue & ~inttmp) | (Convert.ToUInt16(intruder_send_mode_c && currentScenario.GetSquitterFlagAt(nintruder, sscheList[tSqtscount].MaskId, ielapse, itype)) << 12));
@@ -601,7 +601,7 @@ namespace PelsaDex
                                             wpvalue.Add(bytvalue);
                                             break;
                                         //Aircraft OPERATIONAL Status
-                                        case EVMENIAUtilities.eSqtsMap.CSQTs_ACOP:
+                                        case TPGEUtilities.eSqtsMap.CSQTs_ACOP:
                                             //Unique 13
                                             inttmp = 0x2000;
                                             intvalue = (ushort)( (intvalue & ~inttmp) | (Convert.ToUInt16(intruder_send_mode_c && currentScenario.GetSquitterFlagAt(nintruder, sscheList[tSqtscount].MaskId, ielapse, itype)) << 13));
@@ -702,7 +702,7 @@ namespace PelsaDex
                                     }
                                     switch (sscheList[tSqtscount].SqtMap)
                                     {
-                                        case EVMENIAUtilities.eSqtsMap.CSQTs_APos:
+                                        case TPGEUtilities.eSqtsMap.CSQTs_APos:
                                             inttmp = 0x1;
                                             // The entry's own squitter bit overrides the copied or
                                             // default value at this time. The send-mode condition
@@ -713,7 +713,7 @@ namespace PelsaDex
                                             Array.Reverse(bytvalue);
                                             wpvalue.Add(bytvalue);
                                             break;
-                                        case EVMENIAUtilities.eSqtsMap.CSQTs_SPos:
+                                        case TPGEUtilities.eSqtsMap.CSQTs_SPos:
                                             inttmp = 0x2;
                                             intvalue =(ushort)( (intvalue & ~inttmp) | (Convert.ToUInt16(intruder_send_mode_c && currentScenario.GetSquitterFlagAt(nintruder, sscheList[tSqtscount].MaskId, ielapse, itype)) << 1));
                                             wpvalue.Add(intvalue);
@@ -721,7 +721,7 @@ namespace PelsaDex
                                             Array.Reverse(bytvalue);
                                             wpvalue.Add(bytvalue);
                                             break;
-                                        case EVMENIAUtilities.eSqtsMap.CSQTs_IDENTIFICATION:
+                                        case TPGEUtilities.eSqtsMap.CSQTs_IDENTIFICATION:
                                             inttmp = 0x4;
                                             intvalue =(ushort)( (intvalue & ~inttmp) | (Convert.ToUInt16(intruder_send_mode_c && currentScenario.GetSquitterFlagAt(nintruder, sscheList[tSqtscount].MaskId, ielapse, itype)) << 2));
                                             wpvalue.Add(intvalue);
@@ -729,7 +729,7 @@ namespace PelsaDex
                                             Array.Reverse(bytvalue);
                                             wpvalue.Add(bytvalue);
                                             break;
-                                        case EVMENIAUtilities.eSqtsMap.CSQTs_Vel:
+                                        case TPGEUtilities.eSqtsMap.CSQTs_Vel:
                                             inttmp = 0x8;
                                             intvalue =(ushort)( (intvalue & ~inttmp) | (Convert.ToUInt16(intruder_send_mode_c && currentScenario.GetSquitterFlagAt(nintruder, sscheList[tSqtscount].MaskId, ielapse, itype)) << 3));
                                             wpvalue.Add(intvalue);
@@ -737,7 +737,7 @@ namespace PelsaDex
                                             Array.Reverse(bytvalue);
                                             wpvalue.Add(bytvalue);
                                             break;
-                                        case EVMENIAUtilities.eSqtsMap.CSQTs_ACSTS:
+                                        case TPGEUtilities.eSqtsMap.CSQTs_ACSTS:
                                             inttmp = 0x10;
                                             intvalue =(ushort)( (intvalue & ~inttmp) | (Convert.ToUInt16(intruder_send_mode_c && currentScenario.GetSquitterFlagAt(nintruder, sscheList[tSqtscount].MaskId, ielapse, itype)) << 4));
                                             wpvalue.Add(intvalue);
@@ -745,7 +745,7 @@ namespace PelsaDex
                                             Array.Reverse(bytvalue);
                                             wpvalue.Add(bytvalue);
                                             break;
-                                        case EVMENIAUtilities.eSqtsMap.CSQTs_SQT11:
+                                        case TPGEUtilities.eSqtsMap.CSQTs_SQT11:
                                             inttmp = 0x20;
                                             intvalue =(ushort)( (intvalue & ~inttmp) | (Convert.ToUInt16(intruder_send_mode_c && currentScenario.GetSquitterFlagAt(nintruder, sscheList[tSqtscount].MaskId, ielapse, itype)) << 5));
                                             wpvalue.Add(intvalue);

@@ -62,7 +62,7 @@ namespace PelsaDex
             // Added to wait a new synch from ATSRUI after a synch error has occurred
             WaitingForTISISyncronization = false;
 
-            EVMENIAUtilities.eScenarioWaypointsBy WPBy = eScenarioWaypointsBy.Ownship;
+            TPGEUtilities.eScenarioWaypointsBy WPBy = eScenarioWaypointsBy.Ownship;
             string[] receiver_mode;
 
 

@@ -200,12 +200,12 @@ namespace PelsaDex
         {
             if (Convert.ToBoolean(value))
             {
-                this.VCOMStatus = EVMENIAUtilities.eRealSimStatus.Enable;
+                this.VCOMStatus = TPGEUtilities.eRealSimStatus.Enable;
                 lastSimData = DateTime.Now;
             }
             else
             {
-                this.VCOMStatus = EVMENIAUtilities.eRealSimStatus.Disable;
+                this.VCOMStatus = TPGEUtilities.eRealSimStatus.Disable;
             }
             doScenarioMember.Set();
         }
@@ -244,7 +244,7 @@ namespace PelsaDex
             {
                 if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
                 {
-                    if (!IsScenarioRunning || scenarioRunning != EVMENIAUtilities.eScenarioType.XPDR)
+                    if (!IsScenarioRunning || scenarioRunning != TPGEUtilities.eScenarioType.XPDR)
                     {
                         evmeniaXPDRSDX.chkStartStop.Checked = true;
                     }

@@ -45,9 +45,9 @@ namespace PelsaDex
 
             // The command applies to the enum member with value 0, so the generator instrument is
             // switched over to it first and the top/bottom switch is forced on.
-            if (frmTMain.evmeniaXPDRSDX.Instrument == EVMENIAUtilities.eSDXInstruments.Generator)
+            if (frmTMain.evmeniaXPDRSDX.Instrument == TPGEUtilities.eSDXInstruments.Generator)
             {
-              frmTMain.evmeniaXPDRSDX.SetSDXInstrument(Enum.GetName(typeof(EVMENIAUtilities.eSDXInstruments), 0));
+              frmTMain.evmeniaXPDRSDX.SetSDXInstrument(Enum.GetName(typeof(TPGEUtilities.eSDXInstruments), 0));
               frmTMain.evmeniaXPDRSDX.swTopBottom.Value = true;
             }
 
@@ -55,7 +55,7 @@ namespace PelsaDex
             // catch, not in a default case.
             switch (Convert.ToInt32(mySplit[0]))
             {
-              case (int)EVMENIAUtilities.eS1403Commands.GENS:
+              case (int)TPGEUtilities.eS1403Commands.GENS:
                 {
                   SettingsGoto(GoToSettingsForAllScenarioType);
                   // Only an exact "TOP" selects generators A and B. Any other text, including
@@ -93,110 +93,110 @@ namespace PelsaDex
                   XPDRModeGoto();
                   break;
                 }
-              case (int)EVMENIAUtilities.eS1403Commands.GENT:
+              case (int)TPGEUtilities.eS1403Commands.GENT:
                 {
                   // This command is now an alias for GTDR [TIME DELAY] 
                   // GENT [,TOP /BOT /ALL][,time value]   
                   S1403Class.GeneratorTimeOffset(mySplit);
                   break;
                 }
-              case (int)EVMENIAUtilities.eS1403Commands.GENV:
+              case (int)TPGEUtilities.eS1403Commands.GENV:
                 {
                   // This command is now an alias for GLDR [LEVEL] 
                   // GENV [,TOP /BOT /ALL][,value][,UV /W /DBW /DBMV /DBUV](option)
                   S1403Class.GeneratorLevel(mySplit);
                   break;
                 }
-              case (int)EVMENIAUtilities.eS1403Commands.GENTOPV:
+              case (int)TPGEUtilities.eS1403Commands.GENTOPV:
                 {
                   S1403Class.GeneratorLevelOffsetTop(mySplit);
                   break;
                 }
-              case (int)EVMENIAUtilities.eS1403Commands.GENBOTV:
+              case (int)TPGEUtilities.eS1403Commands.GENBOTV:
                 {
                   S1403Class.GeneratorLevelOffsetBottom(mySplit);
                   break;
                 }
-              case (int)EVMENIAUtilities.eS1403Commands.ATC:
-              case (int)EVMENIAUtilities.eS1403Commands.ATCRBS:
+              case (int)TPGEUtilities.eS1403Commands.ATC:
+              case (int)TPGEUtilities.eS1403Commands.ATCRBS:
                 {
                   //S1403FUNC ATC [,INT /IPC] [,ON / OFF]
                   S1403Class.InterrogationFunctionATC(mySplit[0]);
                   break;
                 }
-              case (int)EVMENIAUtilities.eS1403Commands.ACS:
+              case (int)TPGEUtilities.eS1403Commands.ACS:
                 {
                   //S1403FUNC ACS[,INT / IPC][,ON / OFF]
                   S1403Class.InterrogationFunctionACS(mySplit[0]);
                   break;
                 }
-              case (int)EVMENIAUtilities.eS1403Commands.ACL:
+              case (int)TPGEUtilities.eS1403Commands.ACL:
                 {
                   //S1403FUNC ACL[,INT / IPC][,ON / OFF]
                   S1403Class.InterrogationFunctionACL(mySplit[0]);
                   break;
                 }
-              case (int)EVMENIAUtilities.eS1403Commands.SEQ:
+              case (int)TPGEUtilities.eS1403Commands.SEQ:
                 {
                   //S1403FUNC SEQ[,INT / IPC][,ON / OFF]
                   S1403Class.InterrogationFunctionSeq(mySplit[0]);
                   break;
                 }
-              case (int)EVMENIAUtilities.eS1403Commands.MODEC:
+              case (int)TPGEUtilities.eS1403Commands.MODEC:
                 {
                   //S1403FUNC MODEC[,INT/ IPC][,ON / OFF]
                   S1403Class.InterrogationFunctionInterlace(mySplit);
                   break;
                 }
-              case (int)EVMENIAUtilities.eS1403Commands.MODX:
+              case (int)TPGEUtilities.eS1403Commands.MODX:
                 {
                   //S1403FUNC MODX[,INT / IPC][,ON / OFF]
                   S1403Class.InterrogationFunctionDoubleInterrogation(mySplit);
                   break;
                 }
-              case (int)EVMENIAUtilities.eS1403Commands.MODB:
+              case (int)TPGEUtilities.eS1403Commands.MODB:
                 {
                   //S1403FUNC MODB[,INT / IPC][,ON / OFF]
                   S1403Class.InterrogationFunctionBurst(mySplit);
                   break;
                 }
-              case (int)EVMENIAUtilities.eS1403Commands.P3:
+              case (int)TPGEUtilities.eS1403Commands.P3:
                 {
                   //S1403FUNC P3[, INT / IPC][, value]
                   S1403Class.InterrogationP3(mySplit);
                   break;
                 }
-              case (int)EVMENIAUtilities.eS1403Commands.P2:
+              case (int)TPGEUtilities.eS1403Commands.P2:
                 {
                   //S1403FUNC P2[, INT / IPC][, value]
                   S1403Class.InterrogationP2(mySplit);
                   break;
                 }
-              case (int)EVMENIAUtilities.eS1403Commands.P4:
+              case (int)TPGEUtilities.eS1403Commands.P4:
                 {
                   //S1403FUNC P4[, INT / IPC][, value]
                   S1403Class.InterrogationP4(mySplit);
                   break;
                 }
-              case (int)EVMENIAUtilities.eS1403Commands.P6:
+              case (int)TPGEUtilities.eS1403Commands.P6:
                 {
                   S1403Class.InterrogationP6(mySplit);
                   break;
                 }
 
-              case (int)EVMENIAUtilities.eS1403Commands.P6SPR:
+              case (int)TPGEUtilities.eS1403Commands.P6SPR:
                 {
                   S1403Class.InterrogationP6SPR(mySplit);
                   break;
                 }
-              case (int)EVMENIAUtilities.eS1403Commands.PPMG:
+              case (int)TPGEUtilities.eS1403Commands.PPMG:
                 {
                   S1403Class.InterrogationPPMG(mySplit);
                   break;
                 }
 
 
-              case (int)EVMENIAUtilities.eS1403Commands.DACQ:
+              case (int)TPGEUtilities.eS1403Commands.DACQ:
                 {
                   //	DACQ		
                   if (frmTMain.evmeniaXPDRSDX.chkBurst.Checked)
@@ -205,7 +205,7 @@ namespace PelsaDex
                   }
                   break;
                 }
-              case (int)EVMENIAUtilities.eS1403Commands.RPI:
+              case (int)TPGEUtilities.eS1403Commands.RPI:
                 {
                   // 	RPI(option)			RPIp, [,DUR /RATE], [,value], [,DBR/PPS](option)
                   // generalize the period/rate conversion
@@ -213,7 +213,7 @@ namespace PelsaDex
                   frmTMain.evmeniaXPDRSDX.SetPRF(-1, (double)(1 / interval));
                   break;
                 }
-              case (int)EVMENIAUtilities.eS1403Commands.RPIRATE:
+              case (int)TPGEUtilities.eS1403Commands.RPIRATE:
                 {
                   // 	RPIRATE 	RPIp, [,DUR /RATE], [,value], [,DBR/PPS](option)
                   // generalize the period/rate conversion
@@ -222,77 +222,77 @@ namespace PelsaDex
 
                   break;
                 }
-              case (int)EVMENIAUtilities.eS1403Commands.SCOPE:
+              case (int)TPGEUtilities.eS1403Commands.SCOPE:
                 {
                   //SCOPE[,TOP /BOT /ALL][,SUM /DIF /REA /IMA][,INT /IPC]
                   // SCOPE[,BOT,DIF, INT]
                   S1403Class.InterrogationScope(mySplit);
                   break;
                 }
-              case (int)EVMENIAUtilities.eS1403Commands.SMENU_DEF:
+              case (int)TPGEUtilities.eS1403Commands.SMENU_DEF:
                 {
                   S1403Class.InterrogationSMenuFormat(mySplit);
                   break;
                 }
-              case (int)EVMENIAUtilities.eS1403Commands.SMENUYA:
+              case (int)TPGEUtilities.eS1403Commands.SMENUYA:
                 {
                   S1403Class.InterrogationSMenuGlobalAddress(mySplit);
                   break;
                 }
-              case (int)EVMENIAUtilities.eS1403Commands.SMENUAPXOR:
+              case (int)TPGEUtilities.eS1403Commands.SMENUAPXOR:
                 {
                   S1403Class.InterrogationSMenuGlobalAPXOR(mySplit);
                   break;
                 }
-              case (int)EVMENIAUtilities.eS1403Commands.SMENU:
+              case (int)TPGEUtilities.eS1403Commands.SMENU:
                 {
                   //SMENU(0,0)[,DATA value][,FORM1 / FORM2 / FORM3 / FORM4][,TRIG time][,ON / OFF]
                   S1403Class.InterrogationSmenu(mySplit);
                   break;
                 }
-              case (int)EVMENIAUtilities.eS1403Commands.SMENUBITS:
+              case (int)TPGEUtilities.eS1403Commands.SMENUBITS:
                 {
                   S1403Class.InterrogationSMenuBITS(mySplit);
                   break;
                 }
-              case (int)EVMENIAUtilities.eS1403Commands.SMENUALL:
+              case (int)TPGEUtilities.eS1403Commands.SMENUALL:
                 {
                   //S1403FUNC SMENUALL[,value][,ON / OFF][,CLR]
                   S1403Class.InterrogationSmenuSetAll(mySplit);
                   break;
                 }
-              case (int)EVMENIAUtilities.eS1403Commands.ATCRBSMODE:
+              case (int)TPGEUtilities.eS1403Commands.ATCRBSMODE:
                 {
                   S1403Class.ATC1400AATCRBS(mySplit);
                   break;
                 }
-              case (int)EVMENIAUtilities.eS1403Commands.RFMODE:
+              case (int)TPGEUtilities.eS1403Commands.RFMODE:
                 {
                   // 	RFMODE[,A / C]
                   S1403Class.ATC1400AMode(mySplit);
                   break;
                 }
-              case (int)EVMENIAUtilities.eS1403Commands.PWIDTH:
+              case (int)TPGEUtilities.eS1403Commands.PWIDTH:
                 {
                   // PWIDTH[,ALL / P1 / P2 / P3][,value][,WIDTH1 / WIDTH2](option at ATC-AAA for P1 only)
                   S1403Class.ATC1400AP123Width(mySplit);
 
                   break;
                 }
-              case (int)EVMENIAUtilities.eS1403Commands.PDEVP2:
+              case (int)TPGEUtilities.eS1403Commands.PDEVP2:
                 {
                   //PDEVP2[,value]							
                   S1403Class.ATC1400AP2Deviation(mySplit);
                   break;
                 }
-              case (int)EVMENIAUtilities.eS1403Commands.PDEVP3:
+              case (int)TPGEUtilities.eS1403Commands.PDEVP3:
                 {
                   //	PDEVP3[,value]						
                   S1403Class.ATC1400AP3Deviation(mySplit);
                   break;
                 }
 
-              case (int)EVMENIAUtilities.eS1403Commands.GPIBPAD:
+              case (int)TPGEUtilities.eS1403Commands.GPIBPAD:
                 {
                   // TryParse overwrites the initial 1 even when it fails, so text that is not a
                   // byte gives 0.
@@ -302,79 +302,79 @@ namespace PelsaDex
                   break;
                 }
 
-              case (int)EVMENIAUtilities.eS1403Commands.REPLYTIMEOUT:
+              case (int)TPGEUtilities.eS1403Commands.REPLYTIMEOUT:
                 {
                   S1403Class.ReplyTimeout(mySplit);
                   break;
                 }
 
-              case (int)EVMENIAUtilities.eS1403Commands.RESETFRAMECOUNT:
+              case (int)TPGEUtilities.eS1403Commands.RESETFRAMECOUNT:
                 {
                   FromUIToKernel.TransmitterSettings_ResetFrameCounts();
                   break;
                 }
 
-              case (int)EVMENIAUtilities.eS1403Commands.SQCNTPER:
+              case (int)TPGEUtilities.eS1403Commands.SQCNTPER:
                 {
                   S1403Class.SquitterCountPeriod(mySplit);
                   break;
                 }
 
-              case (int)EVMENIAUtilities.eS1403Commands.SQGRPDF17:
+              case (int)TPGEUtilities.eS1403Commands.SQGRPDF17:
                 {
                   S1403Class.SquitterGroupingDF17(mySplit);
                   break;
                 }
 
-              case (int)EVMENIAUtilities.eS1403Commands.SQCAPTFILTER:
+              case (int)TPGEUtilities.eS1403Commands.SQCAPTFILTER:
                 {
                   S1403Class.SquitterCaptureFilter(mySplit);
                   break;
                 }
 
-              case (int)EVMENIAUtilities.eS1403Commands.SQCAPTCLEAR:
+              case (int)TPGEUtilities.eS1403Commands.SQCAPTCLEAR:
                 {
                   S1403Class.SquitterCaptureClear();
                   break;
                 }
 
-              case (int)EVMENIAUtilities.eS1403Commands.SQCAPTSTATE:
+              case (int)TPGEUtilities.eS1403Commands.SQCAPTSTATE:
                 {
                   S1403Class.SquitterCaptureState(mySplit);
                   break;
                 }
 
-              case (int)EVMENIAUtilities.eS1403Commands.SQTIMECLEAR:
+              case (int)TPGEUtilities.eS1403Commands.SQTIMECLEAR:
                 {
                   S1403Class.SquitterTimeClear();
                   break;
                 }
 
-              case (int)EVMENIAUtilities.eS1403Commands.SQTIMETIMEOUTDEFAULT:
+              case (int)TPGEUtilities.eS1403Commands.SQTIMETIMEOUTDEFAULT:
                 {
                   S1403Class.SquitterTimeTimeoutDefault();
                   break;
                 }
 
-              case (int)EVMENIAUtilities.eS1403Commands.SQTIMETIMEOUT:
+              case (int)TPGEUtilities.eS1403Commands.SQTIMETIMEOUT:
                 {
                   S1403Class.SquitterTimeTimeout(mySplit);
                   break;
                 }
 
-              case (int)EVMENIAUtilities.eS1403Commands.SQCAPTMODE:
+              case (int)TPGEUtilities.eS1403Commands.SQCAPTMODE:
                 {
                   S1403Class.SquitterCaptureMode(mySplit);
                   break;
                 }
                  
-              case (int)EVMENIAUtilities.eS1403Commands.FORMAT:
+              case (int)TPGEUtilities.eS1403Commands.FORMAT:
                 {
                   S1403Class.Format(mySplit);
                   break;
                 }
 
-              case (int)EVMENIAUtilities.eS1403Commands.SAVEXPDR:
+              case (int)TPGEUtilities.eS1403Commands.SAVEXPDR:
                 {
                   // File-name rule: a name without a dot has its quotes stripped and ".CSV" added,
                   // so "\"setup\"" becomes "setup.CSV". A name with one dot is kept as it is
@@ -413,7 +413,7 @@ namespace PelsaDex
                   break;
                 }
 
-              case (int)EVMENIAUtilities.eS1403Commands.LOADXPDR:
+              case (int)TPGEUtilities.eS1403Commands.LOADXPDR:
                 {
                   // Test generation is stopped before loading. The UI is then pumped for about one
                   // second, in 50 ms steps, so the stop is processed while the form keeps
@@ -525,16 +525,16 @@ namespace PelsaDex
           {
             frmTMain.evmeniaXPDRSDX.DefineTestModeBySDXCmd = true;
 
-            if (frmTMain.evmeniaXPDRSDX.Instrument == EVMENIAUtilities.eSDXInstruments.Generator)
+            if (frmTMain.evmeniaXPDRSDX.Instrument == TPGEUtilities.eSDXInstruments.Generator)
             {
-              frmTMain.evmeniaXPDRSDX.SetSDXInstrument(Enum.GetName(typeof(EVMENIAUtilities.eSDXInstruments), 0));
+              frmTMain.evmeniaXPDRSDX.SetSDXInstrument(Enum.GetName(typeof(TPGEUtilities.eSDXInstruments), 0));
               frmTMain.evmeniaXPDRSDX.swTopBottom.Value = true;
             }
 
             command = Convert.ToInt32(myFrameS1403[0]);
             switch (command)
             {
-              case (int)EVMENIAUtilities.eS1403Commands.GENSQ:
+              case (int)TPGEUtilities.eS1403Commands.GENSQ:
                 //	GENS(4)		TOP or BOT	
                 if (frmTMain.evmeniaXPDRSettings == null)
                 {
@@ -545,130 +545,130 @@ namespace PelsaDex
                 XPDRModeGoto();
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.GENVQ:
+              case (int)TPGEUtilities.eS1403Commands.GENVQ:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.GeneratorLevelOffsetQuery(myFrameS1403));
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.GENTQ:
+              case (int)TPGEUtilities.eS1403Commands.GENTQ:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.GeneratorTimeOffsetQuery(myFrameS1403));
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.GENL:
+              case (int)TPGEUtilities.eS1403Commands.GENL:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.GeneratorLevelQuery(myFrameS1403));
                 break;
 
               //	Response Function Query Commands 
-              case (int)EVMENIAUtilities.eS1403Commands.MODECQ:
+              case (int)TPGEUtilities.eS1403Commands.MODECQ:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.InterrogationFunctionInterlaceQuery());
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.DACQQ:
+              case (int)TPGEUtilities.eS1403Commands.DACQQ:
                 //	DACQQ					Return Burst Setting	
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.InterrogationFunctionBurstQuery());
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.DACQCQ:
+              case (int)TPGEUtilities.eS1403Commands.DACQCQ:
                 //	DACQCQ[,P1 /P2]				Return Burst Threshold Condition Setting	
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.InterrogationFunctionBurstConditionQuery());
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.MODXQ:
+              case (int)TPGEUtilities.eS1403Commands.MODXQ:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.InterrogationFunctionDoubleInterrogationQuery());
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.ATCQ:
+              case (int)TPGEUtilities.eS1403Commands.ATCQ:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.InterrogationFunctionQuery(myFrameS1403));
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.P3Q:
+              case (int)TPGEUtilities.eS1403Commands.P3Q:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.InterrogationP3Query(myFrameS1403));
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.P2Q:
+              case (int)TPGEUtilities.eS1403Commands.P2Q:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.InterrogationP2Query(myFrameS1403));
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.P4Q:
+              case (int)TPGEUtilities.eS1403Commands.P4Q:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.InterrogationP4Query(myFrameS1403));
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.P6Q:
+              case (int)TPGEUtilities.eS1403Commands.P6Q:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.InterrogationP6Query(myFrameS1403));
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.P6SPRQ:
+              case (int)TPGEUtilities.eS1403Commands.P6SPRQ:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.InterrogationP6SPRQuery(myFrameS1403));
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.PPMGQ:
+              case (int)TPGEUtilities.eS1403Commands.PPMGQ:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.InterrogationPPMGQuery(myFrameS1403));
                 break;
 
 
 
-              case (int)EVMENIAUtilities.eS1403Commands.SMENU_DEFQ:
+              case (int)TPGEUtilities.eS1403Commands.SMENU_DEFQ:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.InterrogationSMenuFormatQuery());
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.SCOPEQ:
+              case (int)TPGEUtilities.eS1403Commands.SCOPEQ:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.InterrogationScopeQuery(myFrameS1403));
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.SMENUDATAQ:
+              case (int)TPGEUtilities.eS1403Commands.SMENUDATAQ:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.InterrogationSMenuQuery(myFrameS1403));
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.SMENUYAQ:
+              case (int)TPGEUtilities.eS1403Commands.SMENUYAQ:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.InterrogationSMenuGlobalAddressQuery(myFrameS1403));
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.SMENUAPXORQ:
+              case (int)TPGEUtilities.eS1403Commands.SMENUAPXORQ:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.InterrogationSMenuGlobalAPXOrQuery(myFrameS1403));
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.SMENUBITSDATAQ:
+              case (int)TPGEUtilities.eS1403Commands.SMENUBITSDATAQ:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.InterrogationSMenuBITSQuery(myFrameS1403));
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.SQTRIG:
+              case (int)TPGEUtilities.eS1403Commands.SQTRIG:
                 //	SQTRIG[,IN][,1 /2 /3]				Return Squitter Generator Setting	
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.InterrogationTriggerGenerator(Convert.ToInt16(myFrameS1403[1])));
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.SQQ:
+              case (int)TPGEUtilities.eS1403Commands.SQQ:
                 FromUIToKernel.SDX2000_Instrument(source, "TRIG");
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.ATCRBSMODEQ:
+              case (int)TPGEUtilities.eS1403Commands.ATCRBSMODEQ:
                 // An S1403ATCRBSMODE of 0 reports "A". Any other value reports "C".
                 FromUIToKernel.SDX2000_Instrument(source, (frmTMain.evmeniaXPDRSDX.S1403ATCRBSMODE == 0) ? "A" : "C");
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.RFMODEQ:
+              case (int)TPGEUtilities.eS1403Commands.RFMODEQ:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.ATC1400ARFQuery());
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.ATCSCOPEQ:
+              case (int)TPGEUtilities.eS1403Commands.ATCSCOPEQ:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.ATC1400AScopeQuery());
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.MODE:
+              case (int)TPGEUtilities.eS1403Commands.MODE:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.ATC1400AModeQuery());
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.WIDTH:// P1, P2, and P3
+              case (int)TPGEUtilities.eS1403Commands.WIDTH:// P1, P2, and P3
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.ATC1400AP123WidthQuery());
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.P2DEV:
+              case (int)TPGEUtilities.eS1403Commands.P2DEV:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.ATC1400AP2DeviationQuery());
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.P3DEV:
+              case (int)TPGEUtilities.eS1403Commands.P3DEV:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.ATC1400AP3DeviationQuery());
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.ESID:
+              case (int)TPGEUtilities.eS1403Commands.ESID:
                 // The GPIB address is answered in the current S1403 FORMAT. For address 5 this
                 // gives "#H5", "#Q5" or "#B101", and plain "5" for any other format.
                 if (string.Compare(frmTMain.evmeniaXPDRSDX.S1403FORMAT, "HEX") == 0)
@@ -690,40 +690,40 @@ namespace PelsaDex
                 FromUIToKernel.SDX2000_Instrument(source, destR232T);
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.REPLYATCRBS:
+              case (int)TPGEUtilities.eS1403Commands.REPLYATCRBS:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.ReplyATCRBS());
                 break;
               
-              case (int)EVMENIAUtilities.eS1403Commands.REPLYDELAYFIRST:
+              case (int)TPGEUtilities.eS1403Commands.REPLYDELAYFIRST:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.ReplyDelayFirst(myFrameS1403));
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.REPLYDELAY:
+              case (int)TPGEUtilities.eS1403Commands.REPLYDELAY:
                 // sets the delay only, no response is sent back (e.g. "REPLYDELAY,10\r\n")
                 S1403Class.ReplyDelay(myFrameS1403, frmTMain.evmeniaXPDRSDX.GetSyncModeType(), frmTMain.evmeniaXPDRSDX.ModeMaxMinDelay);
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.REPLYQDELAY:
+              case (int)TPGEUtilities.eS1403Commands.REPLYQDELAY:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.ReplyDelay(myFrameS1403, frmTMain.evmeniaXPDRSDX.GetSyncModeType(), frmTMain.evmeniaXPDRSDX.ModeMaxMinDelay));
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.REPLYJITTER:
+              case (int)TPGEUtilities.eS1403Commands.REPLYJITTER:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.ReplyJitter(myFrameS1403));
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.REPLYSPACING:
+              case (int)TPGEUtilities.eS1403Commands.REPLYSPACING:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.ReplySpacing(myFrameS1403));
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.REPLYWIDTH:
+              case (int)TPGEUtilities.eS1403Commands.REPLYWIDTH:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.ReplyWidth(myFrameS1403));
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.REPLYPCTREPLY:
+              case (int)TPGEUtilities.eS1403Commands.REPLYPCTREPLY:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.ReplyPercentReply(myFrameS1403));
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.REPLYMS:// it's for mode-S reply on current code
+              case (int)TPGEUtilities.eS1403Commands.REPLYMS:// it's for mode-S reply on current code
                 // The field is compared with its quotes included, so only the literal "\"N\""
                 // selects the standby reply. Everything else, including an unquoted N, gives the
                 // operational reply.
@@ -737,60 +737,60 @@ namespace PelsaDex
                 }
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.SMENUQ:
+              case (int)TPGEUtilities.eS1403Commands.SMENUQ:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.ReplySMenu(myFrameS1403));
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.SMENUBITSQ:
+              case (int)TPGEUtilities.eS1403Commands.SMENUBITSQ:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.ReplySMenuBits(myFrameS1403));
                 break;
 
               //Squitter Queries
               
-              case (int)EVMENIAUtilities.eS1403Commands.SQA:
+              case (int)TPGEUtilities.eS1403Commands.SQA:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.SquitterAddress(myFrameS1403));
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.SQDATA: //no use on RF control, so blend it to Squitter calc command
+              case (int)TPGEUtilities.eS1403Commands.SQDATA: //no use on RF control, so blend it to Squitter calc command
                 // SquitterTail is called first, so that TailString and CountryString are refreshed
                 // before they are sent.
                 S1403Class.SquitterTail();
                 FromUIToKernel.SDX2000_Instrument(source, frmTMain.evmeniaXPDRSDX.TailString + "," + frmTMain.evmeniaXPDRSDX.CountryString);
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.SQCNTPERQ:
+              case (int)TPGEUtilities.eS1403Commands.SQCNTPERQ:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.SquitterCountPeriodQuery());
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.SQCNTQ:
+              case (int)TPGEUtilities.eS1403Commands.SQCNTQ:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.SquitterCountQuery(myFrameS1403));
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.SQCAPTFILTERQ:
+              case (int)TPGEUtilities.eS1403Commands.SQCAPTFILTERQ:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.SquitterCaptureFilterQuery());
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.SQCAPTSTATEQ:
+              case (int)TPGEUtilities.eS1403Commands.SQCAPTSTATEQ:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.SquitterCaptureStateQuery());
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.SQTIMEQ:
+              case (int)TPGEUtilities.eS1403Commands.SQTIMEQ:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.SquitterTimeQuery(myFrameS1403));
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.SQCAPTMODEQ:
+              case (int)TPGEUtilities.eS1403Commands.SQCAPTMODEQ:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.SquitterCaptureModeQuery());
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.SQCAPTCNTQ:
+              case (int)TPGEUtilities.eS1403Commands.SQCAPTCNTQ:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.SquitterCaptureCountQuery());
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.SQCAPTCONQ:
+              case (int)TPGEUtilities.eS1403Commands.SQCAPTCONQ:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.SquitterCaptureConditionQuery());
                 break;
 
-              case (int)EVMENIAUtilities.eS1403Commands.SQCAPTGET:
+              case (int)TPGEUtilities.eS1403Commands.SQCAPTGET:
                 FromUIToKernel.SDX2000_Instrument(source, S1403Class.SquitterCaptureGet(myFrameS1403));
                 break;
             }
@@ -916,14 +916,14 @@ namespace PelsaDex
         // A velocity of zero or more maps to the direction with enum value 0, and a negative
         // velocity to value 1. The displayed velocity is the magnitude.
         evmeniaDMETx.txtCalcDirection.Text = iDistance >= 0 ?
-          Enum.GetName(typeof(EVMENIAUtilities.eDMESimulaDirection), 0) :
-          Enum.GetName(typeof(EVMENIAUtilities.eDMESimulaDirection), 1);
+          Enum.GetName(typeof(TPGEUtilities.eDMESimulaDirection), 0) :
+          Enum.GetName(typeof(TPGEUtilities.eDMESimulaDirection), 1);
         // For example, 0x04 0xD2 is 1234, which gives 12.34.
         double tempRange = ((double)(UInt16)((data[4] << 8) | data[5])) / 100;
 
         // In Normal mode the range is shown as received. In any other mode 1 is subtracted from
         // it.
-        if (evmeniaDMETx.cboNormal.SelectedIndex == (int)EVMENIAUtilities.eDMESimulaMode.Normal)//  normal mode there is hybrid bit so we have to do a calc
+        if (evmeniaDMETx.cboNormal.SelectedIndex == (int)TPGEUtilities.eDMESimulaMode.Normal)//  normal mode there is hybrid bit so we have to do a calc
           evmeniaDMETx.numCalcRange.Value = tempRange;
         else
           evmeniaDMETx.numCalcRange.Value = tempRange - 1;

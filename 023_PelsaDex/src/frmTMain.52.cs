@@ -38,8 +38,8 @@ namespace PelsaDex
 				// The processor type is read once into which for branch selection. The
 				// Ready25ByEProcessor lookups inside the branches read WhichEProcessor again. A
 				// processor type not listed below sends nothing and starts no acknowledge wait.
-				EVMENIAUtilities.eEProcessor which = WhichEProcessor;
-				if (which == EVMENIAUtilities.eEProcessor.eTOWERSIMULATOR)
+				TPGEUtilities.eEProcessor which = WhichEProcessor;
+				if (which == TPGEUtilities.eEProcessor.eTOWERSIMULATOR)
 				{
 					// When the settings screen exists and is in factory setting, nothing is
 					// queued, sent or waited for. A null screen counts as not factory, so commands
@@ -58,7 +58,7 @@ namespace PelsaDex
 							// entries are appended after this point, the clear must happen only
 							// here and not in the partner cases.
 							collectionCommandsToDSP.Clear();
-							collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { txnum, path } });
+							collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { txnum, path } });
 							// The quarter-resolution attenuation step is added only when the
 							// active processor type is flagged in Ready25ByEProcessor. The path
 							// command goes out either way.
@@ -69,7 +69,7 @@ namespace PelsaDex
 								// attenuation command is queued or sent for this transmitter. The
 								// path command already added still stands.
 								if (qr[0] != 0xff)
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 							}
 						}
 						else
@@ -109,12 +109,12 @@ namespace PelsaDex
 									// in the first TXnPath entry. A bare literal would box as int,
 									// and the queued entries would then carry different element
 									// types.
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)1, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)1, path } });
 									if (Ready25ByEProcessor[(int)WhichEProcessor])
 									{
 										byte[] qr = SetAttQuarterResolution(1);
 										if (qr[0] != 0xff)
-											collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+											collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 									}
 								}
 								else
@@ -137,12 +137,12 @@ namespace PelsaDex
 							case 1:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
 								{
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)0, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)0, path } });
 									if (Ready25ByEProcessor[(int)WhichEProcessor])
 									{
 										byte[] qr = SetAttQuarterResolution(0);
 										if (qr[0] != 0xff)
-											collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+											collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 									}
 								}
 								else
@@ -163,12 +163,12 @@ namespace PelsaDex
 							case 2:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
 								{
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)3, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)3, path } });
 									if (Ready25ByEProcessor[(int)WhichEProcessor])
 									{
 										byte[] qr = SetAttQuarterResolution(3);
 										if (qr[0] != 0xff)
-											collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+											collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 									}
 								}
 								else
@@ -189,12 +189,12 @@ namespace PelsaDex
 							case 3:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
 								{
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)2, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)2, path } });
 									if (Ready25ByEProcessor[(int)WhichEProcessor])
 									{
 										byte[] qr = SetAttQuarterResolution(2);
 										if (qr[0] != 0xff)
-											collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+											collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 									}
 								}
 								else
@@ -215,12 +215,12 @@ namespace PelsaDex
 							case 4:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
 								{
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)5, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)5, path } });
 									if (Ready25ByEProcessor[(int)WhichEProcessor])
 									{
 										byte[] qr = SetAttQuarterResolution(5);
 										if (qr[0] != 0xff)
-											collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+											collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 									}
 								}
 								else
@@ -241,12 +241,12 @@ namespace PelsaDex
 							case 5:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
 								{
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)4, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)4, path } });
 									if (Ready25ByEProcessor[(int)WhichEProcessor])
 									{
 										byte[] qr = SetAttQuarterResolution(4);
 										if (qr[0] != 0xff)
-											collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+											collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 									}
 								}
 								else
@@ -266,7 +266,7 @@ namespace PelsaDex
 								break;
 							}
 						}
-						else if (PowerMode == EVMENIAUtilities.eScenarioMode.TA)
+						else if (PowerMode == TPGEUtilities.eScenarioMode.TA)
 						{
 							// This is reached only when the release is not a 5000. In TA mode only
 							// even transmitters pull their odd partner along: 0 sets 1, 2 sets 3,
@@ -276,7 +276,7 @@ namespace PelsaDex
 							{
 							case 0:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)1, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)1, path } });
 								else
 								{
 									FromUIToKernel.TransmitterSettings_TxPath(1, path);
@@ -285,7 +285,7 @@ namespace PelsaDex
 								break;
 							case 2:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)3, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)3, path } });
 								else
 								{
 									FromUIToKernel.TransmitterSettings_TxPath(3, path);
@@ -294,7 +294,7 @@ namespace PelsaDex
 								break;
 							case 4:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)5, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)5, path } });
 								else
 								{
 									FromUIToKernel.TransmitterSettings_TxPath(5, path);
@@ -311,7 +311,7 @@ namespace PelsaDex
 							BeginWaitingForDSPACK();
 					}
 				}
-				else if (which == EVMENIAUtilities.eEProcessor.eEXPN_SIMUL)
+				else if (which == TPGEUtilities.eEProcessor.eEXPN_SIMUL)
 				{
 					// This processor takes its factory flag from evmeniaXPDRSettings. Only the
 					// 5000 pairing applies here; no TA-mode pairing is done for this processor.
@@ -321,12 +321,12 @@ namespace PelsaDex
 						if (doBackProcessWaitOne && doBackProcessForSettings)
 						{
 							collectionCommandsToDSP.Clear();
-							collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { txnum, path } });
+							collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { txnum, path } });
 							if (Ready25ByEProcessor[(int)WhichEProcessor])
 							{
 								byte[] qr = SetAttQuarterResolution(txnum);
 								if (qr[0] != 0xff)
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 							}
 						}
 						else
@@ -355,12 +355,12 @@ namespace PelsaDex
 								// untouched, leaving only its own commands queued or sent.
 								if (doBackProcessWaitOne && doBackProcessForSettings)
 								{
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)1, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)1, path } });
 									if (Ready25ByEProcessor[(int)WhichEProcessor])
 									{
 										byte[] qr = SetAttQuarterResolution(1);
 										if (qr[0] != 0xff)
-											collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+											collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 									}
 								}
 								else
@@ -381,12 +381,12 @@ namespace PelsaDex
 							case 1:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
 								{
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)0, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)0, path } });
 									if (Ready25ByEProcessor[(int)WhichEProcessor])
 									{
 										byte[] qr = SetAttQuarterResolution(0);
 										if (qr[0] != 0xff)
-											collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+											collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 									}
 								}
 								else
@@ -407,12 +407,12 @@ namespace PelsaDex
 							case 2:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
 								{
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)3, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)3, path } });
 									if (Ready25ByEProcessor[(int)WhichEProcessor])
 									{
 										byte[] qr = SetAttQuarterResolution(3);
 										if (qr[0] != 0xff)
-											collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+											collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 									}
 								}
 								else
@@ -433,12 +433,12 @@ namespace PelsaDex
 							case 3:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
 								{
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)2, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)2, path } });
 									if (Ready25ByEProcessor[(int)WhichEProcessor])
 									{
 										byte[] qr = SetAttQuarterResolution(2);
 										if (qr[0] != 0xff)
-											collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+											collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 									}
 								}
 								else
@@ -459,12 +459,12 @@ namespace PelsaDex
 							case 4:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
 								{
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)5, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)5, path } });
 									if (Ready25ByEProcessor[(int)WhichEProcessor])
 									{
 										byte[] qr = SetAttQuarterResolution(5);
 										if (qr[0] != 0xff)
-											collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+											collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 									}
 								}
 								else
@@ -485,12 +485,12 @@ namespace PelsaDex
 							case 5:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
 								{
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)4, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)4, path } });
 									if (Ready25ByEProcessor[(int)WhichEProcessor])
 									{
 										byte[] qr = SetAttQuarterResolution(4);
 										if (qr[0] != 0xff)
-											collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+											collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 									}
 								}
 								else
@@ -517,7 +517,7 @@ namespace PelsaDex
 							BeginWaitingForDSPACK();
 					}
 				}
-				else if (which == EVMENIAUtilities.eEProcessor.eEXPW_SIMUL)
+				else if (which == TPGEUtilities.eEProcessor.eEXPW_SIMUL)
 				{
 					// This processor and eEXPW_CDU both take their factory flag from
 					// currentSettings, so one flag governs both.
@@ -527,12 +527,12 @@ namespace PelsaDex
 						if (doBackProcessWaitOne && doBackProcessForSettings)
 						{
 							collectionCommandsToDSP.Clear();
-							collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { txnum, path } });
+							collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { txnum, path } });
 							if (Ready25ByEProcessor[(int)WhichEProcessor])
 							{
 								byte[] qr = SetAttQuarterResolution(txnum);
 								if (qr[0] != 0xff)
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 							}
 						}
 						else
@@ -558,12 +558,12 @@ namespace PelsaDex
 							case 0:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
 								{
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)1, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)1, path } });
 									if (Ready25ByEProcessor[(int)WhichEProcessor])
 									{
 										byte[] qr = SetAttQuarterResolution(1);
 										if (qr[0] != 0xff)
-											collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+											collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 									}
 								}
 								else
@@ -584,12 +584,12 @@ namespace PelsaDex
 							case 1:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
 								{
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)0, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)0, path } });
 									if (Ready25ByEProcessor[(int)WhichEProcessor])
 									{
 										byte[] qr = SetAttQuarterResolution(0);
 										if (qr[0] != 0xff)
-											collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+											collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 									}
 								}
 								else
@@ -610,12 +610,12 @@ namespace PelsaDex
 							case 2:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
 								{
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)3, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)3, path } });
 									if (Ready25ByEProcessor[(int)WhichEProcessor])
 									{
 										byte[] qr = SetAttQuarterResolution(3);
 										if (qr[0] != 0xff)
-											collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+											collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 									}
 								}
 								else
@@ -636,12 +636,12 @@ namespace PelsaDex
 							case 3:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
 								{
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)2, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)2, path } });
 									if (Ready25ByEProcessor[(int)WhichEProcessor])
 									{
 										byte[] qr = SetAttQuarterResolution(2);
 										if (qr[0] != 0xff)
-											collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+											collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 									}
 								}
 								else
@@ -662,12 +662,12 @@ namespace PelsaDex
 							case 4:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
 								{
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)5, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)5, path } });
 									if (Ready25ByEProcessor[(int)WhichEProcessor])
 									{
 										byte[] qr = SetAttQuarterResolution(5);
 										if (qr[0] != 0xff)
-											collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+											collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 									}
 								}
 								else
@@ -688,12 +688,12 @@ namespace PelsaDex
 							case 5:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
 								{
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)4, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)4, path } });
 									if (Ready25ByEProcessor[(int)WhichEProcessor])
 									{
 										byte[] qr = SetAttQuarterResolution(4);
 										if (qr[0] != 0xff)
-											collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+											collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 									}
 								}
 								else
@@ -713,7 +713,7 @@ namespace PelsaDex
 								break;
 							}
 						}
-						else if (PowerMode == EVMENIAUtilities.eScenarioMode.TA)
+						else if (PowerMode == TPGEUtilities.eScenarioMode.TA)
 						{
 							// Same TA rule as the tower simulator branch: even transmitters only,
 							// path only.
@@ -721,7 +721,7 @@ namespace PelsaDex
 							{
 							case 0:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)1, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)1, path } });
 								else
 								{
 									FromUIToKernel.TransmitterSettings_TxPath(1, path);
@@ -730,7 +730,7 @@ namespace PelsaDex
 								break;
 							case 2:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)3, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)3, path } });
 								else
 								{
 									FromUIToKernel.TransmitterSettings_TxPath(3, path);
@@ -739,7 +739,7 @@ namespace PelsaDex
 								break;
 							case 4:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)5, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)5, path } });
 								else
 								{
 									FromUIToKernel.TransmitterSettings_TxPath(5, path);
@@ -754,7 +754,7 @@ namespace PelsaDex
 							BeginWaitingForDSPACK();
 					}
 				}
-				else if (which == EVMENIAUtilities.eEProcessor.eEXPW_CDU)
+				else if (which == TPGEUtilities.eEProcessor.eEXPW_CDU)
 				{
 					// This branch checks the same currentSettings flag as eEXPW_SIMUL. Only the
 					// 5000 pairing applies here; no TA-mode pairing is done.
@@ -764,12 +764,12 @@ namespace PelsaDex
 						if (doBackProcessWaitOne && doBackProcessForSettings)
 						{
 							collectionCommandsToDSP.Clear();
-							collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { txnum, path } });
+							collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { txnum, path } });
 							if (Ready25ByEProcessor[(int)WhichEProcessor])
 							{
 								byte[] qr = SetAttQuarterResolution(txnum);
 								if (qr[0] != 0xff)
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 							}
 						}
 						else
@@ -795,12 +795,12 @@ namespace PelsaDex
 							case 0:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
 								{
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)1, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)1, path } });
 									if (Ready25ByEProcessor[(int)WhichEProcessor])
 									{
 										byte[] qr = SetAttQuarterResolution(1);
 										if (qr[0] != 0xff)
-											collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+											collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 									}
 								}
 								else
@@ -821,12 +821,12 @@ namespace PelsaDex
 							case 1:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
 								{
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)0, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)0, path } });
 									if (Ready25ByEProcessor[(int)WhichEProcessor])
 									{
 										byte[] qr = SetAttQuarterResolution(0);
 										if (qr[0] != 0xff)
-											collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+											collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 									}
 								}
 								else
@@ -847,12 +847,12 @@ namespace PelsaDex
 							case 2:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
 								{
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)3, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)3, path } });
 									if (Ready25ByEProcessor[(int)WhichEProcessor])
 									{
 										byte[] qr = SetAttQuarterResolution(3);
 										if (qr[0] != 0xff)
-											collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+											collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 									}
 								}
 								else
@@ -873,12 +873,12 @@ namespace PelsaDex
 							case 3:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
 								{
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)2, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)2, path } });
 									if (Ready25ByEProcessor[(int)WhichEProcessor])
 									{
 										byte[] qr = SetAttQuarterResolution(2);
 										if (qr[0] != 0xff)
-											collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+											collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 									}
 								}
 								else
@@ -899,12 +899,12 @@ namespace PelsaDex
 							case 4:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
 								{
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)5, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)5, path } });
 									if (Ready25ByEProcessor[(int)WhichEProcessor])
 									{
 										byte[] qr = SetAttQuarterResolution(5);
 										if (qr[0] != 0xff)
-											collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+											collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 									}
 								}
 								else
@@ -925,12 +925,12 @@ namespace PelsaDex
 							case 5:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
 								{
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)4, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)4, path } });
 									if (Ready25ByEProcessor[(int)WhichEProcessor])
 									{
 										byte[] qr = SetAttQuarterResolution(4);
 										if (qr[0] != 0xff)
-											collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+											collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 									}
 								}
 								else
@@ -956,7 +956,7 @@ namespace PelsaDex
 							BeginWaitingForDSPACK();
 					}
 				}
-				else if (which == EVMENIAUtilities.eEProcessor.eUAT_CDU)
+				else if (which == TPGEUtilities.eEProcessor.eUAT_CDU)
 				{
 					// This processor takes its factory flag from uatSettingScreen. Both the 5000
 					// pairing and the TA pairing apply, the same as in the tower simulator branch.
@@ -966,12 +966,12 @@ namespace PelsaDex
 						if (doBackProcessWaitOne && doBackProcessForSettings)
 						{
 							collectionCommandsToDSP.Clear();
-							collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { txnum, path } });
+							collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { txnum, path } });
 							if (Ready25ByEProcessor[(int)WhichEProcessor])
 							{
 								byte[] qr = SetAttQuarterResolution(txnum);
 								if (qr[0] != 0xff)
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 							}
 						}
 						else
@@ -997,12 +997,12 @@ namespace PelsaDex
 							case 0:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
 								{
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)1, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)1, path } });
 									if (Ready25ByEProcessor[(int)WhichEProcessor])
 									{
 										byte[] qr = SetAttQuarterResolution(1);
 										if (qr[0] != 0xff)
-											collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+											collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 									}
 								}
 								else
@@ -1023,12 +1023,12 @@ namespace PelsaDex
 							case 1:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
 								{
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)0, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)0, path } });
 									if (Ready25ByEProcessor[(int)WhichEProcessor])
 									{
 										byte[] qr = SetAttQuarterResolution(0);
 										if (qr[0] != 0xff)
-											collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+											collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 									}
 								}
 								else
@@ -1049,12 +1049,12 @@ namespace PelsaDex
 							case 2:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
 								{
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)3, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)3, path } });
 									if (Ready25ByEProcessor[(int)WhichEProcessor])
 									{
 										byte[] qr = SetAttQuarterResolution(3);
 										if (qr[0] != 0xff)
-											collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+											collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 									}
 								}
 								else
@@ -1075,12 +1075,12 @@ namespace PelsaDex
 							case 3:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
 								{
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)2, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)2, path } });
 									if (Ready25ByEProcessor[(int)WhichEProcessor])
 									{
 										byte[] qr = SetAttQuarterResolution(2);
 										if (qr[0] != 0xff)
-											collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+											collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 									}
 								}
 								else
@@ -1101,12 +1101,12 @@ namespace PelsaDex
 							case 4:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
 								{
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)5, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)5, path } });
 									if (Ready25ByEProcessor[(int)WhichEProcessor])
 									{
 										byte[] qr = SetAttQuarterResolution(5);
 										if (qr[0] != 0xff)
-											collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+											collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 									}
 								}
 								else
@@ -1127,12 +1127,12 @@ namespace PelsaDex
 							case 5:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
 								{
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)4, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)4, path } });
 									if (Ready25ByEProcessor[(int)WhichEProcessor])
 									{
 										byte[] qr = SetAttQuarterResolution(4);
 										if (qr[0] != 0xff)
-											collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+											collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 									}
 								}
 								else
@@ -1152,7 +1152,7 @@ namespace PelsaDex
 								break;
 							}
 						}
-						else if (PowerMode == EVMENIAUtilities.eScenarioMode.TA)
+						else if (PowerMode == TPGEUtilities.eScenarioMode.TA)
 						{
 							// Same TA rule as the tower simulator branch: even transmitters only,
 							// path only.
@@ -1162,7 +1162,7 @@ namespace PelsaDex
 							// unchanged.
 							case 0:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)1, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)1, path } });
 								else
 								{
 									FromUIToKernel.TransmitterSettings_TxPath(1, path);
@@ -1171,7 +1171,7 @@ namespace PelsaDex
 								break;
 							case 2:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)3, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)3, path } });
 								else
 								{
 									FromUIToKernel.TransmitterSettings_TxPath(3, path);
@@ -1180,7 +1180,7 @@ namespace PelsaDex
 								break;
 							case 4:
 								if (doBackProcessWaitOne && doBackProcessForSettings)
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)5, path } });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { (byte)5, path } });
 								else
 								{
 									FromUIToKernel.TransmitterSettings_TxPath(5, path);
@@ -1195,7 +1195,7 @@ namespace PelsaDex
 							BeginWaitingForDSPACK();
 					}
 				}
-				else if (which == EVMENIAUtilities.eEProcessor.ePRE_SELECTION)
+				else if (which == TPGEUtilities.eEProcessor.ePRE_SELECTION)
 				{
 					// This processor takes its factory flag from dmeSettingScreen. Only the
 					// requested transmitter is set; no partner is set in any release or mode.
@@ -1205,12 +1205,12 @@ namespace PelsaDex
 						if (doBackProcessWaitOne && doBackProcessForSettings)
 						{
 							collectionCommandsToDSP.Clear();
-							collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.TXnPath, new object[] { txnum, path } });
+							collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.TXnPath, new object[] { txnum, path } });
 							if (Ready25ByEProcessor[(int)WhichEProcessor])
 							{
 								byte[] qr = SetAttQuarterResolution(txnum);
 								if (qr[0] != 0xff)
-									collectionCommandsToDSP.Add(new object[] { EVMENIAUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
+									collectionCommandsToDSP.Add(new object[] { TPGEUtilities.eTcasSysSettingsFields.txAtt25dB, qr });
 							}
 						}
 						else
@@ -1248,7 +1248,7 @@ namespace PelsaDex
 						// In tower-top scenario mode the acknowledge marker is always "*".
 						// Otherwise it is "." when mytools.OEMSelectIndex is 9 and "*" for any
 						// other index.
-						if (ScenarioMode == EVMENIAUtilities.eTTGScenarioMode.tTTGenumModeTowerTop)
+						if (ScenarioMode == TPGEUtilities.eTTGScenarioMode.tTTGenumModeTowerTop)
 							FromUIToKernel.Acknowledge_ACK(sourceACT, "*");
 						else
 							FromUIToKernel.Acknowledge_ACK(sourceACT, (mytools.OEMSelectIndex == 9) ? "." : "*");

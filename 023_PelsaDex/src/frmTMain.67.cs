@@ -46,19 +46,19 @@ namespace PelsaDex
                 frmTMain.IsScenarioRunning = kCheckBox.Checked;
                 // Only TCAS maps to DO260Running. Every other processor maps to DO260RunningOther,
                 // and stopping maps to NoScenario.
-                scenarioRunning = frmTMain.IsScenarioRunning ? (frmTMain.WhichEProcessor == EVMENIAUtilities.eEProcessor.TCAS ? eScenarioType.DO260Running : eScenarioType.DO260RunningOther) : eScenarioType.NoScenario;
+                scenarioRunning = frmTMain.IsScenarioRunning ? (frmTMain.WhichEProcessor == TPGEUtilities.eEProcessor.TCAS ? eScenarioType.DO260Running : eScenarioType.DO260RunningOther) : eScenarioType.NoScenario;
                 if (frmTMain.IsScenarioRunning)
                 {
                     // TCAS itself falls to the default here and selects plain DO260.
                     switch (frmTMain.WhichEProcessor)
                     {
-                        case EVMENIAUtilities.eEProcessor.PELRIZA:
+                        case TPGEUtilities.eEProcessor.PELRIZA:
                             scenarioTypeSelected = eScenarioType.SELEXDO260;
                             break;
-                        case EVMENIAUtilities.eEProcessor.TCASContinuous:
+                        case TPGEUtilities.eEProcessor.TCASContinuous:
                             scenarioTypeSelected = eScenarioType.TCASContinuousDO260;
                             break;
-                        case EVMENIAUtilities.eEProcessor.MR:
+                        case TPGEUtilities.eEProcessor.MR:
                             scenarioTypeSelected = eScenarioType.MRDO260;
                             break;
                         default:
@@ -78,10 +78,10 @@ namespace PelsaDex
                     evmeniaTxDO260.WaveForms();
                     switch (frmTMain.WhichEProcessor)
                     {
-                        case EVMENIAUtilities.eEProcessor.PELRIZA:
+                        case TPGEUtilities.eEProcessor.PELRIZA:
                             UpdatePELRIZASettingFromDO260Test();
                             break;
-                        case EVMENIAUtilities.eEProcessor.MR:
+                        case TPGEUtilities.eEProcessor.MR:
                             UpdateMRSettingFromDO260Test();
                             break;
                         // TCAS, TCASContinuous and any processor other than PELRIZA and MR take the
@@ -397,7 +397,7 @@ namespace PelsaDex
                 evmeniaTxDO260.UpdateGeneratorField("Gen F", 20, "False");
 
                 // Pulse delay then also moves Gen C and the trigger mode.
-                if (evmeniaTxDO260ST.cboSpecialTest.SelectedIndex == (int)EVMENIAUtilities.eSTSpecialTest.PulseDelay)
+                if (evmeniaTxDO260ST.cboSpecialTest.SelectedIndex == (int)TPGEUtilities.eSTSpecialTest.PulseDelay)
                 {
                     // Gen C field 17 gets the magnitude of the delay. The sign is carried by the
                     // trigger mode instead.

@@ -30,15 +30,15 @@ namespace PelsaDex
             {
                 switch (scenarioTypeSelected)
                 {
-                    case EVMENIAUtilities.eScenarioType.Q1090:
+                    case TPGEUtilities.eScenarioType.Q1090:
                         if (currentScenario.numDynQ1090RX1.Value - INumber < 0)
                         {
                             currentScenario.numDynQ1090RX1.Value += System.Math.Abs(currentScenario.numDynQ1090RX1.Value - INumber);
                             isScaled = true;
                         }
                         break;
-                    case EVMENIAUtilities.eScenarioType.ABNORMAL:
-                    case EVMENIAUtilities.eScenarioType.CUSTOM:
+                    case TPGEUtilities.eScenarioType.ABNORMAL:
+                    case TPGEUtilities.eScenarioType.CUSTOM:
                         isQ1090 = true;
                         break;
                     default:
@@ -169,14 +169,14 @@ namespace PelsaDex
             {
                 switch (scenarioTypeSelected)
                 {
-                    case EVMENIAUtilities.eScenarioType.Q1090:
+                    case TPGEUtilities.eScenarioType.Q1090:
                         if (currentScenario.numStatQ1090RX1.Value - INumber < 0)
                         {
                             currentScenario.numStatQ1090RX1.Value += System.Math.Abs(currentScenario.numStatQ1090RX1.Value - INumber);
                         }
                         break;
-                    case EVMENIAUtilities.eScenarioType.ABNORMAL:
-                    case EVMENIAUtilities.eScenarioType.CUSTOM:
+                    case TPGEUtilities.eScenarioType.ABNORMAL:
+                    case TPGEUtilities.eScenarioType.CUSTOM:
                         isQ1090 = true;
                         break;
 
@@ -234,14 +234,14 @@ namespace PelsaDex
             {
                 switch (scenarioTypeSelected)
                 {
-                    case EVMENIAUtilities.eScenarioType.Q1090:
+                    case TPGEUtilities.eScenarioType.Q1090:
                         if (currentScenario.numDynQ1090RX1.Value - INumber < 0)
                         {
                             currentScenario.numDynQ1090RX1.Value += System.Math.Abs(currentScenario.numDynQ1090RX1.Value - INumber);
                         }
                         break;
-                    case EVMENIAUtilities.eScenarioType.ABNORMAL:
-                    case EVMENIAUtilities.eScenarioType.CUSTOM:
+                    case TPGEUtilities.eScenarioType.ABNORMAL:
+                    case TPGEUtilities.eScenarioType.CUSTOM:
                         isQ1090 = true;
                         break;
                     default:
@@ -311,15 +311,15 @@ namespace PelsaDex
             {
                 switch (scenarioTypeSelected)
                 {
-                    case EVMENIAUtilities.eScenarioType.Q1090:
+                    case TPGEUtilities.eScenarioType.Q1090:
                         if (currentScenario.numStatQ1090RX1.Value - INumber < 0)
                         {
                             currentScenario.numStatQ1090RX1.Value += System.Math.Abs(currentScenario.numStatQ1090RX1.Value - INumber);
                             isScaled = true;
                         }
                         break;
-                    case EVMENIAUtilities.eScenarioType.ABNORMAL:
-                    case EVMENIAUtilities.eScenarioType.CUSTOM:
+                    case TPGEUtilities.eScenarioType.ABNORMAL:
+                    case TPGEUtilities.eScenarioType.CUSTOM:
                         isQ1090 = true;
                         break;
                     default:
@@ -507,15 +507,15 @@ namespace PelsaDex
             {
                 switch (scenarioTypeSelected)
                 {
-                    case EVMENIAUtilities.eScenarioType.Q1090:
+                    case TPGEUtilities.eScenarioType.Q1090:
                         if (currentScenario.numDynQ1090RX1.Value - INumber < 0)
                         {
                             currentScenario.numDynQ1090RX1.Value += System.Math.Abs(currentScenario.numDynQ1090RX1.Value - INumber);
                             isScaled = true;
                         }
                         break;
-                    case EVMENIAUtilities.eScenarioType.ABNORMAL:
-                    case EVMENIAUtilities.eScenarioType.CUSTOM:
+                    case TPGEUtilities.eScenarioType.ABNORMAL:
+                    case TPGEUtilities.eScenarioType.CUSTOM:
                         isQ1090 = true;
                         break;
                     default:
@@ -695,14 +695,14 @@ namespace PelsaDex
             {
                 switch (scenarioTypeSelected)
                 {
-                    case EVMENIAUtilities.eScenarioType.Q1090:
+                    case TPGEUtilities.eScenarioType.Q1090:
                         if (currentScenario.numStatQ1090RX1.Value - INumber < 0)
                         {
                             currentScenario.numStatQ1090RX1.Value += System.Math.Abs(currentScenario.numStatQ1090RX1.Value - INumber);
                         }
                         break;
-                    case EVMENIAUtilities.eScenarioType.ABNORMAL:
-                    case EVMENIAUtilities.eScenarioType.CUSTOM:
+                    case TPGEUtilities.eScenarioType.ABNORMAL:
+                    case TPGEUtilities.eScenarioType.CUSTOM:
                         isQ1090 = true;
                         break;
 
@@ -761,14 +761,14 @@ namespace PelsaDex
             {
                 switch (scenarioTypeSelected)
                 {
-                    case EVMENIAUtilities.eScenarioType.Q1090:
+                    case TPGEUtilities.eScenarioType.Q1090:
                         if (currentScenario.numDynQ1090RX1.Value - INumber < 0)
                         {
                             currentScenario.numDynQ1090RX1.Value += System.Math.Abs(currentScenario.numDynQ1090RX1.Value - INumber);
                         }
                         break;
-                    case EVMENIAUtilities.eScenarioType.ABNORMAL:
-                    case EVMENIAUtilities.eScenarioType.CUSTOM:
+                    case TPGEUtilities.eScenarioType.ABNORMAL:
+                    case TPGEUtilities.eScenarioType.CUSTOM:
                         isQ1090 = true;
                         break;
 

@@ -32,7 +32,7 @@ namespace PelsaDex
         /// </summary>
         private System.Collections.ArrayList CreateIFrameFieldsDetailSoftkeys()
         {
-            Type fieldtypes = typeof(EVMENIAUtilities.eFieldFormats);
+            Type fieldtypes = typeof(TPGEUtilities.eFieldFormats);
             SoftKey SKey;
             System.Collections.ArrayList SoftKeys = new System.Collections.ArrayList();
             // The MA message is decoded as 14 bytes (112 bits), so a shorter binary string is

@@ -195,7 +195,7 @@ namespace PelsaDex
             tcasdisplayScreen.trafficDisplay.numHeading.Value = mytools.AdjustTrackTo180Interval(mytools.OwnHeading);
             // The format of the Mode S address follows the Hexadecimal setting read in
             // ReadAppConfig.
-            tcasdisplayScreen.trafficDisplay.MSAddressFormat = (MSAddressHexFormat) ? EVMENIAUtilities.eMSAddressFormat.HEX : EVMENIAUtilities.eMSAddressFormat.OCT; ;
+            tcasdisplayScreen.trafficDisplay.MSAddressFormat = (MSAddressHexFormat) ? TPGEUtilities.eMSAddressFormat.HEX : TPGEUtilities.eMSAddressFormat.OCT; ;
         }
         private void ReadOwnAircraftPosition()
         {
@@ -320,7 +320,7 @@ namespace PelsaDex
                     if (backMeasOneShot == null || (backMeasOneShot != null && !backMeasOneShot.IsBusy)) 
                     {
                         // The TPGETALKER processor is never polled from the scope screen.
-                        if (WhichEProcessor != EVMENIAUtilities.eEProcessor.TPGETALKER)
+                        if (WhichEProcessor != TPGEUtilities.eEProcessor.TPGETALKER)
                         {
                             FromUIToKernel.TxRFRcvd_Activity(); //  Kernel <-----
                         }
