@@ -218,6 +218,14 @@ namespace TPGEUtilities
             return Enum.IsDefined(typeof(eXPDRSDXInterrogationType), name) ? (byte)(eXPDRSDXInterrogationType)Enum.Parse(typeof(eXPDRSDXInterrogationType), name) : (byte)0xFF;
         }
 
+        /// <summary>
+        /// Interrogation type of a transmit block: that of the type it names, whatever its block mode.
+        /// </summary>
+        public byte GetXPDRInterrogationType(string blockmode, string name)
+        {
+            return GetXPDRInterrogationType(name);
+        }
+
         #region "Kernel: commands and intruders"
         /// <summary>
         /// A command in the test set's own set: it starts with the relative header :TTG: or a model's header.
@@ -515,6 +523,117 @@ namespace TPGEUtilities
         {
             string[] paths = GetRxPaths(releasenumber);
             return Array.IndexOf(paths, name) >= 0 ? name : paths[0];
+        }
+        #endregion
+
+        #region "Front end: fields, times and ranges"
+        /// <summary>
+        /// Waits ms milliseconds while the screens keep handling their messages.
+        /// </summary>
+        public void ElapsedTime(long ms)
+        {
+            System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < ms)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(1);
+            }
+        }
+
+        /// <summary>
+        /// A mask field's value as its display format shows it: hex (H) or octal (O) padded to precision
+        /// digits, decimal (D) with precision decimals, any other format as the plain number.
+        /// </summary>
+        public string FieldFormat(double value, string format, string precision)
+        {
+            int digits;
+            int.TryParse(precision, out digits);
+            switch (format)
+            {
+                case "H":
+                    return Convert.ToString((long)value, 16).ToUpper().PadLeft(digits, '0');
+                case "O":
+                    return Convert.ToString((long)value, 8).PadLeft(digits, '0');
+                case "D":
+                    return value.ToString("F" + digits, System.Globalization.CultureInfo.InvariantCulture);
+                default:
+                    return value.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            }
+        }
+
+        /// <summary>
+        /// A mask field's text in its display format (H hex, O octal, else decimal) as a number; 0 when it is not one.
+        /// </summary>
+        public double FieldValue(string text, string format)
+        {
+            double value;
+            try
+            {
+                if (format == "H")
+                    return Convert.ToInt64(text, 16);
+                if (format == "O")
+                    return Convert.ToInt64(text, 8);
+            }
+            catch (Exception)
+            {
+                return 0;
+            }
+            return double.TryParse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value) ? value : 0;
+        }
+
+        /// <summary>
+        /// A field that is a list only: its items name every code its bits can hold.
+        /// </summary>
+        public bool IsStrictlyList(int itemscount, int maxbits)
+        {
+            return itemscount > 0 && maxbits < 31 && itemscount >= (1 << maxbits);
+        }
+
+        public bool IsInRange(double minimum, double maximum, double value)
+        {
+            return value >= minimum && value <= maximum;
+        }
+
+        /// <summary>
+        /// A register the squitters send by default (eDefaultBDSRegisters, Unspecified aside).
+        /// </summary>
+        public bool IsDefaultBDSRegister(short bds)
+        {
+            return bds != (short)eDefaultBDSRegisters.Unspecified && Enum.IsDefined(typeof(eDefaultBDSRegisters), (int)bds);
+        }
+
+        /// <summary>
+        /// A time in seconds as a count of the 0.1 s waypoint tick; with roundup, the next whole tick.
+        /// </summary>
+        public ushort GetWaypointTime(double seconds, bool roundup)
+        {
+            return (ushort)(roundup ? Math.Ceiling(seconds * 10) : Math.Round(seconds * 10));
+        }
+
+        /// <summary>
+        /// A one-shot time in seconds in the same 0.1 s tick as the waypoints.
+        /// </summary>
+        public ushort GetOneShotTime(double seconds, bool roundup)
+        {
+            return GetWaypointTime(seconds, roundup);
+        }
+
+        /// <summary>
+        /// Index of a pulse name in SDXScopePulseChar, or 0xFF when the SDX scope has no such pulse.
+        /// </summary>
+        public byte GetSDXScopePulseChar(string name)
+        {
+            int i = Array.IndexOf(SDXScopePulseChar, name);
+            return (byte)(i < 0 ? 0xFF : i);
+        }
+
+        /// <summary>
+        /// Mode of an SDX transmit block by name: 0 full, 1 single prime (the order of the screen's block modes), 0xFF otherwise.
+        /// </summary>
+        public byte GetSDXTxBlockMode(string name)
+        {
+            int i = Array.IndexOf(new string[] { "Full", "SinglePrime" }, name);
+            return (byte)(i < 0 ? 0xFF : i);
         }
         #endregion
     }

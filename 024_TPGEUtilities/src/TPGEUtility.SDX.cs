@@ -63,5 +63,13 @@ namespace TPGEUtilities
         {
             return (previous * (count - 1) + sample) / count;
         }
+
+        /// <summary>
+        /// Interrogation type of a transmit block row from its block mode and type names; 0xFF when the block mode is not one.
+        /// </summary>
+        public byte GetXPDRInterrogationType(string blockmode, string name)
+        {
+            return GetSDXTxBlockMode(blockmode) == 0xFF ? (byte)0xFF : GetXPDRInterrogationType(name);
+        }
     }
 }
