@@ -218,14 +218,6 @@ namespace TPGEUtilities
             return Enum.IsDefined(typeof(eXPDRSDXInterrogationType), name) ? (byte)(eXPDRSDXInterrogationType)Enum.Parse(typeof(eXPDRSDXInterrogationType), name) : (byte)0xFF;
         }
 
-        /// <summary>
-        /// Interrogation type of a transmit block: that of the type it names, whatever its block mode.
-        /// </summary>
-        public byte GetXPDRInterrogationType(string blockmode, string name)
-        {
-            return GetXPDRInterrogationType(name);
-        }
-
         #region "Kernel: commands and intruders"
         /// <summary>
         /// A command in the test set's own set: it starts with the relative header :TTG: or a model's header.
