@@ -51,6 +51,7 @@ namespace PelsaDex
         private System.Windows.Forms.Timer tmrCheckFanControllerModule;
         private System.Windows.Forms.Timer tmrReadUnitTemperature;
 
+        private System.IO.StreamWriter sw_mylogfails;
         public TMessage[] bufferMsgs = new TMessage[16384];
         public int ptrRead;
         public int ptrWrite;
@@ -67,6 +68,7 @@ namespace PelsaDex
         public frmTMain()
         {
             InitializeComponent();
+            OpenMyAppiLogFails();
             KernelConversationHandle = new TSClientClass(this);
             ReadAppConfig();
             CreateUtilityTimers();
@@ -263,6 +265,28 @@ namespace PelsaDex
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmTMain_FormClosing);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmTMain_KeyDown);
             this.Shown += (s, e) => this.BeginWakeUpAgenda();
+        }
+
+        public delegate void ShowErrorIndicatorDelegate(System.Windows.Forms.Control ctrl, string msg, string strvalue, bool writetolog);
+
+        /// <summary>
+        /// Writes a failure, with date and time, to the fail log; called off the UI thread it is
+        /// posted to the form's thread.
+        /// </summary>
+        public void ShowErrorIndicator(System.Windows.Forms.Control ctrl, string msg, string strvalue, bool writetolog)
+        {
+            if (!ctrl.InvokeRequired)
+            {
+                if (writetolog && (sw_mylogfails != null) && (sw_mylogfails.BaseStream != null))
+                {
+                    sw_mylogfails.WriteLine(DateTime.Now.ToShortDateString() + ", " + DateTime.Now.ToLongTimeString() + " " + msg);
+                    sw_mylogfails.Flush();
+                }
+            }
+            else
+            {
+                this.BeginInvoke(new ShowErrorIndicatorDelegate(ShowErrorIndicator), new object[] { ctrl, msg, strvalue, writetolog });
+            }
         }
 
         private bool KernelConnected()
