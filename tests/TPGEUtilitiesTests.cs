@@ -91,5 +91,44 @@ namespace Tests
             Assert.False(tools.IsTTGDemo("DEMO"));
             Assert.False(tools.IsDO260CInclude("ANY-KEY"));
         }
+
+        [Fact]
+        public void ReleaseNumbers_NameTheModel()
+        {
+            Assert.True(tools.IsTTG7000(2) && tools.Is7000(2) && !tools.IsRGS2000NG(2));
+            Assert.True(tools.IsRGS2000NG(21) && tools.Is7000(21));
+            Assert.True(tools.IsTTG5000(55) && !tools.IsATC5000NG(55) && !tools.Is7000(55));
+            Assert.True(tools.IsATC5000NG(80) && !tools.IsTTG5000(80));
+        }
+
+        [Fact]
+        public void NumberBases_RoundTrip()
+        {
+            Assert.Equal("1F", tools.GetHexFormat("11111"));
+            Assert.Equal("37", tools.GetOctalFormat("11111"));
+            Assert.Equal("077", tools.StringHextoStringOctal("3F"));
+            Assert.Equal("03F", tools.StringOctaltoStringHex("077"));
+            Assert.Equal("000111111", tools.GetBinFormat(eFieldFormats.OCT, "77", 9));
+            Assert.Equal(new byte[] { 0x12, 0xAB }, tools.StringToByteArray("12AB"));
+            Assert.Equal("AB12", tools.GetString(new byte[] { 0x12, 0xAB }, "X2", true));
+            Assert.Equal(new byte[] { 0x01 }, tools.GetBytesAsc("1"));
+        }
+
+        [Fact]
+        public void AltitudeCodes_DecodeToFeet()
+        {
+            // 25-ft code: 1040 steps is 25000 ft; Gillham code of 100-ft steps from -1200 ft.
+            Assert.Equal(25000, tools.DecodedAltitude(tools.GetModeSAltitudeCode(1040), false));
+            Assert.Equal(3500, tools.DecodedAltitude(tools.GetModeCAltitudeCode(47), false));
+            Assert.Equal(0, tools.DecodedAltitude(0, false));
+        }
+
+        [Fact]
+        public void MaskFields_FormatAndRead()
+        {
+            Assert.Equal("00FF", tools.FieldFormat(255, "H", "4"));
+            Assert.Equal(255, tools.FieldValue("FF", "H"));
+            Assert.Equal(0, tools.FieldValue("xyz", "O"));
+        }
     }
 }
