@@ -33,7 +33,7 @@ namespace AlvaLor
             // All of this handler's work, including the grid update, runs only when the host has
             // subscribed. With no subscriber, the selection changes in the combo and nothing else
             // happens.
-            if (cboMode_SelectedIndexChanged_Eh != null)
+            if (EventModeOnSelectedIndexChanged != null)
             {
                 // The Tag must be a comma-separated string with at least three fields: field 1
                 // must parse as a 16-bit integer and field 2 is the type text. A missing field or
@@ -344,7 +344,7 @@ namespace AlvaLor
                 }
 
                 // Forwarded last so the host sees the grid and the data set already updated.
-                cboMode_SelectedIndexChanged_Eh(sender, e);     // forward event for standalone use
+                EventModeOnSelectedIndexChanged(sender, e);     // forward event for standalone use
             }
         }
         #endregion
@@ -354,7 +354,7 @@ namespace AlvaLor
         private void cboMasks_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             string inputFrame = "";
-            if (cboMasks_SelectedIndexChanged_Eh != null)
+            if (EventMasksOnSelectedIndexChanged != null)
             {
                 string[] tag = cboMasks.Tag.ToString().Split(new char[] { ',' });
                 Int16 index = Convert.ToInt16(tag[1]);
@@ -484,7 +484,7 @@ namespace AlvaLor
                         }
                     }
                 }
-                cboMasks_SelectedIndexChanged_Eh(sender, e);   // forward event for standalone use
+                EventMasksOnSelectedIndexChanged(sender, e);   // forward event for standalone use
             }
         }
         #endregion
@@ -494,7 +494,7 @@ namespace AlvaLor
         private void numAAOrig_AfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e)
         {
             string inputFrame = "";
-            if (numAAOrig_AfterChangeValue_Eh != null)
+            if (EventAAOrigOnAfterChangeValue != null)
             {
                 // Same guard as the other detail handlers: a current row and a selected mask are
                 // required, and nothing is written while rows switch or the grid is filling. The
@@ -571,7 +571,7 @@ namespace AlvaLor
                         }
                     }
                 }
-                numAAOrig_AfterChangeValue_Eh(sender, e);   // forward event for standalone use
+                EventAAOrigOnAfterChangeValue(sender, e);   // forward event for standalone use
             }
         }
         #endregion
@@ -581,7 +581,7 @@ namespace AlvaLor
         private void numAAInt_AfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e)
         {
             string inputFrame = "";
-            if (numAAInt_AfterChangeValue_Eh != null)
+            if (EventAAIntOnAfterChangeValue != null)
             {
                 if (!changingRow && dgdTransmitter.CurrentRow != null &&
                             cboMasks.SelectedItem != null && !PopulatingGrid)
@@ -604,7 +604,7 @@ namespace AlvaLor
                         }
                     }
                 }
-                numAAInt_AfterChangeValue_Eh(sender, e);   // forward event for standalone use
+                EventAAIntOnAfterChangeValue(sender, e);   // forward event for standalone use
             }
         }
         #endregion
@@ -613,7 +613,7 @@ namespace AlvaLor
 
         private void numWS1_AfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e)
         {
-            if (numWS1_AfterChangeValue_Eh != null)
+            if (EventWS1OnAfterChangeValue != null)
             {
                 if (!changingRow && dgdTransmitter.CurrentRow != null &&
                             cboMasks.SelectedItem != null && !PopulatingGrid)
@@ -648,7 +648,7 @@ namespace AlvaLor
                         }
                     }
                 }
-                numWS1_AfterChangeValue_Eh(sender, e);   // forward event for standalone use
+                EventWS1OnAfterChangeValue(sender, e);   // forward event for standalone use
             }
         }
         #endregion
@@ -658,7 +658,7 @@ namespace AlvaLor
         private void numWS2_AfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e)
         {
 
-            if (numWS2_AfterChangeValue_Eh != null)
+            if (EventWS2OnAfterChangeValue != null)
             {
                 if (!changingRow && dgdTransmitter.CurrentRow != null &&
                             cboMasks.SelectedItem != null && !PopulatingGrid)
@@ -690,7 +690,7 @@ namespace AlvaLor
                         }
                     }
                 }
-                numWS2_AfterChangeValue_Eh(sender, e);   // forward event for standalone use
+                EventWS2OnAfterChangeValue(sender, e);   // forward event for standalone use
             }
         }
         #endregion
@@ -699,7 +699,7 @@ namespace AlvaLor
 
         private void numTime_AfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e)
         {
-            if (numTime_AfterChangeValue_Eh != null)
+            if (EventTimeOnAfterChangeValue != null)
             {
                 if (!changingRow && dgdTransmitter.CurrentRow != null &&
                             cboMasks.SelectedItem != null && !PopulatingGrid)
@@ -716,7 +716,7 @@ namespace AlvaLor
                         dgdTransmitter.Rows[dgdTransmitter.CurrentRow.Index].DefaultCellStyle.SelectionForeColor = Color.White;
                     }
                 }
-                numTime_AfterChangeValue_Eh(sender, e);   // forward event for standalone use
+                EventTimeOnAfterChangeValue(sender, e);   // forward event for standalone use
             }
         }
         #endregion
@@ -725,7 +725,7 @@ namespace AlvaLor
 
         private void cboRFSwitch_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            if (cboRFSwitch_SelectedIndexChanged_Eh != null)
+            if (EventRFSwitchOnSelectedIndexChanged != null)
             {
                 if (!changingRow && dgdTransmitter.CurrentRow != null &&
                             cboMasks.SelectedItem != null && !PopulatingGrid)
@@ -734,7 +734,7 @@ namespace AlvaLor
                     dgdTransmitter[(int)eDBGridTextTransmitter.OutputPortNumber, dgdTransmitter.CurrentRow.Index].Value =
                                 cboRFSwitch.SelectedItem.ToString();
                 }
-                cboRFSwitch_SelectedIndexChanged_Eh(sender, e);   // forward event for standalone use
+                EventRFSwitchOnSelectedIndexChanged(sender, e);   // forward event for standalone use
             }
         }
         #endregion
@@ -743,7 +743,7 @@ namespace AlvaLor
 
         private void numPhase_AfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e)
         {
-            if (numPhase_AfterChangeValue_Eh != null)
+            if (EventPhaseOnAfterChangeValue != null)
             {
                 if (!changingRow && dgdTransmitter.CurrentRow != null &&
                             cboMasks.SelectedItem != null && !PopulatingGrid)
@@ -753,7 +753,7 @@ namespace AlvaLor
                     dgdTransmitter[(int)eDBGridTextTransmitter.Phase, dgdTransmitter.CurrentRow.Index].Value =
                                 numPhase.Value.ToString();
                 }
-                numPhase_AfterChangeValue_Eh(sender, e);   // forward event for standalone use
+                EventPhaseOnAfterChangeValue(sender, e);   // forward event for standalone use
             }
         }
         #endregion
@@ -762,7 +762,7 @@ namespace AlvaLor
 
         private void numPwrLvl_AfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e)
         {
-            if (numPwrLvl_AfterChangeValue_Eh != null)
+            if (EventPwrLvlOnAfterChangeValue != null)
             {
                 if (!changingRow && dgdTransmitter.CurrentRow != null &&
                             cboMasks.SelectedItem != null && !PopulatingGrid)
@@ -776,7 +776,7 @@ namespace AlvaLor
                                 numPwrLvl.Value.ToString("F2", CultureInfo.InvariantCulture)) :
                                 numPwrLvl.Value.ToString();
                 }
-                numPwrLvl_AfterChangeValue_Eh(sender, e);   // forward event for standalone use
+                EventPwrLvlOnAfterChangeValue(sender, e);   // forward event for standalone use
             }
         }
         #endregion
@@ -818,9 +818,9 @@ namespace AlvaLor
 
                 // The host sees the double-click only for qualifying rows, and only when it has
                 // subscribed.
-                if (condition && dgdTransmitter_CellDoubleClick_Eh != null)
+                if (condition && EventTransmitterTableOnCellDoubleClick != null)
                 {
-                    dgdTransmitter_CellDoubleClick_Eh(sender, e);
+                    EventTransmitterTableOnCellDoubleClick(sender, e);
                 }
             }
         }
@@ -834,9 +834,9 @@ namespace AlvaLor
         /// </summary>
         private void dgdTransmitter_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgdTransmitter_CellClick_Eh != null)
+            if (EventTransmitterTableOnCellClick != null)
             {
-                dgdTransmitter_CellClick_Eh(sender, e);
+                EventTransmitterTableOnCellClick(sender, e);
             }
         }
         #endregion
@@ -845,9 +845,9 @@ namespace AlvaLor
 
         private void cmdRemove_TextChanged(object sender, EventArgs e)
         {
-            if (cmdRemove_TextChanged_Eh != null)
+            if (EventRemoveMessageOnTextChanged != null)
             {
-                cmdRemove_TextChanged_Eh(sender, e);
+                EventRemoveMessageOnTextChanged(sender, e);
             }
         }
         #endregion
@@ -856,9 +856,9 @@ namespace AlvaLor
 
         private void chkBadParity_CheckedChanged(object sender, EventArgs e)
         {
-            if (chkBadParity_CheckedChanged_Eh != null)
+            if (EventBadParityOnCheckedChanged != null)
             {
-                chkBadParity_CheckedChanged_Eh(sender, e);
+                EventBadParityOnCheckedChanged(sender, e);
             }
         }
         #endregion
@@ -867,9 +867,9 @@ namespace AlvaLor
 
         private void cmdLoad_TextChanged(object sender, EventArgs e)
         {
-            if (cmdLoad_TextChanged_Eh != null)
+            if (EventLoadOnTextChanged != null)
             {
-                cmdLoad_TextChanged_Eh(sender, e);
+                EventLoadOnTextChanged(sender, e);
             }
         }
         #endregion

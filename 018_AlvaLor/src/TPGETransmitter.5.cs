@@ -14,8 +14,8 @@ namespace AlvaLor
 
         private void cmdSave_TextChanged(object sender, EventArgs e)
         {
-            if (lu != null)
-                lu(sender, e);
+            if (EventSaveOnTextChanged != null)
+                EventSaveOnTextChanged(sender, e);
         }
 
         private int HexCellValue(int column, int row, int defaultValue)
@@ -45,7 +45,7 @@ namespace AlvaLor
         {
             double dblLoc = 0;
             bool blnLoc = false;
-            if (lv != null)
+            if (EventTransmitterTableOnRowEnter != null)
             {
                 // This stays true while the detail controls are filled. The chkAC, numRate,
                 // cboTxID and numQuantity handlers check it and skip writing back, so loading one
@@ -125,44 +125,44 @@ namespace AlvaLor
                 changingRow = false;
                 // The host is notified only after changingRow is cleared, so any edits it makes
                 // are written back to the row as usual.
-                lv(sender, e);
+                EventTransmitterTableOnRowEnter(sender, e);
             }
         }
 
         private void chkAC_CheckedChanged(object sender, EventArgs e)
         {
-            if (lw != null)
+            if (EventACOnCheckedChanged != null)
             {
                 if (!changingRow)
                     if (dgdTransmitter.CurrentRow != null)
                         if (cboMasks.SelectedItem != null)
                             dgdTransmitter[16, dgdTransmitter.CurrentRow.Index].Value = chkAC.Checked;
-                lw(sender, e);
+                EventACOnCheckedChanged(sender, e);
             }
         }
 
         private void chkTxMode_CheckedChanged(object sender, EventArgs e)
         {
-            if (lx != null)
+            if (EventTxModeOnCheckedChanged != null)
             {
                 // The table holds the inverse of the checkbox. Both columns 11 and 12 are set from
                 // the same value.
                 dataSetTransmitter.Tables[3].Rows[0][11] = (!chkTxMode.Checked);
                 dataSetTransmitter.Tables[3].Rows[0][12] = (!chkTxMode.Checked);
-                lx(sender, e);
+                EventTxModeOnCheckedChanged(sender, e);
             }
         }
 
         private void numSending_AfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
-            if (ly != null)
-                ly(sender, e);
+            if (EventSendingOnAfterChangeValue != null)
+                EventSendingOnAfterChangeValue(sender, e);
         }
 
         private void numMissing_AfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
-            if (lz != null)
-                lz(sender, e);
+            if (EventMissingOnAfterChangeValue != null)
+                EventMissingOnAfterChangeValue(sender, e);
         }
 
         private void chkStartStop_CheckedChanged(object sender, EventArgs e)
