@@ -332,7 +332,7 @@ namespace CYVIDOR
                         // rows.
                         switch (mytools.GetXPDRInterrogationType(row[0].ToString()))
                         {
-                            case sModeProtocols.INTM1:
+                            case (byte)sModeProtocols.INTM1:
                                 switch (PulseVariable)
                                 {
                                     case 0:
@@ -358,7 +358,7 @@ namespace CYVIDOR
                                 }
 
                                 break;
-                            case sModeProtocols.INTM2:
+                            case (byte)sModeProtocols.INTM2:
                                 switch (PulseVariable)
                                 {
                                     case 0:
@@ -386,7 +386,7 @@ namespace CYVIDOR
                                     UpdateITable(ITable.FindIndex(it => it.RowIndex == M2 && it.Mode == (ulong)sModeProtocols.INTM2), eXPDRSDXEditableFields.PulseS, count == i, GetSingleDoubleInterrSchema(row));
                                 }
                                 break;
-                            case sModeProtocols.INTM3A:
+                            case (byte)sModeProtocols.INTM3A:
                                 switch (PulseVariable)
                                 {
                                     case 0:
@@ -414,7 +414,7 @@ namespace CYVIDOR
                                     UpdateITable(ITable.FindIndex(it => it.RowIndex == M2 && it.Mode == (ulong)sModeProtocols.INTM3A), eXPDRSDXEditableFields.PulseS, count == i, GetSingleDoubleInterrSchema(row));
                                 }
                                 break;
-                            case sModeProtocols.CCA:
+                            case (byte)sModeProtocols.CCA:
                                 switch (PulseVariable)
                                 {
                                     case 0:
@@ -437,7 +437,7 @@ namespace CYVIDOR
                                     UpdateITable(ITable.FindIndex(it => it.RowIndex == M2 && it.Mode == (ulong)sModeProtocols.CCA), eXPDRSDXEditableFields.PulseS, count == i, GetSingleDoubleInterrSchema(row));
                                 }
                                 break;
-                            case sModeProtocols.CCB:
+                            case (byte)sModeProtocols.CCB:
                                 switch (PulseVariable)
                                 {
                                     case 0:
@@ -465,7 +465,7 @@ namespace CYVIDOR
                                     UpdateITable(ITable.FindIndex(it => it.RowIndex == M2 && it.Mode == (ulong)sModeProtocols.CCB), eXPDRSDXEditableFields.PulseS, count == i, GetSingleDoubleInterrSchema(row));
                                 }
                                 break;
-                            case sModeProtocols.CCC:
+                            case (byte)sModeProtocols.CCC:
                                 switch (PulseVariable)
                                 {
                                     case 0:
@@ -496,7 +496,7 @@ namespace CYVIDOR
                                     UpdateITable(ITable.FindIndex(it => it.RowIndex == M2 && it.Mode == (ulong)sModeProtocols.CCC), eXPDRSDXEditableFields.PulseS, count == i, GetSingleDoubleInterrSchema(row));
                                 }
                                 break;
-                            case sModeProtocols.ACASX:
+                            case (byte)sModeProtocols.ACASX:
                                 switch (PulseVariable)
                                 {
                                     case 0:
@@ -530,7 +530,7 @@ namespace CYVIDOR
                                     UpdateITable(ITable.FindIndex(it => it.RowIndex == M2 && it.Mode == (ulong)sModeProtocols.ACASX), eXPDRSDXEditableFields.PulseS, count == i, GetSingleDoubleInterrSchema(row));
                                 }
                                 break;
-                            case sModeProtocols.TCACS:
+                            case (byte)sModeProtocols.TCACS:
                                 // The nested TCACS rows are chosen by the column 12 index of the
                                 // outer row, not by rowindex.
                                 var tcacsInterrSubpulseRows = dataSetSDX.Tables[18].Select("TopBot = " + M2);
@@ -647,7 +647,7 @@ namespace CYVIDOR
                             case (byte)DataBlockTxPreset.Legacy3AonlyVariable:
                                 switch (mytools.GetXPDRInterrogationType(ThisTx[0][(int)eTransponderSingleTestMode.InterrogatorBlockUsedType].ToString()))
                                 {
-                                    case sModeProtocols.INTM1:
+                                    case (byte)sModeProtocols.INTM1:
                                         switch (PulseVariable)
                                         {
                                             case 0:
@@ -670,7 +670,7 @@ namespace CYVIDOR
                                             UpdateITable(ITable.FindIndex(it => it.RowIndex == M), eXPDRSDXEditableFields.PulseS, true, GetSingleITableSchema(ThisTx[0]));
                                         }
                                         break;
-                                    case sModeProtocols.INTM2:
+                                    case (byte)sModeProtocols.INTM2:
                                         switch (PulseVariable)
                                         {
                                             case 0:
@@ -698,7 +698,7 @@ namespace CYVIDOR
                                             UpdateITable(ITable.FindIndex(it => it.RowIndex == M), eXPDRSDXEditableFields.PulseS, true, GetSingleITableSchema(ThisTx[0]));
                                         }
                                         break;
-                                    case sModeProtocols.INTM3A:
+                                    case (byte)sModeProtocols.INTM3A:
                                         switch (PulseVariable)
                                         {
                                             case 0:
@@ -726,7 +726,7 @@ namespace CYVIDOR
                                             UpdateITable(ITable.FindIndex(it => it.RowIndex == M), eXPDRSDXEditableFields.PulseS, true, GetSingleITableSchema(ThisTx[0]));
                                         }
                                         break;
-                                    case sModeProtocols.CCA:
+                                    case (byte)sModeProtocols.CCA:
                                         switch (PulseVariable)
                                         {
                                             case 0:
@@ -752,7 +752,7 @@ namespace CYVIDOR
                                             UpdateITable(ITable.FindIndex(it => it.RowIndex == M), eXPDRSDXEditableFields.PulseS, true, GetSingleITableSchema(ThisTx[0]));
                                         }
                                         break;
-                                    case sModeProtocols.CCB:
+                                    case (byte)sModeProtocols.CCB:
                                         switch (PulseVariable)
                                         {
                                             case 0:
@@ -780,7 +780,7 @@ namespace CYVIDOR
                                             UpdateITable(ITable.FindIndex(it => it.RowIndex == M), eXPDRSDXEditableFields.PulseS, true, GetSingleITableSchema(ThisTx[0]));
                                         }
                                         break;
-                                    case sModeProtocols.CCC:
+                                    case (byte)sModeProtocols.CCC:
                                         switch (PulseVariable)
                                         {
                                             case 0:

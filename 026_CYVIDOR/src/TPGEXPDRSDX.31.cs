@@ -349,7 +349,7 @@ namespace CYVIDOR
                             short TopBotVal = short.TryParse(DBSCLInterrRow[12].ToString(), out bottom) ? bottom : (short)0;
                             // Rows whose mode matches no case below are not edited, but they still
                             // advance the counter.
-                            eXPDRSDXInterrogationMode TempMode = mytools.GetXPDRInterrogationType(DBSCLInterrRow[0].ToString());
+                            eXPDRSDXInterrogationMode TempMode = (eXPDRSDXInterrogationMode)mytools.GetXPDRInterrogationType(DBSCLInterrRow[0].ToString());
 
                             switch (TempMode)
                             {
@@ -645,7 +645,7 @@ namespace CYVIDOR
                             // are skipped but still advance the counter.
                             switch (mytools.GetSDXTxBlockMode(BlockRow[1].ToString()))
                             {
-                                case eSDXTxBlockMode.Pulse:
+                                case (byte)eSDXTxBlockMode.Pulse:
                                     BlockRow.BeginEdit();
                                     BlockRow[8] = value;
                                     // Block rows store the minimum in column 33 and the maximum in
@@ -683,10 +683,10 @@ namespace CYVIDOR
                                     }
 
                                     break;
-                                case eSDXTxBlockMode.Interrogation:
+                                case (byte)eSDXTxBlockMode.Interrogation:
                                     // Column 2 holds the interrogation mode of an Interrogation
                                     // block. Modes not listed here leave the row unchanged.
-                                    switch (mytools.GetXPDRInterrogationType(BlockRow[2].ToString()))
+                                    switch ((eXPDRSDXInterrogationMode)mytools.GetXPDRInterrogationType(BlockRow[2].ToString()))
                                     {
                                         case eXPDRSDXInterrogationMode.Mode1:
                                         case eXPDRSDXInterrogationMode.Mode2:
