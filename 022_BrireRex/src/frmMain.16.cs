@@ -474,7 +474,8 @@ namespace BrireRex
             {
                 if (lni.Id.ToString() == id)
                 {
-                    lnets = lni.OperationalStatus;
+                    // A loopback adapter is always up (Linux reports its state as unknown).
+                    lnets = lni.NetworkInterfaceType == NetworkInterfaceType.Loopback ? OperationalStatus.Up : lni.OperationalStatus;
                     break;
                 }
             }

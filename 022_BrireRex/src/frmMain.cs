@@ -289,7 +289,8 @@ namespace BrireRex
         //
         string dspnetinterfaceid = "";
         public short dspattempts = 1;
-        eDSPNetAdapterTransitions dsptransition;
+        // Not connected yet: the first time the DSP's adapter reads up, the kernel connects.
+        eDSPNetAdapterTransitions dsptransition = eDSPNetAdapterTransitions.Disconnect;
 
         //
         // commands and tools
