@@ -65,11 +65,12 @@ namespace TPGEUtilities
         }
 
         /// <summary>
-        /// Interrogation type of a transmit block row from its block mode and type names; 0xFF when the block mode is not one.
+        /// Interrogation type of an interrogation table row from its Mode and Name columns: the index of its Mode in
+        /// SDXInterrogationTypeName (0 Mode A, 1 Mode C, 6 Mode S), 0xFF when it is not one; the Name is the row's own label.
         /// </summary>
-        public byte GetXPDRInterrogationType(string blockmode, string name)
+        public byte GetXPDRInterrogationType(string mode, string name)
         {
-            return GetSDXTxBlockMode(blockmode) == 0xFF ? (byte)0xFF : GetXPDRInterrogationType(name);
+            return GetInterrogationType(mode);
         }
     }
 }

@@ -116,7 +116,9 @@ namespace CYVIDOR
     public enum eSDXFD_PagatestOptionsCol
     {
         PRF, MTTLSTATE, MTTLLMTS, P2SPACING, P1WIDTH, XMTPRECISION, XMTRESOLUTION, XMTMINLEVEL, XMTMAXLEVEL,
-        TBXMTDEVLMT, TBXMTDEVLMT2, MODE, TESTMODE, MINWHISPERSHOUT, MAXWHISPERSHOUT, CABLELOSSTOP, CABLELOSSBOTTOM
+        TBXMTDEVLMT, TBXMTDEVLMT2,
+        // Columns of the display table (eXPDRSDXDisplaytableCols) that InitializeControls reads and sets.
+        MODE = 21, TESTMODE = 43, MINWHISPERSHOUT = 55, MAXWHISPERSHOUT = 56, CABLELOSSTOP = 62, CABLELOSSBOTTOM = 63
     }
 
     public enum eSDXSQLInterrTABLE1
@@ -306,7 +308,7 @@ namespace CYVIDOR
     /// </summary>
     public enum eDoubleInterrogation
     {
-        Name = 1, Power = 4, Topbot = 12, TopbotPowerDiff = 23, P1Level = 26, P2Level = 27, P3Level = 28, P4Level = 29,
+        Name = 0, Power = 4, Topbot = 12, TopbotPowerDiff = 23, P1Level = 26, P2Level = 27, P3Level = 28, P4Level = 29,
         P1PowerDiff = 30, P2PowerDiff = 31, P3PowerDiff = 32, P4PowerDiff = 33, PowerMin = 34, PowerMax = 35, Frequency = 41,
         TopbotPowerMin = 42, TopbotPowerMax = 43
     }

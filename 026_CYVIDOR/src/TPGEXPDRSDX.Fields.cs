@@ -1,4 +1,4 @@
-// The SDX screen's controls, state and events that its files use and the first commit does not declare.
+// The SDX screen's controls, state and events that its files use and the first commit does not declare (public where the front end reads them).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -15,78 +15,78 @@ namespace CYVIDOR
     public partial class TPGEXPDRSDX : UserControl
     {
         #region Controls
-        private ComboBox cboTestMode = new ComboBox(), cboInterrType = new ComboBox(), cboPMode = new ComboBox(), cboPulseChar = new ComboBox();
-        private ComboBox cboQuad = new ComboBox(), cboTrigger = new ComboBox(), Port = new ComboBox();
-        private CheckBox chkBurst = new CheckBox(), chkDouble = new CheckBox(), chkInterference = new CheckBox(), chkInterlace = new CheckBox();
-        private CheckBox chkMSBurstSquitter = new CheckBox(), chkScopeTrigger = new CheckBox(), chkStartStop = new CheckBox(), chkSuppressionOut = new CheckBox();
-        private Button cmdDefault = new Button(), cmdLoad = new Button();
-        private DataGridView dgdBlockTx = new DataGridView(), dgdDBLReply = new DataGridView(), dgdInterrTable = new DataGridView();
-        private DataGridView dgdReply = new DataGridView(), dgdTransmitter = new DataGridView();
-        private GroupBox grpBlockTx = new GroupBox(), grpDBLInterr = new GroupBox(), grpDBLReplyInfo = new GroupBox(), grpIReplyInfo = new GroupBox();
-        private GroupBox grpIReplyInfoSync = new GroupBox(), grpInterrTable = new GroupBox(), grpNormal = new GroupBox(), grpTestMode = new GroupBox();
-        private Label lblAA = new Label(), lblQuadrant = new Label(), lblWS = new Label();
-        private NumericEdit numAA = new NumericEdit(), numAAInt = new NumericEdit(), numAAOrig = new NumericEdit(), numBurstNSquitter = new NumericEdit();
-        private NumericEdit numBurstSpacing = new NumericEdit(), numCabLoss = new NumericEdit(), numCabLossBot = new NumericEdit();
-        private NumericEdit numDBLInterrMC = new NumericEdit(), numDBLInterrMS = new NumericEdit(), numDBLRplyMC = new NumericEdit(), numDBLRplyMS = new NumericEdit();
-        private NumericEdit numDBLSpacing = new NumericEdit(), numFreq = new NumericEdit(), numIPerBurst = new NumericEdit(), numIRatio = new NumericEdit();
-        private NumericEdit numInterrTriggerOffset = new NumericEdit(), numMCBottomPercReply = new NumericEdit(), numMCTopPercReply = new NumericEdit();
-        private NumericEdit numMSBottomPercReply = new NumericEdit(), numMSTopPercReply = new NumericEdit();
-        private NumericEdit numPLP1 = new NumericEdit(), numPLP2 = new NumericEdit(), numPLP3 = new NumericEdit(), numPLP4 = new NumericEdit();
-        private NumericEdit numPRF = new NumericEdit(), numPower = new NumericEdit(), numPwrBottom = new NumericEdit();
-        private NumericEdit numReplyBModeC = new NumericEdit(), numReplyBModeS = new NumericEdit(), numReplyBPRF = new NumericEdit();
-        private NumericEdit numReplyMSBPRF = new NumericEdit(), numReplyMSBPerc = new NumericEdit(), numReplyMSTPRF = new NumericEdit(), numReplyMSTPerc = new NumericEdit();
-        private NumericEdit numReplyTModeC = new NumericEdit(), numReplyTModeS = new NumericEdit(), numReplyTPRF = new NumericEdit();
-        private NumericEdit numSuppresionPerc = new NumericEdit(), numWS = new NumericEdit(), SPR = new NumericEdit(), triggerLevel = new NumericEdit();
-        private SplitContainer splitMain = new SplitContainer();
-        private Switch swTopBottom = new Switch(), swhBurst = new Switch();
-        private TextBox txtBottomInterr = new TextBox(), txtDBLReplyDelay = new TextBox(), txtDBLReplyJitter = new TextBox(), txtIReplyDelay = new TextBox();
-        private TextBox txtIReplyJitter = new TextBox(), txtMCBottomPercReply = new TextBox(), txtMCTopPercReply = new TextBox();
-        private TextBox txtMSBottomPercReply = new TextBox(), txtMSTopPercReply = new TextBox(), txtRCModeACode = new TextBox(), txtReplayDelay = new TextBox();
-        private TextBox txtReplyAltitude = new TextBox(), txtReplyBModeC = new TextBox(), txtReplyBModeS = new TextBox(), txtReplyBPRF = new TextBox();
-        private TextBox txtReplyContent = new TextBox(), txtReplyDelayMS = new TextBox(), txtReplyJitter = new TextBox(), txtReplyJitterMS = new TextBox();
-        private TextBox txtReplyModeACode = new TextBox(), txtReplyTModeC = new TextBox(), txtReplyTModeS = new TextBox(), txtReplyTPRF = new TextBox();
-        private TextBox txtTopInterr = new TextBox();
-        private uctrlScope.rtcaScope measScope = new uctrlScope.rtcaScope();
-        private BackgroundWorker backBurstOneShot = new BackgroundWorker(), backBurstOneShotCounters = new BackgroundWorker(), backRateData = new BackgroundWorker();
+        public ComboBox cboTestMode = new ComboBox(), cboInterrType = new ComboBox(), cboPMode = new ComboBox(), cboPulseChar = new ComboBox();
+        public ComboBox cboQuad = new ComboBox(), cboTrigger = new ComboBox(), Port = new ComboBox();
+        public CheckBox chkBurst = new CheckBox(), chkDouble = new CheckBox(), chkInterference = new CheckBox(), chkInterlace = new CheckBox();
+        public CheckBox chkMSBurstSquitter = new CheckBox(), chkScopeTrigger = new CheckBox(), chkStartStop = new CheckBox(), chkSuppressionOut = new CheckBox();
+        public Button cmdDefault = new Button(), cmdLoad = new Button();
+        public DataGridView dgdBlockTx = new DataGridView(), dgdDBLReply = new DataGridView(), dgdInterrTable = new DataGridView();
+        public DataGridView dgdReply = new DataGridView(), dgdTransmitter = new DataGridView();
+        public GroupBox grpBlockTx = new GroupBox(), grpDBLInterr = new GroupBox(), grpDBLReplyInfo = new GroupBox(), grpIReplyInfo = new GroupBox();
+        public GroupBox grpIReplyInfoSync = new GroupBox(), grpInterrTable = new GroupBox(), grpNormal = new GroupBox(), grpTestMode = new GroupBox();
+        public Label lblAA = new Label(), lblQuadrant = new Label(), lblWS = new Label();
+        public NumericEdit numAA = new NumericEdit(), numAAInt = new NumericEdit(), numAAOrig = new NumericEdit(), numBurstNSquitter = new NumericEdit();
+        public NumericEdit numBurstSpacing = new NumericEdit(), numCabLoss = new NumericEdit(), numCabLossBot = new NumericEdit();
+        public NumericEdit numDBLInterrMC = new NumericEdit(), numDBLInterrMS = new NumericEdit(), numDBLRplyMC = new NumericEdit(), numDBLRplyMS = new NumericEdit();
+        public NumericEdit numDBLSpacing = new NumericEdit(), numFreq = new NumericEdit(), numIPerBurst = new NumericEdit(), numIRatio = new NumericEdit();
+        public NumericEdit numInterrTriggerOffset = new NumericEdit(), numMCBottomPercReply = new NumericEdit(), numMCTopPercReply = new NumericEdit();
+        public NumericEdit numMSBottomPercReply = new NumericEdit(), numMSTopPercReply = new NumericEdit();
+        public NumericEdit numPLP1 = new NumericEdit(), numPLP2 = new NumericEdit(), numPLP3 = new NumericEdit(), numPLP4 = new NumericEdit();
+        public NumericEdit numPRF = new NumericEdit(), numPower = new NumericEdit(), numPwrBottom = new NumericEdit();
+        public NumericEdit numReplyBModeC = new NumericEdit(), numReplyBModeS = new NumericEdit(), numReplyBPRF = new NumericEdit();
+        public NumericEdit numReplyMSBPRF = new NumericEdit(), numReplyMSBPerc = new NumericEdit(), numReplyMSTPRF = new NumericEdit(), numReplyMSTPerc = new NumericEdit();
+        public NumericEdit numReplyTModeC = new NumericEdit(), numReplyTModeS = new NumericEdit(), numReplyTPRF = new NumericEdit();
+        public NumericEdit numSuppresionPerc = new NumericEdit(), numWS = new NumericEdit(), SPR = new NumericEdit(), triggerLevel = new NumericEdit();
+        public SplitContainer splitMain = new SplitContainer();
+        public Switch swTopBottom = new Switch(), swhBurst = new Switch();
+        public TextBox txtBottomInterr = new TextBox(), txtDBLReplyDelay = new TextBox(), txtDBLReplyJitter = new TextBox(), txtIReplyDelay = new TextBox();
+        public TextBox txtIReplyJitter = new TextBox(), txtMCBottomPercReply = new TextBox(), txtMCTopPercReply = new TextBox();
+        public TextBox txtMSBottomPercReply = new TextBox(), txtMSTopPercReply = new TextBox(), txtRCModeACode = new TextBox(), txtReplayDelay = new TextBox();
+        public TextBox txtReplyAltitude = new TextBox(), txtReplyBModeC = new TextBox(), txtReplyBModeS = new TextBox(), txtReplyBPRF = new TextBox();
+        public TextBox txtReplyContent = new TextBox(), txtReplyDelayMS = new TextBox(), txtReplyJitter = new TextBox(), txtReplyJitterMS = new TextBox();
+        public TextBox txtReplyModeACode = new TextBox(), txtReplyTModeC = new TextBox(), txtReplyTModeS = new TextBox(), txtReplyTPRF = new TextBox();
+        public TextBox txtTopInterr = new TextBox();
+        public uctrlScope.rtcaScope measScope = new uctrlScope.rtcaScope();
+        public BackgroundWorker backBurstOneShot = new BackgroundWorker(), backBurstOneShotCounters = new BackgroundWorker(), backRateData = new BackgroundWorker();
         #endregion
 
         #region State
-        private DataSet dataSetSDX = new DataSet();
+        public DataSet dataSetSDX = new DataSet();
         public List<ISchema> ITable = new List<ISchema>();
-        private TPGEUtility mytools = new TPGEUtility();
-        private TPGEContainer myContainer;
+        public TPGEUtility mytools = new TPGEUtility();
+        public TPGEContainer myContainer;
         public byte PulseVariable;
-        private readonly int AllTableEntry = -1;
+        public readonly int AllTableEntry = -1;
         private string TailString = "", CountryString = "", MSFormat = "", S1403SmenuFormat = "", measpulse = "", ReplyAATrapped = "", ReplyFrameTrapped = "";
-        private string pulseinterfstate = "OFF", pulsevarstate = "OFF", genpowertopcontrol = "";
-        private bool LoadingPage, skipactions, canrefreshit = true, pendinggetratedata, ImportFromITable, LoadedDblInterrogationFile, NoOneShotBurstRunning = true;
-        private bool burstspacing, SPI_Pulse_present, AllowSendITableToDSP = true, ready25, readyverylow, DoubleMode, ModeSExtSquitter;
-        private double _diversity;
-        private byte releasenumber, _atcrbssubmode, _modessubmode, InterrogationMode, S1403AtcrbsMode, ModeSAddress, ModeSTableType, ReplyDFTrapped = 255;
-        private eSDXInstruments _instrument;
-        private eSDXModeSModes msmode;
-        private eSDXModeSTableStyle ModeSTableStyle;
-        private eFieldFormats ModeSTableDataFormat, mstabledataformat;
-        private eSDXATCRBSModes ATCRBSMode;
-        private eXPDRFrameCounts TDFTrapped, BDFTrapped;
-        private eXPDRSDXPathTarget genpowertarget;
-        private eXPDRReplySource _synctarget;
-        private eActionEvent actionEvent;
-        private short restoresyncSlot;
-        private int ModeSTableEntry, TypeTableEntry, ModeSSyncEntry, InterrogationMaskIdTrapped = -1, previousMode, previousTest, _previousstep;
-        private int _maxdelay, _maxjitter, _mindelay = 1000000, _minjitter = 1000000;
-        private short syncSlot, _genprf, _sqtratemask;
-        private int[][] _modeminmaxdelay = new int[2][];
-        private double ModeSPrePulsePosition, minpwr, maxpwr, CPeriodicPercentReply, PeriodicQueriesRate, PeriodicDBQueriesRate;
-        private double pulseampoffset, pulseposoffset, pulsewidthoffset, pulseslsampoffset, pulseslsposoffset, pulseslswidthoffset;
-        private double pulseinterfamp, pulseinterfpos, pulseinterfspacing, pulseinterfwidth;
-        private double bursttopintr, burstbotintr, bursttotalTopATCRBS, bursttotalTopATCRBSReplies, bursttotalTopMS, bursttotalTopMSReplies;
-        private double bursttotalBotATCRBS, bursttotalBotATCRBSReplies, bursttotalBotMS, bursttotalBotMSReplies;
-        private double genpowertop, genpowertopoffset, genpowerbottom, genpowerbottomcoerce, genfrequency, genfrequencyoffset, genextsync;
-        private double gensuppamp, gensupppos, gensuppwidth, genscopetriggerpos;
-        private int genscopesyncout, genscopesyncoutdme, gensetupref, gensetupprf, gensetupmod, gensetupgate, gensetupvideo, gensetupbottom;
-        private List<int[]> llcount = new List<int[]>();
-        private System.Diagnostics.Stopwatch StartStandBy = new System.Diagnostics.Stopwatch();
+        public string pulseinterfstate = "OFF", pulsevarstate = "OFF", genpowertopcontrol = "";
+        public bool LoadingPage, skipactions, canrefreshit = true, pendinggetratedata, ImportFromITable, LoadedDblInterrogationFile, NoOneShotBurstRunning = true;
+        public bool burstspacing, SPI_Pulse_present, AllowSendITableToDSP = true, ready25, readyverylow, DoubleMode, ModeSExtSquitter;
+        public double _diversity;
+        public byte releasenumber, _atcrbssubmode, _modessubmode, InterrogationMode, S1403AtcrbsMode, ModeSAddress, ModeSTableType, ReplyDFTrapped = 255;
+        public eSDXInstruments _instrument;
+        public eSDXModeSModes msmode;
+        public eSDXModeSTableStyle ModeSTableStyle;
+        public eFieldFormats ModeSTableDataFormat, mstabledataformat;
+        public eSDXATCRBSModes ATCRBSMode;
+        public eXPDRFrameCounts TDFTrapped, BDFTrapped;
+        public eXPDRSDXPathTarget genpowertarget;
+        public eXPDRReplySource _synctarget;
+        public eActionEvent actionEvent;
+        public short restoresyncSlot;
+        public int ModeSTableEntry, TypeTableEntry, ModeSSyncEntry, InterrogationMaskIdTrapped = -1, previousMode, previousTest, _previousstep;
+        public int _maxdelay, _maxjitter, _mindelay = 1000000, _minjitter = 1000000;
+        public short syncSlot, _genprf, _sqtratemask;
+        public int[][] _modeminmaxdelay = new int[2][];
+        public double ModeSPrePulsePosition, minpwr, maxpwr, CPeriodicPercentReply, PeriodicQueriesRate, PeriodicDBQueriesRate;
+        public double pulseampoffset, pulseposoffset, pulsewidthoffset, pulseslsampoffset, pulseslsposoffset, pulseslswidthoffset;
+        public double pulseinterfamp, pulseinterfpos, pulseinterfspacing, pulseinterfwidth;
+        public double bursttopintr, burstbotintr, bursttotalTopATCRBS, bursttotalTopATCRBSReplies, bursttotalTopMS, bursttotalTopMSReplies;
+        public double bursttotalBotATCRBS, bursttotalBotATCRBSReplies, bursttotalBotMS, bursttotalBotMSReplies;
+        public double genpowertop, genpowertopoffset, genpowerbottom, genpowerbottomcoerce, genfrequency, genfrequencyoffset, genextsync;
+        public double gensuppamp, gensupppos, gensuppwidth, genscopetriggerpos;
+        public int genscopesyncout, genscopesyncoutdme, gensetupref, gensetupprf, gensetupmod, gensetupgate, gensetupvideo, gensetupbottom;
+        public List<int[]> llcount = new List<int[]>();
+        public System.Diagnostics.Stopwatch StartStandBy = new System.Diagnostics.Stopwatch();
         private s1403_smenu[] S1403Smenu { get { return smenu; } }
         #endregion
 
@@ -186,7 +186,9 @@ namespace CYVIDOR
         public TPGEXPDRSDX(TPGEContainer container)
         {
             myContainer = container;
+            CreateSetupDataSet();
             InitializeComponent();
+            PlaceControls();
         }
     }
 }

@@ -1,0 +1,118 @@
+// The SDX screen's setup data set (tables and columns as Enumerations.cs names them), its lists, bindings and layout.
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace CYVIDOR
+{
+    public partial class TPGEXPDRSDX : UserControl
+    {
+        // Column enum of each table, in eXPDRSDXDataSetTables order.
+        private static readonly Type[] SetupTableColumns =
+        {
+            typeof(eXPDRSDXDisplaytableCols), typeof(eXPDRSDXDefaultsTableCols), typeof(eXPDRSDXEnableTableCols), typeof(eXPDRSDXRangesTableCols),
+            typeof(eXPDRSDXModeATableCols), typeof(eXPDRSDXModeAAllCallTableCols), typeof(eXPDRSDXModeAModeSTableCols), typeof(eXPDRSDXModeCTableCols),
+            typeof(eXPDRSDXModeCAllCallTableCols), typeof(eXPDRSDXModeCModeSTableCols), typeof(eXPDRSDXModeSTableCols), typeof(eXPDRSDXMasksTableCols),
+            typeof(eXPDRSDXVisibleTableCols), typeof(eXPDRSDXDBLInterrTableCols), typeof(eXPDRSDXBlockTableCols), typeof(eXPDRSDXBlockTxTableCols),
+            typeof(eXPDRSDXInterfPulseTableCols), typeof(eXPDRSDXInterrTblTableCols), typeof(eXPDRSDXAlternateTableCols), typeof(eSDXSummaryFilterTableCols),
+            typeof(eSDXRateDataTableCols)
+        };
+
+        private static readonly string[] SetupBoolColumns = { "Suppression", "SLS", "Default", "StartStop", "Load", "Save", "Capture", "Sync", "Enable",
+            "Interlaced", "InterfPulse", "Burst", "BurstStart", "DoubleI", "BurstSquitter", "ScopeTrigger", "Synchronized", "Trap", "IsPosition", "Selected",
+            "Continuous", "NoLimit", "Alternating", "ParityB", "P2", "PulseSync" };
+
+        private static readonly string[] SetupIntColumns = { "MaskID", "MaskId", "MessageId", "GroupId", "FPGAIndex", "Number", "Length", "RowIndex",
+            "TopBot", "SendingNumber", "MissingNumber", "NTransmissions", "Quantity", "FSize" };
+
+        private static readonly string[] SetupTextColumns = { "Mode", "InterrogationMode", "TestMode", "DIPMode", "DBLInterrogationMode", "MaskName",
+            "Name", "Frame", "Pattern", "Type", "UF", "RL", "AQ", "BDS", "MSAddress", "AAInt", "AAOrig", "ElementaryEnhanced", "ElemEnhanced", "IIS",
+            "PulseChar", "TriggerSource", "Antenna", "Quadrant", "PortSource", "TXChannel", "Phase", "RFSwitch", "AC", "Message", "GroupName", "Data",
+            "DataExtra" };
+
+        /// <summary>
+        /// The setup tables, one row each; the Enable and Visible tables hold flags, pulse levels start OFF,
+        /// the PRF of the double-interrogation and interrogation tables is an Int16.
+        /// </summary>
+        private void CreateSetupDataSet()
+        {
+            for (int t = 0; t < SetupTableColumns.Length; t++)
+            {
+                DataTable table = dataSetSDX.Tables.Add(Enum.GetName(typeof(eXPDRSDXDataSetTables), t));
+                foreach (string name in Enum.GetNames(SetupTableColumns[t]))
+                {
+                    DataColumn column;
+                    if (t == (int)eXPDRSDXDataSetTables.Enable || t == (int)eXPDRSDXDataSetTables.Visible || SetupBoolColumns.Contains(name))
+                        column = new DataColumn(name, typeof(bool)) { DefaultValue = false };
+                    else if (name == "PRF" && (t == (int)eXPDRSDXDataSetTables.DBLInterr || t == (int)eXPDRSDXDataSetTables.InterrTable))
+                        column = new DataColumn(name, typeof(short)) { DefaultValue = (short)100 };
+                    else if (SetupIntColumns.Contains(name))
+                        column = new DataColumn(name, typeof(int)) { DefaultValue = 0 };
+                    else if (name.EndsWith("Level") && name.StartsWith("PL"))
+                        column = new DataColumn(name, typeof(string)) { DefaultValue = "OFF" };
+                    else if (SetupTextColumns.Contains(name))
+                        column = new DataColumn(name, typeof(string)) { DefaultValue = "" };
+                    else
+                        column = new DataColumn(name, typeof(double)) { DefaultValue = 0d };
+                    table.Columns.Add(column);
+                }
+            }
+            CreateInitialRow(dataSetSDX);
+        }
+
+        /// <summary>
+        /// Lists of the screen's combo boxes, the bindings its handlers write back, and every control placed on the screen.
+        /// </summary>
+        private void PlaceControls()
+        {
+            cboTestMode.Items.AddRange(mytools.SDXTestModes);
+            cboInterrType.Items.AddRange(mytools.SDXInterrogationTypeName);
+            cboPMode.Items.AddRange(mytools.PowerModeName);
+            cboPulseChar.Items.AddRange(mytools.SDXScopePulseChar);
+            cboQuad.Items.AddRange(mytools.IReplyQuadrant);
+            foreach (ComboBox cbo in new[] { cboTestMode, cboInterrType, cboPMode, cboPulseChar, cboTrigger, cboQuad, Port })
+                cbo.DropDownStyle = ComboBoxStyle.DropDownList;
+
+            DataTable display = dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.Display];
+            cboInterrType.DataBindings.Add("SelectedItem", display, "Mode");
+            cboTestMode.DataBindings.Add("SelectedItem", display, "TestMode");
+            cboPMode.DataBindings.Add("SelectedItem", display, "DIPMode");
+            cboPulseChar.DataBindings.Add("SelectedItem", display, "PulseChar");
+            cboTrigger.DataBindings.Add("SelectedItem", display, "TriggerSource");
+            chkBurst.DataBindings.Add("Checked", display, "Burst");
+            chkInterference.DataBindings.Add("Checked", display, "InterfPulse");
+            chkInterlace.DataBindings.Add("Checked", display, "Interlaced");
+            chkMSBurstSquitter.DataBindings.Add("Checked", display, "BurstSquitter");
+            chkScopeTrigger.DataBindings.Add("Checked", display, "ScopeTrigger");
+            chkSuppressionOut.DataBindings.Add("Checked", display, "Suppression");
+            numBurstNSquitter.DataBindings.Add("Value", display, "BurstNSquitter");
+            numBurstSpacing.DataBindings.Add("Value", display, "BurstSpacing");
+            numCabLoss.DataBindings.Add("Value", display, "CableLoss");
+            numCabLossBot.DataBindings.Add("Value", display, "CableLossBot");
+            numDBLSpacing.DataBindings.Add("Value", display, "DoubleSpacing");
+            numIRatio.DataBindings.Add("Value", display, "IRatio");
+            numPLP1.DataBindings.Add("Value", display, "PLP1PwrDev");
+            numPLP2.DataBindings.Add("Value", display, "PLP2PwrDev");
+            numPLP3.DataBindings.Add("Value", display, "PLP3PwrDev");
+            numPLP4.DataBindings.Add("Value", display, "PLP4PwrDev");
+            numPower.DataBindings.Add("Value", display, "Power");
+
+            FlowLayoutPanel screen = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
+            screen.Controls.AddRange(new Control[] { grpTestMode, cboTestMode, cboInterrType, cboPMode, cboPulseChar, cboQuad, cboTrigger, Port,
+                lblAA, numAA, numAAInt, numAAOrig, lblWS, numWS, lblQuadrant, numPRF, numPower, numPwrBottom, numFreq, numCabLoss, numCabLossBot, SPR,
+                numPLP1, numPLP2, numPLP3, numPLP4, swTopBottom, chkStartStop, chkDouble, chkInterference, chkInterlace, chkSuppressionOut, numSuppresionPerc,
+                chkScopeTrigger, triggerLevel, numInterrTriggerOffset, chkBurst, swhBurst, numIPerBurst, numBurstSpacing, chkMSBurstSquitter, numBurstNSquitter,
+                numIRatio, numDBLSpacing, numDBLInterrMC, numDBLInterrMS, numDBLRplyMC, numDBLRplyMS, cmdDefault, cmdLoad,
+                grpNormal, grpDBLInterr, dgdTransmitter, grpInterrTable, dgdInterrTable, grpBlockTx, dgdBlockTx,
+                grpIReplyInfo, grpIReplyInfoSync, dgdReply, txtReplyContent, txtReplyModeACode, txtRCModeACode, txtReplyAltitude, txtReplayDelay, txtReplyJitter,
+                txtReplyDelayMS, txtReplyJitterMS, txtIReplyDelay, txtIReplyJitter, txtTopInterr, txtBottomInterr,
+                numMCTopPercReply, numMCBottomPercReply, numMSTopPercReply, numMSBottomPercReply, txtMCTopPercReply, txtMCBottomPercReply, txtMSTopPercReply,
+                txtMSBottomPercReply, numReplyTModeC, numReplyBModeC, numReplyTModeS, numReplyBModeS, numReplyTPRF, numReplyBPRF, numReplyMSTPRF, numReplyMSBPRF,
+                numReplyMSTPerc, numReplyMSBPerc, txtReplyTModeC, txtReplyBModeC, txtReplyTModeS, txtReplyBModeS, txtReplyTPRF, txtReplyBPRF,
+                grpDBLReplyInfo, dgdDBLReply, txtDBLReplyDelay, txtDBLReplyJitter, measScope, splitMain });
+            Controls.Add(screen);
+            screen.BringToFront();
+        }
+    }
+}
