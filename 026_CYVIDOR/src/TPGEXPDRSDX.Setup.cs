@@ -62,7 +62,7 @@ namespace CYVIDOR
         }
 
         /// <summary>
-        /// Lists of the screen's combo boxes, the bindings its handlers write back, and every control placed on the screen.
+        /// Lists of the screen's combo boxes, the bindings its handlers write back, every control placed on the screen, and its handlers wired.
         /// </summary>
         private void PlaceControls()
         {
@@ -113,6 +113,47 @@ namespace CYVIDOR
                 grpDBLReplyInfo, dgdDBLReply, txtDBLReplyDelay, txtDBLReplyJitter, measScope, splitMain });
             Controls.Add(screen);
             screen.BringToFront();
+
+            // Each control's handler in the files, on its event.
+            cboInterrType.SelectedIndexChanged += cboInterrType_SelectedIndexChanged;
+            cboTrigger.SelectedIndexChanged += cboTrigger_SelectedIndexChanged; cboTestMode.SelectedIndexChanged += cboTestMode_SelectedIndexChanged;
+            cboPulseChar.SelectedIndexChanged += cboPulseChar_SelectedIndexChanged; swTopBottom.StateChanged += swTopBottom_StateChanged;
+            Port.SelectedIndexChanged += Port_SelectedIndexChanged; numWS.AfterChangeValue += numWS_AfterChangeValue;
+            numAA.AfterChangeValue += numAA_AfterChangeValue; triggerLevel.AfterChangeValue += triggerLevel_AfterChangeValue;
+            cboQuad.SelectedIndexChanged += cboQuad_SelectedIndexChanged; triggerLevel.VisibleChanged += triggerLevel_VisibleChanged;
+            numWS.VisibleChanged += numWS_VisibleChanged; numAA.VisibleChanged += numAA_VisibleChanged;
+            cboQuad.VisibleChanged += cboQuad_VisibleChanged; SPR.AfterChangeValue += SPR_AfterChangeValue; SPR.VisibleChanged += SPR_VisibleChanged;
+            chkStartStop.CheckedChanged += chkStartStop_CheckedChanged; chkStartStop.EnabledChanged += chkStartStop_EnabledChanged;
+            numPRF.AfterChangeValue += numPRF_AfterChangeValue; grpTestMode.EnabledChanged += grpTestMode_EnabledChanged;
+            grpNormal.EnabledChanged += grpNormal_EnabledChanged; grpBlockTx.EnabledChanged += grpBlockTx_EnabledChanged;
+            grpDBLInterr.EnabledChanged += grpDBLInterr_EnabledChanged; cboPMode.SelectedIndexChanged += cboPMode_SelectedIndexChanged;
+            cmdLoad.EnabledChanged += cmdLoad_EnabledChanged; backRateData.DoWork += backRateData_DoWork;
+            backRateData.RunWorkerCompleted += backRateData_RunWorkerCompleted; backBurstOneShot.DoWork += backBurstOneShot_DoWork;
+            backBurstOneShot.RunWorkerCompleted += backBurstOneShot_RunWorkerCompleted;
+            backBurstOneShotCounters.DoWork += backBurstOneShotCounters_DoWork;
+            backBurstOneShotCounters.RunWorkerCompleted += backBurstOneShotCounters_RunWorkerCompleted;
+            cmdDefault.EnabledChanged += cmdDefault_EnabledChanged; numSuppresionPerc.AfterChangeValue += numSuppresionPerc_AfterChangeValue;
+            numSuppresionPerc.VisibleChanged += numSuppresionPerc_VisibleChanged; numPwrBottom.AfterChangeValue += numPwrBottom_AfterChangeValue;
+            chkScopeTrigger.CheckedChanged += chkScopeTrigger_CheckedChanged;
+            numInterrTriggerOffset.AfterChangeValue += numInterrTriggerOffset_AfterChangeValue;
+            numPower.AfterChangeValue += numPower_AfterChangeValue; numPLP1.AfterChangeValue += numPLP1_AfterChangeValue;
+            numPLP2.AfterChangeValue += numPLP2_AfterChangeValue; numPLP3.AfterChangeValue += numPLP3_AfterChangeValue;
+            numPLP4.AfterChangeValue += numPLP4_AfterChangeValue; dgdReply.CellDoubleClick += dgdReply_CellDoubleClick;
+            cmdLoad.TextChanged += cmdLoad_TextChanged; numCabLoss.AfterChangeValue += numCabLoss_AfterChangeValue;
+            numCabLossBot.AfterChangeValue += numCabLossBot_AfterChangeValue; numDBLSpacing.AfterChangeValue += numDBLSpacing_AfterChangeValue;
+            chkMSBurstSquitter.CheckedChanged += chkMSBurstSquitter_CheckedChanged;
+            numBurstNSquitter.AfterChangeValue += numBurstNSquitter_AfterChangeValue; cmdDefault.TextChanged += cmdDefault_TextChanged;
+            grpBlockTx.VisibleChanged += grpBlockTx_VisibleChanged; grpDBLInterr.VisibleChanged += grpDBLInterr_VisibleChanged;
+            grpNormal.VisibleChanged += grpNormal_VisibleChanged; chkInterference.CheckedChanged += chkInterference_CheckedChanged;
+            chkInterference.EnabledChanged += chkInterference_EnabledChanged; grpInterrTable.EnabledChanged += grpInterrTable_EnabledChanged;
+            grpInterrTable.VisibleChanged += grpInterrTable_VisibleChanged; numIPerBurst.AfterChangeValue += numIPerBurst_AfterChangeValue;
+            numBurstSpacing.AfterChangeValue += numBurstSpacing_AfterChangeValue; numFreq.AfterChangeValue += numFreq_AfterChangeValue;
+            chkBurst.CheckedChanged += chkBurst_CheckedChanged; chkBurst.EnabledChanged += chkBurst_EnabledChanged;
+            swhBurst.StateChanged += swhBurst_StateChanged; chkDouble.CheckedChanged += chkDouble_CheckedChanged;
+            chkInterlace.CheckedChanged += chkInterlace_CheckedChanged; numIRatio.AfterChangeValue += numIRatio_AfterChangeValue;
+            swhBurst.InteractionModeChanged += swhBurst_InteractionModeChanged; numAAInt.AfterChangeValue += numAAInt_AfterChangeValue;
+            chkSuppressionOut.CheckedChanged += chkSuppressionOut_CheckedChanged;
+            chkSuppressionOut.EnabledChanged += chkSuppressionOut_EnabledChanged;
         }
     }
 }

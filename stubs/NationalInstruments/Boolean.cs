@@ -47,7 +47,22 @@ namespace NationalInstruments.UI.WindowsForms
             set { _offColor = value; Invalidate(); }
         }
 
-        public BooleanInteractionMode InteractionMode { get; set; }
+        private BooleanInteractionMode _interactionMode;
+
+        /// <summary>How the mouse works the control; a change raises InteractionModeChanged.</summary>
+        public BooleanInteractionMode InteractionMode
+        {
+            get { return _interactionMode; }
+            set
+            {
+                if (_interactionMode == value)
+                    return;
+                _interactionMode = value;
+                InteractionModeChanged?.Invoke(this, System.EventArgs.Empty);
+            }
+        }
+
+        public event System.EventHandler InteractionModeChanged;
 
         /// <summary>The colour the control shows for its state now.</summary>
         protected Color StateColor
