@@ -15,7 +15,7 @@ namespace AlvaLor
             
             // Runs after InitializeComponent, so the dataset, its tables and bound controls
             // already exist.
-            Initialize();
+            InitializeTest();
 		}
 		#endregion
     }

@@ -47,14 +47,14 @@ namespace AlvaLor
 		#region Events
 		public event numSMLatHit_OnAfterChangeValue EventSMLatHitOnAfterChangeValue
 		{
-			add { no += value; }
-			remove { no -= value; }
+			add { HitChanged += value; }
+			remove { HitChanged -= value; }
 		}
 
 		public event numSMLatFramePeriod_OnAfterChangeValue EventSMLatFramePeriodOnAfterChangeValue
 		{
-			add { np += value; }
-			remove { np -= value; }
+			add { FramePeriodChanged += value; }
+			remove { FramePeriodChanged -= value; }
 		}
 
 		public event numSMLatNTx_OnAfterChangeValue EventSMLatNTxOnAfterChangeValue
@@ -68,6 +68,131 @@ namespace AlvaLor
 			add { nr += value; }
 			remove { nr -= value; }
 		}
+
+		public event numSMLatMiss_OnAfterChangeValue EventSMLatMissOnAfterChangeValue
+		{
+			add { MissChanged += value; }
+			remove { MissChanged -= value; }
+		}
+
+		public event numSMLatDoubletsAA_OnAfterChangeValue EventSMLatNDoubletsAAOnAfterChangeValue
+		{
+			add { DoubletsAAChanged += value; }
+			remove { DoubletsAAChanged -= value; }
+		}
+
+		public event numSMLatDoubletsAC_OnAfterChangeValue EventSMLatNDoubletsACOnAfterChangeValue
+		{
+			add { DoubletsACChanged += value; }
+			remove { DoubletsACChanged -= value; }
+		}
+
+		public event numSMLatModeA_OnAfterChangeValue EventSMLatNModeAOnAfterChangeValue
+		{
+			add { ModeAChanged += value; }
+			remove { ModeAChanged -= value; }
+		}
+
+		public event numSMLatModeC_OnAfterChangeValue EventSMLatNModeCOnAfterChangeValue
+		{
+			add { ModeCChanged += value; }
+			remove { ModeCChanged -= value; }
+		}
+
+		public event numSMLatModeS_OnAfterChangeValue EventSMLatNModeSOnAfterChangeValue
+		{
+			add { ModeSChanged += value; }
+			remove { ModeSChanged -= value; }
+		}
+
+		public event numSMLatDoubletsAASp_OnAfterChangeValue EventSMLatDoubletsAASpacingOnAfterChangeValue
+		{
+			add { DoubletsAASpacingChanged += value; }
+			remove { DoubletsAASpacingChanged -= value; }
+		}
+
+		public event numSMLatDoubletsACSp_OnAfterChangeValue EventSMLatDoubletsACSpacingOnAfterChangeValue
+		{
+			add { DoubletsACSpacingChanged += value; }
+			remove { DoubletsACSpacingChanged -= value; }
+		}
+
+		public event numSMLatMsgsSpacing_OnAfterChangeValue EventSMLatMsgsSpacingOnAfterChangeValue
+		{
+			add { MsgsSpacingChanged += value; }
+			remove { MsgsSpacingChanged -= value; }
+		}
+
+		public event chkSMLatAutoMix_OnCheckedChanged EventSMLatAutoMixOnCheckedChanged
+		{
+			add { AutoMixChanged += value; }
+			remove { AutoMixChanged -= value; }
+		}
+
+		public event chkSMLatStartStop_OnCheckedChanged EventSMLatStartStopOnCheckedChanged
+		{
+			add { StartStopChanged += value; }
+			remove { StartStopChanged -= value; }
+		}
+
+		public event chkSMLatReplyIntFruits_OnCheckedChanged EventSMLatReplyIntFruitsOnCheckedChanged
+		{
+			add { ReplyIntFruitsChanged += value; }
+			remove { ReplyIntFruitsChanged -= value; }
+		}
+
+		public event chkSMLatNoLimit_OnCheckedChanged EventSMLatNoLimitOnCheckedChanged
+		{
+			add { NoLimitChanged += value; }
+			remove { NoLimitChanged -= value; }
+		}
+
+		public event cmdSMLatLoad_OnTextChanged EventSMLatLoadOnTextChanged
+		{
+			add { LoadRequested += value; }
+			remove { LoadRequested -= value; }
+		}
+
+		public event cmdSMLatSave_OnTextChanged EventSMLatSaveOnTextChanged
+		{
+			add { SaveRequested += value; }
+			remove { SaveRequested -= value; }
+		}
+
+		public event cmdSMLatReset_OnTextChanged EventSMLatResetOnTextChanged
+		{
+			add { ResetRequested += value; }
+			remove { ResetRequested -= value; }
+		}
+
+		// Handlers the events hold, under the names the controls' handlers raise them by
+		private numSMLatHit_OnAfterChangeValue HitChanged;
+		private numSMLatFramePeriod_OnAfterChangeValue FramePeriodChanged;
+		private numSMLatNTx_OnAfterChangeValue nq;
+		private swhContInterrupt_OnStateChanged nr;
+		private numSMLatMiss_OnAfterChangeValue MissChanged;
+		private numSMLatDoubletsAA_OnAfterChangeValue DoubletsAAChanged;
+		private numSMLatDoubletsAC_OnAfterChangeValue DoubletsACChanged;
+		private numSMLatModeA_OnAfterChangeValue ModeAChanged;
+		private numSMLatModeC_OnAfterChangeValue ModeCChanged;
+		private numSMLatModeS_OnAfterChangeValue ModeSChanged;
+		private numSMLatDoubletsAASp_OnAfterChangeValue DoubletsAASpacingChanged;
+		private numSMLatDoubletsACSp_OnAfterChangeValue DoubletsACSpacingChanged;
+		private numSMLatMsgsSpacing_OnAfterChangeValue MsgsSpacingChanged;
+		private chkSMLatAutoMix_OnCheckedChanged AutoMixChanged;
+		private chkSMLatStartStop_OnCheckedChanged StartStopChanged;
+		private chkSMLatReplyIntFruits_OnCheckedChanged ReplyIntFruitsChanged;
+		private chkSMLatNoLimit_OnCheckedChanged NoLimitChanged;
+		private cmdSMLatLoad_OnTextChanged LoadRequested;
+		private cmdSMLatSave_OnTextChanged SaveRequested;
+		private cmdSMLatReset_OnTextChanged ResetRequested;
+
+		private TPGEContainer myContainer;
+		private bool _availableStart;
+		// Set while a scenario controls the screen: hit, miss and transmit count stay hidden
+		private bool ignoredctrls;
+		public eActionEvent actionEvent;
+		private System.ComponentModel.IContainer components = null;
 		#endregion
 
 		#region Init
