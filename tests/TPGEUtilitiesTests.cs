@@ -130,5 +130,31 @@ namespace Tests
             Assert.Equal(255, tools.FieldValue("FF", "H"));
             Assert.Equal(0, tools.FieldValue("xyz", "O"));
         }
+
+        [Fact]
+        public void ModeSFrames_EncodeParityAndSplit()
+        {
+            // DF17 squitter of 4840D6: PI is the parity alone (576098); the split puts the address in AA.
+            byte df = 0, ca = 0, bds = 0, iis = 0;
+            string me = "", frame = "";
+            uint pi = 0, ap0 = 0;
+            tools.SplitFrameMessage(0x4840D6, 0, 1, 112, "8D000000202CC371C32CE0000000", ref df, ref ca, ref me, ref pi, ref frame);
+            Assert.Equal("8D4840D6202CC371C32CE0576098", frame);
+            Assert.Equal(new object[] { 17, 5, "202CC371C32CE0", 0x576098u }, new object[] { (int)df, (int)ca, me, pi });
+            // A reply's AP is the parity plain over its address; an interrogation's (mode 8) over the
+            // address as the uplink carries it.
+            ushort[] bytes = new ushort[14];
+            string bits = tools.GetBinFormat("20001838000000", 56);
+            tools.Encoding_ByMode(9, 56, 0, 0, ref bits, ref bytes, ref ap0);
+            tools.Encoding_ByMode(9, 56, 0xABCDEF, 0, ref bits, ref bytes, ref pi);
+            Assert.Equal(0xABCDEFu, pi ^ ap0);
+            Assert.Equal(0x20, bytes[0]);
+            tools.Encoding_ByMode(8, 56, 0, 0xABCDEF, ref bits, ref bytes, ref pi);
+            Assert.NotEqual(0xABCDEFu, pi ^ ap0);
+            // UF4 asking for BDS 1,7 (RR 17, RRS 7) by extended data readout (DI 7), IIS 3.
+            bool enhanced = false;
+            tools.GetEnhancedInfo("208F3700000000", ref enhanced, ref bds, ref iis);
+            Assert.Equal(new object[] { true, (byte)0x17, (byte)3 }, new object[] { enhanced, bds, iis });
+        }
     }
 }
