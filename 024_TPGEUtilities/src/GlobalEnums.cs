@@ -282,7 +282,9 @@ namespace TPGEUtilities
 		Decimal,
 		Octal,
 		AlfaNumeric,
-		IPAddress
+		IPAddress,
+		// the transmitter screen sets its word format as twohex or fouroctal and reads hex as Hex
+		Hex = Hexadecimal, twohex = Hexadecimal, fouroctal = Octal
 	}
 
 	/// <summary>
@@ -572,7 +574,9 @@ namespace TPGEUtilities
 		DoubletsAC,
 		ModeA,
 		ModeC,
-		ADSB
+		ADSB,
+		// the MLat screen's Mode S count is its ADS-B message
+		ModeS = ADSB
 	}
 
 	public enum eMLatTxBlockFields
@@ -736,7 +740,9 @@ namespace TPGEUtilities
 		ModeCReply,
 		ModeSReply,
 		BDSRegister,
-		CommBRegister
+		CommBRegister,
+		// the transmitter screen's names: the Mode A/C interrogation list and the Mode C reply
+		eModeS = ModeCInterrogation, eModeSReply = ModeCReply, CReply = ModeCReply
 	}
 
 	public enum eMSAddressFormat

@@ -18,6 +18,11 @@ namespace TPGEUtilities
         /// <summary>
         /// Event based on direct user interaction
         /// </summary>
-        ByUser = 2
+        ByUser = 2,
+        // the screens' names
+        Action, Action_UponDataChange, Action_UponForcedExecute, Cancel, CHANGE, COMMIT, Changed, ControlValueChanged,
+        DataChange, Destroy, Edit, NotUsed, SEEK_TO_ONE, SEEKED_TO_ONE, ValueChanged, master, slave,
+        // a user's edit, the program's own setting and no action share the values above
+        User = ByUser, System = Programatic, NoAction = None
     }
 }

@@ -5,6 +5,10 @@ namespace TPGEUtilities
     /// </summary>
     public enum eScenarioMode
     {
-        LowPower, HighPower, VeryLow, None 
+        LowPower, HighPower, VeryLow, None,
+        // the DO-260 screens' names for power mode index 0, 1 and 2
+        Low = LowPower, High = HighPower, Low2 = VeryLow, MixedPower = VeryLow, All = VeryLow,
+        Normal = LowPower, PwrMatch = HighPower, PwrTPt = VeryLow,
+        SignalEnvironmentNormal = LowPower, SignalEnvironmentSevere = HighPower, SignalEnvironmentStress = VeryLow
     }
 }

@@ -24,6 +24,9 @@ namespace TPGEUtilities
     {
         HoneywellDirectional, HoneywellOmni, CollinsPhaseDirectional, CollinsPhaseOmni, ACSSDirectional, ACSSOmni,
         CollinsMagnitudeDirectional, CollinsMagnitudeOmni, Garmin, PELRIZA, AvidyneADSB, AvidyneTAS,
-        HoneywellTXDDirectional, HoneywellTXDOmni, TPU67, ATGTest
+        HoneywellTXDDirectional, HoneywellTXDOmni, TPU67, ATGTest,
+        // the transmitter screen's names: codes 3, 4, 7 and 8 show the word fields in hex
+        Code3 = CollinsPhaseOmni, Code4 = ACSSDirectional, Code7 = CollinsMagnitudeOmni, Code8 = Garmin,
+        Federal = Code3, FormerAllied = Code4, TelneNo = Code7, Vendor = Code8, Allied = HoneywellDirectional, RALVOZO = PELRIZA
     }
 }
