@@ -579,40 +579,40 @@ namespace PelsaDex
 			tmessage.Packet = new byte[28];
 			// GetDMEFlag fills Packet[0] through the ref argument, and its return value goes to
 			// Packet[1], so one call sets both flag bytes.
-			tmessage.Packet[1] = frmTMain.evmeniaDMETx.GetDMEFlag(ref tmessage.Packet[0]);
+			tmessage.Packet[1] = frmTMain.tpgeDMETx.GetDMEFlag(ref tmessage.Packet[0]);
 			// The decimal-to-short cast throws OverflowException if the control value is outside
 			// -32768 to 32767; the result is stored high byte first.
-			byte[] bytes = BitConverter.GetBytes((short)frmTMain.evmeniaDMETx.numSquitter.Value);
+			byte[] bytes = BitConverter.GetBytes((short)frmTMain.tpgeDMETx.numSquitter.Value);
 			Array.Reverse(bytes);
 			Buffer.BlockCopy(bytes, 0, tmessage.Packet, 2, 2);
 			// Only the first two bytes of each reversed array are copied, so each getter must
 			// return a 16-bit type. A 4-byte value reversed would put its upper half into the
 			// field.
-			bytes = BitConverter.GetBytes(frmTMain.evmeniaDMETx.GetEchoPower());
+			bytes = BitConverter.GetBytes(frmTMain.tpgeDMETx.GetEchoPower());
 			Array.Reverse(bytes);
 			Buffer.BlockCopy(bytes, 0, tmessage.Packet, 4, 2);
-			bytes = BitConverter.GetBytes(frmTMain.evmeniaDMETx.GetTxPower());
+			bytes = BitConverter.GetBytes(frmTMain.tpgeDMETx.GetTxPower());
 			Array.Reverse(bytes);
 			Buffer.BlockCopy(bytes, 0, tmessage.Packet, 6, 2);
-			bytes = BitConverter.GetBytes(frmTMain.evmeniaDMETx.GetIdentRate());
+			bytes = BitConverter.GetBytes(frmTMain.tpgeDMETx.GetIdentRate());
 			Array.Reverse(bytes);
 			Buffer.BlockCopy(bytes, 0, tmessage.Packet, 8, 2);
-			bytes = BitConverter.GetBytes(frmTMain.evmeniaDMETx.GetReplyEfficiency());
+			bytes = BitConverter.GetBytes(frmTMain.tpgeDMETx.GetReplyEfficiency());
 			Array.Reverse(bytes);
 			Buffer.BlockCopy(bytes, 0, tmessage.Packet, 10, 2);
-			bytes = BitConverter.GetBytes(frmTMain.evmeniaDMETx.GetPulseWidth());
+			bytes = BitConverter.GetBytes(frmTMain.tpgeDMETx.GetPulseWidth());
 			Array.Reverse(bytes);
 			Buffer.BlockCopy(bytes, 0, tmessage.Packet, 12, 2);
-			bytes = BitConverter.GetBytes(frmTMain.evmeniaDMETx.GetP2Position());
+			bytes = BitConverter.GetBytes(frmTMain.tpgeDMETx.GetP2Position());
 			Array.Reverse(bytes);
 			Buffer.BlockCopy(bytes, 0, tmessage.Packet, 14, 2);
-			tmessage.Packet[16] = frmTMain.evmeniaDMETx.GetDotDuration();
-			tmessage.Packet[17] = frmTMain.evmeniaDMETx.GetDashDuration();
-			tmessage.Packet[18] = frmTMain.evmeniaDMETx.GetSpaceDuration();
-			tmessage.Packet[19] = frmTMain.evmeniaDMETx.GetCharacterDuration();
+			tmessage.Packet[16] = frmTMain.tpgeDMETx.GetDotDuration();
+			tmessage.Packet[17] = frmTMain.tpgeDMETx.GetDashDuration();
+			tmessage.Packet[18] = frmTMain.tpgeDMETx.GetSpaceDuration();
+			tmessage.Packet[19] = frmTMain.tpgeDMETx.GetCharacterDuration();
 			// BlockCopy throws if GetIdentity returns fewer than 8 bytes; extra bytes beyond 8 are
 			// ignored.
-			Buffer.BlockCopy(frmTMain.evmeniaDMETx.GetIdentity(), 0, tmessage.Packet, 20, 8);
+			Buffer.BlockCopy(frmTMain.tpgeDMETx.GetIdentity(), 0, tmessage.Packet, 20, 8);
 			tmessage.Checksum = (byte)tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
@@ -637,29 +637,29 @@ namespace PelsaDex
 			Buffer.BlockCopy(bytes, 0, tmessage.Packet, 2, 2);
 			// The minimum Tx power fills both the echo-power field at offset 4 and the Tx-power
 			// field at offset 6.
-			bytes = BitConverter.GetBytes(frmTMain.evmeniaDMETx.GetTxPowerMinimum());
+			bytes = BitConverter.GetBytes(frmTMain.tpgeDMETx.GetTxPowerMinimum());
 			Array.Reverse(bytes);
 			Buffer.BlockCopy(bytes, 0, tmessage.Packet, 4, 2);
-			bytes = BitConverter.GetBytes(frmTMain.evmeniaDMETx.GetTxPowerMinimum());
+			bytes = BitConverter.GetBytes(frmTMain.tpgeDMETx.GetTxPowerMinimum());
 			Array.Reverse(bytes);
 			Buffer.BlockCopy(bytes, 0, tmessage.Packet, 6, 2);
-			bytes = BitConverter.GetBytes(frmTMain.evmeniaDMETx.GetIdentRate());
+			bytes = BitConverter.GetBytes(frmTMain.tpgeDMETx.GetIdentRate());
 			Array.Reverse(bytes);
 			Buffer.BlockCopy(bytes, 0, tmessage.Packet, 8, 2);
 			bytes = BitConverter.GetBytes(0);
 			Array.Reverse(bytes);
 			Buffer.BlockCopy(bytes, 0, tmessage.Packet, 10, 2);
-			bytes = BitConverter.GetBytes(frmTMain.evmeniaDMETx.GetPulseWidth());
+			bytes = BitConverter.GetBytes(frmTMain.tpgeDMETx.GetPulseWidth());
 			Array.Reverse(bytes);
 			Buffer.BlockCopy(bytes, 0, tmessage.Packet, 12, 2);
-			bytes = BitConverter.GetBytes(frmTMain.evmeniaDMETx.GetP2Position());
+			bytes = BitConverter.GetBytes(frmTMain.tpgeDMETx.GetP2Position());
 			Array.Reverse(bytes);
 			Buffer.BlockCopy(bytes, 0, tmessage.Packet, 14, 2);
-			tmessage.Packet[16] = frmTMain.evmeniaDMETx.GetDotDuration();
-			tmessage.Packet[17] = frmTMain.evmeniaDMETx.GetDashDuration();
-			tmessage.Packet[18] = frmTMain.evmeniaDMETx.GetSpaceDuration();
-			tmessage.Packet[19] = frmTMain.evmeniaDMETx.GetCharacterDuration();
-			Buffer.BlockCopy(frmTMain.evmeniaDMETx.GetIdentity(), 0, tmessage.Packet, 20, 8);
+			tmessage.Packet[16] = frmTMain.tpgeDMETx.GetDotDuration();
+			tmessage.Packet[17] = frmTMain.tpgeDMETx.GetDashDuration();
+			tmessage.Packet[18] = frmTMain.tpgeDMETx.GetSpaceDuration();
+			tmessage.Packet[19] = frmTMain.tpgeDMETx.GetCharacterDuration();
+			Buffer.BlockCopy(frmTMain.tpgeDMETx.GetIdentity(), 0, tmessage.Packet, 20, 8);
 			tmessage.Checksum = (byte)tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}

@@ -84,7 +84,7 @@ namespace PelsaDex
                     message = "0.00,0.00,0.00,0,";
                     if (string.Compare(ldata[2], "\"A\"") == 0)
                     {
-                        if (string.Compare(frmTMain.evmeniaXPDRSDX.S1403SMENUFORMAT, "HEX") == 0)
+                        if (string.Compare(frmTMain.tpgeXPDRSDX.S1403SMENUFORMAT, "HEX") == 0)
                         {
                             message += "A,#H00000000000000";
                         }
@@ -97,7 +97,7 @@ namespace PelsaDex
                     }
                     else
                     {
-                        if (string.Compare(frmTMain.evmeniaXPDRSDX.S1403SMENUFORMAT, "HEX") == 0)
+                        if (string.Compare(frmTMain.tpgeXPDRSDX.S1403SMENUFORMAT, "HEX") == 0)
                         {
                             message += "N,0,#H00000000,#H000000";
                         }
@@ -333,7 +333,7 @@ namespace PelsaDex
                     if (string.Compare(ldata[1], "\"DF11\"") == 0)
                     {
                         string str_data = BitConverter.ToString(pa, 7).Replace("-", "");
-                        if (string.Compare(frmTMain.evmeniaXPDRSDX.S1403SMENUFORMAT, "HEX") == 0)
+                        if (string.Compare(frmTMain.tpgeXPDRSDX.S1403SMENUFORMAT, "HEX") == 0)
                         {
                             message += ("H" + str_data.Substring(0));
                         }
@@ -347,7 +347,7 @@ namespace PelsaDex
                     else
                     {
                         string str_data = BitConverter.ToString(pa).Replace("-", "");
-                        if (string.Compare(frmTMain.evmeniaXPDRSDX.S1403SMENUFORMAT, "HEX") == 0)
+                        if (string.Compare(frmTMain.tpgeXPDRSDX.S1403SMENUFORMAT, "HEX") == 0)
                         {
                             message += ("H" + str_data.Substring(0));
                         }
@@ -369,7 +369,7 @@ namespace PelsaDex
                     if (string.Compare(ldata[1], "\"DF11\"") == 0)
                     {
                         string str_data = BitConverter.ToString(pa, 7).Replace("-", "");
-                        if (string.Compare(frmTMain.evmeniaXPDRSDX.S1403SMENUFORMAT, "HEX") == 0)
+                        if (string.Compare(frmTMain.tpgeXPDRSDX.S1403SMENUFORMAT, "HEX") == 0)
                         {
                             // The 14 DF11 hex characters split into the first 8 characters (32
                             // bits) and the last 6 characters (24 bits).
@@ -385,7 +385,7 @@ namespace PelsaDex
                     else
                     {
                         string str_data = BitConverter.ToString(pa).Replace("-", "");
-                        if (string.Compare(frmTMain.evmeniaXPDRSDX.S1403SMENUFORMAT, "HEX") == 0)
+                        if (string.Compare(frmTMain.tpgeXPDRSDX.S1403SMENUFORMAT, "HEX") == 0)
                         {
                             // The 28 hex characters split at 22, giving 88 bits and then the last
                             // 24 bits.
@@ -497,111 +497,111 @@ namespace PelsaDex
         /// </summary>
         public static void UpdateS1403InterrogationTable(int index, int display_row)
         {
-            frmTMain.evmeniaXPDRSDX.SetModeSTableEntry(display_row);
+            frmTMain.tpgeXPDRSDX.SetModeSTableEntry(display_row);
 
             // Each table type is the DF menu value plus 7, so 0 maps to 7 and 31 maps to 38. A
             // value outside 0 to 31 leaves the type as it was.
-            switch (frmTMain.evmeniaXPDRSDX.GetS1403SMenuDF(index))
+            switch (frmTMain.tpgeXPDRSDX.GetS1403SMenuDF(index))
             {
                 case 0:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(7);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(7);
                     break;
                 case 1:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(8);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(8);
                     break;
                 case 2:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(9);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(9);
                     break;
                 case 3:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(10);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(10);
                     break;
                 case 4:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(11);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(11);
                     break;
                 case 5:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(12);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(12);
                     break;
                 case 6:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(13);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(13);
                     break;
                 case 7:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(14);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(14);
                     break;
                 case 8:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(15);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(15);
                     break;
                 case 9:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(16);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(16);
                     break;
                 case 10:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(17);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(17);
                     break;
                 case 11:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(18);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(18);
                     break;
                 case 12:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(19);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(19);
                     break;
                 case 13:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(20);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(20);
                     break;
                 case 14:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(21);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(21);
                     break;
                 case 15:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(22);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(22);
                     break;
                 case 16:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(23);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(23);
                     break;
                 case 17:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(24);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(24);
                     break;
                 case 18:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(25);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(25);
                     break;
                 case 19:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(26);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(26);
                     break;
                 case 20:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(27);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(27);
                     break;
                 case 21:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(28);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(28);
                     break;
                 case 22:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(29);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(29);
                     break;
                 case 23:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(30);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(30);
                     break;
                 case 24:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(31);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(31);
                     break;
                 case 25:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(32);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(32);
                     break;
                 case 26:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(33);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(33);
                     break;
                 case 27:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(34);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(34);
                     break;
                 case 28:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(35);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(35);
                     break;
                 case 29:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(36);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(36);
                     break;
                 case 30:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(37);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(37);
                     break;
                 case 31:
-                    frmTMain.evmeniaXPDRSDX.SetModeSTableType(38);
+                    frmTMain.tpgeXPDRSDX.SetModeSTableType(38);
                     break;
             }
 
-            string str_data = frmTMain.evmeniaXPDRSDX.GetS1403SMenuData(index);
+            string str_data = frmTMain.tpgeXPDRSDX.GetS1403SMenuData(index);
             // Only the low 3 bits of the first byte are kept, as one hex digit; for example, "8D"
             // becomes "5". The remaining characters are taken from index 2 and the last 6 are
             // dropped. The string must therefore be at least 8 characters long, or Substring
@@ -609,25 +609,25 @@ namespace PelsaDex
             str_data = ((Convert.ToByte(str_data.Substring(0, 2), 16) & 0x7) & 0xff).ToString("X") + str_data.Substring(2, (str_data.Length - 8));
             // Data and address are stored as hex and converted to octal only when the table
             // displays octal.
-            if (frmTMain.evmeniaXPDRSDX.ModeSTableDataFormat == TPGEUtilities.eFieldFormats.Hex)
+            if (frmTMain.tpgeXPDRSDX.ModeSTableDataFormat == TPGEUtilities.eFieldFormats.Hex)
             {
-                frmTMain.evmeniaXPDRSDX.SetModeSTableData(str_data);
+                frmTMain.tpgeXPDRSDX.SetModeSTableData(str_data);
             }
             else
             {
-                frmTMain.evmeniaXPDRSDX.SetModeSTableData(frmTMain.mytools.StringHextoStringOctal(str_data));
+                frmTMain.tpgeXPDRSDX.SetModeSTableData(frmTMain.mytools.StringHextoStringOctal(str_data));
             }
 
-            if (frmTMain.evmeniaXPDRSDX.ModeSTableDataFormat == TPGEUtilities.eFieldFormats.Hex)
+            if (frmTMain.tpgeXPDRSDX.ModeSTableDataFormat == TPGEUtilities.eFieldFormats.Hex)
             {
-                frmTMain.evmeniaXPDRSDX.SetModeSTableAddress(frmTMain.evmeniaXPDRSDX.GetS1403SMenuAddress(index));
+                frmTMain.tpgeXPDRSDX.SetModeSTableAddress(frmTMain.tpgeXPDRSDX.GetS1403SMenuAddress(index));
             }
             else
             {
-                frmTMain.evmeniaXPDRSDX.SetModeSTableAddress(frmTMain.mytools.StringHextoStringOctal(frmTMain.evmeniaXPDRSDX.GetS1403SMenuAddress(index)));
+                frmTMain.tpgeXPDRSDX.SetModeSTableAddress(frmTMain.mytools.StringHextoStringOctal(frmTMain.tpgeXPDRSDX.GetS1403SMenuAddress(index)));
             }
             // The enable list is zero-based, which is why one is subtracted from the row.
-            frmTMain.evmeniaXPDRSDX.SetS1403InterrTableEnable(display_row - 1, frmTMain.evmeniaXPDRSDX.GetS1403SMenuEnable(index));
+            frmTMain.tpgeXPDRSDX.SetS1403InterrTableEnable(display_row - 1, frmTMain.tpgeXPDRSDX.GetS1403SMenuEnable(index));
         }
 
         public static void InitializeATCATCM()
@@ -635,37 +635,37 @@ namespace PelsaDex
             // PulseVariable chooses which pulse the next level call sets, so it must be assigned
             // before each SetATCRBSPulseLevel call. Reordering these pairs would apply a level to
             // the wrong pulse.
-            frmTMain.evmeniaXPDRSDX.PulseVariable = 1;
-            SetATCRBSPulseLevel(frmTMain.evmeniaXPDRSDX.S1403P2LEVEL);
-            frmTMain.evmeniaXPDRSDX.PulseVariable = 2;
-            SetATCRBSPulseLevel(frmTMain.evmeniaXPDRSDX.S1403P3LEVEL);
+            frmTMain.tpgeXPDRSDX.PulseVariable = 1;
+            SetATCRBSPulseLevel(frmTMain.tpgeXPDRSDX.S1403P2LEVEL);
+            frmTMain.tpgeXPDRSDX.PulseVariable = 2;
+            SetATCRBSPulseLevel(frmTMain.tpgeXPDRSDX.S1403P3LEVEL);
             SetPulseMeasurement();
         }
 
         public static void InitializeACS()
         {
-            frmTMain.evmeniaXPDRSDX.PulseVariable = 1;
-            SetATCRBSPulseLevel(frmTMain.evmeniaXPDRSDX.S1403P2LEVEL);
-            frmTMain.evmeniaXPDRSDX.PulseVariable = 2;
-            SetATCRBSPulseLevel(frmTMain.evmeniaXPDRSDX.S1403P3LEVEL);
-            frmTMain.evmeniaXPDRSDX.PulseVariable = 3;
-            SetATCRBSPulseLevel(frmTMain.evmeniaXPDRSDX.S1403P4LEVEL);
+            frmTMain.tpgeXPDRSDX.PulseVariable = 1;
+            SetATCRBSPulseLevel(frmTMain.tpgeXPDRSDX.S1403P2LEVEL);
+            frmTMain.tpgeXPDRSDX.PulseVariable = 2;
+            SetATCRBSPulseLevel(frmTMain.tpgeXPDRSDX.S1403P3LEVEL);
+            frmTMain.tpgeXPDRSDX.PulseVariable = 3;
+            SetATCRBSPulseLevel(frmTMain.tpgeXPDRSDX.S1403P4LEVEL);
             // Pulse 4 width and spacing use the same value for both limits and apply to row 0.
-            frmTMain.evmeniaXPDRSDX.SetPulseVarWidth(0, frmTMain.evmeniaXPDRSDX.S1403P4WIDTH, frmTMain.evmeniaXPDRSDX.S1403P4WIDTH, (true));
-            frmTMain.evmeniaXPDRSDX.SetPulseVarSpacing(0, frmTMain.evmeniaXPDRSDX.S1403P4SPACING, frmTMain.evmeniaXPDRSDX.S1403P4SPACING, (true));
+            frmTMain.tpgeXPDRSDX.SetPulseVarWidth(0, frmTMain.tpgeXPDRSDX.S1403P4WIDTH, frmTMain.tpgeXPDRSDX.S1403P4WIDTH, (true));
+            frmTMain.tpgeXPDRSDX.SetPulseVarSpacing(0, frmTMain.tpgeXPDRSDX.S1403P4SPACING, frmTMain.tpgeXPDRSDX.S1403P4SPACING, (true));
             SetPulseMeasurement();
         }
 
         public static void InitializeACL()
         {
-            frmTMain.evmeniaXPDRSDX.PulseVariable = 1;
-            SetATCRBSPulseLevel(frmTMain.evmeniaXPDRSDX.S1403P2LEVEL);
-            frmTMain.evmeniaXPDRSDX.PulseVariable = 2;
-            SetATCRBSPulseLevel(frmTMain.evmeniaXPDRSDX.S1403P3LEVEL);
-            frmTMain.evmeniaXPDRSDX.PulseVariable = 3;
-            SetATCRBSPulseLevel(frmTMain.evmeniaXPDRSDX.S1403P4LEVEL);
-            frmTMain.evmeniaXPDRSDX.SetPulseVarWidth(0, frmTMain.evmeniaXPDRSDX.S1403P4WIDTH, frmTMain.evmeniaXPDRSDX.S1403P4WIDTH, (true));
-            frmTMain.evmeniaXPDRSDX.SetPulseVarSpacing(0, frmTMain.evmeniaXPDRSDX.S1403P4SPACING, frmTMain.evmeniaXPDRSDX.S1403P4SPACING, (true));
+            frmTMain.tpgeXPDRSDX.PulseVariable = 1;
+            SetATCRBSPulseLevel(frmTMain.tpgeXPDRSDX.S1403P2LEVEL);
+            frmTMain.tpgeXPDRSDX.PulseVariable = 2;
+            SetATCRBSPulseLevel(frmTMain.tpgeXPDRSDX.S1403P3LEVEL);
+            frmTMain.tpgeXPDRSDX.PulseVariable = 3;
+            SetATCRBSPulseLevel(frmTMain.tpgeXPDRSDX.S1403P4LEVEL);
+            frmTMain.tpgeXPDRSDX.SetPulseVarWidth(0, frmTMain.tpgeXPDRSDX.S1403P4WIDTH, frmTMain.tpgeXPDRSDX.S1403P4WIDTH, (true));
+            frmTMain.tpgeXPDRSDX.SetPulseVarSpacing(0, frmTMain.tpgeXPDRSDX.S1403P4SPACING, frmTMain.tpgeXPDRSDX.S1403P4SPACING, (true));
             SetPulseMeasurement();
         }
 
@@ -677,33 +677,33 @@ namespace PelsaDex
         {
             int row = 1;
 
-            frmTMain.evmeniaXPDRSDX.dataSetSDX.Tables[17].Rows.Clear();
+            frmTMain.tpgeXPDRSDX.dataSetSDX.Tables[17].Rows.Clear();
 
             // The scan covers 1000 menu slots, and row stops growing at
             // MaximumInterrogationTableRows, so entries past that limit are skipped.
             for (int i = 0; i < 1000;)
             {
-                if (frmTMain.evmeniaXPDRSDX.GetS1403SMenuEnable(i) && row <= MaximumInterrogationTableRows)
+                if (frmTMain.tpgeXPDRSDX.GetS1403SMenuEnable(i) && row <= MaximumInterrogationTableRows)
                 {
                     // In LINE0 or LINE100 mode, entries are loaded only when smenunumber is 0. The
                     // other modes load them for any smenunumber.
-                    if (frmTMain.evmeniaXPDRSDX.ModeSMode == TPGEUtilities.eSDXModeSModes.SIMULTANEOUS
-                        || frmTMain.evmeniaXPDRSDX.ModeSMode == TPGEUtilities.eSDXModeSModes.ALL_CALL
-                        || ((frmTMain.evmeniaXPDRSDX.ModeSMode == TPGEUtilities.eSDXModeSModes.LINE0 ||
-                            frmTMain.evmeniaXPDRSDX.ModeSMode == TPGEUtilities.eSDXModeSModes.LINE100)
+                    if (frmTMain.tpgeXPDRSDX.ModeSMode == TPGEUtilities.eSDXModeSModes.SIMULTANEOUS
+                        || frmTMain.tpgeXPDRSDX.ModeSMode == TPGEUtilities.eSDXModeSModes.ALL_CALL
+                        || ((frmTMain.tpgeXPDRSDX.ModeSMode == TPGEUtilities.eSDXModeSModes.LINE0 ||
+                            frmTMain.tpgeXPDRSDX.ModeSMode == TPGEUtilities.eSDXModeSModes.LINE100)
                             && smenunumber == 0))
                     {
                         UpdateS1403InterrogationTable(i, row);
-                        frmTMain.evmeniaXPDRSDX.PulseVariable = 1;
-                        SetSEQPulseLevel(row, frmTMain.evmeniaXPDRSDX.S1403P2LEVEL);
-                        frmTMain.evmeniaXPDRSDX.PulseVariable = 5;
-                        SetSEQPulseLevel(row, frmTMain.evmeniaXPDRSDX.S1403P6LEVEL);
+                        frmTMain.tpgeXPDRSDX.PulseVariable = 1;
+                        SetSEQPulseLevel(row, frmTMain.tpgeXPDRSDX.S1403P2LEVEL);
+                        frmTMain.tpgeXPDRSDX.PulseVariable = 5;
+                        SetSEQPulseLevel(row, frmTMain.tpgeXPDRSDX.S1403P6LEVEL);
                         // Width and spacing are keyed by the menu index plus one, while the levels
                         // are keyed by the table row.
-                        SetSEQPulseWidth(i + 1, frmTMain.evmeniaXPDRSDX.S1403P6WIDTH);
-                        SetSEQPulseSpacing(i + 1, frmTMain.evmeniaXPDRSDX.S1403P6SPACING);
-                        frmTMain.evmeniaXPDRSDX.PulseVariable = 5;
-                        SetSEQPulseSpacing(i + 1, frmTMain.evmeniaXPDRSDX.S1403SPRSPACING);
+                        SetSEQPulseWidth(i + 1, frmTMain.tpgeXPDRSDX.S1403P6WIDTH);
+                        SetSEQPulseSpacing(i + 1, frmTMain.tpgeXPDRSDX.S1403P6SPACING);
+                        frmTMain.tpgeXPDRSDX.PulseVariable = 5;
+                        SetSEQPulseSpacing(i + 1, frmTMain.tpgeXPDRSDX.S1403SPRSPACING);
                     }
                     // row advances for every enabled entry even when the mode test fails, so the
                     // row numbers stay tied to the enabled-entry order.
@@ -712,27 +712,27 @@ namespace PelsaDex
                 i++;
             }
             // Entry sync is set after all rows are written.
-            frmTMain.evmeniaXPDRSDX.SetEntrySync(1);
+            frmTMain.tpgeXPDRSDX.SetEntrySync(1);
             SetPulseMeasurement();
         }
 
         public static void InitializeDI()
         {
-            frmTMain.evmeniaXPDRSDX.PulseVariable = 1;
-            SetDIInterlacePulseLevel(frmTMain.evmeniaXPDRSDX.S1403P2LEVEL);
-            frmTMain.evmeniaXPDRSDX.PulseVariable = 2;
-            SetDIInterlacePulseLevel(frmTMain.evmeniaXPDRSDX.S1403P3LEVEL);
-            frmTMain.evmeniaXPDRSDX.PulseVariable = 3;
-            SetDIInterlacePulseLevel(frmTMain.evmeniaXPDRSDX.S1403P3LEVEL);
+            frmTMain.tpgeXPDRSDX.PulseVariable = 1;
+            SetDIInterlacePulseLevel(frmTMain.tpgeXPDRSDX.S1403P2LEVEL);
+            frmTMain.tpgeXPDRSDX.PulseVariable = 2;
+            SetDIInterlacePulseLevel(frmTMain.tpgeXPDRSDX.S1403P3LEVEL);
+            frmTMain.tpgeXPDRSDX.PulseVariable = 3;
+            SetDIInterlacePulseLevel(frmTMain.tpgeXPDRSDX.S1403P3LEVEL);
             SetPulseMeasurement();
         }
 
         public static void InitializeInterlace()
         {
-            frmTMain.evmeniaXPDRSDX.PulseVariable = 1;
-            SetDIInterlacePulseLevel(frmTMain.evmeniaXPDRSDX.S1403P2LEVEL);
-            frmTMain.evmeniaXPDRSDX.PulseVariable = 2;
-            SetDIInterlacePulseLevel(frmTMain.evmeniaXPDRSDX.S1403P3LEVEL);
+            frmTMain.tpgeXPDRSDX.PulseVariable = 1;
+            SetDIInterlacePulseLevel(frmTMain.tpgeXPDRSDX.S1403P2LEVEL);
+            frmTMain.tpgeXPDRSDX.PulseVariable = 2;
+            SetDIInterlacePulseLevel(frmTMain.tpgeXPDRSDX.S1403P3LEVEL);
             SetPulseMeasurement();
         }
 
@@ -741,8 +741,8 @@ namespace PelsaDex
         /// </summary>
         public static void InitializeBurst()
         {
-            frmTMain.evmeniaXPDRSDX.PulseVariable = 1;
-            SetSEQPulseLevel(1, frmTMain.evmeniaXPDRSDX.S1403P2LEVEL);
+            frmTMain.tpgeXPDRSDX.PulseVariable = 1;
+            SetSEQPulseLevel(1, frmTMain.tpgeXPDRSDX.S1403P2LEVEL);
             SetPulseMeasurement();
         }
 
@@ -755,15 +755,15 @@ namespace PelsaDex
             switch (level)
             {
                 case TPGEUtilities.eXPDRSDXPulseLevel.VAR:
-                    frmTMain.evmeniaXPDRSDX.SetPulseVarAmplitude(0, "VAR", frmTMain.ESlevel, "VAR", frmTMain.ESlevel);
+                    frmTMain.tpgeXPDRSDX.SetPulseVarAmplitude(0, "VAR", frmTMain.ESlevel, "VAR", frmTMain.ESlevel);
                     break;
 
                 case TPGEUtilities.eXPDRSDXPulseLevel.CAL:
-                    frmTMain.evmeniaXPDRSDX.SetPulseVarAmplitude(0, "CAL", 0.0, "CAL", 0.0);
+                    frmTMain.tpgeXPDRSDX.SetPulseVarAmplitude(0, "CAL", 0.0, "CAL", 0.0);
                     break;
 
                 case TPGEUtilities.eXPDRSDXPulseLevel.OFF:
-                    frmTMain.evmeniaXPDRSDX.SetPulseVarAmplitude(0, "OFF", 0.0, "OFF", 0.0);
+                    frmTMain.tpgeXPDRSDX.SetPulseVarAmplitude(0, "OFF", 0.0, "OFF", 0.0);
                     break;
             }
         }
@@ -776,15 +776,15 @@ namespace PelsaDex
             switch (level)
             {
                 case TPGEUtilities.eXPDRSDXPulseLevel.VAR:
-                    frmTMain.evmeniaXPDRSDX.SetPulseVarAmplitude(row, "VAR", frmTMain.ESlevel, "VAR", frmTMain.ESlevel);
+                    frmTMain.tpgeXPDRSDX.SetPulseVarAmplitude(row, "VAR", frmTMain.ESlevel, "VAR", frmTMain.ESlevel);
                     break;
 
                 case TPGEUtilities.eXPDRSDXPulseLevel.CAL:
-                    frmTMain.evmeniaXPDRSDX.SetPulseVarAmplitude(row, "CAL", 0.0, "CAL", 0.0);
+                    frmTMain.tpgeXPDRSDX.SetPulseVarAmplitude(row, "CAL", 0.0, "CAL", 0.0);
                     break;
 
                 case TPGEUtilities.eXPDRSDXPulseLevel.OFF:
-                    frmTMain.evmeniaXPDRSDX.SetPulseVarAmplitude(row, "OFF", 0.0, "OFF", 0.0);
+                    frmTMain.tpgeXPDRSDX.SetPulseVarAmplitude(row, "OFF", 0.0, "OFF", 0.0);
                     break;
             }
         }
@@ -794,12 +794,12 @@ namespace PelsaDex
         /// </summary>
         public static void SetSEQPulseWidth(int row, double width)
         {
-            frmTMain.evmeniaXPDRSDX.SetPulseVarWidth(row, width, width, false);
+            frmTMain.tpgeXPDRSDX.SetPulseVarWidth(row, width, width, false);
         }
 
         public static void SetSEQPulseSpacing(int row, double spacing)
         {
-            frmTMain.evmeniaXPDRSDX.SetPulseVarSpacing(row, spacing, spacing, true);
+            frmTMain.tpgeXPDRSDX.SetPulseVarSpacing(row, spacing, spacing, true);
         }
 
         /// <summary>
@@ -811,15 +811,15 @@ namespace PelsaDex
             switch (level)
             {
                 case TPGEUtilities.eXPDRSDXPulseLevel.VAR:
-                    frmTMain.evmeniaXPDRSDX.SetPulseVarAmplitude(-1, "VAR", frmTMain.ESlevel, "VAR", frmTMain.ESlevel);
+                    frmTMain.tpgeXPDRSDX.SetPulseVarAmplitude(-1, "VAR", frmTMain.ESlevel, "VAR", frmTMain.ESlevel);
                     break;
 
                 case TPGEUtilities.eXPDRSDXPulseLevel.CAL:
-                    frmTMain.evmeniaXPDRSDX.SetPulseVarAmplitude(-1, "CAL", 0.0, "CAL", 0.0);
+                    frmTMain.tpgeXPDRSDX.SetPulseVarAmplitude(-1, "CAL", 0.0, "CAL", 0.0);
                     break;
 
                 case TPGEUtilities.eXPDRSDXPulseLevel.OFF:
-                    frmTMain.evmeniaXPDRSDX.SetPulseVarAmplitude(-1, "OFF", 0.0, "OFF", 0.0);
+                    frmTMain.tpgeXPDRSDX.SetPulseVarAmplitude(-1, "OFF", 0.0, "OFF", 0.0);
                     break;
             }
         }

@@ -21,14 +21,14 @@ namespace PelsaDex
             // prefix and ';' separators, any other form gets a bare value and ',' separators.
             bool g = string.Compare(ldata[1], "S1403") == 0;
 
-            frmTMain.evmeniaXPDRSDX.PulseVariable = 3;
+            frmTMain.tpgeXPDRSDX.PulseVariable = 3;
 
             if (g)
-                message = "3:" + frmTMain.evmeniaXPDRSDX.S1403P4LEVEL;
+                message = "3:" + frmTMain.tpgeXPDRSDX.S1403P4LEVEL;
             else
-                message = frmTMain.evmeniaXPDRSDX.S1403P4LEVEL.ToString();
+                message = frmTMain.tpgeXPDRSDX.S1403P4LEVEL.ToString();
 
-            string p = frmTMain.evmeniaXPDRSDX.GetPulseVarInfo();
+            string p = frmTMain.tpgeXPDRSDX.GetPulseVarInfo();
             // GetPulseVarInfo returns ';'-separated "name=value" entries; entry 3 supplies the P4
             // offset and entry 2 the jitter, each read from the text after '='.
             string[] ppinfo = p.Split(new char[] { ';' });
@@ -45,11 +45,11 @@ namespace PelsaDex
             {
                 // A numeric offset is only reported in NORMAL mode for interrogation types 2 to 5;
                 // every other mode and type still reports CAL.
-                int mode = frmTMain.evmeniaXPDRSDX.cboTestMode.SelectedIndex;
+                int mode = frmTMain.tpgeXPDRSDX.cboTestMode.SelectedIndex;
                 switch (mode)
                 {
                     case 0: //NORMAL
-                        int type = frmTMain.evmeniaXPDRSDX.cboInterrType.SelectedIndex;
+                        int type = frmTMain.tpgeXPDRSDX.cboInterrType.SelectedIndex;
                         switch (type)
                         {
                             case 2:
@@ -108,15 +108,15 @@ namespace PelsaDex
             string result;
 
             if (g)
-                result = "3:" + frmTMain.evmeniaXPDRSDX.S1403P6LEVEL;
+                result = "3:" + frmTMain.tpgeXPDRSDX.S1403P6LEVEL;
             else
-                result = frmTMain.evmeniaXPDRSDX.S1403P6LEVEL.ToString();
+                result = frmTMain.tpgeXPDRSDX.S1403P6LEVEL.ToString();
 
-            double width = frmTMain.evmeniaXPDRSDX.S1403P6WIDTH;
+            double width = frmTMain.tpgeXPDRSDX.S1403P6WIDTH;
             // The reported width is the stored width minus 0.5, and the zero section prints CAL.
             // So 0.75 gives "+0.25", and exactly 0.5 gives CAL.
             result += g ? ";" + (width - 0.5).ToString("+0.00;-0.00;CAL") + ";" : "," + (width - 0.5).ToString("+0.00;-0.00;CAL") + ",";
-            double spacing = frmTMain.evmeniaXPDRSDX.S1403P6SPACING;
+            double spacing = frmTMain.tpgeXPDRSDX.S1403P6SPACING;
             // A spacing of zero is reported as CAL through the zero section of the format.
             result += spacing.ToString("+0.00;-0.00;CAL");
             return result;
@@ -126,7 +126,7 @@ namespace PelsaDex
         {
             bool g = string.Compare(ldata[1], "S1403") == 0;
 
-            double spacing = frmTMain.evmeniaXPDRSDX.S1403SPRSPACING;
+            double spacing = frmTMain.tpgeXPDRSDX.S1403SPRSPACING;
             // The SPR state is always reported as ON; only the spacing varies.
             return g ? "3:ON;" + spacing.ToString("+0.00;-0.00;CAL") : "ON," + spacing.ToString("+0.00;-0.00;CAL");
             
@@ -137,7 +137,7 @@ namespace PelsaDex
         {
             // Table types map as follows: 2 or 3 to ACS, 4 or 5 to ACL, 6 to SEQ, and anything
             // else to ATC. The reply is "first,second".
-            byte stable = frmTMain.evmeniaXPDRSDX.GetTTGModeSTableType(0);//first
+            byte stable = frmTMain.tpgeXPDRSDX.GetTTGModeSTableType(0);//first
 
             switch (stable)
             {
@@ -157,7 +157,7 @@ namespace PelsaDex
 
                     break;
             }
-            stable = frmTMain.evmeniaXPDRSDX.GetTTGModeSTableType(1);//second
+            stable = frmTMain.tpgeXPDRSDX.GetTTGModeSTableType(1);//second
 
             switch (stable)
             {
@@ -184,8 +184,8 @@ namespace PelsaDex
         {
             // The interlace ratio is rendered in the current S1403FORMAT. For example, 10 gives
             // "#HA", "#Q12" or "#B1010", and any other format gives plain "10".
-            uint x = (uint)frmTMain.evmeniaXPDRSDX.numIRatio.Value;
-            switch (frmTMain.evmeniaXPDRSDX.S1403FORMAT)
+            uint x = (uint)frmTMain.tpgeXPDRSDX.numIRatio.Value;
+            switch (frmTMain.tpgeXPDRSDX.S1403FORMAT)
             {
                 case "HEX":
 
@@ -203,28 +203,28 @@ namespace PelsaDex
         public static void InterrogationScope(string[] ldata)
         {
             double.TryParse(ldata[1], out dvalue);
-            frmTMain.evmeniaXPDRSDX.SetScope(true);
+            frmTMain.tpgeXPDRSDX.SetScope(true);
             // The offset is rounded to a whole number with halves moved away from zero, so 2.5
             // becomes 3 and -2.5 becomes -3.
-            frmTMain.evmeniaXPDRSDX.SetScopeInterrOffset(Math.Round(dvalue, 0, MidpointRounding.AwayFromZero));
+            frmTMain.tpgeXPDRSDX.SetScopeInterrOffset(Math.Round(dvalue, 0, MidpointRounding.AwayFromZero));
         }
 
         public static string InterrogationScopeQuery(string[] ldata)
         {
             // A trigger offset of zero is reported as CAL.
-            return "1," + (frmTMain.evmeniaXPDRSDX.numInterrTriggerOffset.Value == 0 ? "CAL" : frmTMain.evmeniaXPDRSDX.numInterrTriggerOffset.Value.ToString("0"));
+            return "1," + (frmTMain.tpgeXPDRSDX.numInterrTriggerOffset.Value == 0 ? "CAL" : frmTMain.tpgeXPDRSDX.numInterrTriggerOffset.Value.ToString("0"));
         }
         public static void InterrogationSMenuFormat(string[] ldata)
         {
             // The argument arrives still quoted. Only "HEX" or "HEXADECIMAL" selects hex, and
             // anything else, including unknown words, selects octal.
             if (string.Compare(ldata[1], "\"HEX\"") == 0 || string.Compare(ldata[1], "\"HEXADECIMAL\"") == 0)
-                frmTMain.evmeniaXPDRSDX.S1403SMENUFORMAT = "HEX";
-            else frmTMain.evmeniaXPDRSDX.S1403SMENUFORMAT = "OCT";
+                frmTMain.tpgeXPDRSDX.S1403SMENUFORMAT = "HEX";
+            else frmTMain.tpgeXPDRSDX.S1403SMENUFORMAT = "OCT";
         }
         public static string InterrogationSMenuFormatQuery()
         {
-            return frmTMain.evmeniaXPDRSDX.S1403SMENUFORMAT;
+            return frmTMain.tpgeXPDRSDX.S1403SMENUFORMAT;
         }
         public static void InterrogationSMenuGlobalAddress(string[] ldata)
         {
@@ -250,7 +250,7 @@ namespace PelsaDex
 
                     // The address is always stored as hex text, so octal input is converted before
                     // storing.
-                    frmTMain.evmeniaXPDRSDX.S1403GLOBALUSERADDRESS = frmTMain.mytools.StringOctaltoStringHex(ldata[1]).ToUpper();
+                    frmTMain.tpgeXPDRSDX.S1403GLOBALUSERADDRESS = frmTMain.mytools.StringOctaltoStringHex(ldata[1]).ToUpper();
                 }
             }
 
@@ -269,7 +269,7 @@ namespace PelsaDex
                         ldata[1] = "000000";
                     }
 
-                    frmTMain.evmeniaXPDRSDX.S1403GLOBALUSERADDRESS = ldata[1];
+                    frmTMain.tpgeXPDRSDX.S1403GLOBALUSERADDRESS = ldata[1];
                 }
             }
         }
@@ -352,24 +352,24 @@ namespace PelsaDex
             {
                 // In hex format the stored hex text is returned directly. In octal format it is
                 // reparsed and padded to 8 octal digits, so "000041" gives "#Q00000101".
-                if (string.Compare(frmTMain.evmeniaXPDRSDX.S1403SMENUFORMAT, "HEX") == 0) return "#H" + frmTMain.evmeniaXPDRSDX.S1403GLOBALUSERADDRESS;
+                if (string.Compare(frmTMain.tpgeXPDRSDX.S1403SMENUFORMAT, "HEX") == 0) return "#H" + frmTMain.tpgeXPDRSDX.S1403GLOBALUSERADDRESS;
                 else
                 {
-                    x = UInt32.Parse(frmTMain.evmeniaXPDRSDX.S1403GLOBALUSERADDRESS, System.Globalization.NumberStyles.HexNumber);
+                    x = UInt32.Parse(frmTMain.tpgeXPDRSDX.S1403GLOBALUSERADDRESS, System.Globalization.NumberStyles.HexNumber);
                     return "#Q" + Convert.ToString(x, 8).PadLeft(8, '0');
                 }
             }
             //对handle中inter章节后的数据进行查找
             else
             {
-                if (string.Compare(frmTMain.evmeniaXPDRSDX.S1403SMENUFORMAT, "HEX") == 0)
+                if (string.Compare(frmTMain.tpgeXPDRSDX.S1403SMENUFORMAT, "HEX") == 0)
                 {
                     // This is the default when no DF11 row with a positive value exists.
                     message = "#H000000";
 
                     // Rows of table 20 are scanned in order, and the last DF11 row whose column 6
                     // is above zero wins.
-                    foreach (DataRow row in frmTMain.evmeniaXPDRSDX.dataSetSDX.Tables[20].Rows)
+                    foreach (DataRow row in frmTMain.tpgeXPDRSDX.dataSetSDX.Tables[20].Rows)
                     {
                         string srow = (string)row.ItemArray[1];
                         //inter一次后，源地址会置为16次integliation后的xpdr，如果之后进行其他获取组地区的操作，无法准确返回，所以加判断DF11
@@ -386,7 +386,7 @@ namespace PelsaDex
                 {
                     message = "#Q00000000";
 
-                    foreach (DataRow row in frmTMain.evmeniaXPDRSDX.dataSetSDX.Tables[20].Rows)
+                    foreach (DataRow row in frmTMain.tpgeXPDRSDX.dataSetSDX.Tables[20].Rows)
                     {
                         string srow = (string)row.ItemArray[1];
                         if (srow.Contains("DF11"))
@@ -406,7 +406,7 @@ namespace PelsaDex
             uint x;
             if (string.Compare(ldata[1], "\"USER\"") == 0)
             {
-                if (string.Compare(frmTMain.evmeniaXPDRSDX.S1403SMENUFORMAT, "HEX") == 0) return "#H" + S1403UserAPXOr;
+                if (string.Compare(frmTMain.tpgeXPDRSDX.S1403SMENUFORMAT, "HEX") == 0) return "#H" + S1403UserAPXOr;
                 else
                 {
                     // The stored APXOR value is hex text, so octal replies reparse it and pad it
@@ -418,7 +418,7 @@ namespace PelsaDex
             //对handle中inter章节后的数据进行查找
             else
             {
-                if (string.Compare(frmTMain.evmeniaXPDRSDX.S1403SMENUFORMAT, "HEX") == 0) return "#H" + S1403XPDRAPXOr;
+                if (string.Compare(frmTMain.tpgeXPDRSDX.S1403SMENUFORMAT, "HEX") == 0) return "#H" + S1403XPDRAPXOr;
                 else
                 {
                     x = UInt32.Parse(S1403XPDRAPXOr, System.Globalization.NumberStyles.HexNumber);

@@ -33,43 +33,43 @@ namespace PelsaDex
             {
                 case (int)TestType.MaxPower:
                     // All six generators get the same power level from numPower.
-                    double[] temp3 = new double[] { evmeniaXPDRSDX.numPower.Value, evmeniaXPDRSDX.numPower.Value,
-                    evmeniaXPDRSDX.numPower.Value, evmeniaXPDRSDX.numPower.Value,
-                    evmeniaXPDRSDX.numPower.Value, evmeniaXPDRSDX.numPower.Value};
+                    double[] temp3 = new double[] { tpgeXPDRSDX.numPower.Value, tpgeXPDRSDX.numPower.Value,
+                    tpgeXPDRSDX.numPower.Value, tpgeXPDRSDX.numPower.Value,
+                    tpgeXPDRSDX.numPower.Value, tpgeXPDRSDX.numPower.Value};
                     // The power mode index falls back to 0 when no power mode is selected. The
                     // check on SelectedIndex also covers a cleared selection, which reports -1.
-                    SetXPDRGensPower(temp3, (evmeniaXPDRSDX.cboPMode.SelectedItem != null && evmeniaXPDRSDX.cboPMode.SelectedIndex >= 0) ? evmeniaXPDRSDX.cboPMode.SelectedIndex : 0);
+                    SetXPDRGensPower(temp3, (tpgeXPDRSDX.cboPMode.SelectedItem != null && tpgeXPDRSDX.cboPMode.SelectedIndex >= 0) ? tpgeXPDRSDX.cboPMode.SelectedIndex : 0);
 
                     // Frequency
-                    evmeniaTransponder.SetFrequency("Gen A", evmeniaXPDRSDX.numFreq.Value);
-                    evmeniaTransponder.SetFrequency("Gen B", evmeniaXPDRSDX.numFreq.Value);
-                    evmeniaTransponder.SetFrequency("Gen C", evmeniaXPDRSDX.numFreq.Value);
-                    evmeniaTransponder.SetFrequency("Gen D", evmeniaXPDRSDX.numFreq.Value);
-                    evmeniaTransponder.SetFrequency("Gen E", evmeniaXPDRSDX.numFreq.Value);
-                    evmeniaTransponder.SetFrequency("Gen F", evmeniaXPDRSDX.numFreq.Value);
+                    tpgeTransponder.SetFrequency("Gen A", tpgeXPDRSDX.numFreq.Value);
+                    tpgeTransponder.SetFrequency("Gen B", tpgeXPDRSDX.numFreq.Value);
+                    tpgeTransponder.SetFrequency("Gen C", tpgeXPDRSDX.numFreq.Value);
+                    tpgeTransponder.SetFrequency("Gen D", tpgeXPDRSDX.numFreq.Value);
+                    tpgeTransponder.SetFrequency("Gen E", tpgeXPDRSDX.numFreq.Value);
+                    tpgeTransponder.SetFrequency("Gen F", tpgeXPDRSDX.numFreq.Value);
                     break;
                 case (int)TestType.PulseSpacingA1_03dB3:
 
 
                     // This test always uses power mode 0, whatever the combo box shows, unlike
                     // MaxPower and the minimum operating power test.
-                    SetXPDRGensPower(new double[] {evmeniaXPDRSDX.numPower.Value, evmeniaXPDRSDX.numPower.Value,
-                    evmeniaXPDRSDX.numPower.Value, evmeniaXPDRSDX.numPower.Value,
-                    evmeniaXPDRSDX.numPower.Value, evmeniaXPDRSDX.numPower.Value}, 0);
+                    SetXPDRGensPower(new double[] {tpgeXPDRSDX.numPower.Value, tpgeXPDRSDX.numPower.Value,
+                    tpgeXPDRSDX.numPower.Value, tpgeXPDRSDX.numPower.Value,
+                    tpgeXPDRSDX.numPower.Value, tpgeXPDRSDX.numPower.Value}, 0);
 
                     // Frequency
-                    evmeniaTransponder.SetFrequency("Gen A", evmeniaXPDRSDX.numFreq.Value);
-                    evmeniaTransponder.SetFrequency("Gen B", evmeniaXPDRSDX.numFreq.Value);
-                    evmeniaTransponder.SetFrequency("Gen C", evmeniaXPDRSDX.numFreq.Value);
-                    evmeniaTransponder.SetFrequency("Gen D", evmeniaXPDRSDX.numFreq.Value);
-                    evmeniaTransponder.SetFrequency("Gen E", evmeniaXPDRSDX.numFreq.Value);
-                    evmeniaTransponder.SetFrequency("Gen F", evmeniaXPDRSDX.numFreq.Value);
+                    tpgeTransponder.SetFrequency("Gen A", tpgeXPDRSDX.numFreq.Value);
+                    tpgeTransponder.SetFrequency("Gen B", tpgeXPDRSDX.numFreq.Value);
+                    tpgeTransponder.SetFrequency("Gen C", tpgeXPDRSDX.numFreq.Value);
+                    tpgeTransponder.SetFrequency("Gen D", tpgeXPDRSDX.numFreq.Value);
+                    tpgeTransponder.SetFrequency("Gen E", tpgeXPDRSDX.numFreq.Value);
+                    tpgeTransponder.SetFrequency("Gen F", tpgeXPDRSDX.numFreq.Value);
                     break;
                 case (int)TestType.MinimumOperatingPowerA1A2_03dB3:
                     // Row 0 and row 1 of the transmitter grid are both read. With fewer than two
                     // rows, this test sets neither power nor frequency, and the generators keep
                     // whatever they had before.
-                    if (evmeniaXPDRSDX.dgdTransmitter.Rows.Count >= 2)
+                    if (tpgeXPDRSDX.dgdTransmitter.Rows.Count >= 2)
                     {
                         // Grid column 4 holds the power levels. Row 0 feeds the first two
                         // generators and row 1 feeds the next two. A cell that does not parse as a
@@ -77,40 +77,40 @@ namespace PelsaDex
                         // generators get IgnoredPowerLevel, so only four generators are driven in
                         // this test.
                         double[] temp = new double[] {
-                            double.TryParse(evmeniaXPDRSDX.dgdTransmitter[4, 0].Value.ToString(), out f) ? f : evmeniaXPDRSDX.numPower.Range.Minimum,
-                            double.TryParse(evmeniaXPDRSDX.dgdTransmitter[4, 0].Value.ToString(), out f) ? f : evmeniaXPDRSDX.numPower.Range.Minimum,
-                            double.TryParse(evmeniaXPDRSDX.dgdTransmitter[4, 1].Value.ToString(), out f) ? f : evmeniaXPDRSDX.numPower.Range.Minimum,
-                            double.TryParse(evmeniaXPDRSDX.dgdTransmitter[4, 1].Value.ToString(), out f) ? f : evmeniaXPDRSDX.numPower.Range.Minimum,
+                            double.TryParse(tpgeXPDRSDX.dgdTransmitter[4, 0].Value.ToString(), out f) ? f : tpgeXPDRSDX.numPower.Range.Minimum,
+                            double.TryParse(tpgeXPDRSDX.dgdTransmitter[4, 0].Value.ToString(), out f) ? f : tpgeXPDRSDX.numPower.Range.Minimum,
+                            double.TryParse(tpgeXPDRSDX.dgdTransmitter[4, 1].Value.ToString(), out f) ? f : tpgeXPDRSDX.numPower.Range.Minimum,
+                            double.TryParse(tpgeXPDRSDX.dgdTransmitter[4, 1].Value.ToString(), out f) ? f : tpgeXPDRSDX.numPower.Range.Minimum,
                             mytools.IgnoredPowerLevel, mytools.IgnoredPowerLevel
                         };
-                        SetXPDRGensPower(temp, (evmeniaXPDRSDX.cboPMode.SelectedItem != null && evmeniaXPDRSDX.cboPMode.SelectedIndex >= 0) ? evmeniaXPDRSDX.cboPMode.SelectedIndex : 0);
+                        SetXPDRGensPower(temp, (tpgeXPDRSDX.cboPMode.SelectedItem != null && tpgeXPDRSDX.cboPMode.SelectedIndex >= 0) ? tpgeXPDRSDX.cboPMode.SelectedIndex : 0);
 
                         // Frequency
-                        evmeniaTransponder.SetFrequency(mytools.LowPowerGenerators[0], (double.TryParse(evmeniaXPDRSDX.dgdTransmitter[5, 0].Value.ToString(), out f) ? f : 1030));
-                        evmeniaTransponder.SetFrequency(mytools.LowPowerGenerators[1], (double.TryParse(evmeniaXPDRSDX.dgdTransmitter[5, 0].Value.ToString(), out f) ? f : 1030));
-                        evmeniaTransponder.SetFrequency(mytools.LowPowerGenerators[2], (double.TryParse(evmeniaXPDRSDX.dgdTransmitter[5, 1].Value.ToString(), out f) ? f : 1030));
-                        evmeniaTransponder.SetFrequency(mytools.LowPowerGenerators[3], (double.TryParse(evmeniaXPDRSDX.dgdTransmitter[5, 1].Value.ToString(), out f) ? f : 1030));
+                        tpgeTransponder.SetFrequency(mytools.LowPowerGenerators[0], (double.TryParse(tpgeXPDRSDX.dgdTransmitter[5, 0].Value.ToString(), out f) ? f : 1030));
+                        tpgeTransponder.SetFrequency(mytools.LowPowerGenerators[1], (double.TryParse(tpgeXPDRSDX.dgdTransmitter[5, 0].Value.ToString(), out f) ? f : 1030));
+                        tpgeTransponder.SetFrequency(mytools.LowPowerGenerators[2], (double.TryParse(tpgeXPDRSDX.dgdTransmitter[5, 1].Value.ToString(), out f) ? f : 1030));
+                        tpgeTransponder.SetFrequency(mytools.LowPowerGenerators[3], (double.TryParse(tpgeXPDRSDX.dgdTransmitter[5, 1].Value.ToString(), out f) ? f : 1030));
                     }
                     break;
                 case (int)TestType.Sensitivity3or4dB3:
                     // Only frequencies are set for this test. Generator power is left as it
                     // already was.
-                    evmeniaTransponder.SetFrequency("Gen A", evmeniaXPDRSDX.numFreq.Value);
-                    evmeniaTransponder.SetFrequency("Gen B", evmeniaXPDRSDX.numFreq.Value);
-                    evmeniaTransponder.SetFrequency("Gen C", evmeniaXPDRSDX.numFreq.Value);
-                    evmeniaTransponder.SetFrequency("Gen D", evmeniaXPDRSDX.numFreq.Value);
-                    evmeniaTransponder.SetFrequency("Gen E", evmeniaXPDRSDX.numFreq.Value);
-                    evmeniaTransponder.SetFrequency("Gen F", evmeniaXPDRSDX.numFreq.Value);
+                    tpgeTransponder.SetFrequency("Gen A", tpgeXPDRSDX.numFreq.Value);
+                    tpgeTransponder.SetFrequency("Gen B", tpgeXPDRSDX.numFreq.Value);
+                    tpgeTransponder.SetFrequency("Gen C", tpgeXPDRSDX.numFreq.Value);
+                    tpgeTransponder.SetFrequency("Gen D", tpgeXPDRSDX.numFreq.Value);
+                    tpgeTransponder.SetFrequency("Gen E", tpgeXPDRSDX.numFreq.Value);
+                    tpgeTransponder.SetFrequency("Gen F", tpgeXPDRSDX.numFreq.Value);
                     break;
                 case (int)TestType.FalseReplyDward:
                     // As with the sensitivity test, only the six frequencies are written here and
                     // power is untouched.
-                    evmeniaTransponder.SetFrequency("Gen A", evmeniaXPDRSDX.numFreq.Value);
-                    evmeniaTransponder.SetFrequency("Gen B", evmeniaXPDRSDX.numFreq.Value);
-                    evmeniaTransponder.SetFrequency("Gen C", evmeniaXPDRSDX.numFreq.Value);
-                    evmeniaTransponder.SetFrequency("Gen D", evmeniaXPDRSDX.numFreq.Value);
-                    evmeniaTransponder.SetFrequency("Gen E", evmeniaXPDRSDX.numFreq.Value);
-                    evmeniaTransponder.SetFrequency("Gen F", evmeniaXPDRSDX.numFreq.Value);
+                    tpgeTransponder.SetFrequency("Gen A", tpgeXPDRSDX.numFreq.Value);
+                    tpgeTransponder.SetFrequency("Gen B", tpgeXPDRSDX.numFreq.Value);
+                    tpgeTransponder.SetFrequency("Gen C", tpgeXPDRSDX.numFreq.Value);
+                    tpgeTransponder.SetFrequency("Gen D", tpgeXPDRSDX.numFreq.Value);
+                    tpgeTransponder.SetFrequency("Gen E", tpgeXPDRSDX.numFreq.Value);
+                    tpgeTransponder.SetFrequency("Gen F", tpgeXPDRSDX.numFreq.Value);
                     break;
 
             }
@@ -124,85 +124,85 @@ namespace PelsaDex
             this.Cursor = Cursors.WaitCursor;
             DataRow row;
             //XS-2XPDR-300a UPDATE
-            row = evmeniaTransponder.dataSetXPDRMain.Tables[0].Rows[0];
+            row = tpgeTransponder.dataSetXPDRMain.Tables[0].Rows[0];
             // BeginEdit and EndEdit group each row's assignments into one edit, so bound controls
             // see the finished row rather than each column change in turn.
             row.BeginEdit();
             // Table 0 does not map column for column. Menu columns 0, 1 and 4 go to main columns
             // 0, 2 and 7. Keep this mapping the same as the reverse one in
             // UpdateXPDRSettingFromMainScreen, or a round trip will move values between fields.
-            row[0] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[0].Rows[0][0];
-            row[2] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[0].Rows[0][1];
-            row[7] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[0].Rows[0][4];
+            row[0] = tpgeXPDRSettings.datasetXPDRMenu.Tables[0].Rows[0][0];
+            row[2] = tpgeXPDRSettings.datasetXPDRMenu.Tables[0].Rows[0][1];
+            row[7] = tpgeXPDRSettings.datasetXPDRMenu.Tables[0].Rows[0][4];
             row.EndEdit();
-            row = evmeniaTransponder.dataSetXPDRMain.Tables[1].Rows[0];
+            row = tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0];
             row.BeginEdit();
             // For tables 1 to 6, only columns 0 to 7 are copied from the menu. The reverse
             // direction copies columns 0 to 9, so columns 8 and 9 only ever flow from main to
             // menu.
-            row[0] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][0];
-            row[1] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][1];
-            row[2] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][2];
-            row[3] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][3];
-            row[4] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][4];
-            row[5] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][5];
-            row[6] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][6];
-            row[7] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][7];
+            row[0] = tpgeXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][0];
+            row[1] = tpgeXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][1];
+            row[2] = tpgeXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][2];
+            row[3] = tpgeXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][3];
+            row[4] = tpgeXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][4];
+            row[5] = tpgeXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][5];
+            row[6] = tpgeXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][6];
+            row[7] = tpgeXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][7];
             row.EndEdit();
-            row = evmeniaTransponder.dataSetXPDRMain.Tables[2].Rows[0];
+            row = tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0];
             row.BeginEdit();
-            row[0] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][0];
-            row[1] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][1];
-            row[2] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][2];
-            row[3] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][3];
-            row[4] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][4];
-            row[5] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][5];
-            row[6] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][6];
-            row[7] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][7];
+            row[0] = tpgeXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][0];
+            row[1] = tpgeXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][1];
+            row[2] = tpgeXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][2];
+            row[3] = tpgeXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][3];
+            row[4] = tpgeXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][4];
+            row[5] = tpgeXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][5];
+            row[6] = tpgeXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][6];
+            row[7] = tpgeXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][7];
             row.EndEdit();
-            row = evmeniaTransponder.dataSetXPDRMain.Tables[3].Rows[0];
+            row = tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0];
             row.BeginEdit();
-            row[0] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][0];
-            row[1] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][1];
-            row[2] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][2];
-            row[3] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][3];
-            row[4] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][4];
-            row[5] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][5];
-            row[6] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][6];
-            row[7] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][7];
+            row[0] = tpgeXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][0];
+            row[1] = tpgeXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][1];
+            row[2] = tpgeXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][2];
+            row[3] = tpgeXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][3];
+            row[4] = tpgeXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][4];
+            row[5] = tpgeXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][5];
+            row[6] = tpgeXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][6];
+            row[7] = tpgeXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][7];
             row.EndEdit();
-            row = evmeniaTransponder.dataSetXPDRMain.Tables[4].Rows[0];
+            row = tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0];
             row.BeginEdit();
-            row[0] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][0];
-            row[1] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][1];
-            row[2] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][2];
-            row[3] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][3];
-            row[4] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][4];
-            row[5] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][5];
-            row[6] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][6];
-            row[7] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][7];
+            row[0] = tpgeXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][0];
+            row[1] = tpgeXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][1];
+            row[2] = tpgeXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][2];
+            row[3] = tpgeXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][3];
+            row[4] = tpgeXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][4];
+            row[5] = tpgeXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][5];
+            row[6] = tpgeXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][6];
+            row[7] = tpgeXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][7];
             row.EndEdit();
-            row = evmeniaTransponder.dataSetXPDRMain.Tables[5].Rows[0];
+            row = tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0];
             row.BeginEdit();
-            row[0] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][0];
-            row[1] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][1];
-            row[2] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][2];
-            row[3] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][3];
-            row[4] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][4];
-            row[5] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][5];
-            row[6] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][6];
-            row[7] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][7];
+            row[0] = tpgeXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][0];
+            row[1] = tpgeXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][1];
+            row[2] = tpgeXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][2];
+            row[3] = tpgeXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][3];
+            row[4] = tpgeXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][4];
+            row[5] = tpgeXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][5];
+            row[6] = tpgeXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][6];
+            row[7] = tpgeXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][7];
             row.EndEdit();
-            row = evmeniaTransponder.dataSetXPDRMain.Tables[6].Rows[0];
+            row = tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0];
             row.BeginEdit();
-            row[0] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][0];
-            row[1] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][1];
-            row[2] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][2];
-            row[3] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][3];
-            row[4] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][4];
-            row[5] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][5];
-            row[6] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][6];
-            row[7] = evmeniaXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][7];
+            row[0] = tpgeXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][0];
+            row[1] = tpgeXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][1];
+            row[2] = tpgeXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][2];
+            row[3] = tpgeXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][3];
+            row[4] = tpgeXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][4];
+            row[5] = tpgeXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][5];
+            row[6] = tpgeXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][6];
+            row[7] = tpgeXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][7];
             row.EndEdit();
             // The cursor goes back to Hand when touch controls are active and to Default
             // otherwise.
@@ -215,94 +215,94 @@ namespace PelsaDex
 
             DataRow row;
             //XS-2XPDR-300a UPDATE
-            row = evmeniaXPDRSettings.datasetXPDRMenu.Tables[0].Rows[0];
+            row = tpgeXPDRSettings.datasetXPDRMenu.Tables[0].Rows[0];
             row.BeginEdit();
             // This is the reverse of the table 0 mapping in UpdateXPDRSettingFromMenuScreen. Main
             // columns 0, 2 and 7 go to menu columns 0, 1 and 4.
-            row[0] = evmeniaTransponder.dataSetXPDRMain.Tables[0].Rows[0][0];
-            row[1] = evmeniaTransponder.dataSetXPDRMain.Tables[0].Rows[0][2];
-            row[4] = evmeniaTransponder.dataSetXPDRMain.Tables[0].Rows[0][7];
+            row[0] = tpgeTransponder.dataSetXPDRMain.Tables[0].Rows[0][0];
+            row[1] = tpgeTransponder.dataSetXPDRMain.Tables[0].Rows[0][2];
+            row[4] = tpgeTransponder.dataSetXPDRMain.Tables[0].Rows[0][7];
             row.EndEdit();
-            row = evmeniaXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0];
+            row = tpgeXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0];
             row.BeginEdit();
             // Columns 0 to 9 are copied here, two more than the menu-to-main direction. Both
             // datasets must have at least ten columns in tables 1 to 6, and Rows[0] must exist in
             // every table.
-            row[0] = evmeniaTransponder.dataSetXPDRMain.Tables[1].Rows[0][0];
-            row[1] = evmeniaTransponder.dataSetXPDRMain.Tables[1].Rows[0][1];
-            row[2] = evmeniaTransponder.dataSetXPDRMain.Tables[1].Rows[0][2];
-            row[3] = evmeniaTransponder.dataSetXPDRMain.Tables[1].Rows[0][3];
-            row[4] = evmeniaTransponder.dataSetXPDRMain.Tables[1].Rows[0][4];
-            row[5] = evmeniaTransponder.dataSetXPDRMain.Tables[1].Rows[0][5];
-            row[6] = evmeniaTransponder.dataSetXPDRMain.Tables[1].Rows[0][6];
-            row[7] = evmeniaTransponder.dataSetXPDRMain.Tables[1].Rows[0][7];
-            row[8] = evmeniaTransponder.dataSetXPDRMain.Tables[1].Rows[0][8];
-            row[9] = evmeniaTransponder.dataSetXPDRMain.Tables[1].Rows[0][9];
+            row[0] = tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][0];
+            row[1] = tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][1];
+            row[2] = tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][2];
+            row[3] = tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][3];
+            row[4] = tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][4];
+            row[5] = tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][5];
+            row[6] = tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][6];
+            row[7] = tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][7];
+            row[8] = tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][8];
+            row[9] = tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][9];
             row.EndEdit();
-            row = evmeniaXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0];
+            row = tpgeXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0];
             row.BeginEdit();
-            row[0] = evmeniaTransponder.dataSetXPDRMain.Tables[2].Rows[0][0];
-            row[1] = evmeniaTransponder.dataSetXPDRMain.Tables[2].Rows[0][1];
-            row[2] = evmeniaTransponder.dataSetXPDRMain.Tables[2].Rows[0][2];
-            row[3] = evmeniaTransponder.dataSetXPDRMain.Tables[2].Rows[0][3];
-            row[4] = evmeniaTransponder.dataSetXPDRMain.Tables[2].Rows[0][4];
-            row[5] = evmeniaTransponder.dataSetXPDRMain.Tables[2].Rows[0][5];
-            row[6] = evmeniaTransponder.dataSetXPDRMain.Tables[2].Rows[0][6];
-            row[7] = evmeniaTransponder.dataSetXPDRMain.Tables[2].Rows[0][7];
-            row[8] = evmeniaTransponder.dataSetXPDRMain.Tables[2].Rows[0][8];
-            row[9] = evmeniaTransponder.dataSetXPDRMain.Tables[2].Rows[0][9];
+            row[0] = tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][0];
+            row[1] = tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][1];
+            row[2] = tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][2];
+            row[3] = tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][3];
+            row[4] = tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][4];
+            row[5] = tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][5];
+            row[6] = tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][6];
+            row[7] = tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][7];
+            row[8] = tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][8];
+            row[9] = tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][9];
             row.EndEdit();
-            row = evmeniaXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0];
+            row = tpgeXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0];
             row.BeginEdit();
-            row[0] = evmeniaTransponder.dataSetXPDRMain.Tables[3].Rows[0][0];
-            row[1] = evmeniaTransponder.dataSetXPDRMain.Tables[3].Rows[0][1];
-            row[2] = evmeniaTransponder.dataSetXPDRMain.Tables[3].Rows[0][2];
-            row[3] = evmeniaTransponder.dataSetXPDRMain.Tables[3].Rows[0][3];
-            row[4] = evmeniaTransponder.dataSetXPDRMain.Tables[3].Rows[0][4];
-            row[5] = evmeniaTransponder.dataSetXPDRMain.Tables[3].Rows[0][5];
-            row[6] = evmeniaTransponder.dataSetXPDRMain.Tables[3].Rows[0][6];
-            row[7] = evmeniaTransponder.dataSetXPDRMain.Tables[3].Rows[0][7];
-            row[8] = evmeniaTransponder.dataSetXPDRMain.Tables[3].Rows[0][8];
-            row[9] = evmeniaTransponder.dataSetXPDRMain.Tables[3].Rows[0][9];
+            row[0] = tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][0];
+            row[1] = tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][1];
+            row[2] = tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][2];
+            row[3] = tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][3];
+            row[4] = tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][4];
+            row[5] = tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][5];
+            row[6] = tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][6];
+            row[7] = tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][7];
+            row[8] = tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][8];
+            row[9] = tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][9];
             row.EndEdit();
-            row = evmeniaXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0];
+            row = tpgeXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0];
             row.BeginEdit();
-            row[0] = evmeniaTransponder.dataSetXPDRMain.Tables[4].Rows[0][0];
-            row[1] = evmeniaTransponder.dataSetXPDRMain.Tables[4].Rows[0][1];
-            row[2] = evmeniaTransponder.dataSetXPDRMain.Tables[4].Rows[0][2];
-            row[3] = evmeniaTransponder.dataSetXPDRMain.Tables[4].Rows[0][3];
-            row[4] = evmeniaTransponder.dataSetXPDRMain.Tables[4].Rows[0][4];
-            row[5] = evmeniaTransponder.dataSetXPDRMain.Tables[4].Rows[0][5];
-            row[6] = evmeniaTransponder.dataSetXPDRMain.Tables[4].Rows[0][6];
-            row[7] = evmeniaTransponder.dataSetXPDRMain.Tables[4].Rows[0][7];
-            row[8] = evmeniaTransponder.dataSetXPDRMain.Tables[4].Rows[0][8];
-            row[9] = evmeniaTransponder.dataSetXPDRMain.Tables[4].Rows[0][9];
+            row[0] = tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][0];
+            row[1] = tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][1];
+            row[2] = tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][2];
+            row[3] = tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][3];
+            row[4] = tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][4];
+            row[5] = tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][5];
+            row[6] = tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][6];
+            row[7] = tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][7];
+            row[8] = tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][8];
+            row[9] = tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][9];
             row.EndEdit();
-            row = evmeniaXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0];
+            row = tpgeXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0];
             row.BeginEdit();
-            row[0] = evmeniaTransponder.dataSetXPDRMain.Tables[5].Rows[0][0];
-            row[1] = evmeniaTransponder.dataSetXPDRMain.Tables[5].Rows[0][1];
-            row[2] = evmeniaTransponder.dataSetXPDRMain.Tables[5].Rows[0][2];
-            row[3] = evmeniaTransponder.dataSetXPDRMain.Tables[5].Rows[0][3];
-            row[4] = evmeniaTransponder.dataSetXPDRMain.Tables[5].Rows[0][4];
-            row[5] = evmeniaTransponder.dataSetXPDRMain.Tables[5].Rows[0][5];
-            row[6] = evmeniaTransponder.dataSetXPDRMain.Tables[5].Rows[0][6];
-            row[7] = evmeniaTransponder.dataSetXPDRMain.Tables[5].Rows[0][7];
-            row[8] = evmeniaTransponder.dataSetXPDRMain.Tables[5].Rows[0][8];
-            row[9] = evmeniaTransponder.dataSetXPDRMain.Tables[5].Rows[0][9];
+            row[0] = tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][0];
+            row[1] = tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][1];
+            row[2] = tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][2];
+            row[3] = tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][3];
+            row[4] = tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][4];
+            row[5] = tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][5];
+            row[6] = tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][6];
+            row[7] = tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][7];
+            row[8] = tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][8];
+            row[9] = tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][9];
             row.EndEdit();
-            row = evmeniaXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0];
+            row = tpgeXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0];
             row.BeginEdit();
-            row[0] = evmeniaTransponder.dataSetXPDRMain.Tables[6].Rows[0][0];
-            row[1] = evmeniaTransponder.dataSetXPDRMain.Tables[6].Rows[0][1];
-            row[2] = evmeniaTransponder.dataSetXPDRMain.Tables[6].Rows[0][2];
-            row[3] = evmeniaTransponder.dataSetXPDRMain.Tables[6].Rows[0][3];
-            row[4] = evmeniaTransponder.dataSetXPDRMain.Tables[6].Rows[0][4];
-            row[5] = evmeniaTransponder.dataSetXPDRMain.Tables[6].Rows[0][5];
-            row[6] = evmeniaTransponder.dataSetXPDRMain.Tables[6].Rows[0][6];
-            row[7] = evmeniaTransponder.dataSetXPDRMain.Tables[6].Rows[0][7];
-            row[8] = evmeniaTransponder.dataSetXPDRMain.Tables[6].Rows[0][8];
-            row[9] = evmeniaTransponder.dataSetXPDRMain.Tables[6].Rows[0][9];
+            row[0] = tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][0];
+            row[1] = tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][1];
+            row[2] = tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][2];
+            row[3] = tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][3];
+            row[4] = tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][4];
+            row[5] = tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][5];
+            row[6] = tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][6];
+            row[7] = tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][7];
+            row[8] = tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][8];
+            row[9] = tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][9];
             row.EndEdit();
             // The non-short-circuit | makes this true unless a scenario is running and that
             // scenario is VHFAntCalCheck. Only during that scenario is the antenna power switch
@@ -317,7 +317,7 @@ namespace PelsaDex
                     // The switch setting comes from main table 0 column 7. That is the same cell
                     // copied to menu column 4 above, so the menu and the hardware switch agree
                     // after this call.
-                    SetAntennaPowerSwitch((byte)mytools.GetAntennaPowerSwitch(evmeniaTransponder.dataSetXPDRMain.Tables[0].Rows[0][7].ToString()));
+                    SetAntennaPowerSwitch((byte)mytools.GetAntennaPowerSwitch(tpgeTransponder.dataSetXPDRMain.Tables[0].Rows[0][7].ToString()));
                 }
             }
 
@@ -335,25 +335,25 @@ namespace PelsaDex
             {
                 case eScenarioType.XPDRAntCalCheck:
 
-                    row = evmeniaTransponder.dataSetXPDRMain.Tables[1].Rows[0];
+                    row = tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0];
                     row.BeginEdit();
                     // Is7000 picks between the TxPaths table, indexed by Path, and the
                     // TTG5000TxPaths table, indexed by XPDRTxPath. Both index enums must stay in
                     // step with their tables.
                     row[2] = (mytools.Is7000(TxReleaseNumber)) ? mytools.TxPaths[(int)Path.path5] : mytools.TTG5000TxPaths[(int)XPDRTxPath.Path1];
                     row.EndEdit();
-                    row = evmeniaTransponder.dataSetXPDRMain.Tables[2].Rows[0];
+                    row = tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0];
                     row.BeginEdit();
                     row[2] = (mytools.Is7000(TxReleaseNumber)) ? mytools.TxPaths[(int)Path.path5] : mytools.TTG5000TxPaths[(int)XPDRTxPath.Path1];
                     row.EndEdit();
-                    row = evmeniaTransponder.dataSetXPDRMain.Tables[3].Rows[0];
+                    row = tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0];
                     row.BeginEdit();
                     // For the transponder antenna check, tables 3 and 4 go to a second path
                     // (path10 or Path2), while tables 1 and 2 share the first. Only column 2 of
                     // each table changes, and tables 0, 5 and 6 are never touched.
                     row[2] = (mytools.Is7000(TxReleaseNumber)) ? mytools.TxPaths[(int)Path.path10] : mytools.TTG5000TxPaths[(int)XPDRTxPath.Path2];
                     row.EndEdit();
-                    row = evmeniaTransponder.dataSetXPDRMain.Tables[4].Rows[0];
+                    row = tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0];
                     row.BeginEdit();
                     row[2] = (mytools.Is7000(TxReleaseNumber)) ? mytools.TxPaths[(int)Path.path10] : mytools.TTG5000TxPaths[(int)XPDRTxPath.Path2];
                     row.EndEdit();
@@ -362,19 +362,19 @@ namespace PelsaDex
                 // type leaves the paths as they were.
                 case eScenarioType.VHFLowPowerCalCheck:
                 case eScenarioType.VHFAntCheck:
-                    row = evmeniaTransponder.dataSetXPDRMain.Tables[1].Rows[0];
+                    row = tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0];
                     row.BeginEdit();
                     row[2] = (mytools.Is7000(TxReleaseNumber)) ? mytools.TxPaths[(int)Path.path5] : mytools.TTG5000TxPaths[(int)XPDRTxPath.Path1];
                     row.EndEdit();
-                    row = evmeniaTransponder.dataSetXPDRMain.Tables[2].Rows[0];
+                    row = tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0];
                     row.BeginEdit();
                     row[2] = (mytools.Is7000(TxReleaseNumber)) ? mytools.TxPaths[(int)Path.path5] : mytools.TTG5000TxPaths[(int)XPDRTxPath.Path1];
                     row.EndEdit();
-                    row = evmeniaTransponder.dataSetXPDRMain.Tables[3].Rows[0];
+                    row = tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0];
                     row.BeginEdit();
                     row[2] = (mytools.Is7000(TxReleaseNumber)) ? mytools.TxPaths[(int)Path.path5] : mytools.TTG5000TxPaths[(int)XPDRTxPath.Path1];
                     row.EndEdit();
-                    row = evmeniaTransponder.dataSetXPDRMain.Tables[4].Rows[0];
+                    row = tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0];
                     row.BeginEdit();
                     row[2] = (mytools.Is7000(TxReleaseNumber)) ? mytools.TxPaths[(int)Path.path5] : mytools.TTG5000TxPaths[(int)XPDRTxPath.Path1];
                     row.EndEdit();

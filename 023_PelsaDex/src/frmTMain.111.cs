@@ -26,7 +26,7 @@ namespace PelsaDex
 			// Full handling needs a non-negative index, a non-empty api part and no page load in
 			// progress. Otherwise the else branch only mirrors the switch into the controls and
 			// the flag table, with no main-table write and no signal command.
-			if (index >= 0 && api.Length > 0 && !evmeniaXPDRSettings.LoadingPage)
+			if (index >= 0 && api.Length > 0 && !tpgeXPDRSettings.LoadingPage)
 			{
 				// The bound and unbound paths both store the switch state in column 7 of settings
 				// table generator+1. Bound switches do it through their binding; unbound ones are
@@ -44,110 +44,110 @@ namespace PelsaDex
 					switch (idx)
 					{
 						case 0:
-							((Control)evmeniaXPDRSettings.numSignalAFreq).Enabled = tgl.Value;
-							((Control)evmeniaXPDRSettings.swhSignalAModulation).Enabled = tgl.Value;
-							evmeniaXPDRSettings.cboSignalAPath.Enabled = tgl.Value;
-							((Control)evmeniaXPDRSettings.swhSignalAExtMod).Enabled = tgl.Value;
-							((Control)evmeniaXPDRSettings.numSignalAPower).Enabled = tgl.Value;
-							evmeniaXPDRSettings.cboSignalARiseFall.Enabled = tgl.Value;
+							((Control)tpgeXPDRSettings.numSignalAFreq).Enabled = tgl.Value;
+							((Control)tpgeXPDRSettings.swhSignalAModulation).Enabled = tgl.Value;
+							tpgeXPDRSettings.cboSignalAPath.Enabled = tgl.Value;
+							((Control)tpgeXPDRSettings.swhSignalAExtMod).Enabled = tgl.Value;
+							((Control)tpgeXPDRSettings.numSignalAPower).Enabled = tgl.Value;
+							tpgeXPDRSettings.cboSignalARiseFall.Enabled = tgl.Value;
 
 							// Columns 0..5 of row 0 are one enable flag per setting control, set
 							// in the same order as the controls above. Row 0 must exist or
 							// indexing throws.
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][0] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][1] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][2] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][3] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][4] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][5] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][0] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][1] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][2] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][3] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][4] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][5] = tgl.Value;
 							// Committing right away leaves the flag row Unchanged, so these writes
 							// never show as pending edits.
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[8].AcceptChanges();
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[8].AcceptChanges();
 
 							break;
 						case 1:
-							((Control)evmeniaXPDRSettings.numSignalBFreq).Enabled = tgl.Value;
-							((Control)evmeniaXPDRSettings.swhSignalBModulation).Enabled = tgl.Value;
-							evmeniaXPDRSettings.cboSignalBPath.Enabled = tgl.Value;
-							((Control)evmeniaXPDRSettings.swhSignalBExtMod).Enabled = tgl.Value;
-							((Control)evmeniaXPDRSettings.numSignalBPower).Enabled = tgl.Value;
-							evmeniaXPDRSettings.cboSignalBRiseFall.Enabled = tgl.Value;
+							((Control)tpgeXPDRSettings.numSignalBFreq).Enabled = tgl.Value;
+							((Control)tpgeXPDRSettings.swhSignalBModulation).Enabled = tgl.Value;
+							tpgeXPDRSettings.cboSignalBPath.Enabled = tgl.Value;
+							((Control)tpgeXPDRSettings.swhSignalBExtMod).Enabled = tgl.Value;
+							((Control)tpgeXPDRSettings.numSignalBPower).Enabled = tgl.Value;
+							tpgeXPDRSettings.cboSignalBRiseFall.Enabled = tgl.Value;
 
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][0] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][1] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][2] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][3] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][4] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][5] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[9].AcceptChanges();
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][0] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][1] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][2] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][3] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][4] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][5] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[9].AcceptChanges();
 
 							break;
 						case 2:
-							((Control)evmeniaXPDRSettings.numSignalCFreq).Enabled = tgl.Value;
-							((Control)evmeniaXPDRSettings.swhSignalCModulation).Enabled = tgl.Value;
-							evmeniaXPDRSettings.cboSignalCPath.Enabled = tgl.Value;
-							((Control)evmeniaXPDRSettings.swhSignalCExtMod).Enabled = tgl.Value;
-							((Control)evmeniaXPDRSettings.numSignalCPower).Enabled = tgl.Value;
-							evmeniaXPDRSettings.cboSignalCRiseFall.Enabled = tgl.Value;
+							((Control)tpgeXPDRSettings.numSignalCFreq).Enabled = tgl.Value;
+							((Control)tpgeXPDRSettings.swhSignalCModulation).Enabled = tgl.Value;
+							tpgeXPDRSettings.cboSignalCPath.Enabled = tgl.Value;
+							((Control)tpgeXPDRSettings.swhSignalCExtMod).Enabled = tgl.Value;
+							((Control)tpgeXPDRSettings.numSignalCPower).Enabled = tgl.Value;
+							tpgeXPDRSettings.cboSignalCRiseFall.Enabled = tgl.Value;
 
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][0] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][1] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][2] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][3] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][4] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][5] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[10].AcceptChanges();
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][0] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][1] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][2] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][3] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][4] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][5] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[10].AcceptChanges();
 
 							break;
 						case 3:
-							((Control)evmeniaXPDRSettings.numSignalDFreq).Enabled = tgl.Value;
-							((Control)evmeniaXPDRSettings.swhSignalDModulation).Enabled = tgl.Value;
-							evmeniaXPDRSettings.cboSignalDPath.Enabled = tgl.Value;
-							((Control)evmeniaXPDRSettings.swhSignalDExtMod).Enabled = tgl.Value;
-							((Control)evmeniaXPDRSettings.numSignalDPower).Enabled = tgl.Value;
-							evmeniaXPDRSettings.cboSignalDRiseFall.Enabled = tgl.Value;
+							((Control)tpgeXPDRSettings.numSignalDFreq).Enabled = tgl.Value;
+							((Control)tpgeXPDRSettings.swhSignalDModulation).Enabled = tgl.Value;
+							tpgeXPDRSettings.cboSignalDPath.Enabled = tgl.Value;
+							((Control)tpgeXPDRSettings.swhSignalDExtMod).Enabled = tgl.Value;
+							((Control)tpgeXPDRSettings.numSignalDPower).Enabled = tgl.Value;
+							tpgeXPDRSettings.cboSignalDRiseFall.Enabled = tgl.Value;
 
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][0] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][1] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][2] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][3] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][4] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][5] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[11].AcceptChanges();
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][0] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][1] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][2] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][3] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][4] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][5] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[11].AcceptChanges();
 
 							break;
 						case 4:
-							((Control)evmeniaXPDRSettings.numSignalEFreq).Enabled = tgl.Value;
-							((Control)evmeniaXPDRSettings.swhSignalEModulation).Enabled = tgl.Value;
-							evmeniaXPDRSettings.cboSignalEPath.Enabled = tgl.Value;
-							((Control)evmeniaXPDRSettings.swhSignalEExtMod).Enabled = tgl.Value;
-							((Control)evmeniaXPDRSettings.numSignalEPower).Enabled = tgl.Value;
-							evmeniaXPDRSettings.cboSignalERiseFall.Enabled = tgl.Value;
+							((Control)tpgeXPDRSettings.numSignalEFreq).Enabled = tgl.Value;
+							((Control)tpgeXPDRSettings.swhSignalEModulation).Enabled = tgl.Value;
+							tpgeXPDRSettings.cboSignalEPath.Enabled = tgl.Value;
+							((Control)tpgeXPDRSettings.swhSignalEExtMod).Enabled = tgl.Value;
+							((Control)tpgeXPDRSettings.numSignalEPower).Enabled = tgl.Value;
+							tpgeXPDRSettings.cboSignalERiseFall.Enabled = tgl.Value;
 
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][0] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][1] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][2] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][3] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][4] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][5] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[12].AcceptChanges();
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][0] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][1] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][2] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][3] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][4] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][5] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[12].AcceptChanges();
 
 							break;
 						case 5:
-							((Control)evmeniaXPDRSettings.numSignalFFreq).Enabled = tgl.Value;
-							((Control)evmeniaXPDRSettings.swhSignalFModulation).Enabled = tgl.Value;
-							evmeniaXPDRSettings.cboSignalFPath.Enabled = tgl.Value;
-							((Control)evmeniaXPDRSettings.swhSignalFExtMod).Enabled = tgl.Value;
-							((Control)evmeniaXPDRSettings.numSignalFPower).Enabled = tgl.Value;
-							evmeniaXPDRSettings.cboSignalFRiseFall.Enabled = tgl.Value;
+							((Control)tpgeXPDRSettings.numSignalFFreq).Enabled = tgl.Value;
+							((Control)tpgeXPDRSettings.swhSignalFModulation).Enabled = tgl.Value;
+							tpgeXPDRSettings.cboSignalFPath.Enabled = tgl.Value;
+							((Control)tpgeXPDRSettings.swhSignalFExtMod).Enabled = tgl.Value;
+							((Control)tpgeXPDRSettings.numSignalFPower).Enabled = tgl.Value;
+							tpgeXPDRSettings.cboSignalFRiseFall.Enabled = tgl.Value;
 
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][0] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][1] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][2] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][3] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][4] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][5] = tgl.Value;
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[13].AcceptChanges();
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][0] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][1] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][2] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][3] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][4] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][5] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[13].AcceptChanges();
 
 							break;
 						default:
@@ -164,22 +164,22 @@ namespace PelsaDex
 						case 0:
 							// Only the stored state changes here. Unlike the bound path, the
 							// setting controls and the flag table are left as they are.
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][7] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][7] = tgl.Value;
 							break;
 						case 1:
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][7] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][7] = tgl.Value;
 							break;
 						case 2:
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][7] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][7] = tgl.Value;
 							break;
 						case 3:
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][7] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][7] = tgl.Value;
 							break;
 						case 4:
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][7] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][7] = tgl.Value;
 							break;
 						case 5:
-							evmeniaXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][7] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][7] = tgl.Value;
 							break;
 						default:
 							break;
@@ -195,40 +195,40 @@ namespace PelsaDex
 				switch (idx)
 				{
 					case 0:
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[1].AcceptChanges();
-						evmeniaTransponder.dataSetXPDRMain.Tables[1].Rows[0][7] = tgl.Value;
-						evmeniaTransponder.dataSetXPDRMain.Tables[1].AcceptChanges();
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[1].AcceptChanges();
+						tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][7] = tgl.Value;
+						tpgeTransponder.dataSetXPDRMain.Tables[1].AcceptChanges();
 						break;
 					case 1:
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[2].AcceptChanges();
-						evmeniaTransponder.dataSetXPDRMain.Tables[2].Rows[0][7] = tgl.Value;
-						evmeniaTransponder.dataSetXPDRMain.Tables[2].AcceptChanges();
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[2].AcceptChanges();
+						tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][7] = tgl.Value;
+						tpgeTransponder.dataSetXPDRMain.Tables[2].AcceptChanges();
 						break;
 					case 2:
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[3].AcceptChanges();
-						evmeniaTransponder.dataSetXPDRMain.Tables[3].Rows[0][7] = tgl.Value;
-						evmeniaTransponder.dataSetXPDRMain.Tables[3].AcceptChanges();
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[3].AcceptChanges();
+						tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][7] = tgl.Value;
+						tpgeTransponder.dataSetXPDRMain.Tables[3].AcceptChanges();
 						break;
 					case 3:
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[4].AcceptChanges();
-						evmeniaTransponder.dataSetXPDRMain.Tables[4].Rows[0][7] = tgl.Value;
-						evmeniaTransponder.dataSetXPDRMain.Tables[4].AcceptChanges();
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[4].AcceptChanges();
+						tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][7] = tgl.Value;
+						tpgeTransponder.dataSetXPDRMain.Tables[4].AcceptChanges();
 						break;
 					case 4:
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[5].AcceptChanges();
-						evmeniaTransponder.dataSetXPDRMain.Tables[5].Rows[0][7] = tgl.Value;
-						evmeniaTransponder.dataSetXPDRMain.Tables[5].AcceptChanges();
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[5].AcceptChanges();
+						tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][7] = tgl.Value;
+						tpgeTransponder.dataSetXPDRMain.Tables[5].AcceptChanges();
 						break;
 					case 5:
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[6].AcceptChanges();
-						evmeniaTransponder.dataSetXPDRMain.Tables[6].Rows[0][7] = tgl.Value;
-						evmeniaTransponder.dataSetXPDRMain.Tables[6].AcceptChanges();
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[6].AcceptChanges();
+						tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][7] = tgl.Value;
+						tpgeTransponder.dataSetXPDRMain.Tables[6].AcceptChanges();
 						break;
 				}
 
 				// In factory setup the tables and controls still update, but no signal command is
 				// sent.
-				if (!evmeniaXPDRSettings.FactorySetting)
+				if (!tpgeXPDRSettings.FactorySetting)
 				{
 					// Frequency is read only when switching on. When switching off, freq_ stays 0
 					// and the command carries 0 with state 0.
@@ -239,22 +239,22 @@ namespace PelsaDex
 						switch (Convert.ToByte(arr[0]))
 						{
 							case 0:
-								freq_ = (double)evmeniaXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][0];
+								freq_ = (double)tpgeXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][0];
 								break;
 							case 1:
-								freq_ = (double)evmeniaXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][0];
+								freq_ = (double)tpgeXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][0];
 								break;
 							case 2:
-								freq_ = (double)evmeniaXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][0];
+								freq_ = (double)tpgeXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][0];
 								break;
 							case 3:
-								freq_ = (double)evmeniaXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][0];
+								freq_ = (double)tpgeXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][0];
 								break;
 							case 4:
-								freq_ = (double)evmeniaXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][0];
+								freq_ = (double)tpgeXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][0];
 								break;
 							case 5:
-								freq_ = (double)evmeniaXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][0];
+								freq_ = (double)tpgeXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][0];
 								break;
 							// A generator number outside 0..5 leaves freq_ at 0. SetSignalOnOff
 							// below is still called with that number.
@@ -281,107 +281,107 @@ namespace PelsaDex
 				switch (Convert.ToByte(arr[0]))
 				{
 					case 0:
-						((Control)evmeniaXPDRSettings.numSignalAFreq).Enabled = tgl.Value;
-						((Control)evmeniaXPDRSettings.swhSignalAModulation).Enabled = tgl.Value;
-						evmeniaXPDRSettings.cboSignalAPath.Enabled = tgl.Value;
-						((Control)evmeniaXPDRSettings.swhSignalAExtMod).Enabled = tgl.Value;
-						((Control)evmeniaXPDRSettings.numSignalAPower).Enabled = tgl.Value;
-						evmeniaXPDRSettings.cboSignalARiseFall.Enabled = tgl.Value;
+						((Control)tpgeXPDRSettings.numSignalAFreq).Enabled = tgl.Value;
+						((Control)tpgeXPDRSettings.swhSignalAModulation).Enabled = tgl.Value;
+						tpgeXPDRSettings.cboSignalAPath.Enabled = tgl.Value;
+						((Control)tpgeXPDRSettings.swhSignalAExtMod).Enabled = tgl.Value;
+						((Control)tpgeXPDRSettings.numSignalAPower).Enabled = tgl.Value;
+						tpgeXPDRSettings.cboSignalARiseFall.Enabled = tgl.Value;
 
 						// Same per-control flag columns 0..5 as the handled path, committed at
 						// once so loading a page leaves no pending changes.
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][0] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][1] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][2] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][3] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][4] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][5] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[8].AcceptChanges();
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][0] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][1] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][2] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][3] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][4] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][5] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[8].AcceptChanges();
 
 						break;
 					case 1:
-						((Control)evmeniaXPDRSettings.numSignalBFreq).Enabled = tgl.Value;
-						((Control)evmeniaXPDRSettings.swhSignalBModulation).Enabled = tgl.Value;
-						evmeniaXPDRSettings.cboSignalBPath.Enabled = tgl.Value;
-						((Control)evmeniaXPDRSettings.swhSignalBExtMod).Enabled = tgl.Value;
-						((Control)evmeniaXPDRSettings.numSignalBPower).Enabled = tgl.Value;
-						evmeniaXPDRSettings.cboSignalBRiseFall.Enabled = tgl.Value;
+						((Control)tpgeXPDRSettings.numSignalBFreq).Enabled = tgl.Value;
+						((Control)tpgeXPDRSettings.swhSignalBModulation).Enabled = tgl.Value;
+						tpgeXPDRSettings.cboSignalBPath.Enabled = tgl.Value;
+						((Control)tpgeXPDRSettings.swhSignalBExtMod).Enabled = tgl.Value;
+						((Control)tpgeXPDRSettings.numSignalBPower).Enabled = tgl.Value;
+						tpgeXPDRSettings.cboSignalBRiseFall.Enabled = tgl.Value;
 
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][0] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][1] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][2] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][3] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][4] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][5] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[9].AcceptChanges();
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][0] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][1] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][2] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][3] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][4] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][5] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[9].AcceptChanges();
 
 						break;
 					case 2:
-						((Control)evmeniaXPDRSettings.numSignalCFreq).Enabled = tgl.Value;
-						((Control)evmeniaXPDRSettings.swhSignalCModulation).Enabled = tgl.Value;
-						evmeniaXPDRSettings.cboSignalCPath.Enabled = tgl.Value;
-						((Control)evmeniaXPDRSettings.swhSignalCExtMod).Enabled = tgl.Value;
-						((Control)evmeniaXPDRSettings.numSignalCPower).Enabled = tgl.Value;
-						evmeniaXPDRSettings.cboSignalCRiseFall.Enabled = tgl.Value;
+						((Control)tpgeXPDRSettings.numSignalCFreq).Enabled = tgl.Value;
+						((Control)tpgeXPDRSettings.swhSignalCModulation).Enabled = tgl.Value;
+						tpgeXPDRSettings.cboSignalCPath.Enabled = tgl.Value;
+						((Control)tpgeXPDRSettings.swhSignalCExtMod).Enabled = tgl.Value;
+						((Control)tpgeXPDRSettings.numSignalCPower).Enabled = tgl.Value;
+						tpgeXPDRSettings.cboSignalCRiseFall.Enabled = tgl.Value;
 
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][0] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][1] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][2] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][3] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][4] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][5] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[10].AcceptChanges();
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][0] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][1] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][2] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][3] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][4] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][5] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[10].AcceptChanges();
 
 						break;
 					case 3:
-						((Control)evmeniaXPDRSettings.numSignalDFreq).Enabled = tgl.Value;
-						((Control)evmeniaXPDRSettings.swhSignalDModulation).Enabled = tgl.Value;
-						evmeniaXPDRSettings.cboSignalDPath.Enabled = tgl.Value;
-						((Control)evmeniaXPDRSettings.swhSignalDExtMod).Enabled = tgl.Value;
-						((Control)evmeniaXPDRSettings.numSignalDPower).Enabled = tgl.Value;
-						evmeniaXPDRSettings.cboSignalDRiseFall.Enabled = tgl.Value;
+						((Control)tpgeXPDRSettings.numSignalDFreq).Enabled = tgl.Value;
+						((Control)tpgeXPDRSettings.swhSignalDModulation).Enabled = tgl.Value;
+						tpgeXPDRSettings.cboSignalDPath.Enabled = tgl.Value;
+						((Control)tpgeXPDRSettings.swhSignalDExtMod).Enabled = tgl.Value;
+						((Control)tpgeXPDRSettings.numSignalDPower).Enabled = tgl.Value;
+						tpgeXPDRSettings.cboSignalDRiseFall.Enabled = tgl.Value;
 
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][0] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][1] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][2] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][3] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][4] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][5] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[11].AcceptChanges();
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][0] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][1] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][2] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][3] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][4] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][5] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[11].AcceptChanges();
 
 						break;
 					case 4:
-						((Control)evmeniaXPDRSettings.numSignalEFreq).Enabled = tgl.Value;
-						((Control)evmeniaXPDRSettings.swhSignalEModulation).Enabled = tgl.Value;
-						evmeniaXPDRSettings.cboSignalEPath.Enabled = tgl.Value;
-						((Control)evmeniaXPDRSettings.swhSignalEExtMod).Enabled = tgl.Value;
-						((Control)evmeniaXPDRSettings.numSignalEPower).Enabled = tgl.Value;
-						evmeniaXPDRSettings.cboSignalERiseFall.Enabled = tgl.Value;
+						((Control)tpgeXPDRSettings.numSignalEFreq).Enabled = tgl.Value;
+						((Control)tpgeXPDRSettings.swhSignalEModulation).Enabled = tgl.Value;
+						tpgeXPDRSettings.cboSignalEPath.Enabled = tgl.Value;
+						((Control)tpgeXPDRSettings.swhSignalEExtMod).Enabled = tgl.Value;
+						((Control)tpgeXPDRSettings.numSignalEPower).Enabled = tgl.Value;
+						tpgeXPDRSettings.cboSignalERiseFall.Enabled = tgl.Value;
 
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][0] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][1] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][2] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][3] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][4] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][5] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[12].AcceptChanges();
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][0] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][1] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][2] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][3] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][4] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][5] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[12].AcceptChanges();
 
 						break;
 					case 5:
-						((Control)evmeniaXPDRSettings.numSignalFFreq).Enabled = tgl.Value;
-						((Control)evmeniaXPDRSettings.swhSignalFModulation).Enabled = tgl.Value;
-						evmeniaXPDRSettings.cboSignalFPath.Enabled = tgl.Value;
-						((Control)evmeniaXPDRSettings.swhSignalFExtMod).Enabled = tgl.Value;
-						((Control)evmeniaXPDRSettings.numSignalFPower).Enabled = tgl.Value;
-						evmeniaXPDRSettings.cboSignalFRiseFall.Enabled = tgl.Value;
+						((Control)tpgeXPDRSettings.numSignalFFreq).Enabled = tgl.Value;
+						((Control)tpgeXPDRSettings.swhSignalFModulation).Enabled = tgl.Value;
+						tpgeXPDRSettings.cboSignalFPath.Enabled = tgl.Value;
+						((Control)tpgeXPDRSettings.swhSignalFExtMod).Enabled = tgl.Value;
+						((Control)tpgeXPDRSettings.numSignalFPower).Enabled = tgl.Value;
+						tpgeXPDRSettings.cboSignalFRiseFall.Enabled = tgl.Value;
 
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][0] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][1] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][2] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][3] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][4] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][5] = tgl.Value;
-						evmeniaXPDRSettings.datasetXPDRMenu.Tables[13].AcceptChanges();
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][0] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][1] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][2] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][3] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][4] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][5] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[13].AcceptChanges();
 
 						break;
 					default:

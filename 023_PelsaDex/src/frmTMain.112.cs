@@ -38,7 +38,7 @@ namespace PelsaDex
             // and only while the page is not loading. During a load the bound controls are being
             // filled from the data, and writing back then would push half-loaded values into the
             // data set.
-            if ((i >= 0) && (strTableName.Length > 0) && (evmeniaXPDRTx.LoadingPage == false))
+            if ((i >= 0) && (strTableName.Length > 0) && (tpgeXPDRTx.LoadingPage == false))
             {
                 // WriteValue pushes the control's value into its bound "Value" column at once,
                 // without waiting for validation. AcceptChanges then marks every pending row
@@ -49,7 +49,7 @@ namespace PelsaDex
                 // The pulse schema is redrawn only when the ITable has entries and the control is
                 // both visible and enabled. A hidden or disabled control can still raise this
                 // event when its value is set in code, and that should not redraw the schema.
-                if ((evmeniaXPDRSDX.ITable.Count > 0) && (editText.Visible == true) && (editText.Enabled == true)) 
+                if ((tpgeXPDRSDX.ITable.Count > 0) && (editText.Visible == true) && (editText.Enabled == true)) 
                 {
                     XPDRTX_UpdatePulseSchema(eXPDRSDXEditableFields.eXPDRSDXField_MOPS);
                 }
@@ -79,14 +79,14 @@ namespace PelsaDex
             // editing in this method.
             ArrayList restrictBits = new ArrayList();
 
-            if (evmeniaXPDRTx.dgdInterrogation.CurrentRow != null)
+            if (tpgeXPDRTx.dgdInterrogation.CurrentRow != null)
             {
                 // Column 4 of the selected mask row is the message length, and column 5 is the
                 // downlink format. Both go through Convert.ToByte, so each stored value must lie
                 // in 0..255. If cboMasks has no selection, SelectedIndex is -1 and the row lookup
                 // throws.
-                byte messageLength = Convert.ToByte(evmeniaXPDRTx.datasetXPDRTx.Tables[(int)TPGEUtilities.DataTableName.MaskMessage].Rows[evmeniaXPDRTx.cboMasks.SelectedIndex][4].ToString());
-                byte downLinkFormat = Convert.ToByte(evmeniaXPDRTx.datasetXPDRTx.Tables[(int)TPGEUtilities.DataTableName.MaskMessage].Rows[evmeniaXPDRTx.cboMasks.SelectedIndex][5].ToString());
+                byte messageLength = Convert.ToByte(tpgeXPDRTx.datasetXPDRTx.Tables[(int)TPGEUtilities.DataTableName.MaskMessage].Rows[tpgeXPDRTx.cboMasks.SelectedIndex][4].ToString());
+                byte downLinkFormat = Convert.ToByte(tpgeXPDRTx.datasetXPDRTx.Tables[(int)TPGEUtilities.DataTableName.MaskMessage].Rows[tpgeXPDRTx.cboMasks.SelectedIndex][5].ToString());
                 // Field details are built only for these downlink format values. For any other
                 // value the method returns the empty list, and the field grid is not refreshed.
                 if ((downLinkFormat == 1) || (downLinkFormat == 2) || (downLinkFormat == 8) || (downLinkFormat == 11) || (downLinkFormat == 9) || (downLinkFormat == 24) || (downLinkFormat == 10))
@@ -94,7 +94,7 @@ namespace PelsaDex
                     // SetDO260(1) is called before the field collection is fetched. Both this
                     // method and the reply method make this call before their lookup.
                     myContainer.SetDO260(1);
-                    string strText = evmeniaXPDRTx.dgdInterrogation[(int)XPDRTxInterrogationReplyCollection.eXPDRInterrogationReplyColumns.eTxIntDataField, evmeniaXPDRTx.dgdInterrogation.CurrentRow.Index].Value.ToString();
+                    string strText = tpgeXPDRTx.dgdInterrogation[(int)XPDRTxInterrogationReplyCollection.eXPDRInterrogationReplyColumns.eTxIntDataField, tpgeXPDRTx.dgdInterrogation.CurrentRow.Index].Value.ToString();
                     // GetBinFormat turns the text into a string of binary digits, and
                     // messageLength is passed to it alongside the text.
                     string sFormattedFields = mytools.GetBinFormat(strText, messageLength);
@@ -116,14 +116,14 @@ namespace PelsaDex
                     }
                     // Column 1 of the mask row is the message text. The UF rule further down looks
                     // for "Short Message" or "Long Message" in it.
-                    string strTextUF = evmeniaXPDRTx.datasetXPDRTx.Tables[(int)TPGEUtilities.DataTableName.MaskMessage].Rows[evmeniaXPDRTx.cboMasks.SelectedIndex][1].ToString();
+                    string strTextUF = tpgeXPDRTx.datasetXPDRTx.Tables[(int)TPGEUtilities.DataTableName.MaskMessage].Rows[tpgeXPDRTx.cboMasks.SelectedIndex][1].ToString();
                     // Column 0 of the mask row is the mask ID. It must fit in Int16.
-                    int fieldIDTemp = Convert.ToInt16(evmeniaXPDRTx.datasetXPDRTx.Tables[(int)TPGEUtilities.DataTableName.MaskMessage].Rows[evmeniaXPDRTx.cboMasks.SelectedIndex][0].ToString());
+                    int fieldIDTemp = Convert.ToInt16(tpgeXPDRTx.datasetXPDRTx.Tables[(int)TPGEUtilities.DataTableName.MaskMessage].Rows[tpgeXPDRTx.cboMasks.SelectedIndex][0].ToString());
                     dtFieldDetails = myContainer.GetMaskIDFieldsCollection(fieldIDTemp, binArraySquitter);
                     // The grid table is refreshed from dtFieldDetails before the loop runs. The
                     // loop then writes into dgdTxFields by the same row index, counter, so grid
                     // row N must match row N of dtFieldDetails.
-                    evmeniaXPDRTxIntrFields.RefreshFieldsDataTable(eOwnerFieldDetails.eFieldsfromDownlink, dtFieldDetails);
+                    tpgeXPDRTxIntrFields.RefreshFieldsDataTable(eOwnerFieldDetails.eFieldsfromDownlink, dtFieldDetails);
                     for (int counter = 0; counter < dtFieldDetails.Rows.Count; counter++)
                     {
                         // Visible, Editable and RelativeOption are stored as text and parsed with
@@ -176,13 +176,13 @@ namespace PelsaDex
                                     item.Control.Visible = bItemVisible;
                                     // Sender links the control to its grid row, so an edit can
                                     // find the row it belongs to.
-                                    item.Control.Sender = evmeniaXPDRTxIntrFields.dgdTxFields.Rows[counter];
-                                    evmeniaXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.eTextEditable, counter].Value = item.Control.InitialValue;
-                                    evmeniaXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.eValue, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemName].ToString(), item.Control.DisplayPadding);
+                                    item.Control.Sender = tpgeXPDRTxIntrFields.dgdTxFields.Rows[counter];
+                                    tpgeXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.eTextEditable, counter].Value = item.Control.InitialValue;
+                                    tpgeXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.eValue, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemName].ToString(), item.Control.DisplayPadding);
                                     // The octal value column is padded with spaces on the left to
                                     // DisplayPadding characters, not passed through
                                     // GetValueFormatted.
-                                    evmeniaXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.etxTextDecimal, counter].Value = dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemValue].ToString().PadLeft(item.Control.DisplayPadding);
+                                    tpgeXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.etxTextDecimal, counter].Value = dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemValue].ToString().PadLeft(item.Control.DisplayPadding);
 
                                     softKeys.Add(item);
                                     break;
@@ -226,10 +226,10 @@ namespace PelsaDex
                                     item.Control.Format = "numeric";
                                     item.Control.Editable = ((bItemEditable == true) && (!restrictBits.Contains(item.Control.StartBit)));
                                     item.Control.Visible = bItemVisible;
-                                    item.Control.Sender = evmeniaXPDRTxIntrFields.dgdTxFields.Rows[counter];
-                                    evmeniaXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.eTextEditable, counter].Value = item.Control.InitialValue;
-                                    evmeniaXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.eValue, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemName].ToString(), item.Control.DisplayPadding);
-                                    evmeniaXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.etxTextDecimal, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemValue].ToString(), item.Control.DisplayPadding);
+                                    item.Control.Sender = tpgeXPDRTxIntrFields.dgdTxFields.Rows[counter];
+                                    tpgeXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.eTextEditable, counter].Value = item.Control.InitialValue;
+                                    tpgeXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.eValue, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemName].ToString(), item.Control.DisplayPadding);
+                                    tpgeXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.etxTextDecimal, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemValue].ToString(), item.Control.DisplayPadding);
 
                                     softKeys.Add(item);
 
@@ -291,11 +291,11 @@ namespace PelsaDex
 
 
                                     item.Control.Visible = bItemVisible;
-                                    item.Control.Sender = evmeniaXPDRTxIntrFields.dgdTxFields.Rows[counter];
+                                    item.Control.Sender = tpgeXPDRTxIntrFields.dgdTxFields.Rows[counter];
 
-                                    evmeniaXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.eTextEditable, counter].Value = dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eDefaultValue].ToString(); ;
-                                    evmeniaXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.eValue, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemName].ToString(), item.Control.DisplayPadding);
-                                    evmeniaXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.etxTextDecimal, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemValue].ToString(), item.Control.DisplayPadding);
+                                    tpgeXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.eTextEditable, counter].Value = dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eDefaultValue].ToString(); ;
+                                    tpgeXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.eValue, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemName].ToString(), item.Control.DisplayPadding);
+                                    tpgeXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.etxTextDecimal, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemValue].ToString(), item.Control.DisplayPadding);
                                     softKeys.Add(item);
                                     break;
                                 case (5):// fieldFormat.eDescrete
@@ -327,9 +327,9 @@ namespace PelsaDex
                                         // The text-list control starts from the eDInitialValue
                                         // text. Its grid cell still shows eDefaultValue.
                                         item.Control.InitialValue = dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eDInitialValue].ToString();
-                                        evmeniaXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.eTextEditable, counter].Value = dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eDefaultValue].ToString();
-                                        evmeniaXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.eValue, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemName].ToString(), item.Control.DisplayPadding);
-                                        evmeniaXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.etxTextDecimal, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemValue].ToString(), item.Control.DisplayPadding);
+                                        tpgeXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.eTextEditable, counter].Value = dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eDefaultValue].ToString();
+                                        tpgeXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.eValue, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemName].ToString(), item.Control.DisplayPadding);
+                                        tpgeXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.etxTextDecimal, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemValue].ToString(), item.Control.DisplayPadding);
                                     }
                                     else
                                     {
@@ -343,8 +343,8 @@ namespace PelsaDex
                                         item.Control.Items.Add(dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemName].ToString());
                                         item.Control.Items.Add(dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemValue].ToString());
                                         item.Control.Step = "1";
-                                        evmeniaXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.eValue, counter].Value = item.Control.Items[item.Control.Items.Count - 2];
-                                        evmeniaXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.etxTextDecimal, counter].Value = item.Control.Items[item.Control.Items.Count - 1];                                        
+                                        tpgeXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.eValue, counter].Value = item.Control.Items[item.Control.Items.Count - 2];
+                                        tpgeXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.etxTextDecimal, counter].Value = item.Control.Items[item.Control.Items.Count - 1];                                        
                                         item.Control.DisplayPadding = item.Control.MaxBits / 4;
                                         item.Control.Format = "numericdiscrete";
                                         item.Control.InitialValue = dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eDefaultValue].ToString();
@@ -358,22 +358,22 @@ namespace PelsaDex
                                             if (double.TryParse(dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eDInitialValue].ToString(), out nFieldValue) == true)
                                             {
                                                 item.Control.DInitialValue = item.Name;
-                                                evmeniaXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.eTextEditable, counter].Value = item.Control.InitialValue;
-                                                evmeniaXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.eDValue, counter].Value = "";
+                                                tpgeXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.eTextEditable, counter].Value = item.Control.InitialValue;
+                                                tpgeXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.eDValue, counter].Value = "";
                                             }
                                             else
                                             {
                                                 item.Control.DInitialValue = dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eDInitialValue].ToString();
-                                                evmeniaXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.eTextEditable, counter].Value = item.Control.InitialValue;
-                                                evmeniaXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.eDValue, counter].Value = item.Control.DInitialValue;
+                                                tpgeXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.eTextEditable, counter].Value = item.Control.InitialValue;
+                                                tpgeXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.eDValue, counter].Value = item.Control.DInitialValue;
                                             }
 
                                         }
                                         else
                                         {
                                             item.Control.DInitialValue = item.Name;
-                                            evmeniaXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.eTextEditable, counter].Value = item.Control.InitialValue;
-                                            evmeniaXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.eDValue, counter].Value = "";
+                                            tpgeXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.eTextEditable, counter].Value = item.Control.InitialValue;
+                                            tpgeXPDRTxIntrFields.dgdTxFields[(int)eGridTxColumns.eDValue, counter].Value = "";
                                         }
                                     }
                                     // NItems is set from the final count, after any entries were
@@ -386,7 +386,7 @@ namespace PelsaDex
                                     item.Control.Note = dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eNote].ToString();
                                     item.Control.Editable = ((bItemEditable == true) && (!restrictBits.Contains(item.Control.StartBit)));
                                     item.Control.Visible = bItemVisible;
-                                    item.Control.Sender = evmeniaXPDRTxIntrFields.dgdTxFields.Rows[counter];
+                                    item.Control.Sender = tpgeXPDRTxIntrFields.dgdTxFields.Rows[counter];
 
                                     softKeys.Add(item);
                                     break;
@@ -396,12 +396,12 @@ namespace PelsaDex
                         {
                             // Hidden rows get no SoftKey, so the index in softKeys does not line
                             // up with the grid row index.
-                            evmeniaXPDRTxIntrFields.dgdTxFields.Rows[counter].Visible = bItemVisible;
+                            tpgeXPDRTxIntrFields.dgdTxFields.Rows[counter].Visible = bItemVisible;
                         }
                     }
                     // Clearing the selection stops the grid from starting with a row already
                     // selected after it is refilled.
-                    evmeniaXPDRTxIntrFields.dgdTxFields.ClearSelection();
+                    tpgeXPDRTxIntrFields.dgdTxFields.ClearSelection();
                 }
             }
 
@@ -424,17 +424,17 @@ namespace PelsaDex
 
             double nFieldValue = 0;
 
-            if (evmeniaXPDRTx.dgdReply.Rows.Count > 0)
+            if (tpgeXPDRTx.dgdReply.Rows.Count > 0)
             {
                 myContainer.SetDO260(1);
                 // The expected reply length is parsed but not used afterwards in this method. The
                 // cell must still hold an integer, or the parse throws.
-                int expectedReplyLength = Convert.ToInt32(evmeniaXPDRTx.dgdReply.Rows[0].Cells[(int)XPDRTxInterrogationReplyCollection.eXPDRInterrogationReplyColumns.eTxReplyLength].Value.ToString());
+                int expectedReplyLength = Convert.ToInt32(tpgeXPDRTx.dgdReply.Rows[0].Cells[(int)XPDRTxInterrogationReplyCollection.eXPDRInterrogationReplyColumns.eTxReplyLength].Value.ToString());
                 byte[] binArraySquitter = new byte[14];
                 // The reply format cell is passed to GetBinFormat as the message length. It must
                 // be a byte value.
-                byte messageLength = Convert.ToByte(evmeniaXPDRTx.dgdReply.Rows[0].Cells[(int)XPDRTxInterrogationReplyCollection.eXPDRInterrogationReplyColumns.eTxReplyFormat].Value.ToString());
-                string strText = evmeniaXPDRTx.dgdReply.Rows[0].Cells[(int)XPDRTxInterrogationReplyCollection.eXPDRInterrogationReplyColumns.eTxReplyMessageReceived].Value.ToString();
+                byte messageLength = Convert.ToByte(tpgeXPDRTx.dgdReply.Rows[0].Cells[(int)XPDRTxInterrogationReplyCollection.eXPDRInterrogationReplyColumns.eTxReplyFormat].Value.ToString());
+                string strText = tpgeXPDRTx.dgdReply.Rows[0].Cells[(int)XPDRTxInterrogationReplyCollection.eXPDRInterrogationReplyColumns.eTxReplyMessageReceived].Value.ToString();
                 // The received text is trimmed first, so leading or trailing spaces do not reach
                 // the bit conversion.
                 string sFormattedFields = mytools.GetBinFormat(strText.Trim(), messageLength);
@@ -450,7 +450,7 @@ namespace PelsaDex
                     binArraySquitter[i++] = Convert.ToByte(sFormattedFields.Substring(cnt, 8), 2);
                 }
                 dtFieldDetails = myContainer.GetSquitterIDFieldsCollection(binArraySquitter);
-                evmeniaXPDRTxReplyFields.RefreshFieldsDataTable(eOwnerFieldDetails.eFieldsfromReply, dtFieldDetails);
+                tpgeXPDRTxReplyFields.RefreshFieldsDataTable(eOwnerFieldDetails.eFieldsfromReply, dtFieldDetails);
                 for (int counter = 0; counter < dtFieldDetails.Rows.Count; counter++)
                 {
                     // Every reply field is shown and none is editable, so the else branch further
@@ -490,10 +490,10 @@ namespace PelsaDex
                                 item.Control.Format = "numeric";
                                 item.Control.Editable = bItemEditable;
                                 item.Control.Visible = bItemVisible;
-                                item.Control.Sender = evmeniaXPDRTxReplyFields.dgdTxFields.Rows[counter];
-                                evmeniaXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eTextEditable, counter].Value = item.Control.InitialValue;
-                                evmeniaXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eValue, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemName].ToString(), item.Control.DisplayPadding);
-                                evmeniaXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.etxTextDecimal, counter].Value = dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemValue].ToString().PadLeft(item.Control.DisplayPadding);
+                                item.Control.Sender = tpgeXPDRTxReplyFields.dgdTxFields.Rows[counter];
+                                tpgeXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eTextEditable, counter].Value = item.Control.InitialValue;
+                                tpgeXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eValue, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemName].ToString(), item.Control.DisplayPadding);
+                                tpgeXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.etxTextDecimal, counter].Value = dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemValue].ToString().PadLeft(item.Control.DisplayPadding);
 
                                 softKeys.Add(item);
                                 break;
@@ -531,10 +531,10 @@ namespace PelsaDex
                                 item.Control.Format = "numeric";
                                 item.Control.Editable = bItemEditable;
                                 item.Control.Visible = bItemVisible;
-                                item.Control.Sender = evmeniaXPDRTxReplyFields.dgdTxFields.Rows[counter];
-                                evmeniaXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eTextEditable, counter].Value = item.Control.InitialValue;
-                                evmeniaXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eValue, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemName].ToString(), item.Control.DisplayPadding);
-                                evmeniaXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.etxTextDecimal, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemValue].ToString(), item.Control.DisplayPadding);
+                                item.Control.Sender = tpgeXPDRTxReplyFields.dgdTxFields.Rows[counter];
+                                tpgeXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eTextEditable, counter].Value = item.Control.InitialValue;
+                                tpgeXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eValue, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemName].ToString(), item.Control.DisplayPadding);
+                                tpgeXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.etxTextDecimal, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemValue].ToString(), item.Control.DisplayPadding);
 
                                 softKeys.Add(item);
 
@@ -577,10 +577,10 @@ namespace PelsaDex
                                 item.Control.Format = "numeric";
                                 item.Control.Editable = bItemEditable;
                                 item.Control.Visible = bItemVisible;
-                                item.Control.Sender = evmeniaXPDRTxReplyFields.dgdTxFields.Rows[counter];
-                                evmeniaXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eTextEditable, counter].Value = dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eDefaultValue].ToString();
-                                evmeniaXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eValue, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemName].ToString(), item.Control.DisplayPadding);
-                                evmeniaXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.etxTextDecimal, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemValue].ToString(), item.Control.DisplayPadding);
+                                item.Control.Sender = tpgeXPDRTxReplyFields.dgdTxFields.Rows[counter];
+                                tpgeXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eTextEditable, counter].Value = dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eDefaultValue].ToString();
+                                tpgeXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eValue, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemName].ToString(), item.Control.DisplayPadding);
+                                tpgeXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.etxTextDecimal, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemValue].ToString(), item.Control.DisplayPadding);
                                 softKeys.Add(item);
                                 break;
                             case (5):// fieldFormat.eDescrete
@@ -609,9 +609,9 @@ namespace PelsaDex
                                     item.Control.Name = "UCtrlDiscreteText";
                                     item.Control.Format = "discrete";
                                     item.Control.InitialValue = dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eDInitialValue].ToString();
-                                    evmeniaXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eTextEditable, counter].Value = dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eDefaultValue].ToString();
-                                    evmeniaXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eValue, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemName].ToString(), item.Control.DisplayPadding);
-                                    evmeniaXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.etxTextDecimal, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemValue].ToString(), item.Control.DisplayPadding);
+                                    tpgeXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eTextEditable, counter].Value = dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eDefaultValue].ToString();
+                                    tpgeXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eValue, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemName].ToString(), item.Control.DisplayPadding);
+                                    tpgeXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.etxTextDecimal, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemValue].ToString(), item.Control.DisplayPadding);
                                 }
                                 else
                                 {
@@ -622,8 +622,8 @@ namespace PelsaDex
                                     item.Control.Items.Add(dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemName].ToString());
                                     item.Control.Items.Add(dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemValue].ToString());
                                     item.Control.Step = "1";
-                                    evmeniaXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eValue, counter].Value = item.Control.Items[item.Control.Items.Count - 2];
-                                    evmeniaXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.etxTextDecimal, counter].Value = item.Control.Items[item.Control.Items.Count - 1];
+                                    tpgeXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eValue, counter].Value = item.Control.Items[item.Control.Items.Count - 2];
+                                    tpgeXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.etxTextDecimal, counter].Value = item.Control.Items[item.Control.Items.Count - 1];
                                     item.Control.DisplayPadding = item.Control.MaxBits / 4;
                                     item.Control.Format = "numericdiscrete";
                                     item.Control.InitialValue = dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eDefaultValue].ToString();
@@ -632,21 +632,21 @@ namespace PelsaDex
                                         if (double.TryParse(dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eDInitialValue].ToString(), out nFieldValue) == true)
                                         {
                                             item.Control.DInitialValue = item.Name;
-                                            evmeniaXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eTextEditable, counter].Value = item.Control.InitialValue;
-                                            evmeniaXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eDValue, counter].Value = "";
+                                            tpgeXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eTextEditable, counter].Value = item.Control.InitialValue;
+                                            tpgeXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eDValue, counter].Value = "";
                                         }
                                         else
                                         {
                                             item.Control.DInitialValue = dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eDInitialValue].ToString();
-                                            evmeniaXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eTextEditable, counter].Value = item.Control.InitialValue;
-                                            evmeniaXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eDValue, counter].Value = item.Control.DInitialValue;
+                                            tpgeXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eTextEditable, counter].Value = item.Control.InitialValue;
+                                            tpgeXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eDValue, counter].Value = item.Control.DInitialValue;
                                         }
                                     }
                                     else
                                     {
                                         item.Control.DInitialValue = item.Name;
-                                        evmeniaXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eTextEditable, counter].Value = item.Control.InitialValue;
-                                        evmeniaXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eDValue, counter].Value = "";
+                                        tpgeXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eTextEditable, counter].Value = item.Control.InitialValue;
+                                        tpgeXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eDValue, counter].Value = "";
                                     }
                                 }
                                 item.Control.NItems = item.Control.Items.Count;
@@ -657,7 +657,7 @@ namespace PelsaDex
                                 item.Control.Note = dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eNote].ToString();
                                 item.Control.Editable = bItemEditable;
                                 item.Control.Visible = bItemVisible;
-                                item.Control.Sender = evmeniaXPDRTxReplyFields.dgdTxFields.Rows[counter];
+                                item.Control.Sender = tpgeXPDRTxReplyFields.dgdTxFields.Rows[counter];
 
                                 softKeys.Add(item);
                                 break;
@@ -684,10 +684,10 @@ namespace PelsaDex
                                 item.Control.Note = dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eNote].ToString();
                                 item.Control.Editable = bItemEditable;
                                 item.Control.Visible = bItemVisible;
-                                item.Control.Sender = evmeniaXPDRTxReplyFields.dgdTxFields.Rows[counter];
-                                evmeniaXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eTextEditable, counter].Value = dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eDefaultValue].ToString();
-                                evmeniaXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eValue, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemName].ToString(), item.Control.DisplayPadding);
-                                evmeniaXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.etxTextDecimal, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemValue].ToString(), item.Control.DisplayPadding); ;
+                                item.Control.Sender = tpgeXPDRTxReplyFields.dgdTxFields.Rows[counter];
+                                tpgeXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eTextEditable, counter].Value = dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eDefaultValue].ToString();
+                                tpgeXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.eValue, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemName].ToString(), item.Control.DisplayPadding);
+                                tpgeXPDRTxReplyFields.dgdTxFields[(int)eGridTxColumns.etxTextDecimal, counter].Value = GetValueFormatted(item.Control.DisplayFormat, dtFieldDetails.Rows[counter][(int)DorbeVan.FieldsCollection.eItemValue].ToString(), item.Control.DisplayPadding); ;
 
                                 softKeys.Add(item);
 
@@ -701,10 +701,10 @@ namespace PelsaDex
                     }
                     else
                     {
-                        evmeniaXPDRTxReplyFields.dgdTxFields.Rows[counter].Visible = bItemVisible;
+                        tpgeXPDRTxReplyFields.dgdTxFields.Rows[counter].Visible = bItemVisible;
                     }
                 }
-                evmeniaXPDRTxReplyFields.dgdTxFields.ClearSelection();
+                tpgeXPDRTxReplyFields.dgdTxFields.ClearSelection();
             }
             return softKeys;
         }

@@ -48,16 +48,16 @@ namespace PelsaDex
             Boolean EditField;
 
             // Only row 0 of the reply grid is decoded. Any other rows are ignored here.
-            if (evmeniaXPDRSDX.dgdReply.Rows.Count > 0)
+            if (tpgeXPDRSDX.dgdReply.Rows.Count > 0)
             {
                 myContainer.SetDO260(1);
                 // The mode is parsed from cell 0 but is not used further in this method.
-                Int32 mode = Convert.ToInt32(evmeniaXPDRSDX.dgdReply.Rows[0].Cells[0].Value.ToString());
+                Int32 mode = Convert.ToInt32(tpgeXPDRSDX.dgdReply.Rows[0].Cells[0].Value.ToString());
                 // Fourteen bytes hold 112 bits (14 × 8), matching the padded bit string split
                 // below.
                 Byte[] ICAO_Address = new Byte[14];
-                Byte codingId = Convert.ToByte(evmeniaXPDRSDX.dgdReply.Rows[0].Cells[8].Value.ToString());
-                string HexValues = evmeniaXPDRSDX.dgdReply.Rows[0].Cells[5].Value.ToString();
+                Byte codingId = Convert.ToByte(tpgeXPDRSDX.dgdReply.Rows[0].Cells[8].Value.ToString());
+                string HexValues = tpgeXPDRSDX.dgdReply.Rows[0].Cells[5].Value.ToString();
                 // The hex text is turned into a bit string according to the coding id in cell 8.
                 // This string must be at least 112 characters long for the loop below to run.
                 string BinaryValue = mytools.GetBinFormat(HexValues.Trim(), codingId);
@@ -80,7 +80,7 @@ namespace PelsaDex
                 // i of dTable is then assumed to match row i of dgdTxFields, since cells are
                 // written by that same index.
                 dTable = myContainer.GetSquitterIDFieldsCollection(ICAO_Address);
-                evmeniaXPDRTxReplyFields.RefreshFieldsDataTable(eOwnerFieldDetails.Squitter_DF11, dTable);
+                tpgeXPDRTxReplyFields.RefreshFieldsDataTable(eOwnerFieldDetails.Squitter_DF11, dTable);
                 for (int i = 0; i < dTable.Rows.Count; i++)
                 {
                     // applyFilter is always true at this point, so every row passes the filter.
@@ -127,12 +127,12 @@ namespace PelsaDex
                                 Soft_Key.Control.Format = "numeric";
                                 Soft_Key.Control.Editable = EditField;
                                 Soft_Key.Control.Visible = applyFilter;
-                                Soft_Key.Control.Sender = evmeniaXPDRTxReplyFields.dgdTxFields.Rows[i];
-                                evmeniaXPDRTxReplyFields.dgdTxFields[2, i].Value = Soft_Key.Control.InitialValue;
-                                evmeniaXPDRTxReplyFields.dgdTxFields[9, i].Value = GetValueFormatted(Soft_Key.Control.DisplayFormat, dTable.Rows[i][9].ToString(), Soft_Key.Control.DisplayPadding);
+                                Soft_Key.Control.Sender = tpgeXPDRTxReplyFields.dgdTxFields.Rows[i];
+                                tpgeXPDRTxReplyFields.dgdTxFields[2, i].Value = Soft_Key.Control.InitialValue;
+                                tpgeXPDRTxReplyFields.dgdTxFields[9, i].Value = GetValueFormatted(Soft_Key.Control.DisplayFormat, dTable.Rows[i][9].ToString(), Soft_Key.Control.DisplayPadding);
                                 // The upper limit is space-padded to the display width rather than
                                 // passed through GetValueFormatted like the lower limit.
-                                evmeniaXPDRTxReplyFields.dgdTxFields[10, i].Value = dTable.Rows[i][10].ToString().PadLeft(Soft_Key.Control.DisplayPadding);
+                                tpgeXPDRTxReplyFields.dgdTxFields[10, i].Value = dTable.Rows[i][10].ToString().PadLeft(Soft_Key.Control.DisplayPadding);
                                 aList.Add(Soft_Key);
                                 continue;
                             case (Byte)eCodingFormat.alphanumeric:
@@ -166,10 +166,10 @@ namespace PelsaDex
                                 Soft_Key.Control.Format = "numeric";
                                 Soft_Key.Control.Editable = EditField;
                                 Soft_Key.Control.Visible = applyFilter;
-                                Soft_Key.Control.Sender = evmeniaXPDRTxReplyFields.dgdTxFields.Rows[i];
-                                evmeniaXPDRTxReplyFields.dgdTxFields[2, i].Value = Soft_Key.Control.InitialValue;
-                                evmeniaXPDRTxReplyFields.dgdTxFields[9, i].Value = GetValueFormatted(Soft_Key.Control.DisplayFormat, dTable.Rows[i][9].ToString(), Soft_Key.Control.DisplayPadding);
-                                evmeniaXPDRTxReplyFields.dgdTxFields[10, i].Value = GetValueFormatted(Soft_Key.Control.DisplayFormat, dTable.Rows[i][10].ToString(), Soft_Key.Control.DisplayPadding);
+                                Soft_Key.Control.Sender = tpgeXPDRTxReplyFields.dgdTxFields.Rows[i];
+                                tpgeXPDRTxReplyFields.dgdTxFields[2, i].Value = Soft_Key.Control.InitialValue;
+                                tpgeXPDRTxReplyFields.dgdTxFields[9, i].Value = GetValueFormatted(Soft_Key.Control.DisplayFormat, dTable.Rows[i][9].ToString(), Soft_Key.Control.DisplayPadding);
+                                tpgeXPDRTxReplyFields.dgdTxFields[10, i].Value = GetValueFormatted(Soft_Key.Control.DisplayFormat, dTable.Rows[i][10].ToString(), Soft_Key.Control.DisplayPadding);
                                 aList.Add(Soft_Key);
                                 continue;
                             case (Byte)eCodingFormat.hex_ascii:
@@ -208,10 +208,10 @@ namespace PelsaDex
                                 Soft_Key.Control.Format = "numeric";
                                 Soft_Key.Control.Editable = EditField;
                                 Soft_Key.Control.Visible = applyFilter;
-                                Soft_Key.Control.Sender = evmeniaXPDRTxReplyFields.dgdTxFields.Rows[i];
-                                evmeniaXPDRTxReplyFields.dgdTxFields[2, i].Value = dTable.Rows[i][2].ToString();
-                                evmeniaXPDRTxReplyFields.dgdTxFields[9, i].Value = GetValueFormatted(Soft_Key.Control.DisplayFormat, dTable.Rows[i][9].ToString(), Soft_Key.Control.DisplayPadding);
-                                evmeniaXPDRTxReplyFields.dgdTxFields[10, i].Value = GetValueFormatted(Soft_Key.Control.DisplayFormat, dTable.Rows[i][10].ToString(), Soft_Key.Control.DisplayPadding);
+                                Soft_Key.Control.Sender = tpgeXPDRTxReplyFields.dgdTxFields.Rows[i];
+                                tpgeXPDRTxReplyFields.dgdTxFields[2, i].Value = dTable.Rows[i][2].ToString();
+                                tpgeXPDRTxReplyFields.dgdTxFields[9, i].Value = GetValueFormatted(Soft_Key.Control.DisplayFormat, dTable.Rows[i][9].ToString(), Soft_Key.Control.DisplayPadding);
+                                tpgeXPDRTxReplyFields.dgdTxFields[10, i].Value = GetValueFormatted(Soft_Key.Control.DisplayFormat, dTable.Rows[i][10].ToString(), Soft_Key.Control.DisplayPadding);
                                 aList.Add(Soft_Key);
                                 continue;
                             case (Byte)eCodingFormat.normal_text:
@@ -239,9 +239,9 @@ namespace PelsaDex
                                     Soft_Key.Control.Name = "UCtrlDiscreteText";
                                     Soft_Key.Control.Format = "discrete";
                                     Soft_Key.Control.InitialValue = dTable.Rows[i][8].ToString();
-                                    evmeniaXPDRTxReplyFields.dgdTxFields[2, i].Value = dTable.Rows[i][2].ToString();
-                                    evmeniaXPDRTxReplyFields.dgdTxFields[9, i].Value = GetValueFormatted(Soft_Key.Control.DisplayFormat, dTable.Rows[i][9].ToString(), Soft_Key.Control.DisplayPadding);
-                                    evmeniaXPDRTxReplyFields.dgdTxFields[10, i].Value = GetValueFormatted(Soft_Key.Control.DisplayFormat, dTable.Rows[i][10].ToString(), Soft_Key.Control.DisplayPadding);
+                                    tpgeXPDRTxReplyFields.dgdTxFields[2, i].Value = dTable.Rows[i][2].ToString();
+                                    tpgeXPDRTxReplyFields.dgdTxFields[9, i].Value = GetValueFormatted(Soft_Key.Control.DisplayFormat, dTable.Rows[i][9].ToString(), Soft_Key.Control.DisplayPadding);
+                                    tpgeXPDRTxReplyFields.dgdTxFields[10, i].Value = GetValueFormatted(Soft_Key.Control.DisplayFormat, dTable.Rows[i][10].ToString(), Soft_Key.Control.DisplayPadding);
                                 }
                                 else
                                 {
@@ -254,8 +254,8 @@ namespace PelsaDex
                                     Soft_Key.Control.Items.Add(dTable.Rows[i][9].ToString());
                                     Soft_Key.Control.Items.Add(dTable.Rows[i][10].ToString());
                                     Soft_Key.Control.Step = "1";
-                                    evmeniaXPDRTxReplyFields.dgdTxFields[9, i].Value = Soft_Key.Control.Items[Soft_Key.Control.Items.Count - 2];
-                                    evmeniaXPDRTxReplyFields.dgdTxFields[10, i].Value = Soft_Key.Control.Items[Soft_Key.Control.Items.Count - 1];
+                                    tpgeXPDRTxReplyFields.dgdTxFields[9, i].Value = Soft_Key.Control.Items[Soft_Key.Control.Items.Count - 2];
+                                    tpgeXPDRTxReplyFields.dgdTxFields[10, i].Value = Soft_Key.Control.Items[Soft_Key.Control.Items.Count - 1];
                                     Soft_Key.Control.DisplayPadding = Soft_Key.Control.MaxBits / 4;
                                     Soft_Key.Control.Format = "numericdiscrete";
                                     Soft_Key.Control.InitialValue = dTable.Rows[i][2].ToString();
@@ -267,21 +267,21 @@ namespace PelsaDex
                                         if (Double.TryParse(dTable.Rows[i][8].ToString(), out initialValue))
                                         {
                                             Soft_Key.Control.DInitialValue = Soft_Key.Name;
-                                            evmeniaXPDRTxReplyFields.dgdTxFields[2, i].Value = Soft_Key.Control.InitialValue;
-                                            evmeniaXPDRTxReplyFields.dgdTxFields[8, i].Value = "";
+                                            tpgeXPDRTxReplyFields.dgdTxFields[2, i].Value = Soft_Key.Control.InitialValue;
+                                            tpgeXPDRTxReplyFields.dgdTxFields[8, i].Value = "";
                                         }
                                         else
                                         {
                                             Soft_Key.Control.DInitialValue = dTable.Rows[i][8].ToString();
-                                            evmeniaXPDRTxReplyFields.dgdTxFields[2, i].Value = Soft_Key.Control.InitialValue;
-                                            evmeniaXPDRTxReplyFields.dgdTxFields[8, i].Value = Soft_Key.Control.DInitialValue;
+                                            tpgeXPDRTxReplyFields.dgdTxFields[2, i].Value = Soft_Key.Control.InitialValue;
+                                            tpgeXPDRTxReplyFields.dgdTxFields[8, i].Value = Soft_Key.Control.DInitialValue;
                                         }
                                     }
                                     else
                                     {
                                         Soft_Key.Control.DInitialValue = Soft_Key.Name;
-                                        evmeniaXPDRTxReplyFields.dgdTxFields[2, i].Value = Soft_Key.Control.InitialValue;
-                                        evmeniaXPDRTxReplyFields.dgdTxFields[8, i].Value = "";
+                                        tpgeXPDRTxReplyFields.dgdTxFields[2, i].Value = Soft_Key.Control.InitialValue;
+                                        tpgeXPDRTxReplyFields.dgdTxFields[8, i].Value = "";
                                     }
                                 }
                                 // NItems is read after Items is filled, so it counts the attribute
@@ -294,7 +294,7 @@ namespace PelsaDex
                                 Soft_Key.Control.Note = dTable.Rows[i][8].ToString();
                                 Soft_Key.Control.Editable = EditField;
                                 Soft_Key.Control.Visible = applyFilter;
-                                Soft_Key.Control.Sender = evmeniaXPDRTxReplyFields.dgdTxFields.Rows[i];
+                                Soft_Key.Control.Sender = tpgeXPDRTxReplyFields.dgdTxFields.Rows[i];
                                 aList.Add(Soft_Key);
                                 continue;
                             case (Byte)eCodingFormat.bcd:
@@ -315,19 +315,19 @@ namespace PelsaDex
                                 Soft_Key.Control.Note = dTable.Rows[i][8].ToString();
                                 Soft_Key.Control.Editable = EditField;
                                 Soft_Key.Control.Visible = applyFilter;
-                                Soft_Key.Control.Sender = evmeniaXPDRTxReplyFields.dgdTxFields.Rows[i];
-                                evmeniaXPDRTxReplyFields.dgdTxFields[2, i].Value = dTable.Rows[i][2].ToString();
-                                evmeniaXPDRTxReplyFields.dgdTxFields[9, i].Value = GetValueFormatted(Soft_Key.Control.DisplayFormat, dTable.Rows[i][9].ToString(), Soft_Key.Control.DisplayPadding);
-                                evmeniaXPDRTxReplyFields.dgdTxFields[10, i].Value = GetValueFormatted(Soft_Key.Control.DisplayFormat, dTable.Rows[i][10].ToString(), Soft_Key.Control.DisplayPadding);
+                                Soft_Key.Control.Sender = tpgeXPDRTxReplyFields.dgdTxFields.Rows[i];
+                                tpgeXPDRTxReplyFields.dgdTxFields[2, i].Value = dTable.Rows[i][2].ToString();
+                                tpgeXPDRTxReplyFields.dgdTxFields[9, i].Value = GetValueFormatted(Soft_Key.Control.DisplayFormat, dTable.Rows[i][9].ToString(), Soft_Key.Control.DisplayPadding);
+                                tpgeXPDRTxReplyFields.dgdTxFields[10, i].Value = GetValueFormatted(Soft_Key.Control.DisplayFormat, dTable.Rows[i][10].ToString(), Soft_Key.Control.DisplayPadding);
                                 aList.Add(Soft_Key);
                                 continue;
                             default:
                                 continue;
                         }
                     }
-                    evmeniaXPDRTxReplyFields.dgdTxFields.Rows[i].Visible = applyFilter;
+                    tpgeXPDRTxReplyFields.dgdTxFields.Rows[i].Visible = applyFilter;
                 }
-                evmeniaXPDRTxReplyFields.dgdTxFields.ClearSelection();
+                tpgeXPDRTxReplyFields.dgdTxFields.ClearSelection();
             }
             
             return aList;
@@ -345,14 +345,14 @@ namespace PelsaDex
             Byte mymode = 0;
             // One buffer is reused for every row. This works because Rows.Add copies the values
             // into new cells.
-            String[] content = new String[evmeniaXPDRDBLInterr.dgdTransmitter.Columns.Count];       
+            String[] content = new String[tpgeXPDRDBLInterr.dgdTransmitter.Columns.Count];       
             this.Cursor = Cursors.WaitCursor; 
-            resultado = evmeniaXPDRSDX.dataSetSDX.Tables[(int)eSheetRecords.Interrogators].Select();
+            resultado = tpgeXPDRSDX.dataSetSDX.Tables[(int)eSheetRecords.Interrogators].Select();
             if (resultado.Length > 0)
             {
                 // The grid is cleared only when the sheet has rows. An empty sheet leaves the
                 // previous rows in place.
-                evmeniaXPDRDBLInterr.dgdTransmitter.Rows.Clear();
+                tpgeXPDRDBLInterr.dgdTransmitter.Rows.Clear();
                 for (int i = 0; i < resultado.Length; i++)
                 {
                     content[0] = resultado[i][0].ToString();
@@ -405,37 +405,37 @@ namespace PelsaDex
                     content[38] = resultado[i][35].ToString();
                     content[39] = resultado[i][42].ToString();
                     content[40] = resultado[i][43].ToString();
-                    evmeniaXPDRDBLInterr.dgdTransmitter.Rows.Add(content);
+                    tpgeXPDRDBLInterr.dgdTransmitter.Rows.Add(content);
                 }
-                evmeniaXPDRDBLInterr.dgdTransmitter.ClearSelection();
-                if (evmeniaXPDRDBLInterr.dgdTransmitter.Rows.Count > 0)
+                tpgeXPDRDBLInterr.dgdTransmitter.ClearSelection();
+                if (tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count > 0)
                 {
-                    evmeniaXPDRDBLInterr.dgdTransmitter.Rows[0].Selected = true;
-                    evmeniaXPDRDBLInterr.dgdTransmitter.CurrentCell = evmeniaXPDRDBLInterr.dgdTransmitter.Rows[0].Cells[0];
+                    tpgeXPDRDBLInterr.dgdTransmitter.Rows[0].Selected = true;
+                    tpgeXPDRDBLInterr.dgdTransmitter.CurrentCell = tpgeXPDRDBLInterr.dgdTransmitter.Rows[0].Cells[0];
                     // Control visibility follows the mode of the first row, which has just been
                     // made current.
-                    evmeniaXPDRDBLInterr.SetVisibleControlsByMode(mytools.GetXPDRInterrogationType(evmeniaXPDRDBLInterr.dgdTransmitter[0, evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Value.ToString()));
+                    tpgeXPDRDBLInterr.SetVisibleControlsByMode(mytools.GetXPDRInterrogationType(tpgeXPDRDBLInterr.dgdTransmitter[0, tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Value.ToString()));
                 }
             }
             // This assumes table 0 of the double-interrogation set already has at least one row.
             // It is filled from the general-parameters sheet whether or not the interrogator sheet
             // had any rows.
-            DataRow currentRow = evmeniaXPDRDBLInterr.dataSetDblInterr.Tables[0].Rows[0];
+            DataRow currentRow = tpgeXPDRDBLInterr.dataSetDblInterr.Tables[0].Rows[0];
             currentRow.BeginEdit();
-            currentRow[18] = evmeniaXPDRSDX.dataSetSDX.Tables[(int)eSheetRecords.GeneralsParameters].Rows[0][64];
-            currentRow[19] = evmeniaXPDRSDX.dataSetSDX.Tables[(int)eSheetRecords.GeneralsParameters].Rows[0][65];
-            currentRow[20] = evmeniaXPDRSDX.dataSetSDX.Tables[(int)eSheetRecords.GeneralsParameters].Rows[0][66];
-            currentRow[24] = evmeniaXPDRSDX.dataSetSDX.Tables[(int)eSheetRecords.GeneralsParameters].Rows[0][62];
-            currentRow[25] = evmeniaXPDRSDX.dataSetSDX.Tables[(int)eSheetRecords.GeneralsParameters].Rows[0][63];
-            currentRow[29] = evmeniaXPDRSDX.dataSetSDX.Tables[(int)eSheetRecords.GeneralsParameters].Rows[0][78];
+            currentRow[18] = tpgeXPDRSDX.dataSetSDX.Tables[(int)eSheetRecords.GeneralsParameters].Rows[0][64];
+            currentRow[19] = tpgeXPDRSDX.dataSetSDX.Tables[(int)eSheetRecords.GeneralsParameters].Rows[0][65];
+            currentRow[20] = tpgeXPDRSDX.dataSetSDX.Tables[(int)eSheetRecords.GeneralsParameters].Rows[0][66];
+            currentRow[24] = tpgeXPDRSDX.dataSetSDX.Tables[(int)eSheetRecords.GeneralsParameters].Rows[0][62];
+            currentRow[25] = tpgeXPDRSDX.dataSetSDX.Tables[(int)eSheetRecords.GeneralsParameters].Rows[0][63];
+            currentRow[29] = tpgeXPDRSDX.dataSetSDX.Tables[(int)eSheetRecords.GeneralsParameters].Rows[0][78];
             currentRow.EndEdit();
-            evmeniaXPDRDBLInterr.dataSetDblInterr.Tables[(int)eSheetRecords.DoubleInterr].Rows.Clear();
+            tpgeXPDRDBLInterr.dataSetDblInterr.Tables[(int)eSheetRecords.DoubleInterr].Rows.Clear();
             // Rows are copied sorted by TopBot and then by RowIndex, so the table order does not
             // depend on the sheet order.
-            resultado = evmeniaXPDRSDX.dataSetSDX.Tables[(int)eSheetRecords.ADSBAircraft].Select("", "TopBot ASC, RowIndex ASC");
+            resultado = tpgeXPDRSDX.dataSetSDX.Tables[(int)eSheetRecords.ADSBAircraft].Select("", "TopBot ASC, RowIndex ASC");
             foreach(DataRow row in resultado)
             {
-                DataRow aux = evmeniaXPDRDBLInterr.dataSetDblInterr.Tables[(int)eSheetRecords.DoubleInterr].NewRow();
+                DataRow aux = tpgeXPDRDBLInterr.dataSetDblInterr.Tables[(int)eSheetRecords.DoubleInterr].NewRow();
                 aux[0] = row[23];
                 aux[1] = row[0];
                 aux[2] = row[1];
@@ -455,7 +455,7 @@ namespace PelsaDex
                 aux[12] = row[11];
                 aux[13] = row[12];
                 aux[14] = row[13];
-                evmeniaXPDRDBLInterr.dataSetDblInterr.Tables[(int)eSheetRecords.DoubleInterr].Rows.Add(aux);
+                tpgeXPDRDBLInterr.dataSetDblInterr.Tables[(int)eSheetRecords.DoubleInterr].Rows.Add(aux);
             }
             // The cursor shape depends on whether touch controls are active.
             this.Cursor = (ActivatedTouchCtrls) ? Cursors.Hand : Cursors.Default;
@@ -489,19 +489,19 @@ namespace PelsaDex
         /// </summary>
         private void DBLInterr_UpdatePulseSchema(Int32 index, eXPDRSDXEditableFields field, bool dobitmap)
         {
-            if (mytools.GetXPDRInterrogationType(evmeniaXPDRDBLInterr.dgdTransmitter[0, index].Value.ToString()) == (byte)eMode.DualInterr)
+            if (mytools.GetXPDRInterrogationType(tpgeXPDRDBLInterr.dgdTransmitter[0, index].Value.ToString()) == (byte)eMode.DualInterr)
             {
                 // FindIndex returns -1 when no entry matches. That value is passed through to
                 // UpdateITable unchanged.
-                evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == index && it.Mode ==  (byte)eIModes.DualInterr1), field, false,
-                                            evmeniaXPDRDBLInterr.GetSingleInterrSchema(index, (byte)eIModes.DualInterr1));
-                evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == index && it.Mode ==  (byte)eIModes.DualInterr2), field, dobitmap,
-                                            evmeniaXPDRDBLInterr.GetSingleInterrSchema(index, (byte)eIModes.DualInterr2));
+                tpgeXPDRSDX.UpdateITable(tpgeXPDRSDX.ITable.FindIndex(it => it.RowIndex == index && it.Mode ==  (byte)eIModes.DualInterr1), field, false,
+                                            tpgeXPDRDBLInterr.GetSingleInterrSchema(index, (byte)eIModes.DualInterr1));
+                tpgeXPDRSDX.UpdateITable(tpgeXPDRSDX.ITable.FindIndex(it => it.RowIndex == index && it.Mode ==  (byte)eIModes.DualInterr2), field, dobitmap,
+                                            tpgeXPDRDBLInterr.GetSingleInterrSchema(index, (byte)eIModes.DualInterr2));
             }
             else
             {
-                evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == index), field, dobitmap,
-                                            evmeniaXPDRDBLInterr.GetSingleInterrSchema(index));
+                tpgeXPDRSDX.UpdateITable(tpgeXPDRSDX.ITable.FindIndex(it => it.RowIndex == index), field, dobitmap,
+                                            tpgeXPDRDBLInterr.GetSingleInterrSchema(index));
             }
         }
         private void HandleEventXPDRDBLInterrModeOnSelectedIndexChanged(object sender, EventArgs e)
@@ -514,27 +514,27 @@ namespace PelsaDex
             String currField = Tag[2];
             // Changes made while the page is still loading are ignored, so populating the controls
             // does not trigger recomputation.
-            if (rowi >= 0 && currField.Length > 0 && !evmeniaXPDRDBLInterr.LoadingPage)
+            if (rowi >= 0 && currField.Length > 0 && !tpgeXPDRDBLInterr.LoadingPage)
             {
-                if ((evmeniaXPDRSDX.ITable.Count > 0) && !evmeniaXPDRDBLInterr.changingRow && (evmeniaXPDRDBLInterr.dgdTransmitter.Rows.Count > 0) && (evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow != null) &&
-                    (evmeniaXPDRDBLInterr.dgdTransmitter[0, evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Value != null))
+                if ((tpgeXPDRSDX.ITable.Count > 0) && !tpgeXPDRDBLInterr.changingRow && (tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count > 0) && (tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow != null) &&
+                    (tpgeXPDRDBLInterr.dgdTransmitter[0, tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Value != null))
                 {
                     // Every I-table entry is first refreshed for the mode change. Each row's
                     // schema is then reapplied, and only the final pass redraws.
-                    evmeniaXPDRSDX.UpdateITable(mytools.ForEachElement, eXPDRSDXEditableFields.Mode, false, null);
-                    foreach (DataGridViewRow row in evmeniaXPDRDBLInterr.dgdTransmitter.Rows)
+                    tpgeXPDRSDX.UpdateITable(mytools.ForEachElement, eXPDRSDXEditableFields.Mode, false, null);
+                    foreach (DataGridViewRow row in tpgeXPDRDBLInterr.dgdTransmitter.Rows)
                     {
                         if (mytools.GetXPDRInterrogationType(row.Cells[0].Value.ToString()) == (byte)eMode.DualInterr)
                         {
-                            evmeniaXPDRSDX.UpdateITable(mytools.ForEachElement, eXPDRSDXEditableFields.DblModeA, false, evmeniaXPDRDBLInterr.GetSingleInterrSchema(row.Index, (byte)eIModes.DualInterr1));
-                            evmeniaXPDRSDX.UpdateITable(mytools.ForEachElement, eXPDRSDXEditableFields.DblModeA, false, evmeniaXPDRDBLInterr.GetSingleInterrSchema(row.Index, (byte)eIModes.DualInterr2));
+                            tpgeXPDRSDX.UpdateITable(mytools.ForEachElement, eXPDRSDXEditableFields.DblModeA, false, tpgeXPDRDBLInterr.GetSingleInterrSchema(row.Index, (byte)eIModes.DualInterr1));
+                            tpgeXPDRSDX.UpdateITable(mytools.ForEachElement, eXPDRSDXEditableFields.DblModeA, false, tpgeXPDRDBLInterr.GetSingleInterrSchema(row.Index, (byte)eIModes.DualInterr2));
                         }
                         else
                         {
-                            evmeniaXPDRSDX.UpdateITable(mytools.ForEachElement, eXPDRSDXEditableFields.DblModeA, false, evmeniaXPDRDBLInterr.GetSingleInterrSchema(row.Index));
+                            tpgeXPDRSDX.UpdateITable(mytools.ForEachElement, eXPDRSDXEditableFields.DblModeA, false, tpgeXPDRDBLInterr.GetSingleInterrSchema(row.Index));
                         }
                     }
-                    evmeniaXPDRSDX.UpdateITable(mytools.ForEachElement, eXPDRSDXEditableFields.PulsesPopulated, true, null);
+                    tpgeXPDRSDX.UpdateITable(mytools.ForEachElement, eXPDRSDXEditableFields.PulsesPopulated, true, null);
                 }
 
                 // Leaving dual interrogation while on the definition menu sends the operator back
@@ -546,7 +546,7 @@ namespace PelsaDex
                     GoToPageName("Double Interrogation Menu");
                     return;
                 }
-                switch (evmeniaXPDRDBLInterr.actionEvent)
+                switch (tpgeXPDRDBLInterr.actionEvent)
                 {
                     case eActionEvent.Remote:
                         RefreshSplitCollectionButtonOptionsInPages(true);
@@ -557,7 +557,7 @@ namespace PelsaDex
                     default:
                         break;
                 }
-                evmeniaXPDRDBLInterr.actionEvent = eActionEvent.Idle;
+                tpgeXPDRDBLInterr.actionEvent = eActionEvent.Idle;
             }
         }
         private void HandleEventXPDRDBLInterrPModeOnSelectedIndexChanged(object sender, EventArgs e)
@@ -567,37 +567,37 @@ namespace PelsaDex
             Int32 rowi = Convert.ToInt16(Tag[1]);
             String currField = Tag[2];
             Double auxPower = 0;
-            if (rowi >= 0 && currField.Length > 0 && !evmeniaXPDRDBLInterr.LoadingPage)
+            if (rowi >= 0 && currField.Length > 0 && !tpgeXPDRDBLInterr.LoadingPage)
             {
-                if (evmeniaXPDRDBLInterr.dgdTransmitter.Rows.Count >= 2)
+                if (tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count >= 2)
                 {
                     // Power settings need at least the top and bottom rows. Slots marked with the
                     // ignored level are left unchanged.
-                    evmeniaXPDRSDX.SetPowerRange(1/*Modo 24BPS*/, Ctrl.SelectedIndex);
+                    tpgeXPDRSDX.SetPowerRange(1/*Modo 24BPS*/, Ctrl.SelectedIndex);
                     // An unparsable power cell falls back to the minimum of the power control's
                     // range.
-                    SetXPDRGensPower(new Double[] { mytools.IgnoredPowerLevel, ((Double.TryParse(evmeniaXPDRDBLInterr.dgdTransmitter[4, 0].Value.ToString(), out auxPower)) ? auxPower : evmeniaXPDRDBLInterr.numPower.Range.Minimum),
-                                                    mytools.IgnoredPowerLevel, ((Double.TryParse(evmeniaXPDRDBLInterr.dgdTransmitter[4, 1].Value.ToString(), out auxPower)) ? auxPower : evmeniaXPDRDBLInterr.numPower.Range.Minimum),
+                    SetXPDRGensPower(new Double[] { mytools.IgnoredPowerLevel, ((Double.TryParse(tpgeXPDRDBLInterr.dgdTransmitter[4, 0].Value.ToString(), out auxPower)) ? auxPower : tpgeXPDRDBLInterr.numPower.Range.Minimum),
+                                                    mytools.IgnoredPowerLevel, ((Double.TryParse(tpgeXPDRDBLInterr.dgdTransmitter[4, 1].Value.ToString(), out auxPower)) ? auxPower : tpgeXPDRDBLInterr.numPower.Range.Minimum),
                                                     mytools.IgnoredPowerLevel, mytools.IgnoredPowerLevel}, Ctrl.SelectedIndex);
-                    if (evmeniaXPDRDBLInterr.TopRowChanged)
-                        evmeniaXPDRSDX.SetInterferencePower((Double.TryParse(evmeniaXPDRDBLInterr.dgdTransmitter[4, 0].Value.ToString(), out auxPower)) ? auxPower : evmeniaXPDRDBLInterr.numPower.Range.Minimum);
-                    evmeniaXPDRDBLInterr.SetPowerDevRange(0/*Fila Superior*/, (Double.TryParse(evmeniaXPDRDBLInterr.dgdTransmitter[4, 0].Value.ToString(), out auxPower)) ? auxPower : evmeniaXPDRDBLInterr.numPower.Range.Minimum);
-                    evmeniaXPDRDBLInterr.SetPowerDevRange(1/*Fila Inferior*/, (Double.TryParse(evmeniaXPDRDBLInterr.dgdTransmitter[4, 1].Value.ToString(), out auxPower)) ? auxPower : evmeniaXPDRDBLInterr.numPower.Range.Minimum);
+                    if (tpgeXPDRDBLInterr.TopRowChanged)
+                        tpgeXPDRSDX.SetInterferencePower((Double.TryParse(tpgeXPDRDBLInterr.dgdTransmitter[4, 0].Value.ToString(), out auxPower)) ? auxPower : tpgeXPDRDBLInterr.numPower.Range.Minimum);
+                    tpgeXPDRDBLInterr.SetPowerDevRange(0/*Fila Superior*/, (Double.TryParse(tpgeXPDRDBLInterr.dgdTransmitter[4, 0].Value.ToString(), out auxPower)) ? auxPower : tpgeXPDRDBLInterr.numPower.Range.Minimum);
+                    tpgeXPDRDBLInterr.SetPowerDevRange(1/*Fila Inferior*/, (Double.TryParse(tpgeXPDRDBLInterr.dgdTransmitter[4, 1].Value.ToString(), out auxPower)) ? auxPower : tpgeXPDRDBLInterr.numPower.Range.Minimum);
                 }
-                if ((evmeniaXPDRSDX.ITable.Count > 0) && !evmeniaXPDRDBLInterr.changingRow && (evmeniaXPDRDBLInterr.dgdTransmitter.Rows.Count > 0) && (evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow != null) &&
-                    (evmeniaXPDRDBLInterr.dgdTransmitter[4, evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Value != null))
+                if ((tpgeXPDRSDX.ITable.Count > 0) && !tpgeXPDRDBLInterr.changingRow && (tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count > 0) && (tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow != null) &&
+                    (tpgeXPDRDBLInterr.dgdTransmitter[4, tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Value != null))
                 {
                     DBLInterr_UpdatePulseSchema(0, eXPDRSDXEditableFields.PowerP2, false);   //SOFTKEY IN ROW 0 HAS PriorityPower
                     DBLInterr_UpdatePulseSchema(1, eXPDRSDXEditableFields.PowerP2, false);   //SOFTKEY IN ROW 1 HAS PriorityPower  
-                    if (evmeniaXPDRDBLInterr.TopRowChanged)  //IF PRIORITY POWER CHANGES FROM ROW 1 TO ROW 0, ADD INTERFERENCE TRANSMIT CONTROL
+                    if (tpgeXPDRDBLInterr.TopRowChanged)  //IF PRIORITY POWER CHANGES FROM ROW 1 TO ROW 0, ADD INTERFERENCE TRANSMIT CONTROL
                         DBLInterr_UpdatePulseSchema(0, eXPDRSDXEditableFields.InterferenceTransmit, false);  
                     // The current row is redrawn last, with the bitmap flag set, after both rows
                     // have been updated without a redraw.
-                    DBLInterr_UpdatePulseSchema(evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, eXPDRSDXEditableFields.PulsesPopulated, true);
+                    DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, eXPDRSDXEditableFields.PulsesPopulated, true);
                     // The flag is cleared only after the interference control has been added.
-                    evmeniaXPDRDBLInterr.TopRowChanged = false;
+                    tpgeXPDRDBLInterr.TopRowChanged = false;
                 }
-                evmeniaXPDRDBLInterr.actionEvent = eActionEvent.Idle;
+                tpgeXPDRDBLInterr.actionEvent = eActionEvent.Idle;
             }
         }
     }

@@ -37,13 +37,13 @@ namespace PelsaDex
 
             // Changes raised while the page is still loading are ignored, so filling the controls
             // does not push values to the hardware.
-            if (SDXIndex >= 0 && SDXSource.Length > 0 && !evmeniaXPDRSDX.LoadingPage)
+            if (SDXIndex >= 0 && SDXSource.Length > 0 && !tpgeXPDRSDX.LoadingPage)
             {
                 // The pending refresh request is only acted on while one of these two menus is
                 // current.
                 if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0 || collectionMenus[currentMenu].ToString().CompareTo("Instrument Settings Menu") == 0)
                 {
-                    switch (evmeniaXPDRSDX.actionEvent)
+                    switch (tpgeXPDRSDX.actionEvent)
                     {
                         case eActionEvent.Refresh:
                             // Added 16/09/19
@@ -56,10 +56,10 @@ namespace PelsaDex
                 }
                 // The pending action is cleared after every change, even outside those menus, so a
                 // stale Refresh or Completed never runs on a later event.
-                evmeniaXPDRSDX.actionEvent = eActionEvent.Nothing;
+                tpgeXPDRSDX.actionEvent = eActionEvent.Nothing;
 
                 // The burst is sent only once the interrogation table has rows.
-                if (evmeniaXPDRSDX.ITable.Count > 0) XPDRSDX_SetBurst(SDXSwitch.Checked);
+                if (tpgeXPDRSDX.ITable.Count > 0) XPDRSDX_SetBurst(SDXSwitch.Checked);
             }
         }
 
@@ -74,7 +74,7 @@ namespace PelsaDex
             short SDXIndex = Convert.ToInt16(SDXTag[1]);
             string SDXSource = SDXTag[2];
 
-            if (SDXIndex >= 0 && SDXSource.Length > 0 && !evmeniaXPDRSDX.LoadingPage)
+            if (SDXIndex >= 0 && SDXSource.Length > 0 && !tpgeXPDRSDX.LoadingPage)
             {
                 // Pushes the control value into its bound column; AcceptChanges then marks the
                 // data set as unchanged.
@@ -89,14 +89,14 @@ namespace PelsaDex
         private void HandleEventSDXCablosOnAfterChangeValue(object sender, EventArgs e)
         {
             // Update the global variable to the latest selected value
-            AntennaTopCableLoss = evmeniaXPDRSDX.numCabLoss.Value;
+            AntennaTopCableLoss = tpgeXPDRSDX.numCabLoss.Value;
         }
 
         // 08/02/19
         private void HandleEventSDXCablosBottomOnAfterChangeValue(object sender, EventArgs e)
         {
             // Update the global variable to the latest selected value
-            AntennaBottomCableLoss = evmeniaXPDRSDX.numCabLossBot.Value;
+            AntennaBottomCableLoss = tpgeXPDRSDX.numCabLossBot.Value;
         }
 
         /// <summary>
@@ -110,11 +110,11 @@ namespace PelsaDex
             short SDXIndex = Convert.ToInt16(SDXTag[1]);
             string SDXSource = SDXTag[2];     // ScopeTrigger
 
-            if (SDXIndex >= 0 && SDXSource.Length > 0 && !evmeniaXPDRSDX.LoadingPage)
+            if (SDXIndex >= 0 && SDXSource.Length > 0 && !tpgeXPDRSDX.LoadingPage)
             {
                 if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0 || collectionMenus[currentMenu].ToString().CompareTo("Instrument Settings Menu") == 0)
                 {
-                    switch (evmeniaXPDRSDX.actionEvent)
+                    switch (tpgeXPDRSDX.actionEvent)
                     {
                         case eActionEvent.Refresh:
                             // Added 16/09/19
@@ -126,7 +126,7 @@ namespace PelsaDex
                     }
                 }
                 // The pending action is consumed here whether or not the menu matched.
-                evmeniaXPDRSDX.actionEvent = eActionEvent.Nothing;
+                tpgeXPDRSDX.actionEvent = eActionEvent.Nothing;
 
                 // Modified 11/02/19: Changing from dynamically to static class classes[3], TransmitterSettings
                 FromUIToKernel.XPDR_Trigger_Setting(2);
@@ -144,7 +144,7 @@ namespace PelsaDex
             short SDXIndex = Convert.ToInt16(SDXTag[1]);
             string SDXSource = SDXTag[2];
 
-            if (SDXIndex >= 0 && SDXSource.Length > 0 && !evmeniaXPDRSDX.LoadingPage)
+            if (SDXIndex >= 0 && SDXSource.Length > 0 && !tpgeXPDRSDX.LoadingPage)
             {
                 // The bound value is written first so the data set agrees with what goes to the
                 // hardware.
@@ -152,10 +152,10 @@ namespace PelsaDex
                 currentDataSet.AcceptChanges();
 
                 // Modified 19/02/19: Changing from dynamically to static class classes[3], TransmitterSettings
-                if (evmeniaXPDRSDX.ITable.Count > 0)
+                if (tpgeXPDRSDX.ITable.Count > 0)
                 {
                     // Nothing is sent while the interrogation table is empty.
-                    FromUIToKernel.TransmitterSettings_SetXPDRBurstDefinition((UInt16)SDXControl.Value, (byte)Math.Floor(evmeniaXPDRSDX.numBurstSpacing.Value / 0.100));
+                    FromUIToKernel.TransmitterSettings_SetXPDRBurstDefinition((UInt16)SDXControl.Value, (byte)Math.Floor(tpgeXPDRSDX.numBurstSpacing.Value / 0.100));
                 }
             }
         }
@@ -171,13 +171,13 @@ namespace PelsaDex
             short SDXIndex = Convert.ToInt16(SDXTag[1]);
             string SDXSource = SDXTag[2];
 
-            if (SDXIndex >= 0 && SDXSource.Length > 0 && !evmeniaXPDRSDX.LoadingPage)
+            if (SDXIndex >= 0 && SDXSource.Length > 0 && !tpgeXPDRSDX.LoadingPage)
             {
                 // Modified 21/02/19: Changing from dynamically to static class classes[3], TransmitterSettings 
-                if (evmeniaXPDRSDX.ITable.Count > 0)
+                if (tpgeXPDRSDX.ITable.Count > 0)
                 {
                     // Spacing is expressed in 0.1 steps, for example 1.0 gives 10.
-                    FromUIToKernel.TransmitterSettings_SetXPDRBurstDefinition((UInt16)evmeniaXPDRSDX.numIPerBurst.Value, (byte)Math.Floor(SDXControl.Value / 0.100));
+                    FromUIToKernel.TransmitterSettings_SetXPDRBurstDefinition((UInt16)tpgeXPDRSDX.numIPerBurst.Value, (byte)Math.Floor(SDXControl.Value / 0.100));
                 }
             }
         }
@@ -197,7 +197,7 @@ namespace PelsaDex
             short SDXIndex = Convert.ToInt16(SDXTag[1]);
             string SDXSource = SDXTag[2];
 
-            if (SDXIndex >= 0 && SDXSource.Length > 0 && !evmeniaXPDRSDX.LoadingPage)
+            if (SDXIndex >= 0 && SDXSource.Length > 0 && !tpgeXPDRSDX.LoadingPage)
             {
                 SDXControl.DataBindings["Value"].WriteValue();
                 currentDataSet.AcceptChanges();
@@ -205,28 +205,28 @@ namespace PelsaDex
 
             // Test modes 0, 2 and 4 drive all six generators with one shared frequency; other
             // modes leave them untouched.
-            if (evmeniaXPDRSDX.cboTestMode.SelectedIndex == 0 || evmeniaXPDRSDX.cboTestMode.SelectedIndex == 4 || evmeniaXPDRSDX.cboTestMode.SelectedIndex == 2)
+            if (tpgeXPDRSDX.cboTestMode.SelectedIndex == 0 || tpgeXPDRSDX.cboTestMode.SelectedIndex == 4 || tpgeXPDRSDX.cboTestMode.SelectedIndex == 2)
             {
                 // Added 13/06/18: Different scheme for setting transponder gens frequency
-                evmeniaTransponder.SetFrequency("Gen A", SDXControl.Value);
-                evmeniaTransponder.SetFrequency("Gen B", SDXControl.Value);
-                evmeniaTransponder.SetFrequency("Gen C", SDXControl.Value);
-                evmeniaTransponder.SetFrequency("Gen D", SDXControl.Value);
-                evmeniaTransponder.SetFrequency("Gen E", SDXControl.Value);
-                evmeniaTransponder.SetFrequency("Gen F", SDXControl.Value);
+                tpgeTransponder.SetFrequency("Gen A", SDXControl.Value);
+                tpgeTransponder.SetFrequency("Gen B", SDXControl.Value);
+                tpgeTransponder.SetFrequency("Gen C", SDXControl.Value);
+                tpgeTransponder.SetFrequency("Gen D", SDXControl.Value);
+                tpgeTransponder.SetFrequency("Gen E", SDXControl.Value);
+                tpgeTransponder.SetFrequency("Gen F", SDXControl.Value);
             }
 
             // Generator mode and table frequency are refreshed only when the table has rows, in
             // the same three modes.
-            if (evmeniaXPDRSDX.ITable.Count > 0)
+            if (tpgeXPDRSDX.ITable.Count > 0)
             {
-                if (evmeniaXPDRSDX.cboTestMode.SelectedIndex == 0 || evmeniaXPDRSDX.cboTestMode.SelectedIndex == 4 || evmeniaXPDRSDX.cboTestMode.SelectedIndex == 2)
+                if (tpgeXPDRSDX.cboTestMode.SelectedIndex == 0 || tpgeXPDRSDX.cboTestMode.SelectedIndex == 4 || tpgeXPDRSDX.cboTestMode.SelectedIndex == 2)
                 {
                     // Added 06/06/18
                     TTG7000_XPDRMode_GensFrequency();
 
                     // Added 02/02/19: For any changes in the number of rows inside the Interrogation message is mandatory update the values of the interference message only
-                    evmeniaXPDRSDX.UpdateITable(mytools.ForEachElement, eXPDRSDXEditableFields.fldFrequency, true, evmeniaXPDRSDX.GetSingleInterrSchema());
+                    tpgeXPDRSDX.UpdateITable(mytools.ForEachElement, eXPDRSDXEditableFields.fldFrequency, true, tpgeXPDRSDX.GetSingleInterrSchema());
                 }
             }
         }
@@ -240,11 +240,11 @@ namespace PelsaDex
             // NOTE: The event is occurring even when the .Value and ._InteractionMode properties are assigned 
             Switch w = (Switch)sender;
 
-            if (evmeniaXPDRSDX.ITable.Count > 0)
+            if (tpgeXPDRSDX.ITable.Count > 0)
             {
                 // A spacing of zero or less takes the counted start path; any positive spacing
                 // just forwards the switch state.
-                if (evmeniaXPDRSDX.numBurstSpacing.Value <= 0.0d)
+                if (tpgeXPDRSDX.numBurstSpacing.Value <= 0.0d)
                 {
                     // Only a start resets the frame counters; a stop sends the off value alone.
                     if (w.Value)
@@ -263,7 +263,7 @@ namespace PelsaDex
                         FromUIToKernel.TransmitterSettings_SetXPDRBurstOnOff(Convert.ToByte(w.Value));  // Start burst
 
                         // Modified 11/04/19 - we first start the one shoot counter if it is a single ISLS else we start the polling method
-                        evmeniaXPDRSDX.BeginDoWaitBurstOneShot((int)evmeniaXPDRSDX.BurstPulseDelay());
+                        tpgeXPDRSDX.BeginDoWaitBurstOneShot((int)tpgeXPDRSDX.BurstPulseDelay());
                     }
                     else
                         // 11/04/19
@@ -295,7 +295,7 @@ namespace PelsaDex
             short SDXIndex = Convert.ToInt16(SDXTag[1]);
             string SDXSource = SDXTag[2];     // Double
 
-            if (SDXIndex >= 0 && SDXSource.Length > 0 && !evmeniaXPDRSDX.LoadingPage)
+            if (SDXIndex >= 0 && SDXSource.Length > 0 && !tpgeXPDRSDX.LoadingPage)
             {
                 SDXSwitch.DataBindings["Checked"].WriteValue();
                 currentDataSet.AcceptChanges();
@@ -324,18 +324,18 @@ namespace PelsaDex
                 vPower = new double[] { SDXControl.Value, SDXControl.Value, SDXControl.Value, SDXControl.Value, SDXControl.Value, SDXControl.Value };
                 // Test mode 4 passes byte.MinValue, zero, as the antenna power switch instead of
                 // asking GetAntennaPwrSwitch.
-                SetXPDRGensPower(vPower, evmeniaXPDRSDX.cboTestMode.SelectedIndex != 4 ? mytools.GetAntennaPwrSwitch(TxReleaseNumber, Ready25ByEProcessor[(int)WhichEProcessor], SDXControl.Value, byte.MinValue) : byte.MinValue);
+                SetXPDRGensPower(vPower, tpgeXPDRSDX.cboTestMode.SelectedIndex != 4 ? mytools.GetAntennaPwrSwitch(TxReleaseNumber, Ready25ByEProcessor[(int)WhichEProcessor], SDXControl.Value, byte.MinValue) : byte.MinValue);
 
                 // 05/02/19: Avoid second instrument instance of transponder calling if the ComboBox.SelectedText is null
-                if (evmeniaXPDRSDX.cboTestMode.SelectedItem != null)
+                if (tpgeXPDRSDX.cboTestMode.SelectedItem != null)
                 {
                     // Modes 1 and 2 skip interference power and deviation range; only the
                     // generator power applies there.
-                    if (evmeniaXPDRSDX.cboTestMode.SelectedIndex != 1 && evmeniaXPDRSDX.cboTestMode.SelectedIndex != 2)
+                    if (tpgeXPDRSDX.cboTestMode.SelectedIndex != 1 && tpgeXPDRSDX.cboTestMode.SelectedIndex != 2)
                     {
-                        evmeniaXPDRSDX.SetInterferencePower(SDXControl.Value);             // 14/02/18
+                        tpgeXPDRSDX.SetInterferencePower(SDXControl.Value);             // 14/02/18
 
-                        evmeniaXPDRSDX.SetPowerDevRange(SDXControl.Value);                 // 06/06/18
+                        tpgeXPDRSDX.SetPowerDevRange(SDXControl.Value);                 // 06/06/18
                     }
                 }
             }
@@ -353,7 +353,7 @@ namespace PelsaDex
             this.Cursor = Cursors.WaitCursor;
 
             double[] vPower = new double[] { sdxControl.Value, sdxControl.Value, sdxControl.Value, sdxControl.Value, sdxControl.Value, sdxControl.Value };
-            SetXPDRGensPower(vPower, evmeniaXPDRSDX.cboTestMode.SelectedIndex != 4 ? mytools.GetAntennaPwrSwitch(TxReleaseNumber, Ready25ByEProcessor[(int)WhichEProcessor], sdxControl.Value, byte.MinValue) : byte.MinValue);
+            SetXPDRGensPower(vPower, tpgeXPDRSDX.cboTestMode.SelectedIndex != 4 ? mytools.GetAntennaPwrSwitch(TxReleaseNumber, Ready25ByEProcessor[(int)WhichEProcessor], sdxControl.Value, byte.MinValue) : byte.MinValue);
             
             this.Cursor = ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default;
         }
@@ -369,7 +369,7 @@ namespace PelsaDex
             {
                 // The request is issued before the cancel check, so one more poll can occur after
                 // cancellation, and stopping can take up to a second.
-                FromUIToKernel.TransmitterSettings_GetXPDRPeriodicGetRateData(evmeniaXPDRSDX.SquitterDataRateMask);
+                FromUIToKernel.TransmitterSettings_GetXPDRPeriodicGetRateData(tpgeXPDRSDX.SquitterDataRateMask);
                 if (worker.CancellationPending) e.Cancel = true;
                 System.Threading.Thread.Sleep(1000);
             }
@@ -380,20 +380,20 @@ namespace PelsaDex
         {
             // ModeSTableEntry is one-based; the grid row index is zero-based, so entry 1 selects
             // row 0.
-            Int16 ischema = (Int16)(evmeniaXPDRSDX.ModeSTableEntry - 1);       // Index starts in zero
+            Int16 ischema = (Int16)(tpgeXPDRSDX.ModeSTableEntry - 1);       // Index starts in zero
             double ispa = 0.0;
             // One buffer is reused for every row; Rows.Add copies the values, so overwriting it
             // next pass is harmless.
-            string[] itableRow = new string[evmeniaXPDRSDXITable.dgdTransmitter.Columns.Count];
+            string[] itableRow = new string[tpgeXPDRSDXITable.dgdTransmitter.Columns.Count];
 
             // Added 12/06/19 - Let the user known that app is doing some process
             this.Cursor = Cursors.WaitCursor;
 
-            evmeniaXPDRSDXITable.dgdTransmitter.Rows.Clear();
+            tpgeXPDRSDXITable.dgdTransmitter.Rows.Clear();
 
             // Interrogation rows are loaded in ascending Number order, so grid position follows
             // the message number.
-            DataRow[] interrFoundRows = evmeniaXPDRSDX.dataSetSDX.Tables[17].Select("", "Number ASC");
+            DataRow[] interrFoundRows = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("", "Number ASC");
 
             for (int idx = 0; idx < interrFoundRows.Length; idx++)
             {
@@ -445,40 +445,40 @@ namespace PelsaDex
                 itableRow[40] = Convert.ToString(interrFoundRows[idx][40]);
 
                 // Every row in the table needs at least 42 columns, as indices up to 41 are read.
-                evmeniaXPDRSDXITable.dgdTransmitter.Rows.Add(itableRow);
+                tpgeXPDRSDXITable.dgdTransmitter.Rows.Add(itableRow);
             }
 
             // Added 20/06/19 - The selection mode is not disable but we don't need the highlight
-            evmeniaXPDRSDXITable.dgdTransmitter.ClearSelection();
+            tpgeXPDRSDXITable.dgdTransmitter.ClearSelection();
 
             // ModeS Index Cell Row changed and forcing to update ITable values with those ones present in the ModeSTable Entry 
-            if (evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count > 0)
+            if (tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0)
             {
                 // Assumes ModeSTableEntry is between 1 and the number of rows.
-                evmeniaXPDRSDXITable.dgdTransmitter.Rows[ischema].Selected = true;
-                evmeniaXPDRSDXITable.dgdTransmitter.CurrentCell = evmeniaXPDRSDXITable.dgdTransmitter.Rows[ischema].Cells[0];
+                tpgeXPDRSDXITable.dgdTransmitter.Rows[ischema].Selected = true;
+                tpgeXPDRSDXITable.dgdTransmitter.CurrentCell = tpgeXPDRSDXITable.dgdTransmitter.Rows[ischema].Cells[0];
 
                 // Update the values
-                DataRow iremote = evmeniaXPDRSDXITable.dataSetITable.Tables[0].Rows[0];
+                DataRow iremote = tpgeXPDRSDXITable.dataSetITable.Tables[0].Rows[0];
 
                 // Edits are grouped between BeginEdit and EndEdit so the row is updated as one
                 // change.
                 iremote.BeginEdit();        // 05/02/19
 
                 // A cell that does not parse as a number falls back to -20.0.
-                ispa = double.TryParse(evmeniaXPDRSDXITable.dgdTransmitter[8, ischema].Value.ToString(), out ispa) ? ispa : -20.0d;
+                ispa = double.TryParse(tpgeXPDRSDXITable.dgdTransmitter[8, ischema].Value.ToString(), out ispa) ? ispa : -20.0d;
                 iremote[9] = ispa;
-                iremote[16] = evmeniaXPDRSDX.dataSetSDX.Tables[0].Rows[0][46];
-                iremote[17] = evmeniaXPDRSDX.dataSetSDX.Tables[0].Rows[0][62];
-                iremote[18] = evmeniaXPDRSDX.dataSetSDX.Tables[0].Rows[0][63];
-                iremote[8] = evmeniaXPDRSDX.dataSetSDX.Tables[0].Rows[0][0];
+                iremote[16] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][46];
+                iremote[17] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][62];
+                iremote[18] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][63];
+                iremote[8] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][0];
 
                 iremote.EndEdit();        // 06/02/19
             }
 
             // Editing controls need at least one row; sync needs two or more.
-            evmeniaXPDRSDXITable.SetEnableControls(evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count > 0 ? true : false);
-            evmeniaXPDRSDXITable.SetEnableSyncControl(evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count > 1 ? true : false);
+            tpgeXPDRSDXITable.SetEnableControls(tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 ? true : false);
+            tpgeXPDRSDXITable.SetEnableSyncControl(tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 1 ? true : false);
 
             // 12/06/19
             this.Cursor = ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default;
@@ -506,7 +506,7 @@ namespace PelsaDex
             EVMENIADiscreteIncrement updcontrol;               // 08/01/19
             EVMENIADiscreteIncrementTextBox updcontroltxt;     // 08/01/19
 
-            if (SDXIndex >= 0 && SDXSource.Length > 0 && !evmeniaXPDRSDXITable.LoadingPage)
+            if (SDXIndex >= 0 && SDXSource.Length > 0 && !tpgeXPDRSDXITable.LoadingPage)
             {
                 for (ij = 0; ij < collectionSoftkeyByMenuSplittedinPages.Count; ij++)
                 {
@@ -519,7 +519,7 @@ namespace PelsaDex
                         if (usynchcontrol.Control.Source == SDXTagValue)
                         {
                             usynchcontrol.Control.Items = new System.Collections.ArrayList();
-                            usynchcontrol.Control.Items = evmeniaXPDRSDXITable.GetCollectionMaskName();
+                            usynchcontrol.Control.Items = tpgeXPDRSDXITable.GetCollectionMaskName();
 
                             // The first mask becomes the initial value, so the list from
                             // GetCollectionMaskName must not be empty.
@@ -560,7 +560,7 @@ namespace PelsaDex
                     }
                 }
 
-                switch (evmeniaXPDRSDXITable.actionEvent)
+                switch (tpgeXPDRSDXITable.actionEvent)
                 {
                     case eActionEvent.Refresh:
                         // Added 16/09/19
@@ -570,12 +570,12 @@ namespace PelsaDex
                         AuthorizedRefreshPages = true;
                         break;
                 }
-                evmeniaXPDRSDXITable.actionEvent = eActionEvent.Nothing;
+                tpgeXPDRSDXITable.actionEvent = eActionEvent.Nothing;
 
                 // Added 13/09/19
-                if (evmeniaXPDRSDX.ITable.Count > 0 && !evmeniaXPDRSDXITable.changingRow && !evmeniaXPDRSDXITable.LoadingPage && evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow != null && evmeniaXPDRSDXITable.dgdTransmitter[1, evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
+                if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && !tpgeXPDRSDXITable.LoadingPage && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter[1, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
                 {
-                    evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index, eXPDRSDXEditableFields.fldMessageType, true, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
+                    tpgeXPDRSDX.UpdateITable(tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index, eXPDRSDXEditableFields.fldMessageType, true, tpgeXPDRSDXITable.GetSingleInterrSchema(tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
                 }
             }
         }
@@ -589,10 +589,10 @@ namespace PelsaDex
             ThruCollectionForEnablingSoftKeys();
 
             // 10/02/19 - ChangingMessageType is set to true when XPDR_Trigger_Received method is not processing its data received
-            if (evmeniaXPDRSDX.ITable.Count > 0 && !evmeniaXPDRSDXITable.changingRow && !evmeniaXPDRSDXITable.LoadingPage && !evmeniaXPDRSDXITable.ChangingMessageType && evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow != null && evmeniaXPDRSDXITable.dgdTransmitter[1, evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
+            if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && !tpgeXPDRSDXITable.LoadingPage && !tpgeXPDRSDXITable.ChangingMessageType && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter[1, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
             {
                 // The table entry is found by RowIndex, not by list position.
-                evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == (Int16)evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index), eXPDRSDXEditableFields.fldMessageType, true, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
+                tpgeXPDRSDX.UpdateITable(tpgeXPDRSDX.ITable.FindIndex(it => it.RowIndex == (Int16)tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index), eXPDRSDXEditableFields.fldMessageType, true, tpgeXPDRSDXITable.GetSingleInterrSchema(tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
             }
         }
 
@@ -631,9 +631,9 @@ namespace PelsaDex
         private void HandleEventSDXITableGridOnCellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // A double-click acts like pressing the message-editor fields button.
-            if (evmeniaXPDRSDXITable != null)
+            if (tpgeXPDRSDXITable != null)
             {
-                HandleOnClickOnButtonOptionEvent(evmeniaXPDRSDXITable.cmdMEFields, new System.EventArgs());
+                HandleOnClickOnButtonOptionEvent(tpgeXPDRSDXITable.cmdMEFields, new System.EventArgs());
             }
         }
 
@@ -652,45 +652,45 @@ namespace PelsaDex
                 // removal.
                 if (itable.Text.ToString().Contains("Removing") == true)
                 {
-                    if (evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow != null)
+                    if (tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null)
                     {
                         // We cannot have an empty ITable so the minimum number of rows must be one
-                        if (evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count > 1)
+                        if (tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 1)
                         {
                             // Formatting message
-                            imessage = "Are you sure want to remove the message " + evmeniaXPDRSDXITable.dgdTransmitter[2, evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value.ToString() + "?";
+                            imessage = "Are you sure want to remove the message " + tpgeXPDRSDXITable.dgdTransmitter[2, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value.ToString() + "?";
                             iresult = MessageBox.Show(imessage, AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
                             if (iresult == DialogResult.Yes)
                             {
                                 // Added 13/09/19
-                                if (evmeniaXPDRSDX.ITable.Count > 0 && !evmeniaXPDRSDXITable.changingRow && evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow != null && evmeniaXPDRSDXITable.dgdTransmitter[9, evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
+                                if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter[9, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
                                 {
                                     // The table entry is cleared before the grid row is removed,
                                     // while CurrentRow still points at it.
-                                    evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == (Int16)evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index), eXPDRSDXEditableFields.fldClearTable, false, null);
+                                    tpgeXPDRSDX.UpdateITable(tpgeXPDRSDX.ITable.FindIndex(it => it.RowIndex == (Int16)tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index), eXPDRSDXEditableFields.fldClearTable, false, null);
                                 }
 
                                 // Remove from grid
-                                evmeniaXPDRSDXITable.dgdTransmitter.Rows.Remove(evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow);
+                                tpgeXPDRSDXITable.dgdTransmitter.Rows.Remove(tpgeXPDRSDXITable.dgdTransmitter.CurrentRow);
 
                                 // Hide table
-                                evmeniaXPDRSDXITable.SetOneRowTable();
+                                tpgeXPDRSDXITable.SetOneRowTable();
 
                                 // Rows after the removed one shift up, so each row is resent under
                                 // its new index and renumbered from 1.
-                                for (ivalue = 0; ivalue < evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count; ivalue++)
+                                for (ivalue = 0; ivalue < tpgeXPDRSDXITable.dgdTransmitter.Rows.Count; ivalue++)
                                 {
                                     // Added 13/09/19
-                                    if (evmeniaXPDRSDX.ITable.Count > 0 && !evmeniaXPDRSDXITable.changingRow && evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow != null && evmeniaXPDRSDXITable.dgdTransmitter[9, evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
+                                    if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter[9, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
                                     {
-                                        evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == (Int16)ivalue), eXPDRSDXEditableFields.fldMessageType, false, evmeniaXPDRSDXITable.GetSingleInterrSchema(ivalue));
+                                        tpgeXPDRSDX.UpdateITable(tpgeXPDRSDX.ITable.FindIndex(it => it.RowIndex == (Int16)ivalue), eXPDRSDXEditableFields.fldMessageType, false, tpgeXPDRSDXITable.GetSingleInterrSchema(ivalue));
                                     }
-                                    evmeniaXPDRSDXITable.dgdTransmitter[0, ivalue].Value = ((Int16)(ivalue + 1)).ToString();
+                                    tpgeXPDRSDXITable.dgdTransmitter[0, ivalue].Value = ((Int16)(ivalue + 1)).ToString();
                                 }
 
                                 // Re-send data because If the only row that remains is 0, it is 1 and it needs to be 0
-                                if (evmeniaXPDRSDX.ITable.Count > 0 && !evmeniaXPDRSDXITable.changingRow && evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow != null && evmeniaXPDRSDXITable.dgdTransmitter[9, evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
+                                if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter[9, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
                                 {
                                     // Both schemas are sent again so the remaining rows reach the
                                     // processor with their new indices.
@@ -698,16 +698,16 @@ namespace PelsaDex
                                 }
 
                                 // Empty table?
-                                if (evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count <= 0)
+                                if (tpgeXPDRSDXITable.dgdTransmitter.Rows.Count <= 0)
                                 {
-                                    evmeniaXPDRSDXITable.SetEnableControls(false);
+                                    tpgeXPDRSDXITable.SetEnableControls(false);
                                     ThruCollectionForEnablingSoftKeys();
                                 }
 
                                 // At most one row left so no point to check the Synch button
-                                if (evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count <= 1)
+                                if (tpgeXPDRSDXITable.dgdTransmitter.Rows.Count <= 1)
                                 {
-                                    evmeniaXPDRSDXITable.SetEnableSyncControl(false);
+                                    tpgeXPDRSDXITable.SetEnableSyncControl(false);
                                     ThruCollectionForEnablingSoftKeys();
                                 }
                             }

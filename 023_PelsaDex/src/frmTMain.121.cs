@@ -19,30 +19,30 @@ namespace PelsaDex
                 if (btnAdd.Text.ToString().Contains("Adding") == true)
                 {
                     // And there's at least 1 row in the Interrogation Table
-                    if (evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow != null)
+                    if (tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null)
                     {
                         // The limit counts every row in the grid. Once ITableMaxSize is reached, a
                         // message is logged instead and no row is added.
-                        if (evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count < evmeniaXPDRSDXITable.ITableMaxSize)
+                        if (tpgeXPDRSDXITable.dgdTransmitter.Rows.Count < tpgeXPDRSDXITable.ITableMaxSize)
                         {
                             // Add a row to the Interrogation Table
-                            evmeniaXPDRSDXITable.AddFrameMessage();
+                            tpgeXPDRSDXITable.AddFrameMessage();
 
                             // And... if that's not happening right now && there IS a collection && there are rows in the data grid && one of them is the current one... 
                             // Populate the new row in the Interrogation table with the transponder, reply, and interference information/pointer
-                            if (evmeniaXPDRSDX.ITable.Count > 0 && !evmeniaXPDRSDXITable.changingRow && evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow != null && evmeniaXPDRSDXITable.dgdTransmitter[9, evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
+                            if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter[9, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
                             {
                                 // FindIndex returns -1 when no ITable entry has a RowIndex equal
                                 // to the current grid row.
-                                evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index), TPGEUtilities.eXPDRSDXEditableFields.InterferenceReplyData, true, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
+                                tpgeXPDRSDX.UpdateITable(tpgeXPDRSDX.ITable.FindIndex(it => it.RowIndex == tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index), TPGEUtilities.eXPDRSDXEditableFields.InterferenceReplyData, true, tpgeXPDRSDXITable.GetSingleInterrSchema(tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
                             }
 
                             // If there is more than 1 row in the grid, then enable a few of the controls
-                            if (evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count > 1)
+                            if (tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 1)
                             {
                                 // Enable and sync controls are only turned on once there are at
                                 // least two rows.
-                                evmeniaXPDRSDXITable.SetEnableSyncControl(true);
+                                tpgeXPDRSDXITable.SetEnableSyncControl(true);
                                 ThruCollectionForEnablingSoftKeys();
                             }
                         }
@@ -84,7 +84,7 @@ namespace PelsaDex
 
             // While the page is loading, the handler skips both the data-set write and the ITable
             // update.
-            if (index >= 0 && bindMe.Length > 0 && !evmeniaXPDRSDXITable.LoadingPage)
+            if (index >= 0 && bindMe.Length > 0 && !tpgeXPDRSDXITable.LoadingPage)
             {
                 // Update the data set with the field the user clicked on
                 chkEnable.DataBindings["Checked"].WriteValue();
@@ -94,9 +94,9 @@ namespace PelsaDex
 
                 // Populate the appropriate Interrogation Table entry (item) to reflect the newly updated value
                 // And... if that's not happening right now && there IS a collection && there are rows in the data grid && one of them is the current one... 
-                if (evmeniaXPDRSDX.ITable.Count > 0 && !evmeniaXPDRSDXITable.changingRow && evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow != null && evmeniaXPDRSDXITable.dgdTransmitter[9, evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
+                if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter[9, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
                 {
-                    evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index), TPGEUtilities.eXPDRSDXEditableFields.InterferencePower, true, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
+                    tpgeXPDRSDX.UpdateITable(tpgeXPDRSDX.ITable.FindIndex(it => it.RowIndex == tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index), TPGEUtilities.eXPDRSDXEditableFields.InterferencePower, true, tpgeXPDRSDXITable.GetSingleInterrSchema(tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
                 }
             }
         }
@@ -119,24 +119,24 @@ namespace PelsaDex
                 // Populate the collection to reflect the newly updated value
                 // And...
                 // If that's not happening right now && there IS a collection && that collection is filled && there are rows in the grid && there IS a current row...
-                if (!evmeniaXPDRSDXITable.changingRow && evmeniaXPDRSDX.ITable.Count > 0 && evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow != null && evmeniaXPDRSDXITable.dgdTransmitter[7, evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
+                if (!tpgeXPDRSDXITable.changingRow && tpgeXPDRSDX.ITable.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter[7, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
                 {
                     // Every row except the last is updated with false, and the last row is updated
                     // on its own below with true, so true is passed only once per change. With a
                     // single row, this loop runs zero times and the block below is skipped, so no
                     // entry is updated.
-                    for (int i = 0; i < evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count - 1; i++)
+                    for (int i = 0; i < tpgeXPDRSDXITable.dgdTransmitter.Rows.Count - 1; i++)
                     {
-                        evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == evmeniaXPDRSDXITable.dgdTransmitter.Rows[i].Index), TPGEUtilities.eXPDRSDXEditableFields.InterrogationSync, false, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.Rows[i].Index));
+                        tpgeXPDRSDX.UpdateITable(tpgeXPDRSDX.ITable.FindIndex(it => it.RowIndex == tpgeXPDRSDXITable.dgdTransmitter.Rows[i].Index), TPGEUtilities.eXPDRSDXEditableFields.InterrogationSync, false, tpgeXPDRSDXITable.GetSingleInterrSchema(tpgeXPDRSDXITable.dgdTransmitter.Rows[i].Index));
                     }
 
                     // Then, update the last row now
-                    if (evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count > 1)
+                    if (tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 1)
                     {
                         // This is the index of the final grid row. It is the only row whose Sync
                         // update is sent with true.
-                        int deDupedIndex = evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count - 1;
-                        evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == evmeniaXPDRSDXITable.dgdTransmitter.Rows[deDupedIndex].Index), TPGEUtilities.eXPDRSDXEditableFields.InterrogationSync, true, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.Rows[deDupedIndex].Index));
+                        int deDupedIndex = tpgeXPDRSDXITable.dgdTransmitter.Rows.Count - 1;
+                        tpgeXPDRSDX.UpdateITable(tpgeXPDRSDX.ITable.FindIndex(it => it.RowIndex == tpgeXPDRSDXITable.dgdTransmitter.Rows[deDupedIndex].Index), TPGEUtilities.eXPDRSDXEditableFields.InterrogationSync, true, tpgeXPDRSDXITable.GetSingleInterrSchema(tpgeXPDRSDXITable.dgdTransmitter.Rows[deDupedIndex].Index));
                     }
                 }
             }
@@ -149,34 +149,34 @@ namespace PelsaDex
             int index = Convert.ToInt16(tags[1]);
             string bindMe = tags[2];
 
-            if (index >= 0 && bindMe.Length > 0 && !evmeniaXPDRSDXITable.LoadingPage)
+            if (index >= 0 && bindMe.Length > 0 && !tpgeXPDRSDXITable.LoadingPage)
             {
                 // Update the data set with the field the user clicked on
                 numPRF.DataBindings["Value"].WriteValue();
                 currentDataSet.AcceptChanges();
 
                 // If that's not happening right now && there are rows in the grid && there IS a current row...
-                if (!evmeniaXPDRSDXITable.changingRow && evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow != null && evmeniaXPDRSDXITable.dgdTransmitter[9, evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
+                if (!tpgeXPDRSDXITable.changingRow && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter[9, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
                 {
                     // Update the reply time based upon the PRF
                     bool blnContShutDown;
                     // Column 7 counts as true only when its text parses as a bool and equals true.
                     // Any other value, including unparsable text, is treated as false, so the
                     // periodic query rate is left unchanged.
-                    bool blnIsContShutDown = bool.TryParse(evmeniaXPDRSDXITable.dgdTransmitter[7, evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value.ToString(), out blnContShutDown) ? blnContShutDown : false;
+                    bool blnIsContShutDown = bool.TryParse(tpgeXPDRSDXITable.dgdTransmitter[7, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value.ToString(), out blnContShutDown) ? blnContShutDown : false;
                     // Only if we are in auto percent
                     if (blnIsContShutDown == true)
                     {
-                        evmeniaXPDRSDX.PeriodicQueriesRate = evmeniaXPDRSDX.PercentReplyTimerInterval(numPRF.Value);
+                        tpgeXPDRSDX.PeriodicQueriesRate = tpgeXPDRSDX.PercentReplyTimerInterval(numPRF.Value);
                     }
 
                     // That populate the selected Interrogation Table entry (item) to reflect the newly updated value
-                    if (evmeniaXPDRSDX.ITable.Count > 0)
+                    if (tpgeXPDRSDX.ITable.Count > 0)
                     {
                         // mytools.ForEachElement is passed in place of a single entry index,
                         // unlike the per-row updates that use FindIndex. The schema passed is
                         // still that of the current row.
-                        evmeniaXPDRSDX.UpdateITable(mytools.ForEachElement, TPGEUtilities.eXPDRSDXEditableFields.PeriodicRate, true, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
+                        tpgeXPDRSDX.UpdateITable(mytools.ForEachElement, TPGEUtilities.eXPDRSDXEditableFields.PeriodicRate, true, tpgeXPDRSDXITable.GetSingleInterrSchema(tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
                     }
                 }
             }
@@ -189,37 +189,37 @@ namespace PelsaDex
             int index = Convert.ToInt16(tags[1]);
             string bindMe = tags[2];
 
-            if (index >= 0 && bindMe.Length > 0 && !evmeniaXPDRSDXITable.LoadingPage)
+            if (index >= 0 && bindMe.Length > 0 && !tpgeXPDRSDXITable.LoadingPage)
             {
                 // Update the data set with the field the user clicked on
                 numPower.DataBindings["Value"].WriteValue();
                 currentDataSet.AcceptChanges();
 
                 // If there are rows in the grid && that's not happening right now...
-                if (evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count >= 1 && !evmeniaXPDRSDXITable.changingRow)
+                if (tpgeXPDRSDXITable.dgdTransmitter.Rows.Count >= 1 && !tpgeXPDRSDXITable.changingRow)
                 {
                     // Is this the top row?
-                    if (evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index == 0)
+                    if (tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index == 0)
                     {
                         // Then, set the interference power
-                        evmeniaXPDRSDX.SetInterferencePower(numPower.Value);
+                        tpgeXPDRSDX.SetInterferencePower(numPower.Value);
                     }
                     // Update the interference amplitude range for the user controls accordingly
-                    evmeniaXPDRSDXITable.SetPowerDevRange(evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index, numPower.Value);
+                    tpgeXPDRSDXITable.SetPowerDevRange(tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index, numPower.Value);
                 }
 
                 // And... if that's not happening right now && there IS a collection && we're not updating power ranges right now && there are rows in the data grid && one of them is the current one... 
                 // Update the Interrogation Table to reflect the newly updated value
-                if (evmeniaXPDRSDX.ITable.Count > 0 && !evmeniaXPDRSDXITable.changingRow && !evmeniaXPDRSDXITable.ChangingPowerRange && evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow != null && evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Cells[8].Value != null)
+                if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && !tpgeXPDRSDXITable.ChangingPowerRange && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Cells[8].Value != null)
                 {
                     // The third argument is true for every row except the top one. The top row
                     // first gets false here, and then a second SingleTimeAndSignal update with
                     // true below, so true still comes last.
-                    evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index), TPGEUtilities.eXPDRSDXEditableFields.InterferencePower, !(evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index == 0), evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
+                    tpgeXPDRSDX.UpdateITable(tpgeXPDRSDX.ITable.FindIndex(it => it.RowIndex == tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index), TPGEUtilities.eXPDRSDXEditableFields.InterferencePower, !(tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index == 0), tpgeXPDRSDXITable.GetSingleInterrSchema(tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
                     // For the top row, also update its single time and signal
-                    if (evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index == 0)
+                    if (tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index == 0)
                     {
-                        evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index), TPGEUtilities.eXPDRSDXEditableFields.SingleTimeAndSignal, true, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
+                        tpgeXPDRSDX.UpdateITable(tpgeXPDRSDX.ITable.FindIndex(it => it.RowIndex == tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index), TPGEUtilities.eXPDRSDXEditableFields.SingleTimeAndSignal, true, tpgeXPDRSDXITable.GetSingleInterrSchema(tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
                     }
                 }
             }
@@ -233,61 +233,61 @@ namespace PelsaDex
             string bindMe = tags[2];
             double dblData = 0.0;
 
-            if (index >= 0 && bindMe.Length > 0 && !evmeniaXPDRSDXITable.LoadingPage)
+            if (index >= 0 && bindMe.Length > 0 && !tpgeXPDRSDXITable.LoadingPage)
             {
                 // If there are rows in the grid...
-                if (evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count >= 1)
+                if (tpgeXPDRSDXITable.dgdTransmitter.Rows.Count >= 1)
                 {
                     // Then, set the programmable attenuator if we aren't populating the data grid at the moment
-                    if (!evmeniaXPDRSDXITable.PopulatingGrid)
+                    if (!tpgeXPDRSDXITable.PopulatingGrid)
                     {
                         // The programmable attenuator is left untouched while the grid is being
                         // populated. The deviation range below is refreshed either way.
-                        evmeniaXPDRSDX.SetPowerRange(2, cboPMode.SelectedIndex);
+                        tpgeXPDRSDX.SetPowerRange(2, cboPMode.SelectedIndex);
                     }
                     // This happens whenever the power range setting has been set
                     // and the user has selected a new row to work with
-                    if (evmeniaXPDRSDXITable.TopRowChanged)
+                    if (tpgeXPDRSDXITable.TopRowChanged)
                     {
                         // If column 8 of the top row doesn't parse as a double, the interference
                         // power falls back to the lower bound of numPower's range.
-                        evmeniaXPDRSDX.SetInterferencePower(double.TryParse(evmeniaXPDRSDXITable.dgdTransmitter[8, 0].Value.ToString(), out dblData) ? dblData : evmeniaXPDRSDXITable.numPower.Range.Minimum);
+                        tpgeXPDRSDX.SetInterferencePower(double.TryParse(tpgeXPDRSDXITable.dgdTransmitter[8, 0].Value.ToString(), out dblData) ? dblData : tpgeXPDRSDXITable.numPower.Range.Minimum);
                     }
                     // For all cases...
                     // Update the interference amplitude range for the user controls accordingly
-                    evmeniaXPDRSDXITable.SetPowerDevRange();
+                    tpgeXPDRSDXITable.SetPowerDevRange();
                 }
 
                 // And... if that's not happening right now && there IS a collection && there are rows in the grid && one of them is the current one... 
                 // Update the Interrogation Table to reflect the newly updated value
-                if (evmeniaXPDRSDX.ITable.Count > 0 && !evmeniaXPDRSDXITable.changingRow && evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow != null && evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Cells[8].Value != null)
+                if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Cells[8].Value != null)
                 {
                     // Update all rows
-                    for (int i = 0; i < evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count; i++)
+                    for (int i = 0; i < tpgeXPDRSDXITable.dgdTransmitter.Rows.Count; i++)
                     {
                         // Every row's power entry is updated with false. The CWCapable update on
                         // the top row after this loop is the one call in this block that passes
                         // true.
-                        evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == evmeniaXPDRSDXITable.dgdTransmitter.Rows[i].Index), TPGEUtilities.eXPDRSDXEditableFields.InterferencePower, false, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.Rows[i].Index));
+                        tpgeXPDRSDX.UpdateITable(tpgeXPDRSDX.ITable.FindIndex(it => it.RowIndex == tpgeXPDRSDXITable.dgdTransmitter.Rows[i].Index), TPGEUtilities.eXPDRSDXEditableFields.InterferencePower, false, tpgeXPDRSDXITable.GetSingleInterrSchema(tpgeXPDRSDXITable.dgdTransmitter.Rows[i].Index));
                     }
 
                     // Just in case the user changed the range of the top entry (index = 0) make sure that's changed as well
-                    if (evmeniaXPDRSDXITable.TopRowChanged)
+                    if (tpgeXPDRSDXITable.TopRowChanged)
                     {
                         // This only runs when TopRowChanged is set. The flag is cleared below only
                         // inside this block, so if the ITable or grid checks fail, it stays set
                         // for the next range change.
-                        evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == evmeniaXPDRSDXITable.dgdTransmitter.Rows[0].Index), TPGEUtilities.eXPDRSDXEditableFields.SingleTimeAndSignal, false, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.Rows[0].Index));
+                        tpgeXPDRSDX.UpdateITable(tpgeXPDRSDX.ITable.FindIndex(it => it.RowIndex == tpgeXPDRSDXITable.dgdTransmitter.Rows[0].Index), TPGEUtilities.eXPDRSDXEditableFields.SingleTimeAndSignal, false, tpgeXPDRSDXITable.GetSingleInterrSchema(tpgeXPDRSDXITable.dgdTransmitter.Rows[0].Index));
                     }
 
                     // Toggle CW capitability to the top row
-                    evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == evmeniaXPDRSDXITable.dgdTransmitter.Rows[0].Index), TPGEUtilities.eXPDRSDXEditableFields.CWCapable, true, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.Rows[0].Index));
+                    tpgeXPDRSDX.UpdateITable(tpgeXPDRSDX.ITable.FindIndex(it => it.RowIndex == tpgeXPDRSDXITable.dgdTransmitter.Rows[0].Index), TPGEUtilities.eXPDRSDXEditableFields.CWCapable, true, tpgeXPDRSDXITable.GetSingleInterrSchema(tpgeXPDRSDXITable.dgdTransmitter.Rows[0].Index));
 
                     // Turn off changed range flag for next time
-                    evmeniaXPDRSDXITable.TopRowChanged = false;
+                    tpgeXPDRSDXITable.TopRowChanged = false;
                 }
                 // Reset flag for next time
-                evmeniaXPDRSDXITable.actionEvent = TPGEUtilities.eActionEvent.None;
+                tpgeXPDRSDXITable.actionEvent = TPGEUtilities.eActionEvent.None;
             }
         }
 
@@ -298,7 +298,7 @@ namespace PelsaDex
             int index = Convert.ToInt16(tags[1]);
             string bindMe = tags[2];
 
-            if (index >= 0 && bindMe.Length > 0 && !evmeniaXPDRSDXITable.LoadingPage)
+            if (index >= 0 && bindMe.Length > 0 && !tpgeXPDRSDXITable.LoadingPage)
             {
                 // Update the data set with the field the user clicked on
                 numFrequency.DataBindings["Value"].WriteValue();
@@ -307,21 +307,21 @@ namespace PelsaDex
                 // All six generators, Gen A through Gen F, are set to the same frequency. This
                 // happens before the ITable and row checks, so the hardware changes even when no
                 // table entry is updated.
-                evmeniaTransponder.SetFrequency("Gen A", numFrequency.Value);
-                evmeniaTransponder.SetFrequency("Gen B", numFrequency.Value);
-                evmeniaTransponder.SetFrequency("Gen C", numFrequency.Value);
-                evmeniaTransponder.SetFrequency("Gen D", numFrequency.Value);
-                evmeniaTransponder.SetFrequency("Gen E", numFrequency.Value);
-                evmeniaTransponder.SetFrequency("Gen F", numFrequency.Value);
+                tpgeTransponder.SetFrequency("Gen A", numFrequency.Value);
+                tpgeTransponder.SetFrequency("Gen B", numFrequency.Value);
+                tpgeTransponder.SetFrequency("Gen C", numFrequency.Value);
+                tpgeTransponder.SetFrequency("Gen D", numFrequency.Value);
+                tpgeTransponder.SetFrequency("Gen E", numFrequency.Value);
+                tpgeTransponder.SetFrequency("Gen F", numFrequency.Value);
 
                 // Populate the selected Interrogation Table entry (item) to reflect the newly updated value
                 // If that's not happening right now && there IS a collection && there are rows in the data grid && one of them is the current one...
-                if (evmeniaXPDRSDX.ITable.Count > 0 && !evmeniaXPDRSDXITable.changingRow && evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow != null)
+                if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null)
                 {
                     TTG7000_XPDRMode_GensFrequency();
                     // The generator frequencies are refreshed by TTG7000_XPDRMode_GensFrequency
                     // before the table entries are updated.
-                    evmeniaXPDRSDX.UpdateITable(mytools.ForEachElement, TPGEUtilities.eXPDRSDXEditableFields.CFOMaxResSyncHz, true, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
+                    tpgeXPDRSDX.UpdateITable(mytools.ForEachElement, TPGEUtilities.eXPDRSDXEditableFields.CFOMaxResSyncHz, true, tpgeXPDRSDXITable.GetSingleInterrSchema(tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
                 }
             }
         }
@@ -330,9 +330,9 @@ namespace PelsaDex
         {
             // If that's not happening right now && there IS a collection && there are rows in the data grid && one of them is the current one... 
             // Update the current row in the Interrogation table
-            if (evmeniaXPDRSDX.ITable.Count > 0 && !evmeniaXPDRSDXITable.changingRow && !evmeniaXPDRSDXITable.ChangingMessageType && evmeniaXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow != null && evmeniaXPDRSDXITable.dgdTransmitter[1, evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
+            if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && !tpgeXPDRSDXITable.ChangingMessageType && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter[1, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
             {
-                evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex(it => it.RowIndex == evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index), TPGEUtilities.eXPDRSDXEditableFields.InterferencePower, true, evmeniaXPDRSDXITable.GetSingleInterrSchema(evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
+                tpgeXPDRSDX.UpdateITable(tpgeXPDRSDX.ITable.FindIndex(it => it.RowIndex == tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index), TPGEUtilities.eXPDRSDXEditableFields.InterferencePower, true, tpgeXPDRSDXITable.GetSingleInterrSchema(tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
             }
         }
     }

@@ -30,11 +30,11 @@ namespace PelsaDex
 			double valuedecimal = 0;
 			ArrayList lunfunfields = new ArrayList();
 
-			if (frmTMain.evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow != null)
+			if (frmTMain.tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null)
 			{
 
-				byte NumOfBits = Convert.ToByte(evmeniaXPDRSDXITable.dataSetITable.Tables[1].Rows[evmeniaXPDRSDXITable.cboMasks.SelectedIndex][4].ToString());
-				byte maskcodingID = Convert.ToByte(evmeniaXPDRSDXITable.dataSetITable.Tables[1].Rows[evmeniaXPDRSDXITable.cboMasks.SelectedIndex][5].ToString());
+				byte NumOfBits = Convert.ToByte(tpgeXPDRSDXITable.dataSetITable.Tables[1].Rows[tpgeXPDRSDXITable.cboMasks.SelectedIndex][4].ToString());
+				byte maskcodingID = Convert.ToByte(tpgeXPDRSDXITable.dataSetITable.Tables[1].Rows[tpgeXPDRSDXITable.cboMasks.SelectedIndex][5].ToString());
 
 				if (maskcodingID == 1
                     || maskcodingID == 2
@@ -46,7 +46,7 @@ namespace PelsaDex
 				{
                     myContainer.SetDO260(1);
                     
-                    String data = evmeniaXPDRSDXITable.dgdTransmitter[3, evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value.ToString();
+                    String data = tpgeXPDRSDXITable.dgdTransmitter[3, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value.ToString();
 
 					string messageData = mytools.GetBinFormat(data, NumOfBits);
 
@@ -67,13 +67,13 @@ namespace PelsaDex
 
 					}
 
-                    Int16 maskID = Convert.ToInt16(evmeniaXPDRSDXITable.dataSetITable.Tables[1].Rows[evmeniaXPDRSDXITable.cboMasks.SelectedIndex][0].ToString());
+                    Int16 maskID = Convert.ToInt16(tpgeXPDRSDXITable.dataSetITable.Tables[1].Rows[tpgeXPDRSDXITable.cboMasks.SelectedIndex][0].ToString());
 
                     // Both the field table and the fields grid are refreshed before the loop. The
                     // loop then addresses grid row i as the same field as table row i, so this
                     // call must come first.
                     dtable = myContainer.GetMaskIDFieldsCollection(maskID, IntrFieldValue);
-					evmeniaXPDRSDXITableIntrFields.RefreshFieldsDataTable(AlvaLor.eOwnerFieldDetails.TABLEINTRFIELDSDETAILS, dtable);
+					tpgeXPDRSDXITableIntrFields.RefreshFieldsDataTable(AlvaLor.eOwnerFieldDetails.TABLEINTRFIELDSDETAILS, dtable);
 
 					// The dtable columns are used as 1 name, 2 value, 3 unit, 4 start bit, 5 bit
 					// count, 6 format, 7 LSB, 8 note, 9 and 10 range limits, 11 precision, 12
@@ -118,11 +118,11 @@ namespace PelsaDex
 									// here, so the row flag alone decides.
 									sk.Control.Editable = (dnt_lca_ask && (lunfunfields != null && !lunfunfields.Contains(sk.Control.StartBit))) ? true : false;
 									sk.Control.Visible = active;
-									sk.Control.Sender = evmeniaXPDRSDXITableIntrFields.dgdTxFields.Rows[i];
+									sk.Control.Sender = tpgeXPDRSDXITableIntrFields.dgdTxFields.Rows[i];
 
-									evmeniaXPDRSDXITableIntrFields.dgdTxFields[2, i].Value = sk.Control.InitialValue;
-									evmeniaXPDRSDXITableIntrFields.dgdTxFields[9, i].Value = GetValueFormatted(sk.Control.DisplayFormat, dtable.Rows[i][9].ToString(), sk.Control.DisplayPadding);
-									evmeniaXPDRSDXITableIntrFields.dgdTxFields[10, i].Value = dtable.Rows[i][10].ToString().PadLeft(sk.Control.DisplayPadding);
+									tpgeXPDRSDXITableIntrFields.dgdTxFields[2, i].Value = sk.Control.InitialValue;
+									tpgeXPDRSDXITableIntrFields.dgdTxFields[9, i].Value = GetValueFormatted(sk.Control.DisplayFormat, dtable.Rows[i][9].ToString(), sk.Control.DisplayPadding);
+									tpgeXPDRSDXITableIntrFields.dgdTxFields[10, i].Value = dtable.Rows[i][10].ToString().PadLeft(sk.Control.DisplayPadding);
 
 									SFields.Add(sk);
 									break;
@@ -167,11 +167,11 @@ namespace PelsaDex
 									sk.Control.Format = "numeric";
 									sk.Control.Editable = (dnt_lca_ask && (lunfunfields != null && !lunfunfields.Contains(sk.Control.StartBit))) ? true : false;
 									sk.Control.Visible = active;
-									sk.Control.Sender = evmeniaXPDRSDXITableIntrFields.dgdTxFields.Rows[i];
+									sk.Control.Sender = tpgeXPDRSDXITableIntrFields.dgdTxFields.Rows[i];
 
-									evmeniaXPDRSDXITableIntrFields.dgdTxFields[2, i].Value = sk.Control.InitialValue;
-									evmeniaXPDRSDXITableIntrFields.dgdTxFields[9, i].Value = GetValueFormatted(sk.Control.DisplayFormat, dtable.Rows[i][9].ToString(), sk.Control.DisplayPadding);
-									evmeniaXPDRSDXITableIntrFields.dgdTxFields[10, i].Value = GetValueFormatted(sk.Control.DisplayFormat, dtable.Rows[i][10].ToString(), sk.Control.DisplayPadding);
+									tpgeXPDRSDXITableIntrFields.dgdTxFields[2, i].Value = sk.Control.InitialValue;
+									tpgeXPDRSDXITableIntrFields.dgdTxFields[9, i].Value = GetValueFormatted(sk.Control.DisplayFormat, dtable.Rows[i][9].ToString(), sk.Control.DisplayPadding);
+									tpgeXPDRSDXITableIntrFields.dgdTxFields[10, i].Value = GetValueFormatted(sk.Control.DisplayFormat, dtable.Rows[i][10].ToString(), sk.Control.DisplayPadding);
 
 									SFields.Add(sk);
 									break;
@@ -218,13 +218,13 @@ namespace PelsaDex
 									sk.Control.Format = "numeric";
 									sk.Control.Editable = (dnt_lca_ask && (lunfunfields != null && !lunfunfields.Contains(sk.Control.StartBit))) ? true : false;
 									sk.Control.Visible = active;
-									sk.Control.Sender = evmeniaXPDRSDXITableIntrFields.dgdTxFields.Rows[i];
+									sk.Control.Sender = tpgeXPDRSDXITableIntrFields.dgdTxFields.Rows[i];
 
 									// The grid shows the raw table value, while the control
 									// receives the formatted InitialValue.
-									evmeniaXPDRSDXITableIntrFields.dgdTxFields[2, i].Value = dtable.Rows[i][2].ToString();
-									evmeniaXPDRSDXITableIntrFields.dgdTxFields[9, i].Value = GetValueFormatted(sk.Control.DisplayFormat, dtable.Rows[i][9].ToString(), sk.Control.DisplayPadding);
-									evmeniaXPDRSDXITableIntrFields.dgdTxFields[10, i].Value = GetValueFormatted(sk.Control.DisplayFormat, dtable.Rows[i][10].ToString(), sk.Control.DisplayPadding);
+									tpgeXPDRSDXITableIntrFields.dgdTxFields[2, i].Value = dtable.Rows[i][2].ToString();
+									tpgeXPDRSDXITableIntrFields.dgdTxFields[9, i].Value = GetValueFormatted(sk.Control.DisplayFormat, dtable.Rows[i][9].ToString(), sk.Control.DisplayPadding);
+									tpgeXPDRSDXITableIntrFields.dgdTxFields[10, i].Value = GetValueFormatted(sk.Control.DisplayFormat, dtable.Rows[i][10].ToString(), sk.Control.DisplayPadding);
 
 									SFields.Add(sk);
 									break;
@@ -262,9 +262,9 @@ namespace PelsaDex
 										sk.Control.Name = "UCtrlDiscreteText";
 										sk.Control.Format = "discrete";
 										sk.Control.InitialValue = dtable.Rows[i][8].ToString();
-										evmeniaXPDRSDXITableIntrFields.dgdTxFields[2, i].Value = dtable.Rows[i][2].ToString();
-										evmeniaXPDRSDXITableIntrFields.dgdTxFields[9, i].Value = GetValueFormatted(sk.Control.DisplayFormat, dtable.Rows[i][9].ToString(), sk.Control.DisplayPadding);
-										evmeniaXPDRSDXITableIntrFields.dgdTxFields[10, i].Value = GetValueFormatted(sk.Control.DisplayFormat, dtable.Rows[i][10].ToString(), sk.Control.DisplayPadding);
+										tpgeXPDRSDXITableIntrFields.dgdTxFields[2, i].Value = dtable.Rows[i][2].ToString();
+										tpgeXPDRSDXITableIntrFields.dgdTxFields[9, i].Value = GetValueFormatted(sk.Control.DisplayFormat, dtable.Rows[i][9].ToString(), sk.Control.DisplayPadding);
+										tpgeXPDRSDXITableIntrFields.dgdTxFields[10, i].Value = GetValueFormatted(sk.Control.DisplayFormat, dtable.Rows[i][10].ToString(), sk.Control.DisplayPadding);
 									}
 									else
 									{
@@ -275,8 +275,8 @@ namespace PelsaDex
 										sk.Control.Step = "1";
 										// These are the two range limits just added, so they are
 										// read from the end of Items.
-										evmeniaXPDRSDXITableIntrFields.dgdTxFields[9, i].Value = sk.Control.Items[sk.Control.Items.Count - 2];
-										evmeniaXPDRSDXITableIntrFields.dgdTxFields[10, i].Value = sk.Control.Items[sk.Control.Items.Count - 1];
+										tpgeXPDRSDXITableIntrFields.dgdTxFields[9, i].Value = sk.Control.Items[sk.Control.Items.Count - 2];
+										tpgeXPDRSDXITableIntrFields.dgdTxFields[10, i].Value = sk.Control.Items[sk.Control.Items.Count - 1];
 										sk.Control.DisplayPadding = (sk.Control.MaxBits / 4);
 										sk.Control.Format = "numericdiscrete";
 										sk.Control.InitialValue = dtable.Rows[i][2].ToString();
@@ -289,21 +289,21 @@ namespace PelsaDex
 											if (Double.TryParse(dtable.Rows[i][8].ToString(), out valuedecimal))
 											{
 												sk.Control.DInitialValue = sk.Name;
-												evmeniaXPDRSDXITableIntrFields.dgdTxFields[2, i].Value = sk.Control.InitialValue;
-												evmeniaXPDRSDXITableIntrFields.dgdTxFields[8, i].Value = "";
+												tpgeXPDRSDXITableIntrFields.dgdTxFields[2, i].Value = sk.Control.InitialValue;
+												tpgeXPDRSDXITableIntrFields.dgdTxFields[8, i].Value = "";
 											}
 											else
                                             {
 												sk.Control.DInitialValue = dtable.Rows[i][8].ToString();
-												evmeniaXPDRSDXITableIntrFields.dgdTxFields[2, i].Value = sk.Control.InitialValue;
-												evmeniaXPDRSDXITableIntrFields.dgdTxFields[8, i].Value = sk.Control.DInitialValue;
+												tpgeXPDRSDXITableIntrFields.dgdTxFields[2, i].Value = sk.Control.InitialValue;
+												tpgeXPDRSDXITableIntrFields.dgdTxFields[8, i].Value = sk.Control.DInitialValue;
 											}
 										}
 										else
                                         {
 											sk.Control.DInitialValue = sk.Name;
-											evmeniaXPDRSDXITableIntrFields.dgdTxFields[2, i].Value = sk.Control.InitialValue;
-											evmeniaXPDRSDXITableIntrFields.dgdTxFields[8, i].Value = "";
+											tpgeXPDRSDXITableIntrFields.dgdTxFields[2, i].Value = sk.Control.InitialValue;
+											tpgeXPDRSDXITableIntrFields.dgdTxFields[8, i].Value = "";
 										}
 									}
 
@@ -317,7 +317,7 @@ namespace PelsaDex
 									sk.Control.Note = dtable.Rows[i][8].ToString();
 									sk.Control.Editable = (dnt_lca_ask && (lunfunfields != null && !lunfunfields.Contains(sk.Control.StartBit))) ? true : false;
 									sk.Control.Visible = active;
-									sk.Control.Sender = evmeniaXPDRSDXITableIntrFields.dgdTxFields.Rows[i];
+									sk.Control.Sender = tpgeXPDRSDXITableIntrFields.dgdTxFields.Rows[i];
 
 									SFields.Add(sk);
 									break;
@@ -327,11 +327,11 @@ namespace PelsaDex
 						{
 							// Inactive fields get no control, and their grid rows are hidden
 							// instead.
-							evmeniaXPDRSDXITableIntrFields.dgdTxFields.Rows[i].Visible = active;
+							tpgeXPDRSDXITableIntrFields.dgdTxFields.Rows[i].Visible = active;
 						}
 					}
 
-					evmeniaXPDRSDXITableIntrFields.dgdTxFields.ClearSelection();
+					tpgeXPDRSDXITableIntrFields.dgdTxFields.ClearSelection();
 				}
 			}
 			return SFields;
@@ -350,7 +350,7 @@ namespace PelsaDex
 			{
 				if (b.Text.ToString().Contains("Selecting"))
 				{
-					evmeniaXPDRSDXRxInfoSetup.SelectAllSummary();
+					tpgeXPDRSDXRxInfoSetup.SelectAllSummary();
 					b.Text = "Select All";
 					// The caption is pushed to the binding before AcceptChanges, so the dataset
 					// keeps the reset text.
@@ -377,7 +377,7 @@ namespace PelsaDex
 			{
 				if (b.Text.ToString().Contains("Unselecting"))
 				{
-					evmeniaXPDRSDXRxInfoSetup.UnSelectAllSummary();
+					tpgeXPDRSDXRxInfoSetup.UnSelectAllSummary();
 					b.Text = "Unselect All";
 					b.DataBindings["Text"].WriteValue();
 					currentDataSet.AcceptChanges();
@@ -398,7 +398,7 @@ namespace PelsaDex
 			// A value of 1 means the message is being enabled. The limit is checked with >=, so
 			// when the active count already equals the maximum the edit is refused. CancelEdit
 			// then reverts the cell, and the container is not told about the change.
-			if (value == 1 && myContainer.GetXPDRMessageGroupActive() >= evmeniaXPDRSDXRxInfoSetup.numMaxMessage.Value)
+			if (value == 1 && myContainer.GetXPDRMessageGroupActive() >= tpgeXPDRSDXRxInfoSetup.numMaxMessage.Value)
 			{
 				MessageBox.Show("Exceeded the maximum number of allowed messages", AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				dgv.CancelEdit();
@@ -430,7 +430,7 @@ namespace PelsaDex
 		{
 			if (collectionMenus[currentMenu].ToString().CompareTo("Summary Settings Menu") == 0)
 			{
-				switch (evmeniaXPDRSDXRxInfoSetup.actionEvent)
+				switch (tpgeXPDRSDXRxInfoSetup.actionEvent)
 				{
 					case TPGEUtilities.eActionEvent.VISIBLE:
 
@@ -445,7 +445,7 @@ namespace PelsaDex
 
 			// The pending action is cleared on every call, even when another menu is showing, so a
 			// stale event is never handled later.
-			evmeniaXPDRSDXRxInfoSetup.actionEvent = TPGEUtilities.eActionEvent.NONE;
+			tpgeXPDRSDXRxInfoSetup.actionEvent = TPGEUtilities.eActionEvent.NONE;
 		}
 
 		/// <summary>
@@ -460,7 +460,7 @@ namespace PelsaDex
 			{
 				if (b.Text.ToString().Contains("Defaulting"))
 				{
-					evmeniaXPDRSDXRxInfoSetup.SetDefaultSummary();
+					tpgeXPDRSDXRxInfoSetup.SetDefaultSummary();
 					b.Text = "Defaults";
 					b.DataBindings["Text"].WriteValue();
 					currentDataSet.AcceptChanges();

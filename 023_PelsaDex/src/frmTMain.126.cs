@@ -27,7 +27,7 @@ namespace PelsaDex
 
 		public static EVMENIAVersions mainScreen;
 		public static TPGESMLat evmeniaSMLat;
-		public TPGESMLatBlock evmeniaSMLatB;
+		public TPGESMLatBlock tpgeSMLatB;
 		#endregion
 
 		#region Class ManagedStrings
@@ -59,16 +59,16 @@ namespace PelsaDex
             DoMLatList();
 
             //Send Control parameters
-            FromUIToKernel.Scenario_FruitControl(Convert.ToByte(evmeniaSMLat.chkReplyIntFruits.Checked));
+            FromUIToKernel.Scenario_FruitControl(Convert.ToByte(tpgeSMLat.chkReplyIntFruits.Checked));
             // In continuous mode the hit/miss pattern is sent as 1 and 0, whatever the numeric
             // controls hold. With "no limit" checked, the transmit count is sent as 0.
             FromUIToKernel.BlockTransmission_BlockAttributes(
-                evmeniaSMLat.swhContInterrupt.Value ? (byte)1 : (byte)evmeniaSMLat.numHit.Value,
-                evmeniaSMLat.swhContInterrupt.Value ? (byte)0 : (byte)evmeniaSMLat.numMiss.Value,
-                (int)evmeniaSMLat.numFramePeriod.Value,
-                evmeniaSMLat.chkNoLimit.Checked ? (ushort)0 : (ushort)evmeniaSMLat.numNTx.Value);
+                tpgeSMLat.swhContInterrupt.Value ? (byte)1 : (byte)tpgeSMLat.numHit.Value,
+                tpgeSMLat.swhContInterrupt.Value ? (byte)0 : (byte)tpgeSMLat.numMiss.Value,
+                (int)tpgeSMLat.numFramePeriod.Value,
+                tpgeSMLat.chkNoLimit.Checked ? (ushort)0 : (ushort)tpgeSMLat.numNTx.Value);
             //Send block of datafields first
-            double LastTime = mytools.MaxTimeUSecs(evmeniaSMLat.numFramePeriod.Value);
+            double LastTime = mytools.MaxTimeUSecs(tpgeSMLat.numFramePeriod.Value);
             // Each frame is an ArrayList of five items: a tag string, SenderID, RefSenderID,
             // MessageID and the raw message bytes at index 4. Only index 4 goes into the blocks
             // built below.
@@ -76,9 +76,9 @@ namespace PelsaDex
             List<BMessage> BMessages = new List<BMessage>();
 
             //do only if good  MLat in the MLatList
-            if (evmeniaSMLat.MLatList.Count > 0)
+            if (tpgeSMLat.MLatList.Count > 0)
             {
-                foreach (TPGEFruitPower.MLatMessage item in evmeniaSMLat.MLatList)
+                foreach (TPGEFruitPower.MLatMessage item in tpgeSMLat.MLatList)
                 {
                     if (item.Time <= LastTime)
                     {
@@ -202,16 +202,16 @@ namespace PelsaDex
 				}
 
 				//discard previous declared MLats
-				if (evmeniaSMLat.MLatList.Count > 0)
+				if (tpgeSMLat.MLatList.Count > 0)
 				{
-					evmeniaSMLat.MLatList.Clear();
+					tpgeSMLat.MLatList.Clear();
 					// All five MLatMap entries are reset together with the list, so the map never
 					// describes transmitters that are no longer in it.
-					evmeniaSMLat.MLatMap[0] = (byte)0; //begin trasnmitter index
-					evmeniaSMLat.MLatMap[1] = (byte)0; //end trasnmitter index
-					evmeniaSMLat.MLatMap[2] = (byte)0; //Inputs permutation used registry
-					evmeniaSMLat.MLatMap[3] = (byte)0; //primary transmitter position
-					evmeniaSMLat.MLatMap[4] = (byte)0; //trasnmitters count
+					tpgeSMLat.MLatMap[0] = (byte)0; //begin trasnmitter index
+					tpgeSMLat.MLatMap[1] = (byte)0; //end trasnmitter index
+					tpgeSMLat.MLatMap[2] = (byte)0; //Inputs permutation used registry
+					tpgeSMLat.MLatMap[3] = (byte)0; //primary transmitter position
+					tpgeSMLat.MLatMap[4] = (byte)0; //trasnmitters count
 				}
 
 				this.Cursor = ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default;
@@ -332,7 +332,7 @@ namespace PelsaDex
 			{
 				// Any pending refresh request is carried out once and then cleared. A whole-page
 				// refresh is only flagged here, not performed.
-				switch (evmeniaSMLat.actionEvent)
+				switch (tpgeSMLat.actionEvent)
 				{
                     case eActionEvent.RefreshUserInterface_SplitPanel:
                         RefreshSplitCollectionButtonOptionsInPages(true);
@@ -343,7 +343,7 @@ namespace PelsaDex
                     default:
                         break;
 				}
-				evmeniaSMLat.actionEvent = eActionEvent.None;
+				tpgeSMLat.actionEvent = eActionEvent.None;
 			}
 		}
 
@@ -356,7 +356,7 @@ namespace PelsaDex
 
 			if (KB >= 0 && CtrlName.Length > 0)
 			{
-				switch (evmeniaSMLat.actionEvent)
+				switch (tpgeSMLat.actionEvent)
 				{
 					case eActionEvent.RefreshUserInterface_SplitPanel:
 						RefreshSplitCollectionButtonOptionsInPages(true);
@@ -367,7 +367,7 @@ namespace PelsaDex
 					default:
 						break;
 				}
-				evmeniaSMLat.actionEvent = eActionEvent.None;
+				tpgeSMLat.actionEvent = eActionEvent.None;
 			}
 		}
 
@@ -380,7 +380,7 @@ namespace PelsaDex
 
 			if (KB >= 0 && CtrlName.Length > 0)
 			{
-				switch (evmeniaSMLat.actionEvent)
+				switch (tpgeSMLat.actionEvent)
 				{
 					case eActionEvent.RefreshUserInterface_SplitPanel:
 						RefreshSplitCollectionButtonOptionsInPages(true);
@@ -391,7 +391,7 @@ namespace PelsaDex
 					default:
 						break;
 				}
-				evmeniaSMLat.actionEvent = eActionEvent.None;
+				tpgeSMLat.actionEvent = eActionEvent.None;
 			}
 		}
 
@@ -404,7 +404,7 @@ namespace PelsaDex
 
 			if (KB >= 0 && CtrlName.Length > 0)
 			{
-				switch (evmeniaSMLat.actionEvent)
+				switch (tpgeSMLat.actionEvent)
 				{
 					case eActionEvent.RefreshUserInterface_SplitPanel:
 						RefreshSplitCollectionButtonOptionsInPages(true);
@@ -415,7 +415,7 @@ namespace PelsaDex
 					default:
 						break;
 				}
-				evmeniaSMLat.actionEvent = eActionEvent.None;
+				tpgeSMLat.actionEvent = eActionEvent.None;
 			}
 		}
 
@@ -428,7 +428,7 @@ namespace PelsaDex
 
 			if (KB >= 0 && CtrlName.Length > 0)
 			{
-				switch (evmeniaSMLat.actionEvent)
+				switch (tpgeSMLat.actionEvent)
 				{
 					case eActionEvent.RefreshUserInterface_SplitPanel:
 						RefreshSplitCollectionButtonOptionsInPages(true);
@@ -439,7 +439,7 @@ namespace PelsaDex
 					default:
 						break;
 				}
-				evmeniaSMLat.actionEvent = eActionEvent.None;
+				tpgeSMLat.actionEvent = eActionEvent.None;
 			}
 		}
 
@@ -582,7 +582,7 @@ namespace PelsaDex
 
 			if (KB >= 0 && CtrlName.Length > 0)
 			{
-				switch (evmeniaSMLat.actionEvent)
+				switch (tpgeSMLat.actionEvent)
 				{
 					case eActionEvent.RefreshUserInterface_SplitPanel:
 						RefreshSplitCollectionButtonOptionsInPages(true);
@@ -593,7 +593,7 @@ namespace PelsaDex
 					default:
 						break;
 				}
-				evmeniaSMLat.actionEvent = eActionEvent.None;
+				tpgeSMLat.actionEvent = eActionEvent.None;
 			}
 		}
 
@@ -606,7 +606,7 @@ namespace PelsaDex
 
 			if (KB >= 0 && CtrlName.Length > 0)
 			{
-				switch (evmeniaSMLat.actionEvent)
+				switch (tpgeSMLat.actionEvent)
 				{
 					case eActionEvent.RefreshUserInterface_SplitPanel:
 						RefreshSplitCollectionButtonOptionsInPages(true);
@@ -617,7 +617,7 @@ namespace PelsaDex
 					default:
 						break;
 				}
-				evmeniaSMLat.actionEvent = eActionEvent.None;
+				tpgeSMLat.actionEvent = eActionEvent.None;
 			}
 		}
 
@@ -750,12 +750,12 @@ namespace PelsaDex
 				// An invalid time is rejected and the control is set back to its previous value.
 				// If the previous value is also invalid, column 11 of the block settings row is
 				// used instead. Assigning Value fires this handler again with that value.
-				if (!evmeniaSMLatB.ValidTimeUSecs(numCtrl.Value))
+				if (!tpgeSMLatB.ValidTimeUSecs(numCtrl.Value))
 				{
 					MessageBox.Show("Invalid Time(us)", AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
-					if (!evmeniaSMLatB.ValidTimeUSecs(e.OldValue))
-						numCtrl.Value = Convert.ToDouble(evmeniaSMLatB.dataSetSMLatBlock.Tables[0].Rows[0][11]);
+					if (!tpgeSMLatB.ValidTimeUSecs(e.OldValue))
+						numCtrl.Value = Convert.ToDouble(tpgeSMLatB.dataSetSMLatBlock.Tables[0].Rows[0][11]);
 					else
 						numCtrl.Value = e.OldValue;
 				}
@@ -772,9 +772,9 @@ namespace PelsaDex
 		/// </summary>
 		private void HandleEventSMLatBTransmitterOnCellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{
-			if (evmeniaSMLatB != null)
+			if (tpgeSMLatB != null)
 			{
-				HandleOnClickOnButtonOptionEvent(evmeniaSMLatB.cmdMEFields, new EventArgs());
+				HandleOnClickOnButtonOptionEvent(tpgeSMLatB.cmdMEFields, new EventArgs());
 			}
 		}
 

@@ -55,7 +55,7 @@ namespace PelsaDex
 
             // Nothing is built unless a transmitter row is selected and its message id parses as a
             // byte. Otherwise an empty list comes back and the field grid is left as it was.
-            if ((evmeniaSMLatB.dgdTransmitter.CurrentRow != null) && byte.TryParse(evmeniaSMLatB.dgdTransmitter.Rows[evmeniaSMLatB.dgdTransmitter.CurrentRow.Index].Cells[1].Value.ToString(), out trMessageID))
+            if ((tpgeSMLatB.dgdTransmitter.CurrentRow != null) && byte.TryParse(tpgeSMLatB.dgdTransmitter.Rows[tpgeSMLatB.dgdTransmitter.CurrentRow.Index].Cells[1].Value.ToString(), out trMessageID))
             {
                 // The container flag is set before the mask fields are looked up, so the lookup
                 // below runs with it already in place.
@@ -67,12 +67,12 @@ namespace PelsaDex
                         // Mask details come from the row picked in cboMasks. Column 4 gives the
                         // bit width passed to the conversion, and column 0 gives the mask id. A
                         // SelectedIndex of -1 throws here.
-                        padleft = Convert.ToByte(evmeniaSMLatB.dataSetSMLatBlock.Tables[1].Rows[evmeniaSMLatB.cboMasks.SelectedIndex][4].ToString());// in fields
-                        Convert.ToByte(evmeniaSMLatB.dataSetSMLatBlock.Tables[1].Rows[evmeniaSMLatB.cboMasks.SelectedIndex][5].ToString());
+                        padleft = Convert.ToByte(tpgeSMLatB.dataSetSMLatBlock.Tables[1].Rows[tpgeSMLatB.cboMasks.SelectedIndex][4].ToString());// in fields
+                        Convert.ToByte(tpgeSMLatB.dataSetSMLatBlock.Tables[1].Rows[tpgeSMLatB.cboMasks.SelectedIndex][5].ToString());
 
-                        selectedmessageformat = Convert.ToInt16(evmeniaSMLatB.dataSetSMLatBlock.Tables[1].Rows[evmeniaSMLatB.cboMasks.SelectedIndex][0].ToString());
+                        selectedmessageformat = Convert.ToInt16(tpgeSMLatB.dataSetSMLatBlock.Tables[1].Rows[tpgeSMLatB.cboMasks.SelectedIndex][0].ToString());
 
-                        dinitialvaluestring = evmeniaSMLatB.dgdTransmitter.Rows[evmeniaSMLatB.dgdTransmitter.CurrentRow.Index].Cells[3].Value.ToString();
+                        dinitialvaluestring = tpgeSMLatB.dgdTransmitter.Rows[tpgeSMLatB.dgdTransmitter.CurrentRow.Index].Cells[3].Value.ToString();
 
 
                         binaryString = mytools.GetBinFormat(dinitialvaluestring, padleft);
@@ -94,7 +94,7 @@ namespace PelsaDex
                         // one field layout.
                         selectedmessageformat = 0x411;// 1041
 
-                        dinitialvaluestring = evmeniaSMLatB.dgdTransmitter.Rows[evmeniaSMLatB.dgdTransmitter.CurrentRow.Index].Cells[3].Value.ToString();
+                        dinitialvaluestring = tpgeSMLatB.dgdTransmitter.Rows[tpgeSMLatB.dgdTransmitter.CurrentRow.Index].Cells[3].Value.ToString();
 
                         // The cell value is first padded to at least six characters, then
                         // converted with a 24-bit width. Padding to 16 bits on the next line only
@@ -110,7 +110,7 @@ namespace PelsaDex
                         padleft = 24;
 
                         selectedmessageformat = 0x412;// 1042
-                        dinitialvaluestring = evmeniaSMLatB.dgdTransmitter.Rows[evmeniaSMLatB.dgdTransmitter.CurrentRow.Index].Cells[3].Value.ToString();
+                        dinitialvaluestring = tpgeSMLatB.dgdTransmitter.Rows[tpgeSMLatB.dgdTransmitter.CurrentRow.Index].Cells[3].Value.ToString();
 
                         binaryString = mytools.GetBinFormat(dinitialvaluestring.PadLeft(6, '0'), padleft);
 
@@ -123,7 +123,7 @@ namespace PelsaDex
                         
                         selectedmessageformat = 0x411;// 1041
                         
-                        dinitialvaluestring = evmeniaSMLatB.dgdTransmitter.Rows[evmeniaSMLatB.dgdTransmitter.CurrentRow.Index].Cells[3].Value.ToString();
+                        dinitialvaluestring = tpgeSMLatB.dgdTransmitter.Rows[tpgeSMLatB.dgdTransmitter.CurrentRow.Index].Cells[3].Value.ToString();
 
                         binaryString =  mytools.GetBinFormat(dinitialvaluestring.PadLeft(6, '0'), padleft);
                         binaryString = binaryString.PadLeft(16, '0');
@@ -149,7 +149,7 @@ namespace PelsaDex
                 // grid is then refreshed from it, so grid row j and table row j describe the same
                 // field. Every dgdTxFields.Rows[j] access below relies on that match.
                 dt = myContainer.GetMaskIDFieldsCollection(selectedmessageformat, trMsg);
-                evmeniaSMLatBFields.RefreshFieldsDataTable(eOwnerFieldDetails.LATSingleMessageTX, dt);
+                tpgeSMLatBFields.RefreshFieldsDataTable(eOwnerFieldDetails.LATSingleMessageTX, dt);
 
                 for (int j = 0; j < dt.Rows.Count; j++)
                 {
@@ -202,15 +202,15 @@ namespace PelsaDex
                                 tmp.Control.Format = "numeric";
                                 tmp.Control.Editable = editable;
                                 tmp.Control.Visible = visible;
-                                tmp.Control.Sender = evmeniaSMLatBFields.dgdTxFields.Rows[j];
+                                tmp.Control.Sender = tpgeSMLatBFields.dgdTxFields.Rows[j];
 
 
 
-                                evmeniaSMLatBFields.dgdTxFields.Rows[j].Cells[2].Value = tmp.Control.InitialValue;
-                                evmeniaSMLatBFields.dgdTxFields.Rows[j].Cells[9].Value = GetValueFormatted(tmp.Control.DisplayFormat, dt.Rows[j][9].ToString(), tmp.Control.DisplayPadding);
+                                tpgeSMLatBFields.dgdTxFields.Rows[j].Cells[2].Value = tmp.Control.InitialValue;
+                                tpgeSMLatBFields.dgdTxFields.Rows[j].Cells[9].Value = GetValueFormatted(tmp.Control.DisplayFormat, dt.Rows[j][9].ToString(), tmp.Control.DisplayPadding);
                                 // The maximum here is only left-padded with spaces, not run
                                 // through GetValueFormatted as the minimum is.
-                                evmeniaSMLatBFields.dgdTxFields.Rows[j].Cells[10].Value = dt.Rows[j][10].ToString().PadLeft(tmp.Control.DisplayPadding);
+                                tpgeSMLatBFields.dgdTxFields.Rows[j].Cells[10].Value = dt.Rows[j][10].ToString().PadLeft(tmp.Control.DisplayPadding);
 
 
                                 detailsoftkeys.Add(tmp);
@@ -266,13 +266,13 @@ namespace PelsaDex
                                 tmp.Control.Format = "numeric";
                                 tmp.Control.Editable = editable;
                                 tmp.Control.Visible = visible;
-                                tmp.Control.Sender = evmeniaSMLatBFields.dgdTxFields.Rows[j];
+                                tmp.Control.Sender = tpgeSMLatBFields.dgdTxFields.Rows[j];
 
 
 
-                                evmeniaSMLatBFields.dgdTxFields.Rows[j].Cells[2].Value = tmp.Control.InitialValue;
-                                evmeniaSMLatBFields.dgdTxFields.Rows[j].Cells[9].Value = GetValueFormatted(tmp.Control.DisplayFormat, dt.Rows[j][9].ToString(), tmp.Control.DisplayPadding);
-                                evmeniaSMLatBFields.dgdTxFields.Rows[j].Cells[10].Value = GetValueFormatted(tmp.Control.DisplayFormat, dt.Rows[j][10].ToString(), tmp.Control.DisplayPadding);
+                                tpgeSMLatBFields.dgdTxFields.Rows[j].Cells[2].Value = tmp.Control.InitialValue;
+                                tpgeSMLatBFields.dgdTxFields.Rows[j].Cells[9].Value = GetValueFormatted(tmp.Control.DisplayFormat, dt.Rows[j][9].ToString(), tmp.Control.DisplayPadding);
+                                tpgeSMLatBFields.dgdTxFields.Rows[j].Cells[10].Value = GetValueFormatted(tmp.Control.DisplayFormat, dt.Rows[j][10].ToString(), tmp.Control.DisplayPadding);
 
                                 detailsoftkeys.Add(tmp);
                                 break;
@@ -329,16 +329,16 @@ namespace PelsaDex
                                 tmp.Control.Format = "numeric";
                                 tmp.Control.Editable = editable;
                                 tmp.Control.Visible = visible;
-                                tmp.Control.Sender = evmeniaSMLatBFields.dgdTxFields.Rows[j];
+                                tmp.Control.Sender = tpgeSMLatBFields.dgdTxFields.Rows[j];
 
 
                                 
 
                                 // The grid shows the raw value from the table, while the control
                                 // gets the reformatted one.
-                                evmeniaSMLatBFields.dgdTxFields.Rows[j].Cells[2].Value = dt.Rows[j][2].ToString();
-                                evmeniaSMLatBFields.dgdTxFields.Rows[j].Cells[9].Value = GetValueFormatted(tmp.Control.DisplayFormat, dt.Rows[j][9].ToString(), tmp.Control.DisplayPadding);
-                                evmeniaSMLatBFields.dgdTxFields.Rows[j].Cells[10].Value = GetValueFormatted(tmp.Control.DisplayFormat, dt.Rows[j][10].ToString(), tmp.Control.DisplayPadding);
+                                tpgeSMLatBFields.dgdTxFields.Rows[j].Cells[2].Value = dt.Rows[j][2].ToString();
+                                tpgeSMLatBFields.dgdTxFields.Rows[j].Cells[9].Value = GetValueFormatted(tmp.Control.DisplayFormat, dt.Rows[j][9].ToString(), tmp.Control.DisplayPadding);
+                                tpgeSMLatBFields.dgdTxFields.Rows[j].Cells[10].Value = GetValueFormatted(tmp.Control.DisplayFormat, dt.Rows[j][10].ToString(), tmp.Control.DisplayPadding);
 
                                 detailsoftkeys.Add(tmp);
                                 break;
@@ -389,12 +389,12 @@ namespace PelsaDex
                                 tmp.Control.Format = "numeric";
                                 tmp.Control.Editable = editable;
                                 tmp.Control.Visible = visible;
-                                tmp.Control.Sender = evmeniaSMLatBFields.dgdTxFields.Rows[j];
+                                tmp.Control.Sender = tpgeSMLatBFields.dgdTxFields.Rows[j];
 
 
-                                evmeniaSMLatBFields.dgdTxFields.Rows[j].Cells[2].Value = dt.Rows[j][2].ToString();
-                                evmeniaSMLatBFields.dgdTxFields.Rows[j].Cells[9].Value = GetValueFormatted(tmp.Control.DisplayFormat, dt.Rows[j][9].ToString(), tmp.Control.DisplayPadding);
-                                evmeniaSMLatBFields.dgdTxFields.Rows[j].Cells[10].Value = GetValueFormatted(tmp.Control.DisplayFormat, dt.Rows[j][10].ToString(), tmp.Control.DisplayPadding);
+                                tpgeSMLatBFields.dgdTxFields.Rows[j].Cells[2].Value = dt.Rows[j][2].ToString();
+                                tpgeSMLatBFields.dgdTxFields.Rows[j].Cells[9].Value = GetValueFormatted(tmp.Control.DisplayFormat, dt.Rows[j][9].ToString(), tmp.Control.DisplayPadding);
+                                tpgeSMLatBFields.dgdTxFields.Rows[j].Cells[10].Value = GetValueFormatted(tmp.Control.DisplayFormat, dt.Rows[j][10].ToString(), tmp.Control.DisplayPadding);
 
 
                                 detailsoftkeys.Add(tmp);
@@ -441,9 +441,9 @@ namespace PelsaDex
                                     // In text mode the initial value comes from the note column
                                     // (8), not the value column.
                                     tmp.Control.InitialValue = dt.Rows[j][8].ToString();
-                                    evmeniaSMLatBFields.dgdTxFields.Rows[j].Cells[2].Value = dt.Rows[j][2].ToString();
-                                    evmeniaSMLatBFields.dgdTxFields.Rows[j].Cells[9].Value = GetValueFormatted(tmp.Control.DisplayFormat, dt.Rows[j][9].ToString(), tmp.Control.DisplayPadding);
-                                    evmeniaSMLatBFields.dgdTxFields.Rows[j].Cells[10].Value = GetValueFormatted(tmp.Control.DisplayFormat, dt.Rows[j][10].ToString(), tmp.Control.DisplayPadding);
+                                    tpgeSMLatBFields.dgdTxFields.Rows[j].Cells[2].Value = dt.Rows[j][2].ToString();
+                                    tpgeSMLatBFields.dgdTxFields.Rows[j].Cells[9].Value = GetValueFormatted(tmp.Control.DisplayFormat, dt.Rows[j][9].ToString(), tmp.Control.DisplayPadding);
+                                    tpgeSMLatBFields.dgdTxFields.Rows[j].Cells[10].Value = GetValueFormatted(tmp.Control.DisplayFormat, dt.Rows[j][10].ToString(), tmp.Control.DisplayPadding);
                                    
 
 
@@ -464,8 +464,8 @@ namespace PelsaDex
                                     tmp.Control.Step = "1";
 
 
-                                    evmeniaSMLatBFields.dgdTxFields.Rows[j].Cells[9].Value = tmp.Control.Items[tmp.Control.Items.Count - 2];
-                                    evmeniaSMLatBFields.dgdTxFields.Rows[j].Cells[10].Value = tmp.Control.Items[tmp.Control.Items.Count - 1];
+                                    tpgeSMLatBFields.dgdTxFields.Rows[j].Cells[9].Value = tmp.Control.Items[tmp.Control.Items.Count - 2];
+                                    tpgeSMLatBFields.dgdTxFields.Rows[j].Cells[10].Value = tmp.Control.Items[tmp.Control.Items.Count - 1];
                                     
 
 
@@ -483,22 +483,22 @@ namespace PelsaDex
                                         if (double.TryParse(dt.Rows[j][8].ToString(), out dinitialvalue))
                                         {
                                             tmp.Control.DInitialValue = tmp.Name;
-                                            evmeniaSMLatBFields.dgdTxFields.Rows[j].Cells[2].Value = tmp.Control.InitialValue;
-                                            evmeniaSMLatBFields.dgdTxFields.Rows[j].Cells[8].Value = "";
+                                            tpgeSMLatBFields.dgdTxFields.Rows[j].Cells[2].Value = tmp.Control.InitialValue;
+                                            tpgeSMLatBFields.dgdTxFields.Rows[j].Cells[8].Value = "";
                                         }
                                         else
                                         {
                                             tmp.Control.DInitialValue = dt.Rows[j][8].ToString();
-                                            evmeniaSMLatBFields.dgdTxFields.Rows[j].Cells[2].Value = tmp.Control.InitialValue;
-                                            evmeniaSMLatBFields.dgdTxFields.Rows[j].Cells[8].Value = tmp.Control.DInitialValue;
+                                            tpgeSMLatBFields.dgdTxFields.Rows[j].Cells[2].Value = tmp.Control.InitialValue;
+                                            tpgeSMLatBFields.dgdTxFields.Rows[j].Cells[8].Value = tmp.Control.DInitialValue;
                                         }
 
                                     }
                                     else
                                     {
                                         tmp.Control.DInitialValue = tmp.Name;
-                                        evmeniaSMLatBFields.dgdTxFields.Rows[j].Cells[2].Value = tmp.Control.InitialValue;
-                                        evmeniaSMLatBFields.dgdTxFields.Rows[j].Cells[8].Value = "";
+                                        tpgeSMLatBFields.dgdTxFields.Rows[j].Cells[2].Value = tmp.Control.InitialValue;
+                                        tpgeSMLatBFields.dgdTxFields.Rows[j].Cells[8].Value = "";
                                     }
                                 }
 
@@ -516,7 +516,7 @@ namespace PelsaDex
                                 
                                 tmp.Control.Editable = editable;
                                 tmp.Control.Visible = visible;
-                                tmp.Control.Sender = evmeniaSMLatBFields.dgdTxFields.Rows[j];
+                                tmp.Control.Sender = tpgeSMLatBFields.dgdTxFields.Rows[j];
 
 
                                 detailsoftkeys.Add(tmp);
@@ -530,7 +530,7 @@ namespace PelsaDex
                     {
                         // Hidden fields only hide their grid row. No soft key is made for them, so
                         // the returned list can be shorter than the grid.
-                        evmeniaSMLatBFields.dgdTxFields.Rows[j].Visible = visible;
+                        tpgeSMLatBFields.dgdTxFields.Rows[j].Visible = visible;
                     }
 
 
@@ -538,7 +538,7 @@ namespace PelsaDex
                 }
                 // The loop changes cells. Clearing the selection afterwards leaves no row shown as
                 // picked.
-                evmeniaSMLatBFields.dgdTxFields.ClearSelection();
+                tpgeSMLatBFields.dgdTxFields.ClearSelection();
 
             }
 
@@ -557,35 +557,35 @@ namespace PelsaDex
             string trMsg;
 
 
-            if (evmeniaSMLatBFields.CellValueChanged)
+            if (tpgeSMLatBFields.CellValueChanged)
             {
                 // CurrentRow is not checked for null here, unlike in the builder above.
-                if (byte.TryParse(evmeniaSMLatB.dgdTransmitter.Rows[evmeniaSMLatB.dgdTransmitter.CurrentRow.Index].Cells[1].Value.ToString(), out trMessageID))
+                if (byte.TryParse(tpgeSMLatB.dgdTransmitter.Rows[tpgeSMLatB.dgdTransmitter.CurrentRow.Index].Cells[1].Value.ToString(), out trMessageID))
                 {
                     switch ((eMessageFormats)trMessageID)
                     {
                         case eMessageFormats.ModeSShortReply:
 
-                            trMsg = evmeniaSMLatB.dgdTransmitter.Rows[evmeniaSMLatB.dgdTransmitter.CurrentRow.Index].Cells[2].Value.ToString();
+                            trMsg = tpgeSMLatB.dgdTransmitter.Rows[tpgeSMLatB.dgdTransmitter.CurrentRow.Index].Cells[2].Value.ToString();
 
                             // Target state and status, subtype 1, needs its own table refreshed
                             // before the generic decoded-field update reads the grid.
                             if (trMsg.ToUpper().Contains("TARGET STATE AND STATUS") && trMsg.ToUpper().Contains("SUBTYPE 1"))
                             {
-                                evmeniaSMLatBFields.UpdateTargetStateDataTable();
+                                tpgeSMLatBFields.UpdateTargetStateDataTable();
                             }
 
-                            myContainer.UpdateDecodedFields((DataTable)evmeniaSMLatBFields.dgdTxFields.DataSource);
+                            myContainer.UpdateDecodedFields((DataTable)tpgeSMLatBFields.dgdTxFields.DataSource);
                             break;
                         case eMessageFormats.ModeSLongReply:
-                            myContainer.UpdateModeCReplyDecodedFields((DataTable)evmeniaSMLatBFields.dgdTxFields.DataSource);
+                            myContainer.UpdateModeCReplyDecodedFields((DataTable)tpgeSMLatBFields.dgdTxFields.DataSource);
 
                             break;
                         case eMessageFormats.ModeSAllCallReply:
                             // The all-call reply turns on the force-gray flag before sharing the
                             // long reply's update path.
                             myContainer.SetForceGray(1);
-                            myContainer.UpdateModeCReplyDecodedFields((DataTable)evmeniaSMLatBFields.dgdTxFields.DataSource);
+                            myContainer.UpdateModeCReplyDecodedFields((DataTable)tpgeSMLatBFields.dgdTxFields.DataSource);
 
                             break;
                         default:
@@ -596,7 +596,7 @@ namespace PelsaDex
 
 
 
-                evmeniaSMLatB.UpdateCurrentMessageFromDetails();
+                tpgeSMLatB.UpdateCurrentMessageFromDetails();
 
             }
 

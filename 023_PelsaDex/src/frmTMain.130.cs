@@ -35,15 +35,15 @@ namespace PelsaDex
                     // never disables it again, even when the port is disabled.
                     if (!IsScenarioRunning)
                     {
-                        evmeniaMLatSConfigs.num1090RX1Freq.Enabled = bEnableRx;
+                        tpgeMLatSConfigs.num1090RX1Freq.Enabled = bEnableRx;
                     }
-                    evmeniaMLatSConfigs.cbo1090RX1Path.SelectedItem = ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "RX11090 Path");
-                    evmeniaMLatSConfigs.cbo1090RX1Gen.SelectedItem = ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "RX11090 Generator");
+                    tpgeMLatSConfigs.cbo1090RX1Path.SelectedItem = ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "RX11090 Path");
+                    tpgeMLatSConfigs.cbo1090RX1Gen.SelectedItem = ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "RX11090 Generator");
                     // This line throws if the configured generator name is not one of the combo's
                     // items, because SelectedItem then stays null. The catch below swallows the
                     // exception, and the remaining ports are not loaded.
-                    evmeniaMLatSConfigs.txt1090RX1Gen.Text = evmeniaMLatSConfigs.cbo1090RX1Gen.SelectedItem.ToString();
-                    evmeniaMLatSConfigs.txt1090RX1Path.Text = evmeniaMLatSConfigs.cbo1090RX1Path.SelectedItem.ToString();
+                    tpgeMLatSConfigs.txt1090RX1Gen.Text = tpgeMLatSConfigs.cbo1090RX1Gen.SelectedItem.ToString();
+                    tpgeMLatSConfigs.txt1090RX1Path.Text = tpgeMLatSConfigs.cbo1090RX1Path.SelectedItem.ToString();
                         if (!IsScenarioRunning)
                         {
                             // With no scenario running, the frequency comes from the setup file.
@@ -57,19 +57,19 @@ namespace PelsaDex
                             // While a scenario runs, the frequency and rise/fall are read back
                             // from the generator instead of the file, so the screen shows what the
                             // generator is actually using.
-                            tmpfrequency = tpgemlat.GetFrequency(evmeniaMLatSConfigs.txt1090RX1Gen.Text, 1090);
-                            rf = tpgemlat.GetRiseFall(evmeniaMLatSConfigs.txt1090RX1Gen.Text, "Nominal");
+                            tmpfrequency = tpgemlat.GetFrequency(tpgeMLatSConfigs.txt1090RX1Gen.Text, 1090);
+                            rf = tpgemlat.GetRiseFall(tpgeMLatSConfigs.txt1090RX1Gen.Text, "Nominal");
                         }
-                        evmeniaMLatSConfigs.num1090RX1Freq.Value = tmpfrequency;
+                        tpgeMLatSConfigs.num1090RX1Freq.Value = tmpfrequency;
                     
                     // The rise/fall combo is set only for values that ValidRiseFall accepts.
                     // Otherwise the combo keeps its previous selection.
                     if (mytools.ValidRiseFall(rf))
-                        evmeniaMLatSConfigs.cbo1090RX1RF.SelectedItem = rf;
+                        tpgeMLatSConfigs.cbo1090RX1RF.SelectedItem = rf;
                 }
                 // The "not available" label is shown exactly when the port is disabled. A disabled
                 // port keeps the control values it had before this load.
-                evmeniaMLatSConfigs.lbl1090RX1NA.Visible = !bEnableRx;
+                tpgeMLatSConfigs.lbl1090RX1NA.Visible = !bEnableRx;
                 #endregion
                 #region 1090RX2
                 bEnableRx = (Boolean.TryParse(ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "RX21090 Enable"), out bres)) ? bres : true;
@@ -77,12 +77,12 @@ namespace PelsaDex
                 {
                     if (!IsScenarioRunning)
                     {
-                        evmeniaMLatSConfigs.num1090RX2Freq.Enabled = bEnableRx;
+                        tpgeMLatSConfigs.num1090RX2Freq.Enabled = bEnableRx;
                     }
-                    evmeniaMLatSConfigs.cbo1090RX2Path.SelectedItem = ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "RX21090 Path");
-                    evmeniaMLatSConfigs.cbo1090RX2Gen.SelectedItem = ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "RX21090 Generator");
-                    evmeniaMLatSConfigs.txt1090RX2Gen.Text = evmeniaMLatSConfigs.cbo1090RX2Gen.SelectedItem.ToString();
-                    evmeniaMLatSConfigs.txt1090RX2Path.Text = evmeniaMLatSConfigs.cbo1090RX2Path.SelectedItem.ToString();
+                    tpgeMLatSConfigs.cbo1090RX2Path.SelectedItem = ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "RX21090 Path");
+                    tpgeMLatSConfigs.cbo1090RX2Gen.SelectedItem = ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "RX21090 Generator");
+                    tpgeMLatSConfigs.txt1090RX2Gen.Text = tpgeMLatSConfigs.cbo1090RX2Gen.SelectedItem.ToString();
+                    tpgeMLatSConfigs.txt1090RX2Path.Text = tpgeMLatSConfigs.cbo1090RX2Path.SelectedItem.ToString();
                         if (!IsScenarioRunning)
                         {
                             tmpfrequency = (Double.TryParse(ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "RX21090 Frequency"), out dres)) ? dres : 1090;
@@ -90,15 +90,15 @@ namespace PelsaDex
                         }
                         else
                         {
-                            tmpfrequency = tpgemlat.GetFrequency(evmeniaMLatSConfigs.txt1090RX2Gen.Text, 1090);
-                            rf = tpgemlat.GetRiseFall(evmeniaMLatSConfigs.txt1090RX2Gen.Text, "Nominal");
+                            tmpfrequency = tpgemlat.GetFrequency(tpgeMLatSConfigs.txt1090RX2Gen.Text, 1090);
+                            rf = tpgemlat.GetRiseFall(tpgeMLatSConfigs.txt1090RX2Gen.Text, "Nominal");
                         }
 
-                        evmeniaMLatSConfigs.num1090RX2Freq.Value = tmpfrequency;
+                        tpgeMLatSConfigs.num1090RX2Freq.Value = tmpfrequency;
                     if (mytools.ValidRiseFall(rf))
-                        evmeniaMLatSConfigs.cbo1090RX2RF.SelectedItem = rf;
+                        tpgeMLatSConfigs.cbo1090RX2RF.SelectedItem = rf;
                 }
-                evmeniaMLatSConfigs.lbl1090RX2NA.Visible = !bEnableRx;
+                tpgeMLatSConfigs.lbl1090RX2NA.Visible = !bEnableRx;
                 #endregion
 
                 #region RX3_1090
@@ -107,12 +107,12 @@ namespace PelsaDex
                 {
                     if (!IsScenarioRunning)
                     {
-                        evmeniaMLatSConfigs.num1090RX3Freq.Enabled = bEnableRx;
+                        tpgeMLatSConfigs.num1090RX3Freq.Enabled = bEnableRx;
                     }
-                    evmeniaMLatSConfigs.cbo1090RX3Path.SelectedItem = ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "RX31090 Path");
-                    evmeniaMLatSConfigs.cbo1090RX3Gen.SelectedItem = ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "RX31090 Generator");
-                    evmeniaMLatSConfigs.txt1090RX3Gen.Text = evmeniaMLatSConfigs.cbo1090RX3Gen.SelectedItem.ToString();
-                    evmeniaMLatSConfigs.txt1090RX3Path.Text = evmeniaMLatSConfigs.cbo1090RX3Path.SelectedItem.ToString();
+                    tpgeMLatSConfigs.cbo1090RX3Path.SelectedItem = ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "RX31090 Path");
+                    tpgeMLatSConfigs.cbo1090RX3Gen.SelectedItem = ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "RX31090 Generator");
+                    tpgeMLatSConfigs.txt1090RX3Gen.Text = tpgeMLatSConfigs.cbo1090RX3Gen.SelectedItem.ToString();
+                    tpgeMLatSConfigs.txt1090RX3Path.Text = tpgeMLatSConfigs.cbo1090RX3Path.SelectedItem.ToString();
                         if (!IsScenarioRunning)
                         {
                             tmpfrequency = (Double.TryParse(ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "RX31090 Frequency"), out dres)) ? dres : 1090;
@@ -121,15 +121,15 @@ namespace PelsaDex
                         }
                         else
                         {
-                            tmpfrequency = tpgemlat.GetFrequency(evmeniaMLatSConfigs.txt1090RX3Gen.Text, 1090);
-                            rf = tpgemlat.GetRiseFall(evmeniaMLatSConfigs.txt1090RX3Gen.Text, "Nominal");
+                            tmpfrequency = tpgemlat.GetFrequency(tpgeMLatSConfigs.txt1090RX3Gen.Text, 1090);
+                            rf = tpgemlat.GetRiseFall(tpgeMLatSConfigs.txt1090RX3Gen.Text, "Nominal");
 
                         }
-                        evmeniaMLatSConfigs.num1090RX3Freq.Value = tmpfrequency;
+                        tpgeMLatSConfigs.num1090RX3Freq.Value = tmpfrequency;
                     if (mytools.ValidRiseFall(rf))
-                        evmeniaMLatSConfigs.cbo1090RX3RF.SelectedItem = rf;
+                        tpgeMLatSConfigs.cbo1090RX3RF.SelectedItem = rf;
                 }
-                evmeniaMLatSConfigs.lbl1090RX3NA.Visible = !bEnableRx;
+                tpgeMLatSConfigs.lbl1090RX3NA.Visible = !bEnableRx;
                 #endregion
 
                 #region RX4 1090
@@ -139,18 +139,18 @@ namespace PelsaDex
                     if (!IsScenarioRunning)
                     {
 
-                        evmeniaMLatSConfigs.num1090RX4Freq.Enabled = bEnableRx;
+                        tpgeMLatSConfigs.num1090RX4Freq.Enabled = bEnableRx;
                     }
                     // Unlike the other ports, RX4 loads its path, generator, frequency and
                     // rise/fall only while its frequency control is enabled. While a scenario
                     // runs, that control keeps whatever Enabled state it had before, so this block
                     // can be skipped.
-                    if (evmeniaMLatSConfigs.num1090RX4Freq.Enabled)
+                    if (tpgeMLatSConfigs.num1090RX4Freq.Enabled)
                     {
-                        evmeniaMLatSConfigs.cbo1090RX4Path.SelectedItem = ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "RX41090 Path");
-                        evmeniaMLatSConfigs.cbo1090RX4Gen.SelectedItem = ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "RX41090 Generator");
-                        evmeniaMLatSConfigs.txt1090RX4Gen.Text = evmeniaMLatSConfigs.cbo1090RX4Gen.SelectedItem.ToString();
-                        evmeniaMLatSConfigs.txt1090RX4Path.Text = evmeniaMLatSConfigs.cbo1090RX4Path.SelectedItem.ToString();
+                        tpgeMLatSConfigs.cbo1090RX4Path.SelectedItem = ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "RX41090 Path");
+                        tpgeMLatSConfigs.cbo1090RX4Gen.SelectedItem = ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "RX41090 Generator");
+                        tpgeMLatSConfigs.txt1090RX4Gen.Text = tpgeMLatSConfigs.cbo1090RX4Gen.SelectedItem.ToString();
+                        tpgeMLatSConfigs.txt1090RX4Path.Text = tpgeMLatSConfigs.cbo1090RX4Path.SelectedItem.ToString();
                        
                             if (!IsScenarioRunning)
                             {
@@ -159,15 +159,15 @@ namespace PelsaDex
                             }
                             else
                             {
-                                tmpfrequency = tpgemlat.GetFrequency(evmeniaMLatSConfigs.txt1090RX4Gen.Text, 1090);
-                                rf = tpgemlat.GetRiseFall(evmeniaMLatSConfigs.txt1090RX4Gen.Text, "Nominal");
+                                tmpfrequency = tpgemlat.GetFrequency(tpgeMLatSConfigs.txt1090RX4Gen.Text, 1090);
+                                rf = tpgemlat.GetRiseFall(tpgeMLatSConfigs.txt1090RX4Gen.Text, "Nominal");
                             }
-                            evmeniaMLatSConfigs.num1090RX4Freq.Value = tmpfrequency;
+                            tpgeMLatSConfigs.num1090RX4Freq.Value = tmpfrequency;
                         if (mytools.ValidRiseFall(rf))
-                            evmeniaMLatSConfigs.cbo1090RX4RF.SelectedItem = rf;
+                            tpgeMLatSConfigs.cbo1090RX4RF.SelectedItem = rf;
                     }
                 }
-                evmeniaMLatSConfigs.lbl1090RX4NA.Visible = !bEnableRx;
+                tpgeMLatSConfigs.lbl1090RX4NA.Visible = !bEnableRx;
                 #endregion
 
                 #region RX11030
@@ -176,12 +176,12 @@ namespace PelsaDex
                 {
                     if (!IsScenarioRunning)
                     {
-                        evmeniaMLatSConfigs.num1030RX1Freq.Enabled = bEnableRx;
+                        tpgeMLatSConfigs.num1030RX1Freq.Enabled = bEnableRx;
                     }
-                    evmeniaMLatSConfigs.cbo1030RX1Path.SelectedItem = ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "RX11030 Path");
-                    evmeniaMLatSConfigs.cbo1030RX1Gen.SelectedItem = ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "RX11030 Generator");
-                    evmeniaMLatSConfigs.txt1030RX1Gen.Text = evmeniaMLatSConfigs.cbo1030RX1Gen.SelectedItem.ToString();
-                    evmeniaMLatSConfigs.txt1030RX1Path.Text = evmeniaMLatSConfigs.cbo1030RX1Path.SelectedItem.ToString();
+                    tpgeMLatSConfigs.cbo1030RX1Path.SelectedItem = ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "RX11030 Path");
+                    tpgeMLatSConfigs.cbo1030RX1Gen.SelectedItem = ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "RX11030 Generator");
+                    tpgeMLatSConfigs.txt1030RX1Gen.Text = tpgeMLatSConfigs.cbo1030RX1Gen.SelectedItem.ToString();
+                    tpgeMLatSConfigs.txt1030RX1Path.Text = tpgeMLatSConfigs.cbo1030RX1Path.SelectedItem.ToString();
                         if (!IsScenarioRunning)
                         {
                             // The 1030 and UAT ports have no rise/fall setting. Only the path,
@@ -190,13 +190,13 @@ namespace PelsaDex
                         }
                         else
                         {
-                            tmpfrequency = tpgemlat.GetFrequency(evmeniaMLatSConfigs.txt1030RX1Gen.Text, 1030);
+                            tmpfrequency = tpgemlat.GetFrequency(tpgeMLatSConfigs.txt1030RX1Gen.Text, 1030);
 
                         }
 
-                        evmeniaMLatSConfigs.num1030RX1Freq.Value = tmpfrequency;
+                        tpgeMLatSConfigs.num1030RX1Freq.Value = tmpfrequency;
                 }
-                evmeniaMLatSConfigs.lbl1030RX1NA.Visible = !bEnableRx;
+                tpgeMLatSConfigs.lbl1030RX1NA.Visible = !bEnableRx;
                 #endregion
 
                 #region UAT1
@@ -206,12 +206,12 @@ namespace PelsaDex
                 {
                     if (!IsScenarioRunning)
                     {
-                        evmeniaMLatSConfigs.numUATRX1Freq.Enabled = bEnableRx;
+                        tpgeMLatSConfigs.numUATRX1Freq.Enabled = bEnableRx;
                     }
-                    evmeniaMLatSConfigs.cboUATRX1Path.SelectedItem = ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "UATRX1 Path");
-                    evmeniaMLatSConfigs.cboUATRX1Gen.SelectedItem = ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "UATRX1 Generator");
-                    evmeniaMLatSConfigs.txtUATRX1Gen.Text = evmeniaMLatSConfigs.cboUATRX1Gen.SelectedItem.ToString();
-                    evmeniaMLatSConfigs.txtUATRX1Path.Text = evmeniaMLatSConfigs.cboUATRX1Path.SelectedItem.ToString();
+                    tpgeMLatSConfigs.cboUATRX1Path.SelectedItem = ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "UATRX1 Path");
+                    tpgeMLatSConfigs.cboUATRX1Gen.SelectedItem = ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "UATRX1 Generator");
+                    tpgeMLatSConfigs.txtUATRX1Gen.Text = tpgeMLatSConfigs.cboUATRX1Gen.SelectedItem.ToString();
+                    tpgeMLatSConfigs.txtUATRX1Path.Text = tpgeMLatSConfigs.cboUATRX1Path.SelectedItem.ToString();
                         if (!IsScenarioRunning)
                         {
                             // The fallback UAT frequency is 978 when the stored value is missing
@@ -220,12 +220,12 @@ namespace PelsaDex
                         }
                         else
                         {
-                            tmpfrequency = tpgemlat.GetFrequency(evmeniaMLatSConfigs.txtUATRX1Gen.Text, 978);
+                            tmpfrequency = tpgemlat.GetFrequency(tpgeMLatSConfigs.txtUATRX1Gen.Text, 978);
                         }
 
-                        evmeniaMLatSConfigs.numUATRX1Freq.Value = tmpfrequency;
+                        tpgeMLatSConfigs.numUATRX1Freq.Value = tmpfrequency;
                 }
-                evmeniaMLatSConfigs.lblUATRX1NA.Visible = !bEnableRx;
+                tpgeMLatSConfigs.lblUATRX1NA.Visible = !bEnableRx;
                 #endregion
 
                 #region UAT2
@@ -235,23 +235,23 @@ namespace PelsaDex
                 {
                     if (!IsScenarioRunning)
                     {
-                        evmeniaMLatSConfigs.numUATRX2Freq.Enabled = bEnableRx;
+                        tpgeMLatSConfigs.numUATRX2Freq.Enabled = bEnableRx;
                     }
-                    evmeniaMLatSConfigs.cboUATRX2Path.SelectedItem = ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "UATRX2 Path");
-                    evmeniaMLatSConfigs.cboUATRX2Gen.SelectedItem = ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "UATRX2 Generator");
-                    evmeniaMLatSConfigs.txtUATRX2Gen.Text = evmeniaMLatSConfigs.cboUATRX2Gen.SelectedItem.ToString();
-                    evmeniaMLatSConfigs.txtUATRX2Path.Text = evmeniaMLatSConfigs.cboUATRX2Path.SelectedItem.ToString();
+                    tpgeMLatSConfigs.cboUATRX2Path.SelectedItem = ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "UATRX2 Path");
+                    tpgeMLatSConfigs.cboUATRX2Gen.SelectedItem = ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "UATRX2 Generator");
+                    tpgeMLatSConfigs.txtUATRX2Gen.Text = tpgeMLatSConfigs.cboUATRX2Gen.SelectedItem.ToString();
+                    tpgeMLatSConfigs.txtUATRX2Path.Text = tpgeMLatSConfigs.cboUATRX2Path.SelectedItem.ToString();
                         if (!IsScenarioRunning)
                         {
                             tmpfrequency = (Double.TryParse(ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "UATRX2 Frequency"), out dres)) ? dres : 978;
                         }
                         else
                         {
-                            tmpfrequency = tpgemlat.GetFrequency(evmeniaMLatSConfigs.txtUATRX2Gen.Text, 978);
+                            tmpfrequency = tpgemlat.GetFrequency(tpgeMLatSConfigs.txtUATRX2Gen.Text, 978);
                         }
-                        evmeniaMLatSConfigs.numUATRX2Freq.Value = tmpfrequency;
+                        tpgeMLatSConfigs.numUATRX2Freq.Value = tmpfrequency;
                 }
-                evmeniaMLatSConfigs.lblUATRX2NA.Visible = !bEnableRx;
+                tpgeMLatSConfigs.lblUATRX2NA.Visible = !bEnableRx;
                 #endregion
             }
             catch (Exception e)
@@ -298,25 +298,25 @@ namespace PelsaDex
                     switch (Convert.ToByte(metatagdata[0]))
                     {
                         case 0:
-                            evmeniaMLatSConfigs.datasetSConfigs.Tables[0].Rows[0][0] = dbsender.Value;
+                            tpgeMLatSConfigs.datasetSConfigs.Tables[0].Rows[0][0] = dbsender.Value;
                             break;
                         case 1:
-                            evmeniaMLatSConfigs.datasetSConfigs.Tables[1].Rows[0][0] = dbsender.Value;
+                            tpgeMLatSConfigs.datasetSConfigs.Tables[1].Rows[0][0] = dbsender.Value;
                             break;
                         case 2:
-                            evmeniaMLatSConfigs.datasetSConfigs.Tables[2].Rows[0][0] = dbsender.Value;
+                            tpgeMLatSConfigs.datasetSConfigs.Tables[2].Rows[0][0] = dbsender.Value;
                             break;
                         case 3:
-                            evmeniaMLatSConfigs.datasetSConfigs.Tables[3].Rows[0][0] = dbsender.Value;
+                            tpgeMLatSConfigs.datasetSConfigs.Tables[3].Rows[0][0] = dbsender.Value;
                             break;
                         case 6:
-                            evmeniaMLatSConfigs.datasetSConfigs.Tables[6].Rows[0][0] = dbsender.Value;
+                            tpgeMLatSConfigs.datasetSConfigs.Tables[6].Rows[0][0] = dbsender.Value;
                             break;
                         case 4:
-                            evmeniaMLatSConfigs.datasetSConfigs.Tables[4].Rows[0][0] = dbsender.Value;
+                            tpgeMLatSConfigs.datasetSConfigs.Tables[4].Rows[0][0] = dbsender.Value;
                             break;
                         case 5:
-                            evmeniaMLatSConfigs.datasetSConfigs.Tables[5].Rows[0][0] = dbsender.Value;
+                            tpgeMLatSConfigs.datasetSConfigs.Tables[5].Rows[0][0] = dbsender.Value;
                             break;
 
                     }
@@ -328,32 +328,32 @@ namespace PelsaDex
                     case 0:
                         // AcceptChanges marks the edit as committed in the table before the value
                         // is sent to the generator.
-                        evmeniaMLatSConfigs.datasetSConfigs.Tables[0].AcceptChanges();
-                        tpgemlat.UpdateGenFrequency(evmeniaMLatSConfigs.cbo1090RX1Gen.SelectedItem.ToString(), dbsender.Value);
+                        tpgeMLatSConfigs.datasetSConfigs.Tables[0].AcceptChanges();
+                        tpgemlat.UpdateGenFrequency(tpgeMLatSConfigs.cbo1090RX1Gen.SelectedItem.ToString(), dbsender.Value);
                         break;
                     case 1:
-                        evmeniaMLatSConfigs.datasetSConfigs.Tables[1].AcceptChanges();
-                        tpgemlat.UpdateGenFrequency(evmeniaMLatSConfigs.cbo1090RX2Gen.SelectedItem.ToString(), dbsender.Value);
+                        tpgeMLatSConfigs.datasetSConfigs.Tables[1].AcceptChanges();
+                        tpgemlat.UpdateGenFrequency(tpgeMLatSConfigs.cbo1090RX2Gen.SelectedItem.ToString(), dbsender.Value);
                         break;
                     case 2:
-                        evmeniaMLatSConfigs.datasetSConfigs.Tables[2].AcceptChanges();
-                        tpgemlat.UpdateGenFrequency(evmeniaMLatSConfigs.cbo1090RX3Gen.SelectedItem.ToString(), dbsender.Value);
+                        tpgeMLatSConfigs.datasetSConfigs.Tables[2].AcceptChanges();
+                        tpgemlat.UpdateGenFrequency(tpgeMLatSConfigs.cbo1090RX3Gen.SelectedItem.ToString(), dbsender.Value);
                         break;
                     case 3:
-                        evmeniaMLatSConfigs.datasetSConfigs.Tables[3].AcceptChanges();
-                        tpgemlat.UpdateGenFrequency(evmeniaMLatSConfigs.cbo1090RX4Gen.SelectedItem.ToString(), dbsender.Value);
+                        tpgeMLatSConfigs.datasetSConfigs.Tables[3].AcceptChanges();
+                        tpgemlat.UpdateGenFrequency(tpgeMLatSConfigs.cbo1090RX4Gen.SelectedItem.ToString(), dbsender.Value);
                         break;
                     case 6:
-                        evmeniaMLatSConfigs.datasetSConfigs.Tables[6].AcceptChanges();
-                        tpgemlat.UpdateGenFrequency(evmeniaMLatSConfigs.cbo1030RX1Gen.SelectedItem.ToString(), dbsender.Value);
+                        tpgeMLatSConfigs.datasetSConfigs.Tables[6].AcceptChanges();
+                        tpgemlat.UpdateGenFrequency(tpgeMLatSConfigs.cbo1030RX1Gen.SelectedItem.ToString(), dbsender.Value);
                         break;
                     case 4:
-                        evmeniaMLatSConfigs.datasetSConfigs.Tables[4].AcceptChanges();
-                        tpgemlat.UpdateGenFrequency(evmeniaMLatSConfigs.cboUATRX1Gen.SelectedItem.ToString(), dbsender.Value);
+                        tpgeMLatSConfigs.datasetSConfigs.Tables[4].AcceptChanges();
+                        tpgemlat.UpdateGenFrequency(tpgeMLatSConfigs.cboUATRX1Gen.SelectedItem.ToString(), dbsender.Value);
                         break;
                     case 5:
-                        evmeniaMLatSConfigs.datasetSConfigs.Tables[5].AcceptChanges();
-                        tpgemlat.UpdateGenFrequency(evmeniaMLatSConfigs.cboUATRX2Gen.SelectedItem.ToString(), dbsender.Value);
+                        tpgeMLatSConfigs.datasetSConfigs.Tables[5].AcceptChanges();
+                        tpgemlat.UpdateGenFrequency(tpgeMLatSConfigs.cboUATRX2Gen.SelectedItem.ToString(), dbsender.Value);
                         break;
                 }
             }
@@ -409,16 +409,16 @@ namespace PelsaDex
                         case 0:
                             // Rise/fall is kept in column 3 of row 0, while the frequency handler
                             // writes column 0.
-                            evmeniaMLatSConfigs.datasetSConfigs.Tables[0].Rows[0][3] = dbsender.SelectedItem.ToString();
+                            tpgeMLatSConfigs.datasetSConfigs.Tables[0].Rows[0][3] = dbsender.SelectedItem.ToString();
                             break;
                         case 1:
-                            evmeniaMLatSConfigs.datasetSConfigs.Tables[1].Rows[0][3] = dbsender.SelectedItem.ToString();
+                            tpgeMLatSConfigs.datasetSConfigs.Tables[1].Rows[0][3] = dbsender.SelectedItem.ToString();
                             break;
                         case 2:
-                            evmeniaMLatSConfigs.datasetSConfigs.Tables[2].Rows[0][3] = dbsender.SelectedItem.ToString();
+                            tpgeMLatSConfigs.datasetSConfigs.Tables[2].Rows[0][3] = dbsender.SelectedItem.ToString();
                             break;
                         case 3:
-                            evmeniaMLatSConfigs.datasetSConfigs.Tables[3].Rows[0][3] = dbsender.SelectedItem.ToString();
+                            tpgeMLatSConfigs.datasetSConfigs.Tables[3].Rows[0][3] = dbsender.SelectedItem.ToString();
                             break;
 
                     }
@@ -426,27 +426,27 @@ namespace PelsaDex
                 switch (Convert.ToByte(metatagdata[0]))
                 {
                     case 0:
-                        evmeniaMLatSConfigs.datasetSConfigs.Tables[0].AcceptChanges();
+                        tpgeMLatSConfigs.datasetSConfigs.Tables[0].AcceptChanges();
                         // The rise/fall is set on the generator first and then passed to
                         // UpdateGenRiseFallPulse, so both get the same value for the port's
                         // current generator.
-                        tpgemlat.UpdateGenRiseFall(evmeniaMLatSConfigs.cbo1090RX1Gen.SelectedItem.ToString(), dbsender.SelectedItem.ToString());
-                        UpdateGenRiseFallPulse(evmeniaMLatSConfigs.cbo1090RX1Gen.SelectedItem.ToString(), dbsender.SelectedItem.ToString());
+                        tpgemlat.UpdateGenRiseFall(tpgeMLatSConfigs.cbo1090RX1Gen.SelectedItem.ToString(), dbsender.SelectedItem.ToString());
+                        UpdateGenRiseFallPulse(tpgeMLatSConfigs.cbo1090RX1Gen.SelectedItem.ToString(), dbsender.SelectedItem.ToString());
                         break;
                     case 1:
-                        evmeniaMLatSConfigs.datasetSConfigs.Tables[1].AcceptChanges();
-                        tpgemlat.UpdateGenRiseFall(evmeniaMLatSConfigs.cbo1090RX2Gen.SelectedItem.ToString(), dbsender.SelectedItem.ToString());
-                        UpdateGenRiseFallPulse(evmeniaMLatSConfigs.cbo1090RX2Gen.SelectedItem.ToString(), dbsender.SelectedItem.ToString());
+                        tpgeMLatSConfigs.datasetSConfigs.Tables[1].AcceptChanges();
+                        tpgemlat.UpdateGenRiseFall(tpgeMLatSConfigs.cbo1090RX2Gen.SelectedItem.ToString(), dbsender.SelectedItem.ToString());
+                        UpdateGenRiseFallPulse(tpgeMLatSConfigs.cbo1090RX2Gen.SelectedItem.ToString(), dbsender.SelectedItem.ToString());
                         break;
                     case 2:
-                        evmeniaMLatSConfigs.datasetSConfigs.Tables[2].AcceptChanges();
-                        tpgemlat.UpdateGenRiseFall(evmeniaMLatSConfigs.cbo1090RX3Gen.SelectedItem.ToString(), dbsender.SelectedItem.ToString());
-                        UpdateGenRiseFallPulse(evmeniaMLatSConfigs.cbo1090RX3Gen.SelectedItem.ToString(), dbsender.SelectedItem.ToString());
+                        tpgeMLatSConfigs.datasetSConfigs.Tables[2].AcceptChanges();
+                        tpgemlat.UpdateGenRiseFall(tpgeMLatSConfigs.cbo1090RX3Gen.SelectedItem.ToString(), dbsender.SelectedItem.ToString());
+                        UpdateGenRiseFallPulse(tpgeMLatSConfigs.cbo1090RX3Gen.SelectedItem.ToString(), dbsender.SelectedItem.ToString());
                         break;
                     case 3:
-                        evmeniaMLatSConfigs.datasetSConfigs.Tables[3].AcceptChanges();
-                        tpgemlat.UpdateGenRiseFall(evmeniaMLatSConfigs.cbo1090RX4Gen.SelectedItem.ToString(), dbsender.SelectedItem.ToString());
-                        UpdateGenRiseFallPulse(evmeniaMLatSConfigs.cbo1090RX4Gen.SelectedItem.ToString(), dbsender.SelectedItem.ToString());
+                        tpgeMLatSConfigs.datasetSConfigs.Tables[3].AcceptChanges();
+                        tpgemlat.UpdateGenRiseFall(tpgeMLatSConfigs.cbo1090RX4Gen.SelectedItem.ToString(), dbsender.SelectedItem.ToString());
+                        UpdateGenRiseFallPulse(tpgeMLatSConfigs.cbo1090RX4Gen.SelectedItem.ToString(), dbsender.SelectedItem.ToString());
                         break;
                 }
             }

@@ -25,7 +25,7 @@ namespace PelsaDex {
             Double fValue = 0.0d;
             int iBaroType = 0, iBaroPressure = 0;
 
-            if (this.evmeniaMLatSquitters.dgdSquitter.CurrentRow != null) {
+            if (this.tpgeMLatSquitters.dgdSquitter.CurrentRow != null) {
                 // The DO-260 setting is index plus one (index 0 becomes 1). It falls back to 1
                 // when no intruder panel exists, and must be set before the field table is built.
                 myContainer.SetDO260(this.tcasIntruder != null ? this.tcasIntruder.cboDO260.SelectedIndex + 1 : 1);
@@ -33,9 +33,9 @@ namespace PelsaDex {
                 // The grid columns are fixed by position: 1 partner key, 2 frame data, 3 a 64-bit
                 // value, 4 CA, 5 DF, 6 message index. A column order change breaks every read
                 // here.
-                Byte iDF = Convert.ToByte(this.evmeniaMLatSquitters.dgdSquitter[5, this.evmeniaMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString());
-                Byte iCA = Convert.ToByte(this.evmeniaMLatSquitters.dgdSquitter[4, this.evmeniaMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString());
-                String sFrameData = this.evmeniaMLatSquitters.dgdSquitter[2, this.evmeniaMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString();
+                Byte iDF = Convert.ToByte(this.tpgeMLatSquitters.dgdSquitter[5, this.tpgeMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString());
+                Byte iCA = Convert.ToByte(this.tpgeMLatSquitters.dgdSquitter[4, this.tpgeMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString());
+                String sFrameData = this.tpgeMLatSquitters.dgdSquitter[2, this.tpgeMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString();
                 String sBinFrame = mytools.GetBinFormat(sFrameData, iDF);
                 int iIndex = 0;
 
@@ -54,11 +54,11 @@ namespace PelsaDex {
 
                 // Convert.ToInt16 throws for an index outside -32768..32767 or for non-numeric
                 // text. It throws the same way for an empty cell.
-                int index = Convert.ToInt16(this.evmeniaMLatSquitters.dgdSquitter[6, this.evmeniaMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString());
+                int index = Convert.ToInt16(this.tpgeMLatSquitters.dgdSquitter[6, this.tpgeMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString());
                 // This uses tcasIntruder without the null check made on the line above, so the
                 // intruder panel must exist whenever a squitter row is selected.
-                GetMLatLatLongPartner(this.evmeniaMLatSquitters.dgdSquitter[1, this.evmeniaMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString(),
-                    index, Convert.ToInt64(this.evmeniaMLatSquitters.dgdSquitter[3, this.evmeniaMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString()),
+                GetMLatLatLongPartner(this.tpgeMLatSquitters.dgdSquitter[1, this.tpgeMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString(),
+                    index, Convert.ToInt64(this.tpgeMLatSquitters.dgdSquitter[3, this.tpgeMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString()),
                     this.tcasIntruder.cboMode.SelectedIndex, this.tcasIntruder.cboPosType.SelectedIndex, ref iBaroPressure, ref iBaroType);
 
                 // The baro pressure and baro type filled in by GetMLatLatLongPartner are passed on
@@ -67,7 +67,7 @@ namespace PelsaDex {
                 myTable = myContainer.GetMaskIDMEFieldsCollection(index, aFrame, 33, 88, iBaroPressure, iBaroType);
                 // The details grid is refilled from myTable before the loop, because every later
                 // write to dgdTxFields[column, row] assumes grid row N is table row N.
-                this.evmeniaMLatMSSquitterDetails.RefreshFieldsDataTable(AlvaLor.eOwnerFieldDetails.bMLatMSSquitter, myTable);
+                this.tpgeMLatMSSquitterDetails.RefreshFieldsDataTable(AlvaLor.eOwnerFieldDetails.bMLatMSSquitter, myTable);
 
                 for (int row = 0; row < myTable.Rows.Count; row++) {
                     bAvailable = Convert.ToBoolean(myTable.Rows[row][14].ToString());
@@ -110,12 +110,12 @@ namespace PelsaDex {
                                 controlsMLatMSquitter.Control.Editable = bEditable;
                                 controlsMLatMSquitter.Control.Visible = bAvailable;
 
-                                this.evmeniaMLatMSSquitterDetails.dgdTxFields[2, row].Value = controlsMLatMSquitter.Control.InitialValue;
-                                this.evmeniaMLatMSSquitterDetails.dgdTxFields[9, row].Value = GetValueFormatted(controlsMLatMSquitter.Control.DisplayFormat, myTable.Rows[row][9].ToString(), controlsMLatMSquitter.Control.DisplayPadding);
+                                this.tpgeMLatMSSquitterDetails.dgdTxFields[2, row].Value = controlsMLatMSquitter.Control.InitialValue;
+                                this.tpgeMLatMSSquitterDetails.dgdTxFields[9, row].Value = GetValueFormatted(controlsMLatMSquitter.Control.DisplayFormat, myTable.Rows[row][9].ToString(), controlsMLatMSquitter.Control.DisplayPadding);
                                 // Unlike the other formats, the octal maximum is only padded, not
                                 // run through GetValueFormatted.
-                                this.evmeniaMLatMSSquitterDetails.dgdTxFields[10, row].Value = myTable.Rows[row][10].ToString().PadLeft(controlsMLatMSquitter.Control.DisplayPadding);
-                                controlsMLatMSquitter.Control.Sender = this.evmeniaMLatMSSquitterDetails.dgdTxFields.Rows[row];
+                                this.tpgeMLatMSSquitterDetails.dgdTxFields[10, row].Value = myTable.Rows[row][10].ToString().PadLeft(controlsMLatMSquitter.Control.DisplayPadding);
+                                controlsMLatMSquitter.Control.Sender = this.tpgeMLatMSSquitterDetails.dgdTxFields.Rows[row];
 
                                 softKey.Add(controlsMLatMSquitter);
                                 break;
@@ -153,10 +153,10 @@ namespace PelsaDex {
                                 controlsMLatMSquitter.Control.Editable = bEditable;
                                 controlsMLatMSquitter.Control.Visible = bAvailable;
 
-                                this.evmeniaMLatMSSquitterDetails.dgdTxFields[2, row].Value = controlsMLatMSquitter.Control.InitialValue;
-                                this.evmeniaMLatMSSquitterDetails.dgdTxFields[9, row].Value = GetValueFormatted(controlsMLatMSquitter.Control.DisplayFormat, myTable.Rows[row][9].ToString(), controlsMLatMSquitter.Control.DisplayPadding);
-                                this.evmeniaMLatMSSquitterDetails.dgdTxFields[10, row].Value = GetValueFormatted(controlsMLatMSquitter.Control.DisplayFormat, myTable.Rows[row][10].ToString(), controlsMLatMSquitter.Control.DisplayPadding);
-                                controlsMLatMSquitter.Control.Sender = this.evmeniaMLatMSSquitterDetails.dgdTxFields.Rows[row];
+                                this.tpgeMLatMSSquitterDetails.dgdTxFields[2, row].Value = controlsMLatMSquitter.Control.InitialValue;
+                                this.tpgeMLatMSSquitterDetails.dgdTxFields[9, row].Value = GetValueFormatted(controlsMLatMSquitter.Control.DisplayFormat, myTable.Rows[row][9].ToString(), controlsMLatMSquitter.Control.DisplayPadding);
+                                this.tpgeMLatMSSquitterDetails.dgdTxFields[10, row].Value = GetValueFormatted(controlsMLatMSquitter.Control.DisplayFormat, myTable.Rows[row][10].ToString(), controlsMLatMSquitter.Control.DisplayPadding);
+                                controlsMLatMSquitter.Control.Sender = this.tpgeMLatMSSquitterDetails.dgdTxFields.Rows[row];
 
                                 softKey.Add(controlsMLatMSquitter);
                                 break;
@@ -268,10 +268,10 @@ namespace PelsaDex {
 
                                 controlsMLatMSquitter.Control.Visible = bAvailable;
 
-                                this.evmeniaMLatMSSquitterDetails.dgdTxFields[2, row].Value = myTable.Rows[row][2].ToString();
-                                this.evmeniaMLatMSSquitterDetails.dgdTxFields[9, row].Value = GetValueFormatted(controlsMLatMSquitter.Control.DisplayFormat, myTable.Rows[row][9].ToString(), controlsMLatMSquitter.Control.DisplayPadding);
-                                this.evmeniaMLatMSSquitterDetails.dgdTxFields[10, row].Value = GetValueFormatted(controlsMLatMSquitter.Control.DisplayFormat, myTable.Rows[row][10].ToString(), controlsMLatMSquitter.Control.DisplayPadding);
-                                controlsMLatMSquitter.Control.Sender = this.evmeniaMLatMSSquitterDetails.dgdTxFields.Rows[row];
+                                this.tpgeMLatMSSquitterDetails.dgdTxFields[2, row].Value = myTable.Rows[row][2].ToString();
+                                this.tpgeMLatMSSquitterDetails.dgdTxFields[9, row].Value = GetValueFormatted(controlsMLatMSquitter.Control.DisplayFormat, myTable.Rows[row][9].ToString(), controlsMLatMSquitter.Control.DisplayPadding);
+                                this.tpgeMLatMSSquitterDetails.dgdTxFields[10, row].Value = GetValueFormatted(controlsMLatMSquitter.Control.DisplayFormat, myTable.Rows[row][10].ToString(), controlsMLatMSquitter.Control.DisplayPadding);
+                                controlsMLatMSquitter.Control.Sender = this.tpgeMLatMSSquitterDetails.dgdTxFields.Rows[row];
 
                                 softKey.Add(controlsMLatMSquitter);
                                 break;
@@ -317,10 +317,10 @@ namespace PelsaDex {
                                 controlsMLatMSquitter.Control.Editable = bEditable;
                                 controlsMLatMSquitter.Control.Visible = bAvailable;
 
-                                this.evmeniaMLatMSSquitterDetails.dgdTxFields[2, row].Value = myTable.Rows[row][2].ToString();
-                                this.evmeniaMLatMSSquitterDetails.dgdTxFields[9, row].Value = GetValueFormatted(controlsMLatMSquitter.Control.DisplayFormat, myTable.Rows[row][9].ToString(), controlsMLatMSquitter.Control.DisplayPadding);
-                                this.evmeniaMLatMSSquitterDetails.dgdTxFields[10, row].Value = GetValueFormatted(controlsMLatMSquitter.Control.DisplayFormat, myTable.Rows[row][10].ToString(), controlsMLatMSquitter.Control.DisplayPadding);
-                                controlsMLatMSquitter.Control.Sender = this.evmeniaMLatMSSquitterDetails.dgdTxFields.Rows[row];
+                                this.tpgeMLatMSSquitterDetails.dgdTxFields[2, row].Value = myTable.Rows[row][2].ToString();
+                                this.tpgeMLatMSSquitterDetails.dgdTxFields[9, row].Value = GetValueFormatted(controlsMLatMSquitter.Control.DisplayFormat, myTable.Rows[row][9].ToString(), controlsMLatMSquitter.Control.DisplayPadding);
+                                this.tpgeMLatMSSquitterDetails.dgdTxFields[10, row].Value = GetValueFormatted(controlsMLatMSquitter.Control.DisplayFormat, myTable.Rows[row][10].ToString(), controlsMLatMSquitter.Control.DisplayPadding);
+                                controlsMLatMSquitter.Control.Sender = this.tpgeMLatMSSquitterDetails.dgdTxFields.Rows[row];
 
                                 softKey.Add(controlsMLatMSquitter);
                                 break;
@@ -382,9 +382,9 @@ namespace PelsaDex {
                                     controlsMLatMSquitter.Control.Name = "UCtrlDiscreteText";
                                     controlsMLatMSquitter.Control.Format = "discrete";
                                     controlsMLatMSquitter.Control.InitialValue = myTable.Rows[row][8].ToString();
-                                    this.evmeniaMLatMSSquitterDetails.dgdTxFields[2, row].Value = myTable.Rows[row][2].ToString();
-                                    this.evmeniaMLatMSSquitterDetails.dgdTxFields[9, row].Value = GetValueFormatted(controlsMLatMSquitter.Control.DisplayFormat, myTable.Rows[row][9].ToString(), controlsMLatMSquitter.Control.DisplayPadding);
-                                    this.evmeniaMLatMSSquitterDetails.dgdTxFields[10, row].Value = GetValueFormatted(controlsMLatMSquitter.Control.DisplayFormat, myTable.Rows[row][10].ToString(), controlsMLatMSquitter.Control.DisplayPadding);
+                                    this.tpgeMLatMSSquitterDetails.dgdTxFields[2, row].Value = myTable.Rows[row][2].ToString();
+                                    this.tpgeMLatMSSquitterDetails.dgdTxFields[9, row].Value = GetValueFormatted(controlsMLatMSquitter.Control.DisplayFormat, myTable.Rows[row][9].ToString(), controlsMLatMSquitter.Control.DisplayPadding);
+                                    this.tpgeMLatMSSquitterDetails.dgdTxFields[10, row].Value = GetValueFormatted(controlsMLatMSquitter.Control.DisplayFormat, myTable.Rows[row][10].ToString(), controlsMLatMSquitter.Control.DisplayPadding);
 
                                 } else {
                                     controlsMLatMSquitter.Control.Name = "UCtrlDiscreteNumeric";
@@ -442,8 +442,8 @@ namespace PelsaDex {
                                     // two values at the end. For coding ID 1, a switch value other
                                     // than 0 or 1 would add none, but the Boolean cast only gives
                                     // 0 or 1.
-                                    this.evmeniaMLatMSSquitterDetails.dgdTxFields[9, row].Value = controlsMLatMSquitter.Control.Items[controlsMLatMSquitter.Control.Items.Count - 2];
-                                    this.evmeniaMLatMSSquitterDetails.dgdTxFields[10, row].Value = controlsMLatMSquitter.Control.Items[controlsMLatMSquitter.Control.Items.Count - 1];
+                                    this.tpgeMLatMSSquitterDetails.dgdTxFields[9, row].Value = controlsMLatMSquitter.Control.Items[controlsMLatMSquitter.Control.Items.Count - 2];
+                                    this.tpgeMLatMSSquitterDetails.dgdTxFields[10, row].Value = controlsMLatMSquitter.Control.Items[controlsMLatMSquitter.Control.Items.Count - 1];
                                     controlsMLatMSquitter.Control.DisplayPadding = controlsMLatMSquitter.Control.MaxBits / 4;
                                     controlsMLatMSquitter.Control.Format = "numericdiscrete";
                                     controlsMLatMSquitter.Control.InitialValue = myTable.Rows[row][2].ToString();
@@ -455,20 +455,20 @@ namespace PelsaDex {
                                     if (myTable.Rows[row][8].ToString().Length > 0) {
                                         if (Double.TryParse(myTable.Rows[row][8].ToString(), out fValue)) {
                                             controlsMLatMSquitter.Control.DInitialValue = controlsMLatMSquitter.Name;
-                                            this.evmeniaMLatMSSquitterDetails.dgdTxFields[2, row].Value = controlsMLatMSquitter.Control.InitialValue;
-                                            this.evmeniaMLatMSSquitterDetails.dgdTxFields[8, row].Value = "";
+                                            this.tpgeMLatMSSquitterDetails.dgdTxFields[2, row].Value = controlsMLatMSquitter.Control.InitialValue;
+                                            this.tpgeMLatMSSquitterDetails.dgdTxFields[8, row].Value = "";
 
                                         }
                                         else {
                                             controlsMLatMSquitter.Control.DInitialValue = myTable.Rows[row][8].ToString();
-                                            this.evmeniaMLatMSSquitterDetails.dgdTxFields[2, row].Value = controlsMLatMSquitter.Control.InitialValue;
-                                            this.evmeniaMLatMSSquitterDetails.dgdTxFields[8, row].Value = controlsMLatMSquitter.Control.DInitialValue;
+                                            this.tpgeMLatMSSquitterDetails.dgdTxFields[2, row].Value = controlsMLatMSquitter.Control.InitialValue;
+                                            this.tpgeMLatMSSquitterDetails.dgdTxFields[8, row].Value = controlsMLatMSquitter.Control.DInitialValue;
                                         }
                                     }
                                     else {
                                         controlsMLatMSquitter.Control.DInitialValue = controlsMLatMSquitter.Name;
-                                        this.evmeniaMLatMSSquitterDetails.dgdTxFields[2, row].Value = controlsMLatMSquitter.Control.InitialValue;
-                                        this.evmeniaMLatMSSquitterDetails.dgdTxFields[8, row].Value = "";
+                                        this.tpgeMLatMSSquitterDetails.dgdTxFields[2, row].Value = controlsMLatMSquitter.Control.InitialValue;
+                                        this.tpgeMLatMSSquitterDetails.dgdTxFields[8, row].Value = "";
                                     }
                                 }
                                 // NItems counts every entry, including the labels, the field name
@@ -482,18 +482,18 @@ namespace PelsaDex {
 
                                 controlsMLatMSquitter.Control.Editable = bEditable;
                                 controlsMLatMSquitter.Control.Visible = bAvailable;
-                                controlsMLatMSquitter.Control.Sender = this.evmeniaMLatMSSquitterDetails.dgdTxFields.Rows[row];
+                                controlsMLatMSquitter.Control.Sender = this.tpgeMLatMSSquitterDetails.dgdTxFields.Rows[row];
 
                                 softKey.Add(controlsMLatMSquitter);
                                 break;
                         }
                     }
                     else
-                        this.evmeniaMLatMSSquitterDetails.dgdTxFields.Rows[row].Visible = bAvailable;
+                        this.tpgeMLatMSSquitterDetails.dgdTxFields.Rows[row].Visible = bAvailable;
                 }
                 // Clearing the selection keeps the refilled grid from showing a highlighted row
                 // that no soft key matches.
-                this.evmeniaMLatMSSquitterDetails.dgdTxFields.ClearSelection();
+                this.tpgeMLatMSSquitterDetails.dgdTxFields.ClearSelection();
             }
             return softKey;
         }

@@ -14,10 +14,10 @@ namespace PelsaDex
         #endregion
         #region Public Declarations
         public EVMENIAIntruder tcasIntruder = null ;
-        public TPGEMLatMSSquitters evmeniaMLatSquitters;
-        public TPGETCASTxFields evmeniaMLatMSSquitterDetails;
-        public TPGEMLatMSSquitters evmeniaMLatOtherMS;
-        public TPGETCASTxFields evmeniaMLatOtherMSDetails;
+        public TPGEMLatMSSquitters tpgeMLatSquitters;
+        public TPGETCASTxFields tpgeMLatMSSquitterDetails;
+        public TPGEMLatMSSquitters tpgeMLatOtherMS;
+        public TPGETCASTxFields tpgeMLatOtherMSDetails;
 
         #endregion
         #region MLat DropDown
@@ -44,7 +44,7 @@ namespace PelsaDex
             int initialValue = 0;
             int MMaskID = 0;
 
-            if (this.evmeniaMLatOtherMS.dgdSquitter.CurrentRow != null)
+            if (this.tpgeMLatOtherMS.dgdSquitter.CurrentRow != null)
             {
                 // The DO260 setting is the intruder combo index plus one, so index 0 becomes 1. It
                 // falls back to 1 when there is no intruder. It is set before
@@ -54,9 +54,9 @@ namespace PelsaDex
                 // The squitter grid columns are read by position: 2 is the hex message, 4 the
                 // value read into MMBits, 5 the start bit and 6 the mask id. Reordering the grid
                 // columns breaks every read here and in UpdateMLatModeSSquitter.
-                byte MStartBit = Convert.ToByte(evmeniaMLatOtherMS.dgdSquitter[5, evmeniaMLatOtherMS.dgdSquitter.CurrentRow.Index].Value.ToString());
-                byte MMBits = Convert.ToByte(evmeniaMLatOtherMS.dgdSquitter[4, evmeniaMLatOtherMS.dgdSquitter.CurrentRow.Index].Value.ToString());
-                string MMessage = evmeniaMLatOtherMS.dgdSquitter[2, evmeniaMLatOtherMS.dgdSquitter.CurrentRow.Index].Value.ToString();
+                byte MStartBit = Convert.ToByte(tpgeMLatOtherMS.dgdSquitter[5, tpgeMLatOtherMS.dgdSquitter.CurrentRow.Index].Value.ToString());
+                byte MMBits = Convert.ToByte(tpgeMLatOtherMS.dgdSquitter[4, tpgeMLatOtherMS.dgdSquitter.CurrentRow.Index].Value.ToString());
+                string MMessage = tpgeMLatOtherMS.dgdSquitter[2, tpgeMLatOtherMS.dgdSquitter.CurrentRow.Index].Value.ToString();
 
                 string HexMessage = mytools.GetBinFormat(MMessage, (int)MStartBit);
                 int b = 0;
@@ -77,7 +77,7 @@ namespace PelsaDex
                     bytesMsg[b++] = Convert.ToByte(HexMessage.Substring(i, 8), 2);
                 }
 
-                MMaskID = Convert.ToInt16(evmeniaMLatOtherMS.dgdSquitter[6, evmeniaMLatOtherMS.dgdSquitter.CurrentRow.Index].Value.ToString());
+                MMaskID = Convert.ToInt16(tpgeMLatOtherMS.dgdSquitter[6, tpgeMLatOtherMS.dgdSquitter.CurrentRow.Index].Value.ToString());
 
                 // The field table is read by column index below: 1 name, 2 value, 3 unit, 4 start
                 // bit, 5 bit count, 6 format name, 7 LSB, 8 note, 9 minimum, 10 maximum, 11
@@ -87,7 +87,7 @@ namespace PelsaDex
 
                 // The details grid is refreshed from the same table before the loop, so its row j
                 // matches dtbl row j when the cells are written below.
-                evmeniaMLatOtherMSDetails.RefreshFieldsDataTable(eOwnerFieldDetails.ModeSMessageOthers, dtbl);
+                tpgeMLatOtherMSDetails.RefreshFieldsDataTable(eOwnerFieldDetails.ModeSMessageOthers, dtbl);
 
                 for (int j = 0; j < dtbl.Rows.Count; j++)
                 {
@@ -134,14 +134,14 @@ namespace PelsaDex
                                 curSK.Control.Format = "numeric";
                                 curSK.Control.Editable = editable;
                                 curSK.Control.Visible = visualize;
-                                curSK.Control.Sender = evmeniaMLatOtherMSDetails.dgdTxFields.Rows[j];
+                                curSK.Control.Sender = tpgeMLatOtherMSDetails.dgdTxFields.Rows[j];
 
-                                evmeniaMLatOtherMSDetails.dgdTxFields[2, j].Value = curSK.Control.InitialValue;
-                                evmeniaMLatOtherMSDetails.dgdTxFields[9, j].Value = GetValueFormatted(curSK.Control.DisplayFormat, dtbl.Rows[j][9].ToString(), curSK.Control.DisplayPadding);
+                                tpgeMLatOtherMSDetails.dgdTxFields[2, j].Value = curSK.Control.InitialValue;
+                                tpgeMLatOtherMSDetails.dgdTxFields[9, j].Value = GetValueFormatted(curSK.Control.DisplayFormat, dtbl.Rows[j][9].ToString(), curSK.Control.DisplayPadding);
                                 // Only this maximum column is padded as raw text rather than
                                 // through GetValueFormatted, so it is not converted to the display
                                 // format.
-                                evmeniaMLatOtherMSDetails.dgdTxFields[10, j].Value = dtbl.Rows[j][10].ToString().PadLeft(curSK.Control.DisplayPadding);
+                                tpgeMLatOtherMSDetails.dgdTxFields[10, j].Value = dtbl.Rows[j][10].ToString().PadLeft(curSK.Control.DisplayPadding);
 
                                 lsOfReturn.Add(curSK);
                                 break;
@@ -180,11 +180,11 @@ namespace PelsaDex
                                 curSK.Control.Format = "numeric";
                                 curSK.Control.Editable = editable;
                                 curSK.Control.Visible = visualize;
-                                curSK.Control.Sender = evmeniaMLatOtherMSDetails.dgdTxFields.Rows[j];
+                                curSK.Control.Sender = tpgeMLatOtherMSDetails.dgdTxFields.Rows[j];
 
-                                evmeniaMLatOtherMSDetails.dgdTxFields[2, j].Value = curSK.Control.InitialValue;
-                                evmeniaMLatOtherMSDetails.dgdTxFields[9, j].Value = GetValueFormatted(curSK.Control.DisplayFormat, dtbl.Rows[j][9].ToString(), curSK.Control.DisplayPadding);
-                                evmeniaMLatOtherMSDetails.dgdTxFields[10, j].Value = GetValueFormatted(curSK.Control.DisplayFormat, dtbl.Rows[j][10].ToString(), curSK.Control.DisplayPadding);
+                                tpgeMLatOtherMSDetails.dgdTxFields[2, j].Value = curSK.Control.InitialValue;
+                                tpgeMLatOtherMSDetails.dgdTxFields[9, j].Value = GetValueFormatted(curSK.Control.DisplayFormat, dtbl.Rows[j][9].ToString(), curSK.Control.DisplayPadding);
+                                tpgeMLatOtherMSDetails.dgdTxFields[10, j].Value = GetValueFormatted(curSK.Control.DisplayFormat, dtbl.Rows[j][10].ToString(), curSK.Control.DisplayPadding);
 
                                 lsOfReturn.Add(curSK);
                                 break;
@@ -262,11 +262,11 @@ namespace PelsaDex
                                 curSK.Control.Format = "numeric";
                                 curSK.Control.Editable = editable;
                                 curSK.Control.Visible = visualize;
-                                curSK.Control.Sender = evmeniaMLatOtherMSDetails.dgdTxFields.Rows[j];
+                                curSK.Control.Sender = tpgeMLatOtherMSDetails.dgdTxFields.Rows[j];
 
-                                evmeniaMLatOtherMSDetails.dgdTxFields[2, j].Value = dtbl.Rows[j][2].ToString();
-                                evmeniaMLatOtherMSDetails.dgdTxFields[9, j].Value = GetValueFormatted(curSK.Control.DisplayFormat, dtbl.Rows[j][9].ToString(), curSK.Control.DisplayPadding);
-                                evmeniaMLatOtherMSDetails.dgdTxFields[10, j].Value = GetValueFormatted(curSK.Control.DisplayFormat, dtbl.Rows[j][10].ToString(), curSK.Control.DisplayPadding);
+                                tpgeMLatOtherMSDetails.dgdTxFields[2, j].Value = dtbl.Rows[j][2].ToString();
+                                tpgeMLatOtherMSDetails.dgdTxFields[9, j].Value = GetValueFormatted(curSK.Control.DisplayFormat, dtbl.Rows[j][9].ToString(), curSK.Control.DisplayPadding);
+                                tpgeMLatOtherMSDetails.dgdTxFields[10, j].Value = GetValueFormatted(curSK.Control.DisplayFormat, dtbl.Rows[j][10].ToString(), curSK.Control.DisplayPadding);
 
                                 lsOfReturn.Add(curSK);
                                 break;
@@ -308,11 +308,11 @@ namespace PelsaDex
                                 curSK.Control.Format = "numeric";
                                 curSK.Control.Editable = editable;
                                 curSK.Control.Visible = visualize;
-                                curSK.Control.Sender = evmeniaMLatOtherMSDetails.dgdTxFields.Rows[j];
+                                curSK.Control.Sender = tpgeMLatOtherMSDetails.dgdTxFields.Rows[j];
 
-                                evmeniaMLatOtherMSDetails.dgdTxFields[2, j].Value = dtbl.Rows[j][2].ToString();
-                                evmeniaMLatOtherMSDetails.dgdTxFields[9, j].Value = GetValueFormatted(curSK.Control.DisplayFormat, dtbl.Rows[j][9].ToString(), curSK.Control.DisplayPadding);
-                                evmeniaMLatOtherMSDetails.dgdTxFields[10, j].Value = GetValueFormatted(curSK.Control.DisplayFormat, dtbl.Rows[j][10].ToString(), curSK.Control.DisplayPadding);
+                                tpgeMLatOtherMSDetails.dgdTxFields[2, j].Value = dtbl.Rows[j][2].ToString();
+                                tpgeMLatOtherMSDetails.dgdTxFields[9, j].Value = GetValueFormatted(curSK.Control.DisplayFormat, dtbl.Rows[j][9].ToString(), curSK.Control.DisplayPadding);
+                                tpgeMLatOtherMSDetails.dgdTxFields[10, j].Value = GetValueFormatted(curSK.Control.DisplayFormat, dtbl.Rows[j][10].ToString(), curSK.Control.DisplayPadding);
 
                                 lsOfReturn.Add(curSK);
                                 break;
@@ -361,9 +361,9 @@ namespace PelsaDex
                                     // column 8 rather than the value column 2.
                                     curSK.Control.InitialValue = dtbl.Rows[j][8].ToString();
 
-                                    evmeniaMLatOtherMSDetails.dgdTxFields[2, j].Value = dtbl.Rows[j][2].ToString();
-                                    evmeniaMLatOtherMSDetails.dgdTxFields[9, j].Value = GetValueFormatted(curSK.Control.DisplayFormat, dtbl.Rows[j][9].ToString(), curSK.Control.DisplayPadding);
-                                    evmeniaMLatOtherMSDetails.dgdTxFields[10, j].Value = GetValueFormatted(curSK.Control.DisplayFormat, dtbl.Rows[j][10].ToString(), curSK.Control.DisplayPadding);
+                                    tpgeMLatOtherMSDetails.dgdTxFields[2, j].Value = dtbl.Rows[j][2].ToString();
+                                    tpgeMLatOtherMSDetails.dgdTxFields[9, j].Value = GetValueFormatted(curSK.Control.DisplayFormat, dtbl.Rows[j][9].ToString(), curSK.Control.DisplayPadding);
+                                    tpgeMLatOtherMSDetails.dgdTxFields[10, j].Value = GetValueFormatted(curSK.Control.DisplayFormat, dtbl.Rows[j][10].ToString(), curSK.Control.DisplayPadding);
                                 }
                                 else
                                 {
@@ -428,8 +428,8 @@ namespace PelsaDex
                                     // because the attribute list in front of them varies in
                                     // length. If an AC code matched neither altitude case, these
                                     // two entries are the last attribute and the field name.
-                                    evmeniaMLatOtherMSDetails.dgdTxFields[9, j].Value = curSK.Control.Items[curSK.Control.Items.Count - 2];
-                                    evmeniaMLatOtherMSDetails.dgdTxFields[10, j].Value = curSK.Control.Items[curSK.Control.Items.Count - 1];
+                                    tpgeMLatOtherMSDetails.dgdTxFields[9, j].Value = curSK.Control.Items[curSK.Control.Items.Count - 2];
+                                    tpgeMLatOtherMSDetails.dgdTxFields[10, j].Value = curSK.Control.Items[curSK.Control.Items.Count - 1];
 
                                     curSK.Control.DisplayPadding = curSK.Control.MaxBits / 4;
                                     curSK.Control.Format = "numericdiscrete";
@@ -442,21 +442,21 @@ namespace PelsaDex
                                         if (double.TryParse(dtbl.Rows[j][8].ToString(), out value))
                                         {
                                             curSK.Control.DInitialValue = curSK.Name;
-                                            evmeniaMLatOtherMSDetails.dgdTxFields[2, j].Value = curSK.Control.InitialValue;
-                                            evmeniaMLatOtherMSDetails.dgdTxFields[8, j].Value = "";
+                                            tpgeMLatOtherMSDetails.dgdTxFields[2, j].Value = curSK.Control.InitialValue;
+                                            tpgeMLatOtherMSDetails.dgdTxFields[8, j].Value = "";
                                         }
                                         else
                                         {
                                             curSK.Control.DInitialValue = dtbl.Rows[j][8].ToString();
-                                            evmeniaMLatOtherMSDetails.dgdTxFields[2, j].Value = curSK.Control.InitialValue;
-                                            evmeniaMLatOtherMSDetails.dgdTxFields[8, j].Value = curSK.Control.DInitialValue;
+                                            tpgeMLatOtherMSDetails.dgdTxFields[2, j].Value = curSK.Control.InitialValue;
+                                            tpgeMLatOtherMSDetails.dgdTxFields[8, j].Value = curSK.Control.DInitialValue;
                                         }
                                     }
                                     else
                                     {
                                         curSK.Control.DInitialValue = curSK.Name;
-                                        evmeniaMLatOtherMSDetails.dgdTxFields[2, j].Value = curSK.Control.InitialValue;
-                                        evmeniaMLatOtherMSDetails.dgdTxFields[8, j].Value = "";
+                                        tpgeMLatOtherMSDetails.dgdTxFields[2, j].Value = curSK.Control.InitialValue;
+                                        tpgeMLatOtherMSDetails.dgdTxFields[8, j].Value = "";
                                     }
                                 }
 
@@ -471,7 +471,7 @@ namespace PelsaDex
                                 curSK.Control.Note = dtbl.Rows[j][8].ToString();
                                 curSK.Control.Editable = editable;
                                 curSK.Control.Visible = visualize;
-                                curSK.Control.Sender = evmeniaMLatOtherMSDetails.dgdTxFields.Rows[j];
+                                curSK.Control.Sender = tpgeMLatOtherMSDetails.dgdTxFields.Rows[j];
 
                                 lsOfReturn.Add(curSK);
                                 break;
@@ -483,11 +483,11 @@ namespace PelsaDex
                     else {
                         // Hidden fields produce no key, but their grid row is hidden so the
                         // visible rows stay matched to the keys.
-                        evmeniaMLatOtherMSDetails.dgdTxFields.Rows[j].Visible = visualize;
+                        tpgeMLatOtherMSDetails.dgdTxFields.Rows[j].Visible = visualize;
                     }
                 }
 
-                evmeniaMLatOtherMSDetails.dgdTxFields.ClearSelection();
+                tpgeMLatOtherMSDetails.dgdTxFields.ClearSelection();
             }
 
             return lsOfReturn;
@@ -528,7 +528,7 @@ namespace PelsaDex
             // The cursor stays as a wait cursor until the end of the method, then becomes a hand
             // or the default cursor depending on ActivatedTouchCtrls.
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-            sqName = evmeniaMLatSquitters.dgdSquitter[1, evmeniaMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString();
+            sqName = tpgeMLatSquitters.dgdSquitter[1, tpgeMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString();
             if ((sqName.ToUpper().Contains("AIRBORNE POSITION") ||
                 sqName.ToUpper().Contains("SURFACE POSITION") ||
                 sqName.ToUpper().Contains("NO POSITION INFORMATION")))
@@ -536,7 +536,7 @@ namespace PelsaDex
                 // The code looks up the first row whose name contains "Format Type Code", and
                 // reads its value from column 2. A value that does not parse counts as 0, and 0 is
                 // always accepted.
-                DataRow[] rows = ((DataTable)evmeniaMLatMSSquitterDetails.dgdTxFields.DataSource).Select("FieldName like '%Format Type Code%'");
+                DataRow[] rows = ((DataTable)tpgeMLatMSSquitterDetails.dgdTxFields.DataSource).Select("FieldName like '%Format Type Code%'");
                 if (rows.Length > 0)
                 {
                     Int16 ftc = 0;
@@ -568,25 +568,25 @@ namespace PelsaDex
             // For target-state subtype 1, the details table is refreshed before the edited fields
             // are pushed into the container.
             if (sqName.ToUpper().Contains("TARGET STATE AND STATUS") && sqName.ToUpper().Contains("SUBTYPE 1")) {
-                this.evmeniaMLatMSSquitterDetails.UpdateTargetStateDataTable();
+                this.tpgeMLatMSSquitterDetails.UpdateTargetStateDataTable();
             }
 
-            if (evmeniaMLatSquitters.dgdSquitter.CurrentRow != null)
+            if (tpgeMLatSquitters.dgdSquitter.CurrentRow != null)
             {
-                    if (this.evmeniaMLatMSSquitterDetails.CellValueChanged)
+                    if (this.tpgeMLatMSSquitterDetails.CellValueChanged)
                     {
                         if (IsFormatTypeValid)
                         {
                             curIAA = (uint)this.tcasIntruder.numAA.Value;
-                            lastMaskId = Convert.ToInt32(evmeniaMLatSquitters.dgdSquitter[6, evmeniaMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString());
-                            lastTimestamp = Convert.ToInt64(evmeniaMLatSquitters.dgdSquitter[3, evmeniaMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString());
-                            startBit = Convert.ToInt16(evmeniaMLatSquitters.dgdSquitter[5, evmeniaMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString());
+                            lastMaskId = Convert.ToInt32(tpgeMLatSquitters.dgdSquitter[6, tpgeMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString());
+                            lastTimestamp = Convert.ToInt64(tpgeMLatSquitters.dgdSquitter[3, tpgeMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString());
+                            startBit = Convert.ToInt16(tpgeMLatSquitters.dgdSquitter[5, tpgeMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString());
 
                             // The order matters. The edited fields go to the container first, and
                             // then the grid message is rebuilt from them. The reads of column 2
                             // below therefore see the new message.
-                            myContainer.UpdateDecodedFields((DataTable)evmeniaMLatMSSquitterDetails.dgdTxFields.DataSource);
-                            evmeniaMLatSquitters.UpdateCurrentMessageFromDetails((uint)mytools.OwnModeSAA, curIAA);
+                            myContainer.UpdateDecodedFields((DataTable)tpgeMLatMSSquitterDetails.dgdTxFields.DataSource);
+                            tpgeMLatSquitters.UpdateCurrentMessageFromDetails((uint)mytools.OwnModeSAA, curIAA);
 
                             // If the type combo matches neither name, iType keeps its default of
                             // Intruder.
@@ -599,14 +599,14 @@ namespace PelsaDex
                                 (short)tcasIntruder.numIntruder.Value,
                                 (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
-                            CA = Convert.ToByte(evmeniaMLatSquitters.dgdSquitter[4, evmeniaMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString());
+                            CA = Convert.ToByte(tpgeMLatSquitters.dgdSquitter[4, tpgeMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString());
 
                             // The bytes are taken from the rebuilt message before the
                             // altitude-field edits below. These unmodified bytes are what the rows
                             // at the end store.
-                            byte[] bytesMsg = mytools.GetBytes(mytools.GetBinFormat(evmeniaMLatSquitters.dgdSquitter[2, evmeniaMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString(), (int)startBit));
+                            byte[] bytesMsg = mytools.GetBytes(mytools.GetBinFormat(tpgeMLatSquitters.dgdSquitter[2, tpgeMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString(), (int)startBit));
 
-                            cadena = evmeniaMLatSquitters.dgdSquitter[2, evmeniaMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString();
+                            cadena = tpgeMLatSquitters.dgdSquitter[2, tpgeMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString();
                             // Only in this mode are bits 5 to 7 of the binary message forced to a
                             // code that depends on the position type and the AFCA and IMF values.
                             // These are the three bits after the five-bit DF read at line 563. For
@@ -668,7 +668,7 @@ namespace PelsaDex
 
                             // This is the rebuilt message without the bits 5 to 7 edit. DF and the
                             // antenna flag are read from it.
-                            string mSquitter = mytools.GetBinFormat(evmeniaMLatSquitters.dgdSquitter[2, evmeniaMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString(), (int)startBit);
+                            string mSquitter = mytools.GetBinFormat(tpgeMLatSquitters.dgdSquitter[2, tpgeMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString(), (int)startBit);
 
                             DF = Convert.ToByte(mSquitter.Substring(0, 5), 2);
 
@@ -721,26 +721,26 @@ namespace PelsaDex
                                     // timestamp both differ from the edited row receives the new
                                     // message. The loop stops there. If no row qualifies,
                                     // newMaskId stays 0 and the selects below use MaskId = 0.
-                                    for (int i = 0; i < evmeniaMLatSquitters.dgdSquitter.Rows.Count; i++)
+                                    for (int i = 0; i < tpgeMLatSquitters.dgdSquitter.Rows.Count; i++)
                                     {
                                         // This reuses sqName. From here on it holds the scanned
                                         // row's name, not the edited one.
-                                        sqName = evmeniaMLatSquitters.dgdSquitter[1, i].Value.ToString();
+                                        sqName = tpgeMLatSquitters.dgdSquitter[1, i].Value.ToString();
                                         if (sqName.ToUpper().Contains("AIRBORNE POSITION") ||
                                             sqName.ToUpper().Contains("SURFACE POSITION") ||
                                             sqName.ToUpper().Contains("NO POSITION INFORMATION"))
                                         {
-                                            if (lastMaskId != Convert.ToInt32(evmeniaMLatSquitters.dgdSquitter[6, i].Value.ToString())
-                                                && lastTimestamp != Convert.ToInt64(evmeniaMLatSquitters.dgdSquitter[3, i].Value.ToString()))
+                                            if (lastMaskId != Convert.ToInt32(tpgeMLatSquitters.dgdSquitter[6, i].Value.ToString())
+                                                && lastTimestamp != Convert.ToInt64(tpgeMLatSquitters.dgdSquitter[3, i].Value.ToString()))
                                             {
-                                                newMaskId = Convert.ToInt32(evmeniaMLatSquitters.dgdSquitter[6, i].Value.ToString());
-                                                evmeniaMLatSquitters.dgdSquitter[2, i].Value = cadena;
+                                                newMaskId = Convert.ToInt32(tpgeMLatSquitters.dgdSquitter[6, i].Value.ToString());
+                                                tpgeMLatSquitters.dgdSquitter[2, i].Value = cadena;
                                                 if (lsNewSquitter != null)
                                                 {
                                                     if (lsNewSquitter.Count >= 3)
                                                     {
-                                                        evmeniaMLatSquitters.dgdSquitter[6, i].Value = lsNewSquitter[0].ToString();
-                                                        evmeniaMLatSquitters.dgdSquitter[1, i].Value = lsNewSquitter[3].ToString();
+                                                        tpgeMLatSquitters.dgdSquitter[6, i].Value = lsNewSquitter[0].ToString();
+                                                        tpgeMLatSquitters.dgdSquitter[1, i].Value = lsNewSquitter[3].ToString();
                                                     }
                                                 }
                                                 break;
@@ -787,7 +787,7 @@ namespace PelsaDex
                             }
                             // The intruder is refreshed from the message as edited in bits 5 to 7,
                             // together with the mask id and name looked up from it.
-                            tcasIntruder.UpdateIntruderFromSquitters(iNumber, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, mytools.OwnHeading, (int)lsSquitter[0], lsSquitter[3].ToString(), mytools.GetBytes(mytools.GetBinFormat(cadena, (int)startBit)), this.evmeniaMLatMSSquitterDetails.CellValueChanged);
+                            tcasIntruder.UpdateIntruderFromSquitters(iNumber, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, mytools.OwnHeading, (int)lsSquitter[0], lsSquitter[3].ToString(), mytools.GetBytes(mytools.GetBinFormat(cadena, (int)startBit)), this.tpgeMLatMSSquitterDetails.CellValueChanged);
 
                             // The edited squitter's rows are found by its mask id and timestamp
                             // from before the edit. They store the bytes taken at line 510 and the
@@ -796,7 +796,7 @@ namespace PelsaDex
                             {
                                 curRow.BeginEdit();
                                 curRow[1] = bytesMsg;
-                                curRow[2] = evmeniaMLatSquitters.dgdSquitter[2, evmeniaMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString();
+                                curRow[2] = tpgeMLatSquitters.dgdSquitter[2, tpgeMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString();
                                 if (lsSquitter != null)
                                 {
                                     if (lsSquitter.Count >= 3)

@@ -32,103 +32,103 @@ namespace PelsaDex
             MyDataRowReceiver.BeginEdit();
             // Menu columns 3, 4, 7, 8, 10, 11 and 13 are left untouched here. Only the listed
             // pairs are mirrored.
-            MyDataRowReceiver[0] = evmeniaUAT.datasetUAT.Tables[1].Rows[0][0];
-            MyDataRowReceiver[1] = evmeniaUAT.datasetUAT.Tables[1].Rows[0][1];
-            MyDataRowReceiver[2] = evmeniaUAT.datasetUAT.Tables[1].Rows[0][2];
-            MyDataRowReceiver[5] = evmeniaUAT.datasetUAT.Tables[1].Rows[0][5];
-            MyDataRowReceiver[6] = evmeniaUAT.datasetUAT.Tables[1].Rows[0][6];
+            MyDataRowReceiver[0] = tpgeUAT.datasetUAT.Tables[1].Rows[0][0];
+            MyDataRowReceiver[1] = tpgeUAT.datasetUAT.Tables[1].Rows[0][1];
+            MyDataRowReceiver[2] = tpgeUAT.datasetUAT.Tables[1].Rows[0][2];
+            MyDataRowReceiver[5] = tpgeUAT.datasetUAT.Tables[1].Rows[0][5];
+            MyDataRowReceiver[6] = tpgeUAT.datasetUAT.Tables[1].Rows[0][6];
             // Column index shifts: main column 7 goes to menu column 9, main 8 to 12, main 10 to
             // 14, and main 11 to 15.
-            MyDataRowReceiver[9] = evmeniaUAT.datasetUAT.Tables[1].Rows[0][7];
-            MyDataRowReceiver[12] = evmeniaUAT.datasetUAT.Tables[1].Rows[0][8];
-            MyDataRowReceiver[14] = evmeniaUAT.datasetUAT.Tables[1].Rows[0][10];
-            MyDataRowReceiver[15] = evmeniaUAT.datasetUAT.Tables[1].Rows[0][11];
+            MyDataRowReceiver[9] = tpgeUAT.datasetUAT.Tables[1].Rows[0][7];
+            MyDataRowReceiver[12] = tpgeUAT.datasetUAT.Tables[1].Rows[0][8];
+            MyDataRowReceiver[14] = tpgeUAT.datasetUAT.Tables[1].Rows[0][10];
+            MyDataRowReceiver[15] = tpgeUAT.datasetUAT.Tables[1].Rows[0][11];
             MyDataRowReceiver.EndEdit();
 
             // The next six blocks handle menu tables 1 to 6, fed from main tables 2 to 7, one per
             // signal generator 0 to 5. Only columns 0 to 9 are copied in this direction.
             MyDataRowReceiver = uatSettingScreen.datasetTCASMenu.Tables[1].Rows[0];
             MyDataRowReceiver.BeginEdit();
-            MyDataRowReceiver[0] = evmeniaUAT.datasetUAT.Tables[2].Rows[0][0];
-            MyDataRowReceiver[1] = evmeniaUAT.datasetUAT.Tables[2].Rows[0][1];
-            MyDataRowReceiver[2] = evmeniaUAT.datasetUAT.Tables[2].Rows[0][2];
-            MyDataRowReceiver[3] = evmeniaUAT.datasetUAT.Tables[2].Rows[0][3];
-            MyDataRowReceiver[4] = evmeniaUAT.datasetUAT.Tables[2].Rows[0][4];
-            MyDataRowReceiver[5] = evmeniaUAT.datasetUAT.Tables[2].Rows[0][5];
-            MyDataRowReceiver[6] = evmeniaUAT.datasetUAT.Tables[2].Rows[0][6];
-            MyDataRowReceiver[7] = evmeniaUAT.datasetUAT.Tables[2].Rows[0][7];
-            MyDataRowReceiver[8] = evmeniaUAT.datasetUAT.Tables[2].Rows[0][8];
-            MyDataRowReceiver[9] = evmeniaUAT.datasetUAT.Tables[2].Rows[0][9];
+            MyDataRowReceiver[0] = tpgeUAT.datasetUAT.Tables[2].Rows[0][0];
+            MyDataRowReceiver[1] = tpgeUAT.datasetUAT.Tables[2].Rows[0][1];
+            MyDataRowReceiver[2] = tpgeUAT.datasetUAT.Tables[2].Rows[0][2];
+            MyDataRowReceiver[3] = tpgeUAT.datasetUAT.Tables[2].Rows[0][3];
+            MyDataRowReceiver[4] = tpgeUAT.datasetUAT.Tables[2].Rows[0][4];
+            MyDataRowReceiver[5] = tpgeUAT.datasetUAT.Tables[2].Rows[0][5];
+            MyDataRowReceiver[6] = tpgeUAT.datasetUAT.Tables[2].Rows[0][6];
+            MyDataRowReceiver[7] = tpgeUAT.datasetUAT.Tables[2].Rows[0][7];
+            MyDataRowReceiver[8] = tpgeUAT.datasetUAT.Tables[2].Rows[0][8];
+            MyDataRowReceiver[9] = tpgeUAT.datasetUAT.Tables[2].Rows[0][9];
             MyDataRowReceiver.EndEdit();
 
             MyDataRowReceiver = uatSettingScreen.datasetTCASMenu.Tables[2].Rows[0];
             MyDataRowReceiver.BeginEdit();
-            MyDataRowReceiver[0] = evmeniaUAT.datasetUAT.Tables[3].Rows[0][0];
-            MyDataRowReceiver[1] = evmeniaUAT.datasetUAT.Tables[3].Rows[0][1];
-            MyDataRowReceiver[2] = evmeniaUAT.datasetUAT.Tables[3].Rows[0][2];
-            MyDataRowReceiver[3] = evmeniaUAT.datasetUAT.Tables[3].Rows[0][3];
-            MyDataRowReceiver[4] = evmeniaUAT.datasetUAT.Tables[3].Rows[0][4];
-            MyDataRowReceiver[5] = evmeniaUAT.datasetUAT.Tables[3].Rows[0][5];
-            MyDataRowReceiver[6] = evmeniaUAT.datasetUAT.Tables[3].Rows[0][6];
-            MyDataRowReceiver[7] = evmeniaUAT.datasetUAT.Tables[3].Rows[0][7];
-            MyDataRowReceiver[8] = evmeniaUAT.datasetUAT.Tables[3].Rows[0][8];
-            MyDataRowReceiver[9] = evmeniaUAT.datasetUAT.Tables[3].Rows[0][9];
+            MyDataRowReceiver[0] = tpgeUAT.datasetUAT.Tables[3].Rows[0][0];
+            MyDataRowReceiver[1] = tpgeUAT.datasetUAT.Tables[3].Rows[0][1];
+            MyDataRowReceiver[2] = tpgeUAT.datasetUAT.Tables[3].Rows[0][2];
+            MyDataRowReceiver[3] = tpgeUAT.datasetUAT.Tables[3].Rows[0][3];
+            MyDataRowReceiver[4] = tpgeUAT.datasetUAT.Tables[3].Rows[0][4];
+            MyDataRowReceiver[5] = tpgeUAT.datasetUAT.Tables[3].Rows[0][5];
+            MyDataRowReceiver[6] = tpgeUAT.datasetUAT.Tables[3].Rows[0][6];
+            MyDataRowReceiver[7] = tpgeUAT.datasetUAT.Tables[3].Rows[0][7];
+            MyDataRowReceiver[8] = tpgeUAT.datasetUAT.Tables[3].Rows[0][8];
+            MyDataRowReceiver[9] = tpgeUAT.datasetUAT.Tables[3].Rows[0][9];
             MyDataRowReceiver.EndEdit();
 
             MyDataRowReceiver = uatSettingScreen.datasetTCASMenu.Tables[3].Rows[0];
             MyDataRowReceiver.BeginEdit();
-            MyDataRowReceiver[0] = evmeniaUAT.datasetUAT.Tables[4].Rows[0][0];
-            MyDataRowReceiver[1] = evmeniaUAT.datasetUAT.Tables[4].Rows[0][1];
-            MyDataRowReceiver[2] = evmeniaUAT.datasetUAT.Tables[4].Rows[0][2];
-            MyDataRowReceiver[3] = evmeniaUAT.datasetUAT.Tables[4].Rows[0][3];
-            MyDataRowReceiver[4] = evmeniaUAT.datasetUAT.Tables[4].Rows[0][4];
-            MyDataRowReceiver[5] = evmeniaUAT.datasetUAT.Tables[4].Rows[0][5];
-            MyDataRowReceiver[6] = evmeniaUAT.datasetUAT.Tables[4].Rows[0][6];
-            MyDataRowReceiver[7] = evmeniaUAT.datasetUAT.Tables[4].Rows[0][7];
-            MyDataRowReceiver[8] = evmeniaUAT.datasetUAT.Tables[4].Rows[0][8];
-            MyDataRowReceiver[9] = evmeniaUAT.datasetUAT.Tables[4].Rows[0][9];
+            MyDataRowReceiver[0] = tpgeUAT.datasetUAT.Tables[4].Rows[0][0];
+            MyDataRowReceiver[1] = tpgeUAT.datasetUAT.Tables[4].Rows[0][1];
+            MyDataRowReceiver[2] = tpgeUAT.datasetUAT.Tables[4].Rows[0][2];
+            MyDataRowReceiver[3] = tpgeUAT.datasetUAT.Tables[4].Rows[0][3];
+            MyDataRowReceiver[4] = tpgeUAT.datasetUAT.Tables[4].Rows[0][4];
+            MyDataRowReceiver[5] = tpgeUAT.datasetUAT.Tables[4].Rows[0][5];
+            MyDataRowReceiver[6] = tpgeUAT.datasetUAT.Tables[4].Rows[0][6];
+            MyDataRowReceiver[7] = tpgeUAT.datasetUAT.Tables[4].Rows[0][7];
+            MyDataRowReceiver[8] = tpgeUAT.datasetUAT.Tables[4].Rows[0][8];
+            MyDataRowReceiver[9] = tpgeUAT.datasetUAT.Tables[4].Rows[0][9];
             MyDataRowReceiver.EndEdit();
 
             MyDataRowReceiver = uatSettingScreen.datasetTCASMenu.Tables[4].Rows[0];
             MyDataRowReceiver.BeginEdit();
-            MyDataRowReceiver[0] = evmeniaUAT.datasetUAT.Tables[5].Rows[0][0];
-            MyDataRowReceiver[1] = evmeniaUAT.datasetUAT.Tables[5].Rows[0][1];
-            MyDataRowReceiver[2] = evmeniaUAT.datasetUAT.Tables[5].Rows[0][2];
-            MyDataRowReceiver[3] = evmeniaUAT.datasetUAT.Tables[5].Rows[0][3];
-            MyDataRowReceiver[4] = evmeniaUAT.datasetUAT.Tables[5].Rows[0][4];
-            MyDataRowReceiver[5] = evmeniaUAT.datasetUAT.Tables[5].Rows[0][5];
-            MyDataRowReceiver[6] = evmeniaUAT.datasetUAT.Tables[5].Rows[0][6];
-            MyDataRowReceiver[7] = evmeniaUAT.datasetUAT.Tables[5].Rows[0][7];
-            MyDataRowReceiver[8] = evmeniaUAT.datasetUAT.Tables[5].Rows[0][8];
-            MyDataRowReceiver[9] = evmeniaUAT.datasetUAT.Tables[5].Rows[0][9];
+            MyDataRowReceiver[0] = tpgeUAT.datasetUAT.Tables[5].Rows[0][0];
+            MyDataRowReceiver[1] = tpgeUAT.datasetUAT.Tables[5].Rows[0][1];
+            MyDataRowReceiver[2] = tpgeUAT.datasetUAT.Tables[5].Rows[0][2];
+            MyDataRowReceiver[3] = tpgeUAT.datasetUAT.Tables[5].Rows[0][3];
+            MyDataRowReceiver[4] = tpgeUAT.datasetUAT.Tables[5].Rows[0][4];
+            MyDataRowReceiver[5] = tpgeUAT.datasetUAT.Tables[5].Rows[0][5];
+            MyDataRowReceiver[6] = tpgeUAT.datasetUAT.Tables[5].Rows[0][6];
+            MyDataRowReceiver[7] = tpgeUAT.datasetUAT.Tables[5].Rows[0][7];
+            MyDataRowReceiver[8] = tpgeUAT.datasetUAT.Tables[5].Rows[0][8];
+            MyDataRowReceiver[9] = tpgeUAT.datasetUAT.Tables[5].Rows[0][9];
             MyDataRowReceiver.EndEdit();
 
             MyDataRowReceiver = uatSettingScreen.datasetTCASMenu.Tables[5].Rows[0];
             MyDataRowReceiver.BeginEdit();
-            MyDataRowReceiver[0] = evmeniaUAT.datasetUAT.Tables[6].Rows[0][0];
-            MyDataRowReceiver[1] = evmeniaUAT.datasetUAT.Tables[6].Rows[0][1];
-            MyDataRowReceiver[2] = evmeniaUAT.datasetUAT.Tables[6].Rows[0][2];
-            MyDataRowReceiver[3] = evmeniaUAT.datasetUAT.Tables[6].Rows[0][3];
-            MyDataRowReceiver[4] = evmeniaUAT.datasetUAT.Tables[6].Rows[0][4];
-            MyDataRowReceiver[5] = evmeniaUAT.datasetUAT.Tables[6].Rows[0][5];
-            MyDataRowReceiver[6] = evmeniaUAT.datasetUAT.Tables[6].Rows[0][6];
-            MyDataRowReceiver[7] = evmeniaUAT.datasetUAT.Tables[6].Rows[0][7];
-            MyDataRowReceiver[8] = evmeniaUAT.datasetUAT.Tables[6].Rows[0][8];
-            MyDataRowReceiver[9] = evmeniaUAT.datasetUAT.Tables[6].Rows[0][9];
+            MyDataRowReceiver[0] = tpgeUAT.datasetUAT.Tables[6].Rows[0][0];
+            MyDataRowReceiver[1] = tpgeUAT.datasetUAT.Tables[6].Rows[0][1];
+            MyDataRowReceiver[2] = tpgeUAT.datasetUAT.Tables[6].Rows[0][2];
+            MyDataRowReceiver[3] = tpgeUAT.datasetUAT.Tables[6].Rows[0][3];
+            MyDataRowReceiver[4] = tpgeUAT.datasetUAT.Tables[6].Rows[0][4];
+            MyDataRowReceiver[5] = tpgeUAT.datasetUAT.Tables[6].Rows[0][5];
+            MyDataRowReceiver[6] = tpgeUAT.datasetUAT.Tables[6].Rows[0][6];
+            MyDataRowReceiver[7] = tpgeUAT.datasetUAT.Tables[6].Rows[0][7];
+            MyDataRowReceiver[8] = tpgeUAT.datasetUAT.Tables[6].Rows[0][8];
+            MyDataRowReceiver[9] = tpgeUAT.datasetUAT.Tables[6].Rows[0][9];
             MyDataRowReceiver.EndEdit();
 
             MyDataRowReceiver = uatSettingScreen.datasetTCASMenu.Tables[6].Rows[0];
             MyDataRowReceiver.BeginEdit();
-            MyDataRowReceiver[0] = evmeniaUAT.datasetUAT.Tables[7].Rows[0][0];
-            MyDataRowReceiver[1] = evmeniaUAT.datasetUAT.Tables[7].Rows[0][1];
-            MyDataRowReceiver[2] = evmeniaUAT.datasetUAT.Tables[7].Rows[0][2];
-            MyDataRowReceiver[3] = evmeniaUAT.datasetUAT.Tables[7].Rows[0][3];
-            MyDataRowReceiver[4] = evmeniaUAT.datasetUAT.Tables[7].Rows[0][4];
-            MyDataRowReceiver[5] = evmeniaUAT.datasetUAT.Tables[7].Rows[0][5];
-            MyDataRowReceiver[6] = evmeniaUAT.datasetUAT.Tables[7].Rows[0][6];
-            MyDataRowReceiver[7] = evmeniaUAT.datasetUAT.Tables[7].Rows[0][7];
-            MyDataRowReceiver[8] = evmeniaUAT.datasetUAT.Tables[7].Rows[0][8];
-            MyDataRowReceiver[9] = evmeniaUAT.datasetUAT.Tables[7].Rows[0][9];
+            MyDataRowReceiver[0] = tpgeUAT.datasetUAT.Tables[7].Rows[0][0];
+            MyDataRowReceiver[1] = tpgeUAT.datasetUAT.Tables[7].Rows[0][1];
+            MyDataRowReceiver[2] = tpgeUAT.datasetUAT.Tables[7].Rows[0][2];
+            MyDataRowReceiver[3] = tpgeUAT.datasetUAT.Tables[7].Rows[0][3];
+            MyDataRowReceiver[4] = tpgeUAT.datasetUAT.Tables[7].Rows[0][4];
+            MyDataRowReceiver[5] = tpgeUAT.datasetUAT.Tables[7].Rows[0][5];
+            MyDataRowReceiver[6] = tpgeUAT.datasetUAT.Tables[7].Rows[0][6];
+            MyDataRowReceiver[7] = tpgeUAT.datasetUAT.Tables[7].Rows[0][7];
+            MyDataRowReceiver[8] = tpgeUAT.datasetUAT.Tables[7].Rows[0][8];
+            MyDataRowReceiver[9] = tpgeUAT.datasetUAT.Tables[7].Rows[0][9];
             MyDataRowReceiver.EndEdit();
 
 
@@ -144,7 +144,7 @@ namespace PelsaDex
 
                     // Main table 1, column 10 is read here as the antenna power switch text and
                     // converted by mytools. That column is not copied into the menu above.
-                    SetAntennaPowerSwitch((byte)mytools.GetAntennaPowerSwitch(evmeniaUAT.datasetUAT.Tables[1].Rows[0][10].ToString()));
+                    SetAntennaPowerSwitch((byte)mytools.GetAntennaPowerSwitch(tpgeUAT.datasetUAT.Tables[1].Rows[0][10].ToString()));
                 }
             }
         }
@@ -160,7 +160,7 @@ namespace PelsaDex
             // the method to match the touch-control mode.
             Cursor = Cursors.WaitCursor;
 
-            DataRow MyDataRowReceiver = evmeniaUAT.datasetUAT.Tables[1].Rows[0];
+            DataRow MyDataRowReceiver = tpgeUAT.datasetUAT.Tables[1].Rows[0];
             MyDataRowReceiver.BeginEdit();
             MyDataRowReceiver[0] = uatSettingScreen.datasetTCASMenu.Tables[0].Rows[0][0];
             MyDataRowReceiver[1] = uatSettingScreen.datasetTCASMenu.Tables[0].Rows[0][1];
@@ -175,7 +175,7 @@ namespace PelsaDex
             MyDataRowReceiver[11] = uatSettingScreen.datasetTCASMenu.Tables[0].Rows[0][15];
             MyDataRowReceiver.EndEdit();
 
-            MyDataRowReceiver = evmeniaUAT.datasetUAT.Tables[2].Rows[0];
+            MyDataRowReceiver = tpgeUAT.datasetUAT.Tables[2].Rows[0];
             MyDataRowReceiver.BeginEdit();
             MyDataRowReceiver[0] = uatSettingScreen.datasetTCASMenu.Tables[1].Rows[0][0];
             MyDataRowReceiver[1] = uatSettingScreen.datasetTCASMenu.Tables[1].Rows[0][1];
@@ -191,7 +191,7 @@ namespace PelsaDex
             MyDataRowReceiver[10] = uatSettingScreen.datasetTCASMenu.Tables[1].Rows[0][10];
             MyDataRowReceiver.EndEdit();
 
-            MyDataRowReceiver = evmeniaUAT.datasetUAT.Tables[3].Rows[0];
+            MyDataRowReceiver = tpgeUAT.datasetUAT.Tables[3].Rows[0];
             MyDataRowReceiver.BeginEdit();
             MyDataRowReceiver[0] = uatSettingScreen.datasetTCASMenu.Tables[2].Rows[0][0];
             MyDataRowReceiver[1] = uatSettingScreen.datasetTCASMenu.Tables[2].Rows[0][1];
@@ -207,7 +207,7 @@ namespace PelsaDex
             MyDataRowReceiver[10] = uatSettingScreen.datasetTCASMenu.Tables[2].Rows[0][10];
             MyDataRowReceiver.EndEdit();
 
-            MyDataRowReceiver = evmeniaUAT.datasetUAT.Tables[4].Rows[0];
+            MyDataRowReceiver = tpgeUAT.datasetUAT.Tables[4].Rows[0];
             MyDataRowReceiver.BeginEdit();
             MyDataRowReceiver[0] = uatSettingScreen.datasetTCASMenu.Tables[3].Rows[0][0];
             MyDataRowReceiver[1] = uatSettingScreen.datasetTCASMenu.Tables[3].Rows[0][1];
@@ -223,7 +223,7 @@ namespace PelsaDex
             MyDataRowReceiver[10] = uatSettingScreen.datasetTCASMenu.Tables[3].Rows[0][10];
             MyDataRowReceiver.EndEdit();
 
-            MyDataRowReceiver = evmeniaUAT.datasetUAT.Tables[5].Rows[0];
+            MyDataRowReceiver = tpgeUAT.datasetUAT.Tables[5].Rows[0];
             MyDataRowReceiver.BeginEdit();
             MyDataRowReceiver[0] = uatSettingScreen.datasetTCASMenu.Tables[4].Rows[0][0];
             MyDataRowReceiver[1] = uatSettingScreen.datasetTCASMenu.Tables[4].Rows[0][1];
@@ -239,7 +239,7 @@ namespace PelsaDex
             MyDataRowReceiver[10] = uatSettingScreen.datasetTCASMenu.Tables[4].Rows[0][10];
             MyDataRowReceiver.EndEdit();
 
-            MyDataRowReceiver = evmeniaUAT.datasetUAT.Tables[6].Rows[0];
+            MyDataRowReceiver = tpgeUAT.datasetUAT.Tables[6].Rows[0];
             MyDataRowReceiver.BeginEdit();
             MyDataRowReceiver[0] = uatSettingScreen.datasetTCASMenu.Tables[5].Rows[0][0];
             MyDataRowReceiver[1] = uatSettingScreen.datasetTCASMenu.Tables[5].Rows[0][1];
@@ -255,7 +255,7 @@ namespace PelsaDex
             MyDataRowReceiver[10] = uatSettingScreen.datasetTCASMenu.Tables[5].Rows[0][10];
             MyDataRowReceiver.EndEdit();
 
-            MyDataRowReceiver = evmeniaUAT.datasetUAT.Tables[7].Rows[0];
+            MyDataRowReceiver = tpgeUAT.datasetUAT.Tables[7].Rows[0];
             MyDataRowReceiver.BeginEdit();
             MyDataRowReceiver[0] = uatSettingScreen.datasetTCASMenu.Tables[6].Rows[0][0];
             MyDataRowReceiver[1] = uatSettingScreen.datasetTCASMenu.Tables[6].Rows[0][1];
@@ -278,13 +278,13 @@ namespace PelsaDex
         /// Pushes the stored settings for all six generators to the hardware. The order is on/off,
         /// path, power or attenuation, modulation, receiver path, then rise/fall. With st equal to
         /// 12 on the ready processor, quarter-resolution attenuation is also sent. Nothing happens
-        /// when evmeniaUAT is null.
+        /// when tpgeUAT is null.
         /// </summary>
         public void UATResetGenerators(short st)
         {
             double dTemp = 0d;
 
-            if (evmeniaUAT != null)
+            if (tpgeUAT != null)
             {
                 // Pauses before the first command. The same pause follows attenuation and
                 // receiver-path commands.
@@ -293,35 +293,35 @@ namespace PelsaDex
                 // generator is off, the frequency is sent as 0 with state 0. When it is on, the
                 // stored frequency is sent with state 1. Main table 2 maps to generator 0, up to
                 // table 7 for generator 5.
-                SetSignalOnOff(0, (bool)evmeniaUAT.datasetUAT.Tables[2].Rows[0][9] ? (double)evmeniaUAT.datasetUAT.Tables[2].Rows[0][0] : 0d, (bool)evmeniaUAT.datasetUAT.Tables[2].Rows[0][9] ? (byte)1 : (byte)0);
-                SetSignalOnOff(1, (bool)evmeniaUAT.datasetUAT.Tables[3].Rows[0][9] ? (double)evmeniaUAT.datasetUAT.Tables[3].Rows[0][0] : 0d, (bool)evmeniaUAT.datasetUAT.Tables[3].Rows[0][9] ? (byte)1 : (byte)0);
-                SetSignalOnOff(2, (bool)evmeniaUAT.datasetUAT.Tables[4].Rows[0][9] ? (double)evmeniaUAT.datasetUAT.Tables[4].Rows[0][0] : 0d, (bool)evmeniaUAT.datasetUAT.Tables[4].Rows[0][9] ? (byte)1 : (byte)0);
-                SetSignalOnOff(3, (bool)evmeniaUAT.datasetUAT.Tables[5].Rows[0][9] ? (double)evmeniaUAT.datasetUAT.Tables[5].Rows[0][0] : 0d, (bool)evmeniaUAT.datasetUAT.Tables[5].Rows[0][9] ? (byte)1 : (byte)0);
-                SetSignalOnOff(4, (bool)evmeniaUAT.datasetUAT.Tables[6].Rows[0][9] ? (double)evmeniaUAT.datasetUAT.Tables[6].Rows[0][0] : 0d, (bool)evmeniaUAT.datasetUAT.Tables[6].Rows[0][9] ? (byte)1 : (byte)0);
-                SetSignalOnOff(5, (bool)evmeniaUAT.datasetUAT.Tables[7].Rows[0][9] ? (double)evmeniaUAT.datasetUAT.Tables[7].Rows[0][0] : 0d, (bool)evmeniaUAT.datasetUAT.Tables[7].Rows[0][9] ? (byte)1 : (byte)0);
+                SetSignalOnOff(0, (bool)tpgeUAT.datasetUAT.Tables[2].Rows[0][9] ? (double)tpgeUAT.datasetUAT.Tables[2].Rows[0][0] : 0d, (bool)tpgeUAT.datasetUAT.Tables[2].Rows[0][9] ? (byte)1 : (byte)0);
+                SetSignalOnOff(1, (bool)tpgeUAT.datasetUAT.Tables[3].Rows[0][9] ? (double)tpgeUAT.datasetUAT.Tables[3].Rows[0][0] : 0d, (bool)tpgeUAT.datasetUAT.Tables[3].Rows[0][9] ? (byte)1 : (byte)0);
+                SetSignalOnOff(2, (bool)tpgeUAT.datasetUAT.Tables[4].Rows[0][9] ? (double)tpgeUAT.datasetUAT.Tables[4].Rows[0][0] : 0d, (bool)tpgeUAT.datasetUAT.Tables[4].Rows[0][9] ? (byte)1 : (byte)0);
+                SetSignalOnOff(3, (bool)tpgeUAT.datasetUAT.Tables[5].Rows[0][9] ? (double)tpgeUAT.datasetUAT.Tables[5].Rows[0][0] : 0d, (bool)tpgeUAT.datasetUAT.Tables[5].Rows[0][9] ? (byte)1 : (byte)0);
+                SetSignalOnOff(4, (bool)tpgeUAT.datasetUAT.Tables[6].Rows[0][9] ? (double)tpgeUAT.datasetUAT.Tables[6].Rows[0][0] : 0d, (bool)tpgeUAT.datasetUAT.Tables[6].Rows[0][9] ? (byte)1 : (byte)0);
+                SetSignalOnOff(5, (bool)tpgeUAT.datasetUAT.Tables[7].Rows[0][9] ? (double)tpgeUAT.datasetUAT.Tables[7].Rows[0][0] : 0d, (bool)tpgeUAT.datasetUAT.Tables[7].Rows[0][9] ? (byte)1 : (byte)0);
                 // Set Signal Path            
-                SetSignalPath(0, mytools.GetPath(frmTMain.TxReleaseNumber, evmeniaUAT.datasetUAT.Tables[2].Rows[0][2].ToString()));
+                SetSignalPath(0, mytools.GetPath(frmTMain.TxReleaseNumber, tpgeUAT.datasetUAT.Tables[2].Rows[0][2].ToString()));
                 // Column 2 of each generator table holds the path text. The path is resolved
                 // together with TxReleaseNumber.
-                SetSignalPath(1, mytools.GetPath(frmTMain.TxReleaseNumber, evmeniaUAT.datasetUAT.Tables[3].Rows[0][2].ToString()));
-                SetSignalPath(2, mytools.GetPath(frmTMain.TxReleaseNumber, evmeniaUAT.datasetUAT.Tables[4].Rows[0][2].ToString()));
-                SetSignalPath(3, mytools.GetPath(frmTMain.TxReleaseNumber, evmeniaUAT.datasetUAT.Tables[5].Rows[0][2].ToString()));
-                SetSignalPath(4, mytools.GetPath(frmTMain.TxReleaseNumber, evmeniaUAT.datasetUAT.Tables[6].Rows[0][2].ToString()));
-                SetSignalPath(5, mytools.GetPath(frmTMain.TxReleaseNumber, evmeniaUAT.datasetUAT.Tables[7].Rows[0][2].ToString()));
+                SetSignalPath(1, mytools.GetPath(frmTMain.TxReleaseNumber, tpgeUAT.datasetUAT.Tables[3].Rows[0][2].ToString()));
+                SetSignalPath(2, mytools.GetPath(frmTMain.TxReleaseNumber, tpgeUAT.datasetUAT.Tables[4].Rows[0][2].ToString()));
+                SetSignalPath(3, mytools.GetPath(frmTMain.TxReleaseNumber, tpgeUAT.datasetUAT.Tables[5].Rows[0][2].ToString()));
+                SetSignalPath(4, mytools.GetPath(frmTMain.TxReleaseNumber, tpgeUAT.datasetUAT.Tables[6].Rows[0][2].ToString()));
+                SetSignalPath(5, mytools.GetPath(frmTMain.TxReleaseNumber, tpgeUAT.datasetUAT.Tables[7].Rows[0][2].ToString()));
                 // Set Signal Power BY TTG7000
                 if (!Ready25ByEProcessor[(int)PelsaDex.frmTMain.WhichEProcessor])
                 {
                     // Column 3 is power. Text that does not parse as a double falls back to -20
                     // rather than aborting the reset. For example, "abc" sends -20, while "-35.5"
                     // sends -35.5.
-                    SetSignalPower(0, double.TryParse(evmeniaUAT.datasetUAT.Tables[2].Rows[0][3].ToString(), out dTemp) ? dTemp : -20d);
-                    SetSignalPower(1, double.TryParse(evmeniaUAT.datasetUAT.Tables[3].Rows[0][3].ToString(), out dTemp) ? dTemp : -20d);
-                    SetSignalPower(2, double.TryParse(evmeniaUAT.datasetUAT.Tables[4].Rows[0][3].ToString(), out dTemp) ? dTemp : -20d);
-                    SetSignalPower(3, double.TryParse(evmeniaUAT.datasetUAT.Tables[5].Rows[0][3].ToString(), out dTemp) ? dTemp : -20d);
-                    SetSignalPower(4, double.TryParse(evmeniaUAT.datasetUAT.Tables[6].Rows[0][3].ToString(), out dTemp) ? dTemp : -20d);
-                    SetSignalPower(5, double.TryParse(evmeniaUAT.datasetUAT.Tables[7].Rows[0][3].ToString(), out dTemp) ? dTemp : -20d);
+                    SetSignalPower(0, double.TryParse(tpgeUAT.datasetUAT.Tables[2].Rows[0][3].ToString(), out dTemp) ? dTemp : -20d);
+                    SetSignalPower(1, double.TryParse(tpgeUAT.datasetUAT.Tables[3].Rows[0][3].ToString(), out dTemp) ? dTemp : -20d);
+                    SetSignalPower(2, double.TryParse(tpgeUAT.datasetUAT.Tables[4].Rows[0][3].ToString(), out dTemp) ? dTemp : -20d);
+                    SetSignalPower(3, double.TryParse(tpgeUAT.datasetUAT.Tables[5].Rows[0][3].ToString(), out dTemp) ? dTemp : -20d);
+                    SetSignalPower(4, double.TryParse(tpgeUAT.datasetUAT.Tables[6].Rows[0][3].ToString(), out dTemp) ? dTemp : -20d);
+                    SetSignalPower(5, double.TryParse(tpgeUAT.datasetUAT.Tables[7].Rows[0][3].ToString(), out dTemp) ? dTemp : -20d);
                     // Set Generator modulation on or off
-                    SetSignalModulation(1, (bool)evmeniaUAT.datasetUAT.Tables[3].Rows[0][1], false);
+                    SetSignalModulation(1, (bool)tpgeUAT.datasetUAT.Tables[3].Rows[0][1], false);
                 }
                 else ////BY TTG8000
                 {
@@ -344,11 +344,11 @@ namespace PelsaDex
 
                     // Both processor branches set modulation on generator 1 only, from column 1 of
                     // main table 3.
-                    SetSignalModulation(1, (bool)evmeniaUAT.datasetUAT.Tables[3].Rows[0][1], false);
+                    SetSignalModulation(1, (bool)tpgeUAT.datasetUAT.Tables[3].Rows[0][1], false);
                 }
 
                 // Set Receiver Path
-                FromUIToKernel.SystemSettings_ReceiverPath(mytools.GetReceiverPath(evmeniaUAT.datasetUAT.Tables[1].Rows[0][0].ToString()));
+                FromUIToKernel.SystemSettings_ReceiverPath(mytools.GetReceiverPath(tpgeUAT.datasetUAT.Tables[1].Rows[0][0].ToString()));
 
                 // Pause after the receiver-path command, before rise/fall is sent.
                 mytools.ElapsedTime(10);
@@ -357,7 +357,7 @@ namespace PelsaDex
                 // Generators 0 and 2 always get rise/fall value 6. Generator 4 takes its value
                 // from column 8 of main table 6. The other generators are not sent rise/fall here.
                 SetSignalRiseFall(2, 6);
-                SetSignalRiseFall(4, mytools.GetRiseFall(evmeniaUAT.datasetUAT.Tables[6].Rows[0][8].ToString()));
+                SetSignalRiseFall(4, mytools.GetRiseFall(tpgeUAT.datasetUAT.Tables[6].Rows[0][8].ToString()));
             }
         }
        
@@ -433,8 +433,8 @@ namespace PelsaDex
                 uatSettingScreen.datasetTCASMenu.Tables[0].AcceptChanges();
 
                 // Set the appropriate screen data
-                evmeniaUAT.datasetUAT.Tables[1].Rows[0][0] = ctrl.SelectedItem.ToString();
-                evmeniaUAT.datasetUAT.Tables[1].AcceptChanges();
+                tpgeUAT.datasetUAT.Tables[1].Rows[0][0] = ctrl.SelectedItem.ToString();
+                tpgeUAT.datasetUAT.Tables[1].AcceptChanges();
 
                 // The hardware gets the combo's position, not its text. The item order in the
                 // combo must therefore match the receiver path codes.
@@ -491,33 +491,33 @@ namespace PelsaDex
                 {
                     case 0:
                         uatSettingScreen.datasetTCASMenu.Tables[1].AcceptChanges();
-                        evmeniaUAT.datasetUAT.Tables[2].Rows[0][0] = ctrl.Value;
-                        evmeniaUAT.datasetUAT.Tables[2].AcceptChanges();
+                        tpgeUAT.datasetUAT.Tables[2].Rows[0][0] = ctrl.Value;
+                        tpgeUAT.datasetUAT.Tables[2].AcceptChanges();
                         break;
                     case 1:
                         uatSettingScreen.datasetTCASMenu.Tables[2].AcceptChanges();
-                        evmeniaUAT.datasetUAT.Tables[3].Rows[0][0] = ctrl.Value;
-                        evmeniaUAT.datasetUAT.Tables[3].AcceptChanges();
+                        tpgeUAT.datasetUAT.Tables[3].Rows[0][0] = ctrl.Value;
+                        tpgeUAT.datasetUAT.Tables[3].AcceptChanges();
                         break;
                     case 2:
                         uatSettingScreen.datasetTCASMenu.Tables[3].AcceptChanges();
-                        evmeniaUAT.datasetUAT.Tables[4].Rows[0][0] = ctrl.Value;
-                        evmeniaUAT.datasetUAT.Tables[4].AcceptChanges();
+                        tpgeUAT.datasetUAT.Tables[4].Rows[0][0] = ctrl.Value;
+                        tpgeUAT.datasetUAT.Tables[4].AcceptChanges();
                         break;
                     case 3:
                         uatSettingScreen.datasetTCASMenu.Tables[4].AcceptChanges();
-                        evmeniaUAT.datasetUAT.Tables[5].Rows[0][0] = ctrl.Value;
-                        evmeniaUAT.datasetUAT.Tables[5].AcceptChanges();
+                        tpgeUAT.datasetUAT.Tables[5].Rows[0][0] = ctrl.Value;
+                        tpgeUAT.datasetUAT.Tables[5].AcceptChanges();
                         break;
                     case 4:
                         uatSettingScreen.datasetTCASMenu.Tables[5].AcceptChanges();
-                        evmeniaUAT.datasetUAT.Tables[6].Rows[0][0] = ctrl.Value;
-                        evmeniaUAT.datasetUAT.Tables[6].AcceptChanges();
+                        tpgeUAT.datasetUAT.Tables[6].Rows[0][0] = ctrl.Value;
+                        tpgeUAT.datasetUAT.Tables[6].AcceptChanges();
                         break;
                     case 5:
                         uatSettingScreen.datasetTCASMenu.Tables[6].AcceptChanges();
-                        evmeniaUAT.datasetUAT.Tables[7].Rows[0][0] = ctrl.Value;
-                        evmeniaUAT.datasetUAT.Tables[7].AcceptChanges();
+                        tpgeUAT.datasetUAT.Tables[7].Rows[0][0] = ctrl.Value;
+                        tpgeUAT.datasetUAT.Tables[7].AcceptChanges();
                         break;
                 }
                 // The frequency is sent for any generator number. A number outside 0 to 5 updates

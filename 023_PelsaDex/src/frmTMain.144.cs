@@ -83,8 +83,8 @@ namespace PelsaDex
 				{
 					case 0:
 						uatSettingScreen.datasetTCASMenu.Tables[1].AcceptChanges();
-						evmeniaUAT.datasetUAT.Tables[2].Rows[0][1] = toggleSwitch.Value;
-						evmeniaUAT.datasetUAT.Tables[2].AcceptChanges();
+						tpgeUAT.datasetUAT.Tables[2].Rows[0][1] = toggleSwitch.Value;
+						tpgeUAT.datasetUAT.Tables[2].AcceptChanges();
                         // The power in column 3 of the same channel is read as the level that goes
                         // with the new modulation state. If it is empty or not a number, -20 is
                         // used.
@@ -92,32 +92,32 @@ namespace PelsaDex
 						break;
 					case 1:
 						uatSettingScreen.datasetTCASMenu.Tables[2].AcceptChanges();
-                        evmeniaUAT.datasetUAT.Tables[3].Rows[0][1] = toggleSwitch.Value;
-                        evmeniaUAT.datasetUAT.Tables[3].AcceptChanges();
+                        tpgeUAT.datasetUAT.Tables[3].Rows[0][1] = toggleSwitch.Value;
+                        tpgeUAT.datasetUAT.Tables[3].AcceptChanges();
                         _defaultValue = double.TryParse(uatSettingScreen.datasetTCASMenu.Tables[2].Rows[0][3].ToString(), out _newValue) ? _newValue : -20;
 						break;
 					case 2:
 						uatSettingScreen.datasetTCASMenu.Tables[3].AcceptChanges();
-                        evmeniaUAT.datasetUAT.Tables[4].Rows[0][1] = toggleSwitch.Value;
-                        evmeniaUAT.datasetUAT.Tables[4].AcceptChanges();
+                        tpgeUAT.datasetUAT.Tables[4].Rows[0][1] = toggleSwitch.Value;
+                        tpgeUAT.datasetUAT.Tables[4].AcceptChanges();
                         _defaultValue = double.TryParse(uatSettingScreen.datasetTCASMenu.Tables[3].Rows[0][3].ToString(), out _newValue) ? _newValue : -20;
 						break;
 					case 3:
 						uatSettingScreen.datasetTCASMenu.Tables[4].AcceptChanges();
-                        evmeniaUAT.datasetUAT.Tables[5].Rows[0][1] = toggleSwitch.Value;
-                        evmeniaUAT.datasetUAT.Tables[5].AcceptChanges();
+                        tpgeUAT.datasetUAT.Tables[5].Rows[0][1] = toggleSwitch.Value;
+                        tpgeUAT.datasetUAT.Tables[5].AcceptChanges();
                         _defaultValue = double.TryParse(uatSettingScreen.datasetTCASMenu.Tables[4].Rows[0][3].ToString(), out _newValue) ? _newValue : -20;
 						break;
 					case 4:
 						uatSettingScreen.datasetTCASMenu.Tables[5].AcceptChanges();
-                        evmeniaUAT.datasetUAT.Tables[6].Rows[0][1] = toggleSwitch.Value;
-                        evmeniaUAT.datasetUAT.Tables[6].AcceptChanges();
+                        tpgeUAT.datasetUAT.Tables[6].Rows[0][1] = toggleSwitch.Value;
+                        tpgeUAT.datasetUAT.Tables[6].AcceptChanges();
                         _defaultValue = double.TryParse(uatSettingScreen.datasetTCASMenu.Tables[5].Rows[0][3].ToString(), out _newValue) ? _newValue : -20;
 						break;
 					case 5:
 						uatSettingScreen.datasetTCASMenu.Tables[6].AcceptChanges();
-                        evmeniaUAT.datasetUAT.Tables[7].Rows[0][1] = toggleSwitch.Value;
-                        evmeniaUAT.datasetUAT.Tables[7].AcceptChanges();
+                        tpgeUAT.datasetUAT.Tables[7].Rows[0][1] = toggleSwitch.Value;
+                        tpgeUAT.datasetUAT.Tables[7].AcceptChanges();
                         _defaultValue = double.TryParse(uatSettingScreen.datasetTCASMenu.Tables[6].Rows[0][3].ToString(), out _newValue) ? _newValue : -20;
 						break;
 					default:
@@ -243,28 +243,28 @@ namespace PelsaDex
                 switch (Convert.ToByte(stateMent[0]))
                 {
                     case 0:
-                        evmeniaUAT.datasetUAT.Tables[2].Rows[0][2] = toggleSwitch.SelectedItem.ToString();
-                        evmeniaUAT.datasetUAT.Tables[2].AcceptChanges();
+                        tpgeUAT.datasetUAT.Tables[2].Rows[0][2] = toggleSwitch.SelectedItem.ToString();
+                        tpgeUAT.datasetUAT.Tables[2].AcceptChanges();
                         break;
                     case 1:
-                        evmeniaUAT.datasetUAT.Tables[3].Rows[0][2] = toggleSwitch.SelectedItem.ToString();
-                        evmeniaUAT.datasetUAT.Tables[3].AcceptChanges();
+                        tpgeUAT.datasetUAT.Tables[3].Rows[0][2] = toggleSwitch.SelectedItem.ToString();
+                        tpgeUAT.datasetUAT.Tables[3].AcceptChanges();
                         break;
                     case 2:
-                        evmeniaUAT.datasetUAT.Tables[4].Rows[0][2] = toggleSwitch.SelectedItem.ToString();
-                        evmeniaUAT.datasetUAT.Tables[4].AcceptChanges();
+                        tpgeUAT.datasetUAT.Tables[4].Rows[0][2] = toggleSwitch.SelectedItem.ToString();
+                        tpgeUAT.datasetUAT.Tables[4].AcceptChanges();
                         break;
                     case 3:
-                        evmeniaUAT.datasetUAT.Tables[5].Rows[0][2] = toggleSwitch.SelectedItem.ToString();
-                        evmeniaUAT.datasetUAT.Tables[5].AcceptChanges();
+                        tpgeUAT.datasetUAT.Tables[5].Rows[0][2] = toggleSwitch.SelectedItem.ToString();
+                        tpgeUAT.datasetUAT.Tables[5].AcceptChanges();
                         break;
                     case 4:
-                        evmeniaUAT.datasetUAT.Tables[6].Rows[0][2] = toggleSwitch.SelectedItem.ToString();
-                        evmeniaUAT.datasetUAT.Tables[6].AcceptChanges();
+                        tpgeUAT.datasetUAT.Tables[6].Rows[0][2] = toggleSwitch.SelectedItem.ToString();
+                        tpgeUAT.datasetUAT.Tables[6].AcceptChanges();
                         break;
                     case 5:
-                        evmeniaUAT.datasetUAT.Tables[7].Rows[0][2] = toggleSwitch.SelectedItem.ToString();
-                        evmeniaUAT.datasetUAT.Tables[7].AcceptChanges();
+                        tpgeUAT.datasetUAT.Tables[7].Rows[0][2] = toggleSwitch.SelectedItem.ToString();
+                        tpgeUAT.datasetUAT.Tables[7].AcceptChanges();
                         break;
                     default:
                         break;
@@ -320,33 +320,33 @@ namespace PelsaDex
 				{
 					case 0:
 						uatSettingScreen.datasetTCASMenu.Tables[1].AcceptChanges();
-						evmeniaUAT.datasetUAT.Tables[2].Rows[0][3] = toggleSwitch.Value;
-						evmeniaUAT.datasetUAT.Tables[2].AcceptChanges();
+						tpgeUAT.datasetUAT.Tables[2].Rows[0][3] = toggleSwitch.Value;
+						tpgeUAT.datasetUAT.Tables[2].AcceptChanges();
 						break;
 					case 1:
 						uatSettingScreen.datasetTCASMenu.Tables[2].AcceptChanges();
-						evmeniaUAT.datasetUAT.Tables[3].Rows[0][3] = toggleSwitch.Value;
-						evmeniaUAT.datasetUAT.Tables[3].AcceptChanges();
+						tpgeUAT.datasetUAT.Tables[3].Rows[0][3] = toggleSwitch.Value;
+						tpgeUAT.datasetUAT.Tables[3].AcceptChanges();
 						break;
 					case 2:
 						uatSettingScreen.datasetTCASMenu.Tables[3].AcceptChanges();
-						evmeniaUAT.datasetUAT.Tables[4].Rows[0][3] = toggleSwitch.Value;
-						evmeniaUAT.datasetUAT.Tables[4].AcceptChanges();
+						tpgeUAT.datasetUAT.Tables[4].Rows[0][3] = toggleSwitch.Value;
+						tpgeUAT.datasetUAT.Tables[4].AcceptChanges();
 						break;
 					case 3:
 						uatSettingScreen.datasetTCASMenu.Tables[4].AcceptChanges();
-						evmeniaUAT.datasetUAT.Tables[5].Rows[0][3] = toggleSwitch.Value;
-						evmeniaUAT.datasetUAT.Tables[5].AcceptChanges();
+						tpgeUAT.datasetUAT.Tables[5].Rows[0][3] = toggleSwitch.Value;
+						tpgeUAT.datasetUAT.Tables[5].AcceptChanges();
 						break;
 					case 4:
 						uatSettingScreen.datasetTCASMenu.Tables[5].AcceptChanges();
-						evmeniaUAT.datasetUAT.Tables[6].Rows[0][3] = toggleSwitch.Value;
-						evmeniaUAT.datasetUAT.Tables[6].AcceptChanges();
+						tpgeUAT.datasetUAT.Tables[6].Rows[0][3] = toggleSwitch.Value;
+						tpgeUAT.datasetUAT.Tables[6].AcceptChanges();
 						break;
 					case 5:
 						uatSettingScreen.datasetTCASMenu.Tables[6].AcceptChanges();
-						evmeniaUAT.datasetUAT.Tables[7].Rows[0][3] = toggleSwitch.Value;
-						evmeniaUAT.datasetUAT.Tables[7].AcceptChanges();
+						tpgeUAT.datasetUAT.Tables[7].Rows[0][3] = toggleSwitch.Value;
+						tpgeUAT.datasetUAT.Tables[7].AcceptChanges();
 						break;
 					default:
 						break;
@@ -403,33 +403,33 @@ namespace PelsaDex
 				{
 					case 0:
 						uatSettingScreen.datasetTCASMenu.Tables[1].AcceptChanges();
-						evmeniaUAT.datasetUAT.Tables[2].Rows[0][4] = toggleSwitch.Value;
-						evmeniaUAT.datasetUAT.Tables[2].AcceptChanges();
+						tpgeUAT.datasetUAT.Tables[2].Rows[0][4] = toggleSwitch.Value;
+						tpgeUAT.datasetUAT.Tables[2].AcceptChanges();
 						break;
 					case 1:
 						uatSettingScreen.datasetTCASMenu.Tables[2].AcceptChanges();
-						evmeniaUAT.datasetUAT.Tables[3].Rows[0][4] = toggleSwitch.Value;
-						evmeniaUAT.datasetUAT.Tables[3].AcceptChanges();
+						tpgeUAT.datasetUAT.Tables[3].Rows[0][4] = toggleSwitch.Value;
+						tpgeUAT.datasetUAT.Tables[3].AcceptChanges();
 						break;
 					case 2:
 						uatSettingScreen.datasetTCASMenu.Tables[3].AcceptChanges();
-						evmeniaUAT.datasetUAT.Tables[4].Rows[0][4] = toggleSwitch.Value;
-						evmeniaUAT.datasetUAT.Tables[4].AcceptChanges();
+						tpgeUAT.datasetUAT.Tables[4].Rows[0][4] = toggleSwitch.Value;
+						tpgeUAT.datasetUAT.Tables[4].AcceptChanges();
 						break;
 					case 3:
 						uatSettingScreen.datasetTCASMenu.Tables[4].AcceptChanges();
-						evmeniaUAT.datasetUAT.Tables[5].Rows[0][4] = toggleSwitch.Value;
-						evmeniaUAT.datasetUAT.Tables[5].AcceptChanges();
+						tpgeUAT.datasetUAT.Tables[5].Rows[0][4] = toggleSwitch.Value;
+						tpgeUAT.datasetUAT.Tables[5].AcceptChanges();
 						break;
 					case 4:
 						uatSettingScreen.datasetTCASMenu.Tables[5].AcceptChanges();
-						evmeniaUAT.datasetUAT.Tables[6].Rows[0][4] = toggleSwitch.Value;
-						evmeniaUAT.datasetUAT.Tables[6].AcceptChanges();
+						tpgeUAT.datasetUAT.Tables[6].Rows[0][4] = toggleSwitch.Value;
+						tpgeUAT.datasetUAT.Tables[6].AcceptChanges();
 						break;
 					case 5:
 						uatSettingScreen.datasetTCASMenu.Tables[6].AcceptChanges();
-						evmeniaUAT.datasetUAT.Tables[7].Rows[0][4] = toggleSwitch.Value;
-						evmeniaUAT.datasetUAT.Tables[7].AcceptChanges();
+						tpgeUAT.datasetUAT.Tables[7].Rows[0][4] = toggleSwitch.Value;
+						tpgeUAT.datasetUAT.Tables[7].AcceptChanges();
 						break;
 					default:
 						break;
@@ -514,33 +514,33 @@ namespace PelsaDex
                 {
                     case 0:
                         uatSettingScreen.datasetTCASMenu.Tables[1].AcceptChanges();
-                        evmeniaUAT.datasetUAT.Tables[2].Rows[0][8] = toggleSwitch.SelectedItem.ToString();
-                        evmeniaUAT.datasetUAT.Tables[2].AcceptChanges();
+                        tpgeUAT.datasetUAT.Tables[2].Rows[0][8] = toggleSwitch.SelectedItem.ToString();
+                        tpgeUAT.datasetUAT.Tables[2].AcceptChanges();
                         break;
                     case 1:
                         uatSettingScreen.datasetTCASMenu.Tables[2].AcceptChanges();
-                        evmeniaUAT.datasetUAT.Tables[3].Rows[0][8] = toggleSwitch.SelectedItem.ToString();
-                        evmeniaUAT.datasetUAT.Tables[3].AcceptChanges();
+                        tpgeUAT.datasetUAT.Tables[3].Rows[0][8] = toggleSwitch.SelectedItem.ToString();
+                        tpgeUAT.datasetUAT.Tables[3].AcceptChanges();
                         break;
                     case 2:
                         uatSettingScreen.datasetTCASMenu.Tables[3].AcceptChanges();
-                        evmeniaUAT.datasetUAT.Tables[4].Rows[0][8] = toggleSwitch.SelectedItem.ToString();
-                        evmeniaUAT.datasetUAT.Tables[4].AcceptChanges();
+                        tpgeUAT.datasetUAT.Tables[4].Rows[0][8] = toggleSwitch.SelectedItem.ToString();
+                        tpgeUAT.datasetUAT.Tables[4].AcceptChanges();
                         break;
                     case 3:
                         uatSettingScreen.datasetTCASMenu.Tables[4].AcceptChanges();
-                        evmeniaUAT.datasetUAT.Tables[5].Rows[0][8] = toggleSwitch.SelectedItem.ToString();
-                        evmeniaUAT.datasetUAT.Tables[5].AcceptChanges();
+                        tpgeUAT.datasetUAT.Tables[5].Rows[0][8] = toggleSwitch.SelectedItem.ToString();
+                        tpgeUAT.datasetUAT.Tables[5].AcceptChanges();
                         break;
                     case 4:
                         uatSettingScreen.datasetTCASMenu.Tables[5].AcceptChanges();
-                        evmeniaUAT.datasetUAT.Tables[6].Rows[0][8] = toggleSwitch.SelectedItem.ToString();
-                        evmeniaUAT.datasetUAT.Tables[6].AcceptChanges();
+                        tpgeUAT.datasetUAT.Tables[6].Rows[0][8] = toggleSwitch.SelectedItem.ToString();
+                        tpgeUAT.datasetUAT.Tables[6].AcceptChanges();
                         break;
                     case 5:
                         uatSettingScreen.datasetTCASMenu.Tables[6].AcceptChanges();
-                        evmeniaUAT.datasetUAT.Tables[7].Rows[0][8] = toggleSwitch.SelectedItem.ToString();
-                        evmeniaUAT.datasetUAT.Tables[7].AcceptChanges();
+                        tpgeUAT.datasetUAT.Tables[7].Rows[0][8] = toggleSwitch.SelectedItem.ToString();
+                        tpgeUAT.datasetUAT.Tables[7].AcceptChanges();
                         break;
                     default:
                         break;

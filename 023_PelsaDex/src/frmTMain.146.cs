@@ -53,8 +53,8 @@ namespace PelsaDex
                     uatSettingScreen.datasetTCASMenu.Tables[0].Rows[0][1] = mySwitch.Value;
                 }
                 uatSettingScreen.datasetTCASMenu.Tables[0].AcceptChanges();
-                evmeniaUAT.datasetUAT.Tables[1].Rows[0][1] = mySwitch.Value;
-                evmeniaUAT.datasetUAT.Tables[1].AcceptChanges();
+                tpgeUAT.datasetUAT.Tables[1].Rows[0][1] = mySwitch.Value;
+                tpgeUAT.datasetUAT.Tables[1].AcceptChanges();
 
             }
 
@@ -93,8 +93,8 @@ namespace PelsaDex
                     uatSettingScreen.datasetTCASMenu.Tables[0].Rows[0][6] = myNumericEdit.Value;
                 }
                 uatSettingScreen.datasetTCASMenu.Tables[0].AcceptChanges();
-                evmeniaUAT.datasetUAT.Tables[1].Rows[0][6] = myNumericEdit.Value;
-                evmeniaUAT.datasetUAT.Tables[1].AcceptChanges();
+                tpgeUAT.datasetUAT.Tables[1].Rows[0][6] = myNumericEdit.Value;
+                tpgeUAT.datasetUAT.Tables[1].AcceptChanges();
                 // While factory setting is active, the value is stored but not sent to the
                 // hardware.
                 if (!uatSettingScreen.FactorySetting)
@@ -157,8 +157,8 @@ namespace PelsaDex
                 uatSettingScreen.datasetTCASMenu.Tables[0].AcceptChanges();
                 // The pulse width goes to column 9 of the menu table but column 7 of the UAT
                 // table. The two tables do not share a column layout.
-                evmeniaUAT.datasetUAT.Tables[1].Rows[0][7] = myNumericEdit.Value;
-                evmeniaUAT.datasetUAT.Tables[1].AcceptChanges();
+                tpgeUAT.datasetUAT.Tables[1].Rows[0][7] = myNumericEdit.Value;
+                tpgeUAT.datasetUAT.Tables[1].AcceptChanges();
                 if (!uatSettingScreen.FactorySetting)
                 {
                     // The value is cast to Int16, which drops any fraction.
@@ -247,8 +247,8 @@ namespace PelsaDex
                     uatSettingScreen.datasetTCASMenu.Tables[0].Rows[0][14] = myComboBox.SelectedItem.ToString();
                 }
                 uatSettingScreen.datasetTCASMenu.AcceptChanges();
-                evmeniaUAT.datasetUAT.Tables[1].Rows[0][10] = myComboBox.SelectedItem.ToString();
-                evmeniaUAT.datasetUAT.Tables[1].AcceptChanges();
+                tpgeUAT.datasetUAT.Tables[1].Rows[0][10] = myComboBox.SelectedItem.ToString();
+                tpgeUAT.datasetUAT.Tables[1].AcceptChanges();
                 // If the UAT settings menu is in the navigation history and the current page is
                 // not the Settings Menu, the handler returns to the UAT settings page before
                 // switching the antenna power.
@@ -273,20 +273,20 @@ namespace PelsaDex
             // The scenario row is edited inside BeginEdit and EndEdit so that bound controls see a
             // single change rather than one per column.
             thisScenarioRow.BeginEdit();
-            thisScenarioRow[22] = evmeniaUAT.datasetUAT.Tables[1].Rows[0][8];
-            thisScenarioRow[77] = evmeniaUAT.datasetUAT.Tables[1].Rows[0][11];
-            switch (evmeniaUAT.GetUATTestMode())
+            thisScenarioRow[22] = tpgeUAT.datasetUAT.Tables[1].Rows[0][8];
+            thisScenarioRow[77] = tpgeUAT.datasetUAT.Tables[1].Rows[0][11];
+            switch (tpgeUAT.GetUATTestMode())
             {
                 case 5:
                 case 12:
                     // Tests 5 and 12 read their power from table 3, and tests 2 and 10 from table
                     // 4. A value that does not parse falls back to -20. Other test modes leave
                     // column 81 unchanged.
-                    thisScenarioRow[81] = (Double.TryParse(evmeniaUAT.datasetUAT.Tables[3].Rows[0][3].ToString(), out tempvalue)) ? tempvalue : -20.0f;
+                    thisScenarioRow[81] = (Double.TryParse(tpgeUAT.datasetUAT.Tables[3].Rows[0][3].ToString(), out tempvalue)) ? tempvalue : -20.0f;
                     break;
                 case 2:
                 case 10:
-                    thisScenarioRow[81] = (Double.TryParse(evmeniaUAT.datasetUAT.Tables[4].Rows[0][3].ToString(), out tempvalue)) ? tempvalue : -20.0f;
+                    thisScenarioRow[81] = (Double.TryParse(tpgeUAT.datasetUAT.Tables[4].Rows[0][3].ToString(), out tempvalue)) ? tempvalue : -20.0f;
                     break;
                 default:
                     break;
@@ -313,7 +313,7 @@ namespace PelsaDex
 
             // Copies back the columns that UpdateUATScenarioFromMainScreen writes into the
             // scenario: scenario column 22 goes to 8 and column 77 goes to 11.
-            DataRow thisTMenuRow = evmeniaUAT.datasetUAT.Tables[1].Rows[0];
+            DataRow thisTMenuRow = tpgeUAT.datasetUAT.Tables[1].Rows[0];
             thisTMenuRow.BeginEdit();
             thisTMenuRow[8] = currentScenario.dataSetScenario.Tables[0].Rows[0][22];
             thisTMenuRow[11] = currentScenario.dataSetScenario.Tables[0].Rows[0][77];
@@ -350,9 +350,9 @@ namespace PelsaDex
                 }
                 else
                 {
-                    evmeniaUATScenario.dataSetScenario.Tables[0].Rows[0][6] = myCheckBox.Checked;
+                    tpgeUATScenario.dataSetScenario.Tables[0].Rows[0][6] = myCheckBox.Checked;
                 }
-                evmeniaUATScenario.dataSetScenario.AcceptChanges();
+                tpgeUATScenario.dataSetScenario.AcceptChanges();
                 mainScreen.dataSetVersions.Tables[0].Rows[0][3] = myCheckBox.Checked;
                 mainScreen.dataSetVersions.Tables[0].AcceptChanges();
             }
@@ -536,7 +536,7 @@ namespace PelsaDex
                 // new.
                 currentScenario.actionEvent = TPGEUtilities.eActionEvent.undefined;
 
-                evmeniaUAT.SetupNormal(TxReleaseNumber, myComboBox.SelectedIndex);
+                tpgeUAT.SetupNormal(TxReleaseNumber, myComboBox.SelectedIndex);
                 if (!currentScenario.LoadingFile)
                 {
                     // The scenario is reset before a special test is built, so the test's
@@ -639,11 +639,11 @@ namespace PelsaDex
                         // store the power but send nothing.
                         case (int)AlvaLor.TTG7000.eUATSTest.ReceiverSelectivity:
                         case (int)AlvaLor.TTG7000.eUATSTest.PRF1090Pulse:
-                            evmeniaUAT.SetPower(mytools.LowPowerGenerators[1], myNumericEdit.Value);
+                            tpgeUAT.SetPower(mytools.LowPowerGenerators[1], myNumericEdit.Value);
                             break;
                         case (int)AlvaLor.TTG7000.eUATSTest.DME12UsecsSpacing:
                         case (int)AlvaLor.TTG7000.eUATSTest.DME30UsecsSpacing:
-                            evmeniaUAT.SetPower(mytools.LowPowerGenerators[2], myNumericEdit.Value);
+                            tpgeUAT.SetPower(mytools.LowPowerGenerators[2], myNumericEdit.Value);
                             break;
                     }
                 }
@@ -816,7 +816,7 @@ namespace PelsaDex
                     {
                         case (int)AlvaLor.TTG7000.eUATSTest.ReceiverSelectivity:
                         case (int)AlvaLor.TTG7000.eUATSTest.PRF1090Pulse:
-                            evmeniaUAT.SetFrequency(mytools.LowPowerGenerators[1], myNumericEdit.Value);
+                            tpgeUAT.SetFrequency(mytools.LowPowerGenerators[1], myNumericEdit.Value);
                             break;
                         // These tests ignore changes to this numeric. For ModulationFreq, the
                         // value arrives through the modulation numeric instead.
@@ -830,7 +830,7 @@ namespace PelsaDex
                             break;
                         case (int)AlvaLor.TTG7000.eUATSTest.DME30UsecsSpacing:
                         case (int)AlvaLor.TTG7000.eUATSTest.DME12UsecsSpacing:
-                            evmeniaUAT.SetFrequency(mytools.LowPowerGenerators[2], myNumericEdit.Value);
+                            tpgeUAT.SetFrequency(mytools.LowPowerGenerators[2], myNumericEdit.Value);
                             break;
                         case (int)AlvaLor.TTG7000.eUATSTest.DopplerModulationFreq:
                             // The combined Doppler and modulation test routes this numeric to the

@@ -164,58 +164,58 @@ namespace PelsaDex
             int tableindex = 52;
             int rowindex = 0;
             Cursor = Cursors.WaitCursor;
-            string[] rowval = new string[evmeniaUATUPLinkAD.dgdIFrame.Columns.Count];
+            string[] rowval = new string[tpgeUATUPLinkAD.dgdIFrame.Columns.Count];
             // Ascending order makes grid rows follow frame numbers 1..n.
             DataRow[] myrows = frmTMain.currentScenario.dataSetScenario.Tables[tableindex].Select("INumber = " + inumber, "IFNumber ASC");
 
             // Remembers the selected row so the same position can be selected again after the grid
             // is rebuilt.
-            if (evmeniaUATUPLinkAD.dgdIFrame.CurrentRow != null)
+            if (tpgeUATUPLinkAD.dgdIFrame.CurrentRow != null)
             {
-                rowindex = evmeniaUATUPLinkAD.dgdIFrame.CurrentRow.Index;
+                rowindex = tpgeUATUPLinkAD.dgdIFrame.CurrentRow.Index;
             }
 
-            evmeniaUATUPLinkAD.dgdIFrame.Rows.Clear();
+            tpgeUATUPLinkAD.dgdIFrame.Rows.Clear();
 
             for (int index = 0; index < myrows.Length; index++)
             {
                 rowval[0] = myrows[index][1].ToString();
                 rowval[1] = myrows[index][2].ToString();
                 rowval[2] = myrows[index][3].ToString();
-                rowval[3] = evmeniaUATUPLinkAD.FormatIFData(myrows[index][4].ToString());
-                evmeniaUATUPLinkAD.dgdIFrame.Rows.Add(rowval);
+                rowval[3] = tpgeUATUPLinkAD.FormatIFData(myrows[index][4].ToString());
+                tpgeUATUPLinkAD.dgdIFrame.Rows.Add(rowval);
             }
 
-            evmeniaUATUPLinkAD.dgdIFrame.ClearSelection();
-            if (evmeniaUATUPLinkAD.dgdIFrame.Rows.Count > 0)
+            tpgeUATUPLinkAD.dgdIFrame.ClearSelection();
+            if (tpgeUATUPLinkAD.dgdIFrame.Rows.Count > 0)
             {
                 // Falls back to the first row when the remembered row no longer exists, for
                 // example after frames were removed.
-                if ((rowindex < 0) || (rowindex >= evmeniaUATUPLinkAD.dgdIFrame.Rows.Count))
+                if ((rowindex < 0) || (rowindex >= tpgeUATUPLinkAD.dgdIFrame.Rows.Count))
                 {
                     rowindex = 0;
                 }
 
-                evmeniaUATUPLinkAD.dgdIFrame.Rows[rowindex].Selected = true;
-                evmeniaUATUPLinkAD.dgdIFrame.CurrentCell = evmeniaUATUPLinkAD.dgdIFrame.Rows[rowindex].Cells[1];
+                tpgeUATUPLinkAD.dgdIFrame.Rows[rowindex].Selected = true;
+                tpgeUATUPLinkAD.dgdIFrame.CurrentCell = tpgeUATUPLinkAD.dgdIFrame.Rows[rowindex].Cells[1];
                 // Editing controls are enabled only when at least one frame is shown; an empty
                 // list leaves them as they were.
-                evmeniaUATUPLinkAD.SetEnableControls(true);
+                tpgeUATUPLinkAD.SetEnableControls(true);
             }
             Cursor = ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default;
         }
 
         private void AddIFrameToGrid()
         {
-            string[] rowval = new string[evmeniaUATUPLinkAD.dgdIFrame.Columns.Count];
+            string[] rowval = new string[tpgeUATUPLinkAD.dgdIFrame.Columns.Count];
             double dblval = 0.0;
             // The placeholder is numbered one past the current row count. It takes the same
             // "I-Frame n" form as the rows created in the dataset.
-            byte[] buffer = System.Text.Encoding.ASCII.GetBytes("I-Frame " + (evmeniaUATUPLinkAD.dgdIFrame.Rows.Count + 1).ToString());
+            byte[] buffer = System.Text.Encoding.ASCII.GetBytes("I-Frame " + (tpgeUATUPLinkAD.dgdIFrame.Rows.Count + 1).ToString());
             //*************************************
             // Validate Exceed Size of 424 Bytes
             //*************************************
-            if ((evmeniaUATUPLinkAD.GetADLength(false) + (buffer.Length + 2)) >= mytools.UATGUplinkADSize)
+            if ((tpgeUATUPLinkAD.GetADLength(false) + (buffer.Length + 2)) >= mytools.UATGUplinkADSize)
             {
                 // The new frame counts as its payload plus two more bytes. Adding is refused when
                 // the total would reach or exceed UATGUplinkADSize; reaching the limit exactly
@@ -224,23 +224,23 @@ namespace PelsaDex
                 return;
             }
 
-            rowval[0] = (evmeniaUATUPLinkAD.dgdIFrame.Rows.Count + 1).ToString();
+            rowval[0] = (tpgeUATUPLinkAD.dgdIFrame.Rows.Count + 1).ToString();
             rowval[1] = buffer.Length.ToString();
             rowval[2] = mytools.UATGUplinkIFTypes[1];
             rowval[3] = mytools.GetString(buffer, 'X' + "2", false);
 
-            int index = evmeniaUATUPLinkAD.dgdIFrame.Rows.Add(rowval);
-            evmeniaUATUPLinkAD.dgdIFrame.ClearSelection();
-            if ((evmeniaUATUPLinkAD.dgdIFrame.Rows.Count > 0) && (index != -1))
+            int index = tpgeUATUPLinkAD.dgdIFrame.Rows.Add(rowval);
+            tpgeUATUPLinkAD.dgdIFrame.ClearSelection();
+            if ((tpgeUATUPLinkAD.dgdIFrame.Rows.Count > 0) && (index != -1))
             {
-                evmeniaUATUPLinkAD.dgdIFrame.Rows[index].Selected = true;
-                evmeniaUATUPLinkAD.dgdIFrame.CurrentCell = evmeniaUATUPLinkAD.dgdIFrame.Rows[index].Cells[0];
+                tpgeUATUPLinkAD.dgdIFrame.Rows[index].Selected = true;
+                tpgeUATUPLinkAD.dgdIFrame.CurrentCell = tpgeUATUPLinkAD.dgdIFrame.Rows[index].Cells[0];
                 // The length editor is loaded from the grid. If the text does not parse, it shows
                 // 0.
-                evmeniaUATUPLinkAD.numLength.Value = double.TryParse(evmeniaUATUPLinkAD.dgdIFrame[1, index].Value.ToString(), out dblval) ? dblval : 0.0;
+                tpgeUATUPLinkAD.numLength.Value = double.TryParse(tpgeUATUPLinkAD.dgdIFrame[1, index].Value.ToString(), out dblval) ? dblval : 0.0;
                 // Index 1 matches the UATGUplinkIFTypes[1] type written into the new row.
-                evmeniaUATUPLinkAD.cboType.SelectedIndex = 1;
-                evmeniaUATUPLinkAD.txtData.Text = evmeniaUATUPLinkAD.dgdIFrame[3, index].Value.ToString();
+                tpgeUATUPLinkAD.cboType.SelectedIndex = 1;
+                tpgeUATUPLinkAD.txtData.Text = tpgeUATUPLinkAD.dgdIFrame[3, index].Value.ToString();
             }
         }
 
@@ -289,18 +289,18 @@ namespace PelsaDex
                 frmTMain.currentScenario.dataSetScenario.Tables[tableindex].Rows.Remove(myrows[index]);
             }
 
-            for (int index = 0; index < evmeniaUATUPLinkAD.dgdIFrame.Rows.Count; index++)
+            for (int index = 0; index < tpgeUATUPLinkAD.dgdIFrame.Rows.Count; index++)
             {
                 Int16 val;
                 myrow = frmTMain.currentScenario.dataSetScenario.Tables[tableindex].NewRow();
                 myrow[0] = mydataindex;
                 // If the frame number cell does not parse, the zero-based grid index is used
                 // instead.
-                myrow[1] = Int16.TryParse(evmeniaUATUPLinkAD.dgdIFrame[0, index].Value.ToString(), out val) ? val : (Int16)index;
+                myrow[1] = Int16.TryParse(tpgeUATUPLinkAD.dgdIFrame[0, index].Value.ToString(), out val) ? val : (Int16)index;
                 // If the length cell does not parse, the length of its text is stored instead.
-                myrow[2] = Int16.TryParse(evmeniaUATUPLinkAD.dgdIFrame[1, index].Value.ToString(), out val) ? val : (Int16)(evmeniaUATUPLinkAD.dgdIFrame[1, index].Value.ToString().Length);
-                myrow[3] = evmeniaUATUPLinkAD.dgdIFrame[2, index].Value.ToString();
-                myrow[4] = evmeniaUATUPLinkAD.dgdIFrame[3, index].Value.ToString();
+                myrow[2] = Int16.TryParse(tpgeUATUPLinkAD.dgdIFrame[1, index].Value.ToString(), out val) ? val : (Int16)(tpgeUATUPLinkAD.dgdIFrame[1, index].Value.ToString().Length);
+                myrow[3] = tpgeUATUPLinkAD.dgdIFrame[2, index].Value.ToString();
+                myrow[4] = tpgeUATUPLinkAD.dgdIFrame[3, index].Value.ToString();
                 frmTMain.currentScenario.dataSetScenario.Tables[tableindex].Rows.Add(myrow);
             }
 
@@ -313,7 +313,7 @@ namespace PelsaDex
             Type myenum = typeof(eIType);
             eIType mytype = eIType.eUATADSBType;
             Cursor = Cursors.WaitCursor;
-            if (evmeniaUATGUpLink.dgdSquitter.CurrentRow != null)
+            if (tpgeUATGUpLink.dgdSquitter.CurrentRow != null)
             {
                 // Only Extended Squitter and UAT ADS-B are recognised. Any other selected type
                 // keeps the UAT ADS-B default.
@@ -328,7 +328,7 @@ namespace PelsaDex
 
                 mydataindex = currentScenario.GetINumber(mytype, (short)tcasIntruder.numIntruder.Value,
                                                          (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
-                for (int index = 0; index < evmeniaUATGUpLink.dgdSquitter.Rows.Count; index++)
+                for (int index = 0; index < tpgeUATGUpLink.dgdSquitter.Rows.Count; index++)
                 {
                     DataRow[] myrows = currentScenario.GetUATADSBFromIntruder("INumber = " + mydataindex, mytype);
                     if (myrows.Length > 0)
@@ -338,7 +338,7 @@ namespace PelsaDex
                         // hex built from the current frames. Column 4 is then converted from
                         // column 5, and column 6 is the Reed-Solomon ground uplink FEC over the
                         // bytes in column 4. Reordering them would use stale data.
-                        myrows[0][5] = evmeniaUATGUpLink.GetGUplinkMessage(evmeniaUATUPLinkAD.GetAD());
+                        myrows[0][5] = tpgeUATGUpLink.GetGUplinkMessage(tpgeUATUPLinkAD.GetAD());
                         myrows[0][4] = frmTMain.mytools.GetBytes(myrows[0][5].ToString(), 2, 16);
                         myrows[0][6] = frmTMain.mytools.GetString(myReedS.CalculateGroundUplinkFEC((byte[])myrows[0][4]), 'X' + "2", false);
                         myrows[0].EndEdit();
@@ -361,7 +361,7 @@ namespace PelsaDex
                 {
                     Cursor = Cursors.WaitCursor;
                     AddIFrameToGrid();
-                    evmeniaUATUPLinkAD.SetEnableControls(true);
+                    tpgeUATUPLinkAD.SetEnableControls(true);
                     ThruCollectionForEnablingSoftKeys();
                     Cursor = ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default;
                     pressbutton.Text = "Add I-Frame";
@@ -390,25 +390,25 @@ namespace PelsaDex
                 {
                     // Having no current row throws here. The catch then restores the button
                     // caption.
-                    int selindex = evmeniaUATUPLinkAD.dgdIFrame.CurrentRow.Index;
+                    int selindex = tpgeUATUPLinkAD.dgdIFrame.CurrentRow.Index;
                     DialogResult myresult;
                     String confirmation = "Are you sure want to remove the Information Frame selected?";
                     myresult = MessageBox.Show(confirmation, this.AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (myresult == DialogResult.Yes)
                     {
-                        evmeniaUATUPLinkAD.dgdIFrame.Rows.RemoveAt(selindex);
+                        tpgeUATUPLinkAD.dgdIFrame.Rows.RemoveAt(selindex);
                         // Renumbers the remaining frames as 1..n so numbers stay contiguous after
                         // a removal.
-                        for (int index = 0; index < evmeniaUATUPLinkAD.dgdIFrame.Rows.Count; index++)
+                        for (int index = 0; index < tpgeUATUPLinkAD.dgdIFrame.Rows.Count; index++)
                         {
-                            evmeniaUATUPLinkAD.dgdIFrame[0, index].Value = ((Int16)(index + 1)).ToString();
+                            tpgeUATUPLinkAD.dgdIFrame[0, index].Value = ((Int16)(index + 1)).ToString();
                         }
                         // When the last frame is removed, editing is disabled and the application
                         // data editor is reset.
-                        if (evmeniaUATUPLinkAD.dgdIFrame.Rows.Count <= 0)
+                        if (tpgeUATUPLinkAD.dgdIFrame.Rows.Count <= 0)
                         {
-                            evmeniaUATUPLinkAD.SetEnableControls(false);
-                            evmeniaUATUPLinkAD.ResetAD();
+                            tpgeUATUPLinkAD.SetEnableControls(false);
+                            tpgeUATUPLinkAD.ResetAD();
                             ThruCollectionForEnablingSoftKeys();
                         }
                     }
@@ -434,7 +434,7 @@ namespace PelsaDex
             string controlname = mycontrolname[2];
             // Nothing is written while the editor is loading a row (ChangingRow), so values being
             // displayed are not stored back as edits.
-            if ((index >= 0) && (controlname.Length > 0) && !evmeniaUATUPLinkAD.ChangingRow)
+            if ((index >= 0) && (controlname.Length > 0) && !tpgeUATUPLinkAD.ChangingRow)
             {
                 pressbutton.DataBindings["SelectedItem"].WriteValue();
                 currentDataSet.AcceptChanges();
@@ -447,18 +447,18 @@ namespace PelsaDex
             string[] mycontrolname = pressbutton.Tag.ToString().Split(',');
             int index = Convert.ToInt16(mycontrolname[1]);
             string controlname = mycontrolname[2];
-            if ((index >= 0) && (controlname.Length > 0) && !evmeniaUATUPLinkAD.ChangingRow)
+            if ((index >= 0) && (controlname.Length > 0) && !tpgeUATUPLinkAD.ChangingRow)
             {
                 //*************************************
                 // Validate Exceed Size of 424 Bytes
                 //*************************************
-                if (evmeniaUATUPLinkAD.GetADLength(false) > mytools.UATGUplinkADSize)
+                if (tpgeUATUPLinkAD.GetADLength(false) > mytools.UATGUplinkADSize)
                 {
                     TTGInterface_Messages(DateTime.Now.ToString() + " - UAT - Scenario - UAT Ground Uplink : Invalid Operation.\nExceed the allowable space (424 bytes).", false);
                     // Puts the old length back in both the bound dataset and the control, so the
                     // two keep agreeing after the edit is rejected.
-                    evmeniaUATUPLinkAD.dataSetUATGUplink.Tables[0].Rows[0][1] = e.OldValue;
-                    evmeniaUATUPLinkAD.dataSetUATGUplink.AcceptChanges();
+                    tpgeUATUPLinkAD.dataSetUATGUplink.Tables[0].Rows[0][1] = e.OldValue;
+                    tpgeUATUPLinkAD.dataSetUATGUplink.AcceptChanges();
                     pressbutton.Value = e.OldValue;
                     return;
                 }
@@ -474,7 +474,7 @@ namespace PelsaDex
             string[] mycontrolname = pressbutton.Tag.ToString().Split(',');
             int index = Convert.ToInt16(mycontrolname[1]);
             string controlname = mycontrolname[2];
-            if ((index >= 0) && (controlname.Length > 0) && !evmeniaUATUPLinkAD.ChangingRow)
+            if ((index >= 0) && (controlname.Length > 0) && !tpgeUATUPLinkAD.ChangingRow)
             {
                 pressbutton.DataBindings["Text"].WriteValue();
                 currentDataSet.AcceptChanges();
@@ -487,14 +487,14 @@ namespace PelsaDex
             string[] mycontrolname = pressbutton.Tag.ToString().Split(',');
             int index = Convert.ToInt16(mycontrolname[1]);
             string controlname = mycontrolname[2];
-            if ((index >= 0) && (controlname.Length > 0) && !evmeniaUATUPLinkAD.ChangingRow)
+            if ((index >= 0) && (controlname.Length > 0) && !tpgeUATUPLinkAD.ChangingRow)
             {
                 if (pressbutton.DataBindings["Text"].IsBinding)
                 {
                     // The data is padded on the left with '0' up to the box's MaxLength before it
                     // is stored.
-                    evmeniaUATUPLinkAD.dataSetUATGUplink.Tables[0].Rows[0][3] = pressbutton.Text.PadLeft(pressbutton.MaxLength, '0');
-                    evmeniaUATUPLinkAD.dataSetUATGUplink.Tables[0].AcceptChanges();
+                    tpgeUATUPLinkAD.dataSetUATGUplink.Tables[0].Rows[0][3] = pressbutton.Text.PadLeft(pressbutton.MaxLength, '0');
+                    tpgeUATUPLinkAD.dataSetUATGUplink.Tables[0].AcceptChanges();
                 }
             }
         }
@@ -510,8 +510,8 @@ namespace PelsaDex
             // empty box.
             if ((index >= 0) && (controlname.Length > 0) && (pressbutton.Text.Length > 0))
             {
-                evmeniaUATUPLinkAD.dataSetUATGUplink.Tables[0].Rows[0][3] = pressbutton.Text.PadLeft(pressbutton.MaxLength, '0');
-                evmeniaUATUPLinkAD.dataSetUATGUplink.Tables[0].AcceptChanges();
+                tpgeUATUPLinkAD.dataSetUATGUplink.Tables[0].Rows[0][3] = pressbutton.Text.PadLeft(pressbutton.MaxLength, '0');
+                tpgeUATUPLinkAD.dataSetUATGUplink.Tables[0].AcceptChanges();
             }
         }
 

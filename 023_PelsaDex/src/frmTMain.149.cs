@@ -788,7 +788,7 @@ namespace PelsaDex
 			dr.BeginEdit();
 			// Simulation table 0 column 0 mirrors main table 3 column 9. The value is parsed to
 			// Int16, so non-numeric text throws.
-			dr[9] = Convert.ToInt16(evmeniaSimMode.dataSetSIMMode.Tables[0].Rows[0][0].ToString());
+			dr[9] = Convert.ToInt16(tpgeSimMode.dataSetSIMMode.Tables[0].Rows[0][0].ToString());
 			dr.EndEdit();
 
 			this.Cursor = (this.ActivatedTouchCtrls == true ? Cursors.Hand : Cursors.Default);
@@ -799,7 +799,7 @@ namespace PelsaDex
 			this.Cursor = Cursors.WaitCursor;
 			
 			DataRow dr;
-			dr = evmeniaSimMode.dataSetSIMMode.Tables[0].Rows[0];
+			dr = tpgeSimMode.dataSetSIMMode.Tables[0].Rows[0];
 
 			dr.BeginEdit();
 			dr[0] = tcasmainScreen.dataSetTCASMain.Tables[3].Rows[0][9];
@@ -810,17 +810,17 @@ namespace PelsaDex
 		
 		void Simula_AddOwnRow()
 		{
-			string[] row = new string[evmeniaSimMode.dgdIntruders.Columns.Count];
+			string[] row = new string[tpgeSimMode.dgdIntruders.Columns.Count];
 			
 			// The own ID is "OWN" unless the source is 4, which needs a selected own ID; a null
 			// selection throws.
-			if (evmeniaSimMode.numOwnSource.Value != 4)
+			if (tpgeSimMode.numOwnSource.Value != 4)
 			{
 				row[0] = "OWN";
 			}
 			else
 			{
-				row[0] = evmeniaSimMode.cboOwnID.SelectedItem.ToString();
+				row[0] = tpgeSimMode.cboOwnID.SelectedItem.ToString();
 			}
 
 			// The column indices follow the simulation grid layout: 0 ID, 1 type, 2 status, 3
@@ -847,17 +847,17 @@ namespace PelsaDex
 			
 			// ownRowNumber is taken from where the row lands, and every own-row lookup in this
 			// form depends on it.
-			ownRowNumber = evmeniaSimMode.dgdIntruders.Rows.Add(row);
+			ownRowNumber = tpgeSimMode.dgdIntruders.Rows.Add(row);
 			
-			evmeniaSimMode.dgdIntruders.Rows[ownRowNumber].DefaultCellStyle.ForeColor = Color.Red;
-			evmeniaSimMode.dgdIntruders.Rows[ownRowNumber].DefaultCellStyle.BackColor = Color.White;
+			tpgeSimMode.dgdIntruders.Rows[ownRowNumber].DefaultCellStyle.ForeColor = Color.Red;
+			tpgeSimMode.dgdIntruders.Rows[ownRowNumber].DefaultCellStyle.BackColor = Color.White;
 			// The ID list gets one entry per added grid row, so its count matches the summary cell
 			// set below.
 			myIntruderSIMIDList.Add(row[0]);
 			
 			Simula_UpdateTypeSummary(row[1], 1);
 			
-			evmeniaSimMode.dgdISummary[1, 5].Value = myIntruderSIMIDList.Count.ToString();
+			tpgeSimMode.dgdISummary[1, 5].Value = myIntruderSIMIDList.Count.ToString();
 		}
 
 		#endregion

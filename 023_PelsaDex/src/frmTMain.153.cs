@@ -345,13 +345,13 @@ namespace PelsaDex
 		private void UpdateDMESettingFromMainScreen()
 		{
 			Cursor = System.Windows.Forms.Cursors.WaitCursor;
-			this.dmeSettingScreen.Setup(this.evmeniaDME.datasetDME.Tables[1].Rows[0],
-                                        this.evmeniaDME.datasetDME.Tables[2].Rows[0], 
-                                        this.evmeniaDME.datasetDME.Tables[3].Rows[0], 
-                                        this.evmeniaDME.datasetDME.Tables[4].Rows[0],
-                                        this.evmeniaDME.datasetDME.Tables[5].Rows[0],
-                                        this.evmeniaDME.datasetDME.Tables[6].Rows[0],
-                                        this.evmeniaDME.datasetDME.Tables[7].Rows[0]);
+			this.dmeSettingScreen.Setup(this.tpgeDME.datasetDME.Tables[1].Rows[0],
+                                        this.tpgeDME.datasetDME.Tables[2].Rows[0], 
+                                        this.tpgeDME.datasetDME.Tables[3].Rows[0], 
+                                        this.tpgeDME.datasetDME.Tables[4].Rows[0],
+                                        this.tpgeDME.datasetDME.Tables[5].Rows[0],
+                                        this.tpgeDME.datasetDME.Tables[6].Rows[0],
+                                        this.tpgeDME.datasetDME.Tables[7].Rows[0]);
             // The antenna power switch is left alone only while the internal loop calibration
             // scenario is running, and is only set when the current processor reports ready.
             if (!IsScenarioRunning ||
@@ -359,7 +359,7 @@ namespace PelsaDex
             {
                 if (Ready25ByEProcessor[(int)WhichEProcessor])
                 {
-                    SetAntennaPowerSwitch((byte)(mytools.GetAntennaPowerSwitch(this.evmeniaDME.datasetDME.Tables[1].Rows[0][7].ToString())));
+                    SetAntennaPowerSwitch((byte)(mytools.GetAntennaPowerSwitch(this.tpgeDME.datasetDME.Tables[1].Rows[0][7].ToString())));
 		        }
             }
 			// The cursor is restored to the touch-mode hand or the default arrow, depending on
@@ -373,7 +373,7 @@ namespace PelsaDex
 		private void UpdateDMESettingFromMenuScreen()
 		{
 			Cursor = System.Windows.Forms.Cursors.WaitCursor;
-			this.evmeniaDME.Setup(this.dmeSettingScreen.datasetXPDRMenu.Tables[0].Rows[0],
+			this.tpgeDME.Setup(this.dmeSettingScreen.datasetXPDRMenu.Tables[0].Rows[0],
                                this.dmeSettingScreen.datasetXPDRMenu.Tables[1].Rows[0],
                                this.dmeSettingScreen.datasetXPDRMenu.Tables[2].Rows[0],
                                this.dmeSettingScreen.datasetXPDRMenu.Tables[3].Rows[0],
@@ -438,33 +438,33 @@ namespace PelsaDex
                     {
                         case 0:
                             this.dmeSettingScreen.datasetXPDRMenu.Tables[1].AcceptChanges();
-                            this.evmeniaDME.datasetDME.Tables[2].Rows[0][0] = _numericedit.Value;
-                            this.evmeniaDME.datasetDME.Tables[2].AcceptChanges();
+                            this.tpgeDME.datasetDME.Tables[2].Rows[0][0] = _numericedit.Value;
+                            this.tpgeDME.datasetDME.Tables[2].AcceptChanges();
                             break;
                         case 1:
                             this.dmeSettingScreen.datasetXPDRMenu.Tables[2].AcceptChanges();
-                            this.evmeniaDME.datasetDME.Tables[3].Rows[0][0] = _numericedit.Value;
-                            this.evmeniaDME.datasetDME.Tables[3].AcceptChanges();
+                            this.tpgeDME.datasetDME.Tables[3].Rows[0][0] = _numericedit.Value;
+                            this.tpgeDME.datasetDME.Tables[3].AcceptChanges();
                             break;
                         case 2:
                             this.dmeSettingScreen.datasetXPDRMenu.Tables[3].AcceptChanges();
-                            this.evmeniaDME.datasetDME.Tables[4].Rows[0][0] = _numericedit.Value;
-                            this.evmeniaDME.datasetDME.Tables[4].AcceptChanges();
+                            this.tpgeDME.datasetDME.Tables[4].Rows[0][0] = _numericedit.Value;
+                            this.tpgeDME.datasetDME.Tables[4].AcceptChanges();
                             break;
                         case 3:
                             this.dmeSettingScreen.datasetXPDRMenu.Tables[4].AcceptChanges();
-                            this.evmeniaDME.datasetDME.Tables[5].Rows[0][0] = _numericedit.Value;
-                            this.evmeniaDME.datasetDME.Tables[5].AcceptChanges();
+                            this.tpgeDME.datasetDME.Tables[5].Rows[0][0] = _numericedit.Value;
+                            this.tpgeDME.datasetDME.Tables[5].AcceptChanges();
                             break;
                         case 4:
                             this.dmeSettingScreen.datasetXPDRMenu.Tables[5].AcceptChanges();
-                            this.evmeniaDME.datasetDME.Tables[6].Rows[0][0] = _numericedit.Value;
-                            this.evmeniaDME.datasetDME.Tables[6].AcceptChanges();
+                            this.tpgeDME.datasetDME.Tables[6].Rows[0][0] = _numericedit.Value;
+                            this.tpgeDME.datasetDME.Tables[6].AcceptChanges();
                             break;
                         case 5:
                             this.dmeSettingScreen.datasetXPDRMenu.Tables[6].AcceptChanges();
-                            this.evmeniaDME.datasetDME.Tables[7].Rows[0][0] = _numericedit.Value;
-                            this.evmeniaDME.datasetDME.Tables[7].AcceptChanges();
+                            this.tpgeDME.datasetDME.Tables[7].Rows[0][0] = _numericedit.Value;
+                            this.tpgeDME.datasetDME.Tables[7].AcceptChanges();
                             break;
                     }
 
@@ -521,33 +521,33 @@ namespace PelsaDex
                     {
                         case 0:
                             this.dmeSettingScreen.datasetXPDRMenu.Tables[1].AcceptChanges();
-                            this.evmeniaDME.datasetDME.Tables[2].Rows[0][1] = _switchcontrol.Value;
-                            this.evmeniaDME.datasetDME.Tables[2].AcceptChanges();
+                            this.tpgeDME.datasetDME.Tables[2].Rows[0][1] = _switchcontrol.Value;
+                            this.tpgeDME.datasetDME.Tables[2].AcceptChanges();
                             break;
                         case 1:
                             this.dmeSettingScreen.datasetXPDRMenu.Tables[2].AcceptChanges();
-                            this.evmeniaDME.datasetDME.Tables[3].Rows[0][1] = _switchcontrol.Value;
-                            this.evmeniaDME.datasetDME.Tables[3].AcceptChanges();
+                            this.tpgeDME.datasetDME.Tables[3].Rows[0][1] = _switchcontrol.Value;
+                            this.tpgeDME.datasetDME.Tables[3].AcceptChanges();
                             break;
                         case 2:
                             this.dmeSettingScreen.datasetXPDRMenu.Tables[3].AcceptChanges();
-                            this.evmeniaDME.datasetDME.Tables[4].Rows[0][1] = _switchcontrol.Value;
-                            this.evmeniaDME.datasetDME.Tables[4].AcceptChanges();
+                            this.tpgeDME.datasetDME.Tables[4].Rows[0][1] = _switchcontrol.Value;
+                            this.tpgeDME.datasetDME.Tables[4].AcceptChanges();
                             break;
                         case 3:
                             this.dmeSettingScreen.datasetXPDRMenu.Tables[4].AcceptChanges();
-                            this.evmeniaDME.datasetDME.Tables[5].Rows[0][1] = _switchcontrol.Value;
-                            this.evmeniaDME.datasetDME.Tables[5].AcceptChanges();
+                            this.tpgeDME.datasetDME.Tables[5].Rows[0][1] = _switchcontrol.Value;
+                            this.tpgeDME.datasetDME.Tables[5].AcceptChanges();
                             break;
                         case 4:
                             this.dmeSettingScreen.datasetXPDRMenu.Tables[5].AcceptChanges();
-                            this.evmeniaDME.datasetDME.Tables[6].Rows[0][1] = _switchcontrol.Value;
-                            this.evmeniaDME.datasetDME.Tables[6].AcceptChanges();
+                            this.tpgeDME.datasetDME.Tables[6].Rows[0][1] = _switchcontrol.Value;
+                            this.tpgeDME.datasetDME.Tables[6].AcceptChanges();
                             break;
                         case 5:
                             this.dmeSettingScreen.datasetXPDRMenu.Tables[6].AcceptChanges();
-                            this.evmeniaDME.datasetDME.Tables[7].Rows[0][1] = _switchcontrol.Value;
-                            this.evmeniaDME.datasetDME.Tables[7].AcceptChanges();
+                            this.tpgeDME.datasetDME.Tables[7].Rows[0][1] = _switchcontrol.Value;
+                            this.tpgeDME.datasetDME.Tables[7].AcceptChanges();
                             break;
                     }
                     // While factory settings are shown, only the tables are updated and the
@@ -625,34 +625,34 @@ namespace PelsaDex
                     {
                         case 0:
                             this.dmeSettingScreen.datasetXPDRMenu.Tables[1].AcceptChanges();
-                            this.evmeniaDME.datasetDME.Tables[2].Rows[0][2] = _combobox.SelectedItem.ToString();
-                            this.evmeniaDME.datasetDME.Tables[2].AcceptChanges();
+                            this.tpgeDME.datasetDME.Tables[2].Rows[0][2] = _combobox.SelectedItem.ToString();
+                            this.tpgeDME.datasetDME.Tables[2].AcceptChanges();
                             break;
                         case 1:
                             this.dmeSettingScreen.datasetXPDRMenu.Tables[2].AcceptChanges();
-                            this.evmeniaDME.datasetDME.Tables[3].Rows[0][2] = _combobox.SelectedItem.ToString();
-                            this.evmeniaDME.datasetDME.Tables[3].AcceptChanges();
+                            this.tpgeDME.datasetDME.Tables[3].Rows[0][2] = _combobox.SelectedItem.ToString();
+                            this.tpgeDME.datasetDME.Tables[3].AcceptChanges();
                             break;
                         case 2:
                             this.dmeSettingScreen.datasetXPDRMenu.Tables[3].AcceptChanges();
-                            this.evmeniaDME.datasetDME.Tables[4].Rows[0][2] = _combobox.SelectedItem.ToString();
-                            this.evmeniaDME.datasetDME.Tables[4].AcceptChanges();
+                            this.tpgeDME.datasetDME.Tables[4].Rows[0][2] = _combobox.SelectedItem.ToString();
+                            this.tpgeDME.datasetDME.Tables[4].AcceptChanges();
                             break;
                         case 3:
                             this.dmeSettingScreen.datasetXPDRMenu.Tables[4].AcceptChanges();
-                            this.evmeniaDME.datasetDME.Tables[5].Rows[0][2] = _combobox.SelectedItem.ToString();
-                            this.evmeniaDME.datasetDME.Tables[5].AcceptChanges();
+                            this.tpgeDME.datasetDME.Tables[5].Rows[0][2] = _combobox.SelectedItem.ToString();
+                            this.tpgeDME.datasetDME.Tables[5].AcceptChanges();
                             break;
                         case 4:
                             this.dmeSettingScreen.datasetXPDRMenu.Tables[5].AcceptChanges();
-                            this.evmeniaDME.datasetDME.Tables[6].Rows[0][2] = _combobox.SelectedItem.ToString();
-                            this.evmeniaDME.datasetDME.Tables[6].AcceptChanges();
+                            this.tpgeDME.datasetDME.Tables[6].Rows[0][2] = _combobox.SelectedItem.ToString();
+                            this.tpgeDME.datasetDME.Tables[6].AcceptChanges();
                             break;
                         case 5:
 
                             this.dmeSettingScreen.datasetXPDRMenu.Tables[6].AcceptChanges();
-                            this.evmeniaDME.datasetDME.Tables[7].Rows[0][2] = _combobox.SelectedItem.ToString();
-                            this.evmeniaDME.datasetDME.Tables[7].AcceptChanges();
+                            this.tpgeDME.datasetDME.Tables[7].Rows[0][2] = _combobox.SelectedItem.ToString();
+                            this.tpgeDME.datasetDME.Tables[7].AcceptChanges();
                             break;
                     }
                 }
@@ -670,33 +670,33 @@ namespace PelsaDex
             DoTTG7000DMEMode = false;
             // The time stamp correction is zeroed before any signal is set up.
             myContainer.SetITStampCorrection(0);
-            FromUIToKernel.SystemSettings_ReceiverPath(mytools.GetReceiverPath(this.evmeniaDME.datasetDME.Tables[1].Rows[0][0].ToString()));
+            FromUIToKernel.SystemSettings_ReceiverPath(mytools.GetReceiverPath(this.tpgeDME.datasetDME.Tables[1].Rows[0][0].ToString()));
             // A 10 wait follows the receiver path change, and each external modulation command,
             // before the next hardware command.
             mytools.ElapsedTime(10);
             // A disabled channel is sent frequency 0 and state 0, and is still given its path,
             // modulation and phase below.
-            SetSignalOnOff(0, (bool)this.evmeniaDME.datasetDME.Tables[2].Rows[0][7] ? (double)this.evmeniaDME.datasetDME.Tables[2].Rows[0][0] : 0,
-                             (bool)this.evmeniaDME.datasetDME.Tables[2].Rows[0][7] ? (byte)1 : (byte)0);
-            SetSignalOnOff(2, (bool)this.evmeniaDME.datasetDME.Tables[4].Rows[0][7] ? (double)this.evmeniaDME.datasetDME.Tables[4].Rows[0][0] : 0,
-                             (bool)this.evmeniaDME.datasetDME.Tables[4].Rows[0][7] ? (byte)1 : (byte)0);
-            SetSignalPath(0, mytools.GetPath(TxReleaseNumber, this.evmeniaDME.datasetDME.Tables[2].Rows[0][2].ToString()));
-            SetSignalPath(2, mytools.GetPath(TxReleaseNumber, this.evmeniaDME.datasetDME.Tables[4].Rows[0][2].ToString()));
+            SetSignalOnOff(0, (bool)this.tpgeDME.datasetDME.Tables[2].Rows[0][7] ? (double)this.tpgeDME.datasetDME.Tables[2].Rows[0][0] : 0,
+                             (bool)this.tpgeDME.datasetDME.Tables[2].Rows[0][7] ? (byte)1 : (byte)0);
+            SetSignalOnOff(2, (bool)this.tpgeDME.datasetDME.Tables[4].Rows[0][7] ? (double)this.tpgeDME.datasetDME.Tables[4].Rows[0][0] : 0,
+                             (bool)this.tpgeDME.datasetDME.Tables[4].Rows[0][7] ? (byte)1 : (byte)0);
+            SetSignalPath(0, mytools.GetPath(TxReleaseNumber, this.tpgeDME.datasetDME.Tables[2].Rows[0][2].ToString()));
+            SetSignalPath(2, mytools.GetPath(TxReleaseNumber, this.tpgeDME.datasetDME.Tables[4].Rows[0][2].ToString()));
             // Power is only set when processor slot 5 is not ready. Power text that cannot be
             // parsed falls back to -90.0.
             if (!Ready25ByEProcessor[5])
             {
-                SetSignalPower(0, double.TryParse(this.evmeniaDME.datasetDME.Tables[2].Rows[0][3].ToString(), out pvalue) ? pvalue : -90.0d);
-                SetSignalPower(2, double.TryParse(this.evmeniaDME.datasetDME.Tables[4].Rows[0][3].ToString(), out pvalue) ? pvalue : -90.0d);
+                SetSignalPower(0, double.TryParse(this.tpgeDME.datasetDME.Tables[2].Rows[0][3].ToString(), out pvalue) ? pvalue : -90.0d);
+                SetSignalPower(2, double.TryParse(this.tpgeDME.datasetDME.Tables[4].Rows[0][3].ToString(), out pvalue) ? pvalue : -90.0d);
             }
-            SetSignalModulation(0, (bool)this.evmeniaDME.datasetDME.Tables[2].Rows[0][1], false);
-            SetSignalModulation(2, (bool)this.evmeniaDME.datasetDME.Tables[4].Rows[0][1], false);
+            SetSignalModulation(0, (bool)this.tpgeDME.datasetDME.Tables[2].Rows[0][1], false);
+            SetSignalModulation(2, (bool)this.tpgeDME.datasetDME.Tables[4].Rows[0][1], false);
             // Both channels start at phase 0 so that the two DME signals are aligned.
             SetSignalPhase(0, 0);
             SetSignalPhase(2, 0);
-            FromUIToKernel.TransmitterSettings_TxExtMod(0, Convert.ToByte(this.evmeniaDME.datasetDME.Tables[2].Rows[0][5]));
+            FromUIToKernel.TransmitterSettings_TxExtMod(0, Convert.ToByte(this.tpgeDME.datasetDME.Tables[2].Rows[0][5]));
             mytools.ElapsedTime(10);
-            FromUIToKernel.TransmitterSettings_TxExtMod(2, Convert.ToByte(this.evmeniaDME.datasetDME.Tables[4].Rows[0][5]));
+            FromUIToKernel.TransmitterSettings_TxExtMod(2, Convert.ToByte(this.tpgeDME.datasetDME.Tables[4].Rows[0][5]));
             mytools.ElapsedTime(10);
         }
     }

@@ -78,33 +78,33 @@ namespace PelsaDex
                 {
                     case 0:
 						this.dmeSettingScreen.datasetXPDRMenu.Tables[1].AcceptChanges();
-                        this.evmeniaDME.datasetDME.Tables[2].Rows[0][3] = numericEditControl.Value;
-						this.evmeniaDME.datasetDME.Tables[2].AcceptChanges();
+                        this.tpgeDME.datasetDME.Tables[2].Rows[0][3] = numericEditControl.Value;
+						this.tpgeDME.datasetDME.Tables[2].AcceptChanges();
 						break;
                     case 1:
 						this.dmeSettingScreen.datasetXPDRMenu.Tables[2].AcceptChanges();
-                        this.evmeniaDME.datasetDME.Tables[3].Rows[0][3] = numericEditControl.Value;
-						this.evmeniaDME.datasetDME.Tables[3].AcceptChanges();
+                        this.tpgeDME.datasetDME.Tables[3].Rows[0][3] = numericEditControl.Value;
+						this.tpgeDME.datasetDME.Tables[3].AcceptChanges();
 						break;
                     case 2:
 						this.dmeSettingScreen.datasetXPDRMenu.Tables[3].AcceptChanges();
-                        this.evmeniaDME.datasetDME.Tables[4].Rows[0][3] = numericEditControl.Value;
-						this.evmeniaDME.datasetDME.Tables[4].AcceptChanges();
+                        this.tpgeDME.datasetDME.Tables[4].Rows[0][3] = numericEditControl.Value;
+						this.tpgeDME.datasetDME.Tables[4].AcceptChanges();
 						break;
                     case 3:
 						this.dmeSettingScreen.datasetXPDRMenu.Tables[4].AcceptChanges();
-                        this.evmeniaDME.datasetDME.Tables[5].Rows[0][3] = numericEditControl.Value;
-						this.evmeniaDME.datasetDME.Tables[5].AcceptChanges();
+                        this.tpgeDME.datasetDME.Tables[5].Rows[0][3] = numericEditControl.Value;
+						this.tpgeDME.datasetDME.Tables[5].AcceptChanges();
 						break;
                     case 4:
 						this.dmeSettingScreen.datasetXPDRMenu.Tables[5].AcceptChanges();
-                        this.evmeniaDME.datasetDME.Tables[6].Rows[0][3] = numericEditControl.Value;
-						this.evmeniaDME.datasetDME.Tables[6].AcceptChanges();
+                        this.tpgeDME.datasetDME.Tables[6].Rows[0][3] = numericEditControl.Value;
+						this.tpgeDME.datasetDME.Tables[6].AcceptChanges();
 						break;
                     case 5:
 						this.dmeSettingScreen.datasetXPDRMenu.Tables[6].AcceptChanges();
-                        this.evmeniaDME.datasetDME.Tables[7].Rows[0][3] = numericEditControl.Value;
-						this.evmeniaDME.datasetDME.Tables[7].AcceptChanges();
+                        this.tpgeDME.datasetDME.Tables[7].Rows[0][3] = numericEditControl.Value;
+						this.tpgeDME.datasetDME.Tables[7].AcceptChanges();
 						break;
                 }
 

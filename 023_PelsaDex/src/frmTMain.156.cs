@@ -36,8 +36,8 @@ namespace PelsaDex
 
                 // The same selection is copied into the DME dataset so that both datasets agree on
                 // the receiver path.
-                evmeniaDME.datasetDME.Tables[1].Rows[0][0] = t.SelectedItem.ToString();
-                evmeniaDME.datasetDME.Tables[1].AcceptChanges();
+                tpgeDME.datasetDME.Tables[1].Rows[0][0] = t.SelectedItem.ToString();
+                tpgeDME.datasetDME.Tables[1].AcceptChanges();
 
                 // The selected index is passed to SetReceiverPath as a byte, so the path is given
                 // by the combo position, not its text.
@@ -52,7 +52,7 @@ namespace PelsaDex
         /// </summary>
         private void InitializeDMEMeasurements()
         {
-            evmeniaDMETx.InitializeMeasuredPulse();
+            tpgeDMETx.InitializeMeasuredPulse();
 
             // The power and phase tables load only when the scope reports them missing, so
             // repeated entry does not reload them.
@@ -81,12 +81,12 @@ namespace PelsaDex
         /// </summary>
         private void TTG7000_DME_GensFrequency()
         {  
-            SetSignalOnOff(0, (bool)evmeniaDME.datasetDME.Tables[2].Rows[0][7] ? (double)evmeniaDME.datasetDME.Tables[2].Rows[0][0] : 0, (bool)evmeniaDME.datasetDME.Tables[2].Rows[0][7] ? (byte)1 : (byte)0);
-            SetSignalOnOff(1, (bool)evmeniaDME.datasetDME.Tables[3].Rows[0][7] ? (double)evmeniaDME.datasetDME.Tables[3].Rows[0][0] : 0, (bool)evmeniaDME.datasetDME.Tables[3].Rows[0][7] ? (byte)1 : (byte)0);
-            SetSignalOnOff(2, (bool)evmeniaDME.datasetDME.Tables[4].Rows[0][7] ? (double)evmeniaDME.datasetDME.Tables[4].Rows[0][0] : 0, (bool)evmeniaDME.datasetDME.Tables[4].Rows[0][7] ? (byte)1 : (byte)0);
-            SetSignalOnOff(3, (bool)evmeniaDME.datasetDME.Tables[5].Rows[0][7] ? (double)evmeniaDME.datasetDME.Tables[5].Rows[0][0] : 0, (bool)evmeniaDME.datasetDME.Tables[5].Rows[0][7] ? (byte)1 : (byte)0);
-            SetSignalOnOff(4, (bool)evmeniaDME.datasetDME.Tables[6].Rows[0][7] ? (double)evmeniaDME.datasetDME.Tables[6].Rows[0][0] : 0, (bool)evmeniaDME.datasetDME.Tables[6].Rows[0][7] ? (byte)1 : (byte)0);
-            SetSignalOnOff(5, (bool)evmeniaDME.datasetDME.Tables[7].Rows[0][7] ? (double)evmeniaDME.datasetDME.Tables[7].Rows[0][0] : 0, (bool)evmeniaDME.datasetDME.Tables[7].Rows[0][7] ? (byte)1 : (byte)0);
+            SetSignalOnOff(0, (bool)tpgeDME.datasetDME.Tables[2].Rows[0][7] ? (double)tpgeDME.datasetDME.Tables[2].Rows[0][0] : 0, (bool)tpgeDME.datasetDME.Tables[2].Rows[0][7] ? (byte)1 : (byte)0);
+            SetSignalOnOff(1, (bool)tpgeDME.datasetDME.Tables[3].Rows[0][7] ? (double)tpgeDME.datasetDME.Tables[3].Rows[0][0] : 0, (bool)tpgeDME.datasetDME.Tables[3].Rows[0][7] ? (byte)1 : (byte)0);
+            SetSignalOnOff(2, (bool)tpgeDME.datasetDME.Tables[4].Rows[0][7] ? (double)tpgeDME.datasetDME.Tables[4].Rows[0][0] : 0, (bool)tpgeDME.datasetDME.Tables[4].Rows[0][7] ? (byte)1 : (byte)0);
+            SetSignalOnOff(3, (bool)tpgeDME.datasetDME.Tables[5].Rows[0][7] ? (double)tpgeDME.datasetDME.Tables[5].Rows[0][0] : 0, (bool)tpgeDME.datasetDME.Tables[5].Rows[0][7] ? (byte)1 : (byte)0);
+            SetSignalOnOff(4, (bool)tpgeDME.datasetDME.Tables[6].Rows[0][7] ? (double)tpgeDME.datasetDME.Tables[6].Rows[0][0] : 0, (bool)tpgeDME.datasetDME.Tables[6].Rows[0][7] ? (byte)1 : (byte)0);
+            SetSignalOnOff(5, (bool)tpgeDME.datasetDME.Tables[7].Rows[0][7] ? (double)tpgeDME.datasetDME.Tables[7].Rows[0][0] : 0, (bool)tpgeDME.datasetDME.Tables[7].Rows[0][7] ? (byte)1 : (byte)0);
         }
 
         // DME --------------
@@ -96,19 +96,19 @@ namespace PelsaDex
             string[] tagSplit = t.Tag.ToString().Split(',');
             Int16 controlId = Convert.ToInt16(tagSplit[1]);
             string datasource = tagSplit[2];
-            if (controlId >= 0 && datasource.Length > 0 && !evmeniaDMETx.LoadingPage)
+            if (controlId >= 0 && datasource.Length > 0 && !tpgeDMETx.LoadingPage)
             {
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                 // SetChannelRange runs before actionEvent is read, because it is what sets
                 // actionEvent.
-                evmeniaDMETx.SetChannelRange(t.SelectedIndex);
+                tpgeDMETx.SetChannelRange(t.SelectedIndex);
                 // The follow-up refresh is skipped for values loaded from an external source.
-                if (!evmeniaDMETx.LoadingFromExternalSource)
+                if (!tpgeDMETx.LoadingFromExternalSource)
                 {
                     
                     // RefreshPagesOnly rebuilds the split-collection button options right away.
                     // RefreshControlValueOnly only sets a flag for a later refresh.
-                    switch (evmeniaDMETx.actionEvent)
+                    switch (tpgeDMETx.actionEvent)
                     {
                         case eActionEvent.RefreshPagesOnly:
                             RefreshSplitCollectionButtonOptionsInPages(true);
@@ -120,7 +120,7 @@ namespace PelsaDex
 
                     // actionEvent is reset after use so that the next event does not apply the
                     // same refresh again.
-                    evmeniaDMETx.actionEvent = eActionEvent.NoAction;
+                    tpgeDMETx.actionEvent = eActionEvent.NoAction;
                 }
                 // The pointer goes back to the hand cursor when touch controls are active, and to
                 // the default cursor otherwise.
@@ -136,7 +136,7 @@ namespace PelsaDex
             string datasource = tagSplit[2];
             // The current settings are pushed to the kernel only while a DME scenario is running.
             // The value itself is not written back here.
-            if (controlId >= 0 && datasource.Length > 0 && !evmeniaDMETx.LoadingPage)
+            if (controlId >= 0 && datasource.Length > 0 && !tpgeDMETx.LoadingPage)
                 if(IsScenarioRunning) if(scenarioRunning == eScenarioType.DME)
                 {
                        FromUIToKernel.DME_TestSetting();
@@ -150,67 +150,67 @@ namespace PelsaDex
             string[] tagSplit = t.Tag.ToString().Split(',');
             Int16 controlId = Convert.ToInt16(tagSplit[1]);
             string datasource = tagSplit[2];
-            if (controlId >= 0 && datasource.Length > 0 && !evmeniaDMETx.LoadingPage)
+            if (controlId >= 0 && datasource.Length > 0 && !tpgeDMETx.LoadingPage)
             {
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                 // The P2 position range is updated before the channel value is turned into
                 // frequencies.
-                evmeniaDMETx.SetP2PosRange();
-                switch (evmeniaDMETx.cboChannel.SelectedIndex)
+                tpgeDMETx.SetP2PosRange();
+                switch (tpgeDMETx.cboChannel.SelectedIndex)
                 {
                     // In this channel mode the channel value is used directly as the frequency. Rx
                     // frequency = 1025 + (channel - 962) for 962 to 1024, so 962 gives 1025 and
                     // 1024 gives 1087. Values from 1151 to 1213 use channel - 1088, so 1151 gives
                     // 1088 and 1213 gives 1150. Any other value hides the Rx frequency group.
                     case 4:
-                        evmeniaDMETx.numFreq.Value = (double)evmeniaDMETx.numChannel.Value;
-                        if (evmeniaDMETx.numChannel.Value >= 962 && evmeniaDMETx.numChannel.Value <= 1024)
+                        tpgeDMETx.numFreq.Value = (double)tpgeDMETx.numChannel.Value;
+                        if (tpgeDMETx.numChannel.Value >= 962 && tpgeDMETx.numChannel.Value <= 1024)
                         {
-                            evmeniaDMETx.numRxFreq.Value = 1025 + ((int)evmeniaDMETx.numChannel.Value - 962);
-                            evmeniaDMETx.grpRxFreq.Visible = true;
+                            tpgeDMETx.numRxFreq.Value = 1025 + ((int)tpgeDMETx.numChannel.Value - 962);
+                            tpgeDMETx.grpRxFreq.Visible = true;
                         }
-                        else if (evmeniaDMETx.numChannel.Value >= 1151 && evmeniaDMETx.numChannel.Value <= 1213)
+                        else if (tpgeDMETx.numChannel.Value >= 1151 && tpgeDMETx.numChannel.Value <= 1213)
                         {
-                            evmeniaDMETx.numRxFreq.Value = 1025 + ((int)evmeniaDMETx.numChannel.Value - 1088);
-                            evmeniaDMETx.grpRxFreq.Visible = true;
+                            tpgeDMETx.numRxFreq.Value = 1025 + ((int)tpgeDMETx.numChannel.Value - 1088);
+                            tpgeDMETx.grpRxFreq.Visible = true;
                         }
-                        else evmeniaDMETx.grpRxFreq.Visible = false;
+                        else tpgeDMETx.grpRxFreq.Visible = false;
                         break;
                     // This mode also uses the channel value as the frequency. Values from 1088 to
                     // 1150 map to 1025 + (channel - 1088), so 1088 gives 1025. Values from 1025 to
                     // 1087 map to 1025 + (channel - 962), so 1025 gives 1088 and 1087 gives 1150.
                     // Any other value hides the group.
                     case 5:
-                        evmeniaDMETx.numFreq.Value = (double)evmeniaDMETx.numChannel.Value;
-                        if (evmeniaDMETx.numChannel.Value >= 1088 && evmeniaDMETx.numChannel.Value <= 1150)
+                        tpgeDMETx.numFreq.Value = (double)tpgeDMETx.numChannel.Value;
+                        if (tpgeDMETx.numChannel.Value >= 1088 && tpgeDMETx.numChannel.Value <= 1150)
                         {
-                            evmeniaDMETx.numRxFreq.Value = 1025 + ((int)evmeniaDMETx.numChannel.Value - 1088);
-                            evmeniaDMETx.grpRxFreq.Visible = true;
+                            tpgeDMETx.numRxFreq.Value = 1025 + ((int)tpgeDMETx.numChannel.Value - 1088);
+                            tpgeDMETx.grpRxFreq.Visible = true;
                         }
-                        else if (evmeniaDMETx.numChannel.Value >= 1025 && evmeniaDMETx.numChannel.Value <= 1087)
+                        else if (tpgeDMETx.numChannel.Value >= 1025 && tpgeDMETx.numChannel.Value <= 1087)
                         {
-                            evmeniaDMETx.numRxFreq.Value = 1025 + ((int)evmeniaDMETx.numChannel.Value - 962);
-                            evmeniaDMETx.grpRxFreq.Visible = true;
+                            tpgeDMETx.numRxFreq.Value = 1025 + ((int)tpgeDMETx.numChannel.Value - 962);
+                            tpgeDMETx.grpRxFreq.Visible = true;
                         }
-                        else evmeniaDMETx.grpRxFreq.Visible = false;
+                        else tpgeDMETx.grpRxFreq.Visible = false;
                         break;
                     default:
                         // In the other channel modes the Rx frequency comes from the absolute
                         // value of the XY channel number. For example, 1 gives 1025 and -17 gives
                         // 1041. The group is always shown in these modes.
-                        evmeniaDMETx.numRxFreq.Value = 1025 + (Math.Abs(evmeniaDMETx.numChannelXY.Value) - 1);
-                        evmeniaDMETx.grpRxFreq.Visible = true;
+                        tpgeDMETx.numRxFreq.Value = 1025 + (Math.Abs(tpgeDMETx.numChannelXY.Value) - 1);
+                        tpgeDMETx.grpRxFreq.Visible = true;
                         break;
                 }
 
                 // The page refresh applies only when the value did not come from an external
                 // source and the DME Pulse Menu is the current menu. Otherwise actionEvent is left
                 // unchanged.
-                if (!evmeniaDMETx.LoadingFromExternalSource)
+                if (!tpgeDMETx.LoadingFromExternalSource)
                     if (collectionMenus[currentMenu].ToString().CompareTo("DME Pulse Menu") == 0)
                     {
 
-                        switch (evmeniaDMETx.actionEvent)
+                        switch (tpgeDMETx.actionEvent)
                         {
                             case eActionEvent.RefreshPagesOnly:
                                 RefreshSplitCollectionButtonOptionsInPages(true);
@@ -220,7 +220,7 @@ namespace PelsaDex
                                 break;
                         }
 
-                        evmeniaDMETx.actionEvent = eActionEvent.NoAction;
+                        tpgeDMETx.actionEvent = eActionEvent.NoAction;
                     }
 
                 // The numeric entry control is updated with the new value in every case that
@@ -238,7 +238,7 @@ namespace PelsaDex
             string datasource = tagSplit[2];
             // Unlike the handlers below, this one needs an active binding in its guard. With no
             // binding, nothing happens.
-            if (controlId >= 0 && datasource.Length > 0 && !evmeniaDMETx.LoadingPage && t.DataBindings["Value"].IsBinding)
+            if (controlId >= 0 && datasource.Length > 0 && !tpgeDMETx.LoadingPage && t.DataBindings["Value"].IsBinding)
             {
                 t.DataBindings["Value"].WriteValue();
                 // AcceptChanges is called on the whole current dataset, so every pending change in
@@ -256,7 +256,7 @@ namespace PelsaDex
             string[] tagSplit = t.Tag.ToString().Split(',');
             Int16 controlId = Convert.ToInt16(tagSplit[1]);
             string datasource = tagSplit[2];
-            if (controlId >= 0 && datasource.Length > 0 && !evmeniaDMETx.LoadingPage)
+            if (controlId >= 0 && datasource.Length > 0 && !tpgeDMETx.LoadingPage)
             {
                 if (t.DataBindings["Value"].IsBinding)
                 {
@@ -279,7 +279,7 @@ namespace PelsaDex
             string[] tagSplit = t.Tag.ToString().Split(',');
             Int16 controlId = Convert.ToInt16(tagSplit[1]);
             string datasource = tagSplit[2];
-            if (controlId >= 0 && datasource.Length > 0 && !evmeniaDMETx.LoadingPage)
+            if (controlId >= 0 && datasource.Length > 0 && !tpgeDMETx.LoadingPage)
             {
 
                 if (t.DataBindings["Value"].IsBinding)
@@ -301,7 +301,7 @@ namespace PelsaDex
             string[] tagSplit = t.Tag.ToString().Split(',');
             Int16 controlId = Convert.ToInt16(tagSplit[1]);
             string datasource = tagSplit[2];
-            if (controlId >= 0 && datasource.Length > 0 && !evmeniaDMETx.LoadingPage)
+            if (controlId >= 0 && datasource.Length > 0 && !tpgeDMETx.LoadingPage)
             {
 
                 if (t.DataBindings["Value"].IsBinding)
@@ -325,7 +325,7 @@ namespace PelsaDex
             string[] tagSplit = t.Tag.ToString().Split(',');
             Int16 controlId = Convert.ToInt16(tagSplit[1]);
             string datasource = tagSplit[2];
-            if (controlId >= 0 && datasource.Length > 0 && !evmeniaDMETx.LoadingPage)
+            if (controlId >= 0 && datasource.Length > 0 && !tpgeDMETx.LoadingPage)
             {
 
                 if (t.DataBindings["Value"].IsBinding)
@@ -349,7 +349,7 @@ namespace PelsaDex
             string[] tagSplit = t.Tag.ToString().Split(',');
             Int16 controlId = Convert.ToInt16(tagSplit[1]);
             string datasource = tagSplit[2];
-            if (controlId >= 0 && datasource.Length > 0 && !evmeniaDMETx.LoadingPage)
+            if (controlId >= 0 && datasource.Length > 0 && !tpgeDMETx.LoadingPage)
             {
 
                 if (t.DataBindings["Value"].IsBinding)
@@ -371,7 +371,7 @@ namespace PelsaDex
             string[] tagSplit = t.Tag.ToString().Split(',');
             Int16 controlId = Convert.ToInt16(tagSplit[1]);
             string datasource = tagSplit[2];
-            if (controlId >= 0 && datasource.Length > 0 && !evmeniaDMETx.LoadingPage)
+            if (controlId >= 0 && datasource.Length > 0 && !tpgeDMETx.LoadingPage)
             {
 
                 if (t.DataBindings["Checked"].IsBinding)
@@ -395,7 +395,7 @@ namespace PelsaDex
             string[] tagSplit = t.Tag.ToString().Split(',');
             Int16 controlId = Convert.ToInt16(tagSplit[1]);
             string datasource = tagSplit[2];
-            if (controlId >= 0 && datasource.Length > 0 && !evmeniaDMETx.LoadingPage)
+            if (controlId >= 0 && datasource.Length > 0 && !tpgeDMETx.LoadingPage)
             {
                 if (t.DataBindings["Value"].IsBinding)
                 {
@@ -415,7 +415,7 @@ namespace PelsaDex
             string[] tagSplit = t.Tag.ToString().Split(',');
             Int16 controlId = Convert.ToInt16(tagSplit[1]);
             string datasource = tagSplit[2];
-            if (controlId >= 0 && datasource.Length > 0 && !evmeniaDMETx.LoadingPage)
+            if (controlId >= 0 && datasource.Length > 0 && !tpgeDMETx.LoadingPage)
             {
 
                 if (t.DataBindings["Value"].IsBinding)
@@ -427,7 +427,7 @@ namespace PelsaDex
                 {
                        // A range change sends only the distance from GetDistance, not the full
                        // test settings.
-                       FromUIToKernel.DME_SetDistance(evmeniaDMETx.GetDistance());
+                       FromUIToKernel.DME_SetDistance(tpgeDMETx.GetDistance());
                 }
 
             }
@@ -439,7 +439,7 @@ namespace PelsaDex
             string[] tagSplit = t.Tag.ToString().Split(',');
             Int16 controlId = Convert.ToInt16(tagSplit[1]);
             string datasource = tagSplit[2];
-            if (controlId >= 0 && datasource.Length > 0 && !evmeniaDMETx.LoadingPage)
+            if (controlId >= 0 && datasource.Length > 0 && !tpgeDMETx.LoadingPage)
             {
 
                 if (t.DataBindings["Value"].IsBinding)
@@ -450,7 +450,7 @@ namespace PelsaDex
                 if(IsScenarioRunning) if(scenarioRunning == eScenarioType.DME)
                 {
                        // A velocity change sends only the radial velocity.
-                       FromUIToKernel.DME_SetRadialVelocity(evmeniaDMETx.GetRadialVelocity());
+                       FromUIToKernel.DME_SetRadialVelocity(tpgeDMETx.GetRadialVelocity());
                 }
 
             }
@@ -462,7 +462,7 @@ namespace PelsaDex
             string[] tagSplit = t.Tag.ToString().Split(',');
             Int16 controlId = Convert.ToInt16(tagSplit[1]);
             string datasource = tagSplit[2];
-            if (controlId >= 0 && datasource.Length > 0 && !evmeniaDMETx.LoadingPage)
+            if (controlId >= 0 && datasource.Length > 0 && !tpgeDMETx.LoadingPage)
             {
                 if (t.DataBindings["Value"].IsBinding)
                 {
@@ -486,7 +486,7 @@ namespace PelsaDex
             string[] tagSplit = t.Tag.ToString().Split(',');
             Int16 controlId = Convert.ToInt16(tagSplit[1]);
             string datasource = tagSplit[2];
-            if (controlId >= 0 && datasource.Length > 0 && !evmeniaDMETx.LoadingPage)
+            if (controlId >= 0 && datasource.Length > 0 && !tpgeDMETx.LoadingPage)
             {
                 if (t.DataBindings["SelectedItem"].IsBinding)
                 {
@@ -508,7 +508,7 @@ namespace PelsaDex
             string[] tagSplit = t.Tag.ToString().Split(',');
             Int16 controlId = Convert.ToInt16(tagSplit[1]);
             string datasource = tagSplit[2];
-            if (controlId >= 0 && datasource.Length > 0 && !evmeniaDMETx.LoadingPage)
+            if (controlId >= 0 && datasource.Length > 0 && !tpgeDMETx.LoadingPage)
             {
                 if (t.DataBindings["SelectedItem"].IsBinding)
                 {
@@ -520,7 +520,7 @@ namespace PelsaDex
                 {
                        // The direction affects the radial velocity sent, so the velocity is sent
                        // again instead of the full settings.
-                       FromUIToKernel.DME_SetRadialVelocity(evmeniaDMETx.GetRadialVelocity());
+                       FromUIToKernel.DME_SetRadialVelocity(tpgeDMETx.GetRadialVelocity());
                 }
             }
         }
@@ -531,15 +531,15 @@ namespace PelsaDex
             string[] tagSplit = t.Tag.ToString().Split(',');
             Int16 controlId = Convert.ToInt16(tagSplit[1]);
             string datasource = tagSplit[2];
-            if (controlId >= 0 && datasource.Length > 0 && !evmeniaDMETx.LoadingPage)
+            if (controlId >= 0 && datasource.Length > 0 && !tpgeDMETx.LoadingPage)
             {
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                 // SetIdent runs before actionEvent is read, because it may set actionEvent.
-                evmeniaDMETx.SetIdent(t.SelectedIndex);
+                tpgeDMETx.SetIdent(t.SelectedIndex);
 
-                if (!evmeniaDMETx.LoadingFromExternalSource)
+                if (!tpgeDMETx.LoadingFromExternalSource)
                 {
-                    switch (evmeniaDMETx.actionEvent)
+                    switch (tpgeDMETx.actionEvent)
                     {
                         case eActionEvent.RefreshPagesOnly:
                             RefreshSplitCollectionButtonOptionsInPages(true);
@@ -549,7 +549,7 @@ namespace PelsaDex
                             break;
                     }
 
-                    evmeniaDMETx.actionEvent = eActionEvent.NoAction;
+                    tpgeDMETx.actionEvent = eActionEvent.NoAction;
                 }
 
                 if(IsScenarioRunning) if(scenarioRunning == eScenarioType.DME)
@@ -568,7 +568,7 @@ namespace PelsaDex
             string[] tagSplit = t.Tag.ToString().Split(',');
             Int16 controlId = Convert.ToInt16(tagSplit[1]);
             string datasource = tagSplit[2];
-            if (controlId >= 0 && datasource.Length > 0 && !evmeniaDMETx.LoadingPage)
+            if (controlId >= 0 && datasource.Length > 0 && !tpgeDMETx.LoadingPage)
             {
                 if (t.DataBindings["Text"].IsBinding)
                 {
@@ -590,7 +590,7 @@ namespace PelsaDex
             string[] tagSplit = t.Tag.ToString().Split(',');
             Int16 controlId = Convert.ToInt16(tagSplit[1]);
             string datasource = tagSplit[2];
-            if (controlId >= 0 && datasource.Length > 0 && !evmeniaDMETx.LoadingPage)
+            if (controlId >= 0 && datasource.Length > 0 && !tpgeDMETx.LoadingPage)
             {
                 if (t.DataBindings["Text"].IsBinding)
                 {
@@ -615,7 +615,7 @@ namespace PelsaDex
             string[] tagSplit = t.Tag.ToString().Split(',');
             Int16 controlId = Convert.ToInt16(tagSplit[1]);
             string datasource = tagSplit[2];
-            if (controlId >= 0 && datasource.Length > 0 && !evmeniaDMETx.LoadingPage)
+            if (controlId >= 0 && datasource.Length > 0 && !tpgeDMETx.LoadingPage)
             {
                 if (t.DataBindings["Value"].IsBinding)
                 {
@@ -636,7 +636,7 @@ namespace PelsaDex
             string[] tagSplit = t.Tag.ToString().Split(',');
             Int16 controlId = Convert.ToInt16(tagSplit[1]);
             string datasource = tagSplit[2];
-            if (controlId >= 0 && datasource.Length > 0 && !evmeniaDMETx.LoadingPage)
+            if (controlId >= 0 && datasource.Length > 0 && !tpgeDMETx.LoadingPage)
             {
                 if (t.DataBindings["Value"].IsBinding)
                 {
@@ -657,7 +657,7 @@ namespace PelsaDex
             string[] tagSplit = t.Tag.ToString().Split(',');
             Int16 controlId = Convert.ToInt16(tagSplit[1]);
             string datasource = tagSplit[2];
-            if (controlId >= 0 && datasource.Length > 0 && !evmeniaDMETx.LoadingPage)
+            if (controlId >= 0 && datasource.Length > 0 && !tpgeDMETx.LoadingPage)
             {
                 if (t.DataBindings["Value"].IsBinding)
                 {
@@ -678,7 +678,7 @@ namespace PelsaDex
             string[] tagSplit = t.Tag.ToString().Split(',');
             Int16 controlId = Convert.ToInt16(tagSplit[1]);
             string datasource = tagSplit[2];
-            if (controlId >= 0 && datasource.Length > 0 && !evmeniaDMETx.LoadingPage)
+            if (controlId >= 0 && datasource.Length > 0 && !tpgeDMETx.LoadingPage)
             {
                 if (t.DataBindings["Value"].IsBinding)
                 {
@@ -699,7 +699,7 @@ namespace PelsaDex
             string[] tagSplit = t.Tag.ToString().Split(',');
             Int16 controlId = Convert.ToInt16(tagSplit[1]);
             string datasource = tagSplit[2];
-            if (controlId >= 0 && datasource.Length > 0 && !evmeniaDMETx.LoadingPage)
+            if (controlId >= 0 && datasource.Length > 0 && !tpgeDMETx.LoadingPage)
             {
                 if (t.DataBindings["Value"].IsBinding)
                 {
@@ -720,7 +720,7 @@ namespace PelsaDex
             string[] tagSplit = t.Tag.ToString().Split(',');
             Int16 controlId = Convert.ToInt16(tagSplit[1]);
             string datasource = tagSplit[2];
-            if (controlId >= 0 && datasource.Length > 0 && !evmeniaDMETx.LoadingPage)
+            if (controlId >= 0 && datasource.Length > 0 && !tpgeDMETx.LoadingPage)
             {
 
             }
@@ -732,7 +732,7 @@ namespace PelsaDex
             string[] tagSplit = t.Tag.ToString().Split(',');
             Int16 controlId = Convert.ToInt16(tagSplit[1]);
             string datasource = tagSplit[2];
-            if (controlId >= 0 && datasource.Length > 0 && !evmeniaDMETx.LoadingPage)
+            if (controlId >= 0 && datasource.Length > 0 && !tpgeDMETx.LoadingPage)
                 if (t.DataBindings["Value"].IsBinding)
                 {
                     t.DataBindings["Value"].WriteValue();
@@ -744,7 +744,7 @@ namespace PelsaDex
         {
             // This handler has no tag or loading guard, so the top cable loss is copied from
             // numCabLoss on every change, including changes made while a page loads.
-            AntennaTopCableLoss = evmeniaDMETx.numCabLoss.Value;
+            AntennaTopCableLoss = tpgeDMETx.numCabLoss.Value;
         }
 
         private void HandleEventDMECabLossBotAfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e)
@@ -753,7 +753,7 @@ namespace PelsaDex
             string[] tagSplit = t.Tag.ToString().Split(',');
             Int16 controlId = Convert.ToInt16(tagSplit[1]);
             string datasource = tagSplit[2];
-            if (controlId >= 0 && datasource.Length > 0 && !evmeniaDMETx.LoadingPage)
+            if (controlId >= 0 && datasource.Length > 0 && !tpgeDMETx.LoadingPage)
             {
                 if (t.DataBindings["Value"].IsBinding)
                 {
@@ -773,12 +773,12 @@ namespace PelsaDex
             string[] tagSplit = t.Tag.ToString().Split(',');
             Int16 controlId = Convert.ToInt16(tagSplit[1]);
             string datasource = tagSplit[2];
-            if (controlId >= 0 && datasource.Length > 0 && !evmeniaDMETx.LoadingPage)
+            if (controlId >= 0 && datasource.Length > 0 && !tpgeDMETx.LoadingPage)
             {
                 // Pages are refreshed only while the DME Instrument Settings Menu is current.
                 if (collectionMenus[currentMenu].ToString().CompareTo("DME Instrument Settings Menu") == 0)
                 {
-                    switch (evmeniaDMETx.actionEvent)
+                    switch (tpgeDMETx.actionEvent)
                     {
                         case eActionEvent.RefreshPagesOnly:
                             RefreshSplitCollectionButtonOptionsInPages(true);
@@ -791,14 +791,14 @@ namespace PelsaDex
 
                 // Unlike the channel handler, this one resets actionEvent on every menu, even when
                 // no refresh ran.
-                evmeniaDMETx.actionEvent = eActionEvent.NoAction;
+                tpgeDMETx.actionEvent = eActionEvent.NoAction;
 
                 if (IsScenarioRunning)
                     if (scenarioRunning == eScenarioType.DME)
                     {
                         // Suppression is applied only during a running DME scenario. The
                         // percentage is cast to ushort, which truncates any fraction.
-                        SetTransmissionSuppressionOut(t.Checked, (ushort) evmeniaDMETx.numSuppresionPerc.Value);
+                        SetTransmissionSuppressionOut(t.Checked, (ushort) tpgeDMETx.numSuppresionPerc.Value);
                     }
             }
         }

@@ -111,7 +111,7 @@ namespace PelsaDex
                         // slot is 1-based here. The cast to byte wraps, so slot 0 gives index 255
                         // and slot 257 gives index 0.
                         rseIndex = (byte)(slot - 1);
-                        rseMaxSlot = evmeniaXPDRSDX.GetModeSTableCount();
+                        rseMaxSlot = tpgeXPDRSDX.GetModeSTableCount();
                         break;
                 }
 
@@ -121,23 +121,23 @@ namespace PelsaDex
                 else 
                     myContainer.getReplyDelaySlot(rseIndex, rseMaxSlot, avgCountDelay, avgCountJitter, out avgDelay, out avgJitter, out validCount);
 
-                RefreshControls(evmeniaTransponder, ((ushort)TransponderEvents.ReplyDelay).ToString(), avgDelay.ToString(), "", null);
+                RefreshControls(tpgeTransponder, ((ushort)TransponderEvents.ReplyDelay).ToString(), avgDelay.ToString(), "", null);
                 
                 // A zero or negative average means no valid reply was averaged. In that case the
                 // min/max are left untouched, so an empty sample never pulls MinDelay down to
                 // zero.
                 if (avgDelay > 0)
                 {
-                    if(avgDelay > evmeniaXPDRSDX.MaxDelay)
-                        evmeniaXPDRSDX.MaxDelay = avgDelay;
-                    if (avgDelay < evmeniaXPDRSDX.MinDelay)
-                        evmeniaXPDRSDX.MinDelay = avgDelay;
+                    if(avgDelay > tpgeXPDRSDX.MaxDelay)
+                        tpgeXPDRSDX.MaxDelay = avgDelay;
+                    if (avgDelay < tpgeXPDRSDX.MinDelay)
+                        tpgeXPDRSDX.MinDelay = avgDelay;
 
                     // Row 1 of ModeMaxMinDelay holds the extended/binary types (UF24, DF16, DF17)
                     // and row 0 holds every other type. Column 1 is max and column 0 is min. The
                     // global Min/MaxDelay are written into whichever row the type selects.
-                    evmeniaXPDRSDX.ModeMaxMinDelay[new List<byte> { (byte)eModeSType.Mode_S_UF24_BIN_UDS, (byte)eModeSType.Mode_S_DF16_BIN_ES, (byte)eModeSType.Mode_S_DF17_BIN_ES1090 }.Contains(type) ? 1 : 0][1] = evmeniaXPDRSDX.MaxDelay;
-                    evmeniaXPDRSDX.ModeMaxMinDelay[new List<byte> { (byte)eModeSType.Mode_S_UF24_BIN_UDS, (byte)eModeSType.Mode_S_DF16_BIN_ES, (byte)eModeSType.Mode_S_DF17_BIN_ES1090 }.Contains(type) ? 1 : 0][0] = evmeniaXPDRSDX.MinDelay;
+                    tpgeXPDRSDX.ModeMaxMinDelay[new List<byte> { (byte)eModeSType.Mode_S_UF24_BIN_UDS, (byte)eModeSType.Mode_S_DF16_BIN_ES, (byte)eModeSType.Mode_S_DF17_BIN_ES1090 }.Contains(type) ? 1 : 0][1] = tpgeXPDRSDX.MaxDelay;
+                    tpgeXPDRSDX.ModeMaxMinDelay[new List<byte> { (byte)eModeSType.Mode_S_UF24_BIN_UDS, (byte)eModeSType.Mode_S_DF16_BIN_ES, (byte)eModeSType.Mode_S_DF17_BIN_ES1090 }.Contains(type) ? 1 : 0][0] = tpgeXPDRSDX.MinDelay;
                 }
             }
             catch (Exception e)
@@ -166,7 +166,7 @@ namespace PelsaDex
                         break;
                     case (byte)RcvdReplyDataMode.UTableInput:
                         rseIndex = (byte)(slot - 1);
-                        rseMaxSlot = evmeniaXPDRSDX.GetModeSTableCount();
+                        rseMaxSlot = tpgeXPDRSDX.GetModeSTableCount();
                         break;
                 }
 
@@ -182,14 +182,14 @@ namespace PelsaDex
                 if (avgDelay <= 0)
                     avgJitter = 0;
 
-                RefreshControls(evmeniaTransponder, ((ushort)TransponderEvents.ReplyJitter).ToString(), avgJitter.ToString(), "", null);
+                RefreshControls(tpgeTransponder, ((ushort)TransponderEvents.ReplyJitter).ToString(), avgJitter.ToString(), "", null);
 
                 if (avgJitter > 0)
                 {
-                    if (avgJitter > evmeniaXPDRSDX.MaxJitter)
-                        evmeniaXPDRSDX.MaxJitter = avgJitter;
-                    if (avgJitter < evmeniaXPDRSDX.MinJitter)
-                        evmeniaXPDRSDX.MinJitter = avgJitter;
+                    if (avgJitter > tpgeXPDRSDX.MaxJitter)
+                        tpgeXPDRSDX.MaxJitter = avgJitter;
+                    if (avgJitter < tpgeXPDRSDX.MinJitter)
+                        tpgeXPDRSDX.MinJitter = avgJitter;
                 }
             }
             catch (Exception e)
@@ -216,7 +216,7 @@ namespace PelsaDex
                         break;
                     case (byte)RcvdReplyDataMode.UTableInput:
                         rseIndex = (byte)(slot - 1);
-                        rseMaxSlot = evmeniaXPDRSDX.GetModeSTableCount();
+                        rseMaxSlot = tpgeXPDRSDX.GetModeSTableCount();
                         break;
                 }
 
@@ -231,25 +231,25 @@ namespace PelsaDex
                 if (avgDelay <= 0)
                     avgJitter = 0;
 
-                RefreshControls(evmeniaTransponder, ((ushort)TransponderEvents.ReplyDelay).ToString(), avgDelay.ToString(), "", null);
-                RefreshControls(evmeniaTransponder, ((ushort)TransponderEvents.ReplyJitter).ToString(), avgJitter.ToString(), "", null);
+                RefreshControls(tpgeTransponder, ((ushort)TransponderEvents.ReplyDelay).ToString(), avgDelay.ToString(), "", null);
+                RefreshControls(tpgeTransponder, ((ushort)TransponderEvents.ReplyJitter).ToString(), avgJitter.ToString(), "", null);
 
                 if (avgDelay > 0)
                 {
-                    if (avgDelay > evmeniaXPDRSDX.MaxDelay)
-                        evmeniaXPDRSDX.MaxDelay = avgDelay;
-                    if (avgDelay < evmeniaXPDRSDX.MinDelay)
-                        evmeniaXPDRSDX.MinDelay = avgDelay;
+                    if (avgDelay > tpgeXPDRSDX.MaxDelay)
+                        tpgeXPDRSDX.MaxDelay = avgDelay;
+                    if (avgDelay < tpgeXPDRSDX.MinDelay)
+                        tpgeXPDRSDX.MinDelay = avgDelay;
 
-                    evmeniaXPDRSDX.ModeMaxMinDelay[new List<byte> { (byte)eModeSType.Mode_S_UF24_BIN_UDS, (byte)eModeSType.Mode_S_DF16_BIN_ES, (byte)eModeSType.Mode_S_DF17_BIN_ES1090 }.Contains(type) ? 1 : 0][1] = evmeniaXPDRSDX.MaxDelay;
-                    evmeniaXPDRSDX.ModeMaxMinDelay[new List<byte> { (byte)eModeSType.Mode_S_UF24_BIN_UDS, (byte)eModeSType.Mode_S_DF16_BIN_ES, (byte)eModeSType.Mode_S_DF17_BIN_ES1090 }.Contains(type) ? 1 : 0][0] = evmeniaXPDRSDX.MinDelay;
+                    tpgeXPDRSDX.ModeMaxMinDelay[new List<byte> { (byte)eModeSType.Mode_S_UF24_BIN_UDS, (byte)eModeSType.Mode_S_DF16_BIN_ES, (byte)eModeSType.Mode_S_DF17_BIN_ES1090 }.Contains(type) ? 1 : 0][1] = tpgeXPDRSDX.MaxDelay;
+                    tpgeXPDRSDX.ModeMaxMinDelay[new List<byte> { (byte)eModeSType.Mode_S_UF24_BIN_UDS, (byte)eModeSType.Mode_S_DF16_BIN_ES, (byte)eModeSType.Mode_S_DF17_BIN_ES1090 }.Contains(type) ? 1 : 0][0] = tpgeXPDRSDX.MinDelay;
                 }
                 if (avgJitter > 0)
                 {
-                    if (avgJitter > evmeniaXPDRSDX.MaxJitter)
-                        evmeniaXPDRSDX.MaxJitter = avgJitter;
-                    if (avgJitter < evmeniaXPDRSDX.MinJitter)
-                        evmeniaXPDRSDX.MinJitter = avgJitter;
+                    if (avgJitter > tpgeXPDRSDX.MaxJitter)
+                        tpgeXPDRSDX.MaxJitter = avgJitter;
+                    if (avgJitter < tpgeXPDRSDX.MinJitter)
+                        tpgeXPDRSDX.MinJitter = avgJitter;
                 }
             }
             catch (Exception e)
@@ -265,7 +265,7 @@ namespace PelsaDex
             {
                 DataTable dt = myContainer.GetRcvdReplySquitters();
 
-                RefreshControls(evmeniaTransponder, ((ushort)TransponderEvents.LastRcvdReplyFrame).ToString(), null, "", dt);
+                RefreshControls(tpgeTransponder, ((ushort)TransponderEvents.LastRcvdReplyFrame).ToString(), null, "", dt);
             }
             catch (Exception e)
             {
@@ -289,7 +289,7 @@ namespace PelsaDex
                     case (byte)RcvdReplyDataMode.UTableInput:
                         int timeSlot;
                         byte[] squitterHex;
-                        myContainer.getReplyDataSlot(slot - 1, evmeniaXPDRSDX.dgdInterrTable.RowCount, out timeSlot, out squitterHex);
+                        myContainer.getReplyDataSlot(slot - 1, tpgeXPDRSDX.dgdInterrTable.RowCount, out timeSlot, out squitterHex);
                         var squitter = BitConverter.ToString(squitterHex).Replace("-", "");
                         // The hex is shown in full unless it starts with '0'. In that case only
                         // the last 14 hex digits (7 bytes) are kept. For example,
@@ -297,10 +297,10 @@ namespace PelsaDex
                         // gives "". A value shorter than 14 digits that starts with '0' would
                         // throw and be swallowed by the catch.
                         squitter = squitter.Length > 0 ? (squitter.Substring(0, 1).CompareTo("0") == 0 ? squitter.Substring(squitter.Length - 14) : squitter) : "";
-                        RefreshControls(evmeniaTransponder, ((ushort)TransponderEvents.LastRcvdReplyFrameByUTable).ToString(), squitter, "", dt);
+                        RefreshControls(tpgeTransponder, ((ushort)TransponderEvents.LastRcvdReplyFrameByUTable).ToString(), squitter, "", dt);
                         break;
                     default:
-                        RefreshControls(evmeniaTransponder, ((ushort)TransponderEvents.LastRcvdReplyFrame).ToString(), null, "", dt);
+                        RefreshControls(tpgeTransponder, ((ushort)TransponderEvents.LastRcvdReplyFrame).ToString(), null, "", dt);
                         break;
                 }
             }
@@ -316,7 +316,7 @@ namespace PelsaDex
             {
                 DataTable dt = myContainer.GeCountByIntReply();
 
-                RefreshControls(evmeniaTransponder, ((ushort)TransponderEvents.CountByType).ToString(), null, "", dt);
+                RefreshControls(tpgeTransponder, ((ushort)TransponderEvents.CountByType).ToString(), null, "", dt);
             }
             catch (Exception e)
             {
@@ -330,7 +330,7 @@ namespace PelsaDex
             {
                 DataTable dt = myContainer.GetRcvdReplySquitters();
 
-                RefreshControls(evmeniaTransponder, ((ushort)TransponderEvents.LastRcvdReplyFrameDB).ToString(), null, "", dt);
+                RefreshControls(tpgeTransponder, ((ushort)TransponderEvents.LastRcvdReplyFrameDB).ToString(), null, "", dt);
             }
             catch (Exception e)
             {
@@ -346,7 +346,7 @@ namespace PelsaDex
                 DataTable Itable;
                 Itable = myContainer.GetRcvdReplySquitters();
 
-                RefreshControls(evmeniaTransponder, ((ushort)TransponderEvents.LastRcvdReplyFrameITable).ToString(), null, "", Itable);
+                RefreshControls(tpgeTransponder, ((ushort)TransponderEvents.LastRcvdReplyFrameITable).ToString(), null, "", Itable);
             }
             catch (Exception e)
             {

@@ -547,12 +547,12 @@ namespace PelsaDex
                     // A missing or unparsable repeat or no-limit flag counts as true.
                     // Repeat-forever forces 1 frame sent and 0 missed, no-limit forces a count of
                     // 0, and an unparsable period defaults to 100.
-                    bool repeatforever = bool.TryParse(evmeniaXPDRSDX.dataSetSDX.Tables[15].Rows[0][2].ToString(), out pass) ? pass : true;
-                    bool dontlimit = bool.TryParse(evmeniaXPDRSDX.dataSetSDX.Tables[15].Rows[0][5].ToString(), out pass) ? pass : true;
-                    result = DoBlockTransmission(repeatforever ? (byte)1 : (byte.TryParse(evmeniaXPDRSDX.dataSetSDX.Tables[15].Rows[0][3].ToString(), out baux) ? baux : (byte)1),
-                                                repeatforever ? (byte)0 : (byte.TryParse(evmeniaXPDRSDX.dataSetSDX.Tables[15].Rows[0][4].ToString(), out baux) ? baux : (byte)0),
-                                                (int.TryParse(evmeniaXPDRSDX.dataSetSDX.Tables[15].Rows[0][0].ToString(), out aux) ? aux : 100),
-                                                dontlimit ? (ushort)0 : (ushort.TryParse(evmeniaXPDRSDX.dataSetSDX.Tables[15].Rows[0][6].ToString(), out usaux) ? usaux : (ushort)1), evmeniaXPDRSDX.dgdBlockTx);
+                    bool repeatforever = bool.TryParse(tpgeXPDRSDX.dataSetSDX.Tables[15].Rows[0][2].ToString(), out pass) ? pass : true;
+                    bool dontlimit = bool.TryParse(tpgeXPDRSDX.dataSetSDX.Tables[15].Rows[0][5].ToString(), out pass) ? pass : true;
+                    result = DoBlockTransmission(repeatforever ? (byte)1 : (byte.TryParse(tpgeXPDRSDX.dataSetSDX.Tables[15].Rows[0][3].ToString(), out baux) ? baux : (byte)1),
+                                                repeatforever ? (byte)0 : (byte.TryParse(tpgeXPDRSDX.dataSetSDX.Tables[15].Rows[0][4].ToString(), out baux) ? baux : (byte)0),
+                                                (int.TryParse(tpgeXPDRSDX.dataSetSDX.Tables[15].Rows[0][0].ToString(), out aux) ? aux : 100),
+                                                dontlimit ? (ushort)0 : (ushort.TryParse(tpgeXPDRSDX.dataSetSDX.Tables[15].Rows[0][6].ToString(), out usaux) ? usaux : (ushort)1), tpgeXPDRSDX.dgdBlockTx);
                     break;
                 default:
                     SetTransmissionMode(7);
@@ -591,7 +591,7 @@ namespace PelsaDex
             // Sending starts only when the page for the running scenario exists. DO-181D needs no
             // page check.
             if ((scenarioRunning == eScenarioType.TCAS && tcasmainScreen != null) ||
-                scenarioRunning == eScenarioType.DO181D || ((scenarioRunning == eScenarioType.XPDRS || scenarioRunning == eScenarioType.Squitters) && evmeniaTransponder != null))
+                scenarioRunning == eScenarioType.DO181D || ((scenarioRunning == eScenarioType.XPDRS || scenarioRunning == eScenarioType.Squitters) && tpgeTransponder != null))
             {
                 SetTARAStandByProgressBar("Sending data ...", true);
                 backTxBlockSendData.RunWorkerAsync();

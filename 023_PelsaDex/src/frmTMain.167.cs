@@ -344,7 +344,7 @@ namespace PelsaDex
         private void BeginXPDRSyncTo(byte mode)
         {
 
-            if (evmeniaXPDRSDX != null)
+            if (tpgeXPDRSDX != null)
             {
                 backXPDRSyncTo.RunWorkerAsync(mode);
             }
@@ -369,14 +369,14 @@ namespace PelsaDex
 
             short mycontrol = (short)eControlType.DBUpdate;
 
-            this.RefreshControls(evmeniaTransponder, mycontrol.ToString(), ((byte)e.Argument).ToString(), "", null);
+            this.RefreshControls(tpgeTransponder, mycontrol.ToString(), ((byte)e.Argument).ToString(), "", null);
 
             // The stopwatch must be reset before it starts, or time left over from an earlier sync
             // would shorten this timeout.
             StartStandBy.Reset();
             StartStandBy.Start();
 
-            while ((!double.TryParse(evmeniaXPDRSDX.GetReplyJitter(), out XPDRJitter) || (double.TryParse(evmeniaXPDRSDX.GetReplyJitter(), out XPDRJitter) && (double)XPDRJitter == 0D)) && StartStandBy.ElapsedMilliseconds <= evmeniaXPDRSDX.S1403TIMEOUT)
+            while ((!double.TryParse(tpgeXPDRSDX.GetReplyJitter(), out XPDRJitter) || (double.TryParse(tpgeXPDRSDX.GetReplyJitter(), out XPDRJitter) && (double)XPDRJitter == 0D)) && StartStandBy.ElapsedMilliseconds <= tpgeXPDRSDX.S1403TIMEOUT)
             {
                 Thread.Sleep(10);
             }

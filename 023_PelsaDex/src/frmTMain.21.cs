@@ -231,8 +231,8 @@ namespace PelsaDex
         {
             int idx = 0;
             string sdata = Encoding.ASCII.GetString(data, 0, data.Length);
-            if (evmeniaXPDRSDX != null && int.TryParse(sdata, out idx))
-                evmeniaXPDRSDX.cboTestMode.SelectedIndex = idx;
+            if (tpgeXPDRSDX != null && int.TryParse(sdata, out idx))
+                tpgeXPDRSDX.cboTestMode.SelectedIndex = idx;
             doScenarioMember.Set();
         }
         
@@ -240,13 +240,13 @@ namespace PelsaDex
 
         {
             sourceACT = source;
-            if (evmeniaXPDRSDX != null)
+            if (tpgeXPDRSDX != null)
             {
                 if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
                 {
                     if (!IsScenarioRunning || scenarioRunning != TPGEUtilities.eScenarioType.XPDR)
                     {
-                        evmeniaXPDRSDX.chkStartStop.Checked = true;
+                        tpgeXPDRSDX.chkStartStop.Checked = true;
                     }
                     else
                     {
@@ -277,7 +277,7 @@ namespace PelsaDex
         }
         private void XPDR_StopTest()
         {
-            if (evmeniaXPDRSDX != null) evmeniaXPDRSDX.chkStartStop.Checked = false;
+            if (tpgeXPDRSDX != null) tpgeXPDRSDX.chkStartStop.Checked = false;
             doScenarioMember.Set();
         }
         private void XPDR_LoadTest(byte source, byte[] data)
@@ -295,11 +295,11 @@ namespace PelsaDex
             }
             string strAppPath = System.Windows.Forms.Application.StartupPath + "\\Scripts\\XPDR Tests\\" + fileLoad;
             bool success = false;
-            if (evmeniaXPDRSDX != null && collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
+            if (tpgeXPDRSDX != null && collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
             {
                 strAppPath = System.Windows.Forms.Application.StartupPath + "\\Scripts\\XPDR Tests\\" + fileLoad;
                 success = DoLoadXPDRSDX(strAppPath);
-                if (evmeniaXPDRSDX.cboTestMode.SelectedIndex == (int)eXPDRTestMode.XPDRBLOCK) UpdateXPDRBlockTxFromXPDRSDX(); // if testmode is Transmitter block, need to update block to display recently loaded data
+                if (tpgeXPDRSDX.cboTestMode.SelectedIndex == (int)eXPDRTestMode.XPDRBLOCK) UpdateXPDRBlockTxFromXPDRSDX(); // if testmode is Transmitter block, need to update block to display recently loaded data
                 RefreshSplitCollectionButtonOptionsInPages(true);
             }
 
@@ -321,7 +321,7 @@ namespace PelsaDex
                 if (xarr.Length>2 && xarr[xarr.Length-1].ToUpper().CompareTo(defaultExtension.Substring(1).ToUpper())!=0) fileSave += defaultExtension;
             }
             string strAppPath = System.Windows.Forms.Application.StartupPath + "\\Scripts\\XPDR Tests\\" + fileSave;
-            if (evmeniaXPDRSDX != null && collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
+            if (tpgeXPDRSDX != null && collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
             {
                 strAppPath = System.Windows.Forms.Application.StartupPath + "\\Scripts\\XPDR Tests\\" + fileSave;
                 DoSaveXPDRSDX(strAppPath);
@@ -330,23 +330,23 @@ namespace PelsaDex
         }
         private void XPDR_ResetTest()
         {
-            if (mytools.IsXPDRInclude(TxReleaseNumber, TTG7000ProductKey) && evmeniaXPDRSDX != null && collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
+            if (mytools.IsXPDRInclude(TxReleaseNumber, TTG7000ProductKey) && tpgeXPDRSDX != null && collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
             {
-                evmeniaXPDRSDX.SetResetControl();
+                tpgeXPDRSDX.SetResetControl();
             }
             doScenarioMember.Set();
         }
         private void XPDR_RestoreSyncTo()
         {
-            if (evmeniaXPDRSDX != null && collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
+            if (tpgeXPDRSDX != null && collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
             {
-                evmeniaXPDRSDX.restoresyncSlot = evmeniaXPDRSDX.syncSlot;
+                tpgeXPDRSDX.restoresyncSlot = tpgeXPDRSDX.syncSlot;
             }
             doScenarioMember.Set();
         }
         private void XPDR_SetSyncTo(byte mode)
         {
-            if (evmeniaXPDRSDX != null)
+            if (tpgeXPDRSDX != null)
             {
                 if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
                 {

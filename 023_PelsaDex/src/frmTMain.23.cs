@@ -53,7 +53,7 @@ namespace PelsaDex
 
             // Nothing is decoded, and no reply is sent, unless at least one instrument view
             // exists. The doScenarioMember signal at the end still runs in that case.
-            if (evmeniaXPDRTx != null || evmeniaXPDRSDX != null)
+            if (tpgeXPDRTx != null || tpgeXPDRSDX != null)
             {
 
                 // The whole buffer is decoded, so trailing bytes end up in the last comma field.
@@ -85,7 +85,7 @@ namespace PelsaDex
                             // The view builds the reply text itself. Formatting and the
                             // unavailable marker for this value come from GetPReply, not from this
                             // method.
-                            sReply = evmeniaXPDRSDX.GetPReply();
+                            sReply = tpgeXPDRSDX.GetPReply();
                             FromUIToKernel.XPDR_Queries(source, sReply);
                         }
                         break;
@@ -93,7 +93,7 @@ namespace PelsaDex
                     case (byte)TransponderTestScreenCodes.GetReplyDelay:
                         if (collectionMenus[(int)currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
                         {
-                            sReply = evmeniaXPDRSDX.GetReplyDelay();
+                            sReply = tpgeXPDRSDX.GetReplyDelay();
                             FromUIToKernel.XPDR_Queries(source, sReply);
                         }
                         break;
@@ -101,11 +101,11 @@ namespace PelsaDex
                     // current or the view is absent. It reports the interrogation type from the
                     // view's test-mode and interrogation-type selections.
                     case (byte)TransponderTestScreenCodes.GetInterrType:
-                        if (collectionMenus[(int)currentMenu].ToString().CompareTo("Transponder Test Menu") == 0 && evmeniaXPDRSDX != null)
+                        if (collectionMenus[(int)currentMenu].ToString().CompareTo("Transponder Test Menu") == 0 && tpgeXPDRSDX != null)
                         {
                             // The mapping goes by combo SelectedIndex. The order of items in
                             // cboTestMode must therefore match the InterrogationType enum values.
-                            switch (evmeniaXPDRSDX.cboTestMode.SelectedIndex)
+                            switch (tpgeXPDRSDX.cboTestMode.SelectedIndex)
                             {
                                 // SSR testing and sensitivity share one mapping, keyed on the
                                 // selected uplink format of the second combo.
@@ -114,7 +114,7 @@ namespace PelsaDex
                                     // cboInterrType item order must likewise match ModeAssignment.
                                     // An index with no case here, including -1 when nothing is
                                     // selected, leaves sReply empty rather than "#".
-                                    switch (evmeniaXPDRSDX.cboInterrType.SelectedIndex)
+                                    switch (tpgeXPDRSDX.cboInterrType.SelectedIndex)
                                     {
                                         // Reply strings are the kernel's mnemonics for each
                                         // assignment, so the kernel must accept exactly these
@@ -174,7 +174,7 @@ namespace PelsaDex
                     case (byte)TransponderTestScreenCodes.GetAltitudeReply:
                         if (collectionMenus[(int)currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
                         {
-                            sReply = evmeniaXPDRSDX.GetAltitudeReply();
+                            sReply = tpgeXPDRSDX.GetAltitudeReply();
                             FromUIToKernel.XPDR_Queries(source, sReply);
                         }
                         break;
@@ -182,7 +182,7 @@ namespace PelsaDex
                     case (byte)TransponderTestScreenCodes.GetModeACodeReply:
                         if (collectionMenus[(int)currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
                         {
-                            sReply = evmeniaXPDRSDX.GetModeACodeReply();
+                            sReply = tpgeXPDRSDX.GetModeACodeReply();
                             FromUIToKernel.XPDR_Queries(source, sReply);
                         }
                         break;
@@ -190,7 +190,7 @@ namespace PelsaDex
                     case (byte)TransponderTestScreenCodes.GetJitter:
                         if (collectionMenus[(int)currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
                         {
-                            sReply = evmeniaXPDRSDX.GetReplyJitter();
+                            sReply = tpgeXPDRSDX.GetReplyJitter();
                             FromUIToKernel.XPDR_Queries(source, sReply);
                         }
                         break;
@@ -198,7 +198,7 @@ namespace PelsaDex
                     case (byte)TransponderTestScreenCodes.GetInterrNum:
                         if (collectionMenus[(int)currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
                         {
-                            sReply = evmeniaXPDRSDX.GetNInterr();
+                            sReply = tpgeXPDRSDX.GetNInterr();
                             FromUIToKernel.XPDR_Queries(source, sReply);
                         }
                         break;
@@ -207,70 +207,70 @@ namespace PelsaDex
                     // decimal, for example 2.35 becomes "2.4" (rounded by the format,
                     // culture-dependent separator).
                     case (byte)TransponderTestScreenCodes.GetCableTop:
-                        if (evmeniaXPDRSDX != null)
-                            sReply = evmeniaXPDRSDX.numCabLoss.Value.ToString("f1");
+                        if (tpgeXPDRSDX != null)
+                            sReply = tpgeXPDRSDX.numCabLoss.Value.ToString("f1");
                         else sReply = "#";
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     // The bottom cable loss uses the same one-decimal format as the top.
                     case (byte)TransponderTestScreenCodes.GetCableBottom:
-                        if (evmeniaXPDRSDX != null)
-                            sReply = evmeniaXPDRSDX.numCabLossBot.Value.ToString("f1");
+                        if (tpgeXPDRSDX != null)
+                            sReply = tpgeXPDRSDX.numCabLossBot.Value.ToString("f1");
                         else sReply = "#";
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     // Frequency uses two decimals, for example 1030 becomes "1030.00".
                     case (byte)TransponderTestScreenCodes.GetFrequency:
-                        if (evmeniaXPDRSDX != null)
-                            sReply = evmeniaXPDRSDX.numFreq.Value.ToString("f2");
+                        if (tpgeXPDRSDX != null)
+                            sReply = tpgeXPDRSDX.numFreq.Value.ToString("f2");
                         else sReply = "#";
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     // Power uses one decimal.
                     case (byte)TransponderTestScreenCodes.GetPower:
-                        if (evmeniaXPDRSDX != null) sReply = evmeniaXPDRSDX.numPower.Value.ToString("f1");
+                        if (tpgeXPDRSDX != null) sReply = tpgeXPDRSDX.numPower.Value.ToString("f1");
                         else sReply = "#";
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     // The reply reflects the start/stop check box state, not whether output is
                     // actually present.
                     case (byte)TransponderTestScreenCodes.GetOnOff:
-                        if (evmeniaXPDRSDX != null)
-                            sReply = evmeniaXPDRSDX.chkStartStop.Checked ? "ON" : "OFF";
+                        if (tpgeXPDRSDX != null)
+                            sReply = tpgeXPDRSDX.chkStartStop.Checked ? "ON" : "OFF";
                         else sReply = "#";
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     // Suppression output state comes from its check box: "ON" or "OFF".
                     case (byte)TransponderTestScreenCodes.GetSuppressionOutInput:
-                        if (evmeniaXPDRSDX != null) sReply = evmeniaXPDRSDX.chkSuppressionOut.Checked ? "ON" : "OFF";
+                        if (tpgeXPDRSDX != null) sReply = tpgeXPDRSDX.chkSuppressionOut.Checked ? "ON" : "OFF";
                         else sReply = "#";
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     // Percent is rounded to a whole number, for example 12.6 becomes "13".
                     case (byte)TransponderTestScreenCodes.GetSuppressionPercent:
-                        if (evmeniaXPDRSDX != null) sReply = evmeniaXPDRSDX.numSuppresionPerc.Value.ToString("f0");
+                        if (tpgeXPDRSDX != null) sReply = tpgeXPDRSDX.numSuppresionPerc.Value.ToString("f0");
                         else sReply = "#";
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     // Replies with the raw combo index, so the kernel must decode it using the
                     // same item order. With no selection the reply is "-1".
                     case (byte)TransponderTestScreenCodes.GetTestMode:
-                        if (evmeniaXPDRSDX != null) sReply = evmeniaXPDRSDX.cboTestMode.SelectedIndex.ToString();
+                        if (tpgeXPDRSDX != null) sReply = tpgeXPDRSDX.cboTestMode.SelectedIndex.ToString();
                         else sReply = "#";
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     // Checked means the scope triggers on the interrogation, unchecked on the
                     // reply.
                     case (byte)TransponderTestScreenCodes.GetScopeTriggerSource:
-                        if (evmeniaXPDRSDX != null)
-                            sReply = evmeniaXPDRSDX.chkScopeTrigger.Checked ? "INTERR" : "REPLY";
+                        if (tpgeXPDRSDX != null)
+                            sReply = tpgeXPDRSDX.chkScopeTrigger.Checked ? "INTERR" : "REPLY";
                         else sReply = "#";
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     // The offset is rounded to a whole number.
                     case (byte)TransponderTestScreenCodes.GetTriggerOffset:
-                        if (evmeniaXPDRSDX != null)
-                            sReply = evmeniaXPDRSDX.numInterrTriggerOffset.Value.ToString("f0");
+                        if (tpgeXPDRSDX != null)
+                            sReply = tpgeXPDRSDX.numInterrTriggerOffset.Value.ToString("f0");
                         else sReply = "#";
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
@@ -283,9 +283,9 @@ namespace PelsaDex
                     // comma-joined, so the kernel splits them the same way. If bOk is false, the
                     // whole reply is "#", not a partial list.
                     case (byte)InterrogationPatternScreenCodes.GetAntPwrDevLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            List<double> antPwrLgt = evmeniaXPDRSDX.GetAntennaPowerDeviation(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, iModeACode, out bool bOk);
+                            List<double> antPwrLgt = tpgeXPDRSDX.GetAntennaPowerDeviation(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, iModeACode, out bool bOk);
                             // One decimal per element, for example { 0.04, -1.26 } becomes
                             // "0.0,-1.3".
                             sReply = bOk ? string.Join(",", antPwrLgt.ConvertAll(o => o.ToString("f1")).ToArray()) : "#";
@@ -296,9 +296,9 @@ namespace PelsaDex
                     // Same panels and index as the power deviation; times also have one decimal
                     // per element.
                     case (byte)InterrogationPatternScreenCodes.GetAntTimeDevLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            List<double> antTimeLgt = evmeniaXPDRSDX.GetAntennaTimeDeviation(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, iModeACode, out bool bOk);
+                            List<double> antTimeLgt = tpgeXPDRSDX.GetAntennaTimeDeviation(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, iModeACode, out bool bOk);
                             sReply = bOk ? string.Join(",", antTimeLgt.ConvertAll(o => o.ToString("f1")).ToArray()) : "#";
                         }
                         else sReply = "#";
@@ -306,9 +306,9 @@ namespace PelsaDex
                         break;
                     // The table data string is passed through unchanged when it is valid.
                     case (byte)InterrogationPatternScreenCodes.GetModeAPulseTableSelectLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            sReply = evmeniaXPDRSDX.GetTTGModeSTableData(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, out bool bOk);
+                            sReply = tpgeXPDRSDX.GetTTGModeSTableData(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, out bool bOk);
                             sReply = (bOk) ? sReply : "#";
                         }
                         else sReply = "#";
@@ -317,10 +317,10 @@ namespace PelsaDex
                     // Widths have three decimals each. WidthTypeSeq.All returns every pulse, while
                     // P1..P6 select one pulse type.
                     case (byte)InterrogationPatternScreenCodes.GetAllWidthsLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             // The same panels, with the width selector set to All.
-                            List<double> allWidths = evmeniaXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.All, out bool bOk);
+                            List<double> allWidths = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.All, out bool bOk);
                             sReply = (bOk) ? string.Join(",", allWidths.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                         }
                         else sReply = "#";
@@ -328,54 +328,54 @@ namespace PelsaDex
                         break;
                     // The single-pulse width queries differ only in the WidthTypeSeq selector.
                     case (byte)InterrogationPatternScreenCodes.GetP1WidthLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            List<double> p1Width = evmeniaXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.P1, out bool bOk);
+                            List<double> p1Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.P1, out bool bOk);
                             sReply = (bOk) ? string.Join(",", p1Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                         }
                         else sReply = "#";
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)InterrogationPatternScreenCodes.GetP2WidthLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            List<double> p2Width = evmeniaXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.P2, out bool bOk);
+                            List<double> p2Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.P2, out bool bOk);
                             sReply = (bOk) ? string.Join(",", p2Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                         }
                         else sReply = "#";
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)InterrogationPatternScreenCodes.GetfP3WidthLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            List<double> p3Width = evmeniaXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.P3, out bool bOk);
+                            List<double> p3Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.P3, out bool bOk);
                             sReply = (bOk) ? string.Join(",", p3Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                         }
                         else sReply = "#";
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)InterrogationPatternScreenCodes.GetP4WidthLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            List<double> p4Width = evmeniaXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.P4, out bool bOk);
+                            List<double> p4Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.P4, out bool bOk);
                             sReply = (bOk) ? string.Join(",", p4Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                         }
                         else sReply = "#";
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)InterrogationPatternScreenCodes.GetP5WidthLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            List<double> p5Width = evmeniaXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.P5, out bool bOk);
+                            List<double> p5Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.P5, out bool bOk);
                             sReply = (bOk) ? string.Join(",", p5Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                         }
                         else sReply = "#";
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)InterrogationPatternScreenCodes.GetP6WidthLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            List<double> p6Width = evmeniaXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.P6, out bool bOk);
+                            List<double> p6Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.P6, out bool bOk);
                             sReply = (bOk) ? string.Join(",", p6Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                         }
                         else sReply = "#";
@@ -384,54 +384,54 @@ namespace PelsaDex
                     // Amplitudes come back as strings and are joined as they are, without
                     // reformatting.
                     case (byte)InterrogationPatternScreenCodes.GetP1AmplitudeLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            List<string> p1Amplitude = evmeniaXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.P1, out bool bOk);
+                            List<string> p1Amplitude = tpgeXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.P1, out bool bOk);
                             sReply = (bOk) ? string.Join(",", p1Amplitude.ToArray()) : "#";
                         }
                         else sReply = "#";
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)InterrogationPatternScreenCodes.GetP2AmplitudeLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            List<string> p2Amplitude = evmeniaXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.P2, out bool bOk);
+                            List<string> p2Amplitude = tpgeXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.P2, out bool bOk);
                             sReply = (bOk) ? string.Join(",", p2Amplitude.ToArray()) : "#";
                         }
                         else sReply = "#";
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)InterrogationPatternScreenCodes.GetP3AmplitudeLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            List<string> p3Amplitude = evmeniaXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.P3, out bool bOk);
+                            List<string> p3Amplitude = tpgeXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.P3, out bool bOk);
                             sReply = (bOk) ? string.Join(",", p3Amplitude.ToArray()) : "#";
                         }
                         else sReply = "#";
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)InterrogationPatternScreenCodes.GetP4AmplitudeLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            List<string> p4Amplitude = evmeniaXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.P4, out bool bOk);
+                            List<string> p4Amplitude = tpgeXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.P4, out bool bOk);
                             sReply = (bOk) ? string.Join(",", p4Amplitude.ToArray()) : "#";
                         }
                         else sReply = "#";
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)InterrogationPatternScreenCodes.GetP5AmplitudeLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            List<string> p5Amplitude = evmeniaXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.P5, out bool bOk);
+                            List<string> p5Amplitude = tpgeXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.P5, out bool bOk);
                             sReply = (bOk) ? string.Join(",", p5Amplitude.ToArray()) : "#";
                         }
                         else sReply = "#";
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)InterrogationPatternScreenCodes.GetP6AmplitudeLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            List<string> p6Amplitude = evmeniaXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.P6, out bool bOk);
+                            List<string> p6Amplitude = tpgeXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.P6, out bool bOk);
                             sReply = (bOk) ? string.Join(",", p6Amplitude.ToArray()) : "#";
                         }
                         else sReply = "#";
@@ -440,36 +440,36 @@ namespace PelsaDex
                     // Spacings are measured relative to P1 and have three decimals, for example
                     // 2.0 becomes "2.000".
                     case (byte)InterrogationPatternScreenCodes.GetP2ToP1TimeLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            List<double> p2ToP1 = evmeniaXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)SpacingTypeSeq.P2P1, out bool bOk);
+                            List<double> p2ToP1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)SpacingTypeSeq.P2P1, out bool bOk);
                             sReply = (bOk) ? string.Join(",", p2ToP1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                         }
                         else sReply = "#";
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)InterrogationPatternScreenCodes.GetP3ToP1TimeLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            List<double> p3ToP1 = evmeniaXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)SpacingTypeSeq.P3P1, out bool bOk);
+                            List<double> p3ToP1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)SpacingTypeSeq.P3P1, out bool bOk);
                             sReply = (bOk) ? string.Join(",", p3ToP1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                         }
                         else sReply = "#";
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)InterrogationPatternScreenCodes.GetP4ToP1TimeLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            List<double> p4ToP1 = evmeniaXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)SpacingTypeSeq.P4P1, out bool bOk);
+                            List<double> p4ToP1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)SpacingTypeSeq.P4P1, out bool bOk);
                             sReply = (bOk) ? string.Join(",", p4ToP1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                         }
                         else sReply = "#";
                         FromUIToKernel.XPDR_Queries(source, sReply);
                                                                             break;
                     case (byte)InterrogationPatternScreenCodes.GetP5ToP1TimeLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            List<double> p5ToP1 = evmeniaXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)SpacingTypeSeq.P5P1, out bool bOk);
+                            List<double> p5ToP1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)SpacingTypeSeq.P5P1, out bool bOk);
                             sReply = (bOk) ? string.Join(",", p5ToP1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                         }
                         else sReply = "#";
@@ -477,9 +477,9 @@ namespace PelsaDex
                         break;
                     // This code reads the P6-to-P1 spacing selector.
                     case (byte)InterrogationPatternScreenCodes.GetP5ToP1TimeRight:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            List<double> p6ToP1 = evmeniaXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)SpacingTypeSeq.P6P1, out bool bOk);
+                            List<double> p6ToP1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)SpacingTypeSeq.P6P1, out bool bOk);
                             sReply = (bOk) ? string.Join(",", p6ToP1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                         }
                         else sReply = "#";
@@ -487,9 +487,9 @@ namespace PelsaDex
                         break;
                     // Spacing of SPR relative to P1, in the same format as the other spacings.
                     case (byte)InterrogationPatternScreenCodes.GetSPRToP1TimeLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            List<double> sprToP1 = evmeniaXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)SpacingTypeSeq.SPRP1, out bool bOk);
+                            List<double> sprToP1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)SpacingTypeSeq.SPRP1, out bool bOk);
                             sReply = (bOk) ? string.Join(",", sprToP1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                         }
                         else sReply = "#";
@@ -497,9 +497,9 @@ namespace PelsaDex
                         break;
                     // PRF is an int here; "f0" prints it without decimals.
                     case (byte)InterrogationPatternScreenCodes.GetPRFLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            int prf = evmeniaXPDRSDX.GetPRF(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, out bool bOk);
+                            int prf = tpgeXPDRSDX.GetPRF(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, out bool bOk);
                             sReply = bOk ? prf.ToString("f0") : "#";
                         }
                         else sReply = "#";
@@ -507,9 +507,9 @@ namespace PelsaDex
                         break;
                     // A single pulse-width value with three decimals.
                     case (byte)InterrogationPatternScreenCodes.GetX:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            double x = evmeniaXPDRSDX.GetPulseWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, out bool bOk);
+                            double x = tpgeXPDRSDX.GetPulseWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, out bool bOk);
                             sReply = bOk ? x.ToString("f3") : "#";
                         }
                         else sReply = "#";
@@ -517,9 +517,9 @@ namespace PelsaDex
                         break;
                     // A sync flag maps to "ON"/"OFF", or "#" when it cannot be read.
                     case (byte)InterrogationPatternScreenCodes.GetSyncLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            bool sync = evmeniaXPDRSDX.GetPulseSync(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, out bool bOk);
+                            bool sync = tpgeXPDRSDX.GetPulseSync(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, out bool bOk);
                             sReply = (bOk) ? (sync ? "ON" : "OFF") : "#";
                         }
                         else sReply = "#";
@@ -527,9 +527,9 @@ namespace PelsaDex
                         break;
                     // One ON/OFF entry per element of the returned list, comma-joined.
                     case (byte)InterrogationPatternScreenCodes.GetSLS:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            List<bool> pSLS = evmeniaXPDRSDX.GetPulseSLS(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, out bool bOk);
+                            List<bool> pSLS = tpgeXPDRSDX.GetPulseSLS(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, out bool bOk);
                             sReply = (bOk) ? string.Join(",", pSLS.ConvertAll(o => o ? "ON" : "OFF").ToArray()) : "#";
                         }
                         else sReply = "#";
@@ -543,24 +543,24 @@ namespace PelsaDex
                     // With no view it does nothing. The doScenarioMember signal still runs
                     // afterwards.
                     case (byte)InterrogationPatternScreenCodes.ResetCounts:
-                        if (evmeniaXPDRSDX == null) break;
-                        evmeniaXPDRSDX.InitializeIntRplCnts();
+                        if (tpgeXPDRSDX == null) break;
+                        tpgeXPDRSDX.InitializeIntRplCnts();
                         break;
                     // Interference queries address the Right, Left and Top panels together, and
                     // take no index argument.
                     case (byte)InterrogationPatternScreenCodes.GetInterrP1Position:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            double p1Position = evmeniaXPDRSDX.GetInterferencePosition(new List<byte>() { (byte)InterrPanelType.Right, (byte)InterrPanelType.Left, (byte)InterrPanelType.Top }, out bool bOk);
+                            double p1Position = tpgeXPDRSDX.GetInterferencePosition(new List<byte>() { (byte)InterrPanelType.Right, (byte)InterrPanelType.Left, (byte)InterrPanelType.Top }, out bool bOk);
                             sReply = (bOk) ? p1Position.ToString("f3") : "#";
                         }
                         else sReply = "#";
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)InterrogationPatternScreenCodes.GetInterrP1P2OnOff:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            bool flag = evmeniaXPDRSDX.GetInterferenceOnOff(new List<byte>() { (byte)InterrPanelType.Right, (byte)InterrPanelType.Left, (byte)InterrPanelType.Top }, out bool bOk);
+                            bool flag = tpgeXPDRSDX.GetInterferenceOnOff(new List<byte>() { (byte)InterrPanelType.Right, (byte)InterrPanelType.Left, (byte)InterrPanelType.Top }, out bool bOk);
                             sReply = (bOk) ? (flag ? "ON" : "OFF") : "#";
                         }
                         else sReply = "#";
@@ -570,34 +570,34 @@ namespace PelsaDex
                     // of the other flags. A case-sensitive kernel parser sees a different token.
                     // No bOk is checked here.
                     case (byte)InterrogationPatternScreenCodes.GetInterrStateP2:
-                        if (evmeniaXPDRSDX != null)
-                            sReply = evmeniaXPDRSDX.GetInterferenceP2State() ? "On" : "Off";
+                        if (tpgeXPDRSDX != null)
+                            sReply = tpgeXPDRSDX.GetInterferenceP2State() ? "On" : "Off";
                         else sReply = "#";
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     // P1-to-P2 spacing of the interference pattern, with three decimals.
                     case (byte)InterrogationPatternScreenCodes.GetInterrP1P2Time:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            double p2Spacing = evmeniaXPDRSDX.GetInterferenceP2Spacing(new List<byte>() { (byte)InterrPanelType.Right, (byte)InterrPanelType.Left, (byte)InterrPanelType.Top }, out bool bOk);
+                            double p2Spacing = tpgeXPDRSDX.GetInterferenceP2Spacing(new List<byte>() { (byte)InterrPanelType.Right, (byte)InterrPanelType.Left, (byte)InterrPanelType.Top }, out bool bOk);
                             sReply = (bOk) ? p2Spacing.ToString("f3") : "#";
                         }
                         else sReply = "#";
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)InterrogationPatternScreenCodes.GetInterrP1Width:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            double p1Width = evmeniaXPDRSDX.GetInterferenceP1Width(new List<byte>() { (byte)InterrPanelType.Right, (byte)InterrPanelType.Left, (byte)InterrPanelType.Top }, out bool bOk);
+                            double p1Width = tpgeXPDRSDX.GetInterferenceP1Width(new List<byte>() { (byte)InterrPanelType.Right, (byte)InterrPanelType.Left, (byte)InterrPanelType.Top }, out bool bOk);
                             sReply = (bOk) ? p1Width.ToString("f3") : "#";
                         }
                         else sReply = "#";
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)InterrogationPatternScreenCodes.GetInterrP2Width:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            double p2Width = evmeniaXPDRSDX.GetInterferenceP2Width(new List<byte>() { (byte)InterrPanelType.Right, (byte)InterrPanelType.Left, (byte)InterrPanelType.Top }, out bool bOk);
+                            double p2Width = tpgeXPDRSDX.GetInterferenceP2Width(new List<byte>() { (byte)InterrPanelType.Right, (byte)InterrPanelType.Left, (byte)InterrPanelType.Top }, out bool bOk);
                             sReply = (bOk) ? p2Width.ToString("f3") : "#";
                         }
                         else sReply = "#";
@@ -605,9 +605,9 @@ namespace PelsaDex
                         break;
                     // The amplitude string is passed through unchanged when bOk is true.
                     case (byte)InterrogationPatternScreenCodes.GetInterrP1P2Ampl:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            string amplitude = evmeniaXPDRSDX.GetInterferenceAmplitude(new List<byte>() { (byte)InterrPanelType.Right, (byte)InterrPanelType.Left, (byte)InterrPanelType.Top }, out bool bOk);
+                            string amplitude = tpgeXPDRSDX.GetInterferenceAmplitude(new List<byte>() { (byte)InterrPanelType.Right, (byte)InterrPanelType.Left, (byte)InterrPanelType.Top }, out bool bOk);
                             sReply = (bOk) ? amplitude : "#";
                         }
                         else sReply = "#";
@@ -619,18 +619,18 @@ namespace PelsaDex
 
                     // Block interrogation queries address the Pos3 panel only.
                     case (byte)BlockInterrogationScreenCodes.GetBlockHit:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            short hit = evmeniaXPDRSDX.GetBlockHit(new List<byte>() { (byte)InterrPanelType.Pos3 }, out bool bOk);
+                            short hit = tpgeXPDRSDX.GetBlockHit(new List<byte>() { (byte)InterrPanelType.Pos3 }, out bool bOk);
                             sReply = bOk ? hit.ToString() : "#";
                         }
                         else sReply = "#";
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)BlockInterrogationScreenCodes.GetBlockMiss:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            short miss = evmeniaXPDRSDX.GetBlockMiss(new List<byte>() { (byte)InterrPanelType.Pos3 }, out bool bOk);
+                            short miss = tpgeXPDRSDX.GetBlockMiss(new List<byte>() { (byte)InterrPanelType.Pos3 }, out bool bOk);
                             sReply = bOk ? miss.ToString() : "#";
                         }
                         else sReply = "#";
@@ -638,9 +638,9 @@ namespace PelsaDex
                         break;
                     // True reports "CONTINUOUS" and false reports "INTERRUPT".
                     case (byte)BlockInterrogationScreenCodes.GetBlockInterrOperationType:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            bool flag = evmeniaXPDRSDX.GetBlockMode(new List<byte>() { (byte)InterrPanelType.Pos3 }, out bool bOk);
+                            bool flag = tpgeXPDRSDX.GetBlockMode(new List<byte>() { (byte)InterrPanelType.Pos3 }, out bool bOk);
                             sReply = (bOk) ? (flag ? "CONTINUOUS" : "INTERRUPT") : "#";
                         }
                         else sReply = "#";
@@ -648,9 +648,9 @@ namespace PelsaDex
                         break;
                     // The frame period is rounded to a whole number.
                     case (byte)BlockInterrogationScreenCodes.GetFrame:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            double frame = evmeniaXPDRSDX.GetBlockFramePeriod(new List<byte>() { (byte)InterrPanelType.Pos3 }, out bool bOk);
+                            double frame = tpgeXPDRSDX.GetBlockFramePeriod(new List<byte>() { (byte)InterrPanelType.Pos3 }, out bool bOk);
                             sReply = bOk ? frame.ToString("f0") : "#";
                         }
                         else sReply = "#";
@@ -659,9 +659,9 @@ namespace PelsaDex
                     // The return value signals unlimited transmissions. numTrans is used only when
                     // that flag is false, so its value is ignored for "NO LIMIT".
                     case (byte)BlockInterrogationScreenCodes.GetBlockInterrNumTransmissions:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            bool noLimitTransmission = evmeniaXPDRSDX.GetBlockTransmissions(new List<byte>() { (byte)InterrPanelType.Pos3 }, out bool bOk, out ushort numTrans);
+                            bool noLimitTransmission = tpgeXPDRSDX.GetBlockTransmissions(new List<byte>() { (byte)InterrPanelType.Pos3 }, out bool bOk, out ushort numTrans);
                             if (bOk)
                                 sReply = noLimitTransmission ? "NO LIMIT" : numTrans.ToString();
                             else sReply = "#";
@@ -673,12 +673,12 @@ namespace PelsaDex
                     // non-numeric or out-of-range short gives "#". The index is passed as given,
                     // not shifted.
                     case (byte)BlockInterrogationScreenCodes.GetBlockInterrPhase:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
                                 // The phase is rounded to a whole number.
-                                double iPhase = evmeniaXPDRSDX.GetInterrPhase(iModeACode, (byte)InterrPanelType.Pos3, out bool bOk);
+                                double iPhase = tpgeXPDRSDX.GetInterrPhase(iModeACode, (byte)InterrPanelType.Pos3, out bool bOk);
                                 sReply = bOk ? iPhase.ToString("f0") : "#";
                             }
                             else sReply = "#";
@@ -687,11 +687,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)BlockInterrogationScreenCodes.GetBlockInterrPower:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                double dPower = evmeniaXPDRSDX.GetInterrPower(iModeACode, (byte)InterrPanelType.Pos3, out bool bOk);
+                                double dPower = tpgeXPDRSDX.GetInterrPower(iModeACode, (byte)InterrPanelType.Pos3, out bool bOk);
                                 sReply = bOk ? dPower.ToString("f1") : "#";
                             }
                             else sReply = "#";
@@ -702,11 +702,11 @@ namespace PelsaDex
                     // Time is printed with default formatting, so the number of decimals follows
                     // the value and the current culture.
                     case (byte)BlockInterrogationScreenCodes.GetBlkInterrTime:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                double iTime = evmeniaXPDRSDX.GetBlockInterrTime(iModeACode, new List<byte>() { (byte)InterrPanelType.Pos3 }, out bool bOk);
+                                double iTime = tpgeXPDRSDX.GetBlockInterrTime(iModeACode, new List<byte>() { (byte)InterrPanelType.Pos3 }, out bool bOk);
                                 sReply = bOk ? iTime.ToString() : "#";
                             }
                             else sReply = "#";
@@ -717,11 +717,11 @@ namespace PelsaDex
                     // The interrogation types are comma-joined integers, for example { 1, 4 }
                     // becomes "1,4".
                     case (byte)BlockInterrogationScreenCodes.GetBlkInterrType:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<int> iType = evmeniaXPDRSDX.GetBlockInterrType(iModeACode, new List<byte>() { (byte)InterrPanelType.Pos3 }, out bool bOk);
+                                List<int> iType = tpgeXPDRSDX.GetBlockInterrType(iModeACode, new List<byte>() { (byte)InterrPanelType.Pos3 }, out bool bOk);
                                 sReply = bOk ? string.Join(",", iType.ConvertAll(o => o.ToString()).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -730,11 +730,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)BlockInterrogationScreenCodes.GetBlockModeSTableData:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                string szData = evmeniaXPDRSDX.GetTTGModeSTableData(new List<byte>() { (byte)InterrPanelType.Pos3 }, iModeACode, out bool bOk);
+                                string szData = tpgeXPDRSDX.GetTTGModeSTableData(new List<byte>() { (byte)InterrPanelType.Pos3 }, iModeACode, out bool bOk);
                                 sReply = (bOk) ? szData : "#";
                             }
                             else sReply = "#";
@@ -744,9 +744,9 @@ namespace PelsaDex
                         break;
                     // Counts messages on Pos3; no index argument is needed.
                     case (byte)BlockInterrogationScreenCodes.GetBlockNumMessages:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            int iMessages = evmeniaXPDRSDX.GetBlockNumMessages(new List<byte>() { (byte)InterrPanelType.Pos3 }, out bool bOk);
+                            int iMessages = tpgeXPDRSDX.GetBlockNumMessages(new List<byte>() { (byte)InterrPanelType.Pos3 }, out bool bOk);
                             sReply = bOk ? iMessages.ToString() : "#";
                         }
                         else sReply = "#";
@@ -760,12 +760,12 @@ namespace PelsaDex
                     // is 1-based and is shifted to 0-based, so "…,1" reads entry 0. An index of 0
                     // becomes -1, and what the view does with that is up to it.
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetDblP1Freq:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
                                 // Frequency has one decimal.
-                                double frequency = evmeniaXPDRSDX.GetDoubleInterrFrequency(iModeACode - 1, new List<byte>() { (byte)InterrPanelType.Left }, out bool bOk);
+                                double frequency = tpgeXPDRSDX.GetDoubleInterrFrequency(iModeACode - 1, new List<byte>() { (byte)InterrPanelType.Left }, out bool bOk);
                                 sReply = bOk ? frequency.ToString("f1") : "#";
                             }
                             else sReply = "#";
@@ -775,9 +775,9 @@ namespace PelsaDex
                         break;
                     // Interlace settings belong to the panel as a whole and take no index.
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetDblInterlace:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            bool interlaceOn = evmeniaXPDRSDX.GetDoubleInterlace(new List<byte>() { (byte)InterrPanelType.Left }, out bool bOk);
+                            bool interlaceOn = tpgeXPDRSDX.GetDoubleInterlace(new List<byte>() { (byte)InterrPanelType.Left }, out bool bOk);
                             sReply = (bOk) ? (interlaceOn ? "ON" : "OFF") : "#";
                         }
                         else sReply = "#";
@@ -785,9 +785,9 @@ namespace PelsaDex
                         break;
                     // Default formatting: the decimals follow the value.
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetDblInterlaceRatio:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            double interlaceRatio = evmeniaXPDRSDX.GetDoubleInterlaceRatio(new List<byte>() { (byte)InterrPanelType.Left }, out bool bOk);
+                            double interlaceRatio = tpgeXPDRSDX.GetDoubleInterlaceRatio(new List<byte>() { (byte)InterrPanelType.Left }, out bool bOk);
                             sReply = (bOk) ? interlaceRatio.ToString() : "#";
                         }
                         else sReply = "#";
@@ -797,11 +797,11 @@ namespace PelsaDex
                     // iTableNumChannels. Either of those conditions sends "#". For example, with 4
                     // channels, type 2 gives "2" and type 4 gives "#".
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetModeAPulseTableSelectLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                int modeAPulseTable = evmeniaXPDRSDX.GetTTGModeSTableType(new List<byte>() { (byte)InterrPanelType.Left }, iModeACode - 1, out int iTableNumChannels, out bool bOk);
+                                int modeAPulseTable = tpgeXPDRSDX.GetTTGModeSTableType(new List<byte>() { (byte)InterrPanelType.Left }, iModeACode - 1, out int iTableNumChannels, out bool bOk);
                                 sReply = (bOk) ? (modeAPulseTable != iTableNumChannels && modeAPulseTable >= 0 ? modeAPulseTable.ToString() : "#") : "#";
                             }
                             else sReply = "#";
@@ -811,9 +811,9 @@ namespace PelsaDex
                         break;
                     // P1-to-P1 spacing of the double interrogation, with default formatting.
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetP1ToP1Spacing:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            double p1p1Spacing = evmeniaXPDRSDX.GetDoubleP1ToP1Spacing(new List<byte>() { (byte)InterrPanelType.Left }, out bool bOk);
+                            double p1p1Spacing = tpgeXPDRSDX.GetDoubleP1ToP1Spacing(new List<byte>() { (byte)InterrPanelType.Left }, out bool bOk);
                             sReply = (bOk) ? p1p1Spacing.ToString() : "#";
                         }
                         else sReply = "#";
@@ -822,9 +822,9 @@ namespace PelsaDex
                     // Only Lo, Hi and Vlo have tokens. Any other value read successfully still
                     // replies "#".
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetPowerMode:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            int iPower = evmeniaXPDRSDX.GetPowerMode(new List<byte>() { (byte)InterrPanelType.Left }, out bool bOk);
+                            int iPower = tpgeXPDRSDX.GetPowerMode(new List<byte>() { (byte)InterrPanelType.Left }, out bool bOk);
                             if (bOk)
                                 switch (iPower)
                                 {
@@ -841,11 +841,11 @@ namespace PelsaDex
                     // The power query shifts the 1-based index like the other enhanced cases and
                     // prints one decimal.
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetDblInterrPower:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                double power = evmeniaXPDRSDX.GetInterrPower((int)iModeACode - 1, (byte)InterrPanelType.Left, out bool bOk);
+                                double power = tpgeXPDRSDX.GetInterrPower((int)iModeACode - 1, (byte)InterrPanelType.Left, out bool bOk);
                                 sReply = bOk ? power.ToString("f1") : "#";
                             }
                             else sReply = "#";
@@ -856,11 +856,11 @@ namespace PelsaDex
                     // Per-pulse widths and amplitudes for the Left panel follow the same pattern
                     // as the pattern screen, but with the shifted index from the command.
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetP1WidthLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p1Width = evmeniaXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)WidthTypeSeq.P1, out bool bOk);
+                                List<double> p1Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)WidthTypeSeq.P1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p1Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -869,11 +869,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetP2WidthLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p2Width = evmeniaXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)WidthTypeSeq.P2, out bool bOk);
+                                List<double> p2Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)WidthTypeSeq.P2, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p2Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -882,11 +882,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetP3WidthLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p3Width = evmeniaXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)WidthTypeSeq.P3, out bool bOk);
+                                List<double> p3Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)WidthTypeSeq.P3, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p3Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -895,11 +895,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetP4WidthLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p4Width = evmeniaXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)WidthTypeSeq.P4, out bool bOk);
+                                List<double> p4Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)WidthTypeSeq.P4, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p4Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -908,11 +908,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetP5WidthLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p5Width = evmeniaXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)WidthTypeSeq.P5, out bool bOk);
+                                List<double> p5Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)WidthTypeSeq.P5, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p5Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -921,11 +921,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetP6WidthLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p6Width = evmeniaXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)WidthTypeSeq.P6, out bool bOk);
+                                List<double> p6Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)WidthTypeSeq.P6, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p6Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -934,11 +934,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetP1AmplitudeLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<string> p1Amp = evmeniaXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)WidthTypeSeq.P1, out bool bOk);
+                                List<string> p1Amp = tpgeXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)WidthTypeSeq.P1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p1Amp.ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -947,11 +947,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetP2AmplitudeLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<string> p2Amp = evmeniaXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)WidthTypeSeq.P2, out bool bOk);
+                                List<string> p2Amp = tpgeXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)WidthTypeSeq.P2, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p2Amp.ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -960,11 +960,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetP3AmplitudeLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<string> p3Amp = evmeniaXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)WidthTypeSeq.P3, out bool bOk);
+                                List<string> p3Amp = tpgeXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)WidthTypeSeq.P3, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p3Amp.ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -973,11 +973,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetP4AmplitudeLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<string> p4Amp = evmeniaXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)WidthTypeSeq.P4, out bool bOk);
+                                List<string> p4Amp = tpgeXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)WidthTypeSeq.P4, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p4Amp.ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -986,11 +986,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetP5AmplitudeLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<string> p5Amp = evmeniaXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)WidthTypeSeq.P5, out bool bOk);
+                                List<string> p5Amp = tpgeXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)WidthTypeSeq.P5, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p5Amp.ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -999,11 +999,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetP6AmplitudeLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<string> p6Amp = evmeniaXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)WidthTypeSeq.P6, out bool bOk);
+                                List<string> p6Amp = tpgeXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)WidthTypeSeq.P6, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p6Amp.ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1014,11 +1014,11 @@ namespace PelsaDex
                     // Spacings relative to P1 for the Left panel, with three decimals and a
                     // shifted index.
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetP2ToP1TimeLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p2p1 = evmeniaXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)SpacingTypeSeq.P2P1, out bool bOk);
+                                List<double> p2p1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)SpacingTypeSeq.P2P1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p2p1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1027,11 +1027,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetP3ToP1TimeLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p3p1 = evmeniaXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)SpacingTypeSeq.P3P1, out bool bOk);
+                                List<double> p3p1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)SpacingTypeSeq.P3P1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p3p1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1040,11 +1040,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetP4ToP1TimeLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p4p1 = evmeniaXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)SpacingTypeSeq.P4P1, out bool bOk);
+                                List<double> p4p1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)SpacingTypeSeq.P4P1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p4p1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1053,11 +1053,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetP5ToP1TimeLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p5p1 = evmeniaXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)SpacingTypeSeq.P5P1, out bool bOk);
+                                List<double> p5p1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)SpacingTypeSeq.P5P1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p5p1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1066,11 +1066,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetP6ToP1TimeLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p6p1 = evmeniaXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)SpacingTypeSeq.P6P1, out bool bOk);
+                                List<double> p6p1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)SpacingTypeSeq.P6P1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p6p1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1079,11 +1079,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetSPRToP1TimeLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> sprp1 = evmeniaXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)SpacingTypeSeq.SPRP1, out bool bOk);
+                                List<double> sprp1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)SpacingTypeSeq.SPRP1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", sprp1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1094,11 +1094,11 @@ namespace PelsaDex
                     // Despite the "Right" name, this case reads the Left panel with the shifted
                     // index.
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetModeAPulseTableSelectRight:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                sReply = evmeniaXPDRSDX.GetTTGModeSTableData(new List<byte>() { (byte)InterrPanelType.Left }, iModeACode - 1, out bool bOk);
+                                sReply = tpgeXPDRSDX.GetTTGModeSTableData(new List<byte>() { (byte)InterrPanelType.Left }, iModeACode - 1, out bool bOk);
                                 sReply = bOk ? sReply : "#";
                             }
                             else sReply = "#";
@@ -1108,11 +1108,11 @@ namespace PelsaDex
                         break;
                     // PRF is a short here. Default formatting prints it as a plain integer.
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetPRFLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                short prf = evmeniaXPDRSDX.GetPRF(new List<byte>() { (byte)InterrPanelType.Left }, iModeACode - 1, out bool bOk);
+                                short prf = tpgeXPDRSDX.GetPRF(new List<byte>() { (byte)InterrPanelType.Left }, iModeACode - 1, out bool bOk);
                                 sReply = bOk ? prf.ToString() : "#";
                             }
                             else sReply = "#";
@@ -1121,11 +1121,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetXLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                double x = evmeniaXPDRSDX.GetPulseWidth(new List<byte>() { (byte)InterrPanelType.Left }, iModeACode - 1, out bool bOk);
+                                double x = tpgeXPDRSDX.GetPulseWidth(new List<byte>() { (byte)InterrPanelType.Left }, iModeACode - 1, out bool bOk);
                                 sReply = bOk ? x.ToString("f3") : "#";
                             }
                             else sReply = "#";
@@ -1134,11 +1134,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetSyncLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                bool flag = evmeniaXPDRSDX.GetPulseSync(new List<byte>() { (byte)InterrPanelType.Left }, iModeACode - 1, out bool bOk);
+                                bool flag = tpgeXPDRSDX.GetPulseSync(new List<byte>() { (byte)InterrPanelType.Left }, iModeACode - 1, out bool bOk);
                                 sReply = (bOk) ? (flag ? "ON" : "OFF") : "#";
                             }
                             else sReply = "#";
@@ -1147,11 +1147,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetSLSLeft:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<bool> sls = evmeniaXPDRSDX.GetPulseSLS(new List<byte>() { (byte)InterrPanelType.Left }, iModeACode - 1, out bool bOk);
+                                List<bool> sls = tpgeXPDRSDX.GetPulseSLS(new List<byte>() { (byte)InterrPanelType.Left }, iModeACode - 1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", sls.ConvertAll(o => o ? "ON" : "OFF").ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1161,9 +1161,9 @@ namespace PelsaDex
                         break;
                     // Entry sync is reported for the panel as a whole, with no index.
                     case (byte)EnhancedDoubleInterrogationScreenCodes.GetEntrySync:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            short entrySync = evmeniaXPDRSDX.GetEntrySync(new List<byte>() { (byte)InterrPanelType.Left }, out bool bOk);
+                            short entrySync = tpgeXPDRSDX.GetEntrySync(new List<byte>() { (byte)InterrPanelType.Left }, out bool bOk);
                             sReply = bOk ? entrySync.ToString() : "#";
                         }
                         else sReply = "#";
@@ -1178,10 +1178,10 @@ namespace PelsaDex
                     // only while burst is on. Examples: "ON,OFF" when bursting with the gap off,
                     // and "OFF" otherwise.
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetBurstModeEnable:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            bool burst = evmeniaXPDRSDX.GetBurstOperation(out bool bOk);
-                            bool burstGapOn = evmeniaXPDRSDX.GetBurstOperating(out bOk);
+                            bool burst = tpgeXPDRSDX.GetBurstOperation(out bool bOk);
+                            bool burstGapOn = tpgeXPDRSDX.GetBurstOperating(out bOk);
                             if (bOk)
                             {
                                 StringBuilder str = new StringBuilder();
@@ -1199,29 +1199,29 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetBurstCount:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             // The count is held as a double and printed as a whole number.
-                            double bCount = evmeniaXPDRSDX.GetBurstCount(out bool bOk);
+                            double bCount = tpgeXPDRSDX.GetBurstCount(out bool bOk);
                             sReply = bOk ? bCount.ToString("f0") : "#";
                         }
                         else sReply = "#";
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetGap:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             // The gap has one decimal.
-                            double bGap = evmeniaXPDRSDX.GetBurstGap(out bool bOk);
+                            double bGap = tpgeXPDRSDX.GetBurstGap(out bool bOk);
                             sReply = bOk ? bGap.ToString("f1") : "#";
                         }
                         else sReply = "#";
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetITNInt:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            int itnInt = evmeniaXPDRSDX.GetITNInt(out bool bOk);
+                            int itnInt = tpgeXPDRSDX.GetITNInt(out bool bOk);
                             sReply = bOk ? itnInt.ToString() : "#";
                         }
                         else sReply = "#";
@@ -1229,9 +1229,9 @@ namespace PelsaDex
                         break;
                     // Same power-mode tokens as the Left panel, but read from the Right panel.
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetRightPowerMode:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            int iPower = evmeniaXPDRSDX.GetPowerMode(new List<byte>() { (byte)InterrPanelType.Right }, out bool bOk);
+                            int iPower = tpgeXPDRSDX.GetPowerMode(new List<byte>() { (byte)InterrPanelType.Right }, out bool bOk);
                             if (bOk)
                                 switch (iPower)
                                 {
@@ -1247,9 +1247,9 @@ namespace PelsaDex
                         break;
                     // This query parses no second field, so it reads index 0 of the Right panel.
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetPRFRight:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            short prf = evmeniaXPDRSDX.GetPRF(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, out bool bOk);
+                            short prf = tpgeXPDRSDX.GetPRF(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, out bool bOk);
                             sReply = bOk ? prf.ToString("f0") : "#";
                         }
                         else sReply = "#";
@@ -1259,11 +1259,11 @@ namespace PelsaDex
                     // pass it unshifted. Enhanced double-interrogation queries subtract one
                     // instead. So the same number selects different entries on the two screens.
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetAntPwrDevRight:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> antPwrRgt = evmeniaXPDRSDX.GetAntennaPowerDeviation(new List<byte>() { (byte)InterrPanelType.Right }, iModeACode, out bool bOk);
+                                List<double> antPwrRgt = tpgeXPDRSDX.GetAntennaPowerDeviation(new List<byte>() { (byte)InterrPanelType.Right }, iModeACode, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", antPwrRgt.ConvertAll(o => o.ToString("f1")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1272,11 +1272,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetAntTimeDevRight:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> antTimeRgt = evmeniaXPDRSDX.GetAntennaTimeDeviation(new List<byte>() { (byte)InterrPanelType.Right }, iModeACode, out bool bOk);
+                                List<double> antTimeRgt = tpgeXPDRSDX.GetAntennaTimeDeviation(new List<byte>() { (byte)InterrPanelType.Right }, iModeACode, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", antTimeRgt.ConvertAll(o => o.ToString("f1")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1286,11 +1286,11 @@ namespace PelsaDex
                         break;
                     // Enable state for the given index; it takes no panel argument.
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetInterrState:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                bool bInterr = evmeniaXPDRSDX.GetInterrEnable(iModeACode, out bool bOk);
+                                bool bInterr = tpgeXPDRSDX.GetInterrEnable(iModeACode, out bool bOk);
                                 sReply = (bOk) ? (bInterr ? "ON" : "OFF") : "#";
                             }
                             else sReply = "#";
@@ -1301,11 +1301,11 @@ namespace PelsaDex
                     // The same table-type rule as the Left panel: a negative type, or one equal to
                     // the channel count, gives "#".
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetModeAPulseTableSelectLevel3:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                int modeAPulseTable = evmeniaXPDRSDX.GetTTGModeSTableType(new List<byte>() { (byte)InterrPanelType.Right }, iModeACode, out int iTableNumChannels, out bool bOk);
+                                int modeAPulseTable = tpgeXPDRSDX.GetTTGModeSTableType(new List<byte>() { (byte)InterrPanelType.Right }, iModeACode, out int iTableNumChannels, out bool bOk);
                                 sReply = (bOk) ? (modeAPulseTable != iTableNumChannels && modeAPulseTable >= 0 ? modeAPulseTable.ToString() : "#") : "#";
                             }
                             else sReply = "#";
@@ -1314,11 +1314,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetModeAPulse3:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                sReply = evmeniaXPDRSDX.GetTTGModeSTableData(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, out bool bOk);
+                                sReply = tpgeXPDRSDX.GetTTGModeSTableData(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, out bool bOk);
                                 sReply = bOk ? sReply : "#";
                             }
                             else sReply = "#";
@@ -1329,11 +1329,11 @@ namespace PelsaDex
                     // Reads interrogation power on the Right panel with one decimal, although the
                     // code is named after a type.
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetInterrType3:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                double dPower = evmeniaXPDRSDX.GetInterrPower(iModeACode, (byte)InterrPanelType.Right, out bool bOk);
+                                double dPower = tpgeXPDRSDX.GetInterrPower(iModeACode, (byte)InterrPanelType.Right, out bool bOk);
                                 sReply = bOk ? dPower.ToString("f1") : "#";
                             }
                             else sReply = "#";
@@ -1344,11 +1344,11 @@ namespace PelsaDex
                     // Right-panel widths, amplitudes and spacings mirror the Left-panel cases. The
                     // only difference is the panel and the unshifted index.
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetAllWidthsRight:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> allWidths = evmeniaXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.All, out bool bOk);
+                                List<double> allWidths = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.All, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", allWidths.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1357,11 +1357,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetP1WidthRight:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p1Width = evmeniaXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.P1, out bool bOk);
+                                List<double> p1Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.P1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p1Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1370,11 +1370,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetP2WidthRight:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p2Width = evmeniaXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.P2, out bool bOk);
+                                List<double> p2Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.P2, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p2Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1383,11 +1383,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetP3WidthRight:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p3Width = evmeniaXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.P3, out bool bOk);
+                                List<double> p3Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.P3, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p3Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1396,11 +1396,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetP4WidthRight:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p4Width = evmeniaXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.P4, out bool bOk);
+                                List<double> p4Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.P4, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p4Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1409,11 +1409,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetP5WidthRight:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p5Width = evmeniaXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.P5, out bool bOk);
+                                List<double> p5Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.P5, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p5Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1422,11 +1422,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetP6WidthRight:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p6Width = evmeniaXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.P6, out bool bOk);
+                                List<double> p6Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.P6, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p6Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1435,11 +1435,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetP1AmplitudeRight:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<string> p1Amp = evmeniaXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.P1, out bool bOk);
+                                List<string> p1Amp = tpgeXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.P1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p1Amp.ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1448,11 +1448,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetP2AmplitudeRight:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<string> p2Amp = evmeniaXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.P2, out bool bOk);
+                                List<string> p2Amp = tpgeXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.P2, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p2Amp.ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1461,11 +1461,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetP3AmplitudeRight:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<string> p3Amp = evmeniaXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.P3, out bool bOk);
+                                List<string> p3Amp = tpgeXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.P3, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p3Amp.ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1474,11 +1474,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetP4AmplitudeRight:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<string> p4Amp = evmeniaXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.P4, out bool bOk);
+                                List<string> p4Amp = tpgeXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.P4, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p4Amp.ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1487,11 +1487,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetP5AmplitudeRight:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<string> p5Amp = evmeniaXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.P5, out bool bOk);
+                                List<string> p5Amp = tpgeXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.P5, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p5Amp.ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1500,11 +1500,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetP6AmplitudeRight:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<string> p6Amp = evmeniaXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.P6, out bool bOk);
+                                List<string> p6Amp = tpgeXPDRSDX.GetPulseAmplitudeMode(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.P6, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p6Amp.ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1513,11 +1513,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetP2ToP1TimeRight:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p2p1 = evmeniaXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)SpacingTypeSeq.P2P1, out bool bOk);
+                                List<double> p2p1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)SpacingTypeSeq.P2P1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p2p1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1526,11 +1526,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetP3ToP1TimeRight:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p3p1 = evmeniaXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)SpacingTypeSeq.P3P1, out bool bOk);
+                                List<double> p3p1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)SpacingTypeSeq.P3P1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p3p1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1539,11 +1539,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetP4ToP1TimeRight:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p4p1 = evmeniaXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)SpacingTypeSeq.P4P1, out bool bOk);
+                                List<double> p4p1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)SpacingTypeSeq.P4P1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p4p1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1552,11 +1552,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetP5ToP1TimeRight:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p5p1 = evmeniaXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)SpacingTypeSeq.P5P1, out bool bOk);
+                                List<double> p5p1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)SpacingTypeSeq.P5P1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p5p1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1565,11 +1565,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetP6ToP1TimeRight:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p6p1 = evmeniaXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)SpacingTypeSeq.P6P1, out bool bOk);
+                                List<double> p6p1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)SpacingTypeSeq.P6P1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p6p1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1578,11 +1578,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetSPRToP1TimeRight:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> sprp1 = evmeniaXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)SpacingTypeSeq.SPRP1, out bool bOk);
+                                List<double> sprp1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)SpacingTypeSeq.SPRP1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", sprp1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1591,11 +1591,11 @@ namespace PelsaDex
                         FromUIToKernel.XPDR_Queries(source, sReply);
                         break;
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetSLSRight:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<bool> sls = evmeniaXPDRSDX.GetPulseSLS(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, out bool bOk);
+                                List<bool> sls = tpgeXPDRSDX.GetPulseSLS(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", sls.ConvertAll(o => o ? "ON" : "OFF").ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1605,9 +1605,9 @@ namespace PelsaDex
                         break;
                     // Right-panel entry sync takes no index.
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetEntrySyncRight:
-                        if (evmeniaXPDRSDX != null)
+                        if (tpgeXPDRSDX != null)
                         {
-                            short entrySync = evmeniaXPDRSDX.GetEntrySync(new List<byte>() { (byte)InterrPanelType.Right }, out bool bOk);
+                            short entrySync = tpgeXPDRSDX.GetEntrySync(new List<byte>() { (byte)InterrPanelType.Right }, out bool bOk);
                             sReply = bOk ? entrySync.ToString() : "#";
                         }
                         else sReply = "#";

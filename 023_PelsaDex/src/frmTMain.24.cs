@@ -22,14 +22,14 @@ namespace PelsaDex
             bool flag = false;
             int powerMode = 0;
 
-            if (evmeniaXPDRSDX != null)
+            if (tpgeXPDRSDX != null)
             {
                 string[] strArray = Encoding.ASCII.GetString(data, 0, data.Length).Split(',');
                 // Double settings live in test mode index 1. The combo box is switched only while
                 // the transponder test menu is showing. On any other menu the value is still
                 // applied, but the visible mode is left as it is.
-                if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0 && evmeniaXPDRSDX.cboTestMode.SelectedIndex != 1)
-                    evmeniaXPDRSDX.cboTestMode.SelectedIndex = 1;
+                if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0 && tpgeXPDRSDX.cboTestMode.SelectedIndex != 1)
+                    tpgeXPDRSDX.cboTestMode.SelectedIndex = 1;
                 // Convert.ToByte throws on a non-numeric code or one above 255. A message without
                 // a comma makes strArray[1] throw. Either exception skips the
                 // doScenarioMember.Set() at the end.
@@ -45,19 +45,19 @@ namespace PelsaDex
                             // must use a point. A value that fails to parse is ignored without any
                             // message.
                             if (double.TryParse(strArray[1], out d))
-                                evmeniaXPDRSDX.SetDoubleP1ToP1Spacing(d);
+                                tpgeXPDRSDX.SetDoubleP1ToP1Spacing(d);
                         }
                         else if (settingCode == 30)
                         {
                             if (int.TryParse(strArray[1], out powerMode))
-                                evmeniaXPDRSDX.SetDoublePowerMode(powerMode);
+                                tpgeXPDRSDX.SetDoublePowerMode(powerMode);
                         }
                     }
                     else if (double.TryParse(strArray[1], out d))
-                        evmeniaXPDRSDX.SetDoubleInterlaceRatio(d);
+                        tpgeXPDRSDX.SetDoubleInterlaceRatio(d);
                 }
                 else if (bool.TryParse(strArray[1], out flag))
-                    evmeniaXPDRSDX.SetDoubleInterlace(flag);
+                    tpgeXPDRSDX.SetDoubleInterlace(flag);
             }
             // Signalled on every path that does not throw, even when nothing was applied. A
             // waiting scenario step therefore cannot tell from this whether the setting took
@@ -80,12 +80,12 @@ namespace PelsaDex
             double correctedVal = 0.0D;
             bool flag = false;
 
-            if (evmeniaXPDRSDX != null)
+            if (tpgeXPDRSDX != null)
             {
                 // Table commands live in test mode index 2. The combo box is switched only while
                 // the transponder test menu is showing.
-                if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0 && evmeniaXPDRSDX.cboTestMode.SelectedIndex != 2)
-                    evmeniaXPDRSDX.cboTestMode.SelectedIndex = 2;
+                if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0 && tpgeXPDRSDX.cboTestMode.SelectedIndex != 2)
+                    tpgeXPDRSDX.cboTestMode.SelectedIndex = 2;
                 string[] strArray = Encoding.ASCII.GetString(data, 0, data.Length).Split(',');
                 // A non-numeric entry field drops the whole command. Only the Set() at the end
                 // still runs.
@@ -94,7 +94,7 @@ namespace PelsaDex
                     // An entry of 0 or less does not change the selected table entry. It is still
                     // passed as the entry number to the setters below.
                     if (tableEntry > 0)
-                        evmeniaXPDRSDX.SetModeSTableEntry(tableEntry);
+                        tpgeXPDRSDX.SetModeSTableEntry(tableEntry);
                     string[] strArray2 = strArray;
                     // The command byte is not range-checked. Codes with no case fall through to
                     // default and do nothing.
@@ -105,20 +105,20 @@ namespace PelsaDex
                         case 0:
 
                             if (int.TryParse(strArray2[2], out entryNumbr))
-                                evmeniaXPDRSDX.SetTTGModeSTableType(tableEntry, (byte)entryNumbr);
+                                tpgeXPDRSDX.SetTTGModeSTableType(tableEntry, (byte)entryNumbr);
 
                             break;
 
                         case 2:
 
                             if (double.TryParse(strArray2[2], out d))
-                                evmeniaXPDRSDX.SetPRF(tableEntry, d);
+                                tpgeXPDRSDX.SetPRF(tableEntry, d);
 
                             break;
 
                         case 3:
 
-                            evmeniaXPDRSDX.SetTTGModeSTableData(tableEntry, strArray2[2]);
+                            tpgeXPDRSDX.SetTTGModeSTableData(tableEntry, strArray2[2]);
 
                             break;
 
@@ -134,16 +134,16 @@ namespace PelsaDex
                                 {
                                     // Pulse index 28 selects the pulse for command 4. Commands 5,
                                     // 6 and 7 use indexes 0, 1 and 2.
-                                    evmeniaXPDRSDX.PulseVariable = 28;
-                                    evmeniaXPDRSDX.SetPulseVarWidth(tableEntry, d, secondValue, false);
+                                    tpgeXPDRSDX.PulseVariable = 28;
+                                    tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, secondValue, false);
                                 }
                             }
                             else
                             {
                                 if (double.TryParse(strArray2[2], out d))
                                 {
-                                    evmeniaXPDRSDX.PulseVariable = 28;
-                                    evmeniaXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
+                                    tpgeXPDRSDX.PulseVariable = 28;
+                                    tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
                                 }
                             }
 
@@ -155,16 +155,16 @@ namespace PelsaDex
                             {
                                 if (double.TryParse(strArray2[2], out d) && double.TryParse(strArray2[3], out secondValue))
                                 {
-                                    evmeniaXPDRSDX.PulseVariable = 0;
-                                    evmeniaXPDRSDX.SetPulseVarWidth(tableEntry, d, secondValue, false);
+                                    tpgeXPDRSDX.PulseVariable = 0;
+                                    tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, secondValue, false);
                                 }
                             }
                             else
                             {
                                 if (double.TryParse(strArray2[2], out d))
                                 {
-                                    evmeniaXPDRSDX.PulseVariable = 0;
-                                    evmeniaXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
+                                    tpgeXPDRSDX.PulseVariable = 0;
+                                    tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
                                 }
                             }
 
@@ -176,16 +176,16 @@ namespace PelsaDex
                             {
                                 if (double.TryParse(strArray2[2], out d) && double.TryParse(strArray2[3], out secondValue))
                                 {
-                                    evmeniaXPDRSDX.PulseVariable = 1;
-                                    evmeniaXPDRSDX.SetPulseVarWidth(tableEntry, d, secondValue, false);
+                                    tpgeXPDRSDX.PulseVariable = 1;
+                                    tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, secondValue, false);
                                 }
                             }
                             else
                             {
                                 if (double.TryParse(strArray2[2], out d))
                                 {
-                                    evmeniaXPDRSDX.PulseVariable = 1;
-                                    evmeniaXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
+                                    tpgeXPDRSDX.PulseVariable = 1;
+                                    tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
                                 }
                             }
 
@@ -196,7 +196,7 @@ namespace PelsaDex
                             // Looks up the entry's row in table 17 by its Number column. If no row
                             // matches, the width is not applied. Column 2 holds the interrogation
                             // type.
-                            DataRow[] rowArray = evmeniaXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                            DataRow[] rowArray = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
                             // Width for pulse index 2 is applied here only when the type is not 6.
                             // For type 6, command 9 sets the same pulse index instead.
                             if (rowArray.Length > 0 && mytools.GetXPDRInterrogationType(rowArray[0][2].ToString()) != 6)
@@ -205,16 +205,16 @@ namespace PelsaDex
                                 {
                                     if (double.TryParse(strArray2[2], out d) && double.TryParse(strArray2[3], out secondValue))
                                     {
-                                        evmeniaXPDRSDX.PulseVariable = 2;
-                                        evmeniaXPDRSDX.SetPulseVarWidth(tableEntry, d, secondValue, false);
+                                        tpgeXPDRSDX.PulseVariable = 2;
+                                        tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, secondValue, false);
                                     }
                                 }
                                 else
                                 {
                                     if (double.TryParse(strArray2[2], out d))
                                     {
-                                        evmeniaXPDRSDX.PulseVariable = 2;
-                                        evmeniaXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
+                                        tpgeXPDRSDX.PulseVariable = 2;
+                                        tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
                                     }
                                 }
                             }
@@ -224,13 +224,13 @@ namespace PelsaDex
 
                             if (double.TryParse(strArray2[2], out d))
                             {
-                                DataRow[] rowArray6 = evmeniaXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                                DataRow[] rowArray6 = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
                                 // Pulse index 3 through command 8 applies only when the type is
                                 // not 6. Command 20 covers type 6 for the same index.
                                 if (rowArray6.Length > 0 && mytools.GetXPDRInterrogationType(rowArray6[0][2].ToString()) != 6)
                                 {
-                                    evmeniaXPDRSDX.PulseVariable = 3;
-                                    evmeniaXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
+                                    tpgeXPDRSDX.PulseVariable = 3;
+                                    tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
                                 }
                             }
                             break;
@@ -241,11 +241,11 @@ namespace PelsaDex
                             // value used for both width arguments.
                             if (double.TryParse(strArray2[2], out d))
                             {
-                                DataRow[] rowArray7 = evmeniaXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                                DataRow[] rowArray7 = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
                                 if (rowArray7.Length > 0 && mytools.GetXPDRInterrogationType(rowArray7[0][2].ToString()) == 6)
                                 {
-                                    evmeniaXPDRSDX.PulseVariable = 2;
-                                    evmeniaXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
+                                    tpgeXPDRSDX.PulseVariable = 2;
+                                    tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
                                 }
                             }
                             break;
@@ -254,11 +254,11 @@ namespace PelsaDex
 
                             if (double.TryParse(strArray2[2], out d))
                             {
-                                DataRow[] rowArray8 = evmeniaXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                                DataRow[] rowArray8 = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
                                 if (rowArray8.Length > 0 && mytools.GetXPDRInterrogationType(rowArray8[0][2].ToString()) == 6)
                                 {
-                                    evmeniaXPDRSDX.PulseVariable = 3;
-                                    evmeniaXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
+                                    tpgeXPDRSDX.PulseVariable = 3;
+                                    tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
                                 }
                             }
                             break;
@@ -274,15 +274,15 @@ namespace PelsaDex
                             // ValidPowerLevel writes the value to use into correctedVal. When it
                             // reports the value invalid, a message is logged. The corrected value
                             // is applied anyway, not skipped.
-                            if (!evmeniaXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
+                            if (!tpgeXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
                                 TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P1.", false);
-                            evmeniaXPDRSDX.PulseVariable = 0;
-                            evmeniaXPDRSDX.SetPulseVarAmplitude(tableEntry, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal);
+                            tpgeXPDRSDX.PulseVariable = 0;
+                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal);
                         }
                         else
                         {
-                            evmeniaXPDRSDX.PulseVariable = 0;
-                            evmeniaXPDRSDX.SetPulseVarAmplitude(tableEntry, strArray2[2], 0.0, strArray2[2], 0.0);
+                            tpgeXPDRSDX.PulseVariable = 0;
+                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, strArray2[2], 0.0, strArray2[2], 0.0);
                         }
 
                         break;
@@ -291,15 +291,15 @@ namespace PelsaDex
 
                         if (double.TryParse(strArray2[2], out d))
                         {
-                            if (!evmeniaXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
+                            if (!tpgeXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
                                 TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P2.", false);
-                            evmeniaXPDRSDX.PulseVariable = 1;
-                            evmeniaXPDRSDX.SetPulseVarAmplitude(tableEntry, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal);
+                            tpgeXPDRSDX.PulseVariable = 1;
+                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal);
                         }
                         else
                         {
-                            evmeniaXPDRSDX.PulseVariable = 1;
-                            evmeniaXPDRSDX.SetPulseVarAmplitude(tableEntry, strArray2[2], 0.0, strArray2[2], 0.0);
+                            tpgeXPDRSDX.PulseVariable = 1;
+                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, strArray2[2], 0.0, strArray2[2], 0.0);
                         }
                         break;
 
@@ -307,15 +307,15 @@ namespace PelsaDex
 
                         if (double.TryParse(strArray2[2], out d))
                         {
-                            if (!evmeniaXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
+                            if (!tpgeXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
                                 TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P3.", false);
-                            evmeniaXPDRSDX.PulseVariable = 2;
-                            evmeniaXPDRSDX.SetPulseVarAmplitude(tableEntry, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal);
+                            tpgeXPDRSDX.PulseVariable = 2;
+                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal);
                         }
                         else
                         {
-                            evmeniaXPDRSDX.PulseVariable = 2;
-                            evmeniaXPDRSDX.SetPulseVarAmplitude(tableEntry, strArray2[2], 0.0, strArray2[2], 0.0);
+                            tpgeXPDRSDX.PulseVariable = 2;
+                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, strArray2[2], 0.0, strArray2[2], 0.0);
                         }
 
                         break;
@@ -324,15 +324,15 @@ namespace PelsaDex
 
                         if (double.TryParse(strArray2[2], out d))
                         {
-                            if (!evmeniaXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
+                            if (!tpgeXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
                                 TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P4.", false);
-                            evmeniaXPDRSDX.PulseVariable = 3;
-                            evmeniaXPDRSDX.SetPulseVarAmplitude(tableEntry, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal);
+                            tpgeXPDRSDX.PulseVariable = 3;
+                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal);
                         }
                         else
                         {
-                            evmeniaXPDRSDX.PulseVariable = 3;
-                            evmeniaXPDRSDX.SetPulseVarAmplitude(tableEntry, strArray2[2], 0.0, strArray2[2], 0.0);
+                            tpgeXPDRSDX.PulseVariable = 3;
+                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, strArray2[2], 0.0, strArray2[2], 0.0);
                         }
 
                         break;
@@ -341,15 +341,15 @@ namespace PelsaDex
 
                         if (double.TryParse(strArray2[2], out d))
                         {
-                            if (!evmeniaXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
+                            if (!tpgeXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
                                 TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P6.", false);
-                            evmeniaXPDRSDX.PulseVariable = 5;
-                            evmeniaXPDRSDX.SetPulseVarAmplitude(tableEntry, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal);
+                            tpgeXPDRSDX.PulseVariable = 5;
+                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal);
                         }
                         else
                         {
-                            evmeniaXPDRSDX.PulseVariable = 5;
-                            evmeniaXPDRSDX.SetPulseVarAmplitude(tableEntry, strArray2[2], 0.0, strArray2[2], 0.0);
+                            tpgeXPDRSDX.PulseVariable = 5;
+                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, strArray2[2], 0.0, strArray2[2], 0.0);
                         }
 
                         break;
@@ -358,15 +358,15 @@ namespace PelsaDex
 
                         if (double.TryParse(strArray2[2], out d))
                         {
-                            if (!evmeniaXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
+                            if (!tpgeXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
                                 TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P5.", false);
-                            evmeniaXPDRSDX.PulseVariable = 4;
-                            evmeniaXPDRSDX.SetPulseVarAmplitude(tableEntry, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal);
+                            tpgeXPDRSDX.PulseVariable = 4;
+                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal, Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), correctedVal);
                         }
                         else
                         {
-                            evmeniaXPDRSDX.PulseVariable = 4;
-                            evmeniaXPDRSDX.SetPulseVarAmplitude(tableEntry, strArray2[2], 0.0, strArray2[2], 0.0);
+                            tpgeXPDRSDX.PulseVariable = 4;
+                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, strArray2[2], 0.0, strArray2[2], 0.0);
                         }
                         break;
 
@@ -376,8 +376,8 @@ namespace PelsaDex
                         // (pulse index 1) applies regardless of the block mode.
                         if (double.TryParse(strArray2[2], out d))
                         {
-                            evmeniaXPDRSDX.PulseVariable = 1;
-                            evmeniaXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);
+                            tpgeXPDRSDX.PulseVariable = 1;
+                            tpgeXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);
                         }
                         break;
 
@@ -385,15 +385,15 @@ namespace PelsaDex
 
                         if (double.TryParse(strArray2[2], out d))
                         {
-                            DataRow[] rowArray2 = evmeniaXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                            DataRow[] rowArray2 = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
                             // Column 1 of the entry's row holds the transmit block mode. Commands
                             // 16 and 17 (indexes 2 and 3) apply only when that mode is not 0.
                             // Commands 18, 19 and 22 (indexes 5, 6 and 4) apply only when it is 0.
                             // A missing row blocks all of them.
                             if (rowArray2.Length > 0 && (byte)mytools.GetSDXTxBlockMode(rowArray2[0][1].ToString()) != 0)
                             {
-                                evmeniaXPDRSDX.PulseVariable = 2;
-                                evmeniaXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);
+                                tpgeXPDRSDX.PulseVariable = 2;
+                                tpgeXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);
                             }
                         }
                         break;
@@ -402,11 +402,11 @@ namespace PelsaDex
 
                         if (double.TryParse(strArray2[2], out d))
                         {
-                            DataRow[] rowArray9 = evmeniaXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                            DataRow[] rowArray9 = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
                             if (rowArray9.Length > 0 && (byte)mytools.GetSDXTxBlockMode(rowArray9[0][1].ToString()) != 0)
                             {
-                                evmeniaXPDRSDX.PulseVariable = 3;
-                                evmeniaXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);
+                                tpgeXPDRSDX.PulseVariable = 3;
+                                tpgeXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);
                             }
                         }
                         break;
@@ -415,11 +415,11 @@ namespace PelsaDex
 
                         if (double.TryParse(strArray2[2], out d))
                         {
-                            DataRow[] rowArray3 = evmeniaXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                            DataRow[] rowArray3 = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
                             if (rowArray3.Length > 0 && (byte)mytools.GetSDXTxBlockMode(rowArray3[0][1].ToString()) == 0)
                             {
-                                evmeniaXPDRSDX.PulseVariable = 5;
-                                evmeniaXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);
+                                tpgeXPDRSDX.PulseVariable = 5;
+                                tpgeXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);
                             }
                         }
                         break;
@@ -428,11 +428,11 @@ namespace PelsaDex
 
                         if (double.TryParse(strArray2[2], out d))
                         {
-                            DataRow[] rowArray4 = evmeniaXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                            DataRow[] rowArray4 = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
                             if (rowArray4.Length > 0 && (byte)mytools.GetSDXTxBlockMode(rowArray4[0][1].ToString()) == 0)
                             {
-                                evmeniaXPDRSDX.PulseVariable = 6;
-                                evmeniaXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);
+                                tpgeXPDRSDX.PulseVariable = 6;
+                                tpgeXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);
                             }
                         }
 
@@ -442,11 +442,11 @@ namespace PelsaDex
 
                         if (double.TryParse(strArray2[2], out d))
                         {
-                            DataRow[] rowArray5 = evmeniaXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                            DataRow[] rowArray5 = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
                             if (rowArray5.Length > 0 && (byte)mytools.GetSDXTxBlockMode(rowArray5[0][1].ToString()) == 0)
                             {
-                                evmeniaXPDRSDX.PulseVariable = 4;
-                                evmeniaXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);
+                                tpgeXPDRSDX.PulseVariable = 4;
+                                tpgeXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);
                             }
                         }
                         break;
@@ -454,7 +454,7 @@ namespace PelsaDex
                     case 23:
                             
                         if (double.TryParse(strArray2[2], out d))
-                            evmeniaXPDRSDX.SetAntennaPowerDeviation(tableEntry, d, d);
+                            tpgeXPDRSDX.SetAntennaPowerDeviation(tableEntry, d, d);
 
                         break;
 
@@ -463,7 +463,7 @@ namespace PelsaDex
                         // The first argument is the value coerced by GetCoercionValue with a step
                         // of 0.025. The second argument is the raw parsed value.
                         if (double.TryParse(strArray2[2], out d))
-                            evmeniaXPDRSDX.SetAntennaTimeDeviation(tableEntry, mytools.GetCoercionValue((decimal)d, 0.025M), d);
+                            tpgeXPDRSDX.SetAntennaTimeDeviation(tableEntry, mytools.GetCoercionValue((decimal)d, 0.025M), d);
 
                         break;
                     
@@ -472,7 +472,7 @@ namespace PelsaDex
                         // bool.TryParse accepts only "true" or "false", in any case. "1" and "0"
                         // are rejected and the command is ignored.
                         if (bool.TryParse(strArray2[2], out flag))
-                            evmeniaXPDRSDX.SetPulseSLS(tableEntry, flag, flag);
+                            tpgeXPDRSDX.SetPulseSLS(tableEntry, flag, flag);
                         break;
 
                         case 26:
@@ -480,34 +480,34 @@ namespace PelsaDex
                             // Burst commands 26 to 29 ignore the entry number and act on the
                             // generator as a whole.
                             if (bool.TryParse(strArray2[2], out flag))
-                            evmeniaXPDRSDX.SetBurstOperation(flag);
+                            tpgeXPDRSDX.SetBurstOperation(flag);
 
                         break;
 
                     case 27:
                        
                         if (double.TryParse(strArray2[2], out d))
-                            evmeniaXPDRSDX.SetBurstCount(d);
+                            tpgeXPDRSDX.SetBurstCount(d);
                         break;
 
                     case 28:
                         
                         if (double.TryParse(strArray2[2], out d))
-                            evmeniaXPDRSDX.SetBurstGap(d);
+                            tpgeXPDRSDX.SetBurstGap(d);
 
                         break;
 
                     case 29:
                        
                         if (bool.TryParse(strArray2[2], out flag))
-                            evmeniaXPDRSDX.SetSDXModeSBurstSwitch(flag);
+                            tpgeXPDRSDX.SetSDXModeSBurstSwitch(flag);
 
                         break;
 
                     case 30:
                        
                         if (int.TryParse(strArray2[2], out entryNumbr))
-                            evmeniaXPDRSDX.SetEntrySync(entryNumbr);
+                            tpgeXPDRSDX.SetEntrySync(entryNumbr);
 
                         break;
 
@@ -519,15 +519,15 @@ namespace PelsaDex
                         // given in the value field and syncing entry 1. Until the rows are filled
                         // again, lookups by Number above find nothing, so the conditional width
                         // and spacing commands do nothing.
-                        evmeniaXPDRSDX.dataSetSDX.Tables[17].Rows.Clear();
-                        evmeniaXPDRSDX.SetModeSTableEntry(entryNumbr);
-                        evmeniaXPDRSDX.SetEntrySync(1);
+                        tpgeXPDRSDX.dataSetSDX.Tables[17].Rows.Clear();
+                        tpgeXPDRSDX.SetModeSTableEntry(entryNumbr);
+                        tpgeXPDRSDX.SetEntrySync(1);
                         }
                         break;
                     case 1:
                         
                             if (double.TryParse(strArray2[2], out d))
-                                evmeniaXPDRSDX.SetInterrPower(tableEntry, d);
+                                tpgeXPDRSDX.SetInterrPower(tableEntry, d);
                             break;
 
                         case 31:
@@ -535,9 +535,9 @@ namespace PelsaDex
                             if (bool.TryParse(strArray2[2], out flag))
                             {
                                 if (flag)
-                                    evmeniaXPDRSDX.SetInterrEnable(tableEntry, true);
+                                    tpgeXPDRSDX.SetInterrEnable(tableEntry, true);
                                 else
-                                    evmeniaXPDRSDX.SetInterrEnable(tableEntry, false);
+                                    tpgeXPDRSDX.SetInterrEnable(tableEntry, false);
                             }
                             break;
 
@@ -546,7 +546,7 @@ namespace PelsaDex
                         case 33:
                             
                             if (int.TryParse(strArray2[2], out entryNumbr))
-                                evmeniaXPDRSDX.SetDoublePowerMode(entryNumbr);
+                                tpgeXPDRSDX.SetDoublePowerMode(entryNumbr);
                             break;
                         default:
                             break;
@@ -568,7 +568,7 @@ namespace PelsaDex
             double d = 0.0D;
             bool flag = false;
 
-            if (evmeniaXPDRSDX != null)
+            if (tpgeXPDRSDX != null)
             {
                 string[] strArray = Encoding.ASCII.GetString(data, 0, data.Length).Split(',');
                 // Throws on a non-numeric command or one above 255. When that happens, the Set()
@@ -580,37 +580,37 @@ namespace PelsaDex
                     {
                         case (byte)XpdrInterferenceCommand.InterferenceOnOff:
                             if (bool.TryParse(strArray[1], out flag))
-                                evmeniaXPDRSDX.SetInterferenceOnOff(flag);
+                                tpgeXPDRSDX.SetInterferenceOnOff(flag);
                             break;
 
                         case (byte)XpdrInterferenceCommand.InterferencePRF:
                             if (double.TryParse(strArray[1], out d))
-                                evmeniaXPDRSDX.SetInterferencePRF(d);
+                                tpgeXPDRSDX.SetInterferencePRF(d);
                             break;
 
                         case (byte)XpdrInterferenceCommand.InterferencePosition:
                             if (double.TryParse(strArray[1], out d))
-                                evmeniaXPDRSDX.SetInterferencePosition(d);
+                                tpgeXPDRSDX.SetInterferencePosition(d);
                             break;
 
                         case (byte)XpdrInterferenceCommand.InterferenceP2Onoff:
                             if (bool.TryParse(strArray[1], out flag))
-                                evmeniaXPDRSDX.SetInterferenceP2State(flag);
+                                tpgeXPDRSDX.SetInterferenceP2State(flag);
                             break;
 
                         case (byte)XpdrInterferenceCommand.InterferenceP2P1Spacing:
                             if (double.TryParse(strArray[1], out d))
-                                evmeniaXPDRSDX.SetInterferenceP2Spacing(d);
+                                tpgeXPDRSDX.SetInterferenceP2Spacing(d);
                             break;
 
                         case (byte)XpdrInterferenceCommand.InterferenceP1Width:
                             if (double.TryParse(strArray[1], out d))
-                                evmeniaXPDRSDX.SetInterferenceP1Width(d);
+                                tpgeXPDRSDX.SetInterferenceP1Width(d);
                             break;
 
                         case (byte)XpdrInterferenceCommand.InterferenceP2Width:
                             if (double.TryParse(strArray[1], out d))
-                                evmeniaXPDRSDX.SetInterferenceP2Width(d);
+                                tpgeXPDRSDX.SetInterferenceP2Width(d);
                             break;
 
                         case (byte)XpdrInterferenceCommand.InterferenceLevel:
@@ -619,9 +619,9 @@ namespace PelsaDex
                             // a 0.0 value. Unlike the table power commands, there is no validity
                             // check here.
                             if (double.TryParse(strArray[1], out d))
-                                evmeniaXPDRSDX.SetInterferenceAmplitude(Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), d);
+                                tpgeXPDRSDX.SetInterferenceAmplitude(Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), d);
                             else
-                                evmeniaXPDRSDX.SetInterferenceAmplitude(strArray[1], 0.0);
+                                tpgeXPDRSDX.SetInterferenceAmplitude(strArray[1], 0.0);
                             break;
                     }
                 }

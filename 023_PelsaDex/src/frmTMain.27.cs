@@ -17,35 +17,35 @@ namespace PelsaDex
 
             try
             {
-                if (evmeniaSMLat != null)
+                if (tpgeSMLat != null)
                 {
                     this.Cursor = Cursors.WaitCursor;
-                    evmeniaSMLat.MLatList.Clear();
-                    evmeniaSMLat.MLatMap[0] = 0;
-                    evmeniaSMLat.MLatMap[1] = 0;
-                    evmeniaSMLat.MLatMap[2] = 0;
-                    evmeniaSMLat.MLatMap[3] = 0;
-                    evmeniaSMLat.MLatMap[4] = 0;
-                    evmeniaSMLat.numDoubletsAA.Value = (double.TryParse(MLatParams[0], out val) ? val : 0);
+                    tpgeSMLat.MLatList.Clear();
+                    tpgeSMLat.MLatMap[0] = 0;
+                    tpgeSMLat.MLatMap[1] = 0;
+                    tpgeSMLat.MLatMap[2] = 0;
+                    tpgeSMLat.MLatMap[3] = 0;
+                    tpgeSMLat.MLatMap[4] = 0;
+                    tpgeSMLat.numDoubletsAA.Value = (double.TryParse(MLatParams[0], out val) ? val : 0);
 
-                    if (evmeniaSMLat.numDoubletsAC.Enabled)
+                    if (tpgeSMLat.numDoubletsAC.Enabled)
                     {
-                        evmeniaSMLat.numDoubletsAC.Value = (double.TryParse(MLatParams[1], out val) ? val : 0);
+                        tpgeSMLat.numDoubletsAC.Value = (double.TryParse(MLatParams[1], out val) ? val : 0);
                     }
 
-                    if (evmeniaSMLat.numModeA.Enabled)
+                    if (tpgeSMLat.numModeA.Enabled)
                     {
-                        evmeniaSMLat.numModeA.Value = (double.TryParse(MLatParams[2], out val) ? val : 0);
+                        tpgeSMLat.numModeA.Value = (double.TryParse(MLatParams[2], out val) ? val : 0);
                     }
 
-                    if (evmeniaSMLat.numModeC.Enabled)
+                    if (tpgeSMLat.numModeC.Enabled)
                     {
-                        evmeniaSMLat.numModeC.Value = (double.TryParse(MLatParams[3], out val) ? val : 0);
+                        tpgeSMLat.numModeC.Value = (double.TryParse(MLatParams[3], out val) ? val : 0);
                     }
 
-                    if (evmeniaSMLat.numModeS.Enabled)
+                    if (tpgeSMLat.numModeS.Enabled)
                     {
-                        evmeniaSMLat.numModeS.Value = (double.TryParse(MLatParams[4], out val) ? val : 0);
+                        tpgeSMLat.numModeS.Value = (double.TryParse(MLatParams[4], out val) ? val : 0);
                     }
 
                     DoMLatList();
@@ -71,7 +71,7 @@ namespace PelsaDex
 
             try
             {
-                if (evmeniaSMLat != null)
+                if (tpgeSMLat != null)
                 {
                     int i = 1;
                     switch (Convert.ToByte(MLatParams[0]))
@@ -79,85 +79,85 @@ namespace PelsaDex
                         case 1:
                             switch (Convert.ToByte(MLatParams[1]))
                             {
-                                case 0: evmeniaSMLat.UpdatePulseWidthData(6, i-1, 1, MLatParams[2]); break;
-                                case 1: evmeniaSMLat.UpdatePulseWidthData(6, i - 1, 2, MLatParams[2]); break;
-                                case 2: evmeniaSMLat.UpdatePulseWidthData(6, i - 1, 3, MLatParams[2]); break;
-                                case 3: evmeniaSMLat.UpdatePulseWidthData(6, i - 1, 4, MLatParams[2]); break;
-                                case 4: evmeniaSMLat.UpdatePulseWidthData(6, i - 1, 5, MLatParams[2]); break;
-                                case 5: evmeniaSMLat.UpdatePulseWidthData(6, i - 1, 6, MLatParams[2]); break;
-                                case 6: evmeniaSMLat.UpdatePulseWidthData(6, i - 1, 7, MLatParams[2]); break;
-                                case 7: evmeniaSMLat.UpdatePulseWidthData(6, i - 1, 8, MLatParams[2]); break;
-                                case 8: evmeniaSMLat.UpdatePulseWidthData(6, i - 1, 9, MLatParams[2]); break;
-                                case 9: evmeniaSMLat.UpdatePulseWidthData(6, i - 1, 10, MLatParams[2]); break;
-                                case 10: evmeniaSMLat.UpdatePulseWidthData(6, i - 1, 11, MLatParams[2]); break;
-                                case 11: evmeniaSMLat.UpdatePulseWidthData(6, i - 1, 12, MLatParams[2]); break;
-                                case 12: evmeniaSMLat.UpdatePulseWidthData(6, i - 1, 13, MLatParams[2]); break;
-                                case 13: evmeniaSMLat.UpdatePulseWidthData(6, i - 1, 14, MLatParams[2]); break;
-                                case 14: evmeniaSMLat.UpdatePulseWidthData(6, i - 1, 15, MLatParams[2]); break;
-                                case 15: evmeniaSMLat.UpdatePulseWidthData(6, i - 1, 16, MLatParams[2]); break;
+                                case 0: tpgeSMLat.UpdatePulseWidthData(6, i-1, 1, MLatParams[2]); break;
+                                case 1: tpgeSMLat.UpdatePulseWidthData(6, i - 1, 2, MLatParams[2]); break;
+                                case 2: tpgeSMLat.UpdatePulseWidthData(6, i - 1, 3, MLatParams[2]); break;
+                                case 3: tpgeSMLat.UpdatePulseWidthData(6, i - 1, 4, MLatParams[2]); break;
+                                case 4: tpgeSMLat.UpdatePulseWidthData(6, i - 1, 5, MLatParams[2]); break;
+                                case 5: tpgeSMLat.UpdatePulseWidthData(6, i - 1, 6, MLatParams[2]); break;
+                                case 6: tpgeSMLat.UpdatePulseWidthData(6, i - 1, 7, MLatParams[2]); break;
+                                case 7: tpgeSMLat.UpdatePulseWidthData(6, i - 1, 8, MLatParams[2]); break;
+                                case 8: tpgeSMLat.UpdatePulseWidthData(6, i - 1, 9, MLatParams[2]); break;
+                                case 9: tpgeSMLat.UpdatePulseWidthData(6, i - 1, 10, MLatParams[2]); break;
+                                case 10: tpgeSMLat.UpdatePulseWidthData(6, i - 1, 11, MLatParams[2]); break;
+                                case 11: tpgeSMLat.UpdatePulseWidthData(6, i - 1, 12, MLatParams[2]); break;
+                                case 12: tpgeSMLat.UpdatePulseWidthData(6, i - 1, 13, MLatParams[2]); break;
+                                case 13: tpgeSMLat.UpdatePulseWidthData(6, i - 1, 14, MLatParams[2]); break;
+                                case 14: tpgeSMLat.UpdatePulseWidthData(6, i - 1, 15, MLatParams[2]); break;
+                                case 15: tpgeSMLat.UpdatePulseWidthData(6, i - 1, 16, MLatParams[2]); break;
                             }
                             break;
                         case 2:
                             switch (Convert.ToByte(MLatParams[1]))
                             {
-                                case 0: evmeniaSMLat.UpdatePulsePosData(7, i - 1, 1, MLatParams[2]); break;
-                                case 1: evmeniaSMLat.UpdatePulsePosData(7, i - 1, 2, MLatParams[2]); break;
-                                case 2: evmeniaSMLat.UpdatePulsePosData(7, i - 1, 3, MLatParams[2]); break;
-                                case 3: evmeniaSMLat.UpdatePulsePosData(7, i - 1, 4, MLatParams[2]); break;
-                                case 4: evmeniaSMLat.UpdatePulsePosData(7, i - 1, 5, MLatParams[2]); break;
-                                case 5: evmeniaSMLat.UpdatePulsePosData(7, i - 1, 6, MLatParams[2]); break;
-                                case 6: evmeniaSMLat.UpdatePulsePosData(7, i - 1, 7, MLatParams[2]); break;
-                                case 7: evmeniaSMLat.UpdatePulsePosData(7, i - 1, 8, MLatParams[2]); break;
-                                case 8: evmeniaSMLat.UpdatePulsePosData(7, i - 1, 9, MLatParams[2]); break;
-                                case 9: evmeniaSMLat.UpdatePulsePosData(7, i - 1, 10, MLatParams[2]); break;
-                                case 10: evmeniaSMLat.UpdatePulsePosData(7, i - 1, 11, MLatParams[2]); break;
-                                case 11: evmeniaSMLat.UpdatePulsePosData(7, i - 1, 12, MLatParams[2]); break;
-                                case 12: evmeniaSMLat.UpdatePulsePosData(7, i - 1, 13, MLatParams[2]); break;
-                                case 13: evmeniaSMLat.UpdatePulsePosData(7, i - 1, 14, MLatParams[2]); break;
-                                case 14: evmeniaSMLat.UpdatePulsePosData(7, i - 1, 15, MLatParams[2]); break;
-                                case 15: evmeniaSMLat.UpdatePulsePosData(7, i - 1, 16, MLatParams[2]); break;
+                                case 0: tpgeSMLat.UpdatePulsePosData(7, i - 1, 1, MLatParams[2]); break;
+                                case 1: tpgeSMLat.UpdatePulsePosData(7, i - 1, 2, MLatParams[2]); break;
+                                case 2: tpgeSMLat.UpdatePulsePosData(7, i - 1, 3, MLatParams[2]); break;
+                                case 3: tpgeSMLat.UpdatePulsePosData(7, i - 1, 4, MLatParams[2]); break;
+                                case 4: tpgeSMLat.UpdatePulsePosData(7, i - 1, 5, MLatParams[2]); break;
+                                case 5: tpgeSMLat.UpdatePulsePosData(7, i - 1, 6, MLatParams[2]); break;
+                                case 6: tpgeSMLat.UpdatePulsePosData(7, i - 1, 7, MLatParams[2]); break;
+                                case 7: tpgeSMLat.UpdatePulsePosData(7, i - 1, 8, MLatParams[2]); break;
+                                case 8: tpgeSMLat.UpdatePulsePosData(7, i - 1, 9, MLatParams[2]); break;
+                                case 9: tpgeSMLat.UpdatePulsePosData(7, i - 1, 10, MLatParams[2]); break;
+                                case 10: tpgeSMLat.UpdatePulsePosData(7, i - 1, 11, MLatParams[2]); break;
+                                case 11: tpgeSMLat.UpdatePulsePosData(7, i - 1, 12, MLatParams[2]); break;
+                                case 12: tpgeSMLat.UpdatePulsePosData(7, i - 1, 13, MLatParams[2]); break;
+                                case 13: tpgeSMLat.UpdatePulsePosData(7, i - 1, 14, MLatParams[2]); break;
+                                case 14: tpgeSMLat.UpdatePulsePosData(7, i - 1, 15, MLatParams[2]); break;
+                                case 15: tpgeSMLat.UpdatePulsePosData(7, i - 1, 16, MLatParams[2]); break;
                             }
                             break;
                         case 3:
                             switch (Convert.ToByte(MLatParams[1]))
                             {
-                                case 0: evmeniaSMLat.UpdatePulsePwrData(8, i - 1, 1, MLatParams[2]); break;
-                                case 1: evmeniaSMLat.UpdatePulsePwrData(8, i - 1, 2, MLatParams[2]); break;
-                                case 2: evmeniaSMLat.UpdatePulsePwrData(8, i - 1, 3, MLatParams[2]); break;
-                                case 3: evmeniaSMLat.UpdatePulsePwrData(8, i - 1, 4, MLatParams[2]); break;
-                                case 4: evmeniaSMLat.UpdatePulsePwrData(8, i - 1, 5, MLatParams[2]); break;
-                                case 5: evmeniaSMLat.UpdatePulsePwrData(8, i - 1, 6, MLatParams[2]); break;
-                                case 6: evmeniaSMLat.UpdatePulsePwrData(8, i - 1, 7, MLatParams[2]); break;
-                                case 7: evmeniaSMLat.UpdatePulsePwrData(8, i - 1, 8, MLatParams[2]); break;
-                                case 8: evmeniaSMLat.UpdatePulsePwrData(8, i - 1, 9, MLatParams[2]); break;
-                                case 9: evmeniaSMLat.UpdatePulsePwrData(8, i - 1, 10, MLatParams[2]); break;
-                                case 10: evmeniaSMLat.UpdatePulsePwrData(8, i - 1, 11, MLatParams[2]); break;
-                                case 11: evmeniaSMLat.UpdatePulsePwrData(8, i - 1, 12, MLatParams[2]); break;
-                                case 12: evmeniaSMLat.UpdatePulsePwrData(8, i - 1, 13, MLatParams[2]); break;
-                                case 13: evmeniaSMLat.UpdatePulsePwrData(8, i - 1, 14, MLatParams[2]); break;
-                                case 14: evmeniaSMLat.UpdatePulsePwrData(8, i - 1, 15, MLatParams[2]); break;
-                                case 15: evmeniaSMLat.UpdatePulsePwrData(8, i - 1, 16, MLatParams[2]); break;
+                                case 0: tpgeSMLat.UpdatePulsePwrData(8, i - 1, 1, MLatParams[2]); break;
+                                case 1: tpgeSMLat.UpdatePulsePwrData(8, i - 1, 2, MLatParams[2]); break;
+                                case 2: tpgeSMLat.UpdatePulsePwrData(8, i - 1, 3, MLatParams[2]); break;
+                                case 3: tpgeSMLat.UpdatePulsePwrData(8, i - 1, 4, MLatParams[2]); break;
+                                case 4: tpgeSMLat.UpdatePulsePwrData(8, i - 1, 5, MLatParams[2]); break;
+                                case 5: tpgeSMLat.UpdatePulsePwrData(8, i - 1, 6, MLatParams[2]); break;
+                                case 6: tpgeSMLat.UpdatePulsePwrData(8, i - 1, 7, MLatParams[2]); break;
+                                case 7: tpgeSMLat.UpdatePulsePwrData(8, i - 1, 8, MLatParams[2]); break;
+                                case 8: tpgeSMLat.UpdatePulsePwrData(8, i - 1, 9, MLatParams[2]); break;
+                                case 9: tpgeSMLat.UpdatePulsePwrData(8, i - 1, 10, MLatParams[2]); break;
+                                case 10: tpgeSMLat.UpdatePulsePwrData(8, i - 1, 11, MLatParams[2]); break;
+                                case 11: tpgeSMLat.UpdatePulsePwrData(8, i - 1, 12, MLatParams[2]); break;
+                                case 12: tpgeSMLat.UpdatePulsePwrData(8, i - 1, 13, MLatParams[2]); break;
+                                case 13: tpgeSMLat.UpdatePulsePwrData(8, i - 1, 14, MLatParams[2]); break;
+                                case 14: tpgeSMLat.UpdatePulsePwrData(8, i - 1, 15, MLatParams[2]); break;
+                                case 15: tpgeSMLat.UpdatePulsePwrData(8, i - 1, 16, MLatParams[2]); break;
                             }
                             break;
                         case 4:
                             switch (Convert.ToByte(MLatParams[1]))
                             {
-                                case 0: evmeniaSMLat.UpdatePulseEnableData(9, i - 1, 1, MLatParams[2]); break;
-                                case 1: evmeniaSMLat.UpdatePulseEnableData(9, i - 1, 2, MLatParams[2]); break;
-                                case 2: evmeniaSMLat.UpdatePulseEnableData(9, i - 1, 3, MLatParams[2]); break;
-                                case 3: evmeniaSMLat.UpdatePulseEnableData(9, i - 1, 4, MLatParams[2]); break;
-                                case 4: evmeniaSMLat.UpdatePulseEnableData(9, i - 1, 5, MLatParams[2]); break;
-                                case 5: evmeniaSMLat.UpdatePulseEnableData(9, i - 1, 6, MLatParams[2]); break;
-                                case 6: evmeniaSMLat.UpdatePulseEnableData(9, i - 1, 7, MLatParams[2]); break;
-                                case 7: evmeniaSMLat.UpdatePulseEnableData(9, i - 1, 8, MLatParams[2]); break;
-                                case 8: evmeniaSMLat.UpdatePulseEnableData(9, i - 1, 9, MLatParams[2]); break;
-                                case 9: evmeniaSMLat.UpdatePulseEnableData(9, i - 1, 10, MLatParams[2]); break;
-                                case 10: evmeniaSMLat.UpdatePulseEnableData(9, i - 1, 11, MLatParams[2]); break;
-                                case 11: evmeniaSMLat.UpdatePulseEnableData(9, i - 1, 12, MLatParams[2]); break;
-                                case 12: evmeniaSMLat.UpdatePulseEnableData(9, i - 1, 13, MLatParams[2]); break;
-                                case 13: evmeniaSMLat.UpdatePulseEnableData(9, i - 1, 14, MLatParams[2]); break;
-                                case 14: evmeniaSMLat.UpdatePulseEnableData(9, i - 1, 15, MLatParams[2]); break;
-                                case 15: evmeniaSMLat.UpdatePulseEnableData(9, i - 1, 16, MLatParams[2]); break;
+                                case 0: tpgeSMLat.UpdatePulseEnableData(9, i - 1, 1, MLatParams[2]); break;
+                                case 1: tpgeSMLat.UpdatePulseEnableData(9, i - 1, 2, MLatParams[2]); break;
+                                case 2: tpgeSMLat.UpdatePulseEnableData(9, i - 1, 3, MLatParams[2]); break;
+                                case 3: tpgeSMLat.UpdatePulseEnableData(9, i - 1, 4, MLatParams[2]); break;
+                                case 4: tpgeSMLat.UpdatePulseEnableData(9, i - 1, 5, MLatParams[2]); break;
+                                case 5: tpgeSMLat.UpdatePulseEnableData(9, i - 1, 6, MLatParams[2]); break;
+                                case 6: tpgeSMLat.UpdatePulseEnableData(9, i - 1, 7, MLatParams[2]); break;
+                                case 7: tpgeSMLat.UpdatePulseEnableData(9, i - 1, 8, MLatParams[2]); break;
+                                case 8: tpgeSMLat.UpdatePulseEnableData(9, i - 1, 9, MLatParams[2]); break;
+                                case 9: tpgeSMLat.UpdatePulseEnableData(9, i - 1, 10, MLatParams[2]); break;
+                                case 10: tpgeSMLat.UpdatePulseEnableData(9, i - 1, 11, MLatParams[2]); break;
+                                case 11: tpgeSMLat.UpdatePulseEnableData(9, i - 1, 12, MLatParams[2]); break;
+                                case 12: tpgeSMLat.UpdatePulseEnableData(9, i - 1, 13, MLatParams[2]); break;
+                                case 13: tpgeSMLat.UpdatePulseEnableData(9, i - 1, 14, MLatParams[2]); break;
+                                case 14: tpgeSMLat.UpdatePulseEnableData(9, i - 1, 15, MLatParams[2]); break;
+                                case 15: tpgeSMLat.UpdatePulseEnableData(9, i - 1, 16, MLatParams[2]); break;
                             }
                             break;
                     }
@@ -183,7 +183,7 @@ namespace PelsaDex
 
             try
             {
-                if (evmeniaSMLat != null)
+                if (tpgeSMLat != null)
                 {
                     int i = 1;
                     switch (Convert.ToByte(MLatParams[0]))
@@ -191,37 +191,37 @@ namespace PelsaDex
                         case 1:
                             switch (Convert.ToByte(MLatParams[1]))
                             {
-                                case 0: evmeniaSMLat.UpdatePulseWidthData(10, i - 1, 1, MLatParams[2]); break;
-                                case 1: evmeniaSMLat.UpdatePulseWidthData(10, i - 1, 2, MLatParams[2]); break;
-                                case 2: evmeniaSMLat.UpdatePulseWidthData(10, i - 1, 3, MLatParams[2]); break;
-                                case 3: evmeniaSMLat.UpdatePulseWidthData(10, i - 1, 4, MLatParams[2]); break;
+                                case 0: tpgeSMLat.UpdatePulseWidthData(10, i - 1, 1, MLatParams[2]); break;
+                                case 1: tpgeSMLat.UpdatePulseWidthData(10, i - 1, 2, MLatParams[2]); break;
+                                case 2: tpgeSMLat.UpdatePulseWidthData(10, i - 1, 3, MLatParams[2]); break;
+                                case 3: tpgeSMLat.UpdatePulseWidthData(10, i - 1, 4, MLatParams[2]); break;
                             }
                             break;
                         case 2:
                             switch (Convert.ToByte(MLatParams[1]))
                             {
-                                case 0: evmeniaSMLat.UpdatePulsePosData(11, i - 1, 1, MLatParams[2]); break;
-                                case 1: evmeniaSMLat.UpdatePulsePosData(11, i - 1, 2, MLatParams[2]); break;
-                                case 2: evmeniaSMLat.UpdatePulsePosData(11, i - 1, 3, MLatParams[2]); break;
-                                case 3: evmeniaSMLat.UpdatePulsePosData(11, i - 1, 4, MLatParams[2]); break;
+                                case 0: tpgeSMLat.UpdatePulsePosData(11, i - 1, 1, MLatParams[2]); break;
+                                case 1: tpgeSMLat.UpdatePulsePosData(11, i - 1, 2, MLatParams[2]); break;
+                                case 2: tpgeSMLat.UpdatePulsePosData(11, i - 1, 3, MLatParams[2]); break;
+                                case 3: tpgeSMLat.UpdatePulsePosData(11, i - 1, 4, MLatParams[2]); break;
                             }
                             break;
                         case 3:
                             switch (Convert.ToByte(MLatParams[1]))
                             {
-                                case 0: evmeniaSMLat.UpdatePulsePwrData(12, i - 1, 1, MLatParams[2]); break;
-                                case 1: evmeniaSMLat.UpdatePulsePwrData(12, i - 1, 2, MLatParams[2]); break;
-                                case 2: evmeniaSMLat.UpdatePulsePwrData(12, i - 1, 3, MLatParams[2]); break;
-                                case 3: evmeniaSMLat.UpdatePulsePwrData(12, i - 1, 4, MLatParams[2]); break;
+                                case 0: tpgeSMLat.UpdatePulsePwrData(12, i - 1, 1, MLatParams[2]); break;
+                                case 1: tpgeSMLat.UpdatePulsePwrData(12, i - 1, 2, MLatParams[2]); break;
+                                case 2: tpgeSMLat.UpdatePulsePwrData(12, i - 1, 3, MLatParams[2]); break;
+                                case 3: tpgeSMLat.UpdatePulsePwrData(12, i - 1, 4, MLatParams[2]); break;
                             }
                             break;
                         case 4:
                             switch (Convert.ToByte(MLatParams[1]))
                             {
-                                case 0: evmeniaSMLat.UpdatePulseEnableData(13, i - 1, 1, MLatParams[2]); break;
-                                case 1: evmeniaSMLat.UpdatePulseEnableData(13, i - 1, 2, MLatParams[2]); break;
-                                case 2: evmeniaSMLat.UpdatePulseEnableData(13, i - 1, 3, MLatParams[2]); break;
-                                case 3: evmeniaSMLat.UpdatePulseEnableData(13, i - 1, 4, MLatParams[2]); break;
+                                case 0: tpgeSMLat.UpdatePulseEnableData(13, i - 1, 1, MLatParams[2]); break;
+                                case 1: tpgeSMLat.UpdatePulseEnableData(13, i - 1, 2, MLatParams[2]); break;
+                                case 2: tpgeSMLat.UpdatePulseEnableData(13, i - 1, 3, MLatParams[2]); break;
+                                case 3: tpgeSMLat.UpdatePulseEnableData(13, i - 1, 4, MLatParams[2]); break;
                             }
                             break;
                     }
@@ -243,12 +243,12 @@ namespace PelsaDex
         private void MLatTXBlock_Start(byte source)
         {
             sourceACT = source;
-            if ((evmeniaSMLat != null) && (!evmeniaSMLat.chkStartStop.Checked))
+            if ((tpgeSMLat != null) && (!tpgeSMLat.chkStartStop.Checked))
             {
 
                 if (Utility.MLatTxBlockAvailable())
                 {
-                    evmeniaSMLat.chkStartStop.Checked = true;
+                    tpgeSMLat.chkStartStop.Checked = true;
                     return;
                 }
                 else
@@ -311,9 +311,9 @@ namespace PelsaDex
 
         private void ChangesIP_SysIPHostRefresh(bool value)
         {
-            if (evmeniaSysIPHost != null)
+            if (tpgeSysIPHost != null)
             {
-                evmeniaSysIPHost.DoRefresh = value;
+                tpgeSysIPHost.DoRefresh = value;
             }
         }
 
@@ -394,7 +394,7 @@ namespace PelsaDex
 
                 string SFruitTableName = Encoding.ASCII.GetString(data);
 
-                if (evmeniaSFruitTable != null)
+                if (tpgeSFruitTable != null)
                 {
 
                     if (!SFruitTableName.Contains("."))
@@ -427,7 +427,7 @@ namespace PelsaDex
 
         private void SFruitTable_Save(byte[] data)
         {
-            if (evmeniaSFruitTable != null)
+            if (tpgeSFruitTable != null)
                 {
                     string ext = ".CSV";
                     string SFruitTableName = Encoding.ASCII.GetString(data);
@@ -462,14 +462,14 @@ namespace PelsaDex
 
             try
             {
-                if (evmeniaSFruitTable != null)
+                if (tpgeSFruitTable != null)
                 {
                     switch (Convert.ToByte(SFruitTableParams[0]))
                     {
                         case 0:
                             if (Utility.SFruitTableAvailable())
                             {
-                                evmeniaSFruitTable.chkStartStop.Checked = Convert.ToBoolean(SFruitTableParams[1]);
+                                tpgeSFruitTable.chkStartStop.Checked = Convert.ToBoolean(SFruitTableParams[1]);
                             }
                             else
                             {
@@ -477,29 +477,29 @@ namespace PelsaDex
                             }
                             break;
                         case 1:
-                            evmeniaSFruitTable.chkStartStop.Checked = Convert.ToBoolean(SFruitTableParams[1]);
+                            tpgeSFruitTable.chkStartStop.Checked = Convert.ToBoolean(SFruitTableParams[1]);
                             break;
                         case 2:
-                            evmeniaSFruitTable.cmdReset.Text = "Resetting";
+                            tpgeSFruitTable.cmdReset.Text = "Resetting";
                             break;
                         case 3:
-                            evmeniaSFruitTable.numATCRBSGens.Value = Convert.ToDouble(SFruitTableParams[1]);
+                            tpgeSFruitTable.numATCRBSGens.Value = Convert.ToDouble(SFruitTableParams[1]);
                             break;
                         case 4:
-                            evmeniaSFruitTable.numModeSGens.Value = Convert.ToDouble(SFruitTableParams[1]);
+                            tpgeSFruitTable.numModeSGens.Value = Convert.ToDouble(SFruitTableParams[1]);
                             break;
                         case 5:
                             rowId = (short)(Math.Abs(Convert.ToInt16(SFruitTableParams[1])) - (short)20);
-                            if (rowId < evmeniaSFruitTable.dgdFruitTable.Rows.Count)
+                            if (rowId < tpgeSFruitTable.dgdFruitTable.Rows.Count)
                             {
-                                evmeniaSFruitTable.dgdFruitTable[1, (int)rowId].Value = (short.TryParse(SFruitTableParams[2], out valMshift) ? valMshift.ToString() : "0");
+                                tpgeSFruitTable.dgdFruitTable[1, (int)rowId].Value = (short.TryParse(SFruitTableParams[2], out valMshift) ? valMshift.ToString() : "0");
                             }
                             break;
                         case 6:
                             rowId = (Int16)(Math.Abs(Convert.ToInt16(SFruitTableParams[1])) - (Int16)20);
-                            if (rowId < evmeniaSFruitTable.dgdFruitTable.Rows.Count)
+                            if (rowId < tpgeSFruitTable.dgdFruitTable.Rows.Count)
                             {
-                                evmeniaSFruitTable.dgdFruitTable[2, (int)rowId].Value = (short.TryParse(SFruitTableParams[2], out valMshift) ? valMshift.ToString() : "0");
+                                tpgeSFruitTable.dgdFruitTable[2, (int)rowId].Value = (short.TryParse(SFruitTableParams[2], out valMshift) ? valMshift.ToString() : "0");
                             }
                             break;
                         case 7:
@@ -508,33 +508,33 @@ namespace PelsaDex
                             switch (ArmOrModOrSnsple)
                             {
                                 case 0:
-                                    if (evmeniaSFruitTable.numDF4.Enabled)
+                                    if (tpgeSFruitTable.numDF4.Enabled)
                                     {
-                                        evmeniaSFruitTable.numDF4.Value = Convert.ToDouble(SFruitTableParams[2]);
+                                        tpgeSFruitTable.numDF4.Value = Convert.ToDouble(SFruitTableParams[2]);
                                     }
                                     break;
                                 case 1:
-                                    if (evmeniaSFruitTable.numDF5.Enabled)
+                                    if (tpgeSFruitTable.numDF5.Enabled)
                                     {
-                                        evmeniaSFruitTable.numDF5.Value = Convert.ToDouble(SFruitTableParams[2]);
+                                        tpgeSFruitTable.numDF5.Value = Convert.ToDouble(SFruitTableParams[2]);
                                     }
                                     break;
                                 case 2:
-                                    if (evmeniaSFruitTable.numDF17.Enabled)
+                                    if (tpgeSFruitTable.numDF17.Enabled)
                                     {
-                                        evmeniaSFruitTable.numDF17.Value = Convert.ToDouble(SFruitTableParams[2]);
+                                        tpgeSFruitTable.numDF17.Value = Convert.ToDouble(SFruitTableParams[2]);
                                     }
                                     break;
                                 case 3:
-                                    if (evmeniaSFruitTable.numDF20.Enabled)
+                                    if (tpgeSFruitTable.numDF20.Enabled)
                                     {
-                                        evmeniaSFruitTable.numDF20.Value = Convert.ToDouble(SFruitTableParams[2]);
+                                        tpgeSFruitTable.numDF20.Value = Convert.ToDouble(SFruitTableParams[2]);
                                     }
                                     break;
                                 case 4:
-                                    if (evmeniaSFruitTable.numDF21.Enabled)
+                                    if (tpgeSFruitTable.numDF21.Enabled)
                                     {
-                                        evmeniaSFruitTable.numDF21.Value = Convert.ToDouble(SFruitTableParams[2]);
+                                        tpgeSFruitTable.numDF21.Value = Convert.ToDouble(SFruitTableParams[2]);
                                     }
                                     break;
                             }
@@ -558,12 +558,12 @@ namespace PelsaDex
         private void SFruitTable_Start(byte source)
         {
             sourceACT = source;
-            if ((evmeniaSFruitTable != null) && (!evmeniaSFruitTable.chkStartStop.Checked))
+            if ((tpgeSFruitTable != null) && (!tpgeSFruitTable.chkStartStop.Checked))
             {
    
                 if (Utility.SFruitTableAvailable())
                 {
-                    evmeniaSFruitTable.chkStartStop.Checked = true;
+                    tpgeSFruitTable.chkStartStop.Checked = true;
                     return;
                 }
                 else

@@ -26,7 +26,7 @@ namespace PelsaDex
 
             try
             {
-                if (evmenia429Config != null)
+                if (tpge429Config != null)
                 {
                     switch (Convert.ToByte(myvalues[0]))
                     {
@@ -43,10 +43,10 @@ namespace PelsaDex
                                     // Altitude has only a position selector. Selector values other
                                     // than 0 are ignored.
                                     if (Convert.ToByte(myvalues[1]) == 0)
-                                        evmenia429Config.cboAltPos.SelectedIndex = iValue;
+                                        tpge429Config.cboAltPos.SelectedIndex = iValue;
                                 }
                                 else
-                                    TTG_InstrumentSetting_ReplyToQuery(source, ((evmenia429Config.cboAltPos.SelectedIndex >= 0) ? Enum.GetName(typeof(eM429Positions), evmenia429Config.cboAltPos.SelectedIndex) : (ScenarioMode == eTTGScenarioMode.Record) ? "*" : "?"));
+                                    TTG_InstrumentSetting_ReplyToQuery(source, ((tpge429Config.cboAltPos.SelectedIndex >= 0) ? Enum.GetName(typeof(eM429Positions), tpge429Config.cboAltPos.SelectedIndex) : (ScenarioMode == eTTGScenarioMode.Record) ? "*" : "?"));
                             }
 
                             break;
@@ -60,10 +60,10 @@ namespace PelsaDex
                                     switch (Convert.ToByte(myvalues[1]))
                                     {
                                         case 0:
-                                            evmenia429Config.cboLatPos.SelectedIndex = iValue;
+                                            tpge429Config.cboLatPos.SelectedIndex = iValue;
                                             break;
                                         case 1:
-                                            evmenia429Config.cboLatLabel.SelectedIndex = iValue;
+                                            tpge429Config.cboLatLabel.SelectedIndex = iValue;
                                             break;
                                     }
                                 }
@@ -72,10 +72,10 @@ namespace PelsaDex
                                     switch (Convert.ToByte(myvalues[1]))
                                     {
                                         case 0:
-                                            TTG_InstrumentSetting_ReplyToQuery(source, ((evmenia429Config.cboLatLabel.SelectedIndex >= 0) ? Enum.GetName(typeof(eM429Positions), evmenia429Config.cboLatPos.SelectedIndex) : (ScenarioMode == eTTGScenarioMode.Record) ? "*" : "?"));
+                                            TTG_InstrumentSetting_ReplyToQuery(source, ((tpge429Config.cboLatLabel.SelectedIndex >= 0) ? Enum.GetName(typeof(eM429Positions), tpge429Config.cboLatPos.SelectedIndex) : (ScenarioMode == eTTGScenarioMode.Record) ? "*" : "?"));
                                             break;
                                         case 1:
-                                            TTG_InstrumentSetting_ReplyToQuery(source, ((evmenia429Config.cboLatLabel.SelectedIndex >= 0) ? mytools.Latitude429Labels[evmenia429Config.cboLatLabel.SelectedIndex] : (ScenarioMode == eTTGScenarioMode.Record) ? "*" : "?"));
+                                            TTG_InstrumentSetting_ReplyToQuery(source, ((tpge429Config.cboLatLabel.SelectedIndex >= 0) ? mytools.Latitude429Labels[tpge429Config.cboLatLabel.SelectedIndex] : (ScenarioMode == eTTGScenarioMode.Record) ? "*" : "?"));
                                             break;
                                     }
                                 }
@@ -92,10 +92,10 @@ namespace PelsaDex
                                     switch (Convert.ToByte(myvalues[1]))
                                     {
                                         case 0:
-                                            evmenia429Config.cboLongPos.SelectedIndex = iValue;
+                                            tpge429Config.cboLongPos.SelectedIndex = iValue;
                                             break;
                                         case 1:
-                                            evmenia429Config.cboLongLabel.SelectedIndex = iValue;
+                                            tpge429Config.cboLongLabel.SelectedIndex = iValue;
                                             break;
                                     }
                                 }
@@ -104,10 +104,10 @@ namespace PelsaDex
                                     switch (Convert.ToByte(myvalues[1]))
                                     {
                                         case 0:
-                                            TTG_InstrumentSetting_ReplyToQuery(source, ((evmenia429Config.cboLongLabel.SelectedIndex >= 0) ? Enum.GetName(typeof(eM429Positions), evmenia429Config.cboLongPos.SelectedIndex) : (ScenarioMode == eTTGScenarioMode.Record) ? "*" : "?"));
+                                            TTG_InstrumentSetting_ReplyToQuery(source, ((tpge429Config.cboLongLabel.SelectedIndex >= 0) ? Enum.GetName(typeof(eM429Positions), tpge429Config.cboLongPos.SelectedIndex) : (ScenarioMode == eTTGScenarioMode.Record) ? "*" : "?"));
                                             break;
                                         case 1:
-                                            TTG_InstrumentSetting_ReplyToQuery(source, ((evmenia429Config.cboLongLabel.SelectedIndex >= 0) ? mytools.Longitude429Labels[evmenia429Config.cboLongLabel.SelectedIndex] : (ScenarioMode == eTTGScenarioMode.Record) ? "*" : "?"));
+                                            TTG_InstrumentSetting_ReplyToQuery(source, ((tpge429Config.cboLongLabel.SelectedIndex >= 0) ? mytools.Longitude429Labels[tpge429Config.cboLongLabel.SelectedIndex] : (ScenarioMode == eTTGScenarioMode.Record) ? "*" : "?"));
                                             break;
                                     }
                                 }
@@ -124,10 +124,10 @@ namespace PelsaDex
                                     switch (Convert.ToByte(myvalues[1]))
                                     {
                                         case 0:
-                                            evmenia429Config.cboHeadingPos.SelectedIndex = iValue;
+                                            tpge429Config.cboHeadingPos.SelectedIndex = iValue;
                                             break;
                                         case 1:
-                                            evmenia429Config.cboHeadingLabel.SelectedIndex = iValue;
+                                            tpge429Config.cboHeadingLabel.SelectedIndex = iValue;
                                             break;
                                     }
                                 }
@@ -136,10 +136,10 @@ namespace PelsaDex
                                     switch (Convert.ToByte(myvalues[1]))
                                     {
                                         case 0:
-                                            TTG_InstrumentSetting_ReplyToQuery(source, ((evmenia429Config.cboHeadingLabel.SelectedIndex >= 0) ? Enum.GetName(typeof(eM429Positions), evmenia429Config.cboHeadingPos.SelectedIndex) : (ScenarioMode == eTTGScenarioMode.Record) ? "*" : "?"));
+                                            TTG_InstrumentSetting_ReplyToQuery(source, ((tpge429Config.cboHeadingLabel.SelectedIndex >= 0) ? Enum.GetName(typeof(eM429Positions), tpge429Config.cboHeadingPos.SelectedIndex) : (ScenarioMode == eTTGScenarioMode.Record) ? "*" : "?"));
                                             break;
                                         case 1:
-                                            TTG_InstrumentSetting_ReplyToQuery(source, ((evmenia429Config.cboHeadingLabel.SelectedIndex >= 0) ? mytools.Heading429Labels[evmenia429Config.cboHeadingLabel.SelectedIndex] : (ScenarioMode == eTTGScenarioMode.Record) ? "*" : "?"));
+                                            TTG_InstrumentSetting_ReplyToQuery(source, ((tpge429Config.cboHeadingLabel.SelectedIndex >= 0) ? mytools.Heading429Labels[tpge429Config.cboHeadingLabel.SelectedIndex] : (ScenarioMode == eTTGScenarioMode.Record) ? "*" : "?"));
                                             break;
                                     }
                                 }
@@ -154,10 +154,10 @@ namespace PelsaDex
                                 if (Enum.IsDefined(typeof(eM429Positions), iValue))
                                 {
                                     if (Convert.ToByte(myvalues[1]) == 0)
-                                        evmenia429Config.cboUTCTimePos.SelectedIndex = iValue;
+                                        tpge429Config.cboUTCTimePos.SelectedIndex = iValue;
                                 }
                                 else
-                                    TTG_InstrumentSetting_ReplyToQuery(source, ((evmenia429Config.cboUTCTimePos.SelectedIndex >= 0) ? Enum.GetName(typeof(eM429Positions), evmenia429Config.cboUTCTimePos.SelectedIndex) : (ScenarioMode == eTTGScenarioMode.Record) ? "*" : "?"));
+                                    TTG_InstrumentSetting_ReplyToQuery(source, ((tpge429Config.cboUTCTimePos.SelectedIndex >= 0) ? Enum.GetName(typeof(eM429Positions), tpge429Config.cboUTCTimePos.SelectedIndex) : (ScenarioMode == eTTGScenarioMode.Record) ? "*" : "?"));
                             }
 
                             break;
@@ -428,10 +428,10 @@ namespace PelsaDex
 
             try
             {
-                if (evmeniaSimMode != null)
+                if (tpgeSimMode != null)
                 {
 
-                    string[] DGVElements = new String[evmeniaSimMode.dgdIntruders.Columns.Count];
+                    string[] DGVElements = new String[tpgeSimMode.dgdIntruders.Columns.Count];
 
                     byte[] Data4Status = new byte[4];
                     byte[] DataMS = new byte[6];
@@ -575,38 +575,38 @@ namespace PelsaDex
 
                         if (currentIndex == -1)  // if it is a new intruder
                         {
-                            evmeniaSimMode.dgdIntruders.Rows.Add(DGVElements);
+                            tpgeSimMode.dgdIntruders.Rows.Add(DGVElements);
                             myIntruderSIMIDList.Add(DGVElements[0]);
                             Simula_UpdateTypeSummary(DGVElements[1], 1);
 
-                            evmeniaSimMode.dgdISummary[1, 5].Value = myIntruderSIMIDList.Count.ToString();
+                            tpgeSimMode.dgdISummary[1, 5].Value = myIntruderSIMIDList.Count.ToString();
                         }
                         else  // Already exists
                         {
-                            if (evmeniaSimMode.dgdIntruders[1, currentIndex].Value.ToString().CompareTo(DGVElements[1]) != 0)
+                            if (tpgeSimMode.dgdIntruders[1, currentIndex].Value.ToString().CompareTo(DGVElements[1]) != 0)
                             {
-                                Simula_UpdateTypeSummary(evmeniaSimMode.dgdIntruders[1, currentIndex].Value.ToString(), -1);
+                                Simula_UpdateTypeSummary(tpgeSimMode.dgdIntruders[1, currentIndex].Value.ToString(), -1);
                                 Simula_UpdateTypeSummary(DGVElements[1], 1);
                             }
 
-                            evmeniaSimMode.dgdIntruders[1, currentIndex].Value = DGVElements[1];
-                            evmeniaSimMode.dgdIntruders[2, currentIndex].Value = DGVElements[2];
-                            evmeniaSimMode.dgdIntruders[3, currentIndex].Value = DGVElements[3];
-                            evmeniaSimMode.dgdIntruders[4, currentIndex].Value = DGVElements[4];
-                            evmeniaSimMode.dgdIntruders[5, currentIndex].Value = DGVElements[5];
-                            evmeniaSimMode.dgdIntruders[6, currentIndex].Value = DGVElements[6];
-                            evmeniaSimMode.dgdIntruders[7, currentIndex].Value = DGVElements[7];
-                            evmeniaSimMode.dgdIntruders[8, currentIndex].Value = DGVElements[8];
-                            evmeniaSimMode.dgdIntruders[9, currentIndex].Value = DGVElements[9];
-                            evmeniaSimMode.dgdIntruders[10, currentIndex].Value = DGVElements[10];
-                            evmeniaSimMode.dgdIntruders[11, currentIndex].Value = DGVElements[11];
-                            evmeniaSimMode.dgdIntruders[12, currentIndex].Value = DGVElements[12];
-                            evmeniaSimMode.dgdIntruders[13, currentIndex].Value = DGVElements[13];
+                            tpgeSimMode.dgdIntruders[1, currentIndex].Value = DGVElements[1];
+                            tpgeSimMode.dgdIntruders[2, currentIndex].Value = DGVElements[2];
+                            tpgeSimMode.dgdIntruders[3, currentIndex].Value = DGVElements[3];
+                            tpgeSimMode.dgdIntruders[4, currentIndex].Value = DGVElements[4];
+                            tpgeSimMode.dgdIntruders[5, currentIndex].Value = DGVElements[5];
+                            tpgeSimMode.dgdIntruders[6, currentIndex].Value = DGVElements[6];
+                            tpgeSimMode.dgdIntruders[7, currentIndex].Value = DGVElements[7];
+                            tpgeSimMode.dgdIntruders[8, currentIndex].Value = DGVElements[8];
+                            tpgeSimMode.dgdIntruders[9, currentIndex].Value = DGVElements[9];
+                            tpgeSimMode.dgdIntruders[10, currentIndex].Value = DGVElements[10];
+                            tpgeSimMode.dgdIntruders[11, currentIndex].Value = DGVElements[11];
+                            tpgeSimMode.dgdIntruders[12, currentIndex].Value = DGVElements[12];
+                            tpgeSimMode.dgdIntruders[13, currentIndex].Value = DGVElements[13];
                             // Column 14 is not written on update here. Only the columns this
                             // packet fills are copied to the existing row.
-                            evmeniaSimMode.dgdIntruders[15, currentIndex].Value = DGVElements[15];
-                            evmeniaSimMode.dgdIntruders[16, currentIndex].Value = DGVElements[16];
-                            evmeniaSimMode.dgdIntruders[17, currentIndex].Value = DGVElements[17];
+                            tpgeSimMode.dgdIntruders[15, currentIndex].Value = DGVElements[15];
+                            tpgeSimMode.dgdIntruders[16, currentIndex].Value = DGVElements[16];
+                            tpgeSimMode.dgdIntruders[17, currentIndex].Value = DGVElements[17];
                         }
                     }
                 }
@@ -636,10 +636,10 @@ namespace PelsaDex
             sourceACT = source;
             string acqvalue = (mytools.OEMSelectIndex == (byte)eOEMSelectIndex.OEMGarmin) ? "." : "*";
 
-            if ((evmeniaSimMode != null) && (evmeniaSimMode.chkStartStop.Checked == false))
+            if ((tpgeSimMode != null) && (tpgeSimMode.chkStartStop.Checked == false))
             {
                 if (Utility.TCASSimulaScenarioAvailable())
-                    evmeniaSimMode.chkStartStop.Checked = true;
+                    tpgeSimMode.chkStartStop.Checked = true;
                 else
                 {
                     TTGInterface_Messages(DateTime.Now.ToString() + " - Functionality not available.", false);
@@ -666,16 +666,16 @@ namespace PelsaDex
 
         private void Simula_Stop()
         {
-            if (evmeniaSimMode != null)
-                evmeniaSimMode.chkStartStop.Checked = false;
+            if (tpgeSimMode != null)
+                tpgeSimMode.chkStartStop.Checked = false;
 
             this.doScenarioMember.Set();  // Relinquish control of the application space.
         }
 
         private void Simula_OwnSource(byte value)
         {
-            if (evmeniaSimMode != null)
-                evmeniaSimMode.numOwnSource.Value = value;
+            if (tpgeSimMode != null)
+                tpgeSimMode.numOwnSource.Value = value;
 
             this.doScenarioMember.Set();  // Relinquish control of the application space.
 
@@ -686,10 +686,10 @@ namespace PelsaDex
             sourceACT = source;
             string acqvalue = (mytools.OEMSelectIndex == (byte)eOEMSelectIndex.OEMGarmin) ? "." : "*";
 
-            if (evmeniaSimMode != null)
+            if (tpgeSimMode != null)
             {
                 // Any nonzero value turns the mode on.
-                evmeniaSimMode.chkMode.Checked = Convert.ToBoolean(value);
+                tpgeSimMode.chkMode.Checked = Convert.ToBoolean(value);
             }
 
             if (sourceACT != (byte)eACTSource.UI)

@@ -25,8 +25,8 @@ namespace PelsaDex
         /// Handles one remote generator command. data is ASCII text split on commas: Parameters[0]
         /// is the command number, Parameters[1] its value, and Parameters[2] (where read) the reply
         /// style. What it acts on depends on the open menu: the transponder menus drive
-        /// evmeniaXPDRSDX and evmeniaTransponder, the DME menus drive evmeniaDMETx and
-        /// evmeniaDME, and any other menu does nothing and sends no reply.
+        /// tpgeXPDRSDX and tpgeTransponder, the DME menus drive tpgeDMETx and
+        /// tpgeDME, and any other menu does nothing and sends no reply.
         /// </summary>
         private void SDX2000_Gen(byte source, byte[] data)
         {
@@ -44,21 +44,21 @@ namespace PelsaDex
                 // block only clears DefineTestModeBySDXCmd when the main transponder menu is open.
                 if (this.collectionMenus[(int)currentMenu].ToString().CompareTo(myMenus.GetMenuName(eMenu.mnuTPx_Transponder)) == 0 || this.collectionMenus[(int)currentMenu].ToString().CompareTo(myMenus.GetMenuName(eMenu.mnuTPx_TransponderSettings)) == 0)
                 {
-                    if (evmeniaXPDRSDX != null)
+                    if (tpgeXPDRSDX != null)
                     {
 
                         // This flag stays set while the command runs and is cleared in finally, so
                         // whatever reads it sees the test mode as coming from a remote command for
                         // this call only.
-                        evmeniaXPDRSDX.DefineTestModeBySDXCmd = true;
+                        tpgeXPDRSDX.DefineTestModeBySDXCmd = true;
 
                         // A command that arrives while the plain transponder instrument is
                         // selected first moves the panel to the ATC instrument with the top/bottom
                         // switch set to true, so every case below works on that setup.
-                        if (evmeniaXPDRSDX.Instrument == eSDXInstruments.siTransponder)
+                        if (tpgeXPDRSDX.Instrument == eSDXInstruments.siTransponder)
                         {
-                            evmeniaXPDRSDX.SetSDXInstrument(System.Enum.GetName(typeof(eSDXInstruments), (int)eSDXInstruments.siATC));
-                            evmeniaXPDRSDX.swTopBottom.Value = true;
+                            tpgeXPDRSDX.SetSDXInstrument(System.Enum.GetName(typeof(eSDXInstruments), (int)eSDXInstruments.siATC));
+                            tpgeXPDRSDX.swTopBottom.Value = true;
                         }
 
                         // Convert.ToByte throws on text that is not a number from 0 to 255. The
@@ -75,25 +75,25 @@ namespace PelsaDex
                                 // because that sum is what the generators transmit. For example,
                                 // 1030.0 with an offset of 0.5 is checked and sent as 1030.5,
                                 // while GenFrequency keeps 1030.0.
-                                if (mytools.IsInRange(evmeniaXPDRSDX.numFreq.Range.Minimum, evmeniaXPDRSDX.numFreq.Range.Maximum, valor + evmeniaXPDRSDX.GenFrequencyOffset))
+                                if (mytools.IsInRange(tpgeXPDRSDX.numFreq.Range.Minimum, tpgeXPDRSDX.numFreq.Range.Maximum, valor + tpgeXPDRSDX.GenFrequencyOffset))
                                 {
                                     // GenFrequency must be stored before valor has the offset
                                     // added, so a later offset command or query sees the base
                                     // value and not the transmitted one.
-                                    evmeniaXPDRSDX.GenFrequency = valor;
-                                    valor = valor + evmeniaXPDRSDX.GenFrequencyOffset;
-                                    evmeniaTransponder.SetFrequency("Gen A", valor);
-                                    evmeniaTransponder.SetFrequency("Gen B", valor);
-                                    evmeniaTransponder.SetFrequency("Gen C", valor);
-                                    evmeniaTransponder.SetFrequency("Gen D", valor);
-                                    evmeniaTransponder.SetFrequency("Gen E", valor);
-                                    evmeniaTransponder.SetFrequency("Gen F", valor);
+                                    tpgeXPDRSDX.GenFrequency = valor;
+                                    valor = valor + tpgeXPDRSDX.GenFrequencyOffset;
+                                    tpgeTransponder.SetFrequency("Gen A", valor);
+                                    tpgeTransponder.SetFrequency("Gen B", valor);
+                                    tpgeTransponder.SetFrequency("Gen C", valor);
+                                    tpgeTransponder.SetFrequency("Gen D", valor);
+                                    tpgeTransponder.SetFrequency("Gen E", valor);
+                                    tpgeTransponder.SetFrequency("Gen F", valor);
 
                                     // The table-driven generator refresh only runs when ITable has
                                     // entries, so an empty table skips it.
-                                    if (evmeniaXPDRSDX.ITable.Count > 0)
+                                    if (tpgeXPDRSDX.ITable.Count > 0)
                                         TTG7000_XPDRMode_GensFrequency();
-                                    evmeniaXPDRSDX.SetFrequency(valor);
+                                    tpgeXPDRSDX.SetFrequency(valor);
                                     // The reply is only sent when Parameters[2] matches
                                     // SDXCommand. Any other third field applies the setting and
                                     // sends nothing back.
@@ -117,20 +117,20 @@ namespace PelsaDex
                                 // The check uses the stored base frequency plus the new offset,
                                 // the same sum as the frequency command. For example, a base of
                                 // 1030.0 with an offset of -0.3 transmits at 1029.7.
-                                if (mytools.IsInRange(evmeniaXPDRSDX.numFreq.Range.Minimum, evmeniaXPDRSDX.numFreq.Range.Maximum, evmeniaXPDRSDX.GenFrequency + valor))
+                                if (mytools.IsInRange(tpgeXPDRSDX.numFreq.Range.Minimum, tpgeXPDRSDX.numFreq.Range.Maximum, tpgeXPDRSDX.GenFrequency + valor))
                                 {
-                                    evmeniaXPDRSDX.GenFrequencyOffset = valor;
-                                    valor = valor + evmeniaXPDRSDX.GenFrequency;
-                                    evmeniaTransponder.SetFrequency("Gen A", valor);
-                                    evmeniaTransponder.SetFrequency("Gen B", valor);
-                                    evmeniaTransponder.SetFrequency("Gen C", valor);
-                                    evmeniaTransponder.SetFrequency("Gen D", valor);
-                                    evmeniaTransponder.SetFrequency("Gen E", valor);
-                                    evmeniaTransponder.SetFrequency("Gen F", valor);
+                                    tpgeXPDRSDX.GenFrequencyOffset = valor;
+                                    valor = valor + tpgeXPDRSDX.GenFrequency;
+                                    tpgeTransponder.SetFrequency("Gen A", valor);
+                                    tpgeTransponder.SetFrequency("Gen B", valor);
+                                    tpgeTransponder.SetFrequency("Gen C", valor);
+                                    tpgeTransponder.SetFrequency("Gen D", valor);
+                                    tpgeTransponder.SetFrequency("Gen E", valor);
+                                    tpgeTransponder.SetFrequency("Gen F", valor);
 
-                                    if (evmeniaXPDRSDX.ITable.Count > 0)
+                                    if (tpgeXPDRSDX.ITable.Count > 0)
                                         TTG7000_XPDRMode_GensFrequency();
-                                    evmeniaXPDRSDX.SetFrequency(valor);
+                                    tpgeXPDRSDX.SetFrequency(valor);
                                     // Unlike most set commands here, this one always replies on
                                     // success and does not look at Parameters[2].
                                     FromUIToKernel.SDX2000_Instrument(source, SDXOutput);
@@ -147,9 +147,9 @@ namespace PelsaDex
                                 // fixed-width field: for example, 1030 becomes " 1030.00" padded
                                 // to seven characters, followed by SDXEnd.
                                 if (string.Compare(Parameters[1], SDXCommand) == 0)
-                                    FromUIToKernel.SDX2000_Instrument(source, evmeniaXPDRSDX.GetFrequencyInfo());
+                                    FromUIToKernel.SDX2000_Instrument(source, tpgeXPDRSDX.GetFrequencyInfo());
                                 else
-                                    FromUIToKernel.SDX2000_Instrument(source, " " +evmeniaXPDRSDX.GenFrequency.ToString("0.00").PadLeft(7, '0') + SDXEnd);
+                                    FromUIToKernel.SDX2000_Instrument(source, " " +tpgeXPDRSDX.GenFrequency.ToString("0.00").PadLeft(7, '0') + SDXEnd);
                                 break;
                             case (int)eSDXCmdResponseModeS.mrmsRFPower:
 
@@ -161,52 +161,52 @@ namespace PelsaDex
                                 // setup turns on.
                                 if (!SDX_RF_OUT_CW)
                                 {
-                                    evmeniaXPDRSDX.SetSDXPowerTop(valor);
+                                    tpgeXPDRSDX.SetSDXPowerTop(valor);
 
-                                    if (evmeniaXPDRSDX.ITable.Count > 0)
+                                    if (tpgeXPDRSDX.ITable.Count > 0)
                                         TTG7000_XPDRMode_GensPower();
 
-                                    if (evmeniaXPDRSDX.cboTestMode.SelectedIndex == (int)eTestModeTransponder.tmSingleReply)
+                                    if (tpgeXPDRSDX.cboTestMode.SelectedIndex == (int)eTestModeTransponder.tmSingleReply)
                                     {
                                         // Single-reply mode picks a double-power mode from the
                                         // level: above -40 gives single, above -60 up to -40 gives
                                         // half, and -60 or below gives double. Both top and bottom
                                         // interrogation power are then set to the same value.
                                         if (valor > -40)
-                                            evmeniaXPDRSDX.SetDoublePowerMode((int)eDoublePowerModeTransponder.dtmSingle);
+                                            tpgeXPDRSDX.SetDoublePowerMode((int)eDoublePowerModeTransponder.dtmSingle);
                                         else if (valor > -60)
-                                            evmeniaXPDRSDX.SetDoublePowerMode((int)eDoublePowerModeTransponder.dtmHalf);
+                                            tpgeXPDRSDX.SetDoublePowerMode((int)eDoublePowerModeTransponder.dtmHalf);
                                         else
-                                            evmeniaXPDRSDX.SetDoublePowerMode((int)eDoublePowerModeTransponder.dtmDouble);
-                                        evmeniaXPDRSDX.SetInterrPower((int)eInterrogationModeTransponder.imTOP, valor);
-                                        evmeniaXPDRSDX.SetInterrPower((int)eInterrogationModeTransponder.imBOTTOM, valor);
+                                            tpgeXPDRSDX.SetDoublePowerMode((int)eDoublePowerModeTransponder.dtmDouble);
+                                        tpgeXPDRSDX.SetInterrPower((int)eInterrogationModeTransponder.imTOP, valor);
+                                        tpgeXPDRSDX.SetInterrPower((int)eInterrogationModeTransponder.imBOTTOM, valor);
                                     }
 
                                 }
                                 else
                                 {
-                                    evmeniaXPDRSDX.SetSDXPowerTop(valor);
+                                    tpgeXPDRSDX.SetSDXPowerTop(valor);
                                     // In CW mode the antenna path switch is picked again from the
                                     // new top power, and the amplifier or attenuator is set before
                                     // the generator power is sent. A result other than 0, 1 or 2
                                     // leaves the switch as it was.
-                                    switch ((byte)mytools.GetAntennaPwrSwitch(TxReleaseNumber, this.Ready25ByEProcessor[1], evmeniaXPDRSDX.GenPowerTop))
+                                    switch ((byte)mytools.GetAntennaPwrSwitch(TxReleaseNumber, this.Ready25ByEProcessor[1], tpgeXPDRSDX.GenPowerTop))
                                     {
                                         case 0:
                                             SetAntennaPowerSwitch(0);
-                                            evmeniaTransponder.SetAntPwrSwitch("Normal");
+                                            tpgeTransponder.SetAntPwrSwitch("Normal");
                                             break;
                                         case 1:
                                             SetAntennaPowerSwitch(1);
-                                            evmeniaTransponder.SetAntPwrSwitch("20 dB Amplifier");
+                                            tpgeTransponder.SetAntPwrSwitch("20 dB Amplifier");
                                             break;
                                         case 2:
                                             SetAntennaPowerSwitch(2);
-                                            evmeniaTransponder.SetAntPwrSwitch("20 dB Attenuator");
+                                            tpgeTransponder.SetAntPwrSwitch("20 dB Attenuator");
                                             break;
                                     }
-                                    evmeniaTransponder.SetPower("Gen A", valor);
-                                    evmeniaTransponder.SetPower("Gen C", valor);
+                                    tpgeTransponder.SetPower("Gen A", valor);
+                                    tpgeTransponder.SetPower("Gen C", valor);
                                     TTG7000_XPDRMode_GensPower();
                                 }
 
@@ -219,13 +219,13 @@ namespace PelsaDex
                                 // range.
                                 valor = Double.TryParse(Parameters[1], out valor) ? valor : 0;
 
-                                if (mytools.IsInRange(evmeniaXPDRSDX.numPower.Range.Minimum, evmeniaXPDRSDX.numPower.Range.Maximum, evmeniaXPDRSDX.GenPowerTop + valor))
+                                if (mytools.IsInRange(tpgeXPDRSDX.numPower.Range.Minimum, tpgeXPDRSDX.numPower.Range.Maximum, tpgeXPDRSDX.GenPowerTop + valor))
                                 {
-                                    evmeniaXPDRSDX.GenPowerTopOffset = valor;
+                                    tpgeXPDRSDX.GenPowerTopOffset = valor;
                                     // Sending GenPowerTop back through SetSDXPowerTop makes the
                                     // offset just stored take effect at the current level.
-                                    evmeniaXPDRSDX.SetSDXPowerTop(evmeniaXPDRSDX.GenPowerTop);
-                                    if (evmeniaXPDRSDX.ITable.Count > 0)
+                                    tpgeXPDRSDX.SetSDXPowerTop(tpgeXPDRSDX.GenPowerTop);
+                                    if (tpgeXPDRSDX.ITable.Count > 0)
                                         TTG7000_XPDRMode_GensPower();
                                     if (string.Compare(Parameters[2], SDXCommand) == 0)
                                         FromUIToKernel.SDX2000_Instrument(source, SDXOutput);
@@ -244,28 +244,28 @@ namespace PelsaDex
                             case (int)eSDXCmdResponseModeS.mrmsRFPowerControl:
                                 // The control word is upper-cased before matching, so ON and OFF
                                 // match whatever their case. Any other word selects CW output.
-                                evmeniaXPDRSDX.GenPowerTopControl = Parameters[1].ToUpper();
-                                evmeniaXPDRSDX.SetBottomPowerDev();
+                                tpgeXPDRSDX.GenPowerTopControl = Parameters[1].ToUpper();
+                                tpgeXPDRSDX.SetBottomPowerDev();
 
-                                switch (evmeniaXPDRSDX.GenPowerTopControl)
+                                switch (tpgeXPDRSDX.GenPowerTopControl)
                                 {
                                     // ON means pulsed output: all six generators are enabled with
                                     // modulation turned off, and the CW flag is cleared.
                                     case SDXRFPwrON:
                                         this.SDX_RF_OUT_CW = false;
-                                        evmeniaTransponder.SetOnOff("Gen A", true);
-                                        evmeniaTransponder.SetOnOff("Gen B", true);
-                                        evmeniaTransponder.SetOnOff("Gen C", true);
-                                        evmeniaTransponder.SetOnOff("Gen D", true);
-                                        evmeniaTransponder.SetOnOff("Gen E", true);
-                                        evmeniaTransponder.SetOnOff("Gen F", true);
+                                        tpgeTransponder.SetOnOff("Gen A", true);
+                                        tpgeTransponder.SetOnOff("Gen B", true);
+                                        tpgeTransponder.SetOnOff("Gen C", true);
+                                        tpgeTransponder.SetOnOff("Gen D", true);
+                                        tpgeTransponder.SetOnOff("Gen E", true);
+                                        tpgeTransponder.SetOnOff("Gen F", true);
 
-                                        evmeniaTransponder.SetModulation("Gen A", false);
-                                        evmeniaTransponder.SetModulation("Gen B", false);
-                                        evmeniaTransponder.SetModulation("Gen C", false);
-                                        evmeniaTransponder.SetModulation("Gen D", false);
-                                        evmeniaTransponder.SetModulation("Gen E", false);
-                                        evmeniaTransponder.SetModulation("Gen F", false);
+                                        tpgeTransponder.SetModulation("Gen A", false);
+                                        tpgeTransponder.SetModulation("Gen B", false);
+                                        tpgeTransponder.SetModulation("Gen C", false);
+                                        tpgeTransponder.SetModulation("Gen D", false);
+                                        tpgeTransponder.SetModulation("Gen E", false);
+                                        tpgeTransponder.SetModulation("Gen F", false);
                                         DoMakePowerPathEffect(0);
                                         break;
                                     // OFF disables all six generators and also clears the CW flag,
@@ -273,19 +273,19 @@ namespace PelsaDex
                                     // chkStartStop.
                                     case SDXRFPwrOFF:
                                         this.SDX_RF_OUT_CW = false;
-                                        evmeniaTransponder.SetOnOff("Gen A", false);
-                                        evmeniaTransponder.SetOnOff("Gen B", false);
-                                        evmeniaTransponder.SetOnOff("Gen C", false);
-                                        evmeniaTransponder.SetOnOff("Gen D", false);
-                                        evmeniaTransponder.SetOnOff("Gen E", false);
-                                        evmeniaTransponder.SetOnOff("Gen F", false);
+                                        tpgeTransponder.SetOnOff("Gen A", false);
+                                        tpgeTransponder.SetOnOff("Gen B", false);
+                                        tpgeTransponder.SetOnOff("Gen C", false);
+                                        tpgeTransponder.SetOnOff("Gen D", false);
+                                        tpgeTransponder.SetOnOff("Gen E", false);
+                                        tpgeTransponder.SetOnOff("Gen F", false);
 
-                                        evmeniaTransponder.SetModulation("Gen A", false);
-                                        evmeniaTransponder.SetModulation("Gen B", false);
-                                        evmeniaTransponder.SetModulation("Gen C", false);
-                                        evmeniaTransponder.SetModulation("Gen D", false);
-                                        evmeniaTransponder.SetModulation("Gen E", false);
-                                        evmeniaTransponder.SetModulation("Gen F", false);
+                                        tpgeTransponder.SetModulation("Gen A", false);
+                                        tpgeTransponder.SetModulation("Gen B", false);
+                                        tpgeTransponder.SetModulation("Gen C", false);
+                                        tpgeTransponder.SetModulation("Gen D", false);
+                                        tpgeTransponder.SetModulation("Gen E", false);
+                                        tpgeTransponder.SetModulation("Gen F", false);
                                         break;
                                     // CW uses only generators A and C at the base GenFrequency,
                                     // with modulation on and the rest off. Power and the antenna
@@ -294,40 +294,40 @@ namespace PelsaDex
                                     // start at the end of this method.
                                     default:
                                         this.SDX_RF_OUT_CW = true;
-                                        evmeniaTransponder.SetOnOff("Gen A", true);
-                                        evmeniaTransponder.SetOnOff("Gen B", false);
-                                        evmeniaTransponder.SetOnOff("Gen C", true);
-                                        evmeniaTransponder.SetOnOff("Gen D", false);
-                                        evmeniaTransponder.SetOnOff("Gen E", false);
-                                        evmeniaTransponder.SetOnOff("Gen F", false);
+                                        tpgeTransponder.SetOnOff("Gen A", true);
+                                        tpgeTransponder.SetOnOff("Gen B", false);
+                                        tpgeTransponder.SetOnOff("Gen C", true);
+                                        tpgeTransponder.SetOnOff("Gen D", false);
+                                        tpgeTransponder.SetOnOff("Gen E", false);
+                                        tpgeTransponder.SetOnOff("Gen F", false);
 
-                                        evmeniaTransponder.SetModulation("Gen A", true);
-                                        evmeniaTransponder.SetModulation("Gen B", false);
-                                        evmeniaTransponder.SetModulation("Gen C", true);
-                                        evmeniaTransponder.SetModulation("Gen D", false);
-                                        evmeniaTransponder.SetModulation("Gen E", false);
-                                        evmeniaTransponder.SetModulation("Gen F", false);
+                                        tpgeTransponder.SetModulation("Gen A", true);
+                                        tpgeTransponder.SetModulation("Gen B", false);
+                                        tpgeTransponder.SetModulation("Gen C", true);
+                                        tpgeTransponder.SetModulation("Gen D", false);
+                                        tpgeTransponder.SetModulation("Gen E", false);
+                                        tpgeTransponder.SetModulation("Gen F", false);
 
-                                        evmeniaTransponder.SetFrequency("Gen A", evmeniaXPDRSDX.GenFrequency);
-                                        evmeniaTransponder.SetFrequency("Gen C", evmeniaXPDRSDX.GenFrequency);
+                                        tpgeTransponder.SetFrequency("Gen A", tpgeXPDRSDX.GenFrequency);
+                                        tpgeTransponder.SetFrequency("Gen C", tpgeXPDRSDX.GenFrequency);
 
-                                        switch ((byte)mytools.GetAntennaPwrSwitch(TxReleaseNumber, this.Ready25ByEProcessor[1], evmeniaXPDRSDX.GenPowerTop))
+                                        switch ((byte)mytools.GetAntennaPwrSwitch(TxReleaseNumber, this.Ready25ByEProcessor[1], tpgeXPDRSDX.GenPowerTop))
                                         {
                                             case 0:
                                                 SetAntennaPowerSwitch(0);
-                                                evmeniaTransponder.SetAntPwrSwitch("Normal");
+                                                tpgeTransponder.SetAntPwrSwitch("Normal");
                                                 break;
                                             case 1:
                                                 SetAntennaPowerSwitch(1);
-                                                evmeniaTransponder.SetAntPwrSwitch("20 dB Amplifier");
+                                                tpgeTransponder.SetAntPwrSwitch("20 dB Amplifier");
                                                 break;
                                             case 2:
                                                 SetAntennaPowerSwitch(2);
-                                                evmeniaTransponder.SetAntPwrSwitch("20 dB Attenuator");
+                                                tpgeTransponder.SetAntPwrSwitch("20 dB Attenuator");
                                                 break;
                                         }
-                                        evmeniaTransponder.SetPower("Gen A", evmeniaXPDRSDX.GenPowerTop);
-                                        evmeniaTransponder.SetPower("Gen C", evmeniaXPDRSDX.GenPowerTop);
+                                        tpgeTransponder.SetPower("Gen A", tpgeXPDRSDX.GenPowerTop);
+                                        tpgeTransponder.SetPower("Gen C", tpgeXPDRSDX.GenPowerTop);
                                         TTG7000_XPDRMode_GensFrequency();
                                         TTG7000_XPDRMode_GensModulation();
                                         TTG7000_XPDRMode_GensPower();
@@ -336,7 +336,7 @@ namespace PelsaDex
                                 }
                                 // The generators are refreshed from the table after any control
                                 // change, so table entries can overwrite what the case above set.
-                                if (evmeniaXPDRSDX.ITable.Count > 0)
+                                if (tpgeXPDRSDX.ITable.Count > 0)
                                 {
                                     TTG7000_XPDRMode_GensFrequency();
                                     TTG7000_XPDRMode_GensModulation();
@@ -352,45 +352,45 @@ namespace PelsaDex
 
                                 if (!SDX_RF_OUT_CW)
                                 {
-                                    evmeniaXPDRSDX.SetSDXPowerBottom(valor);
-                                    if (evmeniaXPDRSDX.ITable.Count > 0)
+                                    tpgeXPDRSDX.SetSDXPowerBottom(valor);
+                                    if (tpgeXPDRSDX.ITable.Count > 0)
                                         TTG7000_XPDRMode_GensPower();
                                 }
                                 else
                                 {
-                                    evmeniaXPDRSDX.SetSDXPowerTop(valor);
-                                    switch ((byte)mytools.GetAntennaPwrSwitch(TxReleaseNumber, this.Ready25ByEProcessor[1], evmeniaXPDRSDX.GenPowerTop))
+                                    tpgeXPDRSDX.SetSDXPowerTop(valor);
+                                    switch ((byte)mytools.GetAntennaPwrSwitch(TxReleaseNumber, this.Ready25ByEProcessor[1], tpgeXPDRSDX.GenPowerTop))
                                     {
                                         case 0:
                                             SetAntennaPowerSwitch(0);
-                                            evmeniaTransponder.SetAntPwrSwitch("Normal");
+                                            tpgeTransponder.SetAntPwrSwitch("Normal");
                                             break;
                                         case 1:
                                             SetAntennaPowerSwitch(1);
-                                            evmeniaTransponder.SetAntPwrSwitch("20 dB Amplifier");
+                                            tpgeTransponder.SetAntPwrSwitch("20 dB Amplifier");
                                             break;
                                         case 2:
                                             SetAntennaPowerSwitch(2);
-                                            evmeniaTransponder.SetAntPwrSwitch("20 dB Attenuator");
+                                            tpgeTransponder.SetAntPwrSwitch("20 dB Attenuator");
                                             break;
                                     }
-                                    evmeniaTransponder.SetPower("Gen A", valor);
-                                    evmeniaTransponder.SetPower("Gen C", valor);
+                                    tpgeTransponder.SetPower("Gen A", valor);
+                                    tpgeTransponder.SetPower("Gen C", valor);
                                     TTG7000_XPDRMode_GensPower();
                                 }
                                 // This reply is always sent and does not look at Parameters[2].
                                 FromUIToKernel.SDX2000_Instrument(source, SDXOutput);
                                 break;
                             case (int)eSDXCmdResponseModeS.mrmsQueryRFPower:
-                                FromUIToKernel.SDX2000_Instrument(source, evmeniaXPDRSDX.GetPowerInfo());
+                                FromUIToKernel.SDX2000_Instrument(source, tpgeXPDRSDX.GetPowerInfo());
                                 break;
                             case (int)eSDXCmdResponseModeS.mrmsSetPRF:
                                 // Text that does not parse becomes 100.0. GenPRF keeps only the
                                 // whole part, because it is cast to short, while SetPRF gets the
                                 // full double for all table entries.
                                 valor = Double.TryParse(Parameters[1], out valor) ? valor : 100.0;
-                                evmeniaXPDRSDX.GenPRF = (short)valor;
-                                evmeniaXPDRSDX.SetPRF(evmeniaXPDRSDX.AllTableEntry, valor);
+                                tpgeXPDRSDX.GenPRF = (short)valor;
+                                tpgeXPDRSDX.SetPRF(tpgeXPDRSDX.AllTableEntry, valor);
                                 if (string.Compare(Parameters[2], SDXCommand) == 0)
                                     FromUIToKernel.SDX2000_Instrument(source, SDXOutput);
                                 break;
@@ -398,52 +398,52 @@ namespace PelsaDex
                                 // The short reply pads GenPRF to four digits, so 100 becomes "
                                 // 0100" followed by SDXEnd.
                                 if (string.Compare(Parameters[1], SDXCommand) == 0)
-                                    FromUIToKernel.SDX2000_Instrument(source, evmeniaXPDRSDX.GetPRFInfo());
+                                    FromUIToKernel.SDX2000_Instrument(source, tpgeXPDRSDX.GetPRFInfo());
                                 else
-                                    FromUIToKernel.SDX2000_Instrument(source, " " + evmeniaXPDRSDX.GenPRF.ToString().PadLeft(4, '0') + SDXEnd);
+                                    FromUIToKernel.SDX2000_Instrument(source, " " + tpgeXPDRSDX.GenPRF.ToString().PadLeft(4, '0') + SDXEnd);
 
                                 break;
                             case (int)eSDXCmdResponseModeS.mrmsSetInterrogationMode:
                                 // Any value containing "INT" after upper-casing turns the scope
                                 // on. Every other value turns it off.
                                 if (Parameters[1].ToUpper().Contains("INT"))
-                                    evmeniaXPDRSDX.SetScope(true);
+                                    tpgeXPDRSDX.SetScope(true);
                                 else
-                                    evmeniaXPDRSDX.SetScope(false);
+                                    tpgeXPDRSDX.SetScope(false);
 
                                 if (string.Compare(Parameters[2], SDXCommand) == 0)
                                     FromUIToKernel.SDX2000_Instrument(source, SDXOutput);
                                 break;
                             case (int)eSDXCmdResponseModeS.mrmsSetScopeInterrOffset:
                                 valor = Double.TryParse(Parameters[1], out valor) ? valor : 0;
-                                evmeniaXPDRSDX.SetScopeInterrOffset(valor);
+                                tpgeXPDRSDX.SetScopeInterrOffset(valor);
                                 if (string.Compare(Parameters[2], SDXCommand) == 0)
                                     FromUIToKernel.SDX2000_Instrument(source, SDXOutput);
                                 break;
                             case (int)eSDXCmdResponseModeS.mrmsQueryInterrogationMode:
-                                FromUIToKernel.SDX2000_Instrument(source, evmeniaXPDRSDX.GetScope());
+                                FromUIToKernel.SDX2000_Instrument(source, tpgeXPDRSDX.GetScope());
                                 break;
                             case (int)eSDXCmdResponseModeS.mrmsSetTransmissionMode:
                                 // The transponder menu maps these mode names to fixed indices from
                                 // 0 to 4 in cboSync. An unknown name leaves the selection as it
                                 // was. The query below uses the same mapping in reverse.
                                 if (string.Compare(Parameters[1], "SQUITTER") == 0)
-                                    evmeniaDMETx.cboSync.SelectedIndex = 4;
+                                    tpgeDMETx.cboSync.SelectedIndex = 4;
                                 else if (string.Compare(Parameters[1], "IDENT") == 0)
-                                    evmeniaDMETx.cboSync.SelectedIndex = 3;
+                                    tpgeDMETx.cboSync.SelectedIndex = 3;
                                 else if (string.Compare(Parameters[1], "ECHO") == 0)
-                                    evmeniaDMETx.cboSync.SelectedIndex = 2;
+                                    tpgeDMETx.cboSync.SelectedIndex = 2;
                                 else if (string.Compare(Parameters[1], "REPLY") == 0)
-                                    evmeniaDMETx.cboSync.SelectedIndex = 1;
+                                    tpgeDMETx.cboSync.SelectedIndex = 1;
                                 else if (string.Compare(Parameters[1], "UUTINTERR") == 0)
-                                    evmeniaDMETx.cboSync.SelectedIndex = 0;
+                                    tpgeDMETx.cboSync.SelectedIndex = 0;
                                 if (string.Compare(Parameters[2], SDXCommand) == 0)
                                     FromUIToKernel.SDX2000_Instrument(source, SDXOutput);
                                 break;
                             case (int)eSDXCmdResponseModeS.mrmsQueryTransmissionMode:
                                 // An index outside 0 to 4 gives just "DME=" with no mode name.
                                 strRet = "DME=";
-                                switch (evmeniaDMETx.cboSync.SelectedIndex)
+                                switch (tpgeDMETx.cboSync.SelectedIndex)
                                 {
                                     case 0:
                                         strRet += "UUTINTERR";
@@ -470,7 +470,7 @@ namespace PelsaDex
                             case (int)eSDXCmdResponseModeS.mrmsRFSuppressorSwitch:
                                 // Any value containing "ON" after upper-casing enables
                                 // suppression, so a word like "MONO" would also enable it.
-                                evmeniaXPDRSDX.SetSuppression(Parameters[1].ToUpper().Contains("ON"));
+                                tpgeXPDRSDX.SetSuppression(Parameters[1].ToUpper().Contains("ON"));
                                 if (string.Compare(Parameters[2], SDXCommand) == 0)
                                     FromUIToKernel.SDX2000_Instrument(source, SDXOutput);
                                 break;
@@ -480,7 +480,7 @@ namespace PelsaDex
                                 FromUIToKernel.SDX2000_Instrument(source, SDXNotSuported);
                                 break;
                             case (int)eSDXCmdResponseModeS.mrmsQueryRFSuppressor:
-                                FromUIToKernel.SDX2000_Instrument(source, evmeniaXPDRSDX.GetSuppressorInfo());
+                                FromUIToKernel.SDX2000_Instrument(source, tpgeXPDRSDX.GetSuppressorInfo());
                                 break;
                             case (int)eSDXCmdResponseModeS.mrmsPosSLSSuppSignalUUTRef:
                             case (int)eSDXCmdResponseModeS.mrmsPosSLSScopeUUTRef:
@@ -489,51 +489,51 @@ namespace PelsaDex
                                 FromUIToKernel.SDX2000_Instrument(source, SDXNotSuported);
                                 break;
                             case (int)eSDXCmdResponseModeS.mrmsQueryRefSetup:
-                                FromUIToKernel.SDX2000_Instrument(source, evmeniaXPDRSDX.GetRefSetupInfo());
+                                FromUIToKernel.SDX2000_Instrument(source, tpgeXPDRSDX.GetRefSetupInfo());
                                 break;
                             case (int)eSDXCmdResponseModeS.mrmsFreqVariation:
                                 FromUIToKernel.SDX2000_Instrument(source, SDXNotSuported);
                                 break;
                             case (int)eSDXCmdResponseModeS.mrmsQueryFreqVariation:
-                                FromUIToKernel.SDX2000_Instrument(source, evmeniaXPDRSDX.GetSetupPRFInfo());
+                                FromUIToKernel.SDX2000_Instrument(source, tpgeXPDRSDX.GetSetupPRFInfo());
                                 break;
                             case (int)eSDXCmdResponseModeS.mrmsModOutAmpVar:
                                 FromUIToKernel.SDX2000_Instrument(source, SDXNotSuported);
                                 break;
                             case (int)eSDXCmdResponseModeS.mrmsQueryModOutAmpVar:
-                                FromUIToKernel.SDX2000_Instrument(source, evmeniaXPDRSDX.GetSetupModInfo());
+                                FromUIToKernel.SDX2000_Instrument(source, tpgeXPDRSDX.GetSetupModInfo());
                                 break;
                             case (int)eSDXCmdResponseModeS.mrmsModOutDelayVar:
                                 FromUIToKernel.SDX2000_Instrument(source, SDXNotSuported);
                                 break;
                             case (int)eSDXCmdResponseModeS.mrmsQueryModOutDelayVar:
-                                FromUIToKernel.SDX2000_Instrument(source, evmeniaXPDRSDX.GetSetupGateInfo());
+                                FromUIToKernel.SDX2000_Instrument(source, tpgeXPDRSDX.GetSetupGateInfo());
 
                                 break;
                             case (int)eSDXCmdResponseModeS.mrmsModOutDurationVar:
                                 FromUIToKernel.SDX2000_Instrument(source, SDXNotSuported);
                                 break;
                             case (int)eSDXCmdResponseModeS.mrmsQueryModOutDurationVar:
-                                FromUIToKernel.SDX2000_Instrument(source, evmeniaXPDRSDX.GetSetupVideoInfo());
+                                FromUIToKernel.SDX2000_Instrument(source, tpgeXPDRSDX.GetSetupVideoInfo());
                                 break;
                             case (int)eSDXCmdResponseModeS.mrmsRFPowerBottomVar:
                                 FromUIToKernel.SDX2000_Instrument(source, SDXNotSuported);
                                 break;
                             case (int)eSDXCmdResponseModeS.mrmsQueryRFPowerBottomVar:
-                                FromUIToKernel.SDX2000_Instrument(source, evmeniaXPDRSDX.GetSetupBottomInfo());
+                                FromUIToKernel.SDX2000_Instrument(source, tpgeXPDRSDX.GetSetupBottomInfo());
                                 break;
                         }
                         // After any command in pulsed mode the test is started, including after
                         // queries and unsupported commands. In CW mode it is left as it is.
                         if (!SDX_RF_OUT_CW)
-                            evmeniaXPDRSDX.chkStartStop.Checked = true;
+                            tpgeXPDRSDX.chkStartStop.Checked = true;
                         
                     }
                 }
                 
                 else if (this.collectionMenus[(int)currentMenu].ToString().CompareTo(myMenus.GetMenuName(eMenu.mnuDME_Main)) == 0 || this.collectionMenus[(int)currentMenu].ToString().CompareTo(myMenus.GetMenuName(eMenu.mnuDME_InstrumentSettings)) == 0 )
                 {
-                    if (evmeniaDMETx != null)
+                    if (tpgeDMETx != null)
                     {
                         // The DME menus read the command number the same way. Convert.ToByte
                         // throws on values that are not numbers from 0 to 255.
@@ -554,26 +554,26 @@ namespace PelsaDex
                                     // 64–126 (1151 gives channel 64). Anything else falls back to
                                     // channel 1. The cast truncates, so 1000.9 also gives channel
                                     // 39.
-                                    switch ((eDMEModeTransponder)evmeniaDMETx.cboChannel.SelectedIndex)
+                                    switch ((eDMEModeTransponder)tpgeDMETx.cboChannel.SelectedIndex)
                                     {
                                         case eDMEModeTransponder.tmX:
                                             if (mytools.IsInRange(962, 1024, valor))
-                                                evmeniaDMETx.numChannel.Value = (int)(valor - 962) + 1;
+                                                tpgeDMETx.numChannel.Value = (int)(valor - 962) + 1;
                                             else if (mytools.IsInRange(1151, 1213, valor))
-                                                evmeniaDMETx.numChannel.Value = (int)(valor - 1151) + 64;
+                                                tpgeDMETx.numChannel.Value = (int)(valor - 1151) + 64;
                                             else
-                                                evmeniaDMETx.numChannel.Value = 1;
+                                                tpgeDMETx.numChannel.Value = 1;
                                             break;
                                         case eDMEModeTransponder.tmY:
                                             // Y channel: 1088–1150 maps to channels 1–63 and
                                             // 1025–1087 maps to channels 64–126. For example, 1100
                                             // gives channel 13 and 1030 gives channel 69.
                                             if (mytools.IsInRange(1088, 1150, valor))
-                                                evmeniaDMETx.numChannel.Value = (int)(valor - 1088) + 1;
+                                                tpgeDMETx.numChannel.Value = (int)(valor - 1088) + 1;
                                             else if (mytools.IsInRange(1025, 1087, valor))
-                                                evmeniaDMETx.numChannel.Value = (int)(valor - 1025) + 64;
+                                                tpgeDMETx.numChannel.Value = (int)(valor - 1025) + 64;
                                             else
-                                                evmeniaDMETx.numChannel.Value = 1;
+                                                tpgeDMETx.numChannel.Value = 1;
                                             break;
 
                                         case eDMEModeTransponder.tmCustom:
@@ -583,29 +583,29 @@ namespace PelsaDex
                                             // the channel. In each, the channel name is built with
                                             // ToString("0"), which rounds rather than truncates,
                                             // and looked up with GetDMEVOR.
-                                            evmeniaDMETx.numChannel.Value = myContainer.GetDMEVOR((valor - 1088 + 1).ToString("0") + "X");
+                                            tpgeDMETx.numChannel.Value = myContainer.GetDMEVOR((valor - 1088 + 1).ToString("0") + "X");
                                             if (mytools.IsInRange(962, 1024, valor))
-                                                evmeniaDMETx.numChannel.Value = myContainer.GetDMEVOR((valor - 962 + 1).ToString("0") + "X");
+                                                tpgeDMETx.numChannel.Value = myContainer.GetDMEVOR((valor - 962 + 1).ToString("0") + "X");
                                             else if (mytools.IsInRange(1151, 1213, valor))
-                                                evmeniaDMETx.numChannel.Value = myContainer.GetDMEVOR((valor - 1151 + 64).ToString("0") + "X");
+                                                tpgeDMETx.numChannel.Value = myContainer.GetDMEVOR((valor - 1151 + 64).ToString("0") + "X");
                                             else
-                                                evmeniaDMETx.numChannel.Value = myContainer.GetDMEVOR("1X");
+                                                tpgeDMETx.numChannel.Value = myContainer.GetDMEVOR("1X");
                                             break;
 
                                         case eDMEModeTransponder.tmCustomY:
                                             if (mytools.IsInRange(1088, 1150, valor))
-                                                evmeniaDMETx.numChannel.Value = myContainer.GetDMEVOR((valor - 1088 + 1).ToString("0") + "Y");
+                                                tpgeDMETx.numChannel.Value = myContainer.GetDMEVOR((valor - 1088 + 1).ToString("0") + "Y");
                                             else if (mytools.IsInRange(1025, 1087, valor))
-                                                evmeniaDMETx.numChannel.Value = myContainer.GetDMEVOR((valor - 1025 + 64).ToString("0") + "Y");
+                                                tpgeDMETx.numChannel.Value = myContainer.GetDMEVOR((valor - 1025 + 64).ToString("0") + "Y");
                                             else
-                                                evmeniaDMETx.numChannel.Value = myContainer.GetDMEVOR("1Y");
+                                                tpgeDMETx.numChannel.Value = myContainer.GetDMEVOR("1Y");
                                             break;
 
                                         // The custom cross modes put the frequency straight into
                                         // numChannel with no conversion to a channel.
                                         case eDMEModeTransponder.tmCustomXY:
                                         case eDMEModeTransponder.tmCustomYX:
-                                            evmeniaDMETx.numChannel.Value = valor;
+                                            tpgeDMETx.numChannel.Value = valor;
                                             break;
                                     }
 
@@ -614,10 +614,10 @@ namespace PelsaDex
                                     // value that was received.
                                     if (this.SDX_RF_OUT_CW)
                                     {
-                                        evmeniaDME.SetFrequency("Gen A", evmeniaDMETx.numFreq.Value);
-                                        evmeniaDME.SetFrequency("Gen C", evmeniaDMETx.numFreq.Value);
-                                        SetSinalFrequency(0, evmeniaDMETx.numFreq.Value);
-                                        SetSinalFrequency(2, evmeniaDMETx.numFreq.Value);
+                                        tpgeDME.SetFrequency("Gen A", tpgeDMETx.numFreq.Value);
+                                        tpgeDME.SetFrequency("Gen C", tpgeDMETx.numFreq.Value);
+                                        SetSinalFrequency(0, tpgeDMETx.numFreq.Value);
+                                        SetSinalFrequency(2, tpgeDMETx.numFreq.Value);
                                     }
                                     if (string.Compare(Parameters[2], SDXCommand) == 0)
                                         FromUIToKernel.SDX2000_Instrument(source, SDXOutput);
@@ -635,9 +635,9 @@ namespace PelsaDex
                                 // gives the two-decimal short form. Otherwise a whole-number
                                 // frequency is returned with a fixed offset of 0.
                                 if (string.Compare(Parameters[1], ATCCommand) == 0)
-                                    strRet = " " + evmeniaDMETx.numFreq.Value.ToString("0.00") + SDXEnd;
+                                    strRet = " " + tpgeDMETx.numFreq.Value.ToString("0.00") + SDXEnd;
                                 else
-                                    strRet = "FREQUENCY=" + evmeniaDMETx.numFreq.Value.ToString("0") + ";OFFSET=0";
+                                    strRet = "FREQUENCY=" + tpgeDMETx.numFreq.Value.ToString("0") + ";OFFSET=0";
                                 FromUIToKernel.SDX2000_Instrument(source, strRet);
                                 break;
                             case (int)eSDXCmdResponseModeS.mrmsRFPower:
@@ -649,27 +649,27 @@ namespace PelsaDex
                                 // to generator A and signal 0.
                                 if (!SDX_RF_OUT_CW)
                                 {
-                                    evmeniaDMETx.numPower.Value = valor;
+                                    tpgeDMETx.numPower.Value = valor;
                                 }
                                 else 
                                 {
-                                    evmeniaDMETx.numPower.Value = valor;
-                                    switch (evmeniaDMETx.GetAntennaPowerSwitch())
+                                    tpgeDMETx.numPower.Value = valor;
+                                    switch (tpgeDMETx.GetAntennaPowerSwitch())
                                     {
                                         case 0:
                                             SetAntennaPowerSwitch(0);
-                                            evmeniaDME.SetAntPwrSwitch("Normal");
+                                            tpgeDME.SetAntPwrSwitch("Normal");
                                             break;
                                         case 1:
                                             SetAntennaPowerSwitch(1);
-                                            evmeniaDME.SetAntPwrSwitch("20 dB Amplifier");
+                                            tpgeDME.SetAntPwrSwitch("20 dB Amplifier");
                                             break;
                                         case 2:
                                             SetAntennaPowerSwitch(2);
-                                            evmeniaDME.SetAntPwrSwitch("20 dB Attenuator");
+                                            tpgeDME.SetAntPwrSwitch("20 dB Attenuator");
                                             break;
                                     }
-                                    evmeniaDME.SetPower("Gen A", valor);
+                                    tpgeDME.SetPower("Gen A", valor);
                                     SetSignalPower((byte)0, valor);
                                 }
                                 
@@ -690,43 +690,43 @@ namespace PelsaDex
                                 {
                                     case SDXRFPwrON:
                                         this.SDX_RF_OUT_CW =false;
-                                        evmeniaDME.SetRFNormal();
-                                        SetSignalOnOff((byte)0, evmeniaDMETx.numFreq.Value, (byte)1);
-                                        SetSignalOnOff((byte)2, evmeniaDMETx.numFreq.Value, (byte)1);
+                                        tpgeDME.SetRFNormal();
+                                        SetSignalOnOff((byte)0, tpgeDMETx.numFreq.Value, (byte)1);
+                                        SetSignalOnOff((byte)2, tpgeDMETx.numFreq.Value, (byte)1);
                                         break;
                                     case SDXRFPwrOFF:
                                         this.SDX_RF_OUT_CW = false;
-                                        evmeniaDME.SetRFOff();
-                                        SetSignalOnOff((byte)0, evmeniaDMETx.numFreq.Value, (byte)0);
-                                        SetSignalOnOff((byte)2, evmeniaDMETx.numFreq.Value, (byte)0);
+                                        tpgeDME.SetRFOff();
+                                        SetSignalOnOff((byte)0, tpgeDMETx.numFreq.Value, (byte)0);
+                                        SetSignalOnOff((byte)2, tpgeDMETx.numFreq.Value, (byte)0);
                                         break;
                                     default:
                                         this.SDX_RF_OUT_CW = true;
-                                        evmeniaDME.SetRFCW();
+                                        tpgeDME.SetRFCW();
                                         SetTransmissionMode((byte)eMPSTransmissionMode.CW);
                                         DoMakePowerPathEffect(1);
-                                        switch (evmeniaDMETx.GetAntennaPowerSwitch())
+                                        switch (tpgeDMETx.GetAntennaPowerSwitch())
                                         {
                                             case 0:
                                                 SetAntennaPowerSwitch(0);
-                                                evmeniaDME.SetAntPwrSwitch("Normal");
+                                                tpgeDME.SetAntPwrSwitch("Normal");
                                                 break;
                                             case 1:
                                                 SetAntennaPowerSwitch(1);
-                                                evmeniaDME.SetAntPwrSwitch("20 dB Amplifier");
+                                                tpgeDME.SetAntPwrSwitch("20 dB Amplifier");
                                                 break;
                                             case 2:
                                                 SetAntennaPowerSwitch(2);
-                                                evmeniaDME.SetAntPwrSwitch("20 dB Attenuator");
+                                                tpgeDME.SetAntPwrSwitch("20 dB Attenuator");
                                                 break;
                                         }
-                                        evmeniaDME.SetPower("Gen A", evmeniaDMETx.numPower.Value);
-                                        evmeniaDME.SetFrequency("Gen A", evmeniaDMETx.numFreq.Value);
-                                        evmeniaDME.SetModulation("Gen A", true);
+                                        tpgeDME.SetPower("Gen A", tpgeDMETx.numPower.Value);
+                                        tpgeDME.SetFrequency("Gen A", tpgeDMETx.numFreq.Value);
+                                        tpgeDME.SetModulation("Gen A", true);
 
-                                        SetSinalFrequency(0, evmeniaDMETx.numFreq.Value);
+                                        SetSinalFrequency(0, tpgeDMETx.numFreq.Value);
                                         SetSignalModulation((byte)0, true, false);
-                                        SetSignalPower((byte)0, evmeniaDMETx.numPower.Value);
+                                        SetSignalPower((byte)0, tpgeDMETx.numPower.Value);
 
                                         break;
                                 }
@@ -739,7 +739,7 @@ namespace PelsaDex
                             case (int)eSDXCmdResponseModeS.mrmsQueryRFPower:
                                 // Only the top power is held here. The control is always reported
                                 // as ON, whatever the RF state really is.
-                                strRet = "CONTROL=ON;TOP=" + evmeniaDMETx.numPower.Value.ToString("F1") + ";BOTTOM=--;OFFSET=--;";
+                                strRet = "CONTROL=ON;TOP=" + tpgeDMETx.numPower.Value.ToString("F1") + ";BOTTOM=--;OFFSET=--;";
                                 FromUIToKernel.SDX2000_Instrument(source, strRet);
                                 break;
                             case (int)eSDXCmdResponseModeS.mrmsSetPRF:
@@ -747,7 +747,7 @@ namespace PelsaDex
                                 // A value that does not parse leaves the squitter rate as it is,
                                 // yet the success reply is still sent.
                                 if (double.TryParse(Parameters[1], out valor))
-                                    evmeniaDMETx.numSquitter.Value = valor;
+                                    tpgeDMETx.numSquitter.Value = valor;
 
                                 if (string.Compare(Parameters[2], SDXCommand) == 0) 
                                     FromUIToKernel.SDX2000_Instrument(source, SDXOutput);
@@ -757,9 +757,9 @@ namespace PelsaDex
                                 // The short form pads the rate to four digits, so 150 becomes "
                                 // 0150" followed by SDXEnd.
                                 if (string.Compare(Parameters[1], SDXCommand) == 0)
-                                    strRet = "PRF=" + evmeniaDMETx.numSquitter.Value.ToString("0");
+                                    strRet = "PRF=" + tpgeDMETx.numSquitter.Value.ToString("0");
                                 else
-                                    strRet = " " + evmeniaDMETx.numSquitter.Value.ToString("0").PadLeft(4, '0') + SDXEnd;
+                                    strRet = " " + tpgeDMETx.numSquitter.Value.ToString("0").PadLeft(4, '0') + SDXEnd;
                                 FromUIToKernel.SDX2000_Instrument(source, strRet);
                                 break;
                             case (int)eSDXCmdResponseModeS.mrmsSetInterrogationMode:
@@ -777,15 +777,15 @@ namespace PelsaDex
                                 // stEchoREPLY. The query below reports stEchoREPLY as IDENT, so
                                 // IDENT survives the round trip.
                                 if (string.Compare(Parameters[1], "SQUITTER") == 0)
-                                    evmeniaDMETx.cboSync.SelectedIndex = (int)eSyncTransponder.stSQUITTER;
+                                    tpgeDMETx.cboSync.SelectedIndex = (int)eSyncTransponder.stSQUITTER;
                                 else if (string.Compare(Parameters[1], "UUTINTERR") == 0)
-                                    evmeniaDMETx.cboSync.SelectedIndex = (int)eSyncTransponder.stInterrogationREPLY;
+                                    tpgeDMETx.cboSync.SelectedIndex = (int)eSyncTransponder.stInterrogationREPLY;
                                 else if (string.Compare(Parameters[1], "REPLY") == 0)
-                                    evmeniaDMETx.cboSync.SelectedIndex = (int)eSyncTransponder.stIdentREPLY;
+                                    tpgeDMETx.cboSync.SelectedIndex = (int)eSyncTransponder.stIdentREPLY;
                                 else if (string.Compare(Parameters[1], "ECHO") == 0)
-                                    evmeniaDMETx.cboSync.SelectedIndex = (int)eSyncTransponder.stEchoIdentREPLY;
+                                    tpgeDMETx.cboSync.SelectedIndex = (int)eSyncTransponder.stEchoIdentREPLY;
                                 else 
-                                    evmeniaDMETx.cboSync.SelectedIndex = (int)eSyncTransponder.stEchoREPLY;
+                                    tpgeDMETx.cboSync.SelectedIndex = (int)eSyncTransponder.stEchoREPLY;
 
                                 if (string.Compare(Parameters[2], SDXCommand) == 0)
                                     FromUIToKernel.SDX2000_Instrument(source, SDXOutput);
@@ -794,7 +794,7 @@ namespace PelsaDex
                             case (int)eSDXCmdResponseModeS.mrmsQueryTransmissionMode:
                                 // A selection that is not one of the five values sends no reply at
                                 // all.
-                                switch (evmeniaDMETx.cboSync.SelectedIndex)
+                                switch (tpgeDMETx.cboSync.SelectedIndex)
                                 {
                                     case (int)eSyncTransponder.stSQUITTER:
                                         FromUIToKernel.SDX2000_Instrument(source, "DME=SQUITTER");
@@ -819,7 +819,7 @@ namespace PelsaDex
                                 FromUIToKernel.SDX2000_Instrument(source, SDXNotSuported);
                                 break;
                             case (int)eSDXCmdResponseModeS.mrmsRFSuppressorSwitch:
-                                evmeniaDMETx.chkSuppressionOut.Checked = Parameters[1].ToUpper().Contains("ON");
+                                tpgeDMETx.chkSuppressionOut.Checked = Parameters[1].ToUpper().Contains("ON");
                                 if (string.Compare(Parameters[2], SDXCommand) == 0)
                                     FromUIToKernel.SDX2000_Instrument(source, SDXOutput);
                                 break;
@@ -831,7 +831,7 @@ namespace PelsaDex
                             case (int)eSDXCmdResponseModeS.mrmsQueryRFSuppressor:
 
                                 strRet = "SUPPRESSOR=";
-                                strRet += evmeniaDMETx.chkSuppressionOut.Checked ? "ON;AMPLITUDE=--;POSITION=--;WIDTH=--" : "OFF;AMPLITUDE=--;POSITION=--;WIDTH=--";
+                                strRet += tpgeDMETx.chkSuppressionOut.Checked ? "ON;AMPLITUDE=--;POSITION=--;WIDTH=--" : "OFF;AMPLITUDE=--;POSITION=--;WIDTH=--";
                                 
                                 FromUIToKernel.SDX2000_Instrument(source, strRet);
                                 break;
@@ -884,7 +884,7 @@ namespace PelsaDex
                         // As on the transponder side, any command in pulsed mode starts the DME
                         // test.
                         if (!SDX_RF_OUT_CW)
-                            evmeniaDMETx.chkStartStop.Checked = true;
+                            tpgeDMETx.chkStartStop.Checked = true;
                     }
                 }
             }
@@ -898,7 +898,7 @@ namespace PelsaDex
             finally
             {
                 if (this.collectionMenus[(int)currentMenu].ToString().CompareTo(myMenus.GetMenuName(eMenu.mnuTPx_Transponder)) == 0)
-                    evmeniaXPDRSDX.DefineTestModeBySDXCmd = false;
+                    tpgeXPDRSDX.DefineTestModeBySDXCmd = false;
 
                 // This is always signalled, even after an error, so whoever waits on
                 // doScenarioMember is released.

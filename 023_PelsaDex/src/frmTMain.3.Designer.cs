@@ -747,13 +747,13 @@ namespace PelsaDex
                 currentScenario.dataSetScenario.Tables[47].Rows.Remove(RemoveRows[j]);
             }
 
-            for (j = 0; j < evmeniaVTBOS.dgdOSFrame.Rows.Count; j++)
+            for (j = 0; j < tpgeVTBOS.dgdOSFrame.Rows.Count; j++)
             {
                 NewRow = currentScenario.dataSetScenario.Tables[47].NewRow();
                 NewRow[0] = (Int32)tcasSVTVideoBlock.numVBlock.Value;
-                NewRow[1] = (Int16)(Convert.ToInt16(evmeniaVTBOS.dgdOSFrame[0, j].Value.ToString()));
-                NewRow[2] = Convert.ToDouble(evmeniaVTBOS.dgdOSFrame[1, j].Value.ToString());
-                NewRow[3] = evmeniaVTBOS.dgdOSFrame[2, j].Value.ToString().ToUpper().Contains("YES") == true ? true : false;
+                NewRow[1] = (Int16)(Convert.ToInt16(tpgeVTBOS.dgdOSFrame[0, j].Value.ToString()));
+                NewRow[2] = Convert.ToDouble(tpgeVTBOS.dgdOSFrame[1, j].Value.ToString());
+                NewRow[3] = tpgeVTBOS.dgdOSFrame[2, j].Value.ToString().ToUpper().Contains("YES") == true ? true : false;
                 currentScenario.dataSetScenario.Tables[47].Rows.Add(NewRow);
                 NewRow = null;
             }

@@ -37,18 +37,18 @@ namespace PelsaDex
             || collectionMenus[frmTMain.currentMenu].ToString().CompareTo("Instrument Settings Menu") == 0
             ) // return if menu not XPDR Test Screen
         {
-          if (frmTMain.evmeniaXPDRSDX != null)
+          if (frmTMain.tpgeXPDRSDX != null)
           {
             // This flag stays raised while a remote command drives the controls. The finally block
             // lowers it, but only when the current menu is the Transponder Test Menu.
-            frmTMain.evmeniaXPDRSDX.DefineTestModeBySDXCmd = true;
+            frmTMain.tpgeXPDRSDX.DefineTestModeBySDXCmd = true;
 
             // The command applies to the enum member with value 0, so the generator instrument is
             // switched over to it first and the top/bottom switch is forced on.
-            if (frmTMain.evmeniaXPDRSDX.Instrument == TPGEUtilities.eSDXInstruments.Generator)
+            if (frmTMain.tpgeXPDRSDX.Instrument == TPGEUtilities.eSDXInstruments.Generator)
             {
-              frmTMain.evmeniaXPDRSDX.SetSDXInstrument(Enum.GetName(typeof(TPGEUtilities.eSDXInstruments), 0));
-              frmTMain.evmeniaXPDRSDX.swTopBottom.Value = true;
+              frmTMain.tpgeXPDRSDX.SetSDXInstrument(Enum.GetName(typeof(TPGEUtilities.eSDXInstruments), 0));
+              frmTMain.tpgeXPDRSDX.swTopBottom.Value = true;
             }
 
             // Convert.ToInt32 throws on a non-numeric command field. The exception lands in the
@@ -65,26 +65,26 @@ namespace PelsaDex
                     // Only an exact "ON" turns the pair on. Any other value turns both off.
                     if (String.Compare(mySplit[2], "ON") == 0)
                     {
-                      frmTMain.evmeniaXPDRSettings.swhGenAOnOff.Value = true;
-                      frmTMain.evmeniaXPDRSettings.swhGenBOnOff.Value = true;
+                      frmTMain.tpgeXPDRSettings.swhGenAOnOff.Value = true;
+                      frmTMain.tpgeXPDRSettings.swhGenBOnOff.Value = true;
                     }
                     else
                     {
-                      frmTMain.evmeniaXPDRSettings.swhGenAOnOff.Value = false;
-                      frmTMain.evmeniaXPDRSettings.swhGenBOnOff.Value = false;
+                      frmTMain.tpgeXPDRSettings.swhGenAOnOff.Value = false;
+                      frmTMain.tpgeXPDRSettings.swhGenBOnOff.Value = false;
                     }
                   }
                   else // BOTTOM 
                   {
                     if (String.Compare(mySplit[2], "ON") == 0)
                     {
-                      frmTMain.evmeniaXPDRSettings.swhGenCOnOff.Value = true;
-                      frmTMain.evmeniaXPDRSettings.swhGenDOnOff.Value = true;
+                      frmTMain.tpgeXPDRSettings.swhGenCOnOff.Value = true;
+                      frmTMain.tpgeXPDRSettings.swhGenDOnOff.Value = true;
                     }
                     else
                     {
-                      frmTMain.evmeniaXPDRSettings.swhGenCOnOff.Value = false;
-                      frmTMain.evmeniaXPDRSettings.swhGenDOnOff.Value = false;
+                      frmTMain.tpgeXPDRSettings.swhGenCOnOff.Value = false;
+                      frmTMain.tpgeXPDRSettings.swhGenDOnOff.Value = false;
                     }
                   }
 
@@ -199,9 +199,9 @@ namespace PelsaDex
               case (int)TPGEUtilities.eS1403Commands.DACQ:
                 {
                   //	DACQ		
-                  if (frmTMain.evmeniaXPDRSDX.chkBurst.Checked)
+                  if (frmTMain.tpgeXPDRSDX.chkBurst.Checked)
                   {
-                    frmTMain.evmeniaXPDRSDX.SetSDXModeSBurstSwitch(true);
+                    frmTMain.tpgeXPDRSDX.SetSDXModeSBurstSwitch(true);
                   }
                   break;
                 }
@@ -210,7 +210,7 @@ namespace PelsaDex
                   // 	RPI(option)			RPIp, [,DUR /RATE], [,value], [,DBR/PPS](option)
                   // generalize the period/rate conversion
                   double.TryParse(mySplit[1], out interval);
-                  frmTMain.evmeniaXPDRSDX.SetPRF(-1, (double)(1 / interval));
+                  frmTMain.tpgeXPDRSDX.SetPRF(-1, (double)(1 / interval));
                   break;
                 }
               case (int)TPGEUtilities.eS1403Commands.RPIRATE:
@@ -218,7 +218,7 @@ namespace PelsaDex
                   // 	RPIRATE 	RPIp, [,DUR /RATE], [,value], [,DBR/PPS](option)
                   // generalize the period/rate conversion
                   double.TryParse(mySplit[1], out interval);
-                  frmTMain.evmeniaXPDRSDX.SetPRF(-1, interval);
+                  frmTMain.tpgeXPDRSDX.SetPRF(-1, interval);
 
                   break;
                 }
@@ -418,7 +418,7 @@ namespace PelsaDex
                   // Test generation is stopped before loading. The UI is then pumped for about one
                   // second, in 50 ms steps, so the stop is processed while the form keeps
                   // repainting.
-                  evmeniaXPDRSDX.chkStartStop.Checked = false;
+                  tpgeXPDRSDX.chkStartStop.Checked = false;
                   Stopwatch sw400 = new Stopwatch();
                   sw400.Reset();
                   sw400.Start();
@@ -464,7 +464,7 @@ namespace PelsaDex
             // Unless the RF output is in CW mode, generation is restarted after every handled
             // command. This includes LOADXPDR, which stopped it above.
             if (!SDX_RF_OUT_CW)
-              frmTMain.evmeniaXPDRSDX.chkStartStop.Checked = true;
+              frmTMain.tpgeXPDRSDX.chkStartStop.Checked = true;
           }
         }
       }
@@ -478,7 +478,7 @@ namespace PelsaDex
         // flag raised above is not lowered here.
         if (collectionMenus[frmTMain.currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)// return if menu not XPDR Test Screen
         {
-          frmTMain.evmeniaXPDRSDX.DefineTestModeBySDXCmd = false;
+          frmTMain.tpgeXPDRSDX.DefineTestModeBySDXCmd = false;
         }
         // The scenario waiting on this event is released on every path, including dropped frames
         // and exceptions.
@@ -521,14 +521,14 @@ namespace PelsaDex
             || collectionMenus[frmTMain.currentMenu].ToString().CompareTo("Instrument Settings Menu") == 0
             ) // return if menu not XPDR Test Screen
         {
-          if (frmTMain.evmeniaXPDRSDX != null)
+          if (frmTMain.tpgeXPDRSDX != null)
           {
-            frmTMain.evmeniaXPDRSDX.DefineTestModeBySDXCmd = true;
+            frmTMain.tpgeXPDRSDX.DefineTestModeBySDXCmd = true;
 
-            if (frmTMain.evmeniaXPDRSDX.Instrument == TPGEUtilities.eSDXInstruments.Generator)
+            if (frmTMain.tpgeXPDRSDX.Instrument == TPGEUtilities.eSDXInstruments.Generator)
             {
-              frmTMain.evmeniaXPDRSDX.SetSDXInstrument(Enum.GetName(typeof(TPGEUtilities.eSDXInstruments), 0));
-              frmTMain.evmeniaXPDRSDX.swTopBottom.Value = true;
+              frmTMain.tpgeXPDRSDX.SetSDXInstrument(Enum.GetName(typeof(TPGEUtilities.eSDXInstruments), 0));
+              frmTMain.tpgeXPDRSDX.swTopBottom.Value = true;
             }
 
             command = Convert.ToInt32(myFrameS1403[0]);
@@ -536,7 +536,7 @@ namespace PelsaDex
             {
               case (int)TPGEUtilities.eS1403Commands.GENSQ:
                 //	GENS(4)		TOP or BOT	
-                if (frmTMain.evmeniaXPDRSettings == null)
+                if (frmTMain.tpgeXPDRSettings == null)
                 {
                   MovetoXPDRSettingsMenu();
                 }
@@ -641,7 +641,7 @@ namespace PelsaDex
 
               case (int)TPGEUtilities.eS1403Commands.ATCRBSMODEQ:
                 // An S1403ATCRBSMODE of 0 reports "A". Any other value reports "C".
-                FromUIToKernel.SDX2000_Instrument(source, (frmTMain.evmeniaXPDRSDX.S1403ATCRBSMODE == 0) ? "A" : "C");
+                FromUIToKernel.SDX2000_Instrument(source, (frmTMain.tpgeXPDRSDX.S1403ATCRBSMODE == 0) ? "A" : "C");
                 break;
 
               case (int)TPGEUtilities.eS1403Commands.RFMODEQ:
@@ -671,15 +671,15 @@ namespace PelsaDex
               case (int)TPGEUtilities.eS1403Commands.ESID:
                 // The GPIB address is answered in the current S1403 FORMAT. For address 5 this
                 // gives "#H5", "#Q5" or "#B101", and plain "5" for any other format.
-                if (string.Compare(frmTMain.evmeniaXPDRSDX.S1403FORMAT, "HEX") == 0)
+                if (string.Compare(frmTMain.tpgeXPDRSDX.S1403FORMAT, "HEX") == 0)
                 {
                   destR232T = "#H" + Convert.ToString(TTG7000GPIBpad, 16).ToUpper();
                 }
-                else if (string.Compare(frmTMain.evmeniaXPDRSDX.S1403FORMAT, "OCT") == 0)
+                else if (string.Compare(frmTMain.tpgeXPDRSDX.S1403FORMAT, "OCT") == 0)
                 {
                   destR232T = "#Q" + Convert.ToString(TTG7000GPIBpad, 8);
                 }
-                else if (string.Compare(frmTMain.evmeniaXPDRSDX.S1403FORMAT, "BIN") == 0)
+                else if (string.Compare(frmTMain.tpgeXPDRSDX.S1403FORMAT, "BIN") == 0)
                 {
                   destR232T = "#B" + Convert.ToString(TTG7000GPIBpad, 2);
                 }
@@ -700,11 +700,11 @@ namespace PelsaDex
 
               case (int)TPGEUtilities.eS1403Commands.REPLYDELAY:
                 // sets the delay only, no response is sent back (e.g. "REPLYDELAY,10\r\n")
-                S1403Class.ReplyDelay(myFrameS1403, frmTMain.evmeniaXPDRSDX.GetSyncModeType(), frmTMain.evmeniaXPDRSDX.ModeMaxMinDelay);
+                S1403Class.ReplyDelay(myFrameS1403, frmTMain.tpgeXPDRSDX.GetSyncModeType(), frmTMain.tpgeXPDRSDX.ModeMaxMinDelay);
                 break;
 
               case (int)TPGEUtilities.eS1403Commands.REPLYQDELAY:
-                FromUIToKernel.SDX2000_Instrument(source, S1403Class.ReplyDelay(myFrameS1403, frmTMain.evmeniaXPDRSDX.GetSyncModeType(), frmTMain.evmeniaXPDRSDX.ModeMaxMinDelay));
+                FromUIToKernel.SDX2000_Instrument(source, S1403Class.ReplyDelay(myFrameS1403, frmTMain.tpgeXPDRSDX.GetSyncModeType(), frmTMain.tpgeXPDRSDX.ModeMaxMinDelay));
                 break;
 
               case (int)TPGEUtilities.eS1403Commands.REPLYJITTER:
@@ -729,11 +729,11 @@ namespace PelsaDex
                 // operational reply.
                 if (String.Compare(myFrameS1403[1], "\"N\"") == 0 ) //standby ModeS reply
                 {
-                  FromUIToKernel.SDX2000_Instrument(source, frmTMain.evmeniaXPDRSDX.GetModeSReplyMessage(false));
+                  FromUIToKernel.SDX2000_Instrument(source, frmTMain.tpgeXPDRSDX.GetModeSReplyMessage(false));
                 }
                 else //Operation ModeS reply
                 {
-                  FromUIToKernel.SDX2000_Instrument(source, frmTMain.evmeniaXPDRSDX.GetModeSReplyMessage(true));
+                  FromUIToKernel.SDX2000_Instrument(source, frmTMain.tpgeXPDRSDX.GetModeSReplyMessage(true));
                 }
                 break;
 
@@ -755,7 +755,7 @@ namespace PelsaDex
                 // SquitterTail is called first, so that TailString and CountryString are refreshed
                 // before they are sent.
                 S1403Class.SquitterTail();
-                FromUIToKernel.SDX2000_Instrument(source, frmTMain.evmeniaXPDRSDX.TailString + "," + frmTMain.evmeniaXPDRSDX.CountryString);
+                FromUIToKernel.SDX2000_Instrument(source, frmTMain.tpgeXPDRSDX.TailString + "," + frmTMain.tpgeXPDRSDX.CountryString);
                 break;
 
               case (int)TPGEUtilities.eS1403Commands.SQCNTPERQ:
@@ -797,7 +797,7 @@ namespace PelsaDex
 
             // Unless the output is CW, generation is restarted after a query as well.
             if (!SDX_RF_OUT_CW)
-              frmTMain.evmeniaXPDRSDX.chkStartStop.Checked = true;
+              frmTMain.tpgeXPDRSDX.chkStartStop.Checked = true;
           }
         }
       }
@@ -809,7 +809,7 @@ namespace PelsaDex
       {
         if (collectionMenus[frmTMain.currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)// return if menu not XPDR Test Screen
         {
-          frmTMain.evmeniaXPDRSDX.DefineTestModeBySDXCmd = false;
+          frmTMain.tpgeXPDRSDX.DefineTestModeBySDXCmd = false;
         }
 
         frmTMain.doScenarioMember.Set();
@@ -822,10 +822,10 @@ namespace PelsaDex
     /// </summary>
     private void XPDR_PeriodicGetRateData(Byte[] data)
     {
-      evmeniaXPDRSDX.PopulateRateDataTable(data);
-      if (this.evmeniaXPDRSDXRxInfo != null && frmTMain.collectionMenus[frmTMain.currentMenu].ToString().CompareTo("Receiver Summary Menu") == 0)
+      tpgeXPDRSDX.PopulateRateDataTable(data);
+      if (this.tpgeXPDRSDXRxInfo != null && frmTMain.collectionMenus[frmTMain.currentMenu].ToString().CompareTo("Receiver Summary Menu") == 0)
       {
-        evmeniaXPDRSDXRxInfo.UpdateSummaryGrid(evmeniaXPDRSDX.dataSetSDX.Tables[(int)CYVIDOR.SDXTables.RateTab],
+        tpgeXPDRSDXRxInfo.UpdateSummaryGrid(tpgeXPDRSDX.dataSetSDX.Tables[(int)CYVIDOR.SDXTables.RateTab],
                                             frmTMain.mytools.OwnLatitude, frmTMain.mytools.OwnLongitude, frmTMain.mytools.OwnAltitude);
       }
     }
@@ -848,16 +848,16 @@ namespace PelsaDex
     {
       // The flag is set even when the DME form is absent.
       DMEGotFrequency = true;
-      if (evmeniaDMETx != null)
-        evmeniaDMETx.numFreq.Value = ((double)(UInt16)((data[0] << 8) | data[1])) / 10;
+      if (tpgeDMETx != null)
+        tpgeDMETx.numFreq.Value = ((double)(UInt16)((data[0] << 8) | data[1])) / 10;
       frmTMain.doScenarioMember.Set();
     }
 
     private void DME_GetUUTPRF(byte[] data)
     {
       // PRF arrives as a big-endian unsigned 16-bit value, shown as it is.
-      if (evmeniaDMETx != null)
-        evmeniaDMETx.numPRF.Value = (double)(UInt16)((data[0] << 8) | data[1]);
+      if (tpgeDMETx != null)
+        tpgeDMETx.numPRF.Value = (double)(UInt16)((data[0] << 8) | data[1]);
       frmTMain.doScenarioMember.Set();
     }
 
@@ -870,29 +870,29 @@ namespace PelsaDex
     {
       int iTempValue = 0;
 
-      if (evmeniaDMETx != null)
+      if (tpgeDMETx != null)
       {
         // The (UInt32) cast keeps a top byte of 0x80 or more positive after the signed shift.
-        iTempValue = (int)Math.Round(((double)(UInt32)((data[0] << 24) | (data[1] << 16) | (data[2] << 8) | data[3]) / 1000) - evmeniaDMETx.measScope.undersampledFrqDev[0]);
+        iTempValue = (int)Math.Round(((double)(UInt32)((data[0] << 24) | (data[1] << 16) | (data[2] << 8) | data[3]) / 1000) - tpgeDMETx.measScope.undersampledFrqDev[0]);
         // When the measurement is exactly 2 MHz above the set receive frequency and PRF is at
         // least 3, the set frequency is used instead and the frequency is marked negative. Any
         // other result clears the mark.
-        if (iTempValue - (int)evmeniaDMETx.numRxFreq.Value == 2 && evmeniaDMETx.numPRF.Value >= 3)  //this may not be the case, but lets do it for now
+        if (iTempValue - (int)tpgeDMETx.numRxFreq.Value == 2 && tpgeDMETx.numPRF.Value >= 3)  //this may not be the case, but lets do it for now
         {
-          iTempValue = (int)evmeniaDMETx.numRxFreq.Value;
-          evmeniaDMETx.measScope.dmeFreqNegative = true;
+          iTempValue = (int)tpgeDMETx.numRxFreq.Value;
+          tpgeDMETx.measScope.dmeFreqNegative = true;
         }
         else
-          evmeniaDMETx.measScope.dmeFreqNegative = false;
+          tpgeDMETx.measScope.dmeFreqNegative = false;
 
-        evmeniaDMETx.measScope.dmeCh = iTempValue - 1025;  // dme channel mhz
+        tpgeDMETx.measScope.dmeCh = iTempValue - 1025;  // dme channel mhz
       }
 
-      if (evmeniaMeasScope != null)
+      if (tpgeMeasScope != null)
       {
         // The scope form gets the same channel calculation, but with its own deviation table and
         // without the 2 MHz adjustment.
-        this.evmeniaMeasScope.dmeCh = (int)(Math.Round(((double)(UInt32)((data[0] << 24) | (data[1] << 16) | (data[2] << 8) | data[3]) / 1000) - this.evmeniaMeasScope.undersampledFrqDev[0]) - 1025);
+        this.tpgeMeasScope.dmeCh = (int)(Math.Round(((double)(UInt32)((data[0] << 24) | (data[1] << 16) | (data[2] << 8) | data[3]) / 1000) - this.tpgeMeasScope.undersampledFrqDev[0]) - 1025);
       }
       frmTMain.doScenarioMember.Set();
     }
@@ -903,7 +903,7 @@ namespace PelsaDex
     /// </summary>
     private void DME_GetDistance(byte[] data)
     {
-      if (evmeniaDMETx != null)
+      if (tpgeDMETx != null)
       {
         byte[] distance = new byte[4];
         Buffer.BlockCopy(data, 0, distance, 0, 4);
@@ -911,11 +911,11 @@ namespace PelsaDex
         // The four bytes are swapped before BitConverter reads them. Integer division by 10
         // truncates toward zero, so -25 becomes -2.
         iDistance = BitConverter.ToInt32(frmTMain.mytools.SwapFourBytes(distance), 0) / 10;
-        evmeniaDMETx.numCalcVelocity.Value = Math.Abs(iDistance);
-        evmeniaDMETx.current_velocity = iDistance;
+        tpgeDMETx.numCalcVelocity.Value = Math.Abs(iDistance);
+        tpgeDMETx.current_velocity = iDistance;
         // A velocity of zero or more maps to the direction with enum value 0, and a negative
         // velocity to value 1. The displayed velocity is the magnitude.
-        evmeniaDMETx.txtCalcDirection.Text = iDistance >= 0 ?
+        tpgeDMETx.txtCalcDirection.Text = iDistance >= 0 ?
           Enum.GetName(typeof(TPGEUtilities.eDMESimulaDirection), 0) :
           Enum.GetName(typeof(TPGEUtilities.eDMESimulaDirection), 1);
         // For example, 0x04 0xD2 is 1234, which gives 12.34.
@@ -923,10 +923,10 @@ namespace PelsaDex
 
         // In Normal mode the range is shown as received. In any other mode 1 is subtracted from
         // it.
-        if (evmeniaDMETx.cboNormal.SelectedIndex == (int)TPGEUtilities.eDMESimulaMode.Normal)//  normal mode there is hybrid bit so we have to do a calc
-          evmeniaDMETx.numCalcRange.Value = tempRange;
+        if (tpgeDMETx.cboNormal.SelectedIndex == (int)TPGEUtilities.eDMESimulaMode.Normal)//  normal mode there is hybrid bit so we have to do a calc
+          tpgeDMETx.numCalcRange.Value = tempRange;
         else
-          evmeniaDMETx.numCalcRange.Value = tempRange - 1;
+          tpgeDMETx.numCalcRange.Value = tempRange - 1;
       }
 
       frmTMain.doScenarioMember.Set();
@@ -937,9 +937,9 @@ namespace PelsaDex
     /// </summary>
     private void DME_StopScenario()
     {
-      if (evmeniaDMETx != null)
+      if (tpgeDMETx != null)
       {
-        evmeniaDMETx.chkStartStop.Checked = false;
+        tpgeDMETx.chkStartStop.Checked = false;
       }
       frmTMain.doScenarioMember.Set();
     }

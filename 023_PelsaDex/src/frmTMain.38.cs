@@ -15,21 +15,21 @@ namespace PelsaDex
 		public EVMENIAScenario ttgMultilaterationScenario;
 
 		// Other Mode S Squitter table and screen for Alterantive Address and non-ADSB messages 09-Jan-2016
-		public TPGEMLatMSSchedule evmeniaMLatMSSchedule;
-		public EVMENIATransmitter evmeniaMLatOneShotMsg;
-		public TPGESConfigs evmeniaMLatSConfigs;
+		public TPGEMLatMSSchedule tpgeMLatMSSchedule;
+		public EVMENIATransmitter tpgeMLatOneShotMsg;
+		public TPGESConfigs tpgeMLatSConfigs;
 
 		//Other Mode S Squitter
-		public TPGEMLatMSSchedule evmeniaMLatOtherMSSchedule;
+		public TPGEMLatMSSchedule tpgeMLatOtherMSSchedule;
 
 		//UAT ADSB
-		public TPGEUATADSB evmeniaMLatUATADSB;
+		public TPGEUATADSB tpgeMLatUATADSB;
 		public TPGETCASTxFields TPGEMLatUATADSBFields;
 
 		//Diversity UAT ADSB
-		public TPGEDUATADSB evmeniaMlatDUATADSB;
+		public TPGEDUATADSB tpgeMlatDUATADSB;
 		public TPGETCASTxFields TPGEMLatDUATADSBFields;
-		public TPGEMLatMSSchedule evmeniaMLatDUATADSBSchedule;
+		public TPGEMLatMSSchedule tpgeMLatDUATADSBSchedule;
 
 		//Multilateration 1030 Interrogations
 		public TPGEMR1030 tpgemulti1030;
@@ -138,14 +138,14 @@ namespace PelsaDex
 		private void InitializeTPGEMLatSConfigsControlEvents()
 		{
 			// The station configuration panel takes no container or toolset in its constructor.
-			evmeniaMLatSConfigs = new TPGESConfigs();
-			evmeniaMLatSConfigs.EventPortFreqOnAfterChangeValue += HandleEventPortFreqOnAfterChangeValue;
+			tpgeMLatSConfigs = new TPGESConfigs();
+			tpgeMLatSConfigs.EventPortFreqOnAfterChangeValue += HandleEventPortFreqOnAfterChangeValue;
 			// A name chosen here goes to HandleEventSConfigNameOnSelectedIndexChanged. The
 			// scenario panel's configuration list has a different handler.
-			evmeniaMLatSConfigs.EventSConfigNameOnSelectedIndexChanged += HandleEventSConfigNameOnSelectedIndexChanged;
-			evmeniaMLatSConfigs.EventPortRiseFallOnSelectedIndexChanged += HandleEventPortRiseFallOnSelectedIndexChanged;
-			evmeniaMLatSConfigs.EventRXGenOnSelectedIndexChanged += HandleEventRXGenOnSelectedIndexChanged;
-			SetEnterEventHandle(evmeniaMLatSConfigs.Controls);
+			tpgeMLatSConfigs.EventSConfigNameOnSelectedIndexChanged += HandleEventSConfigNameOnSelectedIndexChanged;
+			tpgeMLatSConfigs.EventPortRiseFallOnSelectedIndexChanged += HandleEventPortRiseFallOnSelectedIndexChanged;
+			tpgeMLatSConfigs.EventRXGenOnSelectedIndexChanged += HandleEventRXGenOnSelectedIndexChanged;
+			SetEnterEventHandle(tpgeMLatSConfigs.Controls);
 		}
 
 		//Initialize MLat ModeS Squitters UserControl
@@ -153,68 +153,68 @@ namespace PelsaDex
 		{
 			// The main squitter table is built with the shared container. It wires only enable,
 			// rate, row enter and double-click.
-			evmeniaMLatSquitters = new TPGEMLatMSSquitters(myContainer);
-			evmeniaMLatSquitters.EventMSEnableOnCheckedChanged += HandleEventMSEnableOnCheckedChanged;
-			evmeniaMLatSquitters.EventMSRateOnAfterChangeValue += HandleEventMSRateOnAfterChangeValue;
-			evmeniaMLatSquitters.EventSMSSquitterOnRowEnter += HandleEventSMSSquitterOnRowEnter;
-			evmeniaMLatSquitters.EventMSSquitterOnCellDoubleClick += HandleEventMSSquitterOnCellDoubleClick;
+			tpgeMLatSquitters = new TPGEMLatMSSquitters(myContainer);
+			tpgeMLatSquitters.EventMSEnableOnCheckedChanged += HandleEventMSEnableOnCheckedChanged;
+			tpgeMLatSquitters.EventMSRateOnAfterChangeValue += HandleEventMSRateOnAfterChangeValue;
+			tpgeMLatSquitters.EventSMSSquitterOnRowEnter += HandleEventSMSSquitterOnRowEnter;
+			tpgeMLatSquitters.EventMSSquitterOnCellDoubleClick += HandleEventMSSquitterOnCellDoubleClick;
 
-			SetEnterEventHandle(evmeniaMLatSquitters.Controls);
+			SetEnterEventHandle(tpgeMLatSquitters.Controls);
 		}
 
 		//Initialize MLat Other ModeS Squitters UserControl
 		private void InitializeTPGEMLatOtherModeSControlEvents()
 		{
-			evmeniaMLatOtherMS = new TPGEMLatMSSquitters(myContainer);
+			tpgeMLatOtherMS = new TPGEMLatMSSquitters(myContainer);
 			// The other Mode S table shares its enable, rate and row-enter handlers with the main
 			// squitter table. Those handlers therefore receive events from both panels. Only the
 			// double-click handler below is separate for each table.
-			evmeniaMLatOtherMS.EventMSEnableOnCheckedChanged += HandleEventMSEnableOnCheckedChanged;
-			evmeniaMLatOtherMS.EventMSRateOnAfterChangeValue += HandleEventMSRateOnAfterChangeValue;
-			evmeniaMLatOtherMS.EventSMSSquitterOnRowEnter += HandleEventSMSSquitterOnRowEnter;
+			tpgeMLatOtherMS.EventMSEnableOnCheckedChanged += HandleEventMSEnableOnCheckedChanged;
+			tpgeMLatOtherMS.EventMSRateOnAfterChangeValue += HandleEventMSRateOnAfterChangeValue;
+			tpgeMLatOtherMS.EventSMSSquitterOnRowEnter += HandleEventSMSSquitterOnRowEnter;
 			// Double-click goes to a handler of its own here, unlike the main squitter table,
 			// which uses HandleEventMSSquitterOnCellDoubleClick.
-			evmeniaMLatOtherMS.EventMSSquitterOnCellDoubleClick += HandleEventOtherMSOnCellDoubleClick;
+			tpgeMLatOtherMS.EventMSSquitterOnCellDoubleClick += HandleEventOtherMSOnCellDoubleClick;
 			// Add, remove and mask selection are wired only on this table. The main squitter table
 			// built from the same type leaves these events unsubscribed.
-			evmeniaMLatOtherMS.EventSMSAddOnTextChanged += HandleEventSMSAddOnTextChanged;
-			evmeniaMLatOtherMS.EventSMSRemoveOnTextChanged += HandleEventSMSRemoveOnTextChanged;
-			evmeniaMLatOtherMS.EventSMSMasksOnSelectedIndexChanged += HandleEventSMSMasksOnSelectedIndexChanged;
+			tpgeMLatOtherMS.EventSMSAddOnTextChanged += HandleEventSMSAddOnTextChanged;
+			tpgeMLatOtherMS.EventSMSRemoveOnTextChanged += HandleEventSMSRemoveOnTextChanged;
+			tpgeMLatOtherMS.EventSMSMasksOnSelectedIndexChanged += HandleEventSMSMasksOnSelectedIndexChanged;
 
-			SetEnterEventHandle(evmeniaMLatOtherMS.Controls);
+			SetEnterEventHandle(tpgeMLatOtherMS.Controls);
 		}
 
 		//Initialize MLat ModeS Squitter Frame Fields UserControl
 		private void InitializeMLatMSSquitterFrameFieldsScreenControlEvents()
 		{
 			// This fields panel is only created; no events are wired to it.
-			evmeniaMLatMSSquitterDetails = new TPGETCASTxFields();
+			tpgeMLatMSSquitterDetails = new TPGETCASTxFields();
 		}
 		//Initialize MLat Other ModeS Frame Fields UserControl
 		private void InitializeMLatOtherMSFrameFieldsScreenControlEvents()
 		{
 			// The other Mode S fields panel has a separate instance of the same fields type, also
 			// with no events wired.
-			evmeniaMLatOtherMSDetails = new TPGETCASTxFields();
+			tpgeMLatOtherMSDetails = new TPGETCASTxFields();
 		}
 		//Initialize MLat ModeS Schedule UserControl
 		private void InitializeTPGEMLatModeSScheduleControlEvents()
 		{
-			evmeniaMLatMSSchedule = new TPGEMLatMSSchedule();
-			evmeniaMLatMSSchedule.EventMSSchedAddOnTextChanged += HandleEventMSSchedAddOnTextChanged;
-			evmeniaMLatMSSchedule.EventMSSchedEnableOnCheckedChanged += HandleEventMSSchedEnableOnCheckedChanged;
-			evmeniaMLatMSSchedule.EventMSSchedRateOnAfterChangeValue += HandleEventMSSchedRateOnAfterChangeValue;
-			evmeniaMLatMSSchedule.EventMSSchedRemoveOnTextChanged += HandleEventMSSchedRemoveOnTextChanged;
-			evmeniaMLatMSSchedule.EventMSSchedStartOnAfterChangeValue += HandleEventMSSchedStartOnAfterChangeValue;
-			evmeniaMLatMSSchedule.EventMSSchedStopOnAfterChangeValue += HandleEventMSSchedStopOnAfterChangeValue;
-			evmeniaMLatMSSchedule.EventMSScheduleOnCellDoubleClick += HandleEventMSScheduleOnCellDoubleClick;
+			tpgeMLatMSSchedule = new TPGEMLatMSSchedule();
+			tpgeMLatMSSchedule.EventMSSchedAddOnTextChanged += HandleEventMSSchedAddOnTextChanged;
+			tpgeMLatMSSchedule.EventMSSchedEnableOnCheckedChanged += HandleEventMSSchedEnableOnCheckedChanged;
+			tpgeMLatMSSchedule.EventMSSchedRateOnAfterChangeValue += HandleEventMSSchedRateOnAfterChangeValue;
+			tpgeMLatMSSchedule.EventMSSchedRemoveOnTextChanged += HandleEventMSSchedRemoveOnTextChanged;
+			tpgeMLatMSSchedule.EventMSSchedStartOnAfterChangeValue += HandleEventMSSchedStartOnAfterChangeValue;
+			tpgeMLatMSSchedule.EventMSSchedStopOnAfterChangeValue += HandleEventMSSchedStopOnAfterChangeValue;
+			tpgeMLatMSSchedule.EventMSScheduleOnCellDoubleClick += HandleEventMSScheduleOnCellDoubleClick;
 			// Key presses in the schedule grid are passed to the window's own key handler. This is
 			// the same handler used by the other two schedules.
-			evmeniaMLatMSSchedule.EventMSScheduleOnKeyDown += frmTMain_KeyDown;
-			evmeniaMLatMSSchedule.EventMSScheduleOnRowEnter += HandleEventMSScheduleOnRowEnter;
-			evmeniaMLatMSSchedule.EventMSSchedPowerSquitterOnAfterChangeValue += HandleEventMSSchedPowerSquitterOnAfterChangeValue;
+			tpgeMLatMSSchedule.EventMSScheduleOnKeyDown += frmTMain_KeyDown;
+			tpgeMLatMSSchedule.EventMSScheduleOnRowEnter += HandleEventMSScheduleOnRowEnter;
+			tpgeMLatMSSchedule.EventMSSchedPowerSquitterOnAfterChangeValue += HandleEventMSSchedPowerSquitterOnAfterChangeValue;
 
-			SetEnterEventHandle(evmeniaMLatMSSchedule.Controls);
+			SetEnterEventHandle(tpgeMLatMSSchedule.Controls);
 		}
 
 		//Initialize MLat Other ModeS Schedule UserControl
@@ -222,20 +222,20 @@ namespace PelsaDex
 		{
 			// This uses the same schedule type as the Mode S schedule, but each event goes to an
 			// Other-prefixed handler, so the two schedules are handled apart.
-			evmeniaMLatOtherMSSchedule = new TPGEMLatMSSchedule();
-			evmeniaMLatOtherMSSchedule.EventMSSchedAddOnTextChanged += HandleEventOtherMSSchedAddOnTextChanged;
-			evmeniaMLatOtherMSSchedule.EventMSSchedEnableOnCheckedChanged += HandleEventOtherMSSchedEnableOnCheckedChanged;
-			evmeniaMLatOtherMSSchedule.EventMSSchedRateOnAfterChangeValue += HandleEventOtherMSSchedRateOnAfterChangeValue;
-			evmeniaMLatOtherMSSchedule.EventMSSchedRemoveOnTextChanged += HandleEventOtherMSSchedRemoveOnTextChanged;
-			evmeniaMLatOtherMSSchedule.EventMSSchedStartOnAfterChangeValue += HandleEventOtherMSSchedStartOnAfterChangeValue;
-			evmeniaMLatOtherMSSchedule.EventMSSchedStopOnAfterChangeValue += HandleEventOtherMSSchedStopOnAfterChangeValue;
-			evmeniaMLatOtherMSSchedule.EventMSScheduleOnCellDoubleClick += HandleEventOtherMSScheduleOnCellDoubleClick;
+			tpgeMLatOtherMSSchedule = new TPGEMLatMSSchedule();
+			tpgeMLatOtherMSSchedule.EventMSSchedAddOnTextChanged += HandleEventOtherMSSchedAddOnTextChanged;
+			tpgeMLatOtherMSSchedule.EventMSSchedEnableOnCheckedChanged += HandleEventOtherMSSchedEnableOnCheckedChanged;
+			tpgeMLatOtherMSSchedule.EventMSSchedRateOnAfterChangeValue += HandleEventOtherMSSchedRateOnAfterChangeValue;
+			tpgeMLatOtherMSSchedule.EventMSSchedRemoveOnTextChanged += HandleEventOtherMSSchedRemoveOnTextChanged;
+			tpgeMLatOtherMSSchedule.EventMSSchedStartOnAfterChangeValue += HandleEventOtherMSSchedStartOnAfterChangeValue;
+			tpgeMLatOtherMSSchedule.EventMSSchedStopOnAfterChangeValue += HandleEventOtherMSSchedStopOnAfterChangeValue;
+			tpgeMLatOtherMSSchedule.EventMSScheduleOnCellDoubleClick += HandleEventOtherMSScheduleOnCellDoubleClick;
 			// Key presses go to the shared window key handler, as in the Mode S schedule.
-			evmeniaMLatOtherMSSchedule.EventMSScheduleOnKeyDown += frmTMain_KeyDown;
-			evmeniaMLatOtherMSSchedule.EventMSScheduleOnRowEnter += HandleEventOtherMSScheduleOnRowEnter;
-			evmeniaMLatOtherMSSchedule.EventMSSchedPowerSquitterOnAfterChangeValue += HandleEventOtherMSSchedPowerSquitterOnAfterChangeValue;
+			tpgeMLatOtherMSSchedule.EventMSScheduleOnKeyDown += frmTMain_KeyDown;
+			tpgeMLatOtherMSSchedule.EventMSScheduleOnRowEnter += HandleEventOtherMSScheduleOnRowEnter;
+			tpgeMLatOtherMSSchedule.EventMSSchedPowerSquitterOnAfterChangeValue += HandleEventOtherMSSchedPowerSquitterOnAfterChangeValue;
 
-			SetEnterEventHandle(evmeniaMLatOtherMSSchedule.Controls);
+			SetEnterEventHandle(tpgeMLatOtherMSSchedule.Controls);
 		}
 
 		//Initialize MLat OneShot Message UserControl
@@ -243,43 +243,43 @@ namespace PelsaDex
 		{
 			// The one-shot message panel is built on the transmitter type. Most of its events go
 			// to handlers prefixed MLatOS.
-			evmeniaMLatOneShotMsg = new EVMENIATransmitter(myContainer);
-			evmeniaMLatOneShotMsg.EventModeOnSelectedIndexChanged += HandleEventMLatOSModeOnSelectedIndexChanged;
-			evmeniaMLatOneShotMsg.EventMasksOnSelectedIndexChanged += HandleEventMLatOSMasksOnSelectedIndexChanged;
-			evmeniaMLatOneShotMsg.EventAAOrigOnAfterChangeValue += HandleEventMLatOSAAOrigOnAfterChangeValue;
-			evmeniaMLatOneShotMsg.EventAAIntOnAfterChangeValue += HandleEventMLatAAIntOnAfterChangeValue;
-			evmeniaMLatOneShotMsg.EventTimeOnAfterChangeValue += HandleEventMLatOSTimeOnAfterChangeValue;
-			evmeniaMLatOneShotMsg.EventPwrLvlOnAfterChangeValue += HandleEventMLatOSPwrLvlOnAfterChangeValue;
-			evmeniaMLatOneShotMsg.EventTransmitterTableOnCellClick += HandleEventMLatOSTransmitterTableOnCellClick;
-			evmeniaMLatOneShotMsg.EventTransmitterTableOnCellDoubleClick += HandleEventMLatOSTransmitterTableOnCellDoubleClick;
-			evmeniaMLatOneShotMsg.EventRemoveMessageOnTextChanged += HandleEventMLatOSRemoveMessageOnTextChanged;
-			evmeniaMLatOneShotMsg.EventBadParityOnCheckedChanged += HandleEventMLatOSBadParityOnCheckedChanged;
-			evmeniaMLatOneShotMsg.EventLoadOnTextChanged += HandleEventMLatOSLoadOnTextChanged;
-			evmeniaMLatOneShotMsg.EventSaveOnTextChanged += HandleEventMLatOSSaveOnTextChanged;
-			evmeniaMLatOneShotMsg.EventTransmitterTableOnRowEnter += HandleEventMLatOSTransmitterTableOnRowEnter;
-			evmeniaMLatOneShotMsg.EventACOnCheckedChanged += HandleEventMLatOSACOnCheckedChanged;
-			evmeniaMLatOneShotMsg.EventTxModeOnCheckedChanged += HandleEventMLatOSTxModeOnCheckedChanged;
-			evmeniaMLatOneShotMsg.EventSendingOnAfterChangeValue += HandleEventMLatOSSendingOnAfterChangeValue;
-			evmeniaMLatOneShotMsg.EventMissingOnAfterChangeValue += HandleEventMLatOSMissingOnAfterChangeValue;
-			evmeniaMLatOneShotMsg.EventTxFramePeriodOnAfterChangeValue += HandleEventMLatOSTxFramePeriodOnAfterChangeValue;
+			tpgeMLatOneShotMsg = new EVMENIATransmitter(myContainer);
+			tpgeMLatOneShotMsg.EventModeOnSelectedIndexChanged += HandleEventMLatOSModeOnSelectedIndexChanged;
+			tpgeMLatOneShotMsg.EventMasksOnSelectedIndexChanged += HandleEventMLatOSMasksOnSelectedIndexChanged;
+			tpgeMLatOneShotMsg.EventAAOrigOnAfterChangeValue += HandleEventMLatOSAAOrigOnAfterChangeValue;
+			tpgeMLatOneShotMsg.EventAAIntOnAfterChangeValue += HandleEventMLatAAIntOnAfterChangeValue;
+			tpgeMLatOneShotMsg.EventTimeOnAfterChangeValue += HandleEventMLatOSTimeOnAfterChangeValue;
+			tpgeMLatOneShotMsg.EventPwrLvlOnAfterChangeValue += HandleEventMLatOSPwrLvlOnAfterChangeValue;
+			tpgeMLatOneShotMsg.EventTransmitterTableOnCellClick += HandleEventMLatOSTransmitterTableOnCellClick;
+			tpgeMLatOneShotMsg.EventTransmitterTableOnCellDoubleClick += HandleEventMLatOSTransmitterTableOnCellDoubleClick;
+			tpgeMLatOneShotMsg.EventRemoveMessageOnTextChanged += HandleEventMLatOSRemoveMessageOnTextChanged;
+			tpgeMLatOneShotMsg.EventBadParityOnCheckedChanged += HandleEventMLatOSBadParityOnCheckedChanged;
+			tpgeMLatOneShotMsg.EventLoadOnTextChanged += HandleEventMLatOSLoadOnTextChanged;
+			tpgeMLatOneShotMsg.EventSaveOnTextChanged += HandleEventMLatOSSaveOnTextChanged;
+			tpgeMLatOneShotMsg.EventTransmitterTableOnRowEnter += HandleEventMLatOSTransmitterTableOnRowEnter;
+			tpgeMLatOneShotMsg.EventACOnCheckedChanged += HandleEventMLatOSACOnCheckedChanged;
+			tpgeMLatOneShotMsg.EventTxModeOnCheckedChanged += HandleEventMLatOSTxModeOnCheckedChanged;
+			tpgeMLatOneShotMsg.EventSendingOnAfterChangeValue += HandleEventMLatOSSendingOnAfterChangeValue;
+			tpgeMLatOneShotMsg.EventMissingOnAfterChangeValue += HandleEventMLatOSMissingOnAfterChangeValue;
+			tpgeMLatOneShotMsg.EventTxFramePeriodOnAfterChangeValue += HandleEventMLatOSTxFramePeriodOnAfterChangeValue;
 			// The start, stop, rate, transmitter ID and quantity events below go to handlers
 			// without the MLatOS prefix.
-			evmeniaMLatOneShotMsg.EventTxStartOnAfterChangeValue += HandleEventTxStartOnAfterChangeValue;
-			evmeniaMLatOneShotMsg.EventTxStopOnAfterChangeValue += HandleEventTxStopOnAfterChangeValue;
-			evmeniaMLatOneShotMsg.EventTxRateOnAfterChangeValue += HandleEventTxRateOnAfterChangeValue;
-			evmeniaMLatOneShotMsg.EventSOSTxIDOnSelectedIndexChanged += HandleEventSOSTxIDOnSelectedIndexChanged;
-			evmeniaMLatOneShotMsg.EventSQuantityOnAfterChangeValue += HandleEventSQuantityOnAfterChangeValue;
+			tpgeMLatOneShotMsg.EventTxStartOnAfterChangeValue += HandleEventTxStartOnAfterChangeValue;
+			tpgeMLatOneShotMsg.EventTxStopOnAfterChangeValue += HandleEventTxStopOnAfterChangeValue;
+			tpgeMLatOneShotMsg.EventTxRateOnAfterChangeValue += HandleEventTxRateOnAfterChangeValue;
+			tpgeMLatOneShotMsg.EventSOSTxIDOnSelectedIndexChanged += HandleEventSOSTxIDOnSelectedIndexChanged;
+			tpgeMLatOneShotMsg.EventSQuantityOnAfterChangeValue += HandleEventSQuantityOnAfterChangeValue;
 
-			SetEnterEventHandle(evmeniaMLatOneShotMsg.Controls);
+			SetEnterEventHandle(tpgeMLatOneShotMsg.Controls);
 		}
 
 		//Initialize MLat TPGEUATADSB UserControl
 		private void InitializeTPGEMLatUATADSBControlEvents()
 		{
-			evmeniaMLatUATADSB = new TPGEUATADSB(myContainer);
+			tpgeMLatUATADSB = new TPGEUATADSB(myContainer);
 			// Only the message double-click is wired here. Unlike most panels in this file,
 			// SetEnterEventHandle is not called on this panel's controls.
-			evmeniaMLatUATADSB.EventUATADSBMsgOnCellDoubleClick += HandleEventUATADSBMsgOnCellDoubleClick;
+			tpgeMLatUATADSB.EventUATADSBMsgOnCellDoubleClick += HandleEventUATADSBMsgOnCellDoubleClick;
 		}
 
 		//Initialize MLat UATADSB Frame Fields UserControl
@@ -293,15 +293,15 @@ namespace PelsaDex
 		private void InitializeTPGEMLatDUATADSBControlEvents()
 		{
 			// The diversity UAT ADS-B panel takes the shared container, like the squitter tables.
-			evmeniaMlatDUATADSB = new TPGEDUATADSB(myContainer);
-			evmeniaMlatDUATADSB.EventAddDUATADSBOnTextChanged += HandleEventAddDUATADSBOnTextChanged;
-			evmeniaMlatDUATADSB.EventDPayloadOnSelectedIndexChanged += HandleEventDPayloadOnSelectedIndexChanged;
-			evmeniaMlatDUATADSB.EventRemoveDUATADSBOnTextChanged += HandleEventRemoveDUATADSBOnTextChanged;
-			evmeniaMlatDUATADSB.EventDUATADSBOnRowEnter += HandleEventDUATADSBOnRowEnter;
-			evmeniaMlatDUATADSB.EventDUATADSBOnCellDoubleClick += HandleEventDUATADSBOnCellDoubleClick;
-			evmeniaMlatDUATADSB.EventDUATGPSAntennaAxisOnAfterChangeValue += HandleEventDUATGPSAntennaAxisOnAfterChangeValue;
+			tpgeMlatDUATADSB = new TPGEDUATADSB(myContainer);
+			tpgeMlatDUATADSB.EventAddDUATADSBOnTextChanged += HandleEventAddDUATADSBOnTextChanged;
+			tpgeMlatDUATADSB.EventDPayloadOnSelectedIndexChanged += HandleEventDPayloadOnSelectedIndexChanged;
+			tpgeMlatDUATADSB.EventRemoveDUATADSBOnTextChanged += HandleEventRemoveDUATADSBOnTextChanged;
+			tpgeMlatDUATADSB.EventDUATADSBOnRowEnter += HandleEventDUATADSBOnRowEnter;
+			tpgeMlatDUATADSB.EventDUATADSBOnCellDoubleClick += HandleEventDUATADSBOnCellDoubleClick;
+			tpgeMlatDUATADSB.EventDUATGPSAntennaAxisOnAfterChangeValue += HandleEventDUATGPSAntennaAxisOnAfterChangeValue;
 
-			SetEnterEventHandle(evmeniaMlatDUATADSB.Controls);
+			SetEnterEventHandle(tpgeMlatDUATADSB.Controls);
 		}
 
 		//Initialize MLat DUATADSB Frame Fields UserControl
@@ -316,20 +316,20 @@ namespace PelsaDex
 		{
 			// A third instance of the schedule type, used for diversity UAT ADS-B. Every event
 			// except key-down has a handler of its own for this schedule.
-			evmeniaMLatDUATADSBSchedule = new TPGEMLatMSSchedule();
-			evmeniaMLatDUATADSBSchedule.EventMSSchedAddOnTextChanged += HandleEventDUATADSBSchedAddOnTextChanged;
-			evmeniaMLatDUATADSBSchedule.EventMSSchedEnableOnCheckedChanged += HandleEventDUATADSBSchedEnableOnCheckedChanged;
-			evmeniaMLatDUATADSBSchedule.EventMSSchedRateOnAfterChangeValue += HandleEventDUATADSBSchedRateOnAfterChangeValue;
-			evmeniaMLatDUATADSBSchedule.EventMSSchedRemoveOnTextChanged += HandleEventDUATADSBSchedRemoveOnTextChanged;
-			evmeniaMLatDUATADSBSchedule.EventMSSchedStartOnAfterChangeValue += HandleEventDUATADSBSchedStartOnAfterChangeValue;
-			evmeniaMLatDUATADSBSchedule.EventMSSchedStopOnAfterChangeValue += HandleEventDUATADSBSchedStopOnAfterChangeValue;
-			evmeniaMLatDUATADSBSchedule.EventMSScheduleOnCellDoubleClick += HandleEventDUATADSBScheduleOnCellDoubleClick;
+			tpgeMLatDUATADSBSchedule = new TPGEMLatMSSchedule();
+			tpgeMLatDUATADSBSchedule.EventMSSchedAddOnTextChanged += HandleEventDUATADSBSchedAddOnTextChanged;
+			tpgeMLatDUATADSBSchedule.EventMSSchedEnableOnCheckedChanged += HandleEventDUATADSBSchedEnableOnCheckedChanged;
+			tpgeMLatDUATADSBSchedule.EventMSSchedRateOnAfterChangeValue += HandleEventDUATADSBSchedRateOnAfterChangeValue;
+			tpgeMLatDUATADSBSchedule.EventMSSchedRemoveOnTextChanged += HandleEventDUATADSBSchedRemoveOnTextChanged;
+			tpgeMLatDUATADSBSchedule.EventMSSchedStartOnAfterChangeValue += HandleEventDUATADSBSchedStartOnAfterChangeValue;
+			tpgeMLatDUATADSBSchedule.EventMSSchedStopOnAfterChangeValue += HandleEventDUATADSBSchedStopOnAfterChangeValue;
+			tpgeMLatDUATADSBSchedule.EventMSScheduleOnCellDoubleClick += HandleEventDUATADSBScheduleOnCellDoubleClick;
 			// Key presses go to the shared window key handler, as in the other schedules.
-			evmeniaMLatDUATADSBSchedule.EventMSScheduleOnKeyDown += frmTMain_KeyDown;
-			evmeniaMLatDUATADSBSchedule.EventMSScheduleOnRowEnter += HandleEventDUATADSBScheduleOnRowEnter;
-			evmeniaMLatDUATADSBSchedule.EventMSSchedPowerSquitterOnAfterChangeValue += HandleEventDUATADSBSchedPowerSquitterOnAfterChangeValue;
+			tpgeMLatDUATADSBSchedule.EventMSScheduleOnKeyDown += frmTMain_KeyDown;
+			tpgeMLatDUATADSBSchedule.EventMSScheduleOnRowEnter += HandleEventDUATADSBScheduleOnRowEnter;
+			tpgeMLatDUATADSBSchedule.EventMSSchedPowerSquitterOnAfterChangeValue += HandleEventDUATADSBSchedPowerSquitterOnAfterChangeValue;
 
-			SetEnterEventHandle(evmeniaMLatDUATADSBSchedule.Controls);
+			SetEnterEventHandle(tpgeMLatDUATADSBSchedule.Controls);
 		}
 	}
 }

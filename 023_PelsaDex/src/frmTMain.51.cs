@@ -101,7 +101,7 @@ namespace PelsaDex
 
                     #region XPDR EProcessor
                     case (eEProcessor.XPDR):
-                        if ((evmeniaXPDRSettings == null) || (!evmeniaXPDRSettings.FactorySetting)) {
+                        if ((tpgeXPDRSettings == null) || (!tpgeXPDRSettings.FactorySetting)) {
                             // For XPDR there is no partner transmitter, so the wait for the
                             // acknowledgement starts right after the single command is queued.
                             if (this.doBackProcessWaitOne && this.doBackProcessForSettings) {

@@ -313,10 +313,10 @@ namespace PelsaDex
 				}
 				else if (which == TPGEUtilities.eEProcessor.eEXPN_SIMUL)
 				{
-					// This processor takes its factory flag from evmeniaXPDRSettings. Only the
+					// This processor takes its factory flag from tpgeXPDRSettings. Only the
 					// 5000 pairing applies here; no TA-mode pairing is done for this processor.
-					if ((evmeniaXPDRSettings == null) ||
-						 !evmeniaXPDRSettings.FactorySetting)
+					if ((tpgeXPDRSettings == null) ||
+						 !tpgeXPDRSettings.FactorySetting)
 					{
 						if (doBackProcessWaitOne && doBackProcessForSettings)
 						{

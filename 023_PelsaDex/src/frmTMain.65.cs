@@ -299,7 +299,7 @@ namespace PelsaDex
                     if (scenarioRunning == eScenarioType.XPDR)
                     {
                         SetXPDRGensPath(eScenarioType.XPDR);
-                        TTG7000_XPDRMode((evmeniaXPDRSDX != null) ? evmeniaXPDRSDX.cboTestMode.SelectedIndex : 0);
+                        TTG7000_XPDRMode((tpgeXPDRSDX != null) ? tpgeXPDRSDX.cboTestMode.SelectedIndex : 0);
                     }
 
                     if (scenarioRunning == eScenarioType.FruitPower)

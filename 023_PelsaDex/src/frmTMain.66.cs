@@ -37,7 +37,7 @@ namespace PelsaDex
 
 			// Copies each path row of the DO-260 table to the active processor screen. Column 0
 			// names the generator, 2 is power, 15 phase, 16 path and 22 frequency.
-			foreach (DataRow rowTxDO260Paths in evmeniaTxDO260.datasetTxDO260.Tables[2].Rows)
+			foreach (DataRow rowTxDO260Paths in tpgeTxDO260.datasetTxDO260.Tables[2].Rows)
 			{
 
 				switch (WhichEProcessor)
@@ -100,13 +100,13 @@ namespace PelsaDex
 						// being widened to double.
 						if (Int16.TryParse(rowTxDO260Paths[2].ToString(), out iTmpVal))
 						{
-							evmeniaUAT.SetPower(rowTxDO260Paths[0].ToString(), (double)iTmpVal);
+							tpgeUAT.SetPower(rowTxDO260Paths[0].ToString(), (double)iTmpVal);
 						}
 						if (Int16.TryParse(rowTxDO260Paths[15].ToString(), out iTmpVal))
 						{
-							evmeniaUAT.SetPhase(rowTxDO260Paths[0].ToString(), iTmpVal);
+							tpgeUAT.SetPhase(rowTxDO260Paths[0].ToString(), iTmpVal);
 						}
-						evmeniaUAT.SetPath(rowTxDO260Paths[0].ToString(), rowTxDO260Paths[16].ToString());
+						tpgeUAT.SetPath(rowTxDO260Paths[0].ToString(), rowTxDO260Paths[16].ToString());
 						break;
 
 				}
@@ -185,9 +185,9 @@ namespace PelsaDex
 					}
 					break;
 				case eEProcessor.UAT:
-					if (evmeniaUAT != null)
+					if (tpgeUAT != null)
 					{
-						evmeniaUAT.forcesettransmissionmode = true;
+						tpgeUAT.forcesettransmissionmode = true;
 					}
 					break;
 				default:
@@ -206,9 +206,9 @@ namespace PelsaDex
 							}
 							break;
 						case eScenarioType.eScenario_1090ULTest:
-							if (evmeniaUAT != null)
+							if (tpgeUAT != null)
 							{
-								evmeniaUAT.forcesettransmissionmode = true;
+								tpgeUAT.forcesettransmissionmode = true;
 							}
 							break;
 						default:
@@ -233,31 +233,31 @@ namespace PelsaDex
 				// RESTRICTED and MULTISITE MODES
 				case eScenarioMode.eMode_Multisite:
 				case eScenarioMode.eMode_Restricted:
-					if (evmeniaTxDO260.txtSpecialTest.Text.Contains("Normal"))
+					if (tpgeTxDO260.txtSpecialTest.Text.Contains("Normal"))
 					{
 						for (int i = 0; i <= 5; i++)
 						{
-							if (evmeniaTxDO260.GenEnable[i])
+							if (tpgeTxDO260.GenEnable[i])
 							{
 								// Power, path and phase are written one at a time with 10 ms
 								// pauses between kernel calls. Only even generators (0, 2, 4) take
 								// a coherence setting; odd ones never do.
-								FromUIToKernel.TransmitterSettings_TxPower((byte)i, (byte)mytools.GetPower(TxReleaseNumber, evmeniaTxDO260.GenPower[i], PowerMode, false, ReadyVeryLowByEProcessor[(int)WhichEProcessor]));
+								FromUIToKernel.TransmitterSettings_TxPower((byte)i, (byte)mytools.GetPower(TxReleaseNumber, tpgeTxDO260.GenPower[i], PowerMode, false, ReadyVeryLowByEProcessor[(int)WhichEProcessor]));
 								mytools.ElapsedTime(10);
 
 								//2.4.1 processors we still have to put both sides even when only one is in the UI
-								FromUIToKernel.TransmitterSettings_TxPath((byte)i, mytools.GetPath(TxReleaseNumber, evmeniaTxDO260.GenPath[i]));
+								FromUIToKernel.TransmitterSettings_TxPath((byte)i, mytools.GetPath(TxReleaseNumber, tpgeTxDO260.GenPath[i]));
 								mytools.ElapsedTime(10);
 
 								//2.4.1 processors we still have to put both sides even when only one is in the UI
-								FromUIToKernel.TransmitterSettings_TxPhase((byte)i, evmeniaTxDO260.GenPhase[i]);
+								FromUIToKernel.TransmitterSettings_TxPhase((byte)i, tpgeTxDO260.GenPhase[i]);
 								mytools.ElapsedTime(10);
 								switch (i)
 								{
 									case 0:
 									case 2:
 									case 4:
-										FromUIToKernel.DSPDebug_Coherence((byte)i, evmeniaTxDO260.GenCoherence[i] == true ? (byte)1 : (byte)0);
+										FromUIToKernel.DSPDebug_Coherence((byte)i, tpgeTxDO260.GenCoherence[i] == true ? (byte)1 : (byte)0);
 										mytools.ElapsedTime(10);
 										break;
 									default:
@@ -271,44 +271,44 @@ namespace PelsaDex
 						for (int i = 0; i <= 5; i++)
 						{
 							// Make sure that the DO-260 Test in XPDR and Monitor Only Mode do not settings PTD-200, so skip i=1, i=3, and i=5
-							if (evmeniaTxDO260.GenEnable[i])
+							if (tpgeTxDO260.GenEnable[i])
 							{
 								switch (i)
 								{
 									case 0:
-										bPath = mytools.GetPath(TxReleaseNumber, evmeniaTxDO260.GenPath[i]);
-										FromUIToKernel.TransmitterSettings_TxPower((byte)i, (byte)mytools.GetPower(TxReleaseNumber, evmeniaTxDO260.GenPower[i], PowerMode, false, ReadyVeryLowByEProcessor[(int)WhichEProcessor]));
+										bPath = mytools.GetPath(TxReleaseNumber, tpgeTxDO260.GenPath[i]);
+										FromUIToKernel.TransmitterSettings_TxPower((byte)i, (byte)mytools.GetPower(TxReleaseNumber, tpgeTxDO260.GenPower[i], PowerMode, false, ReadyVeryLowByEProcessor[(int)WhichEProcessor]));
 										mytools.ElapsedTime(10);
 										FromUIToKernel.TransmitterSettings_TxPath((byte)i, bPath); // Make sure that top uses same setting as A
 										mytools.ElapsedTime(10);
-										FromUIToKernel.TransmitterSettings_TxPhase((byte)i, evmeniaTxDO260.GenPhase[i]);
+										FromUIToKernel.TransmitterSettings_TxPhase((byte)i, tpgeTxDO260.GenPhase[i]);
 										mytools.ElapsedTime(10);
-										FromUIToKernel.TransmitterSettings_TxPower(2, (byte)mytools.GetPower(TxReleaseNumber, evmeniaTxDO260.GenPower[i], PowerMode, false, ReadyVeryLowByEProcessor[(int)WhichEProcessor])); // Make sure that top uses same setting as A
+										FromUIToKernel.TransmitterSettings_TxPower(2, (byte)mytools.GetPower(TxReleaseNumber, tpgeTxDO260.GenPower[i], PowerMode, false, ReadyVeryLowByEProcessor[(int)WhichEProcessor])); // Make sure that top uses same setting as A
 										mytools.ElapsedTime(10);
 										// HACK for 7k vs 5k. In 7k confusion between SUM and DELTA makes it top and in 5k it was bottom
 										FromUIToKernel.TransmitterSettings_TxPath(2, mytools.Is7000(TxReleaseNumber) ? (bPath == 4 ? mytools.GetPath(TxReleaseNumber, "Bottom(All)") : mytools.GetPath(TxReleaseNumber, "Top(All)")) : (bPath == 0 ? mytools.GetPath(TxReleaseNumber, "Bottom(All)") : mytools.GetPath(TxReleaseNumber, "Top(All)"))); // Make sure that top uses same setting as A
 										mytools.ElapsedTime(10);
-										FromUIToKernel.TransmitterSettings_TxPhase(2, evmeniaTxDO260.GenPhase[i]);
+										FromUIToKernel.TransmitterSettings_TxPhase(2, tpgeTxDO260.GenPhase[i]);
 										mytools.ElapsedTime(10);
-										FromUIToKernel.DSPDebug_Coherence((byte)i, evmeniaTxDO260.GenCoherence[i] == true ? (byte)1 : (byte)0);
+										FromUIToKernel.DSPDebug_Coherence((byte)i, tpgeTxDO260.GenCoherence[i] == true ? (byte)1 : (byte)0);
 										mytools.ElapsedTime(10);
 										break;
 									case 2:
-										bPath = mytools.GetPath(TxReleaseNumber, evmeniaTxDO260.GenPath[i]);
-										FromUIToKernel.TransmitterSettings_TxPower(1, (byte)mytools.GetPower(TxReleaseNumber, evmeniaTxDO260.GenPower[i], PowerMode, false, ReadyVeryLowByEProcessor[(int)WhichEProcessor]));
+										bPath = mytools.GetPath(TxReleaseNumber, tpgeTxDO260.GenPath[i]);
+										FromUIToKernel.TransmitterSettings_TxPower(1, (byte)mytools.GetPower(TxReleaseNumber, tpgeTxDO260.GenPower[i], PowerMode, false, ReadyVeryLowByEProcessor[(int)WhichEProcessor]));
 										mytools.ElapsedTime(10);
 										FromUIToKernel.TransmitterSettings_TxPath(1, bPath); // Make sure that top uses same setting as A
 										mytools.ElapsedTime(10);
-										FromUIToKernel.TransmitterSettings_TxPhase(1, evmeniaTxDO260.GenPhase[i]);
+										FromUIToKernel.TransmitterSettings_TxPhase(1, tpgeTxDO260.GenPhase[i]);
 										mytools.ElapsedTime(10);
-										FromUIToKernel.TransmitterSettings_TxPower(3, (byte)mytools.GetPower(TxReleaseNumber, evmeniaTxDO260.GenPower[i], PowerMode, false, ReadyVeryLowByEProcessor[(int)WhichEProcessor])); // Make sure that top uses same setting as A
+										FromUIToKernel.TransmitterSettings_TxPower(3, (byte)mytools.GetPower(TxReleaseNumber, tpgeTxDO260.GenPower[i], PowerMode, false, ReadyVeryLowByEProcessor[(int)WhichEProcessor])); // Make sure that top uses same setting as A
 										mytools.ElapsedTime(10);
 										// HACK for 7k vs 5k. In 7k confusion between SUM and DELTA makes it top and in 5k it was bottom
 										FromUIToKernel.TransmitterSettings_TxPath(3, mytools.Is7000(TxReleaseNumber) ? (bPath == 4 ? mytools.GetPath(TxReleaseNumber, "Bottom(All)") : mytools.GetPath(TxReleaseNumber, "Top(All)")) : (bPath == 0 ? mytools.GetPath(TxReleaseNumber, "Bottom(All)") : mytools.GetPath(TxReleaseNumber, "Top(All)"))); // Make sure that top uses same setting as A
 										mytools.ElapsedTime(10);
-										FromUIToKernel.TransmitterSettings_TxPhase(3, evmeniaTxDO260.GenPhase[i]);
+										FromUIToKernel.TransmitterSettings_TxPhase(3, tpgeTxDO260.GenPhase[i]);
 										mytools.ElapsedTime(10);
-										FromUIToKernel.DSPDebug_Coherence((byte)i, evmeniaTxDO260.GenCoherence[i] == true ? (byte)1 : (byte)0);
+										FromUIToKernel.DSPDebug_Coherence((byte)i, tpgeTxDO260.GenCoherence[i] == true ? (byte)1 : (byte)0);
 										mytools.ElapsedTime(10);
 										break;
 									default:
@@ -323,20 +323,20 @@ namespace PelsaDex
 				case eScenarioMode.eMode_Normal:
 					for (int i = 0; i <= 5; i++)
 					{
-						if (evmeniaTxDO260.GenEnable[i])
+						if (tpgeTxDO260.GenEnable[i])
 						{
-							FromUIToKernel.TransmitterSettings_TxPower((byte)i, (byte)mytools.GetPower(TxReleaseNumber, evmeniaTxDO260.GenPower[i], PowerMode, false, ReadyVeryLowByEProcessor[(int)WhichEProcessor]));
+							FromUIToKernel.TransmitterSettings_TxPower((byte)i, (byte)mytools.GetPower(TxReleaseNumber, tpgeTxDO260.GenPower[i], PowerMode, false, ReadyVeryLowByEProcessor[(int)WhichEProcessor]));
 							mytools.ElapsedTime(10);
-							FromUIToKernel.TransmitterSettings_TxPath((byte)i, mytools.GetPath(TxReleaseNumber, evmeniaTxDO260.GenPath[i]));
+							FromUIToKernel.TransmitterSettings_TxPath((byte)i, mytools.GetPath(TxReleaseNumber, tpgeTxDO260.GenPath[i]));
 							mytools.ElapsedTime(10);
-							FromUIToKernel.TransmitterSettings_TxPhase((byte)i, evmeniaTxDO260.GenPhase[i]);
+							FromUIToKernel.TransmitterSettings_TxPhase((byte)i, tpgeTxDO260.GenPhase[i]);
 							mytools.ElapsedTime(10);
 							switch (i)
 							{
 								case 0:
 								case 2:
 								case 4:
-									FromUIToKernel.DSPDebug_Coherence((byte)i, evmeniaTxDO260.GenCoherence[i] == true ? (byte)1 : (byte)0);
+									FromUIToKernel.DSPDebug_Coherence((byte)i, tpgeTxDO260.GenCoherence[i] == true ? (byte)1 : (byte)0);
 									mytools.ElapsedTime(10);
 									break;
 								default:
@@ -354,31 +354,31 @@ namespace PelsaDex
 			{
 				// MULTISITE MODE
 				case eScenarioMode.eMode_Multisite:
-					if (evmeniaTxDO260.txtSpecialTest.Text.Contains("Normal"))
+					if (tpgeTxDO260.txtSpecialTest.Text.Contains("Normal"))
 					{
 						for (int i = 0; i <= 5; i++)
 						{
-							if (evmeniaTxDO260.GenEnable[i])
+							if (tpgeTxDO260.GenEnable[i])
 							{
 								switch (i)
 								{
 									case 0:
-										FromUIToKernel.DO260Test_GenAData(Convert.ToByte(evmeniaTxDO260.GenRandom[i]), Convert.ToByte(evmeniaTxDO260.GenTriggerSource[i]), evmeniaTxDO260.GenDelay[i], evmeniaTxDO260.GenDF[i], evmeniaTxDO260.GenAWaveForm);
+										FromUIToKernel.DO260Test_GenAData(Convert.ToByte(tpgeTxDO260.GenRandom[i]), Convert.ToByte(tpgeTxDO260.GenTriggerSource[i]), tpgeTxDO260.GenDelay[i], tpgeTxDO260.GenDF[i], tpgeTxDO260.GenAWaveForm);
 										break;
 									case 1:
-										FromUIToKernel.DO260Test_GenBData(Convert.ToByte(evmeniaTxDO260.GenRandom[i]), Convert.ToByte(evmeniaTxDO260.GenTriggerSource[i]), evmeniaTxDO260.GenDelay[i], evmeniaTxDO260.GenDF[i], evmeniaTxDO260.GenBWaveForm);
+										FromUIToKernel.DO260Test_GenBData(Convert.ToByte(tpgeTxDO260.GenRandom[i]), Convert.ToByte(tpgeTxDO260.GenTriggerSource[i]), tpgeTxDO260.GenDelay[i], tpgeTxDO260.GenDF[i], tpgeTxDO260.GenBWaveForm);
 										break;
 									case 2:
-										FromUIToKernel.DO260Test_GenCData(Convert.ToByte(evmeniaTxDO260.GenRandom[i]), Convert.ToByte(evmeniaTxDO260.GenTriggerSource[i]), evmeniaTxDO260.GenDelay[i], evmeniaTxDO260.GenDF[i], evmeniaTxDO260.GenCWaveForm);
+										FromUIToKernel.DO260Test_GenCData(Convert.ToByte(tpgeTxDO260.GenRandom[i]), Convert.ToByte(tpgeTxDO260.GenTriggerSource[i]), tpgeTxDO260.GenDelay[i], tpgeTxDO260.GenDF[i], tpgeTxDO260.GenCWaveForm);
 										break;
 									case 3:
-										FromUIToKernel.DO260Test_GenDData(Convert.ToByte(evmeniaTxDO260.GenRandom[i]), Convert.ToByte(evmeniaTxDO260.GenTriggerSource[i]), evmeniaTxDO260.GenDelay[i], evmeniaTxDO260.GenDF[i], evmeniaTxDO260.GenDWaveForm);
+										FromUIToKernel.DO260Test_GenDData(Convert.ToByte(tpgeTxDO260.GenRandom[i]), Convert.ToByte(tpgeTxDO260.GenTriggerSource[i]), tpgeTxDO260.GenDelay[i], tpgeTxDO260.GenDF[i], tpgeTxDO260.GenDWaveForm);
 										break;
 									case 4:
-										FromUIToKernel.DO260Test_GenEData(Convert.ToByte(evmeniaTxDO260.GenRandom[i]), Convert.ToByte(evmeniaTxDO260.GenTriggerSource[i]), evmeniaTxDO260.GenDelay[i], evmeniaTxDO260.GenDF[i], evmeniaTxDO260.GenEWaveForm);
+										FromUIToKernel.DO260Test_GenEData(Convert.ToByte(tpgeTxDO260.GenRandom[i]), Convert.ToByte(tpgeTxDO260.GenTriggerSource[i]), tpgeTxDO260.GenDelay[i], tpgeTxDO260.GenDF[i], tpgeTxDO260.GenEWaveForm);
 										break;
 									case 5:
-										FromUIToKernel.DO260Test_GenFData(Convert.ToByte(evmeniaTxDO260.GenRandom[i]), Convert.ToByte(evmeniaTxDO260.GenTriggerSource[i]), evmeniaTxDO260.GenDelay[i], evmeniaTxDO260.GenDF[i], evmeniaTxDO260.GenFWaveForm);
+										FromUIToKernel.DO260Test_GenFData(Convert.ToByte(tpgeTxDO260.GenRandom[i]), Convert.ToByte(tpgeTxDO260.GenTriggerSource[i]), tpgeTxDO260.GenDelay[i], tpgeTxDO260.GenDF[i], tpgeTxDO260.GenFWaveForm);
 										break;
 								}
 								mytools.ElapsedTime(10);
@@ -390,20 +390,20 @@ namespace PelsaDex
 						// !!! NOTE: All the spare generators are not set !!!
 						for (int i = 0; i <= 5; i++)
 						{
-							if (evmeniaTxDO260.GenEnable[i])
+							if (tpgeTxDO260.GenEnable[i])
 							{
 								switch (i)
 								{
 									case 0:
-										FromUIToKernel.DO260Test_GenAData(Convert.ToByte(evmeniaTxDO260.GenRandom[i]), Convert.ToByte(evmeniaTxDO260.GenTriggerSource[i]), evmeniaTxDO260.GenDelay[i], evmeniaTxDO260.GenDF[i], evmeniaTxDO260.GenAWaveForm);
+										FromUIToKernel.DO260Test_GenAData(Convert.ToByte(tpgeTxDO260.GenRandom[i]), Convert.ToByte(tpgeTxDO260.GenTriggerSource[i]), tpgeTxDO260.GenDelay[i], tpgeTxDO260.GenDF[i], tpgeTxDO260.GenAWaveForm);
 										mytools.ElapsedTime(10);
-										FromUIToKernel.DO260Test_GenCData(Convert.ToByte(evmeniaTxDO260.GenRandom[i]), Convert.ToByte(evmeniaTxDO260.GenTriggerSource[i]), evmeniaTxDO260.GenDelay[i], evmeniaTxDO260.GenDF[i], evmeniaTxDO260.GenAWaveForm);
+										FromUIToKernel.DO260Test_GenCData(Convert.ToByte(tpgeTxDO260.GenRandom[i]), Convert.ToByte(tpgeTxDO260.GenTriggerSource[i]), tpgeTxDO260.GenDelay[i], tpgeTxDO260.GenDF[i], tpgeTxDO260.GenAWaveForm);
 										break;
 									case 2:
-										FromUIToKernel.DO260Test_GenBData(Convert.ToByte(evmeniaTxDO260.GenRandom[i]), Convert.ToByte(evmeniaTxDO260.GenTriggerSource[i]), evmeniaTxDO260.GenDelay[i], evmeniaTxDO260.GenDF[i], evmeniaTxDO260.GenCWaveForm);
+										FromUIToKernel.DO260Test_GenBData(Convert.ToByte(tpgeTxDO260.GenRandom[i]), Convert.ToByte(tpgeTxDO260.GenTriggerSource[i]), tpgeTxDO260.GenDelay[i], tpgeTxDO260.GenDF[i], tpgeTxDO260.GenCWaveForm);
 										// Unlike the other cases, there is no 10 ms pause between
 										// these two writes, only the one after the switch.
-										FromUIToKernel.DO260Test_GenDData(Convert.ToByte(evmeniaTxDO260.GenRandom[i]), Convert.ToByte(evmeniaTxDO260.GenTriggerSource[i]), evmeniaTxDO260.GenDelay[i], evmeniaTxDO260.GenDF[i], evmeniaTxDO260.GenCWaveForm);
+										FromUIToKernel.DO260Test_GenDData(Convert.ToByte(tpgeTxDO260.GenRandom[i]), Convert.ToByte(tpgeTxDO260.GenTriggerSource[i]), tpgeTxDO260.GenDelay[i], tpgeTxDO260.GenDF[i], tpgeTxDO260.GenCWaveForm);
 										break;
 									default:
 										break;
@@ -417,24 +417,24 @@ namespace PelsaDex
 				case eScenarioMode.eMode_Normal:
 					for (int i = 0; i <= 5; i++)
 					{
-						if (evmeniaTxDO260.GenEnable[i])
+						if (tpgeTxDO260.GenEnable[i])
 						{
 							switch (i)
 							{
 								case 0:
-									FromUIToKernel.DO260Test_GenAData(Convert.ToByte(evmeniaTxDO260.GenRandom[i]), Convert.ToByte(evmeniaTxDO260.GenTriggerSource[i]), evmeniaTxDO260.GenDelay[i], evmeniaTxDO260.GenDF[i], evmeniaTxDO260.GenAWaveForm);
+									FromUIToKernel.DO260Test_GenAData(Convert.ToByte(tpgeTxDO260.GenRandom[i]), Convert.ToByte(tpgeTxDO260.GenTriggerSource[i]), tpgeTxDO260.GenDelay[i], tpgeTxDO260.GenDF[i], tpgeTxDO260.GenAWaveForm);
 									break;
 								case 1:
-									FromUIToKernel.DO260Test_GenBData(Convert.ToByte(evmeniaTxDO260.GenRandom[i]), Convert.ToByte(evmeniaTxDO260.GenTriggerSource[i]), evmeniaTxDO260.GenDelay[i], evmeniaTxDO260.GenDF[i], evmeniaTxDO260.GenBWaveForm);
+									FromUIToKernel.DO260Test_GenBData(Convert.ToByte(tpgeTxDO260.GenRandom[i]), Convert.ToByte(tpgeTxDO260.GenTriggerSource[i]), tpgeTxDO260.GenDelay[i], tpgeTxDO260.GenDF[i], tpgeTxDO260.GenBWaveForm);
 									break;
 								case 2:
-									FromUIToKernel.DO260Test_GenCData(Convert.ToByte(evmeniaTxDO260.GenRandom[i]), Convert.ToByte(evmeniaTxDO260.GenTriggerSource[i]), evmeniaTxDO260.GenDelay[i], evmeniaTxDO260.GenDF[i], evmeniaTxDO260.GenCWaveForm);
+									FromUIToKernel.DO260Test_GenCData(Convert.ToByte(tpgeTxDO260.GenRandom[i]), Convert.ToByte(tpgeTxDO260.GenTriggerSource[i]), tpgeTxDO260.GenDelay[i], tpgeTxDO260.GenDF[i], tpgeTxDO260.GenCWaveForm);
 									break;
 								case 3:
-									FromUIToKernel.DO260Test_GenDData(Convert.ToByte(evmeniaTxDO260.GenRandom[i]), Convert.ToByte(evmeniaTxDO260.GenTriggerSource[i]), evmeniaTxDO260.GenDelay[i], evmeniaTxDO260.GenDF[i], evmeniaTxDO260.GenDWaveForm);
+									FromUIToKernel.DO260Test_GenDData(Convert.ToByte(tpgeTxDO260.GenRandom[i]), Convert.ToByte(tpgeTxDO260.GenTriggerSource[i]), tpgeTxDO260.GenDelay[i], tpgeTxDO260.GenDF[i], tpgeTxDO260.GenDWaveForm);
 									break;
 								case 4:
-									FromUIToKernel.DO260Test_GenEData(Convert.ToByte(evmeniaTxDO260.GenRandom[i]), Convert.ToByte(evmeniaTxDO260.GenTriggerSource[i]), evmeniaTxDO260.GenDelay[i], evmeniaTxDO260.GenDF[i], evmeniaTxDO260.GenEWaveForm);
+									FromUIToKernel.DO260Test_GenEData(Convert.ToByte(tpgeTxDO260.GenRandom[i]), Convert.ToByte(tpgeTxDO260.GenTriggerSource[i]), tpgeTxDO260.GenDelay[i], tpgeTxDO260.GenDF[i], tpgeTxDO260.GenEWaveForm);
 									break;
 								// In restricted and multisite "non-Normal" tests only generators 0
 								// and 2 are programmed, each driving a pair of transmitter
@@ -442,7 +442,7 @@ namespace PelsaDex
 								// channels 1 and 3. Generators 1, 3, 4 and 5 are skipped even when
 								// enabled.
 								case 5:
-									FromUIToKernel.DO260Test_GenFData(Convert.ToByte(evmeniaTxDO260.GenRandom[i]), Convert.ToByte(evmeniaTxDO260.GenTriggerSource[i]), evmeniaTxDO260.GenDelay[i], evmeniaTxDO260.GenDF[i], evmeniaTxDO260.GenFWaveForm);
+									FromUIToKernel.DO260Test_GenFData(Convert.ToByte(tpgeTxDO260.GenRandom[i]), Convert.ToByte(tpgeTxDO260.GenTriggerSource[i]), tpgeTxDO260.GenDelay[i], tpgeTxDO260.GenDF[i], tpgeTxDO260.GenFWaveForm);
 									break;
 							}
 							mytools.ElapsedTime(10);
@@ -453,11 +453,11 @@ namespace PelsaDex
 					break;
 			}
 
-			FromUIToKernel.DO260Test_TestFeatures(evmeniaTxDO260.GetTriggerMode(), 
-				mytools.GetNoTransmissions(evmeniaTxDO260.datasetTxDO260.Tables[0].Rows[0][1].ToString()),
-				Convert.ToInt16(evmeniaTxDO260.datasetTxDO260.Tables[0].Rows[0][0].ToString()),
-				mytools.GetDO260RandomStart(Convert.ToInt32(evmeniaTxDO260.datasetTxDO260.Tables[0].Rows[0][9].ToString())),
-				(short)((Convert.ToInt32(evmeniaTxDO260.datasetTxDO260.Tables[0].Rows[0][10].ToString()))/25));
+			FromUIToKernel.DO260Test_TestFeatures(tpgeTxDO260.GetTriggerMode(), 
+				mytools.GetNoTransmissions(tpgeTxDO260.datasetTxDO260.Tables[0].Rows[0][1].ToString()),
+				Convert.ToInt16(tpgeTxDO260.datasetTxDO260.Tables[0].Rows[0][0].ToString()),
+				mytools.GetDO260RandomStart(Convert.ToInt32(tpgeTxDO260.datasetTxDO260.Tables[0].Rows[0][9].ToString())),
+				(short)((Convert.ToInt32(tpgeTxDO260.datasetTxDO260.Tables[0].Rows[0][10].ToString()))/25));
 
 			mytools.ElapsedTime(10);
 			doScenarioMember.Reset();
@@ -481,9 +481,9 @@ namespace PelsaDex
 		private void DoSendingDO260DatatoDSP()
 		{
 			// Does nothing if the DO-260 screen has not been created.
-			if (evmeniaTxDO260 != null)
+			if (tpgeTxDO260 != null)
 			{
-				evmeniaTxDO260.EnableControls(false);
+				tpgeTxDO260.EnableControls(false);
 
 				// The DSP transmission mode is reset and controls are locked before the background
 				// send starts. Controls stay disabled until other code re-enables them.
@@ -527,7 +527,7 @@ namespace PelsaDex
 			this.Cursor = Cursors.WaitCursor;
 			DataRow tmpRowPelrizaSetting = tpgemlat.datasetMLAT.Tables[1].Rows[0];
 			tmpRowPelrizaSetting.BeginEdit();
-			tmpRowPelrizaSetting[8] = (object)evmeniaTxDO260.datasetTxDO260.Tables[0].Rows[0][8];
+			tmpRowPelrizaSetting[8] = (object)tpgeTxDO260.datasetTxDO260.Tables[0].Rows[0][8];
 			tmpRowPelrizaSetting.EndEdit();
 			this.Cursor = this.ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default;
 		}
@@ -537,7 +537,7 @@ namespace PelsaDex
 			this.Cursor = Cursors.WaitCursor;
 			DataRow tmpRowTCASSetting = tcasmainScreen.dataSetTCASMain.Tables[3].Rows[0];
 			tmpRowTCASSetting.BeginEdit();
-			tmpRowTCASSetting[8] = (object)evmeniaTxDO260.datasetTxDO260.Tables[0].Rows[0][8];
+			tmpRowTCASSetting[8] = (object)tpgeTxDO260.datasetTxDO260.Tables[0].Rows[0][8];
 			tmpRowTCASSetting.EndEdit();
 			this.Cursor = this.ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default;
 		}
@@ -547,7 +547,7 @@ namespace PelsaDex
 			this.Cursor = Cursors.WaitCursor;
 			DataRow tmpRowMRSetting = tpgemulti.datasetMultiRx.Tables[1].Rows[0];
 			tmpRowMRSetting.BeginEdit();
-			tmpRowMRSetting[8] = (object)evmeniaTxDO260.datasetTxDO260.Tables[0].Rows[0][8];
+			tmpRowMRSetting[8] = (object)tpgeTxDO260.datasetTxDO260.Tables[0].Rows[0][8];
 			tmpRowMRSetting.EndEdit();
 			this.Cursor = this.ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default;
 		}
@@ -612,7 +612,7 @@ namespace PelsaDex
 			{
 				if (aBtn.Text.ToString().Contains("Resetting"))
 				{
-					evmeniaTxDO260.ResetTest();
+					tpgeTxDO260.ResetTest();
 					aBtn.Text = "Reset";
 					currentDataSet.Tables[0].Rows[0][6] = "Reset";
 				}
@@ -636,7 +636,7 @@ namespace PelsaDex
 			for (int i = 0; i <= 5; i++)
 			{
 				//Process each line of the generator only if the checkbox enable is checked.
-				if (evmeniaTxDO260.GenEnable[i])
+				if (tpgeTxDO260.GenEnable[i])
 				{
 					// Generators 0 to 5 map to tables 4 to 9 on the TCAS screen, and to tables 2
 					// to 7 on the PELRIZA and MR screens. Only enabled generators are copied;
@@ -664,9 +664,9 @@ namespace PelsaDex
 					}
 					// Within a generator row, column 2 is path, 3 is power and 4 is phase.
 					tmpRowTCASSetting.BeginEdit();
-					tmpRowTCASSetting[2] = (object)evmeniaTxDO260.GenPath[i];
-					tmpRowTCASSetting[3] = (object)evmeniaTxDO260.GenPower[i];
-					tmpRowTCASSetting[4] = (object)evmeniaTxDO260.GenPhase[i];
+					tmpRowTCASSetting[2] = (object)tpgeTxDO260.GenPath[i];
+					tmpRowTCASSetting[3] = (object)tpgeTxDO260.GenPower[i];
+					tmpRowTCASSetting[4] = (object)tpgeTxDO260.GenPhase[i];
 					tmpRowTCASSetting.EndEdit();
 				}
 
@@ -683,7 +683,7 @@ namespace PelsaDex
 			for (int i = 0; i <= 5; i++)
 			{
 				//Process each line of the generator only if the checkbox enable is checked.
-				if (evmeniaTxDO260.GenEnable[i])
+				if (tpgeTxDO260.GenEnable[i])
 				{
 					switch (i) // keep on adding to each generator because each processor has its own
 					{
@@ -707,9 +707,9 @@ namespace PelsaDex
 							break;
 					}
 					tmpRowPELRIZASetting.BeginEdit();
-					tmpRowPELRIZASetting[2] = (object)evmeniaTxDO260.GenPath[i];
-					tmpRowPELRIZASetting[3] = (object)evmeniaTxDO260.GenPower[i];
-					tmpRowPELRIZASetting[4] = (object)evmeniaTxDO260.GenPhase[i];
+					tmpRowPELRIZASetting[2] = (object)tpgeTxDO260.GenPath[i];
+					tmpRowPELRIZASetting[3] = (object)tpgeTxDO260.GenPower[i];
+					tmpRowPELRIZASetting[4] = (object)tpgeTxDO260.GenPhase[i];
 					tmpRowPELRIZASetting.EndEdit();
 				}
 
@@ -727,7 +727,7 @@ namespace PelsaDex
 			for (int i = 0; i <= 5; i++)
 			{
 				//Process each line of the generator only if the checkbox enable is checked.
-				if (evmeniaTxDO260.GenEnable[i])
+				if (tpgeTxDO260.GenEnable[i])
 				{
 					switch (i) // keep on adding to each generator because each processor has its own
 					{
@@ -754,9 +754,9 @@ namespace PelsaDex
 					// On non-7000 releases the DO-260 path name is converted to its 5000-series
 					// equivalent before it is stored, because MR rows hold release-specific path
 					// names.
-					tmpRowMRSetting[2] = (object)((bool)(mytools.Is7000(TxReleaseNumber)) ? evmeniaTxDO260.GenPath[i] : mytools.TTG5000TxPaths[mytools.GetGenPath5000(evmeniaTxDO260.GenPath[i])]);
-					tmpRowMRSetting[3] = (object)evmeniaTxDO260.GenPower[i];
-					tmpRowMRSetting[4] = (object)evmeniaTxDO260.GenPhase[i];
+					tmpRowMRSetting[2] = (object)((bool)(mytools.Is7000(TxReleaseNumber)) ? tpgeTxDO260.GenPath[i] : mytools.TTG5000TxPaths[mytools.GetGenPath5000(tpgeTxDO260.GenPath[i])]);
+					tmpRowMRSetting[3] = (object)tpgeTxDO260.GenPower[i];
+					tmpRowMRSetting[4] = (object)tpgeTxDO260.GenPhase[i];
 					tmpRowMRSetting.EndEdit();
 				}
 

@@ -34,10 +34,10 @@ namespace PelsaDex
                 if (kCheckBox.DataBindings["Checked"].IsBinding)
                     kCheckBox.DataBindings["Checked"].WriteValue();
                 else
-                    evmeniaTxDO260.datasetTxDO260.Tables[0].Rows[0][5] = (object)kCheckBox.Checked;
+                    tpgeTxDO260.datasetTxDO260.Tables[0].Rows[0][5] = (object)kCheckBox.Checked;
 
                 // Commits the edit so later readers of the dataset see no pending changes.
-                evmeniaTxDO260.datasetTxDO260.AcceptChanges();
+                tpgeTxDO260.datasetTxDO260.AcceptChanges();
                 // Mirrors the running state into column 3 of the versions dataset, so both
                 // datasets agree.
                 mainScreen.dataSetVersions.Tables[0].Rows[0][3] = (object)kCheckBox.Checked;
@@ -75,7 +75,7 @@ namespace PelsaDex
                 {
                     // Waveforms are built first, then the processor-specific settings are updated,
                     // and only then is the data sent to the DSP.
-                    evmeniaTxDO260.WaveForms();
+                    tpgeTxDO260.WaveForms();
                     switch (frmTMain.WhichEProcessor)
                     {
                         case TPGEUtilities.eEProcessor.PELRIZA:
@@ -96,7 +96,7 @@ namespace PelsaDex
                 {
                     // The test is ended before the transmit LED is cleared.
                     DO260_EndTest();
-                    evmeniaTxDO260.ledTx.Value = false;
+                    tpgeTxDO260.ledTx.Value = false;
                     // A background process waiting on this handle is released only when it is
                     // flagged as waiting.
                     if (doBackProcessWaitOne)
@@ -131,11 +131,11 @@ namespace PelsaDex
                 if (kDO260SModeComboBox.DataBindings["SelectedItem"].IsBinding)
                     kDO260SModeComboBox.DataBindings["SelectedItem"].WriteValue();
                 else
-                    evmeniaTxDO260.datasetTxDO260.Tables[0].Rows[0][8] = kDO260SModeComboBox.SelectedItem.ToString();
+                    tpgeTxDO260.datasetTxDO260.Tables[0].Rows[0][8] = kDO260SModeComboBox.SelectedItem.ToString();
 
-                evmeniaTxDO260.datasetTxDO260.AcceptChanges();
+                tpgeTxDO260.datasetTxDO260.AcceptChanges();
                 // The test description is rebuilt after the commit so it shows the new S mode.
-                evmeniaTxDO260.PopulateTestDescription();
+                tpgeTxDO260.PopulateTestDescription();
 
                 // Selected index 1 expects power mode 1, index 2 expects 2, and any other index
                 // (including -1) expects 0. The high-power wait starts only when that differs from
@@ -162,44 +162,44 @@ namespace PelsaDex
         private void UpdateGensByTiming()
         {
             // The selected generator always gets field 17 reset to "0".
-            evmeniaTxDO260.UpdateGeneratorField(evmeniaTxDO260Timing.cboGenerators.SelectedItem.ToString(), 17, "0");
+            tpgeTxDO260.UpdateGeneratorField(tpgeTxDO260Timing.cboGenerators.SelectedItem.ToString(), 17, "0");
             // The per-generator flags are touched only when the timing mode actually changed from
             // the previous one.
-            if (evmeniaTxDO260.txtPreviousTMode.Text != evmeniaTxDO260Timing.cboMode.SelectedItem.ToString())
+            if (tpgeTxDO260.txtPreviousTMode.Text != tpgeTxDO260Timing.cboMode.SelectedItem.ToString())
             {
                 // Mode index 3 sets field 20 on all six generators.
-                if ((evmeniaTxDO260Timing.cboMode.SelectedIndex == 3))
+                if ((tpgeTxDO260Timing.cboMode.SelectedIndex == 3))
                 {
-                    evmeniaTxDO260.UpdateGeneratorField("Gen A", 20, "True");
-                    evmeniaTxDO260.UpdateGeneratorField("Gen B", 20, "True");
-                    evmeniaTxDO260.UpdateGeneratorField("Gen C", 20, "True");
-                    evmeniaTxDO260.UpdateGeneratorField("Gen D", 20, "True");
-                    evmeniaTxDO260.UpdateGeneratorField("Gen E", 20, "True");
-                    evmeniaTxDO260.UpdateGeneratorField("Gen F", 20, "True");
+                    tpgeTxDO260.UpdateGeneratorField("Gen A", 20, "True");
+                    tpgeTxDO260.UpdateGeneratorField("Gen B", 20, "True");
+                    tpgeTxDO260.UpdateGeneratorField("Gen C", 20, "True");
+                    tpgeTxDO260.UpdateGeneratorField("Gen D", 20, "True");
+                    tpgeTxDO260.UpdateGeneratorField("Gen E", 20, "True");
+                    tpgeTxDO260.UpdateGeneratorField("Gen F", 20, "True");
                 }
                 else
-                    if (evmeniaTxDO260.txtPreviousTMode.Text.ToUpper().CompareTo("WALK") == 0)
+                    if (tpgeTxDO260.txtPreviousTMode.Text.ToUpper().CompareTo("WALK") == 0)
                     {
-                        evmeniaTxDO260.UpdateGeneratorField("Gen A", 19, "True");
-                        evmeniaTxDO260.UpdateGeneratorField("Gen B", 19, "True");
-                        evmeniaTxDO260.UpdateGeneratorField("Gen C", 19, "True");
-                        evmeniaTxDO260.UpdateGeneratorField("Gen D", 19, "True");
-                        evmeniaTxDO260.UpdateGeneratorField("Gen E", 19, "True");
-                        evmeniaTxDO260.UpdateGeneratorField("Gen F", 19, "True");
+                        tpgeTxDO260.UpdateGeneratorField("Gen A", 19, "True");
+                        tpgeTxDO260.UpdateGeneratorField("Gen B", 19, "True");
+                        tpgeTxDO260.UpdateGeneratorField("Gen C", 19, "True");
+                        tpgeTxDO260.UpdateGeneratorField("Gen D", 19, "True");
+                        tpgeTxDO260.UpdateGeneratorField("Gen E", 19, "True");
+                        tpgeTxDO260.UpdateGeneratorField("Gen F", 19, "True");
                     }
             }
 
             // The selected generator ends with fields 19 and 20 False even if the loops above just
             // set them True. Moving these lines above the loops would change the result.
-            evmeniaTxDO260.UpdateGeneratorField(evmeniaTxDO260Timing.cboGenerators.SelectedItem.ToString(), 19, "False");
-            evmeniaTxDO260.UpdateGeneratorField(evmeniaTxDO260Timing.cboGenerators.SelectedItem.ToString(), 20, "False");
+            tpgeTxDO260.UpdateGeneratorField(tpgeTxDO260Timing.cboGenerators.SelectedItem.ToString(), 19, "False");
+            tpgeTxDO260.UpdateGeneratorField(tpgeTxDO260Timing.cboGenerators.SelectedItem.ToString(), 20, "False");
 
             // When the trigger generator changed, the previous trigger generator gets field 20
             // True. Example: the previous trigger was "Gen B" and "Gen D" is now selected, so Gen
             // B field 20 becomes True and Gen D field 20 is False.
-            if (evmeniaTxDO260Timing.cboGenerators.SelectedItem.ToString() != evmeniaTxDO260.txtPreviousTrigger.Text)
+            if (tpgeTxDO260Timing.cboGenerators.SelectedItem.ToString() != tpgeTxDO260.txtPreviousTrigger.Text)
             {
-                evmeniaTxDO260.UpdateGeneratorField(evmeniaTxDO260.txtPreviousTrigger.Text, 20, "True");
+                tpgeTxDO260.UpdateGeneratorField(tpgeTxDO260.txtPreviousTrigger.Text, 20, "True");
             }
         }
 
@@ -219,7 +219,7 @@ namespace PelsaDex
             {
                 // Compares the stored timing value with the new selection. This decides whether
                 // pages are rebuilt or only allowed to refresh.
-                if (evmeniaTxDO260Timing.datasetTxDO260Timing.Tables[evtNumber].Rows[0][evtFieldName].ToString().CompareTo(kComboBox.SelectedItem.ToString()) != 0)
+                if (tpgeTxDO260Timing.datasetTxDO260Timing.Tables[evtNumber].Rows[0][evtFieldName].ToString().CompareTo(kComboBox.SelectedItem.ToString()) != 0)
                 {
                     // A real change writes through the binding and commits. An unchanged value
                     // leaves the dataset alone.
@@ -227,7 +227,7 @@ namespace PelsaDex
 
                     // updating table and refreshing tables
                     kComboBox.DataBindings["SelectedItem"].WriteValue();
-                    evmeniaTxDO260Timing.datasetTxDO260Timing.AcceptChanges();
+                    tpgeTxDO260Timing.datasetTxDO260Timing.AcceptChanges();
                 }
                 else
                 {
@@ -235,7 +235,7 @@ namespace PelsaDex
                 }
 
                 // Timing field 2 is sent on every pass, changed or not.
-                evmeniaTxDO260.UpdateTimingField(2, kComboBox.SelectedItem.ToString());
+                tpgeTxDO260.UpdateTimingField(2, kComboBox.SelectedItem.ToString());
 
                 // Only mode index 2 keeps the random start and width. Every other mode resets
                 // field 9 to "0" and field 10 to "120000", the same fields the random start and
@@ -248,8 +248,8 @@ namespace PelsaDex
                         }
                     default:
                         {
-                            evmeniaTxDO260.UpdateTimingField(9, "0");
-                            evmeniaTxDO260.UpdateTimingField(10, "120000");
+                            tpgeTxDO260.UpdateTimingField(9, "0");
+                            tpgeTxDO260.UpdateTimingField(10, "120000");
                             break;
                         }
                 }
@@ -289,7 +289,7 @@ namespace PelsaDex
                 // Timing field 1 carries the number of transmissions.
                 kComboBox.DataBindings["SelectedItem"].WriteValue();
                 frmTMain.currentDataSet.AcceptChanges();
-                evmeniaTxDO260.UpdateTimingField(1, kComboBox.SelectedItem.ToString());
+                tpgeTxDO260.UpdateTimingField(1, kComboBox.SelectedItem.ToString());
             }
         }
 
@@ -307,10 +307,10 @@ namespace PelsaDex
                 if (kNumericEdit.DataBindings["Value"].IsBinding)
                     kNumericEdit.DataBindings["Value"].WriteValue();
                 else
-                    evmeniaTxDO260Timing.datasetTxDO260Timing.Tables[0].Rows[0][0] = (object)kNumericEdit.Value;
+                    tpgeTxDO260Timing.datasetTxDO260Timing.Tables[0].Rows[0][0] = (object)kNumericEdit.Value;
 
-                evmeniaTxDO260Timing.datasetTxDO260Timing.AcceptChanges();
-                evmeniaTxDO260.UpdateTimingField(0, kNumericEdit.Value.ToString());
+                tpgeTxDO260Timing.datasetTxDO260Timing.AcceptChanges();
+                tpgeTxDO260.UpdateTimingField(0, kNumericEdit.Value.ToString());
             }
         }
 
@@ -327,7 +327,7 @@ namespace PelsaDex
                 kComboBox.DataBindings["SelectedItem"].WriteValue();
                 frmTMain.currentDataSet.AcceptChanges();
                 // Timing field 7 carries the trigger.
-                evmeniaTxDO260.UpdateTimingField(7, kComboBox.SelectedItem.ToString());
+                tpgeTxDO260.UpdateTimingField(7, kComboBox.SelectedItem.ToString());
             }
         }
 
@@ -345,10 +345,10 @@ namespace PelsaDex
                 if (kNumericEdit.DataBindings["Value"].IsBinding)
                     kNumericEdit.DataBindings["Value"].WriteValue();
                 else
-                    evmeniaTxDO260Timing.datasetTxDO260Timing.Tables[0].Rows[0][5] = (object)kNumericEdit.Value;
+                    tpgeTxDO260Timing.datasetTxDO260Timing.Tables[0].Rows[0][5] = (object)kNumericEdit.Value;
 
-                evmeniaTxDO260Timing.datasetTxDO260Timing.AcceptChanges();
-                evmeniaTxDO260.UpdateTimingField(9, kNumericEdit.Value.ToString());
+                tpgeTxDO260Timing.datasetTxDO260Timing.AcceptChanges();
+                tpgeTxDO260.UpdateTimingField(9, kNumericEdit.Value.ToString());
             }
         }
 
@@ -366,11 +366,11 @@ namespace PelsaDex
                 if (kNumericEdit.DataBindings["Value"].IsBinding)
                     kNumericEdit.DataBindings["Value"].WriteValue();
                 else
-                    evmeniaTxDO260Timing.datasetTxDO260Timing.Tables[0].Rows[0][6] = (object)kNumericEdit.Value;
+                    tpgeTxDO260Timing.datasetTxDO260Timing.Tables[0].Rows[0][6] = (object)kNumericEdit.Value;
 
 
-                evmeniaTxDO260Timing.datasetTxDO260Timing.AcceptChanges();
-                evmeniaTxDO260.UpdateTimingField(10, kNumericEdit.Value.ToString());
+                tpgeTxDO260Timing.datasetTxDO260Timing.AcceptChanges();
+                tpgeTxDO260.UpdateTimingField(10, kNumericEdit.Value.ToString());
             }
         }
 
@@ -381,31 +381,31 @@ namespace PelsaDex
         {
             // Index 0 leaves the generator fields untouched. Any other special test clears fields
             // 19 and 20 on all six generators first.
-            if (evmeniaTxDO260ST.cboSpecialTest.SelectedIndex != 0)
+            if (tpgeTxDO260ST.cboSpecialTest.SelectedIndex != 0)
             {
-                evmeniaTxDO260.UpdateGeneratorField("Gen A", 19, "False");
-                evmeniaTxDO260.UpdateGeneratorField("Gen B", 19, "False");
-                evmeniaTxDO260.UpdateGeneratorField("Gen C", 19, "False");
-                evmeniaTxDO260.UpdateGeneratorField("Gen D", 19, "False");
-                evmeniaTxDO260.UpdateGeneratorField("Gen E", 19, "False");
-                evmeniaTxDO260.UpdateGeneratorField("Gen F", 19, "False");
-                evmeniaTxDO260.UpdateGeneratorField("Gen A", 20, "False");
-                evmeniaTxDO260.UpdateGeneratorField("Gen B", 20, "False");
-                evmeniaTxDO260.UpdateGeneratorField("Gen C", 20, "False");
-                evmeniaTxDO260.UpdateGeneratorField("Gen D", 20, "False");
-                evmeniaTxDO260.UpdateGeneratorField("Gen E", 20, "False");
-                evmeniaTxDO260.UpdateGeneratorField("Gen F", 20, "False");
+                tpgeTxDO260.UpdateGeneratorField("Gen A", 19, "False");
+                tpgeTxDO260.UpdateGeneratorField("Gen B", 19, "False");
+                tpgeTxDO260.UpdateGeneratorField("Gen C", 19, "False");
+                tpgeTxDO260.UpdateGeneratorField("Gen D", 19, "False");
+                tpgeTxDO260.UpdateGeneratorField("Gen E", 19, "False");
+                tpgeTxDO260.UpdateGeneratorField("Gen F", 19, "False");
+                tpgeTxDO260.UpdateGeneratorField("Gen A", 20, "False");
+                tpgeTxDO260.UpdateGeneratorField("Gen B", 20, "False");
+                tpgeTxDO260.UpdateGeneratorField("Gen C", 20, "False");
+                tpgeTxDO260.UpdateGeneratorField("Gen D", 20, "False");
+                tpgeTxDO260.UpdateGeneratorField("Gen E", 20, "False");
+                tpgeTxDO260.UpdateGeneratorField("Gen F", 20, "False");
 
                 // Pulse delay then also moves Gen C and the trigger mode.
-                if (evmeniaTxDO260ST.cboSpecialTest.SelectedIndex == (int)TPGEUtilities.eSTSpecialTest.PulseDelay)
+                if (tpgeTxDO260ST.cboSpecialTest.SelectedIndex == (int)TPGEUtilities.eSTSpecialTest.PulseDelay)
                 {
                     // Gen C field 17 gets the magnitude of the delay. The sign is carried by the
                     // trigger mode instead.
-                    evmeniaTxDO260.UpdateGeneratorField("Gen C", 17, Math.Abs((Decimal)evmeniaTxDO260ST.numPulseDelay.Value).ToString());
+                    tpgeTxDO260.UpdateGeneratorField("Gen C", 17, Math.Abs((Decimal)tpgeTxDO260ST.numPulseDelay.Value).ToString());
                     // A delay of zero or more uses trigger mode 0 and a negative delay uses mode
                     // 1. Example: -3 gives Gen C "3" with mode index 1, and 0 gives "0" with mode
                     // index 0.
-                    evmeniaTxDO260.UpdateTimingField(2, frmTMain.mytools.DO260TimingTriggerModes[evmeniaTxDO260ST.numPulseDelay.Value >= 0 ? 0 : 1]);
+                    tpgeTxDO260.UpdateTimingField(2, frmTMain.mytools.DO260TimingTriggerModes[tpgeTxDO260ST.numPulseDelay.Value >= 0 ? 0 : 1]);
                 }
             }
         }
@@ -423,7 +423,7 @@ namespace PelsaDex
 
             // While the special-test page is loading, changes are ignored so that populating the
             // page does not write values back.
-            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (evmeniaTxDO260ST.LoadingPage != true))
+            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (tpgeTxDO260ST.LoadingPage != true))
             {
                 // Unbound controls skip the dataset commit, but the value is still sent.
                 if (kComboBox.DataBindings["SelectedItem"].IsBinding)
@@ -432,7 +432,7 @@ namespace PelsaDex
                     frmTMain.currentDataSet.AcceptChanges();
                 }
                 // Special-test field 19 is the bad-chips reference.
-                evmeniaTxDO260.UpdateSpecialTestField(19, kComboBox.SelectedItem.ToString());
+                tpgeTxDO260.UpdateSpecialTestField(19, kComboBox.SelectedItem.ToString());
             }
         }
 
@@ -443,7 +443,7 @@ namespace PelsaDex
             int evtNumber = Convert.ToInt16(EvtSplit[1]);
             string evtFieldName = EvtSplit[2];
 
-            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (evmeniaTxDO260ST.LoadingPage != true))
+            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (tpgeTxDO260ST.LoadingPage != true))
             {
                 if (kComboBox.DataBindings["SelectedItem"].IsBinding)
                 {
@@ -451,7 +451,7 @@ namespace PelsaDex
                     frmTMain.currentDataSet.AcceptChanges();
                 }
                 // Special-test field 25 is the preamble validation reference.
-                evmeniaTxDO260.UpdateSpecialTestField(25, kComboBox.SelectedItem.ToString());
+                tpgeTxDO260.UpdateSpecialTestField(25, kComboBox.SelectedItem.ToString());
             }
         }
 
@@ -466,19 +466,19 @@ namespace PelsaDex
             string[] EvtSplit = kComboBox.Tag.ToString().Split(',');
             int evtNumber = Convert.ToInt16(EvtSplit[1]);
             string evtFieldName = EvtSplit[2];
-            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (evmeniaTxDO260ST.LoadingPage != true))
+            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (tpgeTxDO260ST.LoadingPage != true))
             {
                 // The test is reinitialised before the new special test is recorded and its
                 // generators are set up.
-                evmeniaTxDO260.InitializeTest();
+                tpgeTxDO260.InitializeTest();
 
-                evmeniaTxDO260.UpdateSpecialTestField(0, kComboBox.SelectedItem.ToString());
+                tpgeTxDO260.UpdateSpecialTestField(0, kComboBox.SelectedItem.ToString());
                 // Passes the items of row 0 of table 3, the S mode from column 8 of table 0, and
                 // the chip size.
-                evmeniaTxDO260ST.InitializeGeneratorTest(evmeniaTxDO260.datasetTxDO260.Tables[3].Rows[0].ItemArray, evmeniaTxDO260.datasetTxDO260.Tables[0].Rows[0][8].ToString(), evmeniaTxDO260.GetChipsSize()); // PreambleCh
+                tpgeTxDO260ST.InitializeGeneratorTest(tpgeTxDO260.datasetTxDO260.Tables[3].Rows[0].ItemArray, tpgeTxDO260.datasetTxDO260.Tables[0].Rows[0][8].ToString(), tpgeTxDO260.GetChipsSize()); // PreambleCh
                 // InitializeGeneratorTest leaves its result in the special-test page's own
                 // actionEvent, which is acted on here and then reset.
-                switch (evmeniaTxDO260ST.actionEvent)
+                switch (tpgeTxDO260ST.actionEvent)
                 {
                     case eActionEvent.ThruRestarAddOne:
                         {
@@ -495,7 +495,7 @@ namespace PelsaDex
                             break;
                         }
                 }
-                evmeniaTxDO260ST.actionEvent = eActionEvent.NoAction;
+                tpgeTxDO260ST.actionEvent = eActionEvent.NoAction;
             }
         }
         /// <summary>
@@ -513,7 +513,7 @@ namespace PelsaDex
             // matching no case sends nothing.
             int eChangeDataType = Convert.ToInt16(evtSplit[0]);
 
-            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (evmeniaTxDO260ST.LoadingPage != true))
+            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (tpgeTxDO260ST.LoadingPage != true))
             {
                 if (kCheckBox.DataBindings["Checked"].IsBinding)
                 {
@@ -527,16 +527,16 @@ namespace PelsaDex
                 switch (eChangeDataType - 1)
                 {
                     case (int)eSTImpulse.P1A:
-                        evmeniaTxDO260.UpdateSpecialTestField(4, kCheckBox.Checked.ToString());
+                        tpgeTxDO260.UpdateSpecialTestField(4, kCheckBox.Checked.ToString());
                         break;
                     case (int)eSTImpulse.P1B:
-                        evmeniaTxDO260.UpdateSpecialTestField(8, kCheckBox.Checked.ToString());
+                        tpgeTxDO260.UpdateSpecialTestField(8, kCheckBox.Checked.ToString());
                         break;
                     case (int)eSTImpulse.P2A:
-                        evmeniaTxDO260.UpdateSpecialTestField(12, kCheckBox.Checked.ToString());
+                        tpgeTxDO260.UpdateSpecialTestField(12, kCheckBox.Checked.ToString());
                         break;
                     case (int)eSTImpulse.P2B:
-                        evmeniaTxDO260.UpdateSpecialTestField(16, kCheckBox.Checked.ToString());
+                        tpgeTxDO260.UpdateSpecialTestField(16, kCheckBox.Checked.ToString());
                         break;
                 }
 
@@ -556,7 +556,7 @@ namespace PelsaDex
             string evtFieldName = evtSplit[2];
             int eChangeDataType = Convert.ToInt16(evtSplit[0]);
 
-            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (evmeniaTxDO260ST.LoadingPage != true))
+            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (tpgeTxDO260ST.LoadingPage != true))
             {
 
                 if (kNumericEdit.DataBindings["Value"].IsBinding)
@@ -568,16 +568,16 @@ namespace PelsaDex
                 switch (eChangeDataType - 1)
                 {
                     case (int)eSTImpulse.P1A:
-                        evmeniaTxDO260.UpdateSpecialTestField(2, kNumericEdit.Value.ToString());
+                        tpgeTxDO260.UpdateSpecialTestField(2, kNumericEdit.Value.ToString());
                         break;
                     case (int)eSTImpulse.P1B:
-                        evmeniaTxDO260.UpdateSpecialTestField(6, kNumericEdit.Value.ToString());
+                        tpgeTxDO260.UpdateSpecialTestField(6, kNumericEdit.Value.ToString());
                         break;
                     case (int)eSTImpulse.P2A:
-                        evmeniaTxDO260.UpdateSpecialTestField(10, kNumericEdit.Value.ToString());
+                        tpgeTxDO260.UpdateSpecialTestField(10, kNumericEdit.Value.ToString());
                         break;
                     case (int)eSTImpulse.P2B:
-                        evmeniaTxDO260.UpdateSpecialTestField(14, kNumericEdit.Value.ToString());
+                        tpgeTxDO260.UpdateSpecialTestField(14, kNumericEdit.Value.ToString());
                         break;
                 }
 
@@ -597,7 +597,7 @@ namespace PelsaDex
             string evtFieldName = evtSplit[2];
             int eChangeDataType = Convert.ToInt16(evtSplit[0]);
 
-            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (evmeniaTxDO260ST.LoadingPage != true))
+            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (tpgeTxDO260ST.LoadingPage != true))
             {
 
                 if (kComboBox.DataBindings["SelectedItem"].IsBinding)
@@ -609,16 +609,16 @@ namespace PelsaDex
                 switch (eChangeDataType - 1)
                 {
                     case (int)eSTImpulse.P1A:
-                        evmeniaTxDO260.UpdateSpecialTestField(3, kComboBox.SelectedItem.ToString());
+                        tpgeTxDO260.UpdateSpecialTestField(3, kComboBox.SelectedItem.ToString());
                         break;
                     case (int)eSTImpulse.P1B:
-                        evmeniaTxDO260.UpdateSpecialTestField(7, kComboBox.SelectedItem.ToString());
+                        tpgeTxDO260.UpdateSpecialTestField(7, kComboBox.SelectedItem.ToString());
                         break;
                     case (int)eSTImpulse.P2A:
-                        evmeniaTxDO260.UpdateSpecialTestField(11, kComboBox.SelectedItem.ToString());
+                        tpgeTxDO260.UpdateSpecialTestField(11, kComboBox.SelectedItem.ToString());
                         break;
                     case (int)eSTImpulse.P2B:
-                        evmeniaTxDO260.UpdateSpecialTestField(15, kComboBox.SelectedItem.ToString());
+                        tpgeTxDO260.UpdateSpecialTestField(15, kComboBox.SelectedItem.ToString());
                         break;
                 }
             }
@@ -636,7 +636,7 @@ namespace PelsaDex
             string evtFieldName = evtSplit[2];
             int eChangeDataType = Convert.ToInt16(evtSplit[0]);
 
-            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (evmeniaTxDO260ST.LoadingPage != true))
+            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (tpgeTxDO260ST.LoadingPage != true))
             {
 
                 if (kNumericEdit.DataBindings["Value"].IsBinding)
@@ -645,7 +645,7 @@ namespace PelsaDex
                     frmTMain.currentDataSet.AcceptChanges();
                 }
                 // Special-test field 18 is the pulse delay.
-                evmeniaTxDO260.UpdateSpecialTestField(18, kNumericEdit.Value.ToString());
+                tpgeTxDO260.UpdateSpecialTestField(18, kNumericEdit.Value.ToString());
             }
         }
         /// <summary>
@@ -661,7 +661,7 @@ namespace PelsaDex
             string evtFieldName = evtSplit[2];
             int eChangeDataType = Convert.ToInt16(evtSplit[0]);
 
-            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (evmeniaTxDO260ST.LoadingPage != true))
+            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (tpgeTxDO260ST.LoadingPage != true))
             {
 
                 if (kNumericEdit.DataBindings["Value"].IsBinding)
@@ -673,16 +673,16 @@ namespace PelsaDex
                 switch (eChangeDataType - 1)
                 {
                     case (int)eSTImpulse.P1A:
-                        evmeniaTxDO260.UpdateSpecialTestField(1, kNumericEdit.Value.ToString());
+                        tpgeTxDO260.UpdateSpecialTestField(1, kNumericEdit.Value.ToString());
                         break;
                     case (int)eSTImpulse.P1B:
-                        evmeniaTxDO260.UpdateSpecialTestField(5, kNumericEdit.Value.ToString());
+                        tpgeTxDO260.UpdateSpecialTestField(5, kNumericEdit.Value.ToString());
                         break;
                     case (int)eSTImpulse.P2A:
-                        evmeniaTxDO260.UpdateSpecialTestField(9, kNumericEdit.Value.ToString());
+                        tpgeTxDO260.UpdateSpecialTestField(9, kNumericEdit.Value.ToString());
                         break;
                     case (int)eSTImpulse.P2B:
-                        evmeniaTxDO260.UpdateSpecialTestField(13, kNumericEdit.Value.ToString());
+                        tpgeTxDO260.UpdateSpecialTestField(13, kNumericEdit.Value.ToString());
                         break;
                 }
             }
@@ -700,7 +700,7 @@ namespace PelsaDex
             string evtFieldName = evtSplit[2];
             int eChangeDataType = Convert.ToInt16(evtSplit[0]);
 
-            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (evmeniaTxDO260ST.LoadingPage != true))
+            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (tpgeTxDO260ST.LoadingPage != true))
             {
 
                 if (kNumericEdit.DataBindings["Value"].IsBinding)
@@ -709,7 +709,7 @@ namespace PelsaDex
                     frmTMain.currentDataSet.AcceptChanges();
                 }
                 // Special-test field 17 is the single pulse width, outside the per-pulse groups.
-                evmeniaTxDO260.UpdateSpecialTestField(17, kNumericEdit.Value.ToString());
+                tpgeTxDO260.UpdateSpecialTestField(17, kNumericEdit.Value.ToString());
             }
         }
         /// <summary>
@@ -729,7 +729,7 @@ namespace PelsaDex
                 // "Resetting".
                 if (kButton.Text.ToString().Contains("Resetting"))
                 {
-                    evmeniaTxDO260ST.InitializePreambleFields();
+                    tpgeTxDO260ST.InitializePreambleFields();
                     kButton.Text = "Reset";
                     // Column 19 of table 1 is kept in step with the button text.
                     frmTMain.currentDataSet.Tables[1].Rows[0][19] = "Reset";
@@ -761,7 +761,7 @@ namespace PelsaDex
             string evtFieldName = evtSplit[2];
             int eChangeDataType = Convert.ToInt16(evtSplit[0]);
 
-            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (evmeniaTxDO260ST.LoadingPage != true))
+            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (tpgeTxDO260ST.LoadingPage != true))
             {
 
                 if (kNumericEdit.DataBindings["Value"].IsBinding)
@@ -770,7 +770,7 @@ namespace PelsaDex
                     frmTMain.currentDataSet.AcceptChanges();
                 }
                 // Special-test field 20 is the first energy bit.
-                evmeniaTxDO260.UpdateSpecialTestField(20, kNumericEdit.Value.ToString());
+                tpgeTxDO260.UpdateSpecialTestField(20, kNumericEdit.Value.ToString());
             }
         }
         /// <summary>
@@ -786,7 +786,7 @@ namespace PelsaDex
             string evtFieldName = evtSplit[2];
             int eChangeDataType = Convert.ToInt16(evtSplit[0]);
 
-            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (evmeniaTxDO260ST.LoadingPage != true))
+            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (tpgeTxDO260ST.LoadingPage != true))
             {
 
                 if (kNumericEdit.DataBindings["Value"].IsBinding)
@@ -795,7 +795,7 @@ namespace PelsaDex
                     frmTMain.currentDataSet.AcceptChanges();
                 }
                 // Special-test field 26 is the first preamble energy bit.
-                evmeniaTxDO260.UpdateSpecialTestField(26, kNumericEdit.Value.ToString());
+                tpgeTxDO260.UpdateSpecialTestField(26, kNumericEdit.Value.ToString());
             }
         }
         /// <summary>
@@ -811,7 +811,7 @@ namespace PelsaDex
             string evtFieldName = evtSplit[2];
             int eChangeDataType = Convert.ToInt16(evtSplit[0]);
 
-            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (evmeniaTxDO260ST.LoadingPage != true))
+            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (tpgeTxDO260ST.LoadingPage != true))
             {
 
                 if (kNumericEdit.DataBindings["Value"].IsBinding)
@@ -820,7 +820,7 @@ namespace PelsaDex
                     frmTMain.currentDataSet.AcceptChanges();
                 }
                 // Special-test field 29 is the first preamble bit for no-energy serial or random.
-                evmeniaTxDO260.UpdateSpecialTestField(29, kNumericEdit.Value.ToString());
+                tpgeTxDO260.UpdateSpecialTestField(29, kNumericEdit.Value.ToString());
             }
         }
         /// <summary>
@@ -836,7 +836,7 @@ namespace PelsaDex
             string evtFieldName = evtSplit[2];
             int eChangeDataType = Convert.ToInt16(evtSplit[0]);
 
-            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (evmeniaTxDO260ST.LoadingPage != true))
+            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (tpgeTxDO260ST.LoadingPage != true))
             {
 
                 if (kNumericEdit.DataBindings["Value"].IsBinding)
@@ -845,7 +845,7 @@ namespace PelsaDex
                     frmTMain.currentDataSet.AcceptChanges();
                 }
                 // Special-test field 21 is the last energy bit.
-                evmeniaTxDO260.UpdateSpecialTestField(21, kNumericEdit.Value.ToString());
+                tpgeTxDO260.UpdateSpecialTestField(21, kNumericEdit.Value.ToString());
             }
         }
         /// <summary>
@@ -861,7 +861,7 @@ namespace PelsaDex
             string evtFieldName = evtSplit[2];
             int eChangeDataType = Convert.ToInt16(evtSplit[0]);
 
-            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (evmeniaTxDO260ST.LoadingPage != true))
+            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (tpgeTxDO260ST.LoadingPage != true))
             {
 
                 if (kNumericEdit.DataBindings["Value"].IsBinding)
@@ -870,7 +870,7 @@ namespace PelsaDex
                     frmTMain.currentDataSet.AcceptChanges();
                 }
                 // Special-test field 27 is the last preamble energy bit.
-                evmeniaTxDO260.UpdateSpecialTestField(27, kNumericEdit.Value.ToString());
+                tpgeTxDO260.UpdateSpecialTestField(27, kNumericEdit.Value.ToString());
             }
         }
 
@@ -887,7 +887,7 @@ namespace PelsaDex
             string evtFieldName = evtSplit[2];
             int eChangeDataType = Convert.ToInt16(evtSplit[0]);
 
-            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (evmeniaTxDO260ST.LoadingPage != true))
+            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (tpgeTxDO260ST.LoadingPage != true))
             {
 
                 if (kNumericEdit.DataBindings["Value"].IsBinding)
@@ -896,7 +896,7 @@ namespace PelsaDex
                     frmTMain.currentDataSet.AcceptChanges();
                 }
                 // Special-test field 28 is the delta amplitude.
-                evmeniaTxDO260.UpdateSpecialTestField(28, kNumericEdit.Value.ToString());
+                tpgeTxDO260.UpdateSpecialTestField(28, kNumericEdit.Value.ToString());
             }
         }
         /// <summary>
@@ -912,7 +912,7 @@ namespace PelsaDex
             string evtFieldName = evtSplit[2];
             int eChangeDataType = Convert.ToInt16(evtSplit[0]);
 
-            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (evmeniaTxDO260ST.LoadingPage != true))
+            if ((evtNumber >= 0) && (evtFieldName.Length > 0) && (tpgeTxDO260ST.LoadingPage != true))
             {
 
                 if (kNumericEdit.DataBindings["Value"].IsBinding)
@@ -921,7 +921,7 @@ namespace PelsaDex
                     frmTMain.currentDataSet.AcceptChanges();
                 }
                 // Special-test field 23 is the first bad-chips bit.
-                evmeniaTxDO260.UpdateSpecialTestField(23, kNumericEdit.Value.ToString());
+                tpgeTxDO260.UpdateSpecialTestField(23, kNumericEdit.Value.ToString());
             }
         }
     }

@@ -21,51 +21,51 @@ public partial class frmTMain : Form
 		// LoadingPage is raised for the whole copy so the grid's own change handlers treat these
 		// writes as a page load and do not echo them back into the tables; it must be cleared at
 		// the end, and an exception partway leaves it set.
-		evmeniaXPDRSDXITable.LoadingPage = true;
+		tpgeXPDRSDXITable.LoadingPage = true;
 		// Writes go to the grid's current row; this throws if the grid has no current row, so a
 		// row must be selected before calling.
-		int rowIndex = evmeniaXPDRSDXITable.dgdTransmitter.CurrentRow.Index;
+		int rowIndex = tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index;
 		// Source is always the first row of the transponder transmitter table, and the grid
 		// columns do not follow its column order, so each pairing below must be kept as written.
-		evmeniaXPDRSDXITable.dgdTransmitter[10, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][2];
-		evmeniaXPDRSDXITable.dgdTransmitter[11, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][3];
-		evmeniaXPDRSDXITable.dgdTransmitter[12, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][4];
-		evmeniaXPDRSDXITable.dgdTransmitter[13, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][74];
-		evmeniaXPDRSDXITable.dgdTransmitter[14, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][5];
-		evmeniaXPDRSDXITable.dgdTransmitter[15, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][6];
-		evmeniaXPDRSDXITable.dgdTransmitter[16, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][7];
-		evmeniaXPDRSDXITable.dgdTransmitter[17, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][8];
-		evmeniaXPDRSDXITable.dgdTransmitter[18, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][9];
-		evmeniaXPDRSDXITable.dgdTransmitter[19, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][10];
-		evmeniaXPDRSDXITable.dgdTransmitter[20, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][11];
-		evmeniaXPDRSDXITable.dgdTransmitter[21, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][12];
-		evmeniaXPDRSDXITable.dgdTransmitter[22, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][13];
-		evmeniaXPDRSDXITable.dgdTransmitter[23, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][22];
-		evmeniaXPDRSDXITable.dgdTransmitter[24, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][47];
-		evmeniaXPDRSDXITable.dgdTransmitter[25, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][48];
-		evmeniaXPDRSDXITable.dgdTransmitter[26, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][49];
-		evmeniaXPDRSDXITable.dgdTransmitter[27, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][50];
-		evmeniaXPDRSDXITable.dgdTransmitter[28, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][55];
-		evmeniaXPDRSDXITable.dgdTransmitter[29, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][56];
-		evmeniaXPDRSDXITable.dgdTransmitter[30, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][57];
-		evmeniaXPDRSDXITable.dgdTransmitter[31, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][58];
-		evmeniaXPDRSDXITable.dgdTransmitter[37, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][68];
-		evmeniaXPDRSDXITable.dgdTransmitter[38, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][17];
-		evmeniaXPDRSDXITable.dgdTransmitter[39, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][69];
+		tpgeXPDRSDXITable.dgdTransmitter[10, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][2];
+		tpgeXPDRSDXITable.dgdTransmitter[11, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][3];
+		tpgeXPDRSDXITable.dgdTransmitter[12, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][4];
+		tpgeXPDRSDXITable.dgdTransmitter[13, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][74];
+		tpgeXPDRSDXITable.dgdTransmitter[14, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][5];
+		tpgeXPDRSDXITable.dgdTransmitter[15, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][6];
+		tpgeXPDRSDXITable.dgdTransmitter[16, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][7];
+		tpgeXPDRSDXITable.dgdTransmitter[17, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][8];
+		tpgeXPDRSDXITable.dgdTransmitter[18, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][9];
+		tpgeXPDRSDXITable.dgdTransmitter[19, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][10];
+		tpgeXPDRSDXITable.dgdTransmitter[20, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][11];
+		tpgeXPDRSDXITable.dgdTransmitter[21, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][12];
+		tpgeXPDRSDXITable.dgdTransmitter[22, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][13];
+		tpgeXPDRSDXITable.dgdTransmitter[23, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][22];
+		tpgeXPDRSDXITable.dgdTransmitter[24, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][47];
+		tpgeXPDRSDXITable.dgdTransmitter[25, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][48];
+		tpgeXPDRSDXITable.dgdTransmitter[26, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][49];
+		tpgeXPDRSDXITable.dgdTransmitter[27, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][50];
+		tpgeXPDRSDXITable.dgdTransmitter[28, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][55];
+		tpgeXPDRSDXITable.dgdTransmitter[29, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][56];
+		tpgeXPDRSDXITable.dgdTransmitter[30, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][57];
+		tpgeXPDRSDXITable.dgdTransmitter[31, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][58];
+		tpgeXPDRSDXITable.dgdTransmitter[37, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][68];
+		tpgeXPDRSDXITable.dgdTransmitter[38, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][17];
+		tpgeXPDRSDXITable.dgdTransmitter[39, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][69];
 		// Column 45 must hold a boxed int; the cast throws for any other type. The value is shown
 		// in lowercase hex without padding, so 255 becomes "ff".
-		evmeniaXPDRSDXITable.dgdTransmitter[5, rowIndex].Value = Convert.ToString((int)evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][45], 16);
-		evmeniaXPDRSDXITable.dgdTransmitter[8, rowIndex].Value = evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][1];
+		tpgeXPDRSDXITable.dgdTransmitter[5, rowIndex].Value = Convert.ToString((int)tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][45], 16);
+		tpgeXPDRSDXITable.dgdTransmitter[8, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][1];
 		// Only interrogation type 6 carries the three interrogation-grid columns across, and only
 		// when that grid exists, has rows and has a current row; otherwise columns 1 to 3 keep
 		// their old values.
-		if (mytools.GetXPDRInterrogationType(evmeniaXPDRTx.datasetXPDRTx.Tables[0].Rows[0][21].ToString()) == 6 && evmeniaXPDRTx.dgdInterrogation != null && evmeniaXPDRTx.dgdInterrogation.Rows.Count > 0 && evmeniaXPDRTx.dgdInterrogation.CurrentRow != null)
+		if (mytools.GetXPDRInterrogationType(tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][21].ToString()) == 6 && tpgeXPDRTx.dgdInterrogation != null && tpgeXPDRTx.dgdInterrogation.Rows.Count > 0 && tpgeXPDRTx.dgdInterrogation.CurrentRow != null)
 		{
-			evmeniaXPDRSDXITable.dgdTransmitter[1, rowIndex].Value = evmeniaXPDRTx.dgdInterrogation[0, evmeniaXPDRTx.dgdInterrogation.CurrentRow.Index].Value;
-			evmeniaXPDRSDXITable.dgdTransmitter[2, rowIndex].Value = evmeniaXPDRTx.dgdInterrogation[1, evmeniaXPDRTx.dgdInterrogation.CurrentRow.Index].Value;
-			evmeniaXPDRSDXITable.dgdTransmitter[3, rowIndex].Value = evmeniaXPDRTx.dgdInterrogation[2, evmeniaXPDRTx.dgdInterrogation.CurrentRow.Index].Value;
+			tpgeXPDRSDXITable.dgdTransmitter[1, rowIndex].Value = tpgeXPDRTx.dgdInterrogation[0, tpgeXPDRTx.dgdInterrogation.CurrentRow.Index].Value;
+			tpgeXPDRSDXITable.dgdTransmitter[2, rowIndex].Value = tpgeXPDRTx.dgdInterrogation[1, tpgeXPDRTx.dgdInterrogation.CurrentRow.Index].Value;
+			tpgeXPDRSDXITable.dgdTransmitter[3, rowIndex].Value = tpgeXPDRTx.dgdInterrogation[2, tpgeXPDRTx.dgdInterrogation.CurrentRow.Index].Value;
 		}
-		evmeniaXPDRSDXITable.LoadingPage = false;
+		tpgeXPDRSDXITable.LoadingPage = false;
 	}
 
 	/// <summary>
@@ -74,9 +74,9 @@ public partial class frmTMain : Form
 	/// </summary>
 	private void CreateXPDRBlockTx()
 	{
-		evmeniaTransponder.dataSetXPDRMain.Tables[8].Rows.Clear();
-		DataRow dataRow = evmeniaTransponder.dataSetXPDRMain.Tables[8].NewRow();
-		evmeniaTransponder.dataSetXPDRMain.Tables[8].Rows.Add(dataRow);
+		tpgeTransponder.dataSetXPDRMain.Tables[8].Rows.Clear();
+		DataRow dataRow = tpgeTransponder.dataSetXPDRMain.Tables[8].NewRow();
+		tpgeTransponder.dataSetXPDRMain.Tables[8].Rows.Add(dataRow);
 	}
 
 	private void SendXPDRSDXTxBlockBitmap()
@@ -98,11 +98,11 @@ public partial class frmTMain : Form
 		string[] array = obj.Tag.ToString().Split(',');
 		int num = Convert.ToInt16(array[1]);
 		string text = array[2];
-		if (num >= 0 && text.Length > 0 && !evmeniaXPDRSDX.LoadingPage)
+		if (num >= 0 && text.Length > 0 && !tpgeXPDRSDX.LoadingPage)
 		{
 			// Skipped while the page loads, but the reverse sync below still runs on every change,
 			// loading or not.
-			evmeniaXPDRSDX.UpdateITable(mytools.ForEachElement, eXPDRSDXEditableFields.Mode, true, null);
+			tpgeXPDRSDX.UpdateITable(mytools.ForEachElement, eXPDRSDXEditableFields.Mode, true, null);
 		}
 		UpdateXPDRFromSDX();
 	}
@@ -120,7 +120,7 @@ public partial class frmTMain : Form
 		// The generator path is set before the loading check, so it follows the selected test mode
 		// during a page load too.
 		TTG7000_XPDRMode_GensPath(obj.SelectedIndex, reload: true);
-		if (evmeniaXPDRSDX.LoadingPage)
+		if (tpgeXPDRSDX.LoadingPage)
 		{
 			return;
 		}
@@ -132,52 +132,52 @@ public partial class frmTMain : Form
 		case 0:
 		case 4:
 			UpdateXPDRSDXFromXPDR();
-			evmeniaXPDRSDX.PopulateSingleInterr();
+			tpgeXPDRSDX.PopulateSingleInterr();
 			break;
 		case 1:
 			// Data comes from the double-interrogation form when that form exists, unless the mode
 			// was set by an SDX command and a double-interrogation file is already loaded; in that
 			// case a fresh schema is built only when table 13 is empty, the data was imported from
 			// the interrogation table, or the SDX command set the mode.
-			if (evmeniaXPDRDBLInterr != null && (!evmeniaXPDRSDX.DefineTestModeBySDXCmd || !evmeniaXPDRSDX.LoadedDblInterrogationFile))
+			if (tpgeXPDRDBLInterr != null && (!tpgeXPDRSDX.DefineTestModeBySDXCmd || !tpgeXPDRSDX.LoadedDblInterrogationFile))
 			{
 				UpdateXPDRSDXFromXPDRDBLInterr();
-				evmeniaXPDRSDX.PopulateDBLInterrGrid();
+				tpgeXPDRSDX.PopulateDBLInterrGrid();
 			}
-			else if (evmeniaXPDRSDX.dataSetSDX.Tables[13].Select().Length <= 0 || evmeniaXPDRSDX.ImportFromITable || evmeniaXPDRSDX.DefineTestModeBySDXCmd)
+			else if (tpgeXPDRSDX.dataSetSDX.Tables[13].Select().Length <= 0 || tpgeXPDRSDX.ImportFromITable || tpgeXPDRSDX.DefineTestModeBySDXCmd)
 			{
-				evmeniaXPDRSDX.SetDoubleInterrogationSchema();
+				tpgeXPDRSDX.SetDoubleInterrogationSchema();
 			}
 			break;
 		case 3:
 			// Existing block data in table 8 is carried into the SDX page; with none, a default
 			// block at 100.0 is made on the SDX side and the single empty row is created to match.
-			if (evmeniaTransponder.dataSetXPDRMain.Tables[8].Select().Length > 0)
+			if (tpgeTransponder.dataSetXPDRMain.Tables[8].Select().Length > 0)
 			{
 				UpdateXPDRSDXFromXPDRBlockTx(bSelectedTXChange: false);
 			}
 			else
 			{
-				evmeniaXPDRSDX.CreateBlockTx(100.0, bDefaultData: true);
+				tpgeXPDRSDX.CreateBlockTx(100.0, bDefaultData: true);
 				CreateXPDRBlockTx();
 			}
-			evmeniaXPDRSDX.PopulateBlockTxGrid();
+			tpgeXPDRSDX.PopulateBlockTxGrid();
 			break;
 		case 2:
 			// The interrogation table is built only once, when table 17 is empty, so operator
 			// edits survive switching modes.
-			if (evmeniaXPDRSDX.dataSetSDX.Tables[17].Select().Length <= 0)
+			if (tpgeXPDRSDX.dataSetSDX.Tables[17].Select().Length <= 0)
 			{
-				evmeniaXPDRSDX.CreateInterrTable();
+				tpgeXPDRSDX.CreateInterrTable();
 			}
-			evmeniaXPDRSDX.PopulateInterrTableGrid();
+			tpgeXPDRSDX.PopulateInterrTableGrid();
 			break;
 		}
 		// A pending refresh request is honoured only on these two menus, and the request is always
 		// cleared afterwards so it cannot fire later on another page.
 		if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0 || collectionMenus[currentMenu].ToString().CompareTo("Instrument Settings Menu") == 0)
 		{
-			switch (evmeniaXPDRSDX.actionEvent)
+			switch (tpgeXPDRSDX.actionEvent)
 			{
 			case eActionEvent.ForceRefresh:
 				RefreshSplitCollectionButtonOptionsInPages(true);
@@ -187,20 +187,20 @@ public partial class frmTMain : Form
 				break;
 			}
 		}
-		evmeniaXPDRSDX.actionEvent = eActionEvent.NoRefresh;
+		tpgeXPDRSDX.actionEvent = eActionEvent.NoRefresh;
 		TTG7000_XPDR_GenSettings(obj.SelectedIndex);
 		// Block transmit (index 3) skips interference power, PRF and the per-mode generator
 		// updates; for other modes, frequency, antenna and mode are pushed only once the
 		// interrogation table holds entries.
 		if (obj.SelectedIndex != 3)
 		{
-			evmeniaXPDRSDX.SetInterferencePower(obj.SelectedIndex);
-			evmeniaXPDRSDX.SetInterferencePRF(obj.SelectedIndex);
-			if (evmeniaXPDRSDX.ITable.Count > 0)
+			tpgeXPDRSDX.SetInterferencePower(obj.SelectedIndex);
+			tpgeXPDRSDX.SetInterferencePRF(obj.SelectedIndex);
+			if (tpgeXPDRSDX.ITable.Count > 0)
 			{
 				TTG7000_XPDRMode_GensFrequency();
 				TTG7000_XPDRMode_SetDBGenAntenna();
-				evmeniaXPDRSDX.UpdateITable(mytools.ForEachElement, eXPDRSDXEditableFields.Mode, true, null);
+				tpgeXPDRSDX.UpdateITable(mytools.ForEachElement, eXPDRSDXEditableFields.Mode, true, null);
 				XPDRSDX_SetMode(obj.SelectedIndex);
 			}
 		}
@@ -212,11 +212,11 @@ public partial class frmTMain : Form
 		string[] array = obj.Tag.ToString().Split(',');
 		int num = Convert.ToInt16(array[1]);
 		string text = array[2];
-		if (num >= 0 && text.Length > 0 && !evmeniaXPDRSDX.LoadingPage)
+		if (num >= 0 && text.Length > 0 && !tpgeXPDRSDX.LoadingPage)
 		{
 			if (collectionMenus[currentMenu].ToString().CompareTo("Measured Pulse Menu") == 0)
 			{
-				switch (evmeniaXPDRSDX.actionEvent)
+				switch (tpgeXPDRSDX.actionEvent)
 				{
 				case eActionEvent.ForceRefresh:
 					RefreshSplitCollectionButtonOptionsInPages(true);
@@ -226,7 +226,7 @@ public partial class frmTMain : Form
 					break;
 				}
 			}
-			evmeniaXPDRSDX.actionEvent = eActionEvent.NoRefresh;
+			tpgeXPDRSDX.actionEvent = eActionEvent.NoRefresh;
 		}
 	}
 
@@ -236,7 +236,7 @@ public partial class frmTMain : Form
 		string[] array = obj.Tag.ToString().Split(',');
 		int num = Convert.ToInt16(array[1]);
 		string text = array[2];
-		if (num >= 0 && text.Length > 0 && !evmeniaXPDRSDX.LoadingPage)
+		if (num >= 0 && text.Length > 0 && !tpgeXPDRSDX.LoadingPage)
 		{
 			// Pushes the edited value into the bound dataset at once rather than waiting for
 			// validation, then commits it so the row no longer counts as changed.
@@ -253,7 +253,7 @@ public partial class frmTMain : Form
 		string text = array[2];
 		// The IsBinding check skips the write when the binding is not active, where WriteValue
 		// would have no live source to write to.
-		if (num >= 0 && text.Length > 0 && !evmeniaXPDRSDX.LoadingPage && obj.DataBindings["SelectedItem"].IsBinding)
+		if (num >= 0 && text.Length > 0 && !tpgeXPDRSDX.LoadingPage && obj.DataBindings["SelectedItem"].IsBinding)
 		{
 			obj.DataBindings["SelectedItem"].WriteValue();
 			currentDataSet.AcceptChanges();
@@ -270,11 +270,11 @@ public partial class frmTMain : Form
 
 	private void HandleEventSDXSPROnVisibleChanged(object sender, EventArgs e)
 	{
-		if (!evmeniaXPDRSDX.LoadingPage)
+		if (!tpgeXPDRSDX.LoadingPage)
 		{
 			if (collectionMenus[currentMenu].ToString().CompareTo("Measured Pulse Menu") == 0)
 			{
-				switch (evmeniaXPDRSDX.actionEvent)
+				switch (tpgeXPDRSDX.actionEvent)
 				{
 				case eActionEvent.ForceRefresh:
 					RefreshSplitCollectionButtonOptionsInPages(true);
@@ -284,7 +284,7 @@ public partial class frmTMain : Form
 					break;
 				}
 			}
-			evmeniaXPDRSDX.actionEvent = eActionEvent.NoRefresh;
+			tpgeXPDRSDX.actionEvent = eActionEvent.NoRefresh;
 		}
 	}
 
@@ -294,7 +294,7 @@ public partial class frmTMain : Form
 		string[] array = obj.Tag.ToString().Split(',');
 		int num = Convert.ToInt16(array[1]);
 		string text = array[2];
-		if (num >= 0 && text.Length > 0 && !evmeniaXPDRSDX.LoadingPage && obj.DataBindings["SelectedItem"].IsBinding)
+		if (num >= 0 && text.Length > 0 && !tpgeXPDRSDX.LoadingPage && obj.DataBindings["SelectedItem"].IsBinding)
 		{
 			obj.DataBindings["SelectedItem"].WriteValue();
 			currentDataSet.AcceptChanges();
@@ -307,7 +307,7 @@ public partial class frmTMain : Form
 		string[] array = obj.Tag.ToString().Split(',');
 		int num = Convert.ToInt16(array[1]);
 		string text = array[2];
-		if (num >= 0 && text.Length > 0 && !evmeniaXPDRSDX.LoadingPage)
+		if (num >= 0 && text.Length > 0 && !tpgeXPDRSDX.LoadingPage)
 		{
 			obj.DataBindings["Value"].WriteValue();
 			currentDataSet.AcceptChanges();
@@ -320,7 +320,7 @@ public partial class frmTMain : Form
 		string[] array = obj.Tag.ToString().Split(',');
 		int num = Convert.ToInt16(array[1]);
 		string text = array[2];
-		if (num >= 0 && text.Length > 0 && !evmeniaXPDRSDX.LoadingPage && obj.DataBindings["Value"].IsBinding)
+		if (num >= 0 && text.Length > 0 && !tpgeXPDRSDX.LoadingPage && obj.DataBindings["Value"].IsBinding)
 		{
 			obj.DataBindings["Value"].WriteValue();
 			currentDataSet.AcceptChanges();
@@ -333,7 +333,7 @@ public partial class frmTMain : Form
 		string[] array = obj.Tag.ToString().Split(',');
 		int num = Convert.ToInt16(array[1]);
 		string text = array[2];
-		if (num >= 0 && text.Length > 0 && !evmeniaXPDRSDX.LoadingPage)
+		if (num >= 0 && text.Length > 0 && !tpgeXPDRSDX.LoadingPage)
 		{
 			obj.DataBindings["Value"].WriteValue();
 			currentDataSet.AcceptChanges();
@@ -346,7 +346,7 @@ public partial class frmTMain : Form
 		string[] array = obj.Tag.ToString().Split(',');
 		int num = Convert.ToInt16(array[1]);
 		string text = array[2];
-		if (num >= 0 && text.Length > 0 && !evmeniaXPDRSDX.LoadingPage)
+		if (num >= 0 && text.Length > 0 && !tpgeXPDRSDX.LoadingPage)
 		{
 			obj.DataBindings["Value"].WriteValue();
 			currentDataSet.AcceptChanges();
@@ -359,7 +359,7 @@ public partial class frmTMain : Form
 		string[] array = obj.Tag.ToString().Split(',');
 		int num = Convert.ToInt16(array[1]);
 		string text = array[2];
-		if (num < 0 || text.Length <= 0 || evmeniaXPDRSDX.LoadingPage)
+		if (num < 0 || text.Length <= 0 || tpgeXPDRSDX.LoadingPage)
 		{
 			return;
 		}
@@ -389,17 +389,17 @@ public partial class frmTMain : Form
 			Cursor = Cursors.WaitCursor;
 			XPDRRcvrInitializeSwitches(bSingleSwitch: true);
 			Receiver_ClearLogFile();
-			evmeniaXPDRSDX.InitializeIntRplCnts();
-			BeginSendXPDRDatatoDSP(evmeniaXPDRSDX.cboTestMode.SelectedIndex);
+			tpgeXPDRSDX.InitializeIntRplCnts();
+			BeginSendXPDRDatatoDSP(tpgeXPDRSDX.cboTestMode.SelectedIndex);
 			Cursor = (ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default);
 			return;
 		}
 		XPDRRcvrInitializeSwitches(bSingleSwitch: false);
 		// On stop the interrogation table is emptied, so every handler guarded by ITable.Count
 		// does nothing until transmission is started again.
-		evmeniaXPDRSDX.ITable.Clear();
+		tpgeXPDRSDX.ITable.Clear();
 		FromUIToKernel.TransmitterSettings_SetXPDRInterCWOnOff(0);
-		switch (evmeniaXPDRSDX.cboTestMode.SelectedIndex)
+		switch (tpgeXPDRSDX.cboTestMode.SelectedIndex)
 		{
 		case 3:
 			// Block transmit needs its stopwatch and the kernel block transmission stopped as
@@ -414,7 +414,7 @@ public partial class frmTMain : Form
 		// Cancellation is only requested; the worker may still be running when this handler
 		// returns.
 		backXPDRTxMode.CancelAsync();
-		evmeniaXPDRSDX.EnableScopeMeasurement();
+		tpgeXPDRSDX.EnableScopeMeasurement();
 		// Releases a background loop that is waiting on this event, so it does not stay blocked
 		// after stop.
 		if (doBackProcessWaitOne)
@@ -443,7 +443,7 @@ public partial class frmTMain : Form
 			{
 				// With no active binding the flag is written straight into table 0, column 36 of
 				// the SDX dataset so the setting is still kept.
-				evmeniaXPDRSDX.dataSetSDX.Tables[0].Rows[0][36] = obj.Checked;
+				tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][36] = obj.Checked;
 			}
 			currentDataSet.AcceptChanges();
 		}
@@ -453,23 +453,23 @@ public partial class frmTMain : Form
 	{
 		// Only single interrogation modes 0 and 4 rebuild the pulse schema; other modes leave it
 		// unchanged.
-		switch (evmeniaXPDRSDX.cboTestMode.SelectedIndex)
+		switch (tpgeXPDRSDX.cboTestMode.SelectedIndex)
 		{
 		case 0:
 		case 4:
 		{
-			int selectedIndex = evmeniaXPDRSDX.cboInterrType.SelectedIndex;
+			int selectedIndex = tpgeXPDRSDX.cboInterrType.SelectedIndex;
 			// Interrogation type 11 keeps two entries on row 0, modes 0 and 1. Both are updated
 			// and only the second may redraw the bitmap, so the redraw happens once after both are
 			// current.
 			if (selectedIndex == 11)
 			{
-				evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex((ISchema it) => it.RowIndex == 0 && it.Mode == 0), field, false, evmeniaXPDRSDX.GetSingleInterrSchema(0, 0));
-				evmeniaXPDRSDX.UpdateITable(evmeniaXPDRSDX.ITable.FindIndex((ISchema it) => it.RowIndex == 0 && it.Mode == 1), field, dobitmap, evmeniaXPDRSDX.GetSingleInterrSchema(0, 1));
+				tpgeXPDRSDX.UpdateITable(tpgeXPDRSDX.ITable.FindIndex((ISchema it) => it.RowIndex == 0 && it.Mode == 0), field, false, tpgeXPDRSDX.GetSingleInterrSchema(0, 0));
+				tpgeXPDRSDX.UpdateITable(tpgeXPDRSDX.ITable.FindIndex((ISchema it) => it.RowIndex == 0 && it.Mode == 1), field, dobitmap, tpgeXPDRSDX.GetSingleInterrSchema(0, 1));
 			}
 			else
 			{
-				evmeniaXPDRSDX.UpdateITable(0, field, dobitmap, evmeniaXPDRSDX.GetSingleInterrSchema());
+				tpgeXPDRSDX.UpdateITable(0, field, dobitmap, tpgeXPDRSDX.GetSingleInterrSchema());
 			}
 			break;
 		}
@@ -482,11 +482,11 @@ public partial class frmTMain : Form
 		string[] array = obj.Tag.ToString().Split(',');
 		int num = Convert.ToInt16(array[1]);
 		string text = array[2];
-		if (num >= 0 && text.Length > 0 && !evmeniaXPDRSDX.LoadingPage)
+		if (num >= 0 && text.Length > 0 && !tpgeXPDRSDX.LoadingPage)
 		{
 			obj.DataBindings["Value"].WriteValue();
 			currentDataSet.AcceptChanges();
-			if (evmeniaXPDRSDX.ITable.Count > 0)
+			if (tpgeXPDRSDX.ITable.Count > 0)
 			{
 				XPDRSDX_UpdatePulseSchema(eXPDRSDXEditableFields.Period, dobitmap: true);
 			}
@@ -502,9 +502,9 @@ public partial class frmTMain : Form
 
 	private void HandleEventSDXReplyOnCellDoubleClick(object sender, DataGridViewCellEventArgs e)
 	{
-		if (evmeniaXPDRSDX != null)
+		if (tpgeXPDRSDX != null)
 		{
-			HandleOnClickOnButtonOptionEvent(evmeniaXPDRSDX.cmdReplyFields, new EventArgs());
+			HandleOnClickOnButtonOptionEvent(tpgeXPDRSDX.cmdReplyFields, new EventArgs());
 		}
 	}
 
@@ -564,31 +564,31 @@ public partial class frmTMain : Form
 		{
 			if (obj.Text.ToString().Contains("Resetting"))
 			{
-				evmeniaXPDRSDX.ResetControls();
+				tpgeXPDRSDX.ResetControls();
 				// After a reset each mode rebuilds its own data: the double-interrogation grid for
 				// mode 1 and the block-transmit table for mode 3. Generator settings fall back to
 				// mode 0 when nothing is selected.
-				if (evmeniaXPDRDBLInterr != null && evmeniaXPDRSDX.cboTestMode.SelectedItem != null && evmeniaXPDRSDX.cboTestMode.SelectedIndex == 1)
+				if (tpgeXPDRDBLInterr != null && tpgeXPDRSDX.cboTestMode.SelectedItem != null && tpgeXPDRSDX.cboTestMode.SelectedIndex == 1)
 				{
 					PopulateDBLInterrGrid();
 				}
-				if (evmeniaXPDRSDX.cboTestMode.SelectedItem != null && evmeniaXPDRSDX.cboTestMode.SelectedIndex == 3)
+				if (tpgeXPDRSDX.cboTestMode.SelectedItem != null && tpgeXPDRSDX.cboTestMode.SelectedIndex == 3)
 				{
 					UpdateXPDRBlockTxFromXPDRSDX();
 				}
-				TTG7000_XPDR_GenSettings((evmeniaXPDRSDX.cboTestMode.SelectedItem != null && evmeniaXPDRSDX.cboTestMode.SelectedIndex >= 0) ? evmeniaXPDRSDX.cboTestMode.SelectedIndex : 0);
-				if (evmeniaTransponder != null)
+				TTG7000_XPDR_GenSettings((tpgeXPDRSDX.cboTestMode.SelectedItem != null && tpgeXPDRSDX.cboTestMode.SelectedIndex >= 0) ? tpgeXPDRSDX.cboTestMode.SelectedIndex : 0);
+				if (tpgeTransponder != null)
 				{
-					TTG7000_XPDRMode_GensPath((evmeniaXPDRSDX != null) ? evmeniaXPDRSDX.cboTestMode.SelectedIndex : 0, reload: false);
-					TTG7000_XPDRMode((evmeniaXPDRSDX != null) ? evmeniaXPDRSDX.cboTestMode.SelectedIndex : 0);
+					TTG7000_XPDRMode_GensPath((tpgeXPDRSDX != null) ? tpgeXPDRSDX.cboTestMode.SelectedIndex : 0, reload: false);
+					TTG7000_XPDRMode((tpgeXPDRSDX != null) ? tpgeXPDRSDX.cboTestMode.SelectedIndex : 0);
 				}
 				if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
 				{
 					RefreshSplitCollectionButtonOptionsInPages(true);
 				}
-				if (evmeniaXPDRSDX.ITable.Count > 0)
+				if (tpgeXPDRSDX.ITable.Count > 0)
 				{
-					evmeniaXPDRSDX.UpdateITable(0, eXPDRSDXEditableFields.Mode, true, null);
+					tpgeXPDRSDX.UpdateITable(0, eXPDRSDXEditableFields.Mode, true, null);
 				}
 				obj.Text = "Reset";
 				currentDataSet.Tables[0].Rows[0][19] = "Reset";
@@ -609,11 +609,11 @@ public partial class frmTMain : Form
 		string[] array = checkBox.Tag.ToString().Split(',');
 		int num = Convert.ToInt16(array[1]);
 		string text = array[2];
-		if (num >= 0 && text.Length > 0 && !evmeniaXPDRSDX.LoadingPage)
+		if (num >= 0 && text.Length > 0 && !tpgeXPDRSDX.LoadingPage)
 		{
 			if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
 			{
-				switch (evmeniaXPDRSDX.actionEvent)
+				switch (tpgeXPDRSDX.actionEvent)
 				{
 				case eActionEvent.ForceRefresh:
 					RefreshSplitCollectionButtonOptionsInPages(true);
@@ -623,13 +623,13 @@ public partial class frmTMain : Form
 					break;
 				}
 			}
-			evmeniaXPDRSDX.actionEvent = eActionEvent.NoRefresh;
-			if (evmeniaXPDRSDX.ITable.Count > 0)
+			tpgeXPDRSDX.actionEvent = eActionEvent.NoRefresh;
+			if (tpgeXPDRSDX.ITable.Count > 0)
 			{
 				// Turning interference on updates entry 0 with a new interference pulse schema.
 				// Turning it off targets the entry with mode 12 and no schema; if there is no such
 				// entry, FindIndex gives -1.
-				evmeniaXPDRSDX.UpdateITable(checkBox.Checked ? 0 : ((short)evmeniaXPDRSDX.ITable.FindIndex((ISchema it) => it.Mode == 12)), eXPDRSDXEditableFields.Filter, true, checkBox.Checked ? evmeniaXPDRSDX.GetInterPulseSchema() : null);
+				tpgeXPDRSDX.UpdateITable(checkBox.Checked ? 0 : ((short)tpgeXPDRSDX.ITable.FindIndex((ISchema it) => it.Mode == 12)), eXPDRSDXEditableFields.Filter, true, checkBox.Checked ? tpgeXPDRSDX.GetInterPulseSchema() : null);
 				XPDRSDX_SetInterferenceControl(checkBox.Checked);
 			}
 		}
@@ -641,11 +641,11 @@ public partial class frmTMain : Form
 		string[] array = checkBox.Tag.ToString().Split(',');
 		int num = Convert.ToInt16(array[1]);
 		string text = array[2];
-		if (num >= 0 && text.Length > 0 && !evmeniaXPDRSDX.LoadingPage)
+		if (num >= 0 && text.Length > 0 && !tpgeXPDRSDX.LoadingPage)
 		{
 			if (collectionMenus[currentMenu].ToString().CompareTo("Instrument Settings Menu") == 0)
 			{
-				switch (evmeniaXPDRSDX.actionEvent)
+				switch (tpgeXPDRSDX.actionEvent)
 				{
 				case eActionEvent.ForceRefresh:
 					RefreshSplitCollectionButtonOptionsInPages(true);
@@ -655,12 +655,12 @@ public partial class frmTMain : Form
 					break;
 				}
 			}
-			evmeniaXPDRSDX.actionEvent = eActionEvent.NoRefresh;
-			if (evmeniaXPDRSDX.ITable.Count > 0)
+			tpgeXPDRSDX.actionEvent = eActionEvent.NoRefresh;
+			if (tpgeXPDRSDX.ITable.Count > 0)
 			{
 				// The percentage is cast to ushort, which drops the fraction; a value outside 0 to
 				// 65535 does not keep its meaning.
-				SetTransmissionSuppressionOut(checkBox.Checked, (ushort)evmeniaXPDRSDX.numSuppresionPerc.Value);
+				SetTransmissionSuppressionOut(checkBox.Checked, (ushort)tpgeXPDRSDX.numSuppresionPerc.Value);
 			}
 		}
 	}
@@ -671,13 +671,13 @@ public partial class frmTMain : Form
 		string[] array = obj.Tag.ToString().Split(',');
 		int num = Convert.ToInt16(array[1]);
 		string text = array[2];
-		if (num >= 0 && text.Length > 0 && !evmeniaXPDRSDX.LoadingPage)
+		if (num >= 0 && text.Length > 0 && !tpgeXPDRSDX.LoadingPage)
 		{
 			obj.DataBindings["Value"].WriteValue();
 			currentDataSet.AcceptChanges();
-			if (evmeniaXPDRSDX.ITable.Count > 0)
+			if (tpgeXPDRSDX.ITable.Count > 0)
 			{
-				SetTransmissionSuppressionOut(evmeniaXPDRSDX.chkSuppressionOut.Checked, (ushort)obj.Value);
+				SetTransmissionSuppressionOut(tpgeXPDRSDX.chkSuppressionOut.Checked, (ushort)obj.Value);
 			}
 		}
 	}

@@ -30,7 +30,7 @@ namespace PelsaDex
                 this.components.Dispose();
                 this.ClosePendingProcess("osk");
                 this.ClosePendingProcess("AcroRd32");
-                if (this.evmeniaMeasScope != null)
+                if (this.tpgeMeasScope != null)
                 {
                     FromUIToKernel.ScopeMode_ScopeModeOnOff(0);
                 }
@@ -42,9 +42,9 @@ namespace PelsaDex
                 {
                     this.RefreshControls(currentScenario, 0x3a.ToString(), "", "", new byte[1]);
                 }
-                if (this.evmeniaTxDO260 != null)
+                if (this.tpgeTxDO260 != null)
                 {
-                    this.evmeniaTxDO260.chkStartStop.Checked = false;
+                    this.tpgeTxDO260.chkStartStop.Checked = false;
                 }
                 if (this.transmitterScreen != null)
                 {

@@ -28,7 +28,7 @@ namespace PelsaDex
 		string fieldname = words[2];
 
 		// update schema always but if it is static controls, also update column in gridview - start
-		if (interr >= 0 && fieldname.Length > 0 && evmeniaXPDRDBLInterr.LoadingPage == false)
+		if (interr >= 0 && fieldname.Length > 0 && tpgeXPDRDBLInterr.LoadingPage == false)
 		{
 			// Write the control value into its bound data row before AcceptChanges. In the other
 			// order, the commit would run before the new value reached the row.
@@ -37,38 +37,38 @@ namespace PelsaDex
 			currentDataSet.AcceptChanges();
 
 			// Rows 0 and 1 are both read below, so at least two grid rows are required.
-			if (evmeniaXPDRDBLInterr.dgdTransmitter.Rows.Count >= 2 && evmeniaXPDRDBLInterr.changingRow == false)
+			if (tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count >= 2 && tpgeXPDRDBLInterr.changingRow == false)
 			{
 				// PMode AA, *A, *B, **
 				double[] p0p1 = new double[] {
 					mytools.IgnoredPowerLevel,
-					double.TryParse(evmeniaXPDRDBLInterr.dgdTransmitter[4, 0].Value.ToString(), out double ptemp1) ? ptemp1 : evmeniaXPDRDBLInterr.numPower.Range.Minimum,
+					double.TryParse(tpgeXPDRDBLInterr.dgdTransmitter[4, 0].Value.ToString(), out double ptemp1) ? ptemp1 : tpgeXPDRDBLInterr.numPower.Range.Minimum,
 					mytools.IgnoredPowerLevel,
-					double.TryParse(evmeniaXPDRDBLInterr.dgdTransmitter[4, 1].Value.ToString(), out double ptemp2) ? ptemp2 : evmeniaXPDRDBLInterr.numPower.Range.Minimum,
+					double.TryParse(tpgeXPDRDBLInterr.dgdTransmitter[4, 1].Value.ToString(), out double ptemp2) ? ptemp2 : tpgeXPDRDBLInterr.numPower.Range.Minimum,
 					mytools.IgnoredPowerLevel,
 					mytools.IgnoredPowerLevel
 				};
 				// With no mode selected, mode 0 is used.
-				SetXPDRGensPower(p0p1, evmeniaXPDRDBLInterr.cboPMode.SelectedItem != null && evmeniaXPDRDBLInterr.cboPMode.SelectedIndex >= 0 ? evmeniaXPDRDBLInterr.cboPMode.SelectedIndex : 0);
+				SetXPDRGensPower(p0p1, tpgeXPDRDBLInterr.cboPMode.SelectedItem != null && tpgeXPDRDBLInterr.cboPMode.SelectedIndex >= 0 ? tpgeXPDRDBLInterr.cboPMode.SelectedIndex : 0);
 
-				if (evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index == (int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA)
+				if (tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index == (int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA)
 				{
 					// Only row rowIntIvaChnGndxA also drives the interference power.
-					evmeniaXPDRSDX.SetInterferencePower(ctrl.Value);
+					tpgeXPDRSDX.SetInterferencePower(ctrl.Value);
 				}
 
-				evmeniaXPDRDBLInterr.SetPowerDevRange(evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, ctrl.Value);
+				tpgeXPDRDBLInterr.SetPowerDevRange(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, ctrl.Value);
 			}
 
-			if (evmeniaXPDRSDX.ITable.Count > 0 && evmeniaXPDRDBLInterr.changingRow == false && evmeniaXPDRDBLInterr.ChangingPowerRange == false
-				&& evmeniaXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow != null && evmeniaXPDRDBLInterr.dgdTransmitter.Rows[evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[4].Value != null)
+			if (tpgeXPDRSDX.ITable.Count > 0 && tpgeXPDRDBLInterr.changingRow == false && tpgeXPDRDBLInterr.ChangingPowerRange == false
+				&& tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow != null && tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[4].Value != null)
 			{
 				// In each sequence of schema updates, only the last call passes true. For row
 				// rowIntIvaChnGndxA the power update passes false and the interference-power
 				// update that follows passes true. Every other row needs just the one call, so it
 				// passes true.
-				DBLInterr_UpdatePulseSchema(evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, (int)eXPDRSDXEditableFields.Power, evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index == (int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA ? false : true);
-				if (evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index == (int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA) DBLInterr_UpdatePulseSchema(evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, (int)eXPDRSDXEditableFields.InterferencePower, true);
+				DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, (int)eXPDRSDXEditableFields.Power, tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index == (int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA ? false : true);
+				if (tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index == (int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA) DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, (int)eXPDRSDXEditableFields.InterferencePower, true);
 			}
 		}
 	}
@@ -82,17 +82,17 @@ namespace PelsaDex
 		string fieldname = words[2];
 
 		// update schema always but if it is static controls, also update column in gridview - start
-		if (interr >= 0 && fieldname.Length > 0 && evmeniaXPDRDBLInterr.LoadingPage == false)
+		if (interr >= 0 && fieldname.Length > 0 && tpgeXPDRDBLInterr.LoadingPage == false)
 		{
 			ctrl.DataBindings["Value"].WriteValue();
 
 			currentDataSet.AcceptChanges();
 
-			if (evmeniaXPDRDBLInterr.changingRow == false && evmeniaXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow != null
-				&& evmeniaXPDRDBLInterr.dgdTransmitter.Rows[evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[3].Value != null)
+			if (tpgeXPDRDBLInterr.changingRow == false && tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow != null
+				&& tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[3].Value != null)
 			{
 				// if reply mode is RF -  start
-				bool.TryParse(evmeniaXPDRDBLInterr.dgdTransmitter[36, evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Value.ToString(), out bool tempset);
+				bool.TryParse(tpgeXPDRDBLInterr.dgdTransmitter[36, tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Value.ToString(), out bool tempset);
 				// If column 36 does not parse as a bool, tempset stays false and the reply-rate
 				// update below is skipped.
 				bool chkPercentRF = tempset ? true : false;
@@ -100,13 +100,13 @@ namespace PelsaDex
 				{
 					// The query rate follows the new PRF only when column 36 of the current row is
 					// set.
-					evmeniaXPDRSDX.PeriodicQueriesRate = evmeniaXPDRSDX.PercentReplyTimerInterval(ctrl.Value);
+					tpgeXPDRSDX.PeriodicQueriesRate = tpgeXPDRSDX.PercentReplyTimerInterval(ctrl.Value);
 				}
 				// if reply mode is RF -  end
 
-				if (evmeniaXPDRSDX.ITable.Count > 0)
+				if (tpgeXPDRSDX.ITable.Count > 0)
 				{
-					DBLInterr_UpdatePulseSchema(evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, (int)eXPDRSDXEditableFields.PRF, true);
+					DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, (int)eXPDRSDXEditableFields.PRF, true);
 				}
 			}
 		}
@@ -121,17 +121,17 @@ namespace PelsaDex
 		string fieldname = words[2];
 
 		// update schema always but if it is static controls, also update column in gridview - start
-		if (interr >= 0 && fieldname.Length > 0 && evmeniaXPDRDBLInterr.LoadingPage == false)
+		if (interr >= 0 && fieldname.Length > 0 && tpgeXPDRDBLInterr.LoadingPage == false)
 		{
 			ctrl.DataBindings["Value"].WriteValue();
 
 			currentDataSet.AcceptChanges();
 
-			if (evmeniaXPDRSDX.ITable.Count > 0 && evmeniaXPDRDBLInterr.changingRow == false && evmeniaXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow != null
-				 && evmeniaXPDRDBLInterr.dgdTransmitter.Rows[evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[7].Value != null)
+			if (tpgeXPDRSDX.ITable.Count > 0 && tpgeXPDRDBLInterr.changingRow == false && tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow != null
+				 && tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[7].Value != null)
 			{
 				// The field passed is Power, even though this handler reacts to a pulse edit.
-				DBLInterr_UpdatePulseSchema(evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, (int)eXPDRSDXEditableFields.Power, true);
+				DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, (int)eXPDRSDXEditableFields.Power, true);
 			}
 		}
 	}
@@ -180,16 +180,16 @@ namespace PelsaDex
 		string fieldname = words[2];
 
 		// update schema always but if it is static controls, also update column in gridview - start
-		if (interr >= 0 && fieldname.Length > 0 && evmeniaXPDRDBLInterr.LoadingPage == false)
+		if (interr >= 0 && fieldname.Length > 0 && tpgeXPDRDBLInterr.LoadingPage == false)
 		{
 			ctrl.DataBindings["Checked"].WriteValue();
 
 			currentDataSet.AcceptChanges();
 
-			if (evmeniaXPDRSDX.ITable.Count > 0 && evmeniaXPDRDBLInterr.changingRow == false && evmeniaXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow != null
-				&& evmeniaXPDRDBLInterr.dgdTransmitter.Rows[evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[6].Value != null)
+			if (tpgeXPDRSDX.ITable.Count > 0 && tpgeXPDRDBLInterr.changingRow == false && tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow != null
+				&& tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[6].Value != null)
 			{
-				DBLInterr_UpdatePulseSchema(evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, (int)eXPDRSDXEditableFields.Power, true);
+				DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, (int)eXPDRSDXEditableFields.Power, true);
 			}
 		}
 	}
@@ -207,7 +207,7 @@ namespace PelsaDex
 		string fieldname = words[2];
 
 		// update schema always but if it is static controls, also update column in gridview - start
-		if (interr >= 0 && fieldname.Length > 0 && evmeniaXPDRDBLInterr.LoadingPage == false)
+		if (interr >= 0 && fieldname.Length > 0 && tpgeXPDRDBLInterr.LoadingPage == false)
 		{
 			ctrl.DataBindings["Value"].WriteValue();
 
@@ -224,7 +224,7 @@ namespace PelsaDex
 		string fieldname = words[2];
 
 		// update schema always but if it is static controls, also update column in gridview - start
-		if (interr >= 0 && fieldname.Length > 0 && evmeniaXPDRDBLInterr.LoadingPage == false)
+		if (interr >= 0 && fieldname.Length > 0 && tpgeXPDRDBLInterr.LoadingPage == false)
 		{
 			ctrl.DataBindings["Value"].WriteValue();
 
@@ -240,7 +240,7 @@ namespace PelsaDex
 
 		string fieldname = words[2];
 
-		if (interr >= 0 && fieldname.Length > 0 && evmeniaXPDRDBLInterr.LoadingPage == false)
+		if (interr >= 0 && fieldname.Length > 0 && tpgeXPDRDBLInterr.LoadingPage == false)
 		{
 			// This element only refreshes the soft keys. Nothing is written to the data set here.
 			ProceedThruCollectionForEnablingSoftKeys();
@@ -256,7 +256,7 @@ namespace PelsaDex
 		string fieldname = words[2];
 
 		// update schema always but if it is static controls, also update column in gridview - start
-		if (interr >= 0 && fieldname.Length > 0 && evmeniaXPDRDBLInterr.LoadingPage == false)
+		if (interr >= 0 && fieldname.Length > 0 && tpgeXPDRDBLInterr.LoadingPage == false)
 		{
 			ctrl.DataBindings["Value"].WriteValue();
 
@@ -277,11 +277,11 @@ namespace PelsaDex
 		string fieldname = words[2];
 
 		// update schema always but if it is static controls, also update column in gridview - start
-		if (interr >= 0 && fieldname.Length > 0 && evmeniaXPDRDBLInterr.LoadingPage == false)
+		if (interr >= 0 && fieldname.Length > 0 && tpgeXPDRDBLInterr.LoadingPage == false)
 		{
 			// actionEvent chooses the reaction to this change. An immediate page refresh runs, or
 			// the refresh is only authorised for later. Any other value does nothing.
-			switch (evmeniaXPDRDBLInterr.actionEvent)
+			switch (tpgeXPDRDBLInterr.actionEvent)
 			{
 				case eActionEvent.byPassAndExecute:
 					{
@@ -297,7 +297,7 @@ namespace PelsaDex
 
 			// Clear the request so it applies to this one change only. A later change then does
 			// not repeat it.
-			evmeniaXPDRDBLInterr.actionEvent = eActionEvent.None;
+			tpgeXPDRDBLInterr.actionEvent = eActionEvent.None;
 		}
 	}
 
@@ -317,7 +317,7 @@ namespace PelsaDex
 			FromUIToKernel.ReceiverSettings_RcvdOnOff(System.Convert.ToByte(ctrl.Checked));
             // When the box has no "Checked" binding, the value goes straight into row 0, column 12
             // of the page's own data set, so the stored setting still follows the box.
-            if (ctrl.DataBindings["Checked"].IsBinding) ctrl.DataBindings["Checked"].WriteValue(); else evmeniaXPDRDBLInterr.dataSetDblInterr.Tables[0].Rows[0][12] = ctrl.Checked;
+            if (ctrl.DataBindings["Checked"].IsBinding) ctrl.DataBindings["Checked"].WriteValue(); else tpgeXPDRDBLInterr.dataSetDblInterr.Tables[0].Rows[0][12] = ctrl.Checked;
 			currentDataSet.AcceptChanges();
 		}
 	}
@@ -331,25 +331,25 @@ namespace PelsaDex
 		string fieldname = words[2];
 
 		// update schema always but if it is static controls, also update column in gridview - start
-		if (interr >= 0 && fieldname.Length > 0 && evmeniaXPDRDBLInterr.LoadingPage == false)
+		if (interr >= 0 && fieldname.Length > 0 && tpgeXPDRDBLInterr.LoadingPage == false)
 		{
 			ctrl.DataBindings["Value"].WriteValue();
 
 			currentDataSet.AcceptChanges();
 
-			if (evmeniaXPDRSDX.ITable.Count > 0 && evmeniaXPDRDBLInterr.changingRow == false && evmeniaXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow != null
-				 && evmeniaXPDRDBLInterr.dgdTransmitter.Rows[evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[8].Value != null)
+			if (tpgeXPDRSDX.ITable.Count > 0 && tpgeXPDRDBLInterr.changingRow == false && tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow != null
+				 && tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[8].Value != null)
 			{
 				// A delay on row rowIntIvaChnGndxA also affects the row after it. Both rows are
 				// updated, and only the second call passes true.
-				if (evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index == (int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA)
+				if (tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index == (int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA)
 				{
-					DBLInterr_UpdatePulseSchema(evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, (int)eXPDRSDXEditableFields.DelaySpacing, false);
-					DBLInterr_UpdatePulseSchema(evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index + 1, (int)eXPDRSDXEditableFields.DelaySpacing, true);
+					DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, (int)eXPDRSDXEditableFields.DelaySpacing, false);
+					DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index + 1, (int)eXPDRSDXEditableFields.DelaySpacing, true);
 				}
 				else
 				{
-					DBLInterr_UpdatePulseSchema(evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, (int)eXPDRSDXEditableFields.DelaySpacing, true);
+					DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, (int)eXPDRSDXEditableFields.DelaySpacing, true);
 				}
 			}
 		}
@@ -364,14 +364,14 @@ namespace PelsaDex
 		string fieldname = words[2];
 
 		// update schema always but if it is static controls, also update column in gridview - start
-		if (interr >= 0 && fieldname.Length > 0 && evmeniaXPDRDBLInterr.LoadingPage == false)
+		if (interr >= 0 && fieldname.Length > 0 && tpgeXPDRDBLInterr.LoadingPage == false)
 		{
 			ctrl.DataBindings["Value"].WriteValue();
 
 			currentDataSet.AcceptChanges();
 
-			if (evmeniaXPDRSDX.ITable.Count > 0 && evmeniaXPDRDBLInterr.changingRow == false && evmeniaXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow != null
-				 && evmeniaXPDRDBLInterr.dgdTransmitter.Rows[evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[8].Value != null)
+			if (tpgeXPDRSDX.ITable.Count > 0 && tpgeXPDRDBLInterr.changingRow == false && tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow != null
+				 && tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[8].Value != null)
 			{
 				// Double spacing always updates row 0 and the row after rowIntIvaChnGndxA,
 				// whatever row is current.
@@ -391,7 +391,7 @@ namespace PelsaDex
 
 		// The split-button options refresh on every row entry. The controls are filled from the
 		// row only once the page has finished loading.
-		if (evmeniaXPDRDBLInterr.LoadingPage == false) evmeniaXPDRDBLInterr.SetControlsRowEnter(e.RowIndex);
+		if (tpgeXPDRDBLInterr.LoadingPage == false) tpgeXPDRDBLInterr.SetControlsRowEnter(e.RowIndex);
 	}
 	#endregion
 
@@ -407,9 +407,9 @@ namespace PelsaDex
 		string fieldname = words[2];
 
 		// update schema always but if it is static controls, also update column in gridview - start
-		if (interr >= 0 && fieldname.Length > 0 && evmeniaXPDRDBLInterr.LoadingPage == false)
+		if (interr >= 0 && fieldname.Length > 0 && tpgeXPDRDBLInterr.LoadingPage == false)
 		{
-			switch (evmeniaXPDRDBLInterr.actionEvent)
+			switch (tpgeXPDRDBLInterr.actionEvent)
 			{
 				case eActionEvent.byPassAndExecute:
 					{
@@ -423,14 +423,14 @@ namespace PelsaDex
 					}
 			}
 
-			evmeniaXPDRDBLInterr.actionEvent = eActionEvent.None;
+			tpgeXPDRDBLInterr.actionEvent = eActionEvent.None;
 
-			if (evmeniaXPDRSDX.ITable.Count > 0 && evmeniaXPDRDBLInterr.changingRow == false && evmeniaXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow != null
-				&& evmeniaXPDRDBLInterr.dgdTransmitter.Rows[evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[0].Value != null)
+			if (tpgeXPDRSDX.ITable.Count > 0 && tpgeXPDRDBLInterr.changingRow == false && tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow != null
+				&& tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[0].Value != null)
 			{
 				// Interlacing is applied to every element, using the schema of row
 				// rowIntIvaChnGndxA.
-				evmeniaXPDRSDX.UpdateITable(mytools.ForEachElement, (int)eXPDRSDXEditableFields.ModeOfOperation, true, evmeniaXPDRDBLInterr.GetSingleInterrSchema((int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA));
+				tpgeXPDRSDX.UpdateITable(mytools.ForEachElement, (int)eXPDRSDXEditableFields.ModeOfOperation, true, tpgeXPDRDBLInterr.GetSingleInterrSchema((int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA));
 			}
 		}
 	}
@@ -444,18 +444,18 @@ namespace PelsaDex
 		string fieldname = words[2];
 
 		// update schema always but if it is static controls, also update column in gridview - start
-		if (interr >= 0 && fieldname.Length > 0 && evmeniaXPDRDBLInterr.LoadingPage == false && ctrl.Visible == true)
+		if (interr >= 0 && fieldname.Length > 0 && tpgeXPDRDBLInterr.LoadingPage == false && ctrl.Visible == true)
 		{
 			ctrl.DataBindings["Value"].WriteValue();
 
 			currentDataSet.AcceptChanges();
 
-			if (evmeniaXPDRSDX.ITable.Count > 0 && evmeniaXPDRDBLInterr.changingRow == false && evmeniaXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow != null
-				 && evmeniaXPDRDBLInterr.dgdTransmitter.Rows[evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[0].Value != null)
+			if (tpgeXPDRSDX.ITable.Count > 0 && tpgeXPDRDBLInterr.changingRow == false && tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow != null
+				 && tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[0].Value != null)
 			{
 				// The ratio is applied to every element, using the schema of row
 				// rowIntIvaChnGndxB.
-				evmeniaXPDRSDX.UpdateITable(mytools.ForEachElement, (int)eXPDRSDXEditableFields.IntToSuppRatio, true, evmeniaXPDRDBLInterr.GetSingleInterrSchema((int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxB));
+				tpgeXPDRSDX.UpdateITable(mytools.ForEachElement, (int)eXPDRSDXEditableFields.IntToSuppRatio, true, tpgeXPDRDBLInterr.GetSingleInterrSchema((int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxB));
 			}
 		}
 	}
@@ -469,52 +469,52 @@ namespace PelsaDex
 		string fieldname = words[2];
 
 		// update schema always but if it is static controls, also update column in gridview - start
-		if (interr >= 0 && fieldname.Length > 0 && evmeniaXPDRDBLInterr.LoadingPage == false)
+		if (interr >= 0 && fieldname.Length > 0 && tpgeXPDRDBLInterr.LoadingPage == false)
 		{
 			ctrl.DataBindings["Value"].WriteValue();			
 
 			currentDataSet.AcceptChanges();
 
-			if (evmeniaXPDRDBLInterr.dgdTransmitter.Rows.Count >= 2)
+			if (tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count >= 2)
 			{
-				if (evmeniaXPDRDBLInterr.changingRow == false && evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index == (int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA)
+				if (tpgeXPDRDBLInterr.changingRow == false && tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index == (int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA)
 				{
 					// Only a frequency on row rowIntIvaChnGndxA is mirrored to the frequency
 					// control on the SDX page.
-					evmeniaXPDRSDX.numFreq.Value = ctrl.Value;
+					tpgeXPDRSDX.numFreq.Value = ctrl.Value;
 				}
 
-				if (evmeniaXPDRDBLInterr.changingRow == false) {
+				if (tpgeXPDRDBLInterr.changingRow == false) {
 					// Row rowIntIvaChnGndxA drives generators A and B. Any other row drives C and
 					// D. Both generators of the pair get the same frequency.
-					evmeniaTransponder.SetFrequency(evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index == (int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA ? "Gen A" : "Gen C", ctrl.Value);
-					evmeniaTransponder.SetFrequency(evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index == (int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA ? "Gen B" : "Gen D", ctrl.Value);
+					tpgeTransponder.SetFrequency(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index == (int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA ? "Gen A" : "Gen C", ctrl.Value);
+					tpgeTransponder.SetFrequency(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index == (int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA ? "Gen B" : "Gen D", ctrl.Value);
 				}
 			}
 
 
-			if (evmeniaXPDRSDX.ITable.Count > 0 && evmeniaXPDRDBLInterr.changingRow == false && evmeniaXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow != null
-				 && evmeniaXPDRDBLInterr.dgdTransmitter.Rows[evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[5].Value != null)
+			if (tpgeXPDRSDX.ITable.Count > 0 && tpgeXPDRDBLInterr.changingRow == false && tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow != null
+				 && tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[5].Value != null)
 			{
 				// The generator frequencies are set before the pulse schema is refreshed below.
 				TTG7000_XPDRMode_GensFrequency();
 
 				// The same rule applies as for power: only the last update in the sequence passes
 				// true. For row rowIntIvaChnGndxA that last update is the jittered-PRF one.
-				DBLInterr_UpdatePulseSchema(evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, (int)eXPDRSDXEditableFields.Power, evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index == (int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA ? false : true);
-                if (evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index == (int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA) DBLInterr_UpdatePulseSchema(evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, (int)eXPDRSDXEditableFields.RandomJitteredPRF, true);
+				DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, (int)eXPDRSDXEditableFields.Power, tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index == (int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA ? false : true);
+                if (tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index == (int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA) DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, (int)eXPDRSDXEditableFields.RandomJitteredPRF, true);
             }
 		}
 	}
 
 	private void HandleEventXPDRDBLTransmitterOnCellValueChanged(object sender, DataGridViewCellEventArgs e)
 	{
-		if (evmeniaXPDRSDX.ITable.Count > 0 && evmeniaXPDRDBLInterr.changingRow == false && evmeniaXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow != null
-			 && evmeniaXPDRDBLInterr.dgdTransmitter.Rows[evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[0].Value != null)
+		if (tpgeXPDRSDX.ITable.Count > 0 && tpgeXPDRDBLInterr.changingRow == false && tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow != null
+			 && tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[0].Value != null)
 		{
 			// Any cell edit refreshes the schema for the current row, not necessarily for the row
 			// that was edited.
-			DBLInterr_UpdatePulseSchema(evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, (int)eXPDRSDXEditableFields.Power, true);
+			DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, (int)eXPDRSDXEditableFields.Power, true);
 		}
 	}
 
@@ -533,13 +533,13 @@ namespace PelsaDex
 
 			currentDataSet.AcceptChanges();
 
-			if (evmeniaXPDRDBLInterr.changingRow == false && evmeniaXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && evmeniaXPDRDBLInterr.dgdTransmitter.CurrentRow != null)
+			if (tpgeXPDRDBLInterr.changingRow == false && tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow != null)
 			{
 				// The query rate is derived from the synchronized PRF before the schema is
 				// refreshed.
-				evmeniaXPDRSDX.PeriodicQueriesRate = evmeniaXPDRSDX.PercentReplyTimerInterval(evmeniaXPDRDBLInterr.GetSyncPRF());
+				tpgeXPDRSDX.PeriodicQueriesRate = tpgeXPDRSDX.PercentReplyTimerInterval(tpgeXPDRDBLInterr.GetSyncPRF());
 
-				if (evmeniaXPDRSDX.ITable.Count > 0)
+				if (tpgeXPDRSDX.ITable.Count > 0)
 				{
 					// Synchronized pulsing always updates row 0 and the row after
 					// rowIntIvaChnGndxA. Only the second call passes true.

@@ -306,7 +306,7 @@ namespace PelsaDex
                 //*****************************************************************************************************************
                 //* DO-260 Operations while Table For Received Squitters is running
                 //*****************************************************************************************************************
-                if ((panelDisplay.Controls.Count > 0) && panelDisplay.Controls.Contains(this.evmeniaTxDO260) && evmeniaTxDO260.chkStartStop.Checked)
+                if ((panelDisplay.Controls.Count > 0) && panelDisplay.Controls.Contains(this.tpgeTxDO260) && tpgeTxDO260.chkStartStop.Checked)
                 {
                     FromUIToKernel.TxRFRcvd_Activity(); //  Kernel <-----
                 }
@@ -367,7 +367,7 @@ namespace PelsaDex
                 //*****************************************************************************************************************
                 //*  Check the Intruders Squitters table from time to time
                 //*****************************************************************************************************************
-                if (evmeniaSimMode != null)
+                if (tpgeSimMode != null)
                 {
                     if (IsSimulationRunning)
                     {

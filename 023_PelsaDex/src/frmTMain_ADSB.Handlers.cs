@@ -35,12 +35,12 @@ namespace PelsaDex
             string eType = "Lateral";
 
             // With no current message row, nothing is built and an empty list is returned.
-            if (this.evmeniaMLatUATADSB.dgdSquitter.CurrentRow != null)
+            if (this.tpgeMLatUATADSB.dgdSquitter.CurrentRow != null)
             {
                 myContainer.SetDO260(1);//The GUI must want to default Long GPS suppl. messages
                 
                 //Get the bytes
-                string msg = this.evmeniaMLatUATADSB.dgdSquitter[2, this.evmeniaMLatUATADSB.dgdSquitter.CurrentRow.Index].Value.ToString();
+                string msg = this.tpgeMLatUATADSB.dgdSquitter[2, this.tpgeMLatUATADSB.dgdSquitter.CurrentRow.Index].Value.ToString();
                 // Each hex character is 4 bits, so a 28-character hex message gives 112 bits and
                 // GetBytes returns 14 bytes. This matches the size MyFrame starts with.
                 string stringtoconvert = mytools.GetBinFormat(msg, msg.Length * 4);
@@ -48,7 +48,7 @@ namespace PelsaDex
 
                 // The mask ID comes from hidden column 4 of the message grid. Convert.ToInt16
                 // throws if it is above 32767 or not numeric.
-                int maskID = System.Convert.ToInt16(this.evmeniaMLatUATADSB.dgdSquitter[4, this.evmeniaMLatUATADSB.dgdSquitter.CurrentRow.Index].Value.ToString());
+                int maskID = System.Convert.ToInt16(this.tpgeMLatUATADSB.dgdSquitter[4, this.tpgeMLatUATADSB.dgdSquitter.CurrentRow.Index].Value.ToString());
                 // The mask field table is built against the current frame bytes, so the field
                 // values reflect this message.
                 curMaskFieldsCollection = myContainer.GetMaskIDFieldsCollection(maskID, MyFrame);
@@ -557,7 +557,7 @@ namespace PelsaDex
 
             eIType itype = eIType.ADSB;
 
-            string[] ADSBRow = new string[this.evmeniaMLatUATADSB.dgdSquitter.Columns.Count];
+            string[] ADSBRow = new string[this.tpgeMLatUATADSB.dgdSquitter.Columns.Count];
             // Any type text other than UAT or ADSB falls back to ADSB.
             if (stypesquitter == Enum.GetName(eit, eIType.UAT))
             {
@@ -568,14 +568,14 @@ namespace PelsaDex
                 itype = eIType.ADSB;
             }
             DataRow[] ADSBFields = currentScenario.GetUATADSBFromIntruder("INumber = " + inumber.ToString(),itype); 
-            if (this.evmeniaMLatUATADSB.dgdSquitter.CurrentRow != null)
+            if (this.tpgeMLatUATADSB.dgdSquitter.CurrentRow != null)
             {
                 // Remember the selected message so the same row can be re-selected after the grid
                 // is rebuilt.
-                index = this.evmeniaMLatUATADSB.dgdSquitter.CurrentRow.Index;
+                index = this.tpgeMLatUATADSB.dgdSquitter.CurrentRow.Index;
             }
 
-            this.evmeniaMLatUATADSB.dgdSquitter.Rows.Clear();
+            this.tpgeMLatUATADSB.dgdSquitter.Rows.Clear();
             for (int i = 0; i < ADSBFields.Length; i++)
             {
                 // Column 2 of the scenario row is the mask ID. It goes into hidden grid column 4,
@@ -598,19 +598,19 @@ namespace PelsaDex
                 ADSBRow[3] = spacedhex; //Encoded frame Hex value
                 ADSBRow[4] = currentMaskID.ToString();
                 ADSBRow[5] = ADSBFields[i][6].ToString();
-                this.evmeniaMLatUATADSB.dgdSquitter.Rows.Add(ADSBRow);
+                this.tpgeMLatUATADSB.dgdSquitter.Rows.Add(ADSBRow);
             }
-            this.evmeniaMLatUATADSB.dgdSquitter.ClearSelection();
-            if (this.evmeniaMLatUATADSB.dgdSquitter.Rows.Count > 0)
+            this.tpgeMLatUATADSB.dgdSquitter.ClearSelection();
+            if (this.tpgeMLatUATADSB.dgdSquitter.Rows.Count > 0)
             {
                 // If the list shrank, an out-of-range remembered index falls back to the first
                 // message.
-                if (index < 0 || index >= this.evmeniaMLatUATADSB.dgdSquitter.Rows.Count)
+                if (index < 0 || index >= this.tpgeMLatUATADSB.dgdSquitter.Rows.Count)
                     index = 0;
-                this.evmeniaMLatUATADSB.dgdSquitter.Rows[index].Selected = true;
+                this.tpgeMLatUATADSB.dgdSquitter.Rows[index].Selected = true;
                 // Setting CurrentCell makes the row current as well as selected, so CurrentRow is
                 // valid for the editor.
-                this.evmeniaMLatUATADSB.dgdSquitter.CurrentCell = this.evmeniaMLatUATADSB.dgdSquitter.Rows[index].Cells[1];
+                this.tpgeMLatUATADSB.dgdSquitter.CurrentCell = this.tpgeMLatUATADSB.dgdSquitter.Rows[index].Cells[1];
 
             }
             this.Cursor = this.ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default;
@@ -627,11 +627,11 @@ namespace PelsaDex
         /// </param>
         private void HandleEventUATADSBMsgOnCellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (this.evmeniaMLatUATADSB != null)
+            if (this.tpgeMLatUATADSB != null)
             {
                 // Double-click reuses the frame-fields button handler, so both paths open the same
                 // editor.
-                this.HandleOnClickOnButtonOptionEvent(this.evmeniaMLatUATADSB.cmdFrameFields, new EventArgs()); //To update GUI details
+                this.HandleOnClickOnButtonOptionEvent(this.tpgeMLatUATADSB.cmdFrameFields, new EventArgs()); //To update GUI details
             }
         }
 
@@ -648,18 +648,18 @@ namespace PelsaDex
 
             this.Cursor = Cursors.WaitCursor;
 
-            if (this.evmeniaMLatUATADSB.dgdSquitter.CurrentRow != null)
+            if (this.tpgeMLatUATADSB.dgdSquitter.CurrentRow != null)
             {
                 // This reads the intruder's address value; tcasIntruder must be set for this
                 // method to run.
                 int AA = System.Convert.ToInt32(this.tcasIntruder.numAA.Value);
-                int maskID = System.Convert.ToInt32(this.evmeniaMLatUATADSB.dgdSquitter[4, this.evmeniaMLatUATADSB.dgdSquitter.CurrentRow.Index].Value.ToString());
-                string mask = this.evmeniaMLatUATADSB.dgdSquitter[1, this.evmeniaMLatUATADSB.dgdSquitter.CurrentRow.Index].Value.ToString();
+                int maskID = System.Convert.ToInt32(this.tpgeMLatUATADSB.dgdSquitter[4, this.tpgeMLatUATADSB.dgdSquitter.CurrentRow.Index].Value.ToString());
+                string mask = this.tpgeMLatUATADSB.dgdSquitter[1, this.tpgeMLatUATADSB.dgdSquitter.CurrentRow.Index].Value.ToString();
                 // Decoded field edits are pushed into the container first, then the current
                 // message is re-encoded from them, and then the intruder target is updated. This
                 // order lets each step see the results of the one before.
                 myContainer.UpdateDecodedFields((System.Data.DataTable)this.TPGEMLatUATADSBFields.dgdTxFields.DataSource);
-                this.evmeniaMLatUATADSB.UpdateCurrentADSBMessageFromDetails();
+                this.tpgeMLatUATADSB.UpdateCurrentADSBMessageFromDetails();
 
                 // The intruder type combo decides whether UAT or ADSB rows of the scenario are
                 // updated. Any other text keeps ADSB.
@@ -684,7 +684,7 @@ namespace PelsaDex
                
 
                 DataRow[] ADSBFields;
-                for (int i = 0; i < this.evmeniaMLatUATADSB.dgdSquitter.Rows.Count; ++i)
+                for (int i = 0; i < this.tpgeMLatUATADSB.dgdSquitter.Rows.Count; ++i)
                 {
                     ADSBFields = currentScenario.GetUATADSBFromIntruder("INumber = " + INUmber.ToString(),itype);
                     if (ADSBFields.Length > 0)
@@ -693,9 +693,9 @@ namespace PelsaDex
                         // Column 5 holds the hex text, column 4 the frame bytes and column 6 the
                         // value from grid column 5. The same scenario row, the first match for the
                         // intruder number, is written for every grid row.
-                        ADSBFields[0][5] = this.evmeniaMLatUATADSB.dgdSquitter[2, i].Value.ToString();
-                        ADSBFields[0][4] = mytools.GetBytes(mytools.GetBinFormat(this.evmeniaMLatUATADSB.dgdSquitter[2, i].Value.ToString(), this.evmeniaMLatUATADSB.dgdSquitter[2, i].Value.ToString().Length));
-                        ADSBFields[0][6] = this.evmeniaMLatUATADSB.dgdSquitter[5, i].Value.ToString();
+                        ADSBFields[0][5] = this.tpgeMLatUATADSB.dgdSquitter[2, i].Value.ToString();
+                        ADSBFields[0][4] = mytools.GetBytes(mytools.GetBinFormat(this.tpgeMLatUATADSB.dgdSquitter[2, i].Value.ToString(), this.tpgeMLatUATADSB.dgdSquitter[2, i].Value.ToString().Length));
+                        ADSBFields[0][6] = this.tpgeMLatUATADSB.dgdSquitter[5, i].Value.ToString();
                         ADSBFields[0].EndEdit();
                     }
                 }

@@ -37,12 +37,12 @@ namespace PelsaDex
             bool FieldVisible, FieldEditable, FieldRelative;
             double FieldValue = 0d;
 
-            if (evmeniaMLat1030BlockMsg.dgdTransmitter.CurrentRow != null)
+            if (tpgeMLat1030BlockMsg.dgdTransmitter.CurrentRow != null)
             {
                 // The mask row is picked by the combo's SelectedIndex, so the combo order must
                 // match Tables[1] and an index is required. With no selection the index is -1, and
                 // this lookup throws.
-                DataRow MaskRow = evmeniaMLat1030BlockMsg.dataSetTransmitter.Tables[1].Rows[evmeniaMLat1030BlockMsg.cboMasks.SelectedIndex];
+                DataRow MaskRow = tpgeMLat1030BlockMsg.dataSetTransmitter.Tables[1].Rows[tpgeMLat1030BlockMsg.cboMasks.SelectedIndex];
                 byte FrameFormat = Convert.ToByte(MaskRow[4].ToString());
                 byte MaskType = Convert.ToByte(MaskRow[5].ToString());
 
@@ -52,7 +52,7 @@ namespace PelsaDex
                 {
                     myContainer.SetDO260(1);
 
-                    string FrameValue = evmeniaMLat1030BlockMsg.dgdTransmitter[3, evmeniaMLat1030BlockMsg.dgdTransmitter.CurrentRow.Index].Value.ToString();
+                    string FrameValue = tpgeMLat1030BlockMsg.dgdTransmitter[3, tpgeMLat1030BlockMsg.dgdTransmitter.CurrentRow.Index].Value.ToString();
                     string FrameBits = mytools.GetBinFormat(FrameValue, (int)FrameFormat);
                     int ByteIndex = 0;
 
@@ -88,9 +88,9 @@ namespace PelsaDex
                     // current values.
                     int MaskId = Convert.ToInt16(MaskRow[0].ToString());
                     FieldsTable = myContainer.GetMaskIDFieldsCollection(MaskId, FrameBytes);
-                    evmeniaMLatOneShotFrameDetails.RefreshFieldsDataTable(eOwnerFieldDetails.MLat1030BlockMsg, FieldsTable);
+                    tpgeMLatOneShotFrameDetails.RefreshFieldsDataTable(eOwnerFieldDetails.MLat1030BlockMsg, FieldsTable);
 
-                    DataGridView TxFields = evmeniaMLatOneShotFrameDetails.dgdTxFields;
+                    DataGridView TxFields = tpgeMLatOneShotFrameDetails.dgdTxFields;
 
                     for (int Row = 0; Row < FieldsTable.Rows.Count; Row++)
                     {
