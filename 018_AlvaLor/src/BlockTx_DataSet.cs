@@ -67,7 +67,9 @@ namespace AlvaLor
         DelayPlus = 0,
         DelayMinus = 1,
         Random = 2,
-        Walk = 3
+        Walk = 3,
+        // a Mode S reply that does not walk keeps its delay
+        Lock = DelayPlus
     }
 
     /// <summary>

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.Linq;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
+using Boolean = System.Boolean;
 using TPGEUtilities;
 using DorbeVan;
 

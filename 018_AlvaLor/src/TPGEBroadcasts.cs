@@ -215,7 +215,7 @@ namespace AlvaLor
 		public void SetEnableControls(bool status, string stypesquitter)
 		{
 			Type type = typeof(eIType);
-			if (stypesquitter == Enum.GetName(type, eIType.STQNORMAL))
+			if (stypesquitter == Enum.GetName(type, eIType.Dynamic))
 			{
 				dataSetBroadcast.Tables[1].Rows[0][3] = status;
 				dataSetBroadcast.Tables[1].Rows[0][4] = status;
@@ -225,7 +225,7 @@ namespace AlvaLor
 				dataSetBroadcast.Tables[1].Rows[0][2] = status;
 				dataSetBroadcast.Tables[1].Rows[0][5] = status;
 			}
-			if (stypesquitter == Enum.GetName(type, eIType.ALTERNATIVE))
+			if (stypesquitter == Enum.GetName(type, eIType.Static))
 			{
 				// For ALTERNATIVE the start and stop times are locked whatever status is.
 				dataSetBroadcast.Tables[1].Rows[0][3] = false;

@@ -3,6 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
+using Boolean = System.Boolean;
 using TPGEUtilities;
 
 namespace AlvaLor

@@ -35,12 +35,12 @@ namespace AlvaLor
         {
             // Start and stop time editors follow status only for Traick and are always off for
             // topg; for any other type they keep their current state.
-            if (stypesquitter == Enum.GetName(typeof(eIType), eIType.Traick))
+            if (stypesquitter == Enum.GetName(typeof(eIType), eIType.Dynamic))
             {
                 dataSetUF0.Tables[1].Rows[0][3] = status ;
                 dataSetUF0.Tables[1].Rows[0][4] = status;
             }
-            if (stypesquitter == Enum.GetName(typeof(eIType), eIType.topg))
+            if (stypesquitter == Enum.GetName(typeof(eIType), eIType.Static))
             {
                 dataSetUF0.Tables[1].Rows[0][3] = false;
                 dataSetUF0.Tables[1].Rows[0][4] = false;

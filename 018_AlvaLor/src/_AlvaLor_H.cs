@@ -1270,6 +1270,9 @@ namespace AlvaLor
     {
         Dynamic = 0,
         Static,
+        // the MLat squitter schedule's velocity squitters and the MLat Mode S squitters screen
+        Velocity,
+        MLAT,
     };
 
     /// <summary>
