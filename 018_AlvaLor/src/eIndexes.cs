@@ -199,6 +199,20 @@ namespace AlvaLor
         TXP1090 = 1, TXP1090E = 2, TXADSB = 9, TXADSBE = 10, TTGTRANSPONDER5000 = 24
     }
 
+    /// <summary>
+    /// Mask encoding mode of a downlink Mode S message (TPGEUtility.Encoding_ByMode): the DF long and
+    /// short messages keep their own address field.
+    /// </summary>
+    public enum eTransmitFrameTypes
+    {
+        ReverseAFIMid = 1
+    }
+
+    public enum eMPSMasktypes
+    {
+        AirDM = eTransmitFrameTypes.ReverseAFIMid
+    }
+
     public enum eTestMode
     {
         Normal, SensitivityTest
