@@ -72,5 +72,16 @@ namespace TPGEUtilities
         {
             return GetInterrogationType(mode);
         }
+
+        /// <summary>
+        /// The 7-bit RF power code of a power in dBm: its 1 dB steps below the top of the release's full power
+        /// range, held to 0..127. The code depends only on release and power; the other arguments are the callers' context.
+        /// </summary>
+        public ushort GetAdjustedPower(byte releasenumber, short power, double value, bool embedded, bool ttg7000, byte scenario, bool readyverylow)
+        {
+            short minpower = 0, maxpower = 0;
+            GetPowerRange(releasenumber, true, eScenarioMode.None, ref minpower, ref maxpower);
+            return (ushort)ApplyCoerceToInterval(maxpower - power, 0, 127);
+        }
     }
 }
