@@ -98,6 +98,12 @@ namespace CYVIDOR
             numPLP4.DataBindings.Add("Value", display, "PLP4PwrDev");
             numPower.DataBindings.Add("Value", display, "Power");
 
+            // The grids' columns as Enumerations.cs names them.
+            foreach (var grid in new[] { Tuple.Create(dgdTransmitter, typeof(eXPDRSDXDBLInterrGridCols)), Tuple.Create(dgdInterrTable, typeof(eXPDRSDXInterrTableDataGrid)),
+                Tuple.Create(dgdBlockTx, typeof(eXPDRSDXBlockTxDataGrid)) })
+                foreach (string name in Enum.GetNames(grid.Item2))
+                    grid.Item1.Columns.Add(name, name);
+
             FlowLayoutPanel screen = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
             screen.Controls.AddRange(new Control[] { grpTestMode, cboTestMode, cboInterrType, cboPMode, cboPulseChar, cboQuad, cboTrigger, Port,
                 lblAA, numAA, numAAInt, numAAOrig, lblWS, numWS, lblQuadrant, numPRF, numPower, numPwrBottom, numFreq, numCabLoss, numCabLossBot, SPR,
