@@ -1,0 +1,131 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net.Sockets;
+using System.Text;
+using TPGEMessage;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Starts the DSP board stand-in and the kernel as the README does, for the whole class.</summary>
+    public class KernelProcesses : IDisposable
+    {
+        readonly List<Process> started = new List<Process>();
+
+        public KernelProcesses()
+        {
+            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", ".."));
+            Start(Path.Combine(root, "stubs", "DSPBoard", "bin", "Debug", "DSPBoard.exe"));
+            Start(Path.Combine(root, "022_BrireRex", "bin", "Debug", "BrireRex.exe"));
+        }
+
+        void Start(string exe)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, WorkingDirectory = Path.GetDirectoryName(exe) };
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            started.Add(Process.Start(info));
+        }
+
+        public void Dispose()
+        {
+            foreach (Process p in started)
+            {
+                if (!p.HasExited) p.Kill();
+                p.WaitForExit(5000);
+            }
+        }
+    }
+
+    public class BrireRexTests : IClassFixture<KernelProcesses>
+    {
+        /// <summary>A front end on the kernel's touch port, waiting up to a minute for the kernel to listen.</summary>
+        static NetworkStream FrontEnd()
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(60); ; System.Threading.Thread.Sleep(500))
+            {
+                try
+                {
+                    NetworkStream s = new TcpClient("127.0.0.1", 2050).GetStream();
+                    s.ReadTimeout = 1000;
+                    return s;
+                }
+                catch (SocketException) { if (DateTime.Now > end) throw; }
+            }
+        }
+
+        static void Send(NetworkStream s, byte id, byte subid, params byte[] packet)
+        {
+            TMessage m = new TMessage { SyncChr = 0xCC, SourceChr = 0x01, MessageID = id, MessageSubID = subid, Packet = packet };
+            m.Length = (ushort)(packet.Length + 3);
+            byte[] f = new byte[m.Length + 4];
+            f[0] = m.SyncChr; f[1] = m.SourceChr; f[2] = (byte)(m.Length >> 8); f[3] = (byte)m.Length; f[4] = id; f[5] = subid;
+            Buffer.BlockCopy(packet, 0, f, 6, packet.Length);
+            f[f.Length - 1] = m.GetChecksum();
+            s.Write(f, 0, f.Length);
+        }
+
+        /// <summary>The first frame with this ID and sub-ID within the time given, checksum checked; null if none.</summary>
+        static TMessage Receive(NetworkStream s, byte id, byte subid, int seconds)
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end;)
+            {
+                byte[] head = new byte[4];
+                try { if (s.Read(head, 0, 1) == 0 || head[0] != 0xCC) continue; Fill(s, head, 1, 3); }
+                catch (IOException) { continue; }
+                byte[] body = new byte[(head[2] << 8) | head[3]];
+                Fill(s, body, 0, body.Length);
+                TMessage m = new TMessage { SyncChr = head[0], SourceChr = head[1], Length = (ushort)body.Length, MessageID = body[0], MessageSubID = body[1], Packet = new byte[body.Length - 3] };
+                Buffer.BlockCopy(body, 2, m.Packet, 0, m.Packet.Length);
+                Assert.Equal(m.GetChecksum(), body[body.Length - 1]);
+                if (m.MessageID == id && m.MessageSubID == subid) return m;
+            }
+            return null;
+        }
+
+        static void Fill(NetworkStream s, byte[] b, int at, int n)
+        {
+            for (int got = 0; got < n;)
+            {
+                try { got += s.Read(b, at + got, n - got); } catch (IOException) { }
+            }
+        }
+
+        [Fact]
+        public void AFrontEndIsToldTheDspAddressAndTheLoadedDictionary()
+        {
+            NetworkStream ui = FrontEnd();
+            Assert.Equal("127.0.0.1", Encoding.ASCII.GetString(Receive(ui, 0x65, 0x0D, 10).Packet));
+            // Told at once when the dictionary is loaded, else the moment loading ends.
+            Assert.NotNull(Receive(ui, 0x65, 0x0B, 30));
+        }
+
+        [Fact]
+        public void TheKernelAnswersAnActivityRequestItself()
+        {
+            NetworkStream ui = FrontEnd();
+            Send(ui, 0x52, 0x04);
+            TMessage answer = Receive(ui, 0x52, 0x04, 10);
+            Assert.Equal(0x01, answer.SourceChr);
+            Assert.Equal(new byte[] { 0 }, answer.Packet);
+        }
+
+        [Fact]
+        public void ACommandGoesToTheDspAndItsAcknowledgeBackToTheFrontEndThatSentIt()
+        {
+            NetworkStream other = FrontEnd();
+            NetworkStream ui = FrontEnd();
+            TMessage ack = null;
+            // The kernel reaches the DSP once its adapter reads up; until then the command finds no DSP.
+            for (DateTime end = DateTime.Now.AddSeconds(60); ack == null && DateTime.Now < end;)
+            {
+                Send(ui, (byte)eMessageID.SystemSettings, (byte)eSystemSettingsMessageSubID.Version);
+                ack = Receive(ui, (byte)eMessageID.Acknowledge, (byte)eAcknowledgeMessageSubID.ACK, 3);
+            }
+            Assert.Equal(0x01, ack.SourceChr);
+            Assert.Equal("*", Encoding.ASCII.GetString(ack.Packet));
+            Assert.Null(Receive(other, (byte)eMessageID.Acknowledge, (byte)eAcknowledgeMessageSubID.ACK, 2));
+        }
+    }
+}
