@@ -115,7 +115,7 @@ namespace PelsaDex
                 }
               
                 //---Update the Scope Measurement and Section
-                this.tpgeDMETx.EnableScopeMeasurement();
+                tpgeDMETx.EnableScopeMeasurement();
                 if (chkEnable.Checked)
                 {
                     // The wait cursor covers the start sequence. Afterwards the cursor goes back

@@ -16,7 +16,7 @@ namespace PelsaDex
 
 		// Other Mode S Squitter table and screen for Alterantive Address and non-ADSB messages 09-Jan-2016
 		public TPGEMLatMSSchedule tpgeMLatMSSchedule;
-		public EVMENIATransmitter tpgeMLatOneShotMsg;
+		public TPGETransmitter tpgeMLatOneShotMsg;
 		public TPGESConfigs tpgeMLatSConfigs;
 
 		//Other Mode S Squitter
@@ -243,7 +243,7 @@ namespace PelsaDex
 		{
 			// The one-shot message panel is built on the transmitter type. Most of its events go
 			// to handlers prefixed MLatOS.
-			tpgeMLatOneShotMsg = new EVMENIATransmitter(myContainer);
+			tpgeMLatOneShotMsg = new TPGETransmitter(myContainer);
 			tpgeMLatOneShotMsg.EventModeOnSelectedIndexChanged += HandleEventMLatOSModeOnSelectedIndexChanged;
 			tpgeMLatOneShotMsg.EventMasksOnSelectedIndexChanged += HandleEventMLatOSMasksOnSelectedIndexChanged;
 			tpgeMLatOneShotMsg.EventAAOrigOnAfterChangeValue += HandleEventMLatOSAAOrigOnAfterChangeValue;
