@@ -75,6 +75,8 @@ namespace PelsaDex
             agentInterpret = new Parser(this);
             threadInterpret = new Thread(agentInterpret.DoDecoding) { IsBackground = true };
             threadInterpret.Start();
+            threadDoCommands = new Thread(agentInterpret.DoCommands) { IsBackground = true };
+            threadDoCommands.Start();
         }
 
         private void InitializeComponent()
