@@ -22,6 +22,45 @@ namespace AlvaLor
             return dataSet;
         }
 
+        /// <summary>
+        /// Generator A to F (0 to 5) of a generator name such as "Gen A" or "Sig Gen C"; -1 when it is none.
+        /// </summary>
+        public static int GeneratorIndex(string genname)
+        {
+            string name = genname.Replace(" ", "");
+            int at = name.LastIndexOf("Gen");
+            return at >= 0 && name.Length == at + 4 ? "ABCDEF".IndexOf(name[at + 3]) : -1;
+        }
+
+        /// <summary>
+        /// Writes a column of the named generator's row, in the table of generator A plus the
+        /// generator's index. A name that is no generator changes nothing.
+        /// </summary>
+        public static void SetGenerator(DataSet dataSet, int tableA, string genname, string column, object value)
+        {
+            int index = GeneratorIndex(genname);
+            if (index < 0)
+                return;
+            DataTable table = dataSet.Tables[tableA + index];
+            if (table.Rows.Count == 0)
+                table.Rows.Add(table.NewRow());
+            table.Rows[0][column] = value;
+        }
+
+        /// <summary>
+        /// Generator B's frequency for a release and scenario type, as the UAT screen sets it:
+        /// 1090, or 1030 for an English scenario, and always 1090 on release 0; null on the releases
+        /// that leave it as it is (10 to 19, and those not listed).
+        /// </summary>
+        public static int? GenBFrequency(byte release, TPGEUtilities.eScenarioType stype)
+        {
+            if (release == 0)
+                return 1090;
+            if (release <= 9 || release == 20 || release == 21 || (release >= 50 && release <= 55) || release == 80 || release == 85)
+                return stype != TPGEUtilities.eScenarioType.English ? 1090 : 1030;
+            return null;
+        }
+
         private static string[] Names(Type e)
         {
             return Enum.GetNames(e).OrderBy(n => Convert.ToInt64(Enum.Parse(e, n))).ToArray();
