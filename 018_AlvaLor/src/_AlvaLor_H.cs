@@ -1273,6 +1273,17 @@ namespace AlvaLor
         // the MLat squitter schedule's velocity squitters and the MLat Mode S squitters screen
         Velocity,
         MLAT,
+        // the front end's intruder, squitter, source and message kinds, matched by name against the screens' lists
+        dynamic, static_, modeA, DF_LONG, eDynamic, eStatic, STATIC, DYNAMIC, ntStaticIntruder,
+        ntDynamicIntruder, TCAS_INTRUDER, PELRIZA_INTRUDER, ETrueMBufferStatic, Intruder, Individual,
+        Waypoint, Interrogator, IBEACON, IADSB, TCP, TIS, Aircraft, Ground, ASTERIX, ADSB, temp_air_traffic,
+        temp_gnd_traffic, TA, Adsb, RAD, LOGIC, UAT, Mode_S, Extended, Vehicle, Airplane, noTIS_B, TIS_B, Air,
+        Mode_S_Squitter, Mode_S_ELM_Squitter, eADS_B_Uplink, eTCAS_S, eInter, eDown, TCAS, INTC, INTA, ICAO,
+        GICB, Mode_S_All, Mode_S_Only, ITypeModeS, ITypeADSB, SI, NONSI, Mode_S_Extended, Mode_S_Short,
+        ADSB_SITE, MODES_SITE, Ship, ModeSSquitters, Add_On, SLATTXMSGONLY, MLATTXMSGONLY, POS_TYPE, ALL_TYPE,
+        HostIntruder, eIUAT, eADSB, eUATADSBType, eADSBExtendedType, AddIntruder, CIType_Target,
+        CIType_Intruder, eTDynamic, eTStatic, Real, Pseudo, Change, Own, RAND, MANNUAL, Squitter, t1090ES,
+        ModeSDF18, TrafficModelUAT, DynamicTMTraffic,
     };
 
     /// <summary>
