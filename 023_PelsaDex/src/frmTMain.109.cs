@@ -14,7 +14,7 @@ namespace PelsaDex
 {
     public partial class frmTMain : Form
     {
-        public static EVMENIATransponder evmeniaTransponder;
+        public static TPGETransponder evmeniaTransponder;
         public static TPGEXPDRSettings evmeniaXPDRSettings;
         public static TPGEXPDRSDX evmeniaXPDRSDX;
 
