@@ -37,5 +37,176 @@ namespace Tests
                 Assert.True(sdx.measScope.Parent != null && sdx.dgdReply.Visible);
             }
         }
+
+        // Test mode and interrogation type as a loaded setup holds them; the bound lists follow.
+        static void Select(TPGEXPDRSDX sdx, string testmode, string interrogation)
+        {
+            DataRow display = sdx.dataSetSDX.Tables[0].Rows[0];
+            display["TestMode"] = testmode;
+            display["Mode"] = interrogation;
+            Assert.Equal(testmode, sdx.cboTestMode.SelectedItem);
+            Assert.Equal(interrogation, sdx.cboInterrType.SelectedItem);
+        }
+
+        // Defaults row: the pulse level deviations the sub-modes copy (columns 35 to 38).
+        static void SetDefaultDeviations(TPGEXPDRSDX sdx)
+        {
+            DataRow defaults = sdx.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.Defaults].Rows[0];
+            for (int c = 35; c <= 38; c++)
+                defaults[c] = c / 10d;
+        }
+
+        [Fact]
+        public void AtcrbsSubMode_Sls_SetsDynamicLevelsAndDefaultDeviations()
+        {
+            using (Form form = new Form())
+            {
+                TPGEXPDRSDX sdx = Screen(form);
+                SetDefaultDeviations(sdx);
+                Select(sdx, "Single Interrogation", "Mode A");
+
+                sdx.ATCRBSSubMode = 1;
+                sdx.SetSDXATCRBSSubMode();
+
+                DataRow display = sdx.dataSetSDX.Tables[0].Rows[0];
+                Assert.Equal("SLS", sdx.GetATCRBSSubMode());
+                Assert.Equal("A", sdx.GetATCRBSMode());
+                Assert.True((bool)display["SLS"]);
+                Assert.Equal("Dynamic", display["PLP1Level"]);
+                Assert.Equal("Dynamic", display["PLP4Level"]);
+                Assert.Equal(3.5, display["PLP1PwrDev"]);
+                Assert.Equal(3.8, display["PLP4PwrDev"]);
+            }
+        }
+
+        [Fact]
+        public void ModeSSubMode_RollCall_SetsSlsWithPulsesOff_AndIsNotReappliedForTheSameSubMode()
+        {
+            using (Form form = new Form())
+            {
+                TPGEXPDRSDX sdx = Screen(form);
+                SetDefaultDeviations(sdx);
+                Select(sdx, "Single Interrogation", "Mode S");
+                sdx.Instrument = TPGEUtilities.eSDXInstruments.MODES;
+
+                sdx.SetSDXDefaultSubMode(1);
+
+                DataRow display = sdx.dataSetSDX.Tables[0].Rows[0];
+                Assert.Equal("SLS", sdx.GetModeSSubMode());
+                Assert.True((bool)display["SLS"]);
+                Assert.Equal("OFF", display["PLP1Level"]);
+                Assert.Equal(3.6, display["PLP2PwrDev"]);
+
+                display["SLS"] = false;
+                sdx.SetSDXDefaultSubMode(1);
+                Assert.False((bool)display["SLS"]);
+            }
+        }
+
+        [Fact]
+        public void ModeSSubMode_Precanned_EditsThePrecannedRowsAndLeavesTheDisplayRow()
+        {
+            using (Form form = new Form())
+            {
+                TPGEXPDRSDX sdx = Screen(form);
+                SetDefaultDeviations(sdx);
+                Select(sdx, "Single Interrogation", "Alternate Mode A/Mode C");   // the precanned pair
+                sdx.Instrument = TPGEUtilities.eSDXInstruments.MODES;
+
+                sdx.SetSDXDefaultSubMode(1);
+
+                DataRow precanned = sdx.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.Alternate].Rows[0];
+                Assert.True((bool)precanned["SLS"]);
+                Assert.Equal(3.5, precanned["PLP1PwrDev"]);
+                Assert.False((bool)sdx.dataSetSDX.Tables[0].Rows[0]["SLS"]);
+            }
+        }
+
+        [Fact]
+        public void EditedPower_IsHeldToItsRange_Stored_AndSentToTheFrontEnd()
+        {
+            using (Form form = new Form())
+            {
+                TPGEXPDRSDX sdx = Screen(form);
+                sdx.InitializeControls(10, 0, -10, 10, true, false, 0, 0);
+                double sent = double.NaN;
+                sdx.EventSDXPowerOnAfterChangeValue += (o, e) => sent = sdx.numPower.Value;
+
+                sdx.numPower.Value = 1000;
+
+                Assert.Equal(sdx.numPower.Range.Maximum, sdx.numPower.Value);
+                Assert.Equal(sdx.numPower.Value, sent);
+                Assert.Equal(sdx.numPower.Value, sdx.dataSetSDX.Tables[0].Rows[0]["Power"]);
+            }
+        }
+
+        [Fact]
+        public void ModeSBurst_IsReportedFromItsFields_OnlyInBurstMode()
+        {
+            using (Form form = new Form())
+            {
+                TPGEXPDRSDX sdx = Screen(form);
+                Select(sdx, "Interrogation Table", "Mode S");
+                Assert.Equal("BURST=?;SQUITTER=?;COUNT=?;COUNT=?;GAP=?", sdx.GetModeSBurst());
+
+                DataRow display = sdx.dataSetSDX.Tables[0].Rows[0];
+                display["Burst"] = true;
+                display["BurstSquitter"] = true;
+                display["BurstNSquitter"] = 3;
+                display["BurstSpacing"] = 2.5;
+                sdx.numIPerBurst.Value = 2;
+                Assert.Equal("BURST", sdx.GetModeSMode());
+                Assert.Equal("BURST=STOP;SQUITTER=ON;COUNT=3;COUNT=2;GAP=2.5", sdx.GetModeSBurst());
+            }
+        }
+
+        static DataTable Replies(string name, string hex, int bits)
+        {
+            DataTable dt = new DataTable();
+            for (int c = 0; c < 9; c++)
+                dt.Columns.Add("c" + c);
+            if (name != null)
+                dt.Rows.Add(1, 0, name, "ABC123", "Top", hex, "", "", bits);
+            return dt;
+        }
+
+        [Fact]
+        public void ReceivedReply_IsShownInTheGrid_ItsFormatTrapped_AndTheScopeReadingReported()
+        {
+            using (Form form = new Form())
+            {
+                TPGEXPDRSDX sdx = Screen(form);
+                sdx.RefreshModeRcvrData(Replies("DF11 All-Call Reply", "5DABC1230000AA", 56));
+
+                Assert.Equal("Rcvd Data", sdx.dgdReply.Columns[5].HeaderText);
+                Assert.False(sdx.dgdReply.Columns[0].Visible);
+                Assert.Equal("ABC123", sdx.dgdReply.Rows[0].Cells[3].Value);
+                Assert.Equal("DF=11", sdx.GetMeasReplyDFInfo());
+                Assert.False(sdx.SPI_Pulse_present);
+
+                sdx.measScope.objIts.amplitude = 30;
+                Assert.Equal("POWER=1.0", sdx.GetMeasPowerInfo(0));
+                Assert.Equal("POWERDBM=30.000", sdx.GetMeasPowerInfo(1));
+            }
+        }
+
+        [Fact]
+        public void ReceivedReply_UnknownFormat_EmptyTable_AndNoScopeReading()
+        {
+            using (Form form = new Form())
+            {
+                TPGEXPDRSDX sdx = Screen(form);
+                sdx.RefreshModeRcvrData(Replies("ATCRBS Reply w/ SPI", "F8000000000000", 56));
+                Assert.Equal("DF=#", sdx.GetMeasReplyDFInfo());
+                Assert.True(sdx.SPI_Pulse_present);
+
+                // An empty table leaves the grid and the SPI flag as they were.
+                sdx.RefreshModeRcvrData(Replies(null, null, 0), "", "");
+                Assert.Equal(1, sdx.dgdReply.Rows.Count);
+                Assert.True(sdx.SPI_Pulse_present);
+
+                Assert.Equal("POWER= -", sdx.GetMeasPowerInfo(0));
+            }
+        }
     }
 }

@@ -88,6 +88,25 @@ namespace CYVIDOR
         public List<int[]> llcount = new List<int[]>();
         public System.Diagnostics.Stopwatch StartStandBy = new System.Diagnostics.Stopwatch();
         private s1403_smenu[] S1403Smenu { get { return smenu; } }
+
+        // The state the front end reads and sets under these names.
+        public byte ATCRBSSubMode { get { return _atcrbssubmode; } set { _atcrbssubmode = value; } }
+        public double GenFrequency { get { return genfrequency; } set { genfrequency = value; } }
+        public double GenFrequencyOffset { get { return genfrequencyoffset; } set { genfrequencyoffset = value; } }
+        public short GenPRF { get { return _genprf; } set { _genprf = value; } }
+        public eXPDRSDXPathTarget GenPowerTargetPath { get { return genpowertarget; } set { genpowertarget = value; } }
+        public double GenPowerTop { get { return genpowertop; } set { genpowertop = value; } }
+        public string GenPowerTopControl { get { return genpowertopcontrol; } set { genpowertopcontrol = value; } }
+        public double GenPowerTopOffset { get { return genpowertopoffset; } set { genpowertopoffset = value; } }
+        public eSDXInstruments Instrument { get { return _instrument; } set { _instrument = value; } }
+        public int MaxDelay { get { return _maxdelay; } set { _maxdelay = value; } }
+        public int MaxJitter { get { return _maxjitter; } set { _maxjitter = value; } }
+        public int MinDelay { get { return _mindelay; } set { _mindelay = value; } }
+        public int MinJitter { get { return _minjitter; } set { _minjitter = value; } }
+        public int[][] ModeMaxMinDelay { get { return _modeminmaxdelay; } }
+        public eSDXModeSModes ModeSMode { get { return msmode; } set { msmode = value; } }
+        public short SquitterDataRateMask { get { return _sqtratemask; } }
+        public string MeasurePulse { get { return measpulse; } set { measpulse = value; } }
         #endregion
 
         #region Events

@@ -103,6 +103,8 @@ namespace CYVIDOR
                 Tuple.Create(dgdBlockTx, typeof(eXPDRSDXBlockTxDataGrid)) })
                 foreach (string name in Enum.GetNames(grid.Item2))
                     grid.Item1.Columns.Add(name, name);
+            foreach (DataGridView grid in new[] { dgdTransmitter, dgdInterrTable, dgdBlockTx, dgdReply, dgdDBLReply })
+                grid.AllowUserToAddRows = false;
 
             FlowLayoutPanel screen = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
             screen.Controls.AddRange(new Control[] { grpTestMode, cboTestMode, cboInterrType, cboPMode, cboPulseChar, cboQuad, cboTrigger, Port,
