@@ -18,7 +18,7 @@ namespace PelsaDex
         public eScenarioMode PowerMode;
         public eTimeStampMode RcvrTimeStampMode;
         private eScenarioMode[] PowerModeByEProcessor;
-        public string TTG7000PELRIZAConfigFile;
+        public string TTG7000PELRIZAConfigFile = System.Windows.Forms.Application.StartupPath + "\\Configurations\\PELRIZA.config";
         private void HandleEventMultiScenarioModeOnSelectedIndexChanged(object sender, EventArgs e)
         {
             var cboSMode = (ComboBox)sender;

@@ -26,7 +26,7 @@ namespace PelsaDex
 		public TPGETGConnections tpgeTGConnections;
 		private bool DoTTG7000UATMode;
 
-		public string TTG7000TGSettingsFile;
+		public string TTG7000TGSettingsFile = System.Windows.Forms.Application.StartupPath + "\\Settings\\TTGTGSettings.config";
 
 #endregion
 

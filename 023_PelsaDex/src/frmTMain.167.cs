@@ -61,7 +61,7 @@ namespace PelsaDex
             myUnitStatus.Append(','); ;
             myUnitStatus.Append("23.06.2001");
             myUnitStatus.Append(',');
-            myUnitStatus.Append(EVMENIA7000KernelVersion);
+            myUnitStatus.Append(TPGE7000KernelVersion);
             myUnitStatus.Append(',');
             myUnitStatus.Append(myVersions.RxDSP); // Subrack Receiver DSP and Processor
             myUnitStatus.Append(',');
@@ -226,7 +226,7 @@ namespace PelsaDex
             myUnitErrors.Append(','); ;
             myUnitErrors.Append("23.06.2001");
             myUnitErrors.Append(',');
-            myUnitErrors.Append(EVMENIA7000KernelVersion);
+            myUnitErrors.Append(TPGE7000KernelVersion);
             myUnitErrors.Append(',');
 
 

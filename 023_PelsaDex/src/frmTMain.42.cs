@@ -412,7 +412,7 @@ namespace PelsaDex
 						// handled and the method returns.
 						if (!IsDEMO)
 						{
-							frmLogin LoginMenu = new frmLogin(AppTitle,(mytools.IsMadeInATG(TTG7000ProductKey)==true)?ATGPassword:BRATADEXPassword,(mytools.IsMadeInATG(TTG7000ProductKey)==true));
+							frmLogin LoginMenu = new frmLogin(AppTitle,(mytools.IsMadeInATG(TTG7000ProductKey)==true)?ATGPassword:AFXPassword,(mytools.IsMadeInATG(TTG7000ProductKey)==true));
 							LoginMenu.ShowDialog();
 							if (LoginMenu.btnOK.DialogResult != DialogResult.OK)
 							{
@@ -431,7 +431,7 @@ namespace PelsaDex
 					case Keys.F5:
 						if (!IsDEMO)
 						{
-							frmPN PNMenu = new frmPN(AppTitle, this, (mytools.IsMadeInATG(TTG7000ProductKey)==true)?ATGPassword:BRATADEXPassword, (mytools.IsMadeInATG(TTG7000ProductKey)==true));
+							frmPN PNMenu = new frmPN(AppTitle, this, (mytools.IsMadeInATG(TTG7000ProductKey)==true)?ATGPassword:AFXPassword, (mytools.IsMadeInATG(TTG7000ProductKey)==true));
 							// The dialog opens with the current serial and part numbers.
 							PNMenu.txtSN.Text = myVersions.SN;
 							PNMenu.txtPN.Text = myVersions.PN;
@@ -472,7 +472,7 @@ namespace PelsaDex
 					case Keys.F6:
 						if (!IsDEMO)
 						{
-							frmPassword PasswordMenu = new frmPassword(AppTitle,(mytools.IsMadeInATG(TTG7000ProductKey)==true)?ATGPassword:BRATADEXPassword,(mytools.IsMadeInATG(TTG7000ProductKey)==true));
+							frmPassword PasswordMenu = new frmPassword(AppTitle,(mytools.IsMadeInATG(TTG7000ProductKey)==true)?ATGPassword:AFXPassword,(mytools.IsMadeInATG(TTG7000ProductKey)==true));
 							PasswordMenu.ShowDialog();
 							if (PasswordMenu.btnOk.DialogResult == DialogResult.OK)
 							{
@@ -486,7 +486,7 @@ namespace PelsaDex
 								}
 								else
 								{
-									BRATADEXPassword = PasswordMenu.txtNewPassword.Text;
+									AFXPassword = PasswordMenu.txtNewPassword.Text;
 									GarneVik.ApplicationConfig.SetConfigValueFromPathName(TTG7000SysSettingFile, "Password", "ARX", DataEncryptor.StringCipher.Encrypt(PasswordMenu.txtNewPassword.Text, "ENCRYPTION_PASSPHRASE_PLACEHOLDER"));
 								}
 							}
@@ -495,7 +495,7 @@ namespace PelsaDex
 					case Keys.F7:
 						if (!IsDEMO)
 						{
-							frmStatus StatusMenu = new frmStatus(AppTitle,(mytools.IsMadeInATG(TTG7000ProductKey)==true)?ATGPassword:BRATADEXPassword,(mytools.IsMadeInATG(TTG7000ProductKey)==true),WCFIPAddress,WCFPort);
+							frmStatus StatusMenu = new frmStatus(AppTitle,(mytools.IsMadeInATG(TTG7000ProductKey)==true)?ATGPassword:AFXPassword,(mytools.IsMadeInATG(TTG7000ProductKey)==true),WCFIPAddress,WCFPort);
 							// The address and port fields open with dash text, not the stored
 							// values. Whatever is in them on OK is saved as the new address and
 							// port.
@@ -541,7 +541,7 @@ namespace PelsaDex
 						// opened in demo mode.
 						if (!IsDEMO)
 						{
-							frmFCalib FCalibDialog = new frmFCalib(this, (mytools.IsMadeInATG(TTG7000ProductKey) == true) ? ATGPassword : BRATADEXPassword);
+							frmFCalib FCalibDialog = new frmFCalib(this, (mytools.IsMadeInATG(TTG7000ProductKey) == true) ? ATGPassword : AFXPassword);
 							FCalibDialog.ShowDialog();
 						}
 						break;

@@ -71,6 +71,9 @@ namespace PelsaDex
             OpenMyAppiLogFails();
             KernelConversationHandle = new TSClientClass(this);
             ReadAppConfig();
+            myTTG7000Dictionary = new SoltaVel.TDictionary();
+            InitializeDictionaries();
+            IsDictionaryLoaded = true;
             CreateUtilityTimers();
             agentInterpret = new Parser(this);
             threadInterpret = new Thread(agentInterpret.DoDecoding) { IsBackground = true };

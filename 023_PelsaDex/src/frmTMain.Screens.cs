@@ -43,7 +43,7 @@ namespace PelsaDex
         public TPGEScenario tcasScenario;
         public TPGEScenario tpgemultiscenario;
         public TPGEScenario ttgGrndStationScenario;
-        public TPGESystem tpgesystemScreen;
+        public static TPGESystem tpgesystemScreen;
         public uctrlScope.rtcaScope tpgeMeasScope;
         public TPGETxDO260SpecialTest tpgeTxDO260ST;
         public TPGEUATADSB tpgeUATGUpLink;
