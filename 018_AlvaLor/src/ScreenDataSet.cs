@@ -48,6 +48,29 @@ namespace AlvaLor
         }
 
         /// <summary>
+        /// Copies a row into the first row of a table, column by column of the same name.
+        /// </summary>
+        public static void CopyRow(DataRow from, DataTable to)
+        {
+            if (to.Rows.Count == 0)
+                to.Rows.Add(to.NewRow());
+            foreach (DataColumn col in from.Table.Columns)
+                if (to.Columns.Contains(col.ColumnName))
+                    to.Rows[0][col.ColumnName] = from[col];
+        }
+
+        /// <summary>
+        /// A column of the named generator's row; null when the name is no generator or the row is missing.
+        /// </summary>
+        public static object GetGenerator(DataSet dataSet, int tableA, string genname, string column)
+        {
+            int index = GeneratorIndex(genname);
+            if (index < 0 || dataSet.Tables[tableA + index].Rows.Count == 0)
+                return null;
+            return dataSet.Tables[tableA + index].Rows[0][column];
+        }
+
+        /// <summary>
         /// Generator B's frequency for a release and scenario type, as the UAT screen sets it:
         /// 1090, or 1030 for an English scenario, and always 1090 on release 0; null on the releases
         /// that leave it as it is (10 to 19, and those not listed).

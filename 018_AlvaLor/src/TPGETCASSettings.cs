@@ -476,8 +476,6 @@ namespace AlvaLor
         public bool LoadingPage;
         public bool UpdatingPath;
         public bool UpdatingRanges;
-        private readonly DataGridView dgdGenerators = new DataGridView { ReadOnly = true, Width = 400, Height = 120 };
-        private readonly DataTable generators = GeneratorTable();
 
         /// <summary>
         /// The OEM list offered is the product key's; the OEM index selects in it.
@@ -523,52 +521,19 @@ namespace AlvaLor
         public void UpdateDatatables(params DataRow[] rows)
         {
             for (int i = 0; i < rows.Length && i < datasetTCASMenu.Tables.Count; i++)
-            {
-                DataTable table = datasetTCASMenu.Tables[i];
-                if (table.Rows.Count == 0) table.Rows.Add(table.NewRow());
-                foreach (DataColumn col in rows[i].Table.Columns)
-                    if (table.Columns.Contains(col.ColumnName))
-                        table.Rows[0][col.ColumnName] = rows[i][col];
-            }
+                ScreenDataSet.CopyRow(rows[i], datasetTCASMenu.Tables[i]);
             datasetTCASMenu.AcceptChanges();
         }
 
-        public void UpdateGenFrequency(string generator, double frequency) { SetGenerator(generator, "Frequency", frequency); }
+        public void UpdateGenFrequency(string generator, double frequency) { SetGenerator(generator, eSignalGeneratorTableCols.Frequency, frequency); }
 
-        public void UpdateGenPath(string generator, string path) { SetGenerator(generator, "Path", path); }
+        public void UpdateGenPath(string generator, string path) { SetGenerator(generator, eSignalGeneratorTableCols.Path, path); }
 
-        public void UpdateGenRiseFall(string generator, string riseFall) { SetGenerator(generator, "RiseFall", riseFall); }
+        public void UpdateGenRiseFall(string generator, string riseFall) { SetGenerator(generator, eSignalGeneratorTableCols.RiseFall, riseFall); }
 
-        /// <summary>
-        /// A table of the generators the configuration names, a row each, shown in a grid.
-        /// </summary>
-        internal static DataTable GeneratorTable()
+        private void SetGenerator(string generator, eSignalGeneratorTableCols column, object value)
         {
-            DataTable table = new DataTable("Generators");
-            table.Columns.Add("Generator", typeof(string));
-            table.Columns.Add("Frequency", typeof(object));
-            table.Columns.Add("Path", typeof(object));
-            table.Columns.Add("RiseFall", typeof(object));
-            table.Columns.Add("Power", typeof(object));
-            table.Columns.Add("Phase", typeof(object));
-            table.PrimaryKey = new[] { table.Columns[0] };
-            return table;
-        }
-
-        internal static void SetGenerator(DataTable table, string generator, string column, object value)
-        {
-            DataRow row = table.Rows.Find(generator) ?? table.Rows.Add(generator);
-            row[column] = value;
-        }
-
-        private void SetGenerator(string generator, string column, object value)
-        {
-            if (dgdGenerators.DataSource == null)
-            {
-                dgdGenerators.DataSource = generators;
-                Controls[0].Controls.Add(dgdGenerators);
-            }
-            SetGenerator(generators, generator, column, value);
+            ScreenDataSet.SetGenerator(datasetTCASMenu, (int)eTCASMenuDataSetTables.SignalGeneratorA, generator, column.ToString(), value);
         }
     }
 }
