@@ -1,6 +1,7 @@
 // frmTMain's command queue and RefreshControls: the kernel's messages the form takes (ID and sub-ID as the kernel sends them), the module each needs, and the handler that runs it on the form's thread.
 using System;
 using System.Collections.Generic;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using TPGEMessage;
@@ -16,6 +17,10 @@ namespace PelsaDex
         public bool doBackProcessForSettingsMode;
         public bool WaitingForUnexpectedProcess;
         public bool SolicitedScenarioCompileData;
+        /// <summary>What the kernel reports of itself when the front end connects.</summary>
+        public static string TPG7000DSPIPAddress = "";
+        public static string TPG7000DSPGateway = "";
+        public static string TTG7000IPHostEntries = "";
 
         private struct KernelMessage
         {
@@ -112,6 +117,12 @@ namespace PelsaDex
             kernelMessages = new Dictionary<short, KernelMessage>();
             // System status, instruments, ATE lines and receiver: the unit's own, always taken.
             K(eMessageID.SystemStatus, 0x03, Always, (s, d) => TTG_ProductKey(d));
+            K(eMessageID.SystemStatus, 0x04, Always, (s, d) => { TTG7000KernelPathName = Encoding.ASCII.GetString(d); doScenarioMember.Set(); });
+            K(eMessageID.SystemStatus, 0x05, Always, (s, d) => { TPGE7000KernelVersion = Encoding.ASCII.GetString(d); doScenarioMember.Set(); });
+            K(eMessageID.SystemStatus, 0x0D, Always, (s, d) => { TPG7000DSPIPAddress = Encoding.ASCII.GetString(d); doScenarioMember.Set(); });
+            K(eMessageID.SystemStatus, 0x0E, Always, (s, d) => { TPG7000DSPGateway = Encoding.ASCII.GetString(d); doScenarioMember.Set(); });
+            K(eMessageID.InstrumentSettings, 0x01, Always, (s, d) => System_GPIBPAD(d[0]));
+            K(eMessageID.InstrumentSettings, 0x0B, Always, (s, d) => { TTG7000IPHostEntries = Encoding.ASCII.GetString(d); doScenarioMember.Set(); });
             K(eMessageID.SystemStatus, 0x11, Always, (s, d) => System_ReportKernelLogFail(d));
             K(eMessageID.SystemSettings, 34, Always, (s, d) => System_SetRGSEmulatorVersion(d));
             K(eMessageID.SystemSettings, 37, Always, (s, d) => System_SetMSAddressFormat(d));
