@@ -17,6 +17,7 @@ namespace PelsaDex
     using DorbeVan;
     using SYTATIX;
     using AlvaLor;
+    using eIType = AlvaLor.eIType;
     using TPGEReedSol;  
     using TPGEFruitPower;
     using CYVIDOR;

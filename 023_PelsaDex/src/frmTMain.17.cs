@@ -9,6 +9,7 @@ using TPGEUtilities;
 using TPGEMessage;
 using System.Dynamic;
 using System.Drawing.Drawing2D;
+using CYVIDOR;
 
 namespace PelsaDex
 {

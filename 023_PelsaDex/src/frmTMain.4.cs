@@ -25,6 +25,7 @@ using System.Linq;
 using System.ServiceProcess;
 using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.UI;
+using CYVIDOR;
 
 namespace PelsaDex
 {

@@ -16,6 +16,7 @@ namespace PelsaDex
     using DorbeVan;
     using TPGEUtilities;
     using AlvaLor;
+    using eIType = AlvaLor.eIType;
 
 
     public partial class frmTMain : System.Windows.Forms.Form

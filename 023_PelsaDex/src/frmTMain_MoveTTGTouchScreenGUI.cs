@@ -4,6 +4,8 @@ using System.Data;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using TPGEUtilities;
+using CYVIDOR;
 
 namespace PelsaDex
 {

@@ -1,0 +1,1937 @@
+// Enumerations the front end names and no part declares: members from their callers, in the order they are first used unless a caller fixes a value.
+namespace PelsaDex
+{
+    public enum TxCol
+    {
+        JtxType,
+        JPtrig,
+        JPpow,
+        P1P3ns,
+        P3P4us,
+        Pw,
+        PwP1,
+        P3,
+        Jtype,
+        Jfail,
+        JF1R2,
+        P1negNs,
+        SP1SPACE,
+        ENDPW,
+        P3NM,
+        P3PM,
+        PowerDrop,
+        JAhigh,
+        JAlow,
+        Psc,
+        PC2,
+        JAmargin,
+        P4,
+        JAmid,
+        RI,
+        DF,
+        JFS,
+        JFO,
+        JFA,
+        JFP,
+        PUOs,
+        MA8,
+        JRA,
+        ESlevels,
+    }
+
+    public enum eProdkeyItem
+    {
+        TCAS,
+        PELRIZA,
+        UAT,
+        MultiSce,
+    }
+
+    public enum eRefreshControls
+    {
+        EndUpdate,
+        HighlightActualRow,
+        HighlightSuccessfulRow,
+        SetProgressBarMaximum,
+        UpdateProgressBarValue,
+        SetFirmwareColumnValue,
+        SetProgrammingResultColumnValue,
+        SetActualRow,
+        SetActualSelection,
+        StartTxDSP,
+        StartTxDSPTransitional,
+        StartRxDSP,
+        StartIORx,
+        StartIOTx,
+        StartIOChamber,
+        StartRxM1FPGA,
+        StartRxM2FPGA,
+        StartTxM1FPGA,
+        StartTxM2FPGA,
+        StartTxM3FPGA,
+        StartAntSimFPGA,
+        GetMessageAckAndErrorToFillUI,
+        SetProgressBarCurrentValue,
+        EndTxDSP,
+        EndRxDSP,
+        EndIORx,
+        EndIOTx,
+        EndIOChamber,
+        EndRxM1FPGA,
+        EndRxM2FPGA,
+        EndTxM1FPGA,
+        EndTxM2FPGA,
+        EndTxM3FPGA,
+        EndAntSimFPGA,
+        EndTxDSPTransitional,
+        SetActionName,
+        ConnectTouchScreen,
+    }
+
+    public enum InterrPanelType
+    {
+        Top,
+        IP,
+        Right,
+        Left,
+        Pos3,
+    }
+
+    public enum eFieldDetails
+    {
+        Enabled,
+        Editable,
+        RelativeBoolControl,
+        Format,
+        FieldName,
+        StartBit,
+        NumBits,
+        LSB,
+        InitialValue,
+        Unit,
+        Note,
+        ValueMaxLoc,
+        ValueMinLoc,
+        Precision,
+        CodingID,
+    }
+
+    public enum FromKernelCommandSet
+    {
+        DME_ID_CHANNEL_Set,
+        DME_ID_CHANNEL_Query,
+        DME_ID_ASSIGN_Set,
+        DME_ID_ASSIGN_Query,
+        DME_POWER_CABLE_LOSS_Set,
+        DME_POWER_CABLE_LOSS_Query,
+        DME_P2_POS_Set,
+        DME_P2_POS_Query,
+        DME_PULSE_Set,
+        DME_PULSE_Query,
+        DME_SUPPRESSION_Set,
+        DME_SUPPRESSION_Query,
+        DME_SUPPRESSION_PERCENTAGE_Set,
+        DME_SUPPRESSION_PERCENTAGE_Query,
+        DME_Start,
+        DME_Stop,
+        DME_Reset,
+        DME_Save,
+        DME_Load,
+        DME_PRF_Set,
+        SDX_REPLY,
+        SDX_REPLY_Query,
+        SDX_SQUITTER,
+        SDX_SQUITTER_Query,
+        DME_RANGE_Set,
+        SDX_NORM_Set,
+        SDX_NORM_Query,
+        SDX_RANGE,
+        DME_VELOCITY_Set,
+        SDX_VELOCITY_DIRECTION_Set,
+        DME_VELOCITY_Direction_Query,
+        SDX_VELOCITY_DIRECTION_Query,
+        SDX_ACCELERATION,
+        DME_ACCELERATION_Query,
+        SDX_IDENT_Mode,
+        SDX_IDENT_CODE,
+        SDX_IDENT_DOT,
+        SDX_IDENT_DASH,
+        SDX_IDENT_SPACE,
+        SDX_IDENT_CHARACTER,
+        SDX_IDENT_CHARACTER_Query,
+        SDX_IDENT_CODE_Query,
+        SDX_IDENT_DASH_Query,
+        SDX_IDENT_DOT_Query,
+        SDX_IDENT_Mode_Query,
+        SDX_IDENT_SPACE_Query,
+        SDX_IDENT_RATE,
+        SDX_IDENT_RATE_Query,
+        SDX_IDENT,
+        DME_TOGGLE,
+        DME_TOGGLE_Query,
+        DME_EQ,
+        DME_EQ_LEVEL,
+        SDX_SCAN_AMPLITUDE,
+        SDX_SCAN_FREQUENCY,
+        DME_BARO,
+        DME_BARO_REFERENCE,
+        DME_BARO_CORRECTION,
+        DME_BARO_ALTITUDE,
+        DME_BARO_SCALE,
+        SDX_EQ,
+        SDX_EQ_Query,
+        SDX_ECHO,
+        SDX_ECHO_POWER,
+        SDX_ECHO_POWER_Query,
+        SDX_ECHO_Query,
+        DME_PWR_Set,
+        DME_PWR,
+        DME_WIDTH_Set,
+        DME_PULSE_WIDTH_Query,
+        DME_PATT_Set,
+        DME_PATT_VOR_MARKER_INDEX_Set,
+        DME_PATT_CHANNEL_X_COUNT_Query,
+        DME_PATT_CHANNEL_Y_COUNT_Query,
+        DME_CW_Set,
+        DME_SELFINTERROG_Set,
+        DME_SELFINTERROG_Query,
+        DME_PATT_SYNC_Set,
+        DME_PATT_SYNC_Query,
+    }
+
+    public enum eFirmwareId
+    {
+        FirmWareId_11,
+        FirmWareId_9,
+        FirmWareId_10,
+        FirmWareId_0,
+        FirmWareId_1,
+        FirmWareId_8,
+        FirmWareId_2,
+        FirmWareId_3,
+        FirmWareId_4,
+        FirmWareId_5,
+        FirmWareId_6,
+        FirmWareId_7,
+    }
+
+    public enum eFieldTXDetail
+    {
+        valueVisible,
+        valueEditable,
+        valueRBool,
+        valueFieldFormat,
+        valueFieldName,
+        valueStartBit,
+        valueMaxBits,
+        valueLSB,
+        valueInitialValue,
+        valueUnit,
+        valueGeneralComment,
+        valueQMaxValue,
+        valueQMinValue,
+        valueCodingID,
+        valuePrecision,
+        valueRelativeBool,
+    }
+
+    public enum eAction
+    {
+        CheckCommunicationFailed,
+        GetSelectedSettings,
+        GetSelectedSettingsMode,
+        SavePublicParameters,
+        SavedPublicParameters,
+        GetTcasVersionInformation,
+        ShowInfoMessage,
+        DisplayDisarmedTcas,
+        DisplayTcasInfo,
+        GetScenarioAuditTrail,
+        GetPresetImmediateWX,
+        LogToManualMode,
+        PlayRTCAScenario,
+        PlaySimulaScenario,
+        AckTimeStampRequest,
+        ResultsDetected,
+        TestResultsDisplay,
+        AlarmReceived,
+        SetWXReport,
+        SetWXReportValue,
+        SetAltitudeFilter,
+        SetAltitudeFilterValue,
+        SelectAltitudeReport,
+        ShowFPGatewayParameter,
+        SelectAltitudeFilterValue,
+        FormatWxStatusandType,
+        SelectWXReport,
+        SelectWXReportValue,
+        SetDatalink,
+        SetIntruderData,
+        SimulationTestDataCompilation,
+        SimulationTestSolicited,
+        DisplayAlertMessage,
+        SelectedWIntResume,
+        RemoveSelectedWIntruder,
+        HostReceiveAlarmSVC,
+        RecvCallbackWX,
+        DF16Replies,
+        PingCommunication,
+        ExportError,
+        ZipCompleted,
+        HeadingAndTrackAnglePlot,
+        ShowWarningMessage,
+    }
+
+    public enum eSDXCmdResponseModeS
+    {
+        mrmsFreq,
+        mrmsFreqOffset,
+        mrmsQueryFreq,
+        mrmsRFPower,
+        mrmsRFPowerOffset,
+        mrmsRFPowerControl,
+        mrmsRFPowerBottom,
+        mrmsQueryRFPower,
+        mrmsSetPRF,
+        mrmsQueryPRF,
+        mrmsSetInterrogationMode,
+        mrmsSetScopeInterrOffset,
+        mrmsQueryInterrogationMode,
+        mrmsSetTransmissionMode,
+        mrmsQueryTransmissionMode,
+        mrmsSetPosSLSScopeInterr,
+        mrmsSetPosSLSScopeUAT,
+        mrmsRFSuppressorSwitch,
+        mrmsPosSLSSoppSignalInterr,
+        mrmsPosSLSSuppSignalUAT,
+        mrmsRFSuppressorOffset,
+        mrmsQueryRFSuppressor,
+        mrmsPosSLSSuppSignalUUTRef,
+        mrmsPosSLSScopeUUTRef,
+        mrmsSetPosSLSScopeUUTRef,
+        mrmsQueryRefSetup,
+        mrmsFreqVariation,
+        mrmsQueryFreqVariation,
+        mrmsModOutAmpVar,
+        mrmsQueryModOutAmpVar,
+        mrmsModOutDelayVar,
+        mrmsQueryModOutDelayVar,
+        mrmsModOutDurationVar,
+        mrmsQueryModOutDurationVar,
+        mrmsRFPowerBottomVar,
+        mrmsQueryRFPowerBottomVar,
+    }
+
+    public enum eSVT_VIDEO_BLOCK_DATA
+    {
+        index,
+        type,
+        mantissa,
+        precision,
+        start_bit,
+        start_ssr_bit,
+        stop_ssr_bit,
+        octal,
+        binary,
+        hexa,
+        @decimal,
+        ENG_min,
+        ENG_max,
+        phys_eng_units,
+        text,
+        lsb,
+        number_items,
+        user_number,
+        user_address,
+        user_vob,
+    }
+
+    public enum eDotIP
+    {
+        DotIPNumberQuadrant,
+        DotIPQuadrant1,
+        DotIPQuadrant2,
+        DotIPQuadrant3,
+        DotIPQuadrant4,
+        DotIPQuadrant5,
+        DotIPQuadrant6,
+        DotIPQuadrant7,
+        DotIPQuadrant8,
+    }
+
+    public enum eMode
+    {
+        mode_s,
+        mode_a,
+        mode_c,
+        mode_ac,
+        mode_tcas,
+        ModeA,
+        Mode3A,
+        Mode5,
+        AllModeCall,
+        DualInterr,
+    }
+
+    public enum eColumns
+    {
+        MsgStartTime,
+        MsgStopTime,
+        MsgDesbordar,
+        MsgINI,
+        MsgRL,
+        MsgAQ,
+        MsgComments,
+        MsgID,
+        MsgSeqINumber,
+        MsgParameters,
+        MsgType,
+        MsgTypeDF,
+        MsgTypeCF,
+        MsgTypeUDS,
+    }
+
+    public enum eGridTxColumns
+    {
+        eTextEditable,
+        eValue,
+        etxTextDecimal,
+        eDValue,
+    }
+
+    public enum eCoordinationColumns
+    {
+        StartTime,
+        StopTime,
+        Overwrite,
+        RL,
+        AQ,
+        Description,
+        INI,
+        NInterval,
+        DF,
+        CF,
+        Mask,
+        HTools,
+    }
+
+    public enum WidthTypeSeq
+    {
+        All,
+        P1,
+        P2,
+        P3,
+        P4,
+        P5,
+        P6,
+    }
+
+    public enum TCASDataIndex
+    {
+        OEMSelect,
+        PowerMode,
+    }
+
+    public enum InterrogationPatternScreenCodes
+    {
+        GetAntPwrDevLeft,
+        GetAntTimeDevLeft,
+        GetModeAPulseTableSelectLeft,
+        GetAllWidthsLeft,
+        GetP1WidthLeft,
+        GetP2WidthLeft,
+        GetfP3WidthLeft,
+        GetP4WidthLeft,
+        GetP5WidthLeft,
+        GetP6WidthLeft,
+        GetP1AmplitudeLeft,
+        GetP2AmplitudeLeft,
+        GetP3AmplitudeLeft,
+        GetP4AmplitudeLeft,
+        GetP5AmplitudeLeft,
+        GetP6AmplitudeLeft,
+        GetP2ToP1TimeLeft,
+        GetP3ToP1TimeLeft,
+        GetP4ToP1TimeLeft,
+        GetP5ToP1TimeLeft,
+        GetP5ToP1TimeRight,
+        GetSPRToP1TimeLeft,
+        GetPRFLeft,
+        GetX,
+        GetSyncLeft,
+        GetSLS,
+        ResetCounts,
+        GetInterrP1Position,
+        GetInterrP1P2OnOff,
+        GetInterrStateP2,
+        GetInterrP1P2Time,
+        GetInterrP1Width,
+        GetInterrP2Width,
+        GetInterrP1P2Ampl,
+    }
+
+    public enum ExtendedDoubleInterrogationScreenCodes
+    {
+        GetBurstModeEnable,
+        GetBurstCount,
+        GetGap,
+        GetITNInt,
+        GetRightPowerMode,
+        GetPRFRight,
+        GetAntPwrDevRight,
+        GetAntTimeDevRight,
+        GetInterrState,
+        GetModeAPulseTableSelectLevel3,
+        GetModeAPulse3,
+        GetInterrType3,
+        GetAllWidthsRight,
+        GetP1WidthRight,
+        GetP2WidthRight,
+        GetP3WidthRight,
+        GetP4WidthRight,
+        GetP5WidthRight,
+        GetP6WidthRight,
+        GetP1AmplitudeRight,
+        GetP2AmplitudeRight,
+        GetP3AmplitudeRight,
+        GetP4AmplitudeRight,
+        GetP5AmplitudeRight,
+        GetP6AmplitudeRight,
+        GetP2ToP1TimeRight,
+        GetP3ToP1TimeRight,
+        GetP4ToP1TimeRight,
+        GetP5ToP1TimeRight,
+        GetP6ToP1TimeRight,
+        GetSPRToP1TimeRight,
+        GetSLSRight,
+        GetEntrySyncRight,
+    }
+
+    public enum eTPGEPKeyIncludes
+    {
+        HWEXEC,
+        ATC1400,
+        S1403DL,
+        TPGTPL,
+        TPGFFC,
+        ATG,
+        TTGDEMO,
+        GNDSTATION,
+        TRUEMLAT,
+        AVIDYNE,
+        MADEINATG,
+        OEMOPTIONS,
+        HONEYWELL,
+        COLLINSPHASE,
+        COLLINSMAGNITUDE,
+        ACSS,
+        GARMIN,
+        HONEYWELLTXD,
+        TPU67,
+        TCAS,
+        XPDR,
+        MULTISCE,
+        UAT,
+        MLAT,
+        DO260TEST,
+        RTCA317,
+        SDX2000,
+        RGS2000,
+        SIM,
+        TGMODE,
+        LIVEDATA,
+        DMEINCLUDE,
+    }
+
+    public enum EnhancedDoubleInterrogationScreenCodes
+    {
+        GetDblP1Freq,
+        GetDblInterlace,
+        GetDblInterlaceRatio,
+        GetModeAPulseTableSelectLeft,
+        GetP1ToP1Spacing,
+        GetPowerMode,
+        GetDblInterrPower,
+        GetP1WidthLeft,
+        GetP2WidthLeft,
+        GetP3WidthLeft,
+        GetP4WidthLeft,
+        GetP5WidthLeft,
+        GetP6WidthLeft,
+        GetP1AmplitudeLeft,
+        GetP2AmplitudeLeft,
+        GetP3AmplitudeLeft,
+        GetP4AmplitudeLeft,
+        GetP5AmplitudeLeft,
+        GetP6AmplitudeLeft,
+        GetP2ToP1TimeLeft,
+        GetP3ToP1TimeLeft,
+        GetP4ToP1TimeLeft,
+        GetP5ToP1TimeLeft,
+        GetP6ToP1TimeLeft,
+        GetSPRToP1TimeLeft,
+        GetModeAPulseTableSelectRight,
+        GetPRFLeft,
+        GetXLeft,
+        GetSyncLeft,
+        GetSLSLeft,
+        GetEntrySync,
+    }
+
+    public enum MTimeMsgTypes
+    {
+        Doublets,
+        ModeA,
+        ModeC,
+        ModeS,
+        ADSB,
+    }
+
+    public enum eTasks
+    {
+        PowerMode,
+        OEM,
+        Compile,
+        InitializeProcessor,
+    }
+
+    public enum eSDXDBLState
+    {
+        STABLE_TYPE,
+        PRF,
+        PULSE_SYNC,
+        PULSE_WIDTH,
+        PStable,
+        P1_WIDTH,
+        P2_WIDTH,
+        P3_WIDTH,
+        P1_AMP,
+        P2_AMP,
+        P3_AMP,
+        P4_AMP,
+        P6_AMP,
+        P5_AMP,
+        P2_SPACING,
+        P1_Width,
+        P3_Width,
+        P6_WIDTH,
+        P7_WIDTH,
+        P3_SPACING,
+        P4_SPACING,
+        P6_SPACING,
+        P7_SPACING,
+        P5_SPACING,
+        SLS_SPACING,
+        ENTRY_SYNC,
+        Power,
+        Frequency,
+    }
+
+    public enum BPRColumnIndex
+    {
+        eATBPRColWaypoint,
+        eATBPRColBPRNumber,
+        eATBPRColParameterName,
+        eATBPRColParity,
+        eATBPRColSSM,
+        eATBPRColUnit,
+        eATBPRColParameterConversion,
+        eATBPRColParameterPrecision,
+        eATBPRColParameterPadding,
+        eATBPRColParameterValue,
+        eATBPRColConversionDataType,
+    }
+
+    public enum eTrueMLatIntruderDataSetColumns
+    {
+        IType,
+        Enable,
+        PowerRF,
+        ModeAABCodeA,
+        ModeAABCodeB,
+        ModeAABCodeC,
+        ModeAABCodeD,
+        SPI,
+        Range1090,
+        Range1030,
+        ReplyRange1030Description,
+        ReplyRangeOffsetDescription,
+        ReplyFineAzimuthDescription,
+        ReplyFineAzimuthQuadrantDescription,
+        Track_Heading,
+        TrackWant_Heading,
+        StaticRange,
+        StaticAzimuthComponent,
+        StaticAltitude,
+        FollowMe,
+        Options,
+        AltitudeWant_PPM,
+        RangeWant_PPM,
+        SpecialAltitudeReply,
+        Latitude,
+        Longitude,
+    }
+
+    public enum eJV
+    {
+        eJV_Un_Longitude,
+        eJV_Track,
+        eJV_Speed,
+        eJV_Trk_HeadingT,
+        eJV_De_CommandedHeading,
+        eJV_EnClbSpeedIndicator,
+        eJV_SensitivityLevel,
+        eJV_ARV,
+        eJV_BMTrafficAlert,
+        eJV_De_TrafficSelectionIndicator,
+        eJV_Acc_SS,
+        eJV_TC,
+    }
+
+    public enum eHiddenTxFieldsMatrix
+    {
+        valueDefault,
+        valueQMaxValue,
+        valueQMinValue,
+    }
+
+    public enum eScenarioDataRandom
+    {
+        IAMConversation,
+        Maneuver,
+        Altitude,
+        Phase_Tets_12,
+        Track_Tets_13,
+        Track_Tet_3,
+        Phase_Tet_3,
+        Track_Tet_4,
+        Phase_Tets_34,
+        Phase_Tet_1,
+        Velocity,
+        Vertical_Speed,
+        Mode,
+        Range,
+        Power_Squitter,
+        TCAS_DORevision,
+        IAM_CONV_ULRate,
+        TCAS_Message_Synchronizer,
+        Velocity_UAT,
+        Altitude_UAT,
+    }
+
+    public enum eScenarioCommandSuffixFromTouchScreenUI
+    {
+        Mode,
+        Enable,
+        CallSign,
+        Flag,
+        Range,
+        BeaconCode,
+        PI,
+        Velocity,
+        Altitude,
+        Elevation,
+        N_DeltaAlt,
+        Bearing,
+        VSpeed,
+        Heading,
+        Track,
+        Climb,
+        Turn,
+        AntennaFlag,
+        Azimuth,
+    }
+
+    public enum eITracksCol
+    {
+        slotid,
+        bitmode,
+        mode_S,
+        PelrizaUATPayload_I136,
+        UATAGState,
+        X,
+        Y,
+        H,
+        AboveSurface,
+        IFULLGroup19Type,
+    }
+
+    public enum eDInfo
+    {
+        Range,
+        Latitude,
+        Longitude,
+        OverrideRangeCal,
+        Message2,
+        Reply2,
+        Reply3,
+        WS1Reply,
+        Reply6,
+        WS2Reply,
+        Squitter1,
+        TxID,
+        Reply,
+        Squitter,
+        VelocityType,
+    }
+
+    public enum eTxMode
+    {
+        tmSTANDBY,
+        tmLTMODEMOAPS,
+        tmHTMODEMOAPS,
+        tmLTMODEXPDR,
+        tmHTMODEXPDR,
+        tmLTMODETCAS,
+        tmBEACONMODE,
+        tmHTMODETCAS,
+        tmLTMODEATE,
+    }
+
+    public enum eSpecialTest
+    {
+        MRTFM,
+        WeakDTMROP,
+        MidDTMROP,
+        StrongDTMROP,
+        ValidNoA,
+        MRTDM,
+    }
+
+    public enum eProcessor
+    {
+        MainRx,
+        MRTCR,
+        UAT,
+        TCAS,
+        XPDR,
+    }
+
+    public enum SpacingTypeSeq
+    {
+        P2P1,
+        P3P1,
+        P4P1,
+        P5P1,
+        P6P1,
+        SPRP1,
+    }
+
+    public enum TransponderTestScreenCodes
+    {
+        GetModeAReply,
+        GetReplyDelay,
+        GetInterrType,
+        GetAltitudeReply,
+        GetModeACodeReply,
+        GetJitter,
+        GetInterrNum,
+        GetCableTop,
+        GetCableBottom,
+        GetFrequency,
+        GetPower,
+        GetOnOff,
+        GetSuppressionOutInput,
+        GetSuppressionPercent,
+        GetTestMode,
+        GetScopeTriggerSource,
+        GetTriggerOffset,
+    }
+
+    public enum eSTImpulse
+    {
+        P1A,
+        P1B,
+        P2A,
+        P2B,
+    }
+
+    public enum eDSPTrans
+    {
+        DspNoResponse,
+        DspResponseChecksumError,
+        DspResponseSuccess,
+        DspResponseSuccessReboot,
+        DspResponseMessageUnknown,
+        DspResponseIgnoredMessage,
+        DspResponseSameFirmwareVersion,
+        DspResponseIncompleteData,
+        DspResponseValueOutOfRange,
+        DspResponseInexistingDevice,
+        DspResponseCommandFailed,
+    }
+
+    public enum eXpdrData
+    {
+        TitleStrings,
+    }
+
+    public enum eTypeSquitters
+    {
+        EmergencyStatus,
+        LevelStatus,
+        RAStatus,
+        AirGround,
+        Surface,
+    }
+
+    public enum eFactorySetsAcceptedByEProcessor
+    {
+        AllowedEProcessorXPDRMode,
+        AllowedEProcessorXPDRUATMode,
+        AllowedEProcessorXPDR01Mode,
+        AllowedEProcessorMLatMode,
+        AllowedEProcessorBothMode,
+        AllowedEProcessorBothModeVer2,
+        AllowedEProcessorUATMode,
+        AllowedEProcessorDMEMode,
+    }
+
+    public enum eCoordinationMaskColumns
+    {
+        ID,
+        Name,
+        ByteArray,
+        Mtype,
+        Mformat,
+    }
+
+    public enum eCurrentDataSet
+    {
+        ADSBIntruder,
+        fraADSBiTarget,
+    }
+
+    public enum PosWaypointColumnIndex
+    {
+        eATPosWaypointColFlag,
+        eATPosWaypointColRelative2Waypoint,
+        eATPosWaypointColRelative1Waypoint,
+        eATPosWaypointColArrivalTime,
+        eATPosWaypointColWaypoint,
+        eATPosWaypointColSpeed,
+        eATPosWaypointColRelAlt,
+    }
+
+    public enum ChartSchemaIndex
+    {
+        eSchemaPosWaypointAircraft,
+        eSchemaBPRAircraft,
+        eSchemaPosWaypointShip,
+        eSchemaBPRShip,
+    }
+
+    public enum eXPDRDBLInterrDgdRowIndex
+    {
+        rowIntIvaChnGndxA,
+        rowIntIvaChnGndxB,
+    }
+
+    public enum eWInfo
+    {
+        Range,
+        Latitude,
+        Longitude,
+        OverrideRangeCal,
+        Message2,
+        Reply2,
+        WS1Reply,
+        WS2Reply,
+        Squitter1,
+        TxID,
+        Reply,
+        Squitter,
+        VelocityType,
+    }
+
+    public enum eOwnAircraftPositionSource
+    {
+        AIRSPEED,
+        INTERNAL,
+        EXTERNAL429,
+    }
+
+    public enum eCoordinationTablesIndex
+    {
+        CoordinationID,
+        Coordination,
+    }
+
+    public enum ePelrizaChannel
+    {
+        UATChannelADSB,
+        UATChannelTISB,
+    }
+
+    public enum eModeSType
+    {
+        Mode_S_UF24_BIN_UDS,
+        Mode_S_DF16_BIN_ES,
+        Mode_S_DF17_BIN_ES1090,
+    }
+
+    public enum eAppConfigurationParameter
+    {
+        RemovingS,
+        ResetS,
+        LoadingS,
+        SavingS,
+        Mask,
+    }
+
+    public enum eATCRBSInterrType
+    {
+        atcVERT,
+        atcAIMS,
+        atcTEST,
+    }
+
+    public enum ModeAssignment
+    {
+        UF0,
+        UF16,
+        UF0_UF16,
+        UF4,
+        UF4_UF16,
+        UF4_UF20,
+        UF11,
+        UF255_UF254,
+        UF255_UF254_3BitRandom,
+        UF255P1,
+        UF255P1P2,
+        UF5,
+    }
+
+    public enum eSheetRecords
+    {
+        Interrogators,
+        GeneralsParameters,
+        DoubleInterr,
+        ADSBAircraft,
+    }
+
+    public enum eScenarioTables
+    {
+        DynamicIntruder,
+        StaticIntruder,
+        SVT,
+        SVT_VIDEO_BLOCK_DATA,
+    }
+
+    public enum eInterrogationFunction
+    {
+        InterrogationFunction_ALLCALL,
+        InterrogationFunction_ATCRBS,
+        InterrogationFunction_MixedATCRBS,
+        InterrogationFunction_MixedMODES,
+        InterrogationFunction_MODES4096,
+        InterrogationFunction_MODES,
+        InterrogationFunction_ModeS,
+        InterrogationFunction_MODESA,
+    }
+
+    public enum eDetailioncoordinatonColumnsIndex
+    {
+        Overwite,
+        INI,
+        StartTime,
+        StopTime,
+        RL,
+        AQ,
+        MaxTime,
+        InitialStartTime,
+    }
+
+    public enum BlockInterrogationScreenCodes
+    {
+        GetBlockHit,
+        GetBlockMiss,
+        GetBlockInterrOperationType,
+        GetFrame,
+        GetBlockInterrNumTransmissions,
+        GetBlockInterrPhase,
+        GetBlockInterrPower,
+        GetBlkInterrTime,
+        GetBlkInterrType,
+        GetBlockModeSTableData,
+        GetBlockNumMessages,
+    }
+
+    public enum eSyncTransponder
+    {
+        stSQUITTER,
+        stInterrogationREPLY,
+        stIdentREPLY,
+        stEchoIdentREPLY,
+        stEchoREPLY,
+    }
+
+    public enum eObjectIndexNetworkSys
+    {
+        Principal,
+        Save,
+        IPLabel,
+    }
+
+    public enum eMessageType
+    {
+        CLEAR,
+        ModeS,
+        Mode1,
+        ELMS_UF4,
+        FruitPower,
+        FruitPowerAdsb,
+        ScopeAir,
+        TCAS,
+        ATCRBS,
+    }
+
+    public enum eInterval
+    {
+        InitialPosition,
+        IncFinalPosition,
+        Toggle,
+        Power,
+        RandomJitterVal,
+    }
+
+    public enum eITableIndex
+    {
+        Dynamic,
+        Waypoint,
+    }
+
+    public enum eDownlinkFormat
+    {
+        DF24,
+        DF0,
+        DF4,
+        DF5,
+        DF11,
+        DF16,
+        DF17,
+        DF20,
+        DF21,
+    }
+
+    public enum eACTSource
+    {
+        UI,
+    }
+
+    public enum TransponderEvents
+    {
+        ReplyDelay,
+        ReplyJitter,
+        LastRcvdReplyFrame,
+        LastRcvdReplyFrameByUTable,
+        CountByType,
+        LastRcvdReplyFrameDB,
+        LastRcvdReplyFrameITable,
+    }
+
+    public enum TPGEFields
+    {
+        Value,
+    }
+
+    public enum RcvdReplyDataMode
+    {
+        DBInput,
+        UTableInput,
+    }
+
+    public enum eSDXDBLInterrogationType
+    {
+        SIMRateAndIdent,
+    }
+
+    public enum eIntruder_Mode_Scenario
+    {
+        AirImSv,
+        Mode_5,
+        Mode_5_Level1,
+    }
+
+    public enum eInterrogationType
+    {
+        UF04,
+        UF05,
+        DualInterrogation,
+    }
+
+    public enum eITSFunction
+    {
+        ModeSCapability,
+        AircraftIDReport,
+        DFTest,
+        AircraftIDTest,
+        SSMenuTest,
+        ModesReply,
+        CommBReply,
+        DifferentialTest,
+    }
+
+    public enum eCommSource
+    {
+        TARAPanel,
+    }
+
+    public enum XpdrInterferenceCommand
+    {
+        InterferenceOnOff,
+        InterferencePRF,
+        InterferencePosition,
+        InterferenceP2Onoff,
+        InterferenceP2P1Spacing,
+        InterferenceP1Width,
+        InterferenceP2Width,
+        InterferenceLevel,
+    }
+
+    public enum XPDRTxPath
+    {
+        Path1,
+        Path2,
+        Both,
+    }
+
+    public enum WaitTime
+    {
+        Timeout20sec = 20000,
+        Timeout10sec = 10000,
+        Timeout2s = 2000,
+        Timeout500ms = 500,
+    }
+
+    public enum eTypeRoll
+    {
+        WORD4,
+        WORD5,
+        ROLL,
+        ROLL2,
+        WORD0,
+        ROLLsquitters,
+    }
+
+    public enum eTableIndex
+    {
+        OneShotsADSBVicinity,
+        OneShotsADSBVicinity_ModeS,
+    }
+
+    public enum eOwnAircraftAction
+    {
+        SetPosition,
+        SetAltitude,
+        SetHeading,
+        SetLatitude,
+        SetLongitude,
+        SetMSAddress,
+        GetCurrentState,
+    }
+
+    public enum eMsgFormat
+    {
+        Binary,
+        BinaryAutoTOD,
+        Seconoday,
+        SecondayAuto,
+        TACAN_CERTIFICATE_DATA,
+        CircularGill,
+        CircularGillAutoTOD,
+    }
+
+    public enum eMessageFormats
+    {
+        ModeSShortReply,
+        ModeSLongReply,
+        ModeSAllCallReply,
+        ModeCReply,
+    }
+
+    public enum eListIDs
+    {
+        HorizontalVelocity,
+        eLatLongPair,
+        ThreatCommandandOperation,
+        eLatLongMMM,
+        AltitudeQNH,
+    }
+
+    public enum eISummaryIndex
+    {
+        TotalTargetsValue,
+        TargetsValue,
+        FixedValue,
+        RotorValue,
+        FixedAndRotorValue,
+    }
+
+    public enum DO260TEST_SUBID
+    {
+        GENADATA,
+        GENBDATA,
+        GENCDATA,
+        GENDDATA,
+        GENEDATA,
+        GENFDATA,
+        TESTFEATURES,
+    }
+
+    public enum eXPDRDeviceMode
+    {
+        EnumeratedTest,
+        SquittingTest,
+        ContinuousTest,
+        BurstTest,
+    }
+
+    public enum eTablesIndex
+    {
+        IntruderDown,
+        IntruderInter,
+    }
+
+    public enum eSource
+    {
+        NoSource,
+    }
+
+    public enum eScenarioRange
+    {
+        Own,
+        Intruders,
+    }
+
+    public enum eReCompilePendingTasks
+    {
+        scenario_message,
+    }
+
+    public enum eKernelParam
+    {
+        Undefined,
+    }
+
+    public enum eINTRUD
+    {
+        MLAT,
+        FIXEDCONTROLLED,
+        MOVING,
+    }
+
+    public enum eIModes
+    {
+        DualInterr1,
+        DualInterr2,
+    }
+
+    public enum eFieldIDs
+    {
+        Altitude,
+        GSAirborne,
+        Sensitivity_level,
+        Heading_Range,
+    }
+
+    public enum eDMEModeTransponder
+    {
+        tmX,
+        tmY,
+        tmCustom,
+        tmCustomY,
+        tmCustomXY,
+        tmCustomYX,
+    }
+
+    public enum eControlType
+    {
+        DBUpdate,
+        OperationWithMessage,
+        ErrorMessage,
+        Reboot,
+    }
+
+    public enum eCodingFormat
+    {
+        unsigned_feet,
+        alphanumeric,
+        hex_ascii,
+        binary,
+        normal_text,
+        bcd,
+    }
+
+    public enum eADDRESSTYPES
+    {
+        DUAL_ADDRESS,
+        NO_ADDRESS,
+        TCAS_TYPE,
+        ADSB_TYPE,
+    }
+
+    public enum TCASFieldReference
+    {
+        TCASOEM,
+        OEMfromUIScreen,
+        PowerMode,
+        FactorySetup,
+        XPDRSetup,
+    }
+
+    public enum FruitType
+    {
+        ARINC_429_ADIRS_1,
+        ARINC_429_ADIRS_2,
+        ARINC_429_ADIRS_3,
+        DB,
+    }
+
+    public enum eVirtualBlockAzimuth
+    {
+        Forward,
+        Right,
+        After,
+        Left,
+        Any_Quadrant,
+    }
+
+    public enum ePOS_DINT
+    {
+        POS_DINT_LATITUDE,
+        POS_DINT_LONGITUD,
+        POS_DINT_INTERVAL_COUNT,
+        POS_DINT_SQUITTER_POWER,
+        POS_DINT_CLIMB_RATE,
+    }
+
+    public enum eMenu
+    {
+        mnuTPx_Transponder,
+        mnuTPx_TransponderSettings,
+        mnuDME_Main,
+        mnuDME_InstrumentSettings,
+    }
+
+    public enum eM429SettingParameterIndex
+    {
+        AltPosition,
+        LatPosition,
+        LongPosition,
+        HdgPosition,
+        UTCPosition,
+    }
+
+    public enum eDSUpdateProperties
+    {
+        eDSInitialLatEvent,
+        eDSFinalLatEvent,
+        eDSIntervalSendEvent,
+        eDSIntervalUpdRateEvent,
+        eDSMaxIntervalsEffRate,
+        eDSIntervalEndEvent,
+    }
+
+    public enum TestType
+    {
+        MaxPower,
+        PulseSpacingA1_03dB3,
+        MinimumOperatingPowerA1A2_03dB3,
+        Sensitivity3or4dB3,
+        FalseReplyDward,
+    }
+
+    public enum MainScreenEvent
+    {
+        GoStatus,
+        GoRefreshMain,
+        CompilingStatus,
+    }
+
+    public enum IMsgIndex
+    {
+        PowerLevel,
+        APDelay,
+        Interrogation,
+        TxChannel,
+        Message,
+    }
+
+    public enum eVI
+    {
+        eVI_TargetModeTransponderID,
+        eVI_TISBID,
+    }
+
+    public enum eTCASMainDataTable
+    {
+        TCASConfiguration,
+    }
+
+    public enum eSysSettingsEncryption
+    {
+        N_Modulate,
+    }
+
+    public enum eSourceOfCommand
+    {
+        TGP_EXTAPI,
+    }
+
+    public enum eSVT
+    {
+        index,
+        vt_ram_usage,
+    }
+
+    public enum eObjectIndex
+    {
+        Clear,
+        Save,
+    }
+
+    public enum eOEMSelectIndex
+    {
+        OEMGarmin,
+    }
+
+    public enum eMultiMainDataTable
+    {
+        MultiConfiguration,
+    }
+
+    public enum eMLATDataTable
+    {
+        MLATConfiguration,
+    }
+
+    public enum eInformationGridView
+    {
+        Information,
+        Chamber,
+    }
+
+    public enum eIPPort
+    {
+        OEM1,
+    }
+
+    public enum eDirectionHyperlink
+    {
+        Click,
+        InitAPI,
+    }
+
+    public enum eDSPAcknowledgement
+    {
+        NoAcknowledgement,
+        Ok,
+    }
+
+    public enum eCalibrationFactorySettings
+    {
+        Top1090MHz,
+        Top1030MHz,
+        Bottom1090MHz,
+        Bottom1030MHz,
+    }
+
+    public enum eBurstInterrogation
+    {
+        Mode_C,
+        Mode_AC,
+        Both,
+        Mode_S,
+    }
+
+    public enum eAntennaSelection
+    {
+        AllAntennas,
+        BottomOnly,
+    }
+
+    public enum eAC
+    {
+        Code_0A,
+        Code_1A,
+    }
+
+    public enum TCASMainDataIndex
+    {
+        PowerMode,
+    }
+
+    public enum IMsgBlockIndex
+    {
+        PowerLevel,
+        Interrogation,
+        TxChannel,
+        Message,
+    }
+
+    public enum eXPDRRFTestType
+    {
+        xrftDOUBLEINTERR,
+    }
+
+    public enum eXPDRPwrClass
+    {
+        xpcDBL3,
+        xpcDBL2,
+        xpcDBL1,
+    }
+
+    public enum eSquitterTableColumn
+    {
+        Description,
+        TransmitInterval,
+        FormatData,
+    }
+
+    public enum eSimulationMode
+    {
+        SIMULATION_MODE_EXTERNAL,
+        Simulation,
+    }
+
+    public enum eScenarioDataSetColumns
+    {
+        TA,
+        PowerRF,
+    }
+
+    public enum eRadar
+    {
+        TPR7,
+        TPR8,
+    }
+
+    public enum ePostDelayTimes
+    {
+        postBootingTime,
+        commandWillBeExecuted,
+    }
+
+    public enum eMaskField
+    {
+        BAPLength,
+        IDType,
+        IDCodingMask,
+    }
+
+    public enum eIPnDSP
+    {
+        isProcessing,
+        Success,
+    }
+
+    public enum eExternalCmdsMode
+    {
+        MRTCR_ModeX,
+        TCAS,
+        SXPDR,
+    }
+
+    public enum eDoublePowerModeTransponder
+    {
+        dtmSingle,
+        dtmHalf,
+        dtmDouble,
+    }
+
+    public enum IImsgIndex
+    {
+        SimMode,
+    }
+
+    public enum EVMENIAFileStatus
+    {
+        Close,
+    }
+
+    public enum sRange
+    {
+        sr25,
+        sr10,
+    }
+
+    public enum eVTCASErrorIndex
+    {
+        SendError,
+    }
+
+    public enum eTypePositionUpdate
+    {
+        DF17VA,
+        DF18IMP,
+    }
+
+    public enum eTPGESIMModeISummaryRow
+    {
+        eTPGESimModeNumberOfIntruders,
+    }
+
+    public enum eTEMSGDICT
+    {
+        eACTfromTAWSScreen,
+    }
+
+    public enum eSetRestoreAttenuationTablesID
+    {
+        NormalCase,
+    }
+
+    public enum eScreenTable
+    {
+        RSquitters,
+    }
+
+    public enum eScenarioAgenda
+    {
+        TTGSend,
+    }
+
+    public enum ePelriza1030Chls
+    {
+        CH1,
+    }
+
+    public enum ePOS_ODD_Static
+    {
+        POS_ODD_INTERVAL_COUNT,
+        POS_ODD_SQUITTER_POWER,
+    }
+
+    public enum eOEMScenario
+    {
+        Timeless8783,
+    }
+
+    public enum eModeSelection
+    {
+        ModeC,
+    }
+
+    public enum eInterrogationModeTransponder
+    {
+        imTOP,
+        imBOTTOM,
+    }
+
+    public enum eISource
+    {
+        System,
+    }
+
+    public enum eFieldValueLocation
+    {
+        valueDetailMsgName,
+        valueMessageHexCode,
+    }
+
+    public enum eFactorySettingState
+    {
+        FACTORY_SETTING_RF_ONLY_IN_PROGRESS,
+        FACTORY_SETTING_DUAL_IN_PROGRESS,
+    }
+
+    public enum eDSPAcks
+    {
+        None,
+    }
+
+    public enum eDF11_SQx
+    {
+        DF11SQ_INTERVAL_COUNT,
+        DF11SQ_SQUITTER_POWER,
+    }
+
+    public enum eAttributtes
+    {
+        AZ,
+        Speed,
+    }
+
+    public enum eAirborneRole
+    {
+        ALTITUDE_REPORTING,
+        MODE_S_TCAS_ONLY,
+    }
+
+    public enum eAdapter
+    {
+        TTG,
+    }
+
+    public enum eACCondition
+    {
+        InAir,
+        OnGround,
+    }
+
+    public enum UTC_GPS_Time
+    {
+        GPS,
+    }
+
+    public enum TRUE_MULTILAT_SUBID
+    {
+        MLAT_SCENARIO_SETTINGS,
+        MLAT_ETYPE_BLOCKDEF,
+    }
+
+    public enum MLATMainDataIndex
+    {
+        PowerMode,
+    }
+
+    public enum GeneratorType
+    {
+        PELRIZA_1030B,
+    }
+
+    public enum FaultArrayId
+    {
+        DV_SAID,
+        DV_SYNC_CODE,
+    }
+
+    public enum BLOCK_TRANSMISSION_SUBID
+    {
+        BLOCK_TRANSMISSION_DEFINITIONS,
+        BLOCK_TRANSMISSION_START_TX,
+    }
+
+    public enum eXPDRTestMode
+    {
+        XPDRBLOCK,
+    }
+
+    public enum eUATTESTMode
+    {
+        eUATADSBMsg1090ES_Relative,
+    }
+
+    public enum eUATGUplinkIFTypes
+    {
+        eTypeSingleSegment,
+    }
+
+    public enum eTypeMSSquitter
+    {
+        ADSBMessageType18,
+    }
+
+    public enum eTestModeTransponder
+    {
+        tmSingleReply,
+    }
+
+    public enum eTaskTOffLineMsg
+    {
+        OEMFailed,
+    }
+
+    public enum eTableCoordIndex
+    {
+        Coordination,
+    }
+
+    public enum eTPGEATGModeGridIndex
+    {
+        SummaryTable,
+    }
+
+    public enum eSdxMode
+    {
+        MODE_TX2,
+    }
+
+    public enum eScenarioMapType
+    {
+        All,
+    }
+
+    public enum eScenVariableCols
+    {
+        ascen_Compiled,
+    }
+
+    public enum eSDXTable
+    {
+        Squitter_Extended_Squitter,
+    }
+
+    public enum eResult
+    {
+        ERR_NoError,
+    }
+
+    public enum eReleaseNumberMLatFromPhaseOut
+    {
+        Release07,
+    }
+
+    public enum ePositiveLogicObject
+    {
+        IsInterfaceMessageError,
+    }
+
+    public enum eOEMSelect
+    {
+        CSL,
+    }
+
+    public enum eMPSTransmissionMode
+    {
+        CW,
+    }
+
+    public enum eKernelRequest
+    {
+        RequestRcvdSquittersTable,
+    }
+
+    public enum eErrorType
+    {
+        ERROR,
+    }
+
+    public enum eCommandID
+    {
+        RequestVersionNo,
+    }
+
+    public enum TPGEFUNCIDENTIFIER
+    {
+        SrcExportPrimaryTransmitterLogIdentifier,
+    }
+
+    public enum TCASRevcievedEvent
+    {
+        SqittersRcvdChanged,
+    }
+
+    public enum PriorityLevel
+    {
+        Normal,
+    }
+
+    public enum OEMSelect
+    {
+        FAA_REAL_TIME,
+    }
+
+    public enum IImsgBlockIndex
+    {
+        Message,
+    }
+
+    public enum eSIUpdateProperties
+    {
+        eSIIntervalSendEvent = 2,
+        eSIIntervalUpdRateEvent = 3,
+        eSIMaxIntervalsEffRate,
+    }
+}
