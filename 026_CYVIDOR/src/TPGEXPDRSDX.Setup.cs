@@ -1,5 +1,6 @@
 // The SDX screen's setup data set (tables and columns as Enumerations.cs names them), its lists, bindings and layout.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -24,10 +25,10 @@ namespace CYVIDOR
             "Continuous", "NoLimit", "Alternating", "ParityB", "P2", "PulseSync" };
 
         private static readonly string[] SetupIntColumns = { "MaskID", "MaskId", "MessageId", "GroupId", "FPGAIndex", "Number", "Length", "RowIndex",
-            "TopBot", "SendingNumber", "MissingNumber", "NTransmissions", "Quantity", "FSize" };
+            "TopBot", "SendingNumber", "MissingNumber", "NTransmissions", "Quantity", "FSize", "AAOrig", "AAInt" };
 
         private static readonly string[] SetupTextColumns = { "Mode", "InterrogationMode", "TestMode", "DIPMode", "DBLInterrogationMode", "MaskName",
-            "Name", "Frame", "Pattern", "Type", "UF", "RL", "AQ", "BDS", "MSAddress", "AAInt", "AAOrig", "ElementaryEnhanced", "ElemEnhanced", "IIS",
+            "Name", "Frame", "Pattern", "Type", "UF", "RL", "AQ", "BDS", "MSAddress", "ElementaryEnhanced", "ElemEnhanced", "IIS",
             "PulseChar", "TriggerSource", "Antenna", "Quadrant", "PortSource", "TXChannel", "Phase", "RFSwitch", "AC", "Message", "GroupName", "Data",
             "DataExtra" };
 
@@ -97,6 +98,23 @@ namespace CYVIDOR
             numPLP3.DataBindings.Add("Value", display, "PLP3PwrDev");
             numPLP4.DataBindings.Add("Value", display, "PLP4PwrDev");
             numPower.DataBindings.Add("Value", display, "Power");
+
+            // Each setting control's tag names its display column ("control,table,column"), as the front end reads it.
+            foreach (System.Reflection.FieldInfo field in GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+                if (typeof(Control).IsAssignableFrom(field.FieldType) && field.GetValue(this) is Control named && named.Name.Length == 0)
+                    named.Name = field.Name;
+            foreach (KeyValuePair<Control, string> tag in new Dictionary<Control, string> {
+                { cboInterrType, "Mode" }, { cboTestMode, "TestMode" }, { cboTrigger, "TriggerSource" }, { cboPulseChar, "PulseChar" },
+                { cboPMode, "DIPMode" }, { swTopBottom, "Antenna" }, { numWS, "WS" }, { numAA, "AA" }, { triggerLevel, "TriggerLevel" },
+                { cboQuad, "Quadrant" }, { Port, "PortSource" }, { SPR, "SPR" }, { chkStartStop, "StartStop" }, { numPRF, "PRF" },
+                { numSuppresionPerc, "SuppressionPerc" }, { chkScopeTrigger, "ScopeTrigger" }, { numInterrTriggerOffset, "InterrTriggerOffset" },
+                { numCabLoss, "CableLoss" }, { numCabLossBot, "CableLossBot" }, { cmdDefault, "Default" }, { cmdLoad, "Load" },
+                { chkDouble, "DoubleI" }, { chkInterference, "InterfPulse" }, { numIPerBurst, "IPerBurst" }, { chkBurst, "Burst" },
+                { swhBurst, "BurstStart" }, { numPower, "Power" }, { chkSuppressionOut, "Suppression" }, { numBurstSpacing, "BurstSpacing" },
+                { numFreq, "Frequency" }, { numDBLSpacing, "DoubleSpacing" }, { numIRatio, "IRatio" }, { chkInterlace, "Interlaced" },
+                { chkMSBurstSquitter, "BurstSquitter" }, { numBurstNSquitter, "BurstNSquitter" }, { numPLP1, "PLP1PwrDev" },
+                { numPLP2, "PLP2PwrDev" }, { numPLP3, "PLP3PwrDev" }, { numPLP4, "PLP4PwrDev" } })
+                tag.Key.Tag = tag.Key.Name + ",0," + tag.Value;
 
             // The grids' columns as Enumerations.cs names them.
             foreach (var grid in new[] { Tuple.Create(dgdTransmitter, typeof(eXPDRSDXDBLInterrGridCols)), Tuple.Create(dgdInterrTable, typeof(eXPDRSDXInterrTableDataGrid)),
