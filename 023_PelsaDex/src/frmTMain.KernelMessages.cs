@@ -107,6 +107,12 @@ namespace PelsaDex
             kernelMessages[KernelMessageCode((byte)id, subid)] = new KernelMessage { Criteria = criteria, Run = run };
         }
 
+        /// <summary>A handler that does not release the command queue itself: the queue goes on once it has run.</summary>
+        private Action<byte, byte[]> Released(Action<byte[]> run)
+        {
+            return (s, d) => { run(d); doScenarioMember.Set(); };
+        }
+
         private void Sce(eScenarioMessageSubID subid, Action<byte[]> run)
         {
             K(eMessageID.Scenario, (byte)subid, AnyScenario, (s, d) => run(d));
@@ -124,6 +130,7 @@ namespace PelsaDex
             K(eMessageID.InstrumentSettings, 0x01, Always, (s, d) => System_GPIBPAD(d[0]));
             K(eMessageID.InstrumentSettings, 0x0B, Always, (s, d) => { TTG7000IPHostEntries = Encoding.ASCII.GetString(d); doScenarioMember.Set(); });
             K(eMessageID.SystemStatus, 0x11, Always, (s, d) => System_ReportKernelLogFail(d));
+            K(eMessageID.SystemSettings, 0x0A, Always, Released(UpdateMyVersions));
             K(eMessageID.SystemSettings, 34, Always, (s, d) => System_SetRGSEmulatorVersion(d));
             K(eMessageID.SystemSettings, 37, Always, (s, d) => System_SetMSAddressFormat(d));
             K(eMessageID.SystemSettings, 18, Always, (s, d) => TCASSystemSettings_Set429Configuration(s, d));
@@ -192,6 +199,11 @@ namespace PelsaDex
             K(eMessageID.Scenario, 0x5D, AnyScenario, (s, d) => Scenario_IMessagesQuantity(BigEndianShort(d)));
             K(eMessageID.Scenario, (byte)eScenarioMessageSubID.I1030NIntervals, AnyScenario, (s, d) => Scenario_1030BNIntervals(BigEndianShort(d)));
             K(eMessageID.Scenario, (byte)eScenarioMessageSubID.I1030BRepetitionRate, AnyScenario, (s, d) => Scenario_1030BRepetitionRate(BitConverter.ToSingle(d, 0)));
+            K(eMessageID.Scenario, (byte)eScenarioMessageSubID.StaticModeCMessage, AnyScenario, Released(Scenario_UpdateModeCStaticIntruder));
+            K(eMessageID.Scenario, (byte)eScenarioMessageSubID.StaticModeSMessage, AnyScenario, Released(Scenario_UpdateModeSStaticIntruder));
+            K(eMessageID.Scenario, (byte)eScenarioMessageSubID.DynamicModeCMessage, AnyScenario, Released(Scenario_UpdateModeCDynamicIntruder));
+            K(eMessageID.Scenario, (byte)eScenarioMessageSubID.DynamicModeSMessage, AnyScenario, Released(Scenario_UpdateModeSDynamicIntruder));
+            K(eMessageID.Scenario, 0x27, AnyScenario, Released(Scenario_UpdateModeSDynamicIntruderCoordReply));
             Sce(eScenarioMessageSubID.I1030FieldsUpdate, Scenario_1030BUpdateFields);
             Sce((eScenarioMessageSubID)0x5E, Scenario_SIMessageUpdateFields);
             Sce((eScenarioMessageSubID)0xA8, Scenario_VDBOneShotNTimes);
