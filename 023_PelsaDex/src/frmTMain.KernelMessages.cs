@@ -122,6 +122,9 @@ namespace PelsaDex
         {
             kernelMessages = new Dictionary<short, KernelMessage>();
             // System status, instruments, ATE lines and receiver: the unit's own, always taken.
+            // The DSP's acknowledgement of a command, its ID and sub-ID in the packet.
+            foreach (eAcknowledgeMessageSubID ack in Enum.GetValues(typeof(eAcknowledgeMessageSubID)))
+                K(eMessageID.Acknowledge, (byte)ack, Always, (s, d) => { Interface_ReviewACKFromDSP((byte)ack, d); doScenarioMember.Set(); });
             K(eMessageID.SystemStatus, 0x03, Always, (s, d) => TTG_ProductKey(d));
             K(eMessageID.SystemStatus, 0x04, Always, (s, d) => { TTG7000KernelPathName = Encoding.ASCII.GetString(d); doScenarioMember.Set(); });
             K(eMessageID.SystemStatus, 0x05, Always, (s, d) => { TPGE7000KernelVersion = Encoding.ASCII.GetString(d); doScenarioMember.Set(); });
