@@ -262,6 +262,7 @@ namespace PelsaDex
             this.lblZALLENIXWeb.Top = 120;
             this.picSafeRemove.Visible = false;
             this.picERROR.Visible = false;
+            this.picERROR.Tag = "";
             this.ClientSize = new System.Drawing.Size(1024, 768);
             this.Controls.Add(this.splitTMain);
             this.KeyPreview = true;
