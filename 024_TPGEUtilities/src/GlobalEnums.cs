@@ -284,7 +284,10 @@ namespace TPGEUtilities
 		AlfaNumeric,
 		IPAddress,
 		// the transmitter screen sets its word format as twohex or fouroctal and reads hex as Hex
-		Hex = Hexadecimal, twohex = Hexadecimal, fouroctal = Octal
+		Hex = Hexadecimal, twohex = Hexadecimal, fouroctal = Octal,
+		// the front end's spellings
+		BINARY = Binary, HEXADECIMAL = Hexadecimal, DECIMAL = Decimal, OCTAL = Octal, Alfanumeric = AlfaNumeric, ALFANUMERIC = AlfaNumeric,
+		IPADDRESS = IPAddress
 	}
 
 	/// <summary>
@@ -748,7 +751,9 @@ namespace TPGEUtilities
 	public enum eMSAddressFormat
 	{
 		Hexadecimal,
-		Octal
+		Octal,
+		// the front end's short names
+		HEX = Hexadecimal, OCT = Octal
 	}
 
 	public enum eMSPreamble
