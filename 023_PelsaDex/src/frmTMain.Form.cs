@@ -50,6 +50,8 @@ namespace PelsaDex
         private System.Windows.Forms.PictureBox picSafeRemove;
         private System.Windows.Forms.Timer tmrCheckFanControllerModule;
         private System.Windows.Forms.Timer tmrReadUnitTemperature;
+        private System.Windows.Forms.Label lblStandBy;
+        private System.Windows.Forms.ProgressBar pbarStandBy;
 
         private System.IO.StreamWriter sw_mylogfails;
         public TMessage[] bufferMsgs = new TMessage[16384];
@@ -70,6 +72,9 @@ namespace PelsaDex
             InitializeComponent();
             OpenMyAppiLogFails();
             KernelConversationHandle = new TSClientClass(this);
+            collectionCommandsToDSP = new System.Collections.ArrayList();
+            collectioncmdHexAcknowledgement = new System.Collections.ArrayList();
+            collectionDSPIDAcknowledgement = new System.Collections.ArrayList();
             ReadAppConfig();
             myTTG7000Dictionary = new SoltaVel.TDictionary();
             InitializeDictionaries();
@@ -224,6 +229,9 @@ namespace PelsaDex
             this.picHelp = new System.Windows.Forms.PictureBox();
             this.picOSK = new System.Windows.Forms.PictureBox();
             this.picSafeRemove = new System.Windows.Forms.PictureBox();
+            this.cmdRMT = new System.Windows.Forms.Button();
+            this.lblStandBy = new System.Windows.Forms.Label();
+            this.pbarStandBy = new System.Windows.Forms.ProgressBar();
             this.tmrCheckFanControllerModule = new System.Windows.Forms.Timer(this.components);
             this.tmrReadUnitTemperature = new System.Windows.Forms.Timer(this.components);
             this.tmrCheckFanControllerModule.Tick += new System.EventHandler(this.tmrCheckFanControllerModule_Tick);
@@ -245,7 +253,7 @@ namespace PelsaDex
             this.panelStatusBar.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panelStatusBar.Height = 48;
             this.panelStatusBar.Controls.AddRange(new System.Windows.Forms.Control[] { this.txtMenuName, this.pbarConnection, this.cmdCancelConnection, this.cmdContinue,
-                this.cmdUp, this.cmdDown, this.cmdReturn, this.cmdTPGTPL, this.cmdTouch, this.picERROR, this.picExplorer, this.picHelp, this.picOSK, this.picSafeRemove });
+                this.cmdUp, this.cmdDown, this.cmdReturn, this.cmdTPGTPL, this.cmdTouch, this.picERROR, this.picExplorer, this.picHelp, this.picOSK, this.picSafeRemove, this.cmdRMT, this.lblStandBy, this.pbarStandBy });
             this.panelMenu.Controls.Add(this.picIconCompany);
             this.panelMenu.Controls.Add(this.lblZALLENIXWeb);
             this.txtMenuName.ReadOnly = true;
@@ -261,6 +269,12 @@ namespace PelsaDex
             this.cmdContinue.Click += (s, e) => this.EndOfWakeUpAgenda();
             this.lblZALLENIXWeb.Top = 120;
             this.picSafeRemove.Visible = false;
+            this.lblStandBy.Left = 680;
+            this.lblStandBy.AutoSize = true;
+            this.lblStandBy.Visible = false;
+            this.pbarStandBy.Left = 820;
+            this.pbarStandBy.Style = System.Windows.Forms.ProgressBarStyle.Marquee;
+            this.pbarStandBy.Visible = false;
             this.picERROR.Visible = false;
             this.picERROR.Tag = "";
             this.ClientSize = new System.Drawing.Size(1024, 768);
