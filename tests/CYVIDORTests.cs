@@ -208,5 +208,53 @@ namespace Tests
                 Assert.Equal("POWER= -", sdx.GetMeasPowerInfo(0));
             }
         }
+
+        // An interrogation table row as the front end fills it from the SDX screen's table 17.
+        static string[] ITableRow(string number, string name, string power)
+        {
+            string[] row = new string[Enum.GetNames(typeof(eXPDRSDXITableDataGrid)).Length];
+            row[0] = number; row[1] = "ATCRBS Interrogation"; row[2] = name; row[3] = "";
+            row[4] = "000000"; row[5] = "000000"; row[6] = "True"; row[7] = "False"; row[8] = power; row[9] = "150";
+            row[24] = "Dev"; row[25] = "OFF"; row[26] = "OFF"; row[27] = "OFF"; row[28] = "-3";
+            return row;
+        }
+
+        [Fact]
+        public void InterrogationTable_RowBecomesItsSchema_AddCopiesIt_AndSyncNeedsTwoRows()
+        {
+            using (Form form = new Form())
+            {
+                TPGEXPDRSDXITable table = new TPGEXPDRSDXITable { Dock = DockStyle.Fill };
+                form.Controls.Add(table);
+                form.Show();
+                table.dataSetITable.Tables[0].Rows[0]["Frequency"] = 1030.5;
+                table.dgdTransmitter.Rows.Add(ITableRow("1", "Mode C", "-35"));
+                table.dgdTransmitter.CurrentCell = table.dgdTransmitter[0, 0];
+                table.SetOneRowTable();
+                Assert.True(table.numPower.Enabled);
+                Assert.False(table.chkSync.Enabled);
+
+                TalsaVex.ISchema schema = table.GetSingleInterrSchema(0);
+                Assert.Equal(1, schema.Mode);               // Mode C
+                Assert.Equal(150, schema.PRF);
+                Assert.Equal(-35, schema.Power);
+                Assert.Equal(1030.5, schema.Frequency);
+                Assert.Equal("Dev", schema.PLP1Level);
+                Assert.Equal(-3, schema.PLP1PwrDev);
+                Assert.True(schema.Enable);
+
+                table.AddFrameMessage();
+                Assert.Equal(2, table.dgdTransmitter.Rows.Count);
+                Assert.Equal(1, table.dgdTransmitter.CurrentRow.Index);
+                Assert.Equal("2", table.dgdTransmitter[0, 1].Value);
+                Assert.Equal("Mode C", table.dgdTransmitter[2, 1].Value);
+                table.SetOneRowTable();
+                Assert.True(table.chkSync.Enabled);
+
+                // A name that is no interrogation type gives the schema no mode.
+                table.dgdTransmitter[2, 1].Value = "Unknown";
+                Assert.Equal(0xFF, table.GetSingleInterrSchema(1).Mode);
+            }
+        }
     }
 }

@@ -65,12 +65,14 @@ namespace TPGEUtilities
         }
 
         /// <summary>
-        /// Interrogation type of an interrogation table row from its Mode and Name columns: the index of its Mode in
-        /// SDXInterrogationTypeName (0 Mode A, 1 Mode C, 6 Mode S), 0xFF when it is not one; the Name is the row's own label.
+        /// Interrogation type of an interrogation table row from its Mode and Name columns: the index in
+        /// SDXInterrogationTypeName (0 Mode A, 1 Mode C, 6 Mode S) of its Mode, or of its Name where the Mode holds the
+        /// message mode; 0xFF when neither is one.
         /// </summary>
         public byte GetXPDRInterrogationType(string mode, string name)
         {
-            return GetInterrogationType(mode);
+            byte type = GetInterrogationType(mode);
+            return type != 0xFF ? type : GetInterrogationType(name);
         }
 
         /// <summary>

@@ -30,36 +30,45 @@ namespace CYVIDOR
         private static readonly string[] SetupTextColumns = { "Mode", "InterrogationMode", "TestMode", "DIPMode", "DBLInterrogationMode", "MaskName",
             "Name", "Frame", "Pattern", "Type", "UF", "RL", "AQ", "BDS", "MSAddress", "ElementaryEnhanced", "ElemEnhanced", "IIS",
             "PulseChar", "TriggerSource", "Antenna", "Quadrant", "PortSource", "TXChannel", "Phase", "RFSwitch", "AC", "Message", "GroupName", "Data",
-            "DataExtra" };
+            "DataExtra", "PMode", "Remove", "Add" };
 
         /// <summary>
-        /// The setup tables, one row each; the Enable and Visible tables hold flags, pulse levels start OFF,
-        /// the PRF of the double-interrogation and interrogation tables is an Int16.
+        /// The setup tables, one row each.
         /// </summary>
         private void CreateSetupDataSet()
         {
             for (int t = 0; t < SetupTableColumns.Length; t++)
-            {
-                DataTable table = dataSetSDX.Tables.Add(Enum.GetName(typeof(eXPDRSDXDataSetTables), t));
-                foreach (string name in Enum.GetNames(SetupTableColumns[t]))
-                {
-                    DataColumn column;
-                    if (t == (int)eXPDRSDXDataSetTables.Enable || t == (int)eXPDRSDXDataSetTables.Visible || SetupBoolColumns.Contains(name))
-                        column = new DataColumn(name, typeof(bool)) { DefaultValue = false };
-                    else if (name == "PRF" && (t == (int)eXPDRSDXDataSetTables.DBLInterr || t == (int)eXPDRSDXDataSetTables.InterrTable))
-                        column = new DataColumn(name, typeof(short)) { DefaultValue = (short)100 };
-                    else if (SetupIntColumns.Contains(name))
-                        column = new DataColumn(name, typeof(int)) { DefaultValue = 0 };
-                    else if (name.EndsWith("Level") && name.StartsWith("PL"))
-                        column = new DataColumn(name, typeof(string)) { DefaultValue = "OFF" };
-                    else if (SetupTextColumns.Contains(name))
-                        column = new DataColumn(name, typeof(string)) { DefaultValue = "" };
-                    else
-                        column = new DataColumn(name, typeof(double)) { DefaultValue = 0d };
-                    table.Columns.Add(column);
-                }
-            }
+                AddSetupTable(dataSetSDX, Enum.GetName(typeof(eXPDRSDXDataSetTables), t), SetupTableColumns[t],
+                    t == (int)eXPDRSDXDataSetTables.Enable || t == (int)eXPDRSDXDataSetTables.Visible, false);
             CreateInitialRow(dataSetSDX);
+        }
+
+        /// <summary>
+        /// A setup table whose columns the enum names: flags tables (Enable, Visible) hold flags, pulse levels start OFF,
+        /// the PRF of the double-interrogation and interrogation tables is an Int16; with onerow, its one row.
+        /// </summary>
+        internal static void AddSetupTable(DataSet dataset, string tablename, Type columns, bool flags, bool onerow)
+        {
+            DataTable table = dataset.Tables.Add(tablename);
+            foreach (string name in Enum.GetNames(columns))
+            {
+                DataColumn column;
+                if (flags || SetupBoolColumns.Contains(name))
+                    column = new DataColumn(name, typeof(bool)) { DefaultValue = false };
+                else if (name == "PRF" && (tablename == "DBLInterr" || tablename == "InterrTable"))
+                    column = new DataColumn(name, typeof(short)) { DefaultValue = (short)100 };
+                else if (SetupIntColumns.Contains(name))
+                    column = new DataColumn(name, typeof(int)) { DefaultValue = 0 };
+                else if (name.EndsWith("Level") && name.StartsWith("PL"))
+                    column = new DataColumn(name, typeof(string)) { DefaultValue = "OFF" };
+                else if (SetupTextColumns.Contains(name))
+                    column = new DataColumn(name, typeof(string)) { DefaultValue = "" };
+                else
+                    column = new DataColumn(name, typeof(double)) { DefaultValue = 0d };
+                table.Columns.Add(column);
+            }
+            if (onerow)
+                table.Rows.Add(table.NewRow());
         }
 
         /// <summary>
