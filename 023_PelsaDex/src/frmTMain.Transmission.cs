@@ -143,6 +143,20 @@ namespace PelsaDex
             SetTARAStandByProgressBar(caption, show, showtext);
         }
 
+        /// <summary>
+        /// Sends the current scenario to the DSP in the background (as the UAT list is sent); the
+        /// worker's completion enables the scenario's controls again and acknowledges source.
+        /// </summary>
+        private void DoSendingDatatoDSP(byte source)
+        {
+            if ((currentScenario != null) && (backHWEXECSendScenarioData != null) && !backHWEXECSendScenarioData.IsBusy)
+            {
+                currentScenario.EnableControls(false);
+                SetTARAStandByProgressBar("Sending data ...", true, false);
+                backHWEXECSendScenarioData.RunWorkerAsync(source);
+            }
+        }
+
         /// <summary>The database answers (the container reads a session value from it).</summary>
         private bool MyDBIsAccessible()
         {
