@@ -184,6 +184,7 @@ namespace CYVIDOR
         public event chkSuppressionOut_OnCheckedChanged EventSDXSuppressionOutOnCheckedChanged { add { SuppressionChanged += value; } remove { SuppressionChanged -= value; } }
         public event dgdSDXReply_OnCellDoubleClick EventSDXReplyOnCellDoubleClick { add { ViewBitsClicked += value; } remove { ViewBitsClicked -= value; } }
         public event cboSDXPort_OnSelectedIndexChanged EventSDXPortOnSelectedIndexChanged { add { bw += value; } remove { bw -= value; } }
+        public event numSDXFreq_OnAfterChangeValue EventSDXFreqOnAfterChangeValue { add { InitialInterrogationIntervalChanged += value; } remove { InitialInterrogationIntervalChanged -= value; } }
         #endregion
 
         /// <summary>
