@@ -100,9 +100,9 @@ namespace PelsaDex
             ATGPassword = DataEncryptor.StringCipher.Decrypt(lcEncrypt, "CIPHER_KEY_PLACEHOLDER");
             lcEncrypt = ApplicationConfig.GetConfigValueFromPathName(TTG7000SysSettingFile, "Password", "ARX");
             AFXPassword = DataEncryptor.StringCipher.Decrypt(lcEncrypt, "CIPHER_KEY_PLACEHOLDER");
-            // The path is uppercased before Touchscreen is swapped for Kernel, so the match
-            // ignores case. The product key is therefore read from the kernel's file.
-            TTG7000ProductKey = ApplicationConfig.GetConfigValueFromPathName(TTG7000ProductFile.ToUpper().Replace("Touchscreen".ToUpper(), "Kernel".ToUpper()), "Product", "ProductKey");
+            // Touchscreen is swapped for Kernel whatever its case, the rest of the path kept as it
+            // is. The product key is therefore read from the kernel's file.
+            TTG7000ProductKey = ApplicationConfig.GetConfigValueFromPathName(System.Text.RegularExpressions.Regex.Replace(TTG7000ProductFile, "Touchscreen", "Kernel", System.Text.RegularExpressions.RegexOptions.IgnoreCase), "Product", "ProductKey");
             try
             {
                 // If the Touch FileName entry is missing or unreadable, EloVa.exe is used instead.
