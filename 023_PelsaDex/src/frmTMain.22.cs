@@ -129,7 +129,7 @@ namespace PelsaDex
                                     tpgeXPDRSDX.cboTestMode.SelectedIndex = (0);
 
                                 // Same two-form width handling as above, aimed at pulse P1.
-                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P1));
+                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P1));
                                 tpgeXPDRSDX.SetPulseVarWidth(0, tmpdbl1, tmpdbl2);
                             }
 
@@ -143,7 +143,7 @@ namespace PelsaDex
                                 if ((tpgeXPDRSDX.cboTestMode.SelectedIndex != (0)) && (tpgeXPDRSDX.cboTestMode.SelectedIndex != (4)))
                                     tpgeXPDRSDX.cboTestMode.SelectedIndex = (0);
 
-                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P1));
+                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P1));
                                 tpgeXPDRSDX.SetPulseVarWidth(0, tmpdbl1, tmpdbl1);
                             }
                             break;
@@ -161,7 +161,7 @@ namespace PelsaDex
                                     tpgeXPDRSDX.cboTestMode.SelectedIndex = (0);
 
                                 // Same two-form width handling, aimed at pulse P2.
-                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P2));
+                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P2));
                                 tpgeXPDRSDX.SetPulseVarWidth(0, tmpdbl1, tmpdbl2);
                             }
 
@@ -175,7 +175,7 @@ namespace PelsaDex
                                 if ((tpgeXPDRSDX.cboTestMode.SelectedIndex != (0)) && (tpgeXPDRSDX.cboTestMode.SelectedIndex != (4)))
                                     tpgeXPDRSDX.cboTestMode.SelectedIndex = (0);
 
-                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P2));
+                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P2));
                                 tpgeXPDRSDX.SetPulseVarWidth(0, tmpdbl1, tmpdbl1);
                             }
                             break;
@@ -193,7 +193,7 @@ namespace PelsaDex
                                 }
 
                                 // Same two-form width handling, aimed at pulse P3.
-                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P3));
+                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P3));
                                 tpgeXPDRSDX.SetPulseVarWidth(0, tmpdbl1, tmpdbl2);
                             }
                             else
@@ -208,7 +208,7 @@ namespace PelsaDex
                                     tpgeXPDRSDX.cboTestMode.SelectedIndex = (0);
                                 }
                                 
-                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P3));
+                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P3));
                                 tpgeXPDRSDX.SetPulseVarWidth(0, tmpdbl1, tmpdbl1);
                             }
                             break;
@@ -230,7 +230,7 @@ namespace PelsaDex
                                 break;
 
                             // Aimed at pulse P4 when the interrogation type is not index 6.
-                            tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P4));
+                            tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P4));
                             tpgeXPDRSDX.SetPulseVarWidth(0, tmpdbl1, tmpdbl1);
                             break;
                         // Generator H width for interrogation type index 6. The condition is the
@@ -252,7 +252,7 @@ namespace PelsaDex
 
                             // Under interrogation type index 6, generator H width is applied to
                             // pulse P3.
-                            tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P3));
+                            tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P3));
                             tpgeXPDRSDX.SetPulseVarWidth(0, tmpdbl1, tmpdbl1);
                             break;
                         // This case is also accepted only under interrogation type index 6, but it
@@ -269,7 +269,7 @@ namespace PelsaDex
                             if (tpgeXPDRSDX.cboInterrType.SelectedIndex != (6))
                                 break;
 
-                            tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P4));
+                            tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P4));
                             tpgeXPDRSDX.SetPulseVarWidth(0, tmpdbl1, tmpdbl1);
                             break;
                         // Amplitude commands accept either a number or a level name for each of
@@ -303,14 +303,14 @@ namespace PelsaDex
                                         if (!tpgeXPDRSDX.ValidPowerLevel(0, tmpdbl2, ref tempDbl2)) //check level 2 value against Antenna Power Spec
                                             TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P1.", false);
 
-                                        tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P1));
+                                        tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P1));
                                         // Both values are numeric: both slots use the MID level
                                         // with the values returned by the check.
                                         tpgeXPDRSDX.SetPulseVarAmplitude(0, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl1, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl2);
                                     }
                                     else // level 2 is a string
                                     {
-                                        tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P1));
+                                        tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P1));
                                         // Field 2 is not numeric, so its text is passed as a level
                                         // name with amplitude 0.
                                         tpgeXPDRSDX.SetPulseVarAmplitude(0, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl1, tempSTRs[2], 0);
@@ -321,12 +321,12 @@ namespace PelsaDex
                                     if (!tpgeXPDRSDX.ValidPowerLevel(0, tmpdbl2, ref tempDbl2)) //check level 2 value against Antenna Power Spec
                                         TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P1.", false);
 
-                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P1));
+                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P1));
                                     tpgeXPDRSDX.SetPulseVarAmplitude(0, tempSTRs[1], 0, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl2);
                                 }
                                 else // level 1 and level 2 are strings
                                 {
-                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P1));
+                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P1));
                                     // Neither field is numeric: both are passed as level names.
                                     // They are not validated here.
                                     tpgeXPDRSDX.SetPulseVarAmplitude(0, tempSTRs[1], 0, tempSTRs[2], 0);
@@ -339,7 +339,7 @@ namespace PelsaDex
                                     if (!tpgeXPDRSDX.ValidPowerLevel(0, tmpdbl1, ref tempDbl1)) //check value against Antenna Power Spec
                                         TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P1.", false);
 
-                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P1));
+                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P1));
                                     // Single numeric value: the checked value goes to both slots.
                                     tpgeXPDRSDX.SetPulseVarAmplitude(0, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl1, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl1);
                                 }
@@ -350,7 +350,7 @@ namespace PelsaDex
                                     if ((tpgeXPDRSDX.cboTestMode.SelectedIndex != (0)) && (tpgeXPDRSDX.cboTestMode.SelectedIndex != (4)))
                                         tpgeXPDRSDX.cboTestMode.SelectedIndex = (0);
 
-                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P1));
+                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P1));
                                     // Single non-numeric value: field 1 is used as the level name
                                     // for both slots.
                                     tpgeXPDRSDX.SetPulseVarAmplitude(0, tempSTRs[1], 0, tempSTRs[1], 0);
@@ -381,12 +381,12 @@ namespace PelsaDex
                                         if (!tpgeXPDRSDX.ValidPowerLevel(0, tmpdbl2, ref tempDbl2)) //check level 2 value against Antenna Power Spec
                                             TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P2.", false);
 
-                                        tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P2));
+                                        tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P2));
                                         tpgeXPDRSDX.SetPulseVarAmplitude(0, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl1, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl2);
                                     }
                                     else // level 2 is a string
                                     {
-                                        tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P2));
+                                        tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P2));
                                         tpgeXPDRSDX.SetPulseVarAmplitude(0, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl1, tempSTRs[2], 0);
                                     }
                                 }
@@ -395,12 +395,12 @@ namespace PelsaDex
                                     if (!tpgeXPDRSDX.ValidPowerLevel(0, tmpdbl2, ref tempDbl2)) //check level 2 value against Antenna Power Spec
                                         TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P2.", false);
 
-                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P2));
+                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P2));
                                     tpgeXPDRSDX.SetPulseVarAmplitude(0, tempSTRs[1], 0, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl2);
                                 }
                                 else // level 1 and level 2 are strings
                                 {
-                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P2));
+                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P2));
                                     tpgeXPDRSDX.SetPulseVarAmplitude(0, tempSTRs[1], 0, tempSTRs[2], 0);
                                 }
                             }
@@ -415,7 +415,7 @@ namespace PelsaDex
                                     if (!tpgeXPDRSDX.ValidPowerLevel(0, tmpdbl1, ref tempDbl1)) //check value against Antenna Power Spec
                                         TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P2.", false);
 
-                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P2));
+                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P2));
                                     tpgeXPDRSDX.SetPulseVarAmplitude(0, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl1, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl1);
                                 }
                                 else
@@ -423,7 +423,7 @@ namespace PelsaDex
                                     if ((tpgeXPDRSDX.cboTestMode.SelectedIndex != (0)) && (tpgeXPDRSDX.cboTestMode.SelectedIndex != (4)))
                                         tpgeXPDRSDX.cboTestMode.SelectedIndex = (0);
 
-                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P2));
+                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P2));
                                     tpgeXPDRSDX.SetPulseVarAmplitude(0, tempSTRs[1], 0, tempSTRs[1], 0);
                                 }
                             }
@@ -441,19 +441,19 @@ namespace PelsaDex
                             // Each pulse is selected before its mode is read, because
                             // GetPulseAmplitudeMode reports on the pulse currently selected. After
                             // this case, pulse P4 remains selected.
-                            tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P3));
+                            tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P3));
                             if (String.Compare(tpgeXPDRSDX.GetPulseAmplitudeMode(0), "VAR") == 0)
                             {
                                 // The level is reapplied directly, without the ValidPowerLevel
                                 // check used by the amplitude commands.
                                 tpgeXPDRSDX.SetPulseVarAmplitude(0, "VAR", ESlevel, "VAR", ESlevel);
                             }
-                            tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P2));
+                            tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P2));
                             if (String.Compare(tpgeXPDRSDX.GetPulseAmplitudeMode(0), "VAR") == 0)
                             {
                                 tpgeXPDRSDX.SetPulseVarAmplitude(0, "VAR", ESlevel, "VAR", ESlevel);
                             }
-                            tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P4));
+                            tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P4));
                             if (String.Compare(tpgeXPDRSDX.GetPulseAmplitudeMode(0), "VAR") == 0)
                             {
                                 tpgeXPDRSDX.SetPulseVarAmplitude(0, "VAR", ESlevel, "VAR", ESlevel);
@@ -479,12 +479,12 @@ namespace PelsaDex
                                         if (!tpgeXPDRSDX.ValidPowerLevel(0, tmpdbl2, ref tempDbl2)) //check level 2 value against Antenna Power Spec
                                             TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P3.", false);
 
-                                        tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P3));
+                                        tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P3));
                                         tpgeXPDRSDX.SetPulseVarAmplitude(0, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl1, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl2);
                                     }
                                     else // level 2 is a string
                                     {
-                                        tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P3));
+                                        tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P3));
                                         tpgeXPDRSDX.SetPulseVarAmplitude(0, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl1, tempSTRs[2], 0);
                                     }
                                 }
@@ -493,12 +493,12 @@ namespace PelsaDex
                                     if (!tpgeXPDRSDX.ValidPowerLevel(0, tmpdbl2, ref tempDbl2)) //check level 2 value against Antenna Power Spec
                                         TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P3.", false);
 
-                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P3));
+                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P3));
                                     tpgeXPDRSDX.SetPulseVarAmplitude(0, tempSTRs[1], 0, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl2);
                                 }
                                 else // level 1 and level 2 are strings
                                 {
-                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P3));
+                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P3));
                                     tpgeXPDRSDX.SetPulseVarAmplitude(0, tempSTRs[1], 0, tempSTRs[2], 0);
                                 }
                             }
@@ -509,7 +509,7 @@ namespace PelsaDex
                                     if (!tpgeXPDRSDX.ValidPowerLevel(0, tmpdbl1, ref tempDbl1)) //check value against Antenna Power Spec
                                         TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P3.", false);
 
-                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P3));
+                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P3));
                                     tpgeXPDRSDX.SetPulseVarAmplitude(0, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl1, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl1);
                                 }
                                 else
@@ -517,7 +517,7 @@ namespace PelsaDex
                                     if ((tpgeXPDRSDX.cboTestMode.SelectedIndex != (0)) && (tpgeXPDRSDX.cboTestMode.SelectedIndex != (4)))
                                         tpgeXPDRSDX.cboTestMode.SelectedIndex = (0);
 
-                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P3));
+                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P3));
                                     tpgeXPDRSDX.SetPulseVarAmplitude(0, tempSTRs[1], 0, tempSTRs[1], 0);
                                 }
                             }
@@ -541,12 +541,12 @@ namespace PelsaDex
                                         if (!tpgeXPDRSDX.ValidPowerLevel(0, tmpdbl2, ref tempDbl2)) //check level 2 value against Antenna Power Spec
                                             TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P4.", false);
 
-                                        tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P4));
+                                        tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P4));
                                         tpgeXPDRSDX.SetPulseVarAmplitude(0, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl1, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl2);
                                     }
                                     else // level 2 is a string
                                     {
-                                        tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P4));
+                                        tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P4));
                                         tpgeXPDRSDX.SetPulseVarAmplitude(0, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl1, tempSTRs[2], 0);
                                     }
                                 }
@@ -555,12 +555,12 @@ namespace PelsaDex
                                     if (!tpgeXPDRSDX.ValidPowerLevel(0, tmpdbl2, ref tempDbl2)) //check level 2 value against Antenna Power Spec
                                         TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P4.", false);
 
-                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P4));
+                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P4));
                                     tpgeXPDRSDX.SetPulseVarAmplitude(0, tempSTRs[1], 0, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl2);
                                 }
                                 else // level 1 and level 2 are strings
                                 {
-                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P4));
+                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P4));
                                     tpgeXPDRSDX.SetPulseVarAmplitude(0, tempSTRs[1], 0, tempSTRs[2], 0);
                                 }
                             }
@@ -571,7 +571,7 @@ namespace PelsaDex
                                     if (!tpgeXPDRSDX.ValidPowerLevel(0, tmpdbl1, ref tempDbl1)) //check value against Antenna Power Spec
                                         TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P4.", false);
 
-                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P4));
+                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P4));
                                     tpgeXPDRSDX.SetPulseVarAmplitude(0, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl1, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl1);
                                 }
                                 else
@@ -579,7 +579,7 @@ namespace PelsaDex
                                     if ((tpgeXPDRSDX.cboTestMode.SelectedIndex != (0)) && (tpgeXPDRSDX.cboTestMode.SelectedIndex != (4)))
                                         tpgeXPDRSDX.cboTestMode.SelectedIndex = (0);
 
-                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P4));
+                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P4));
                                     tpgeXPDRSDX.SetPulseVarAmplitude(0, tempSTRs[1], 0, tempSTRs[1], 0);
                                 }
                             }
@@ -603,12 +603,12 @@ namespace PelsaDex
                                         if (!tpgeXPDRSDX.ValidPowerLevel(0, tmpdbl2, ref tempDbl2)) //check level 2 value against Antenna Power Spec
                                             TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P6.", false);
 
-                                        tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P6));
+                                        tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P6));
                                         tpgeXPDRSDX.SetPulseVarAmplitude(0, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl1, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl2);
                                     }
                                     else // level 2 is a string
                                     {
-                                        tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P6));
+                                        tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P6));
                                         tpgeXPDRSDX.SetPulseVarAmplitude(0, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl1, tempSTRs[2], 0);
                                     }
                                 }
@@ -617,12 +617,12 @@ namespace PelsaDex
                                     if (!tpgeXPDRSDX.ValidPowerLevel(0, tmpdbl2, ref tempDbl2)) //check level 2 value against Antenna Power Spec
                                         TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P6.", false);
 
-                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P6));
+                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P6));
                                     tpgeXPDRSDX.SetPulseVarAmplitude(0, tempSTRs[1], 0, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl2);
                                 }
                                 else // level 1 and level 2 are strings
                                 {
-                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P6));
+                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P6));
                                     tpgeXPDRSDX.SetPulseVarAmplitude(0, tempSTRs[1], 0, tempSTRs[2], 0);
                                 }
                             }
@@ -633,7 +633,7 @@ namespace PelsaDex
                                     if (!tpgeXPDRSDX.ValidPowerLevel(0, tmpdbl1, ref tempDbl1)) //check value against Antenna Power Spec
                                         TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P6.", false);
 
-                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P6));
+                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P6));
                                     tpgeXPDRSDX.SetPulseVarAmplitude(0, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl1, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl1);
                                 }
                                 else
@@ -641,7 +641,7 @@ namespace PelsaDex
                                     if ((tpgeXPDRSDX.cboTestMode.SelectedIndex != (0)) && (tpgeXPDRSDX.cboTestMode.SelectedIndex != (4)))
                                         tpgeXPDRSDX.cboTestMode.SelectedIndex = (0);
 
-                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P6));
+                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P6));
                                     tpgeXPDRSDX.SetPulseVarAmplitude(0, tempSTRs[1], 0, tempSTRs[1], 0);
                                 }
                             }
@@ -667,12 +667,12 @@ namespace PelsaDex
                                         if (!tpgeXPDRSDX.ValidPowerLevel(0, tmpdbl2, ref tempDbl2)) //check level 2 value against Antenna Power Spec
                                             TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P5.", false);
 
-                                        tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P5));
+                                        tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P5));
                                         tpgeXPDRSDX.SetPulseVarAmplitude(0, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl1, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl2);
                                     }
                                     else // level 2 is a string
                                     {
-                                        tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P5));
+                                        tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P5));
                                         tpgeXPDRSDX.SetPulseVarAmplitude(0, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl1, tempSTRs[2], 0);
                                     }
                                 }
@@ -681,12 +681,12 @@ namespace PelsaDex
                                     if (!tpgeXPDRSDX.ValidPowerLevel(0, tmpdbl2, ref tempDbl2)) //check level 2 value against Antenna Power Spec
                                         TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P5.", false);
 
-                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P5));
+                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P5));
                                     tpgeXPDRSDX.SetPulseVarAmplitude(0, tempSTRs[1], 0, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl2);
                                 }
                                 else // level 1 and level 2 are strings
                                 {
-                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P5));
+                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P5));
                                     tpgeXPDRSDX.SetPulseVarAmplitude(0, tempSTRs[1], 0, tempSTRs[2], 0);
                                 }
                             }
@@ -697,7 +697,7 @@ namespace PelsaDex
                                     if (!tpgeXPDRSDX.ValidPowerLevel(0, tmpdbl1, ref tempDbl1)) //check value against Antenna Power Spec
                                         TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P5.", false);
 
-                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P5));
+                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P5));
                                     tpgeXPDRSDX.SetPulseVarAmplitude(0, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl1, Enum.GetName(typeof(TPGEUtilities.eXPDRSDXPulseLevel), (int)(TPGEUtilities.eXPDRSDXPulseLevel.MID)), tempDbl1);
                                 }
                                 else
@@ -705,7 +705,7 @@ namespace PelsaDex
                                     if ((tpgeXPDRSDX.cboTestMode.SelectedIndex != (0)) && (tpgeXPDRSDX.cboTestMode.SelectedIndex != (4)))
                                         tpgeXPDRSDX.cboTestMode.SelectedIndex = (0);
 
-                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P5));
+                                    tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P5));
                                     tpgeXPDRSDX.SetPulseVarAmplitude(0, tempSTRs[1], 0, tempSTRs[1], 0);
                                 }
                             }
@@ -725,7 +725,7 @@ namespace PelsaDex
                                 if ((tpgeXPDRSDX.cboTestMode.SelectedIndex != (0)) && (tpgeXPDRSDX.cboTestMode.SelectedIndex != (4)))
                                     tpgeXPDRSDX.cboTestMode.SelectedIndex = (0);
 
-                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P2));
+                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P2));
                                 tpgeXPDRSDX.SetPulseVarSpacing(0, tmpdbl1, tmpdbl2);
                             }
 
@@ -739,7 +739,7 @@ namespace PelsaDex
                                 if ((tpgeXPDRSDX.cboTestMode.SelectedIndex != (0)) && (tpgeXPDRSDX.cboTestMode.SelectedIndex != (4)))
                                     tpgeXPDRSDX.cboTestMode.SelectedIndex = (0);
 
-                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P2));
+                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P2));
                                 tpgeXPDRSDX.SetPulseVarSpacing(0, tmpdbl1, tmpdbl1);
                             }
                             break;
@@ -755,7 +755,7 @@ namespace PelsaDex
                                 if ((tpgeXPDRSDX.cboTestMode.SelectedIndex != (0)) && (tpgeXPDRSDX.cboTestMode.SelectedIndex != (4)))
                                     tpgeXPDRSDX.cboTestMode.SelectedIndex = (0);
 
-                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P3));
+                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P3));
                                 tpgeXPDRSDX.SetPulseVarSpacing(0, tmpdbl1, tmpdbl2);
                             }
 
@@ -769,7 +769,7 @@ namespace PelsaDex
                                 if ((tpgeXPDRSDX.cboTestMode.SelectedIndex != (0)) && (tpgeXPDRSDX.cboTestMode.SelectedIndex != (4)))
                                     tpgeXPDRSDX.cboTestMode.SelectedIndex = (0);
 
-                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P3));
+                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P3));
                                 tpgeXPDRSDX.SetPulseVarSpacing(0, tmpdbl1, tmpdbl1);
                             }
                             break;
@@ -786,7 +786,7 @@ namespace PelsaDex
                                 if ((tpgeXPDRSDX.cboTestMode.SelectedIndex != (0)) && (tpgeXPDRSDX.cboTestMode.SelectedIndex != (4)))
                                     tpgeXPDRSDX.cboTestMode.SelectedIndex = (0);
 
-                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P4));
+                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P4));
                                 tpgeXPDRSDX.SetPulseVarSpacing(0, tmpdbl1, tmpdbl2);
                             }
 
@@ -800,7 +800,7 @@ namespace PelsaDex
                                 if ((tpgeXPDRSDX.cboTestMode.SelectedIndex != (0)) && (tpgeXPDRSDX.cboTestMode.SelectedIndex != (4)))
                                     tpgeXPDRSDX.cboTestMode.SelectedIndex = (0);
                                 
-                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P4));
+                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P4));
                                 tpgeXPDRSDX.SetPulseVarSpacing(0, tmpdbl1, tmpdbl1);
                             }
                             break;
@@ -817,7 +817,7 @@ namespace PelsaDex
                                 if ((tpgeXPDRSDX.cboTestMode.SelectedIndex != (0)) && (tpgeXPDRSDX.cboTestMode.SelectedIndex != (4)))
                                     tpgeXPDRSDX.cboTestMode.SelectedIndex = (0);
 
-                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P6));
+                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P6));
                                 tpgeXPDRSDX.SetPulseVarSpacing(0, tmpdbl1, tmpdbl2);
                             }
                             else
@@ -830,7 +830,7 @@ namespace PelsaDex
                                 if ((tpgeXPDRSDX.cboTestMode.SelectedIndex != (0)) && (tpgeXPDRSDX.cboTestMode.SelectedIndex != (4)))
                                     tpgeXPDRSDX.cboTestMode.SelectedIndex = (0);
 
-                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P6));
+                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P6));
                                 tpgeXPDRSDX.SetPulseVarSpacing(0, tmpdbl1, tmpdbl1);
                             }
                             break;
@@ -878,7 +878,7 @@ namespace PelsaDex
                                 if ((tpgeXPDRSDX.cboTestMode.SelectedIndex != (0)) && (tpgeXPDRSDX.cboTestMode.SelectedIndex != (4)))
                                     tpgeXPDRSDX.cboTestMode.SelectedIndex = (0);
 
-                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P5));
+                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P5));
                                 tpgeXPDRSDX.SetPulseVarSpacing(0, tmpdbl1, tmpdbl2);
                             }
 
@@ -892,7 +892,7 @@ namespace PelsaDex
                                 if ((tpgeXPDRSDX.cboTestMode.SelectedIndex != (0)) && (tpgeXPDRSDX.cboTestMode.SelectedIndex != (4)))
                                     tpgeXPDRSDX.cboTestMode.SelectedIndex = (0);
 
-                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eXPDRSDXPulseVariable.P5));
+                                tpgeXPDRSDX.PulseVariable = ((int)(TPGEUtilities.eSDXPulseVariable.P5));
                                 tpgeXPDRSDX.SetPulseVarSpacing(0, tmpdbl1, tmpdbl1);
                             }
                             break;
