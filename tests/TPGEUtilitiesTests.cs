@@ -156,5 +156,26 @@ namespace Tests
             tools.GetEnhancedInfo("208F3700000000", ref enhanced, ref bds, ref iis);
             Assert.Equal(new object[] { true, (byte)0x17, (byte)3 }, new object[] { enhanced, bds, iis });
         }
+
+        [Fact]
+        public void ReplyCode_ToOctalABCD()
+        {
+            // Reply order C1 A1 C2 A2 C4 A4 B1 D1 B2 D2 B4 D4: A4, D1, C1 and B4 land on their octal digits.
+            Assert.Equal(Convert.ToInt32("4000", 8), tools.TransmissionCodetoABCD(1 << 6));
+            Assert.Equal(Convert.ToInt32("0001", 8), tools.TransmissionCodetoABCD(1 << 4));
+            Assert.Equal(Convert.ToInt32("0010", 8), tools.TransmissionCodetoABCD(1 << 11));
+            Assert.Equal(Convert.ToInt32("0400", 8), tools.TransmissionCodetoABCD(1 << 1));
+        }
+
+        [Fact]
+        public void GeneratorPower_CodeBelowTheModesTop()
+        {
+            // 7000 low power is -90..-20 dBm: -30 is 10 dB below its top, -100 held at the bottom (70);
+            // very low power where the processor is not ready for it falls back to low.
+            Assert.Equal(10, tools.GetPower(2, -30, eScenarioMode.LowPower, true, false));
+            Assert.Equal(70, tools.GetPower(2, -100, eScenarioMode.LowPower, true, false));
+            Assert.Equal(10, tools.GetPower(2, -30, eScenarioMode.VeryLow, true, false));
+            Assert.Equal(0, tools.GetPower(2, -40, eScenarioMode.VeryLow, true, true));
+        }
     }
 }
