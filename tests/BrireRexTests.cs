@@ -124,7 +124,7 @@ namespace Tests
                 ack = Receive(ui, (byte)eMessageID.Acknowledge, (byte)eAcknowledgeMessageSubID.ACK, 3);
             }
             Assert.Equal(0x01, ack.SourceChr);
-            Assert.Equal("*", Encoding.ASCII.GetString(ack.Packet));
+            Assert.Equal(new byte[] { (byte)eMessageID.SystemSettings, (byte)eSystemSettingsMessageSubID.Version }, ack.Packet);
             Assert.Null(Receive(other, (byte)eMessageID.Acknowledge, (byte)eAcknowledgeMessageSubID.ACK, 2));
         }
     }

@@ -2,7 +2,6 @@
 using System;
 using System.Net;
 using System.Net.Sockets;
-using System.Text;
 using System.Threading;
 
 using TPGEMessage;
@@ -28,7 +27,7 @@ namespace DSPBoard
         /// <summary>
         /// Reads frames of sync 0xCC, source, length (2 bytes, high first; counts ID, sub-ID, packet
         /// and checksum), ID, sub-ID, packet, checksum, and answers each with an Acknowledge (0x40)
-        /// frame under the same source byte: ACK when the frame checks out, ErrorChkSum on a bad
+        /// frame under the same source byte, its packet the acknowledged ID and sub-ID: ACK when the frame checks out, ErrorChkSum on a bad
         /// checksum, MsgUnknown for an ID/sub-ID outside the ICD.
         /// </summary>
         static void Serve(TcpClient client)
@@ -67,7 +66,7 @@ namespace DSPBoard
                     ack.SourceChr = cmd.SourceChr;
                     ack.MessageID = (byte)eMessageID.Acknowledge;
                     ack.MessageSubID = subid;
-                    ack.Packet = Encoding.ASCII.GetBytes("*");
+                    ack.Packet = new byte[] { cmd.MessageID, cmd.MessageSubID };
                     ack.Length = (ushort)(ack.Packet.Length + 3);
                     ack.Checksum = ack.GetChecksum();
 
