@@ -23,7 +23,7 @@ namespace PelsaDex
         public event EventHandler asq;
         public event EventHandler asr;
 
-        public List<string> OEMPKeyList = new List<string>();
+        public static List<string> OEMPKeyList = new List<string>();
         private bool[] ReCompilePendingTask = new bool[Enum.GetValues(typeof(eReCompilePendingTasks)).Length];
         private Queue<byte[]> QueueRTCAIC = new Queue<byte[]>();
         private string DBMessageError = "";
@@ -67,9 +67,9 @@ namespace PelsaDex
             picERROR.Visible = shownErrors.Count > 0;
         }
 
-        private void ShowError(PriorityLevel level, bool show, string msg)
+        private void ShowError(Enum level, bool show, string msg)
         {
-            ShowError((int)level, show, msg);
+            ShowError(Convert.ToInt32(level), show, msg);
         }
 
         /// <summary>
