@@ -1,0 +1,266 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using AlvaLor;
+using DorbeVan;
+using NationalInstruments.UI;
+using NationalInstruments.UI.WindowsForms;
+using TPGEUtilities;
+using Xunit;
+
+namespace Tests
+{
+    public class AlvaLorTests
+    {
+        // A user's typing: the text, then Enter, as the numeric edit takes it.
+        static void Type(NumericEdit num, string text)
+        {
+            num.Text = text;
+            num.GetType().GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(num, new object[] { new KeyEventArgs(Keys.Enter) });
+        }
+
+        static void Key(NumericEdit num, Keys key) =>
+            num.GetType().GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(num, new object[] { new KeyEventArgs(key) });
+
+        static void Click(Button b) => b.PerformClick();
+
+        // The front end's CreateInitialRow: one default row in each table of a screen's data set.
+        static DataSet Rows(DataSet ds)
+        {
+            foreach (DataTable dt in ds.Tables)
+                dt.Rows.Add(dt.NewRow());
+            return ds;
+        }
+
+        static DataSet Field(object screen, string name) =>
+            (DataSet)screen.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(screen);
+
+        // ---- screens ----
+
+        [Fact]
+        public void Tcas_Broadcasts_DynamicIntrudersFollowTheStatus_StaticOnesLockTheirTimes()
+        {
+            using (TPGEBroadcasts b = new TPGEBroadcasts(new TPGEContainer()))
+            {
+                DataRow enable = Rows(b.dataSetBroadcast).Tables[1].Rows[0];
+                b.SetEnableControls(true, "Dynamic");
+                Assert.True((bool)enable[3] && (bool)enable[4] && (bool)enable[0]);
+                b.SetEnableControls(true, "Static");
+                Assert.False((bool)enable[3]);
+                Assert.False((bool)enable[4]);
+            }
+        }
+
+        [Fact]
+        public void Xpdr_Transmitter_EditsReachTheFrontEndsEvents()
+        {
+            using (TPGETransmitter tx = new TPGETransmitter(new TPGEContainer()))
+            {
+                double ws1 = -1, pwr = 0;
+                tx.EventWS1OnAfterChangeValue += (s, e) => ws1 = e.NewValue;
+                tx.EventPwrLvlOnAfterChangeValue += (s, e) => pwr = e.NewValue;
+                // The word fields step with the arrow keys only, within the designer's 1..23.
+                tx.numWS1.Value = 23;
+                Key(tx.numWS1, Keys.Down);
+                Key(tx.numWS1, Keys.Up);
+                Key(tx.numWS1, Keys.Up);
+                Assert.Equal(23, ws1);
+                Assert.Equal(23, tx.numWS1.Value);
+                tx.numPwrLvl.Range = new Range(-90, -20);
+                tx.numPwrLvl.Value = -31;
+                Key(tx.numPwrLvl, Keys.Up);
+                Assert.True(pwr > -31 && pwr == tx.numPwrLvl.Value);
+            }
+        }
+
+        [Fact]
+        public void Dme_GeneratorNamesWithSpaces_SetTheirFrequency_UnlessRfIsOff()
+        {
+            using (TPGEDME dme = new TPGEDME())
+            {
+                Rows(dme.datasetDME);
+                dme.SetRFNormal();
+                dme.SetFrequency("SIG_GENA _CHAN", 1041);
+                Assert.Equal(1041.0, Convert.ToDouble(dme.datasetDME.Tables[2].Rows[0][0]));
+                dme.SetRFOff();
+                dme.SetFrequency("SIG_GENA_CHAN", 962);
+                Assert.Equal(1041.0, Convert.ToDouble(dme.datasetDME.Tables[2].Rows[0][0]));
+            }
+        }
+
+        [Fact]
+        public void Uat_GeneratorPath_IsSetByTheGeneratorsName()
+        {
+            using (TPGEUAT uat = new TPGEUAT())
+            {
+                Rows(uat.datasetUAT);
+                uat.SetPath("Sig Gen A", "Bottom");
+                Assert.Equal("Bottom", uat.datasetUAT.Tables[2].Rows[0][2].ToString());
+                uat.SetPath("Sig Gen Z", "Top");
+                Assert.Equal("Bottom", uat.datasetUAT.Tables[2].Rows[0][2].ToString());
+            }
+        }
+
+        [Fact]
+        public void Do260_SavedTest_LoadsBackItsTimingIntoTheSameColumns()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "AlvaLorDO260.csv");
+            string err = "";
+            using (TPGETxDO260 t = new TPGETxDO260(new TPGEContainer()))
+            {
+                Rows(t.datasetTxDO260);
+                t.InitializeTest();
+                DataRow test = t.datasetTxDO260.Tables[0].Rows[0];
+                test[7] = "Gen B"; test[2] = "Delay -"; test[0] = 25; test[1] = "5"; test[9] = 3; test[10] = 2000;
+                Assert.True(t.SaveDO260Test(file, ref err), err);
+                test[7] = "Gen A"; test[2] = "Delay +"; test[0] = 10; test[1] = "No Limit"; test[9] = 0; test[10] = 120000;
+                Assert.True(t.LoadDO260Test(file, ref err), err);
+                Assert.Equal(new object[] { "Gen B", "Delay -", "25", "5", "3", "2000" },
+                    new object[] { test[7].ToString(), test[2].ToString(), test[0].ToString(), test[1].ToString(), test[9].ToString(), test[10].ToString() });
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void MLat_DoubletCountEdit_IsWrittenToTheDataSet_AndRaisedToTheFrontEnd()
+        {
+            using (TPGESMLat m = new TPGESMLat(new TPGEContainer()))
+            {
+                Rows(Field(m, "dataSetSMLat"));
+                bool raised = false;
+                m.EventSMLatNDoubletsAAOnAfterChangeValue += (s, e) => raised = true;
+                NumericEdit num = (NumericEdit)m.Controls.Find("numDoubletsAA", true)[0];
+                Type(num, "3");
+                Assert.True(raised);
+                Assert.Equal(eActionEvent.Action, m.actionEvent);
+            }
+        }
+
+        [Fact]
+        public void Fruit_ResetTable_HasOneZeroRowPerDbmFromMinus20ToMinus89()
+        {
+            using (TPGESFruits f = new TPGESFruits())
+            {
+                Rows(Field(f, "dataSetSFruits"));
+                f.ResetFruitTable();
+                ushort[] counts = f.GetDataCollection(eSFruitTableGrid.ATCRBS);
+                Assert.Equal(70, counts.Length);
+                Assert.Equal(0, f.GetNumberMessages(eSFruitTableGrid.ModeS));
+            }
+        }
+
+        [Fact]
+        public void Video_AmplitudeChosenForAllBits_IsEncodedAndDecodedBack()
+        {
+            using (TPGEVideoAmplitude v = new TPGEVideoAmplitude())
+            {
+                v.PopulateDataSource("F", "");
+                v.SelectAllViewRow();
+                v.UpdatedBSelectedRows("-3 dB");
+                string amplitudes = v.GetVideoAmplitude();
+                v.PopulateDataSource("F", amplitudes);
+                Assert.NotEmpty(v.dgdVideoAmplitude.Rows);
+                foreach (DataGridViewRow r in v.dgdVideoAmplitude.Rows)
+                    Assert.Equal("-3 dB", r.Cells[1].Value);
+            }
+        }
+
+        [Fact]
+        public void Versions_SupportCheckReachesTheFrontEnd()
+        {
+            using (EVMENIAVersions v = new EVMENIAVersions())
+            {
+                bool raised = false;
+                v.EventSupportOnCheckedChanged += (s, e) => raised = true;
+                v.chkSupport.Checked = !v.chkSupport.Checked;
+                Assert.True(raised);
+            }
+        }
+
+        [Fact]
+        public void Waypoints_TimeEditReachesTheFrontEnd()
+        {
+            using (EVMENIAWaypoints w = new EVMENIAWaypoints())
+            {
+                double seen = -1;
+                w.EventAtTimeWaypointOnAfterChangeValue += (s, e) => seen = e.NewValue;
+                Type(w.numAtTime, "12");
+                Assert.Equal(12, seen);
+            }
+        }
+
+        // ---- the controls' rules ----
+
+        [Fact]
+        public void InvalidCharacter_TypedCharacterBecomesItsCode_AndButtonsStopAtTheRangeEnds()
+        {
+            using (EVMENIAInvalidCharIncrement c = new EVMENIAInvalidCharIncrement())
+            {
+                c.ControlITxtCharTextChanged += (s, e) => { };
+                c.ControlNumICharEditAfterChangeValue += (s, e) => { };
+                c.ControlClickUpICharIncrement += (s, e, n) => { };
+                c.txtchar.Text = "A";
+                Assert.Equal(65, c.num.Value);
+                c.num.Value = c.num.Range.Maximum - c.num.CoercionInterval;
+                Click(c.Up);
+                Assert.Equal(c.num.Range.Maximum, c.num.Value);
+                Assert.False(c.Up.Enabled);
+                Assert.Equal(((char)(int)c.num.Range.Maximum).ToString(), c.txtchar.Text);
+            }
+        }
+
+        [Fact]
+        public void DiscreteIncrement_StepsThroughTheListOnly_DisablingTheButtonAtEachEnd()
+        {
+            using (EVMENIADiscreteIncrementTextBox d = new EVMENIADiscreteIncrementTextBox())
+            {
+                d.ControlClickUpDiscreteIncrement += (s, e, l) => { };
+                d.ControlClickDownDiscreteIncrement += (s, e, l) => { };
+                d.ControlListSelectedIndexChanged += (s, e) => { };
+                d.List.Items.AddRange(new object[] { "1", "2", "4" });
+                d.List.SelectedIndex = 0;
+                Click(d.ListUp); Click(d.ListUp); Click(d.ListUp);
+                Assert.Equal("4", d.ItemText.Text);
+                Assert.False(d.ListUp.Enabled);
+                Click(d.ListDown); Click(d.ListDown);
+                Assert.Equal("1", d.ItemText.Text);
+                Assert.False(d.ListDown.Enabled);
+            }
+        }
+
+        [Fact]
+        public void IncrementMaxMin_ClampsToTheRange()
+        {
+            using (EVMENIAIncrementMaxMin m = new EVMENIAIncrementMaxMin())
+            {
+                m.ControlClickMinMaxUpIncrement += (s, e, n) => { };
+                m.ControlClickMinMaxDownIncrement += (s, e, n) => { };
+                m.num.Minimum = 0; m.num.Maximum = 10; m.num.Increment = 2;
+                m.num.Value = 9;
+                Click(m.Up);
+                Assert.Equal(10, m.num.Value);
+                Assert.False(m.Up.Enabled);
+                m.num.Value = 1;
+                Click(m.Down);
+                Assert.Equal(0, m.num.Value);
+                Assert.False(m.Down.Enabled);
+            }
+        }
+
+        [Fact]
+        public void OctalFormat_ShowsEightOctalDigits_AndRejectsText()
+        {
+            using (NumericEdit n = new NumericEdit { FormatMode = new OctalFormatMode(), Range = new Range(0, 4095) })
+            {
+                n.Value = 4095;
+                Assert.Equal("00007777", n.Text);
+                Type(n, "x1");
+                Assert.Equal(4095, n.Value);
+                Assert.Equal("00007777", n.Text);
+            }
+        }
+    }
+}
