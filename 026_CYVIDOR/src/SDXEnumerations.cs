@@ -348,4 +348,12 @@ namespace CYVIDOR
     {
         None, ModeA, ModeS
     }
+
+    /// <summary>
+    /// Tables of the SDX screen's data set under the front end's names.
+    /// </summary>
+    public enum SDXTables
+    {
+        RateTab = eXPDRSDXDataSetTables.RateData
+    }
 }
