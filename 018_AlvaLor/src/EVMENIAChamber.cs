@@ -17,7 +17,7 @@ namespace AlvaLor
 	/// <summary>
 	/// Summary description for ChamberControl.
 	/// </summary>
-	public class EVMENIAChamber : System.Windows.Forms.UserControl
+	public class TPGEChamber : System.Windows.Forms.UserControl
 	{
 
 		public event numLoss_OnAfterChangeValue EventLossOnAfterChangeValue;
@@ -76,7 +76,7 @@ namespace AlvaLor
 		private System.Data.DataColumn dataColumn11;
 		#endregion
 
-		public EVMENIAChamber()
+		public TPGEChamber()
 		{
 			// This call is required by the Windows.Forms Designer.
 			InitializeComponent();

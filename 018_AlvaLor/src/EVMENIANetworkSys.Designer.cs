@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace AlvaLor
   {
-    partial class EVMENIANetworkSys : System.Windows.Forms.UserControl
+    partial class TPGENetworkSys : System.Windows.Forms.UserControl
       {
         public eSetIPAddressStates primaryState;
         public eSetIPAddressStates secondaryState;

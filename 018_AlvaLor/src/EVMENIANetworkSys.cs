@@ -5,9 +5,9 @@ using TPGEUtilities;
 
 namespace AlvaLor
    {
-   public partial class EVMENIANetworkSys : System.Windows.Forms.UserControl
+   public partial class TPGENetworkSys : System.Windows.Forms.UserControl
       {
-      public EVMENIANetworkSys()
+      public TPGENetworkSys()
          {
          InitializeComponent();
          }

@@ -17,7 +17,7 @@ namespace AlvaLor
     /// Settings panel for a broadcast: port, any or given broadcast address, and a start/stop
     /// switch. The host screen gets each change through the three events below.
     /// </summary>
-    public class EVMENIAOwnBroadcast : System.Windows.Forms.UserControl
+    public class TPGEOwnBroadcast : System.Windows.Forms.UserControl
     {
         private System.ComponentModel.IContainer components;
         public NationalInstruments.UI.WindowsForms.Switch swhBroadcasting;
@@ -348,7 +348,7 @@ namespace AlvaLor
         }
 
         #endregion
-        public EVMENIAOwnBroadcast()
+        public TPGEOwnBroadcast()
         {
             InitializeComponent();
         }

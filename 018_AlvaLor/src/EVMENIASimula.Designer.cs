@@ -1,6 +1,6 @@
 namespace AlvaLor
 {
-    partial class EVMENIASimula
+    partial class TPGESimula
     {
         /// <summary> 
         /// Required designer variable.

@@ -30,7 +30,7 @@ namespace AlvaLor
     /// <summary>
     /// User Control for TCAS Simulator
     /// </summary>
-    public partial class EVMENIASimula : UserControl
+    public partial class TPGESimula : UserControl
     {
         private double _replayingrate;
         private bool _availableStart;
@@ -335,7 +335,7 @@ namespace AlvaLor
         /// Every handler below indexes Rows[0] of the Display and Enable tables, so each must hold
         /// a row before any of them fires.
         /// </summary>
-        public EVMENIASimula()
+        public TPGESimula()
         {
             InitializeComponent();
             // The row order fixes each total's index: 0 TCAS Only, 1 Extended, 2 ADS-R, 3 TIS-B, 4

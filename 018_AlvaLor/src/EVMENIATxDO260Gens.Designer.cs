@@ -1,6 +1,6 @@
 namespace AlvaLor
 {
-    partial class EVMENIATxDO260Gens
+    partial class TPGETxDO260Gens
     {
         private System.ComponentModel.IContainer components = null;
 

@@ -38,7 +38,7 @@ namespace AlvaLor
     public delegate void chkDO260GensCoherence_OnCheckedChanged(object sender, EventArgs e);
     public delegate void numDO260GenSignalFreq_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
 
-    public partial class EVMENIATxDO260Gens : UserControl
+    public partial class TPGETxDO260Gens : UserControl
     {
         public bool LoadingPage;
         public eTxDO260GensSpecialTest TypeSpecialTest;
@@ -68,7 +68,7 @@ namespace AlvaLor
 
 
         public string CurrentGenerator = "";
-        public EVMENIATxDO260Gens(TPGEContainer mc)
+        public TPGETxDO260Gens(TPGEContainer mc)
         {
             InitializeComponent();
             myContainer = mc;

@@ -17,7 +17,7 @@ namespace AlvaLor
     /// This panel binds its controls to the single rows of the Timing and Enable tables and
     /// forwards each control change to the host events.
     /// </summary>
-    public class EVMENIATxDO260Timing : System.Windows.Forms.UserControl
+    public class TPGETxDO260Timing : System.Windows.Forms.UserControl
     {
         private System.ComponentModel.IContainer components;
         public System.Data.DataSet datasetTxDO260Timing;
@@ -353,7 +353,7 @@ namespace AlvaLor
             PerformLayout();
         }
         #endregion
-        public EVMENIATxDO260Timing()
+        public TPGETxDO260Timing()
         {
 
             // This call is required by the Component Designer.
