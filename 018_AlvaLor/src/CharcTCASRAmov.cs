@@ -41,7 +41,7 @@ namespace AlvaLor
 	/// Summary description for EVMENIA429Config.
 	/// </summary>
 	/// 
-    public class EVMENIA429Config : System.Windows.Forms.UserControl
+    public class TPGE429Config : System.Windows.Forms.UserControl
     {
         /// <summary> 
         /// Required designer variable.
@@ -80,7 +80,7 @@ namespace AlvaLor
         private System.Data.DataColumn dataColumn10;
         private System.Windows.Forms.Label lblUTCTime;
         public System.Windows.Forms.ComboBox cboUTCTimePos;
-        public EVMENIA429Config()
+        public TPGE429Config()
         {
             // This call is required by the Windows.Forms Designer.
             InitializeComponent();
