@@ -39,12 +39,15 @@ namespace PelsaDex
         ESlevels,
     }
 
+    /// <summary>
+    /// Product-key flags (frmTMain.PKeyIncludeFunctionality) a module's scenarios need: the indexes the parser reads directly (23, 10, 13, 21).
+    /// </summary>
     public enum eProdkeyItem
     {
-        TCAS,
-        PELRIZA,
-        UAT,
-        MultiSce,
+        PELRIZA = 10,
+        UAT = 13,
+        MultiSce = 21,
+        TCAS = 23,
     }
 
     public enum eRefreshControls
@@ -97,23 +100,26 @@ namespace PelsaDex
         Pos3,
     }
 
+    /// <summary>
+    /// Columns of the container's mask field tables (DorbeVan TPGEContainer.GetMaskIDMEFieldsCollection, as DorbeVan.effields); column 16 carries the relative flag's value.
+    /// </summary>
     public enum eFieldDetails
     {
-        Enabled,
-        Editable,
-        RelativeBoolControl,
-        Format,
-        FieldName,
-        StartBit,
-        NumBits,
-        LSB,
-        InitialValue,
-        Unit,
-        Note,
-        ValueMaxLoc,
-        ValueMinLoc,
-        Precision,
-        CodingID,
+        FieldName = 1,
+        InitialValue = 2,
+        Unit = 3,
+        StartBit = 4,
+        NumBits = 5,
+        Format = 6,
+        LSB = 7,
+        Note = 8,
+        ValueMinLoc = 9,
+        ValueMaxLoc = 10,
+        Precision = 11,
+        CodingID = 12,
+        Editable = 13,
+        Enabled = 14,
+        RelativeBoolControl = 15,
     }
 
     public enum FromKernelCommandSet
@@ -199,40 +205,46 @@ namespace PelsaDex
         DME_PATT_SYNC_Query,
     }
 
+    /// <summary>
+    /// Firmware ids as the kernel reports them: FirmWareId_N is N, the firmware grid's row (11 shows on row 9).
+    /// </summary>
     public enum eFirmwareId
     {
-        FirmWareId_11,
-        FirmWareId_9,
-        FirmWareId_10,
-        FirmWareId_0,
-        FirmWareId_1,
-        FirmWareId_8,
-        FirmWareId_2,
-        FirmWareId_3,
-        FirmWareId_4,
-        FirmWareId_5,
-        FirmWareId_6,
-        FirmWareId_7,
+        FirmWareId_0 = 0,
+        FirmWareId_1 = 1,
+        FirmWareId_2 = 2,
+        FirmWareId_3 = 3,
+        FirmWareId_4 = 4,
+        FirmWareId_5 = 5,
+        FirmWareId_6 = 6,
+        FirmWareId_7 = 7,
+        FirmWareId_8 = 8,
+        FirmWareId_9 = 9,
+        FirmWareId_10 = 10,
+        FirmWareId_11 = 11,
     }
 
+    /// <summary>
+    /// Columns of the container's mask field tables (DorbeVan TPGEContainer.GetMaskIDFieldsCollection, as DorbeVan.effields).
+    /// </summary>
     public enum eFieldTXDetail
     {
-        valueVisible,
-        valueEditable,
-        valueRBool,
-        valueFieldFormat,
-        valueFieldName,
-        valueStartBit,
-        valueMaxBits,
-        valueLSB,
-        valueInitialValue,
-        valueUnit,
-        valueGeneralComment,
-        valueQMaxValue,
-        valueQMinValue,
-        valueCodingID,
-        valuePrecision,
-        valueRelativeBool,
+        valueFieldName = 1,
+        valueInitialValue = 2,
+        valueUnit = 3,
+        valueStartBit = 4,
+        valueMaxBits = 5,
+        valueFieldFormat = 6,
+        valueLSB = 7,
+        valueGeneralComment = 8,
+        valueQMinValue = 9,
+        valueQMaxValue = 10,
+        valuePrecision = 11,
+        valueCodingID = 12,
+        valueEditable = 13,
+        valueVisible = 14,
+        valueRBool = 15,
+        valueRelativeBool = 16,
     }
 
     public enum eAction
@@ -346,9 +358,11 @@ namespace PelsaDex
         user_vob,
     }
 
+    /// <summary>
+    /// Bytes of the DSP and kernel addresses sent together (DSP 0-3, kernel 4-7), and the number of parts of a dotted address.
+    /// </summary>
     public enum eDotIP
     {
-        DotIPNumberQuadrant,
         DotIPQuadrant1,
         DotIPQuadrant2,
         DotIPQuadrant3,
@@ -357,6 +371,7 @@ namespace PelsaDex
         DotIPQuadrant6,
         DotIPQuadrant7,
         DotIPQuadrant8,
+        DotIPNumberQuadrant = 4,
     }
 
     public enum eMode
@@ -507,40 +522,43 @@ namespace PelsaDex
         GetEntrySyncRight,
     }
 
+    /// <summary>
+    /// Slots of frmTMain.PKeyIncludeFunctionality (33): TCAS, UAT, XPDR and MULTISCE where the parser and Module1.Functionality read them, 10 kept for the PELRIZA option, the rest in order.
+    /// </summary>
     public enum eTPGEPKeyIncludes
     {
-        HWEXEC,
-        ATC1400,
-        S1403DL,
-        TPGTPL,
-        TPGFFC,
-        ATG,
-        TTGDEMO,
-        GNDSTATION,
-        TRUEMLAT,
-        AVIDYNE,
-        MADEINATG,
-        OEMOPTIONS,
-        HONEYWELL,
-        COLLINSPHASE,
-        COLLINSMAGNITUDE,
-        ACSS,
-        GARMIN,
-        HONEYWELLTXD,
-        TPU67,
-        TCAS,
-        XPDR,
-        MULTISCE,
-        UAT,
-        MLAT,
-        DO260TEST,
-        RTCA317,
-        SDX2000,
-        RGS2000,
-        SIM,
-        TGMODE,
-        LIVEDATA,
-        DMEINCLUDE,
+        HWEXEC = 0,
+        ATC1400 = 1,
+        S1403DL = 2,
+        TPGTPL = 3,
+        TPGFFC = 4,
+        ATG = 5,
+        TTGDEMO = 6,
+        GNDSTATION = 7,
+        TRUEMLAT = 8,
+        AVIDYNE = 9,
+        MADEINATG = 11,
+        OEMOPTIONS = 12,
+        UAT = 13,
+        HONEYWELL = 14,
+        COLLINSPHASE = 15,
+        COLLINSMAGNITUDE = 16,
+        ACSS = 17,
+        GARMIN = 18,
+        HONEYWELLTXD = 19,
+        XPDR = 20,
+        MULTISCE = 21,
+        TPU67 = 22,
+        TCAS = 23,
+        MLAT = 24,
+        DO260TEST = 25,
+        RTCA317 = 26,
+        SDX2000 = 27,
+        RGS2000 = 28,
+        SIM = 29,
+        TGMODE = 30,
+        LIVEDATA = 31,
+        DMEINCLUDE = 32,
     }
 
     public enum EnhancedDoubleInterrogationScreenCodes
@@ -1189,6 +1207,9 @@ namespace PelsaDex
         InterferenceLevel,
     }
 
+    /// <summary>
+    /// Index into TPGEUtility.TTG5000TxPaths (Top, Bottom).
+    /// </summary>
     public enum XPDRTxPath
     {
         Path1,
@@ -1196,12 +1217,15 @@ namespace PelsaDex
         Both,
     }
 
+    /// <summary>
+    /// Waits, in milliseconds.
+    /// </summary>
     public enum WaitTime
     {
-        Timeout20sec = 20000,
-        Timeout10sec = 10000,
-        Timeout2s = 2000,
         Timeout500ms = 500,
+        Timeout2s = 2000,
+        Timeout10sec = 10000,
+        Timeout20sec = 20000,
     }
 
     public enum eTypeRoll
@@ -1423,6 +1447,9 @@ namespace PelsaDex
         UTCPosition,
     }
 
+    /// <summary>
+    /// Field 1 of a dynamic intruder update, in the order the handler lists them.
+    /// </summary>
     public enum eDSUpdateProperties
     {
         eDSInitialLatEvent,
@@ -1928,6 +1955,9 @@ namespace PelsaDex
         Message,
     }
 
+    /// <summary>
+    /// Field 1 of a static intruder update: 2 send intervals, 3 rep rate.
+    /// </summary>
     public enum eSIUpdateProperties
     {
         eSIIntervalSendEvent = 2,
