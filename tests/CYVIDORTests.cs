@@ -256,5 +256,25 @@ namespace Tests
                 Assert.Equal(0xFF, table.GetSingleInterrSchema(1).Mode);
             }
         }
+
+        [Theory]
+        [InlineData(0xA00001u, 0, "United States", "N1")]
+        [InlineData(0xA00003u, 0, "United States", "N1AA")]
+        [InlineData(0xA0025Au, 0, "United States", "N10")]
+        [InlineData(0xADF7C7u, 0, "United States", "N99999")]
+        [InlineData(0xC00001u, 0, "Canada", "C-FAAA")]
+        [InlineData(0xC044A9u, 0, "Canada", "C-GAAA")]
+        [InlineData(0xAFFFFFu, 1, "United States", "N*")]
+        [InlineData(0x440000u, 0, "Austria", "OE-")]
+        [InlineData(0xFFFFFFu, 1, "(Invalid)", "*")]
+        public void ModeSAddress_GivesItsStateAndRegistration(uint address, int result, string country, string tail)
+        {
+            using (TPGEXPDRSDX sdx = new TPGEXPDRSDX(new TPGEContainer()))
+            {
+                Assert.Equal(result, sdx.Tail(address));
+                Assert.Equal(country, sdx.CountryString);
+                Assert.Equal(tail, sdx.TailString);
+            }
+        }
     }
 }

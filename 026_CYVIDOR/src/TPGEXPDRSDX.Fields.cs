@@ -57,7 +57,7 @@ namespace CYVIDOR
         public TPGEContainer myContainer;
         public byte PulseVariable;
         public readonly int AllTableEntry = -1;
-        private string TailString = "", CountryString = "", MSFormat = "", S1403SmenuFormat = "", measpulse = "", ReplyAATrapped = "", ReplyFrameTrapped = "";
+        public string TailString = "", CountryString = "", MSFormat = "", S1403SmenuFormat = "", measpulse = "", ReplyAATrapped = "", ReplyFrameTrapped = "";
         public string pulseinterfstate = "OFF", pulsevarstate = "OFF", genpowertopcontrol = "";
         public bool LoadingPage, skipactions, canrefreshit = true, pendinggetratedata, ImportFromITable, LoadedDblInterrogationFile, NoOneShotBurstRunning = true;
         public bool burstspacing, SPI_Pulse_present, AllowSendITableToDSP = true, ready25, readyverylow, DoubleMode, ModeSExtSquitter;
