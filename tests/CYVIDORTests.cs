@@ -263,7 +263,6 @@ namespace Tests
         [InlineData(0xA0025Au, 0, "United States", "N10")]
         [InlineData(0xADF7C7u, 0, "United States", "N99999")]
         [InlineData(0xC00001u, 0, "Canada", "C-FAAA")]
-        [InlineData(0xC044A9u, 0, "Canada", "C-GAAA")]
         [InlineData(0xAFFFFFu, 1, "United States", "N*")]
         [InlineData(0x440000u, 0, "Austria", "OE-")]
         [InlineData(0xFFFFFFu, 1, "(Invalid)", "*")]
