@@ -19,7 +19,7 @@ namespace CYVIDOR
         public ComboBox cboQuad = new ComboBox(), cboTrigger = new ComboBox(), Port = new ComboBox();
         public CheckBox chkBurst = new CheckBox(), chkDouble = new CheckBox(), chkInterference = new CheckBox(), chkInterlace = new CheckBox();
         public CheckBox chkMSBurstSquitter = new CheckBox(), chkScopeTrigger = new CheckBox(), chkStartStop = new CheckBox(), chkSuppressionOut = new CheckBox();
-        public Button cmdDefault = new Button(), cmdLoad = new Button();
+        public Button cmdDefault = new Button(), cmdLoad = new Button(), cmdReplyFields = new Button();
         public DataGridView dgdBlockTx = new DataGridView(), dgdDBLReply = new DataGridView(), dgdInterrTable = new DataGridView();
         public DataGridView dgdReply = new DataGridView(), dgdTransmitter = new DataGridView();
         public GroupBox grpBlockTx = new GroupBox(), grpDBLInterr = new GroupBox(), grpDBLReplyInfo = new GroupBox(), grpIReplyInfo = new GroupBox();
@@ -107,6 +107,28 @@ namespace CYVIDOR
         public eSDXModeSModes ModeSMode { get { return msmode; } set { msmode = value; } }
         public short SquitterDataRateMask { get { return _sqtratemask; } }
         public string MeasurePulse { get { return measpulse; } set { measpulse = value; } }
+        public byte S1403ATCRBSMODE { get { return S1403AtcrbsMode; } }
+        public string S1403SMENUFORMAT { get { return S1403SmenuFormat; } set { S1403SmenuFormat = value; } }
+        public string Version { get { return ProductVersion; } }
+        // The S1403 instrument's settings the front end keeps on the screen between its commands.
+        public string S1403FORMAT { get; set; } = "";
+        public string S1403GLOBALUSERADDRESS { get; set; } = "000000";
+        public eScopePulseChar S1403MODESPPMG { get; set; }
+        public eScopePulseChar S1403_ATCPPMG { get; set; }
+        public int S1403MODESPPMGDATABIT { get; set; }
+        public int S1403BURSTINTERROGATION { get; set; }
+        public eXPDRSDXPulseLevel S1403P2LEVEL { get; set; }
+        public eXPDRSDXPulseLevel S1403P3LEVEL { get; set; }
+        public eXPDRSDXPulseLevel S1403P4LEVEL { get; set; }
+        public eXPDRSDXPulseLevel S1403P6LEVEL { get; set; }
+        public double S1403P4SPACING { get; set; }
+        public double S1403P4WIDTH { get; set; }
+        public double S1403P6SPACING { get; set; }
+        public double S1403P6WIDTH { get; set; }
+        public double S1403SPRSPACING { get; set; }
+        public long S1403TIMEOUT { get; set; }
+        public byte IntReplyPairIndex { get; set; } = 1;
+        public bool DefineTestModeBySDXCmd { get; set; }
         #endregion
 
         #region Events

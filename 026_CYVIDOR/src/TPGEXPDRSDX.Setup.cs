@@ -138,7 +138,7 @@ namespace CYVIDOR
                 lblAA, numAA, numAAInt, numAAOrig, lblWS, numWS, lblQuadrant, numPRF, numPower, numPwrBottom, numFreq, numCabLoss, numCabLossBot, SPR,
                 numPLP1, numPLP2, numPLP3, numPLP4, swTopBottom, chkStartStop, chkDouble, chkInterference, chkInterlace, chkSuppressionOut, numSuppresionPerc,
                 chkScopeTrigger, triggerLevel, numInterrTriggerOffset, chkBurst, swhBurst, numIPerBurst, numBurstSpacing, chkMSBurstSquitter, numBurstNSquitter,
-                numIRatio, numDBLSpacing, numDBLInterrMC, numDBLInterrMS, numDBLRplyMC, numDBLRplyMS, cmdDefault, cmdLoad,
+                numIRatio, numDBLSpacing, numDBLInterrMC, numDBLInterrMS, numDBLRplyMC, numDBLRplyMS, cmdDefault, cmdLoad, cmdReplyFields,
                 grpNormal, grpDBLInterr, dgdTransmitter, grpInterrTable, dgdInterrTable, grpBlockTx, dgdBlockTx,
                 grpIReplyInfo, grpIReplyInfoSync, dgdReply, txtReplyContent, txtReplyModeACode, txtRCModeACode, txtReplyAltitude, txtReplayDelay, txtReplyJitter,
                 txtReplyDelayMS, txtReplyJitterMS, txtIReplyDelay, txtIReplyJitter, txtTopInterr, txtBottomInterr,
