@@ -429,6 +429,7 @@ namespace AlvaLor
     public delegate void numMR1030BDS_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
     public delegate void numMR1030IIS_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
     public delegate void numIIS_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+    public delegate void numDynamic_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
     public delegate void numMR1030PRF_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
     public delegate void numMR1030Power_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
     public delegate void numMSPPos_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);

@@ -30,12 +30,15 @@ namespace AlvaLor
             FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
             listErrors = new ListBox();
             panel.Controls.Add(listErrors);
+            listErrors.Tag = "0,0,Errors";
             cmdSave = new Button() { Text = "Save" };
             panel.Controls.Add(cmdSave);
             cmdSave.DataBindings.Add("Text", dataSetSysErrors, "Display.Save", true);
+            cmdSave.Tag = "0,0,Save";
             cmdClear = new Button() { Text = "Clear" };
             panel.Controls.Add(cmdClear);
             cmdClear.DataBindings.Add("Text", dataSetSysErrors, "Display.Clear", true);
+            cmdClear.Tag = "0,0,Clear";
             Controls.Add(panel);
             cmdClear.TextChanged += (s, e) => EventSysErrorsClearOnTextChanged?.Invoke(s, e);
             cmdClear.EnabledChanged += (s, e) => EventSysErrorsClearOnEnabledChanged?.Invoke(s, e);

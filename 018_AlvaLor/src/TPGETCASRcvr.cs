@@ -208,7 +208,6 @@ namespace AlvaLor
             swhTXUF.StateChanged += (s, e) => EventMaskOnStateChanged?.Invoke(s, e);
             swhRFUATUpLink.StateChanged += (s, e) => EventMaskOnStateChanged?.Invoke(s, e);
             swhTXUATUpLink.StateChanged += (s, e) => EventMaskOnStateChanged?.Invoke(s, e);
-// MANUAL EventRcvrDataTableClear ('object', 'EventArgs')
             swhDisplay.StateChanged += (s, e) => EventRcvrDataTableDisplayOnStateChanged?.Invoke(s, e);
             cmdImport.TextChanged += (s, e) => EventImportOnTextChanged?.Invoke(s, e);
             cmdExport.TextChanged += (s, e) => EventExportOnTextChanged?.Invoke(s, e);

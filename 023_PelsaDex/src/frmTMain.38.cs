@@ -12,7 +12,7 @@ namespace PelsaDex
 		// Touch Screen Mylti laterion Functional releated code
 		//
 		//Regular scenario
-		public EVMENIAScenario ttgMultilaterationScenario;
+		public TPGEScenario ttgMultilaterationScenario;
 
 		// Other Mode S Squitter table and screen for Alterantive Address and non-ADSB messages 09-Jan-2016
 		public TPGEMLatMSSchedule tpgeMLatMSSchedule;
@@ -48,7 +48,7 @@ namespace PelsaDex
 			// Each call builds a new scenario panel and replaces the field. A panel replaced this
 			// way keeps its subscriptions to this window's handlers, so each Initialize method
 			// here is meant to run once.
-			ttgMultilaterationScenario = new EVMENIAScenario(mytools, myContainer);
+			ttgMultilaterationScenario = new TPGEScenario(mytools, myContainer);
 			ttgMultilaterationScenario.EventSecsOnAfterChangeValue += HandleEventMultiSecsOnAfterChangeValue;
 			ttgMultilaterationScenario.EventNStaticOnAfterChangeValue += HandleEventMultiNStaticOnAfterChangeValue;
 			ttgMultilaterationScenario.EventNDynamicOnAfterChangeValue += HandleEventMultiNDynamicOnAfterChangeValue;

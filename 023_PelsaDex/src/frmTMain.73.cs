@@ -55,12 +55,12 @@ namespace PelsaDex
                                 // i stays 0 when the type is neither Dynamic nor Waypoint. That 0
                                 // is still passed to UpdatePositionSquittersOfIntruderByPosition
                                 // below.
-                                i = currentScenario.GetINumber(eIType.Dynamic, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, ((EVMENIAScenario)currentScenario).cboChannel.SelectedItem.ToString());
+                                i = currentScenario.GetINumber(eIType.Dynamic, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData((int)eITableIndex.Dynamic, (int)i, (int)eDInfo.Range, edit.Value.ToString());
                             }
                             if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enumType, eIType.Waypoint))
                             {
-                                i = currentScenario.GetINumber(eIType.Waypoint, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, ((EVMENIAScenario)currentScenario).cboChannel.SelectedItem.ToString());
+                                i = currentScenario.GetINumber(eIType.Waypoint, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData((int)eITableIndex.Waypoint, (int)i, (int)eWInfo.Range, edit.Value.ToString());
                             }
                             if (!this.CreatingIntruderPage && !tcasIntruder.CalculatingPosition)
@@ -148,12 +148,12 @@ namespace PelsaDex
                         {
                             if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enumType, eIType.Dynamic))
                             {
-                                i = currentScenario.GetINumber(eIType.Dynamic, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, ((EVMENIAScenario)currentScenario).cboChannel.SelectedItem.ToString());
+                                i = currentScenario.GetINumber(eIType.Dynamic, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData((int)eITableIndex.Dynamic, (int)i, (int)eDInfo.Latitude, edit.Value.ToString());
                             }
                             if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enumType, eIType.Waypoint))
                             {
-                                i = currentScenario.GetINumber(eIType.Waypoint, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, ((EVMENIAScenario)currentScenario).cboChannel.SelectedItem.ToString());
+                                i = currentScenario.GetINumber(eIType.Waypoint, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData((int)eITableIndex.Waypoint, (int)i, (int)eWInfo.Latitude, edit.Value.ToString());
                             }
                             // pelrizaChannel is read from cboTxID before any check on its selection.
@@ -182,7 +182,7 @@ namespace PelsaDex
                                         || (currentScenario.ScenarioType == eScenarioType.MultiLink)
                                         || ((currentScenario.ScenarioType == eScenarioType.Transponder) && (tcasIntruder.cboPayload.SelectedIndex >= 0) && (tcasIntruder.cboMode.SelectedIndex == 5)))
                                     {
-                                        UpdateMLatUATADSB(i, (short)tcasIntruder.numIReference.Value, ((EVMENIAScenario)currentScenario).cboChannel.SelectedItem.ToString(), tcasIntruder.cboType.SelectedItem.ToString(),
+                                        UpdateMLatUATADSB(i, (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString(), tcasIntruder.cboType.SelectedItem.ToString(),
                                                                             tcasIntruder.cboPayload.SelectedIndex, tcasIntruder.cboAGState.SelectedIndex);
                                     }
                                     else
@@ -258,12 +258,12 @@ namespace PelsaDex
                         {
                             if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enumType, eIType.Dynamic))
                             {
-                                i = currentScenario.GetINumber(eIType.Dynamic, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, ((EVMENIAScenario)currentScenario).cboChannel.SelectedItem.ToString());
+                                i = currentScenario.GetINumber(eIType.Dynamic, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData((int)eITableIndex.Dynamic, (int)i, (int)eDInfo.Longitude, edit.Value.ToString());
                             }
                             if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enumType, eIType.Waypoint))
                             {
-                                i = currentScenario.GetINumber(eIType.Waypoint, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, ((EVMENIAScenario)currentScenario).cboChannel.SelectedItem.ToString());
+                                i = currentScenario.GetINumber(eIType.Waypoint, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData((int)eITableIndex.Waypoint, (int)i, (int)eWInfo.Longitude, edit.Value.ToString());
                             }
                             byte pelrizaChannel = mytools.GetPelrizaChannel(tcasIntruder.cboTxID.SelectedItem.ToString());
@@ -284,7 +284,7 @@ namespace PelsaDex
                                         || (currentScenario.ScenarioType == eScenarioType.MultiLink)
                                         || ((currentScenario.ScenarioType == eScenarioType.Transponder) && (tcasIntruder.cboPayload.SelectedIndex >= 0) && (tcasIntruder.cboMode.SelectedIndex == 5)))
                                     {
-                                        UpdateMLatUATADSB(i, (short)tcasIntruder.numIReference.Value, ((EVMENIAScenario)currentScenario).cboChannel.SelectedItem.ToString(), tcasIntruder.cboType.SelectedItem.ToString(), 
+                                        UpdateMLatUATADSB(i, (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString(), tcasIntruder.cboType.SelectedItem.ToString(), 
                                                                             tcasIntruder.cboPayload.SelectedIndex, tcasIntruder.cboAGState.SelectedIndex);
                                     }
                                     else
@@ -409,7 +409,7 @@ namespace PelsaDex
                         if (tcasIntruder.cboType.SelectedItem != null)
                         {
                             ChangingIntruderField(tcasIntruder.cboType.SelectedItem.ToString(), (short)tcasIntruder.numIntruder.Value,
-                                (short)tcasIntruder.numIReference.Value, ((EVMENIAScenario)currentScenario).cboChannel.SelectedItem.ToString(),
+                                (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString(),
                                 (int)eDInfo.Message2, (int)eWInfo.Message2, label.Text);
                         }
                     }
@@ -440,7 +440,7 @@ namespace PelsaDex
                             if (!CreatingIntruderPage)
                             {
                                 ChangingIntruderField(tcasIntruder.cboType.SelectedItem.ToString(), (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value,
-                                                ((EVMENIAScenario)currentScenario).cboChannel.SelectedItem.ToString(), (int)eDInfo.Reply2,(int)eWInfo.Reply2, combobox.SelectedItem.ToString());
+                                                ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString(), (int)eDInfo.Reply2,(int)eWInfo.Reply2, combobox.SelectedItem.ToString());
                             }
                         }
                     }
@@ -494,7 +494,7 @@ namespace PelsaDex
                                 if (!CreatingIntruderPage)
                                 {
                                     ChangingIntruderField(tcasIntruder.cboType.SelectedItem.ToString(), (short)tcasIntruder.numIntruder.Value, 
-                                        (short)tcasIntruder.numIReference.Value, ((EVMENIAScenario)currentScenario).cboChannel.SelectedItem.ToString(), 
+                                        (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString(), 
                                         (int)eDInfo.WS1Reply, (int)eWInfo.WS1Reply, combobox.SelectedItem.ToString());
                                 }
                             }
@@ -545,7 +545,7 @@ namespace PelsaDex
                                 if (!CreatingIntruderPage)
                                 {
                                     ChangingIntruderField(tcasIntruder.cboType.SelectedItem.ToString(), (short)tcasIntruder.numIntruder.Value, 
-                                        (short)tcasIntruder.numIReference.Value, ((EVMENIAScenario)currentScenario).cboChannel.SelectedItem.ToString(), 
+                                        (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString(), 
                                         (int)eDInfo.WS2Reply, (int)eWInfo.WS2Reply, combobox.SelectedItem.ToString());
                                 }
                             }
@@ -576,7 +576,7 @@ namespace PelsaDex
                         if (tcasIntruder.cboType.SelectedItem != null)
                         {                            
                             ChangingIntruderField(tcasIntruder.cboType.SelectedItem.ToString(), (short)tcasIntruder.numIntruder.Value,
-                                (short)tcasIntruder.numIReference.Value, ((EVMENIAScenario)currentScenario).cboChannel.SelectedItem.ToString(), 
+                                (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString(), 
                                 (int)eDInfo.Squitter1,(int)eWInfo.Squitter1, combobox.SelectedItem.ToString());
                         }
                     }
@@ -606,7 +606,7 @@ namespace PelsaDex
                         if (tcasIntruder.cboType.SelectedItem != null)
                         {                            
                             ChangingIntruderField(tcasIntruder.cboType.SelectedItem.ToString(), (short)tcasIntruder.numIntruder.Value,
-                                (short)tcasIntruder.numIReference.Value, ((EVMENIAScenario)currentScenario).cboChannel.SelectedItem.ToString(), 
+                                (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString(), 
                                 (int)eDInfo.TxID,(int)eWInfo.TxID, combobox.SelectedItem.ToString());
                         }
                     }
@@ -635,7 +635,7 @@ namespace PelsaDex
                         if (tcasIntruder.cboType.SelectedItem != null)
                         {                            
                             ChangingIntruderField(tcasIntruder.cboType.SelectedItem.ToString(), (short)tcasIntruder.numIntruder.Value,
-                                (short)tcasIntruder.numIReference.Value, ((EVMENIAScenario)currentScenario).cboChannel.SelectedItem.ToString(), 
+                                (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString(), 
                                 (int)eDInfo.Reply,(int)eWInfo.Reply, combobox.SelectedItem.ToString());
                         }
                         // This runs even when cboType has no selection, so the reply checkbox
@@ -667,7 +667,7 @@ namespace PelsaDex
                         if (tcasIntruder.cboType.SelectedItem != null)
                         {                            
                             ChangingIntruderField(tcasIntruder.cboType.SelectedItem.ToString(), (short)tcasIntruder.numIntruder.Value,
-                                (short)tcasIntruder.numIReference.Value, ((EVMENIAScenario)currentScenario).cboChannel.SelectedItem.ToString(), 
+                                (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString(), 
                                 (int)eDInfo.Squitter,(int)eWInfo.Squitter, combobox.SelectedItem.ToString());
                         }
                         tcasIntruder.chkDoSquitter.Checked = (combobox.SelectedIndex > 0);

@@ -1,0 +1,982 @@
+// The scenario screen: the scenario's settings and its intruders (static, dynamic, ground stations) with their squitters, replies, messages, waypoints and pulses, held in its scenario data set; settings controls bound to its Scenario row.
+using System;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using NationalInstruments.UI;
+using NationalInstruments.UI.WindowsForms;
+using TPGEUtilities;
+using DorbeVan;
+
+namespace AlvaLor
+{
+    public class TPGEScenario : UserControl
+    {
+        public event numSecs_OnAfterChangeValue EventSecsOnAfterChangeValue;
+        public event numStatic_OnAfterChangeValue EventNStaticOnAfterChangeValue;
+        public event numDynamic_OnAfterChangeValue EventNDynamicOnAfterChangeValue;
+        public event AfterChangeNumericValueEventHandler EventNGndStationsOnAfterChangeValue;
+        public event chkReplyIntFruits_OnCheckedChanged EventReplyIntFruitsOnCheckedChanged;
+        public event chkTISI_OnCheckedChanged EventTISIOnCheckedChanged;
+        public event chkGPSSync_OnCheckedChanged EventGPSSyncOnCheckedChanged;
+        public event chkStartStop_OnCheckedChanged EventStartStopOnCheckedChanged;
+        public event cmdSLoad_OnTextChanged EventSLoadOnTextChanged;
+        public event cmdSSave_TextChanged EventSSaveOnTextChanged;
+        public event AfterChangeNumericValueEventHandler EventCoordReplyIOnAfterChangeValue;
+        public event chkCapture_OnCheckedChanged EventCaptureOnCheckedChanged;
+        public event chkScopeTrigger_OnCheckedChanged EventScopeTriggerOnCheckedChanged;
+        public event cboSpecialTest_OnSelectedIndexChanged EventSpecialTestOnSelectedIndexChanged;
+        public event EventHandler EventWaypointsByOnSelectedIndexChanged;
+        public event chkSlantRange_OnCheckedChanged EventSlantRangeOnCheckedChanged;
+        public event chkScenarioDoSquitter_OnCheckedChanged EventScenarioDoSquitterOnCheckedChanged;
+        public event chkDoSquitterRcvd_OnCheckedChanged EventDoSquitterRcvdOnCheckedChanged;
+        public event cboAntennaConfig_OnSelectedIndexChanged EventAntennaConfigurationOnSelectedIndexChanged;
+        public event chkOwnInputEnable_OnCheckedChanged EventOwnInputEnableOnCheckedChanged;
+        public event numSquittersSpacing_OnAfterChangeValue EventSquittersSpacingOnAfterChangeValue;
+        public event EventHandler EventScenarioModeOnSelectedIndexChanged;
+        public event numRunTime_OnAfterChangeValue EventRunTimeOnAfterChangeValue;
+        public event AfterChangeNumericValueEventHandler EventSNVTOnAfterChangeValue;
+        public event cboOwnSource_OnSelectedIndexChanged EventOwnSourceOnSelectedIndexChanged;
+        public event chkStaticTM_OnCheckedChanged EventStaticTMOnCheckedChanged;
+        public event chkLoop_OnCheckedChanged EventLoopOnCheckedChanged;
+        public event EventHandler EventScenarioResetOnTextChanged;
+        public event EventHandler EventVResolutionSelectedIndexChanged;
+        public event cmdCompile_OnTextChanged EventCompileOnTextChanged;
+        public event cmdCompile_OnClick EventCompileOnClick;
+        public event chkCompileALoad_OnCheckedChanged EventCompileALoadOnCheckedChanged;
+        public event numUATMSOStep_OnAfterChangeValue EventUATMSOStepOnAfterChangeValue;
+        public event chkRandomSpacing_OnCheckedChanged EventRandomSpacingOnCheckedChanged;
+        public event chkSceManualWS_OnCheckedChanged EventSceManualWSOnCheckedChanged;
+        public event AfterChangeNumericValueEventHandler EventDynamicChannelOnAfterChangeValue;
+        public event numStaticChannel_OnAfterChangeValue EventStaticChannelOnAfterChangeValue;
+        public event numUATDynMSO_OnAfterChangeValue EventUATDynMSOOnAfterChangeValue;
+        public event numUATDynStep_OnAfterChangeValue EventUATDynStepOnAfterChangeValue;
+        public event numUATStaticMSO_OnAfterChangeValue EventUATStaticMSOOnAfterChangeValue;
+        public event numUATStaticStep_OnAfterChangeValue EventUATStaticStepOnAfterChangeValue;
+        public event AfterChangeNumericValueEventHandler EventInterrPowerOnAfterChangeValue;
+        public event swhInterrAntenna_OnStateChanged EventInterrAntennaOnStateChanged;
+        public event chkInterrEnable_OnCheckedChanged EventInterrEnableOnCheckedChanged;
+        public event numS1030BPeriod_OnAfterChangeValue EventS1030BPeriodOnAfterChangeValue;
+        public event numSceIQFilter_OnAfterChangeValue EventSceIQFilterOnAfterChangeValue;
+        public event numSceHSpacing_OnAfterChangeValue EventSceHSpacingOnAfterChangeValue;
+        public event cboChannel_OnSelectedIndexChanged EventChannelOnSelectedIndexChanged;
+        public event chkAutoSpacing_OnCheckedChanged EventAutoSpacingOnCheckedChanged;
+        public event numSpacingChannel_OnAfterChangeValue EventSpacingChannelOnAfterChangeValue;
+        public event chkSUTCGPS_OnCheckedChanged EventSUTCGPSOnCheckedChanged;
+        public event chkSweep_OnCheckedChanged EventSweepOnCheckedChanged;
+        public event numSweepRate_OnAfterChangeValue EventSweepRateOnAfterChangeValue;
+        public event numSweepInterval_OnAfterChangeValue EventSweepIntervalOnAfterChangeValue;
+        public event cboSceUATTestMode_OnSelectedIndexChanged EventSceUATTestModeOnSelectedIndexChanged;
+        public event numScePPower_OnAfterChangeValue EventScePPowerOnAfterChangeValue;
+        public event numScePWidth_OnAfterChangeValue EventScePWidthOnAfterChangeValue;
+        public event numSceFreq_OnAfterChangeValue EventSceFreqOnAfterChangeValue;
+        public event swSceWaveLenngth_OnStateChanged EventSceWaveLengthOnStateChanged;
+        public event numSceModFreq_OnAfterChangeValue EventSceModFreqOnAfterChangeValue;
+        public event cboSConfigs_OnSelectedIndexChanged EventSConfigsOnSelectedIndexChanged;
+        public event cboTOMR_OnSelectedIndexChanged EventTOMROnSelectedIndexChanged;
+        public event cmdLoadMLat1090Rx1_OnClick EventLoadMLat1090Rx1OnClick;
+        public event cmdLoadMLat1090Rx2_OnClick EventLoadMLat1090Rx2OnClick;
+        public event cmdLoadMLat1090Rx3_OnClick EventLoadMLat1090Rx3OnClick;
+        public event cmdLoadMLat1090Rx4_OnClick EventLoadMLat1090Rx4OnClick;
+        public event EventHandler EventMLatBlock1090Rx1OnTextChanged;
+        public event EventHandler EventMLatBlock1090Rx2OnTextChanged;
+        public event EventHandler EventMLatBlock1090Rx3OnTextChanged;
+        public event EventHandler EventMLatBlock1090Rx4OnTextChanged;
+        public event swhData1090Rx1_OnStateChanged EventData1090Rx1OnStateChanged;
+        public event swhData1090Rx2_OnStateChanged EventData1090Rx2OnStateChanged;
+        public event swhData1090Rx3_OnStateChanged EventData1090Rx3OnStateChanged;
+        public event swhData1090Rx4_OnStateChanged EventData1090Rx4OnStateChanged;
+
+        public NumericEdit numSecs;
+        public ComboBox cboChannel;
+        public NumericEdit numDynQUATRX1;
+        public NumericEdit numDynQUATRX2;
+        public NumericEdit numUATADSBRate;
+        public NumericEdit numDynamic;
+        public NumericEdit numGndStations;
+        public CheckBox chkStaticTM;
+        public CheckBox chkStartStop;
+        public CheckBox chkReplyIntFruits;
+        public CheckBox chkTISI;
+        public NumericEdit numStatic;
+        public NumericEdit numVT;
+        public NumericEdit numDynQ1090RX1;
+        public NumericEdit numDynQ1090RX2;
+        public NumericEdit numDynQ1090RX3;
+        public NumericEdit numDynQ1090RX4;
+        public NumericEdit numRunTime;
+        public NumericEdit numDynamicEnable;
+        public NumericEdit numStaticEnable;
+        public NumericEdit numGndEnable;
+        public NumericEdit numCReplyI;
+        public ComboBox cboSpecialTest;
+        public CheckBox chkSlantRange;
+        public CheckBox chkDoSquitter;
+        public CheckBox chkDoSquitterRcvd;
+        public ComboBox cboAntennaConfig;
+        public ComboBox cboWaypoints;
+        public ComboBox cboVResolution;
+        public Switch swhData1090Rx1;
+        public Switch swhData1090Rx2;
+        public Switch swhData1090Rx3;
+        public Switch swhData1090Rx4;
+        public CheckBox chkManualWS;
+        public NumericEdit numTotal1030RX1;
+        public NumericEdit numTotal1090RX1;
+        public NumericEdit numTotal1090RX2;
+        public NumericEdit numTotal1090RX3;
+        public NumericEdit numTotal1090RX4;
+        public NumericEdit numTotalUATRX1;
+        public NumericEdit numTotalUATRX2;
+        public NumericEdit numStatE1090RX1;
+        public NumericEdit numStatE1090RX2;
+        public NumericEdit numStatE1090RX3;
+        public NumericEdit numStatE1090RX4;
+        public NumericEdit numStatEUATRX1;
+        public NumericEdit numStatEUATRX2;
+        public NumericEdit numDynE1090RX1;
+        public NumericEdit numDynE1090RX2;
+        public NumericEdit numDynE1090RX3;
+        public NumericEdit numDynE1090RX4;
+        public NumericEdit numDynEUATRX1;
+        public NumericEdit numDynEUATRX2;
+        public NumericEdit numOS1030RX1;
+        public NumericEdit numOS1090RX1;
+        public NumericEdit numOS1090RX2;
+        public NumericEdit numOS1090RX3;
+        public NumericEdit numOS1090RX4;
+        public NumericEdit numOSUATRX1;
+        public NumericEdit numOSUATRX2;
+        public NumericEdit numStatQ1090RX1;
+        public NumericEdit numStatQ1090RX2;
+        public NumericEdit numStatQ1090RX3;
+        public NumericEdit numStatQ1090RX4;
+        public NumericEdit numStatQUATRX1;
+        public NumericEdit numStatQUATRX2;
+        public ComboBox cboSConfigs;
+        public NumericEdit numUATDynMSO;
+        public NumericEdit numUATDynStep;
+        public NumericEdit numUATStaticMSO;
+        public NumericEdit numUATStaticStep;
+        public ComboBox cboInterrType;
+        public NumericEdit numPRF;
+        public NumericEdit numPower;
+        public CheckBox chkRandomSpacing;
+        public NumericEdit numVTEnable;
+        public ComboBox cboSMode;
+        public Button cmdCompile;
+        public NumericEdit numS1030BPeriod;
+        public ComboBox ddlScenarios;
+        public ComboBox cboUATTestMode;
+        public CheckBox chkCapture;
+        public Switch swWaveLenngth;
+        public NumericEdit numFreq;
+        public NumericEdit numHSpacing;
+        public NumericEdit numIQFilter;
+        public Label lblMLatBlock1090Rx1;
+        public Label lblMLatBlock1090Rx2;
+        public Label lblMLatBlock1090Rx3;
+        public Label lblMLatBlock1090Rx4;
+        public ComboBox cboOwnSource;
+        public CheckBox chkSUTCGPS;
+        private CheckBox chkGPSSync;
+        private Button cmdSLoad;
+        private Button cmdSSave;
+        private CheckBox chkScopeTrigger;
+        private CheckBox chkOwnInputEnable;
+        private NumericEdit numSquittersSpacing;
+        private CheckBox chkLoop;
+        private Button cmdScenarioReset;
+        private CheckBox chkCompileALoad;
+        private NumericEdit numUATMSOStep;
+        private NumericEdit numDynamicChannel;
+        private NumericEdit numStaticChannel;
+        private Switch swhInterrAntenna;
+        private CheckBox chkInterrEnable;
+        private CheckBox chkAutoSpacing;
+        private NumericEdit numSpacingChannel;
+        private CheckBox chkSweep;
+        private NumericEdit numSweepRate;
+        private NumericEdit numSweepInterval;
+        private NumericEdit numScePPower;
+        private NumericEdit numScePWidth;
+        private NumericEdit numSceModFreq;
+        private ComboBox cboTOMR;
+        private Button cmdLoadMLat1090Rx1;
+        private Button cmdLoadMLat1090Rx2;
+        private Button cmdLoadMLat1090Rx3;
+        private Button cmdLoadMLat1090Rx4;
+        public DataSet dataSetScenario;
+
+        public TPGEScenario(TPGEUtility mytools, TPGEContainer myContainer)
+        {
+            this.mytools = mytools;
+            this.myContainer = myContainer;
+            dataSetScenario = ScreenDataSet.Build("dataSetScenario", typeof(eTPGEScenarioDataset), typeof(eScenarioTableCols), typeof(eScenarioEnableTableCols), typeof(eScenarioStaticTableCols), typeof(eScenarioDynamicTableCols), typeof(eScenarioGndStationsTableCols), typeof(eScenarioSquittersTableCols), typeof(eScenarioSquittersTableCols), typeof(eScenarioExtendedTableCols), typeof(eScenarioExtendedTableCols), typeof(eScenarioCoordinationsTableCols), typeof(eScenarioCoordinationsTableCols), typeof(eScenarioBroadcastsTableCols), typeof(eScenarioBroadcastsTableCols), typeof(eScenarioDF16RepliesTableCols), typeof(eScenarioDF16RepliesTableCols), typeof(eScenarioUF0sTableCols), typeof(eScenarioUF0sTableCols), typeof(eScenarioGndInterrogationsTableCols), typeof(eATCRBSPulseTableCols), typeof(eModeSPulseTableCols), typeof(ePulseInfoTableCols), typeof(ePulseInfoTableCols), typeof(ePulseInfoTableCols), typeof(ePulseInfoTableCols), typeof(eModeSPulseInfoTableCols), typeof(eModeSPulseInfoTableCols), typeof(eModeSPulseInfoTableCols), typeof(eModeSPulseInfoTableCols), typeof(eScenarioWaypointsTableCols), typeof(eScenarioWaypointsTableCols), typeof(eScenarioVisibleTableCols), typeof(eScenarioSquittersTableCols), typeof(eScenarioSquittersTableCols), typeof(eScenarioVTBlockTableCols), typeof(eScenarioVTTableCols), typeof(eScenarioOSsTableCols), typeof(eScenarioOSsTableCols), typeof(eScenarioPosWaypointsTableCols), typeof(eScenarioPosWaypointsTableCols), typeof(eScenarioWaypointsTableCols), typeof(eScenarioMSScheduleTableCols), typeof(eScenarioMSScheduleTableCols), typeof(eScenarioSOneShotMessagesTableCols), typeof(eScenarioRangesTableCols), typeof(eScenarioS1030BMessagesTableCols), typeof(eScenarioSOtherMSTableCols), typeof(eScenarioSDynamicOtherMSScheduleTableCols), typeof(eScenarioVTBlockOSTableCols), typeof(eScenarioUATADSBTableCols), typeof(eScenarioUATADSBTableCols), typeof(eScenarioSDynUATADSBScheduleTableCols), typeof(eScenarioRandomSchematableCols), typeof(eScenarioUATGUplinkADTableCols), typeof(eScenarioMR1030MessagesTableCols), typeof(eScenarioRangeTableCols), typeof(eScenarioUATPFrameTableCols), typeof(eScenarioUATPFrameTableCols));
+            FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
+            numSecs = new NumericEdit();
+            panel.Controls.Add(numSecs);
+            numSecs.DataBindings.Add("Value", dataSetScenario, "Scenario.ScenarioTime", true);
+            numSecs.Tag = "0,0,ScenarioTime";
+            cboChannel = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
+            panel.Controls.Add(cboChannel);
+            cboChannel.DataBindings.Add("SelectedItem", dataSetScenario, "Scenario.Channel", true);
+            cboChannel.Tag = "0,0,Channel";
+            numDynQUATRX1 = new NumericEdit();
+            panel.Controls.Add(numDynQUATRX1);
+            numDynQUATRX1.DataBindings.Add("Value", dataSetScenario, "Scenario.NDUATRX1", true);
+            numDynQUATRX1.Tag = "0,0,NDUATRX1";
+            numDynQUATRX2 = new NumericEdit();
+            panel.Controls.Add(numDynQUATRX2);
+            numDynQUATRX2.DataBindings.Add("Value", dataSetScenario, "Scenario.NDUATRX2", true);
+            numDynQUATRX2.Tag = "0,0,NDUATRX2";
+            numUATADSBRate = new NumericEdit();
+            panel.Controls.Add(numUATADSBRate);
+            numUATADSBRate.Tag = "0,0,UATADSBRate";
+            numDynamic = new NumericEdit();
+            panel.Controls.Add(numDynamic);
+            numDynamic.DataBindings.Add("Value", dataSetScenario, "Scenario.NDynamic", true);
+            numDynamic.Tag = "0,0,NDynamic";
+            numGndStations = new NumericEdit();
+            panel.Controls.Add(numGndStations);
+            numGndStations.DataBindings.Add("Value", dataSetScenario, "Scenario.NGndStations", true);
+            numGndStations.Tag = "0,0,NGndStations";
+            chkStaticTM = new CheckBox() { Text = "StaticTM" };
+            panel.Controls.Add(chkStaticTM);
+            chkStaticTM.DataBindings.Add("Checked", dataSetScenario, "Scenario.StaticTM", true);
+            chkStaticTM.Tag = "0,0,StaticTM";
+            chkStartStop = new CheckBox() { Text = "StartStop" };
+            panel.Controls.Add(chkStartStop);
+            chkStartStop.DataBindings.Add("Checked", dataSetScenario, "Scenario.StartStop", true);
+            chkStartStop.Tag = "0,0,StartStop";
+            chkReplyIntFruits = new CheckBox() { Text = "ReplyIntFruits" };
+            panel.Controls.Add(chkReplyIntFruits);
+            chkReplyIntFruits.DataBindings.Add("Checked", dataSetScenario, "Scenario.ReplyIntFruits", true);
+            chkReplyIntFruits.Tag = "0,0,ReplyIntFruits";
+            chkTISI = new CheckBox() { Text = "TISI" };
+            panel.Controls.Add(chkTISI);
+            chkTISI.DataBindings.Add("Checked", dataSetScenario, "Scenario.TISI", true);
+            chkTISI.Tag = "0,0,TISI";
+            numStatic = new NumericEdit();
+            panel.Controls.Add(numStatic);
+            numStatic.DataBindings.Add("Value", dataSetScenario, "Scenario.NStatics", true);
+            numStatic.Tag = "0,0,NStatics";
+            numVT = new NumericEdit();
+            panel.Controls.Add(numVT);
+            numVT.Tag = "0,0,VT";
+            numDynQ1090RX1 = new NumericEdit();
+            panel.Controls.Add(numDynQ1090RX1);
+            numDynQ1090RX1.DataBindings.Add("Value", dataSetScenario, "Scenario.ND1090RX1", true);
+            numDynQ1090RX1.Tag = "0,0,ND1090RX1";
+            numDynQ1090RX2 = new NumericEdit();
+            panel.Controls.Add(numDynQ1090RX2);
+            numDynQ1090RX2.DataBindings.Add("Value", dataSetScenario, "Scenario.ND1090RX2", true);
+            numDynQ1090RX2.Tag = "0,0,ND1090RX2";
+            numDynQ1090RX3 = new NumericEdit();
+            panel.Controls.Add(numDynQ1090RX3);
+            numDynQ1090RX3.DataBindings.Add("Value", dataSetScenario, "Scenario.ND1090RX3", true);
+            numDynQ1090RX3.Tag = "0,0,ND1090RX3";
+            numDynQ1090RX4 = new NumericEdit();
+            panel.Controls.Add(numDynQ1090RX4);
+            numDynQ1090RX4.DataBindings.Add("Value", dataSetScenario, "Scenario.ND1090RX4", true);
+            numDynQ1090RX4.Tag = "0,0,ND1090RX4";
+            numRunTime = new NumericEdit();
+            panel.Controls.Add(numRunTime);
+            numRunTime.Tag = "0,0,RunTime";
+            numDynamicEnable = new NumericEdit();
+            panel.Controls.Add(numDynamicEnable);
+            numDynamicEnable.Tag = "0,0,DynamicEnable";
+            numStaticEnable = new NumericEdit();
+            panel.Controls.Add(numStaticEnable);
+            numStaticEnable.Tag = "0,0,StaticEnable";
+            numGndEnable = new NumericEdit();
+            panel.Controls.Add(numGndEnable);
+            numGndEnable.Tag = "0,0,GndEnable";
+            numCReplyI = new NumericEdit();
+            panel.Controls.Add(numCReplyI);
+            numCReplyI.DataBindings.Add("Value", dataSetScenario, "Scenario.CRepetition", true);
+            numCReplyI.Tag = "0,0,CRepetition";
+            cboSpecialTest = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
+            panel.Controls.Add(cboSpecialTest);
+            cboSpecialTest.DataBindings.Add("SelectedItem", dataSetScenario, "Scenario.SpecialTest", true);
+            cboSpecialTest.Tag = "0,0,SpecialTest";
+            chkSlantRange = new CheckBox() { Text = "SlantRange" };
+            panel.Controls.Add(chkSlantRange);
+            chkSlantRange.DataBindings.Add("Checked", dataSetScenario, "Scenario.SlantRange", true);
+            chkSlantRange.Tag = "0,0,SlantRange";
+            chkDoSquitter = new CheckBox() { Text = "DoSquitter" };
+            panel.Controls.Add(chkDoSquitter);
+            chkDoSquitter.DataBindings.Add("Checked", dataSetScenario, "Scenario.DoSquitter", true);
+            chkDoSquitter.Tag = "0,0,DoSquitter";
+            chkDoSquitterRcvd = new CheckBox() { Text = "DoSquitterRcvd" };
+            panel.Controls.Add(chkDoSquitterRcvd);
+            chkDoSquitterRcvd.DataBindings.Add("Checked", dataSetScenario, "Scenario.DoCSRcvd", true);
+            chkDoSquitterRcvd.Tag = "0,0,DoCSRcvd";
+            cboAntennaConfig = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
+            panel.Controls.Add(cboAntennaConfig);
+            cboAntennaConfig.DataBindings.Add("SelectedItem", dataSetScenario, "Scenario.AntennaConfig", true);
+            cboAntennaConfig.Tag = "0,0,AntennaConfig";
+            cboWaypoints = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
+            panel.Controls.Add(cboWaypoints);
+            cboWaypoints.DataBindings.Add("SelectedItem", dataSetScenario, "Scenario.WaypointsBy", true);
+            cboWaypoints.Tag = "0,0,WaypointsBy";
+            cboVResolution = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
+            panel.Controls.Add(cboVResolution);
+            cboVResolution.Tag = "0,0,VResolution";
+            swhData1090Rx1 = new Switch();
+            panel.Controls.Add(swhData1090Rx1);
+            swhData1090Rx1.DataBindings.Add("Value", dataSetScenario, "Scenario.DoTargets1090Rx1", true);
+            swhData1090Rx1.Tag = "0,0,DoTargets1090Rx1";
+            swhData1090Rx2 = new Switch();
+            panel.Controls.Add(swhData1090Rx2);
+            swhData1090Rx2.DataBindings.Add("Value", dataSetScenario, "Scenario.DoTargets1090Rx2", true);
+            swhData1090Rx2.Tag = "0,0,DoTargets1090Rx2";
+            swhData1090Rx3 = new Switch();
+            panel.Controls.Add(swhData1090Rx3);
+            swhData1090Rx3.DataBindings.Add("Value", dataSetScenario, "Scenario.DoTargets1090Rx3", true);
+            swhData1090Rx3.Tag = "0,0,DoTargets1090Rx3";
+            swhData1090Rx4 = new Switch();
+            panel.Controls.Add(swhData1090Rx4);
+            swhData1090Rx4.DataBindings.Add("Value", dataSetScenario, "Scenario.DoTargets1090Rx4", true);
+            swhData1090Rx4.Tag = "0,0,DoTargets1090Rx4";
+            chkManualWS = new CheckBox() { Text = "ManualWS" };
+            panel.Controls.Add(chkManualWS);
+            chkManualWS.DataBindings.Add("Checked", dataSetScenario, "Scenario.ManualWS", true);
+            chkManualWS.Tag = "0,0,ManualWS";
+            numTotal1030RX1 = new NumericEdit();
+            panel.Controls.Add(numTotal1030RX1);
+            numTotal1030RX1.Tag = "0,0,Total1030RX1";
+            numTotal1090RX1 = new NumericEdit();
+            panel.Controls.Add(numTotal1090RX1);
+            numTotal1090RX1.Tag = "0,0,Total1090RX1";
+            numTotal1090RX2 = new NumericEdit();
+            panel.Controls.Add(numTotal1090RX2);
+            numTotal1090RX2.Tag = "0,0,Total1090RX2";
+            numTotal1090RX3 = new NumericEdit();
+            panel.Controls.Add(numTotal1090RX3);
+            numTotal1090RX3.Tag = "0,0,Total1090RX3";
+            numTotal1090RX4 = new NumericEdit();
+            panel.Controls.Add(numTotal1090RX4);
+            numTotal1090RX4.Tag = "0,0,Total1090RX4";
+            numTotalUATRX1 = new NumericEdit();
+            panel.Controls.Add(numTotalUATRX1);
+            numTotalUATRX1.Tag = "0,0,TotalUATRX1";
+            numTotalUATRX2 = new NumericEdit();
+            panel.Controls.Add(numTotalUATRX2);
+            numTotalUATRX2.Tag = "0,0,TotalUATRX2";
+            numStatE1090RX1 = new NumericEdit();
+            panel.Controls.Add(numStatE1090RX1);
+            numStatE1090RX1.Tag = "0,0,StatE1090RX1";
+            numStatE1090RX2 = new NumericEdit();
+            panel.Controls.Add(numStatE1090RX2);
+            numStatE1090RX2.Tag = "0,0,StatE1090RX2";
+            numStatE1090RX3 = new NumericEdit();
+            panel.Controls.Add(numStatE1090RX3);
+            numStatE1090RX3.Tag = "0,0,StatE1090RX3";
+            numStatE1090RX4 = new NumericEdit();
+            panel.Controls.Add(numStatE1090RX4);
+            numStatE1090RX4.Tag = "0,0,StatE1090RX4";
+            numStatEUATRX1 = new NumericEdit();
+            panel.Controls.Add(numStatEUATRX1);
+            numStatEUATRX1.Tag = "0,0,StatEUATRX1";
+            numStatEUATRX2 = new NumericEdit();
+            panel.Controls.Add(numStatEUATRX2);
+            numStatEUATRX2.Tag = "0,0,StatEUATRX2";
+            numDynE1090RX1 = new NumericEdit();
+            panel.Controls.Add(numDynE1090RX1);
+            numDynE1090RX1.Tag = "0,0,DynE1090RX1";
+            numDynE1090RX2 = new NumericEdit();
+            panel.Controls.Add(numDynE1090RX2);
+            numDynE1090RX2.Tag = "0,0,DynE1090RX2";
+            numDynE1090RX3 = new NumericEdit();
+            panel.Controls.Add(numDynE1090RX3);
+            numDynE1090RX3.Tag = "0,0,DynE1090RX3";
+            numDynE1090RX4 = new NumericEdit();
+            panel.Controls.Add(numDynE1090RX4);
+            numDynE1090RX4.Tag = "0,0,DynE1090RX4";
+            numDynEUATRX1 = new NumericEdit();
+            panel.Controls.Add(numDynEUATRX1);
+            numDynEUATRX1.Tag = "0,0,DynEUATRX1";
+            numDynEUATRX2 = new NumericEdit();
+            panel.Controls.Add(numDynEUATRX2);
+            numDynEUATRX2.Tag = "0,0,DynEUATRX2";
+            numOS1030RX1 = new NumericEdit();
+            panel.Controls.Add(numOS1030RX1);
+            numOS1030RX1.Tag = "0,0,OS1030RX1";
+            numOS1090RX1 = new NumericEdit();
+            panel.Controls.Add(numOS1090RX1);
+            numOS1090RX1.Tag = "0,0,OS1090RX1";
+            numOS1090RX2 = new NumericEdit();
+            panel.Controls.Add(numOS1090RX2);
+            numOS1090RX2.Tag = "0,0,OS1090RX2";
+            numOS1090RX3 = new NumericEdit();
+            panel.Controls.Add(numOS1090RX3);
+            numOS1090RX3.Tag = "0,0,OS1090RX3";
+            numOS1090RX4 = new NumericEdit();
+            panel.Controls.Add(numOS1090RX4);
+            numOS1090RX4.Tag = "0,0,OS1090RX4";
+            numOSUATRX1 = new NumericEdit();
+            panel.Controls.Add(numOSUATRX1);
+            numOSUATRX1.Tag = "0,0,OSUATRX1";
+            numOSUATRX2 = new NumericEdit();
+            panel.Controls.Add(numOSUATRX2);
+            numOSUATRX2.Tag = "0,0,OSUATRX2";
+            numStatQ1090RX1 = new NumericEdit();
+            panel.Controls.Add(numStatQ1090RX1);
+            numStatQ1090RX1.DataBindings.Add("Value", dataSetScenario, "Scenario.NS1090RX1", true);
+            numStatQ1090RX1.Tag = "0,0,NS1090RX1";
+            numStatQ1090RX2 = new NumericEdit();
+            panel.Controls.Add(numStatQ1090RX2);
+            numStatQ1090RX2.DataBindings.Add("Value", dataSetScenario, "Scenario.NS1090RX2", true);
+            numStatQ1090RX2.Tag = "0,0,NS1090RX2";
+            numStatQ1090RX3 = new NumericEdit();
+            panel.Controls.Add(numStatQ1090RX3);
+            numStatQ1090RX3.DataBindings.Add("Value", dataSetScenario, "Scenario.NS1090RX3", true);
+            numStatQ1090RX3.Tag = "0,0,NS1090RX3";
+            numStatQ1090RX4 = new NumericEdit();
+            panel.Controls.Add(numStatQ1090RX4);
+            numStatQ1090RX4.DataBindings.Add("Value", dataSetScenario, "Scenario.NS1090RX4", true);
+            numStatQ1090RX4.Tag = "0,0,NS1090RX4";
+            numStatQUATRX1 = new NumericEdit();
+            panel.Controls.Add(numStatQUATRX1);
+            numStatQUATRX1.DataBindings.Add("Value", dataSetScenario, "Scenario.NSUATRX1", true);
+            numStatQUATRX1.Tag = "0,0,NSUATRX1";
+            numStatQUATRX2 = new NumericEdit();
+            panel.Controls.Add(numStatQUATRX2);
+            numStatQUATRX2.DataBindings.Add("Value", dataSetScenario, "Scenario.NSUATRX2", true);
+            numStatQUATRX2.Tag = "0,0,NSUATRX2";
+            cboSConfigs = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
+            panel.Controls.Add(cboSConfigs);
+            cboSConfigs.DataBindings.Add("SelectedItem", dataSetScenario, "Scenario.SConfiguration", true);
+            cboSConfigs.Tag = "0,0,SConfiguration";
+            numUATDynMSO = new NumericEdit();
+            panel.Controls.Add(numUATDynMSO);
+            numUATDynMSO.DataBindings.Add("Value", dataSetScenario, "Scenario.UATDynMSO", true);
+            numUATDynMSO.Tag = "0,0,UATDynMSO";
+            numUATDynStep = new NumericEdit();
+            panel.Controls.Add(numUATDynStep);
+            numUATDynStep.DataBindings.Add("Value", dataSetScenario, "Scenario.UATDynMSOStep", true);
+            numUATDynStep.Tag = "0,0,UATDynMSOStep";
+            numUATStaticMSO = new NumericEdit();
+            panel.Controls.Add(numUATStaticMSO);
+            numUATStaticMSO.DataBindings.Add("Value", dataSetScenario, "Scenario.UATStatMSO", true);
+            numUATStaticMSO.Tag = "0,0,UATStatMSO";
+            numUATStaticStep = new NumericEdit();
+            panel.Controls.Add(numUATStaticStep);
+            numUATStaticStep.DataBindings.Add("Value", dataSetScenario, "Scenario.UATStatMSOStep", true);
+            numUATStaticStep.Tag = "0,0,UATStatMSOStep";
+            cboInterrType = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
+            panel.Controls.Add(cboInterrType);
+            cboInterrType.Tag = "0,0,InterrType";
+            numPRF = new NumericEdit();
+            panel.Controls.Add(numPRF);
+            numPRF.Tag = "0,0,PRF";
+            numPower = new NumericEdit();
+            panel.Controls.Add(numPower);
+            numPower.Tag = "0,0,Power";
+            chkRandomSpacing = new CheckBox() { Text = "RandomSpacing" };
+            panel.Controls.Add(chkRandomSpacing);
+            chkRandomSpacing.DataBindings.Add("Checked", dataSetScenario, "Scenario.RandomSpacing", true);
+            chkRandomSpacing.Tag = "0,0,RandomSpacing";
+            numVTEnable = new NumericEdit();
+            panel.Controls.Add(numVTEnable);
+            numVTEnable.Tag = "0,0,VTEnable";
+            cboSMode = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
+            panel.Controls.Add(cboSMode);
+            cboSMode.DataBindings.Add("SelectedItem", dataSetScenario, "Scenario.ScenarioMode", true);
+            cboSMode.Tag = "0,0,ScenarioMode";
+            cmdCompile = new Button() { Text = "Compile" };
+            panel.Controls.Add(cmdCompile);
+            cmdCompile.DataBindings.Add("Text", dataSetScenario, "Scenario.Compile", true);
+            cmdCompile.Tag = "0,0,Compile";
+            numS1030BPeriod = new NumericEdit();
+            panel.Controls.Add(numS1030BPeriod);
+            numS1030BPeriod.DataBindings.Add("Value", dataSetScenario, "Scenario.S1030BPeriod", true);
+            numS1030BPeriod.Tag = "0,0,S1030BPeriod";
+            ddlScenarios = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
+            panel.Controls.Add(ddlScenarios);
+            ddlScenarios.Tag = "0,0,Scenarios";
+            cboUATTestMode = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
+            panel.Controls.Add(cboUATTestMode);
+            cboUATTestMode.DataBindings.Add("SelectedItem", dataSetScenario, "Scenario.UATTestMode", true);
+            cboUATTestMode.Tag = "0,0,UATTestMode";
+            chkCapture = new CheckBox() { Text = "Capture" };
+            panel.Controls.Add(chkCapture);
+            chkCapture.DataBindings.Add("Checked", dataSetScenario, "Scenario.Capture", true);
+            chkCapture.Tag = "0,0,Capture";
+            swWaveLenngth = new Switch();
+            panel.Controls.Add(swWaveLenngth);
+            swWaveLenngth.Tag = "0,0,WaveLenngth";
+            numFreq = new NumericEdit();
+            panel.Controls.Add(numFreq);
+            numFreq.DataBindings.Add("Value", dataSetScenario, "Scenario.Frequency", true);
+            numFreq.Tag = "0,0,Frequency";
+            numHSpacing = new NumericEdit();
+            panel.Controls.Add(numHSpacing);
+            numHSpacing.DataBindings.Add("Value", dataSetScenario, "Scenario.HSpacing", true);
+            numHSpacing.Tag = "0,0,HSpacing";
+            numIQFilter = new NumericEdit();
+            panel.Controls.Add(numIQFilter);
+            numIQFilter.DataBindings.Add("Value", dataSetScenario, "Scenario.IQFilter", true);
+            numIQFilter.Tag = "0,0,IQFilter";
+            lblMLatBlock1090Rx1 = new Label() { Text = "MLatBlock1090Rx1" };
+            panel.Controls.Add(lblMLatBlock1090Rx1);
+            lblMLatBlock1090Rx1.DataBindings.Add("Text", dataSetScenario, "Scenario.MLatBlockPath1090Rx1", true);
+            lblMLatBlock1090Rx1.Tag = "0,0,MLatBlockPath1090Rx1";
+            lblMLatBlock1090Rx2 = new Label() { Text = "MLatBlock1090Rx2" };
+            panel.Controls.Add(lblMLatBlock1090Rx2);
+            lblMLatBlock1090Rx2.DataBindings.Add("Text", dataSetScenario, "Scenario.MLatBlockPath1090Rx2", true);
+            lblMLatBlock1090Rx2.Tag = "0,0,MLatBlockPath1090Rx2";
+            lblMLatBlock1090Rx3 = new Label() { Text = "MLatBlock1090Rx3" };
+            panel.Controls.Add(lblMLatBlock1090Rx3);
+            lblMLatBlock1090Rx3.DataBindings.Add("Text", dataSetScenario, "Scenario.MLatBlockPath1090Rx3", true);
+            lblMLatBlock1090Rx3.Tag = "0,0,MLatBlockPath1090Rx3";
+            lblMLatBlock1090Rx4 = new Label() { Text = "MLatBlock1090Rx4" };
+            panel.Controls.Add(lblMLatBlock1090Rx4);
+            lblMLatBlock1090Rx4.DataBindings.Add("Text", dataSetScenario, "Scenario.MLatBlockPath1090Rx4", true);
+            lblMLatBlock1090Rx4.Tag = "0,0,MLatBlockPath1090Rx4";
+            cboOwnSource = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
+            panel.Controls.Add(cboOwnSource);
+            cboOwnSource.DataBindings.Add("SelectedItem", dataSetScenario, "Scenario.OwnSource", true);
+            cboOwnSource.Tag = "0,0,OwnSource";
+            chkSUTCGPS = new CheckBox() { Text = "SUTCGPS" };
+            panel.Controls.Add(chkSUTCGPS);
+            chkSUTCGPS.DataBindings.Add("Checked", dataSetScenario, "Scenario.UTCGPS", true);
+            chkSUTCGPS.Tag = "0,0,UTCGPS";
+            chkGPSSync = new CheckBox() { Text = "GPSSync" };
+            panel.Controls.Add(chkGPSSync);
+            chkGPSSync.Tag = "0,0,GPSSync";
+            cmdSLoad = new Button() { Text = "SLoad" };
+            panel.Controls.Add(cmdSLoad);
+            cmdSLoad.DataBindings.Add("Text", dataSetScenario, "Scenario.Load", true);
+            cmdSLoad.Tag = "0,0,Load";
+            cmdSSave = new Button() { Text = "SSave" };
+            panel.Controls.Add(cmdSSave);
+            cmdSSave.DataBindings.Add("Text", dataSetScenario, "Scenario.Save", true);
+            cmdSSave.Tag = "0,0,Save";
+            chkScopeTrigger = new CheckBox() { Text = "ScopeTrigger" };
+            panel.Controls.Add(chkScopeTrigger);
+            chkScopeTrigger.DataBindings.Add("Checked", dataSetScenario, "Scenario.ScopeTrigger", true);
+            chkScopeTrigger.Tag = "0,0,ScopeTrigger";
+            chkOwnInputEnable = new CheckBox() { Text = "OwnInputEnable" };
+            panel.Controls.Add(chkOwnInputEnable);
+            chkOwnInputEnable.DataBindings.Add("Checked", dataSetScenario, "Scenario.OwnInput", true);
+            chkOwnInputEnable.Tag = "0,0,OwnInput";
+            numSquittersSpacing = new NumericEdit();
+            panel.Controls.Add(numSquittersSpacing);
+            numSquittersSpacing.DataBindings.Add("Value", dataSetScenario, "Scenario.SquittersSpacing", true);
+            numSquittersSpacing.Tag = "0,0,SquittersSpacing";
+            chkLoop = new CheckBox() { Text = "Loop" };
+            panel.Controls.Add(chkLoop);
+            chkLoop.DataBindings.Add("Checked", dataSetScenario, "Scenario.LoopTest", true);
+            chkLoop.Tag = "0,0,LoopTest";
+            cmdScenarioReset = new Button() { Text = "ScenarioReset" };
+            panel.Controls.Add(cmdScenarioReset);
+            cmdScenarioReset.DataBindings.Add("Text", dataSetScenario, "Scenario.Reset", true);
+            cmdScenarioReset.Tag = "0,0,Reset";
+            chkCompileALoad = new CheckBox() { Text = "CompileALoad" };
+            panel.Controls.Add(chkCompileALoad);
+            chkCompileALoad.DataBindings.Add("Checked", dataSetScenario, "Scenario.ReCompileALoad", true);
+            chkCompileALoad.Tag = "0,0,ReCompileALoad";
+            numUATMSOStep = new NumericEdit();
+            panel.Controls.Add(numUATMSOStep);
+            numUATMSOStep.DataBindings.Add("Value", dataSetScenario, "Scenario.MSOStep", true);
+            numUATMSOStep.Tag = "0,0,MSOStep";
+            numDynamicChannel = new NumericEdit();
+            panel.Controls.Add(numDynamicChannel);
+            numDynamicChannel.Tag = "0,0,DynamicChannel";
+            numStaticChannel = new NumericEdit();
+            panel.Controls.Add(numStaticChannel);
+            numStaticChannel.Tag = "0,0,StaticChannel";
+            swhInterrAntenna = new Switch();
+            panel.Controls.Add(swhInterrAntenna);
+            swhInterrAntenna.Tag = "0,0,InterrAntenna";
+            chkInterrEnable = new CheckBox() { Text = "InterrEnable" };
+            panel.Controls.Add(chkInterrEnable);
+            chkInterrEnable.Tag = "0,0,InterrEnable";
+            chkAutoSpacing = new CheckBox() { Text = "AutoSpacing" };
+            panel.Controls.Add(chkAutoSpacing);
+            chkAutoSpacing.DataBindings.Add("Checked", dataSetScenario, "Scenario.AutoSpacing", true);
+            chkAutoSpacing.Tag = "0,0,AutoSpacing";
+            numSpacingChannel = new NumericEdit();
+            panel.Controls.Add(numSpacingChannel);
+            numSpacingChannel.Tag = "0,0,SpacingChannel";
+            chkSweep = new CheckBox() { Text = "Sweep" };
+            panel.Controls.Add(chkSweep);
+            chkSweep.Tag = "0,0,Sweep";
+            numSweepRate = new NumericEdit();
+            panel.Controls.Add(numSweepRate);
+            numSweepRate.Tag = "0,0,SweepRate";
+            numSweepInterval = new NumericEdit();
+            panel.Controls.Add(numSweepInterval);
+            numSweepInterval.Tag = "0,0,SweepInterval";
+            numScePPower = new NumericEdit();
+            panel.Controls.Add(numScePPower);
+            numScePPower.DataBindings.Add("Value", dataSetScenario, "Scenario.PPower", true);
+            numScePPower.Tag = "0,0,PPower";
+            numScePWidth = new NumericEdit();
+            panel.Controls.Add(numScePWidth);
+            numScePWidth.DataBindings.Add("Value", dataSetScenario, "Scenario.PWidth", true);
+            numScePWidth.Tag = "0,0,PWidth";
+            numSceModFreq = new NumericEdit();
+            panel.Controls.Add(numSceModFreq);
+            numSceModFreq.DataBindings.Add("Value", dataSetScenario, "Scenario.ModFrequency", true);
+            numSceModFreq.Tag = "0,0,ModFrequency";
+            cboTOMR = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
+            panel.Controls.Add(cboTOMR);
+            cboTOMR.DataBindings.Add("SelectedItem", dataSetScenario, "Scenario.TOMR", true);
+            cboTOMR.Tag = "0,0,TOMR";
+            cmdLoadMLat1090Rx1 = new Button() { Text = "LoadMLat1090Rx1" };
+            panel.Controls.Add(cmdLoadMLat1090Rx1);
+            cmdLoadMLat1090Rx1.Tag = "0,0,LoadMLat1090Rx1";
+            cmdLoadMLat1090Rx2 = new Button() { Text = "LoadMLat1090Rx2" };
+            panel.Controls.Add(cmdLoadMLat1090Rx2);
+            cmdLoadMLat1090Rx2.Tag = "0,0,LoadMLat1090Rx2";
+            cmdLoadMLat1090Rx3 = new Button() { Text = "LoadMLat1090Rx3" };
+            panel.Controls.Add(cmdLoadMLat1090Rx3);
+            cmdLoadMLat1090Rx3.Tag = "0,0,LoadMLat1090Rx3";
+            cmdLoadMLat1090Rx4 = new Button() { Text = "LoadMLat1090Rx4" };
+            panel.Controls.Add(cmdLoadMLat1090Rx4);
+            cmdLoadMLat1090Rx4.Tag = "0,0,LoadMLat1090Rx4";
+            Controls.Add(panel);
+            numSecs.AfterChangeValue += (s, e) => EventSecsOnAfterChangeValue?.Invoke(s, e);
+            numStatic.AfterChangeValue += (s, e) => EventNStaticOnAfterChangeValue?.Invoke(s, e);
+            numDynamic.AfterChangeValue += (s, e) => EventNDynamicOnAfterChangeValue?.Invoke(s, e);
+            numGndStations.AfterChangeValue += (s, e) => EventNGndStationsOnAfterChangeValue?.Invoke(s, e);
+            chkReplyIntFruits.CheckedChanged += (s, e) => EventReplyIntFruitsOnCheckedChanged?.Invoke(s, e);
+            chkTISI.CheckedChanged += (s, e) => EventTISIOnCheckedChanged?.Invoke(s, e);
+            chkGPSSync.CheckedChanged += (s, e) => EventGPSSyncOnCheckedChanged?.Invoke(s, e);
+            chkStartStop.CheckedChanged += (s, e) => EventStartStopOnCheckedChanged?.Invoke(s, e);
+            cmdSLoad.TextChanged += (s, e) => EventSLoadOnTextChanged?.Invoke(s, e);
+            cmdSSave.TextChanged += (s, e) => EventSSaveOnTextChanged?.Invoke(s, e);
+            numCReplyI.AfterChangeValue += (s, e) => EventCoordReplyIOnAfterChangeValue?.Invoke(s, e);
+            chkCapture.CheckedChanged += (s, e) => EventCaptureOnCheckedChanged?.Invoke(s, e);
+            chkScopeTrigger.CheckedChanged += (s, e) => EventScopeTriggerOnCheckedChanged?.Invoke(s, e);
+            cboSpecialTest.SelectedIndexChanged += (s, e) => EventSpecialTestOnSelectedIndexChanged?.Invoke(s, e);
+            cboWaypoints.SelectedIndexChanged += (s, e) => EventWaypointsByOnSelectedIndexChanged?.Invoke(s, e);
+            chkSlantRange.CheckedChanged += (s, e) => EventSlantRangeOnCheckedChanged?.Invoke(s, e);
+            chkDoSquitter.CheckedChanged += (s, e) => EventScenarioDoSquitterOnCheckedChanged?.Invoke(s, e);
+            chkDoSquitterRcvd.CheckedChanged += (s, e) => EventDoSquitterRcvdOnCheckedChanged?.Invoke(s, e);
+            cboAntennaConfig.SelectedIndexChanged += (s, e) => EventAntennaConfigurationOnSelectedIndexChanged?.Invoke(s, e);
+            chkOwnInputEnable.CheckedChanged += (s, e) => EventOwnInputEnableOnCheckedChanged?.Invoke(s, e);
+            numSquittersSpacing.AfterChangeValue += (s, e) => EventSquittersSpacingOnAfterChangeValue?.Invoke(s, e);
+            cboSMode.SelectedIndexChanged += (s, e) => EventScenarioModeOnSelectedIndexChanged?.Invoke(s, e);
+            numRunTime.AfterChangeValue += (s, e) => EventRunTimeOnAfterChangeValue?.Invoke(s, e);
+            numVT.AfterChangeValue += (s, e) => EventSNVTOnAfterChangeValue?.Invoke(s, e);
+            cboOwnSource.SelectedIndexChanged += (s, e) => EventOwnSourceOnSelectedIndexChanged?.Invoke(s, e);
+            chkStaticTM.CheckedChanged += (s, e) => EventStaticTMOnCheckedChanged?.Invoke(s, e);
+            chkLoop.CheckedChanged += (s, e) => EventLoopOnCheckedChanged?.Invoke(s, e);
+            cmdScenarioReset.TextChanged += (s, e) => EventScenarioResetOnTextChanged?.Invoke(s, e);
+            cmdCompile.TextChanged += (s, e) => EventCompileOnTextChanged?.Invoke(s, e);
+            cmdCompile.Click += (s, e) => EventCompileOnClick?.Invoke(s, e);
+            chkCompileALoad.CheckedChanged += (s, e) => EventCompileALoadOnCheckedChanged?.Invoke(s, e);
+            numUATMSOStep.AfterChangeValue += (s, e) => EventUATMSOStepOnAfterChangeValue?.Invoke(s, e);
+            chkRandomSpacing.CheckedChanged += (s, e) => EventRandomSpacingOnCheckedChanged?.Invoke(s, e);
+            chkManualWS.CheckedChanged += (s, e) => EventSceManualWSOnCheckedChanged?.Invoke(s, e);
+            numDynamicChannel.AfterChangeValue += (s, e) => EventDynamicChannelOnAfterChangeValue?.Invoke(s, e);
+            numStaticChannel.AfterChangeValue += (s, e) => EventStaticChannelOnAfterChangeValue?.Invoke(s, e);
+            numUATDynMSO.AfterChangeValue += (s, e) => EventUATDynMSOOnAfterChangeValue?.Invoke(s, e);
+            numUATDynStep.AfterChangeValue += (s, e) => EventUATDynStepOnAfterChangeValue?.Invoke(s, e);
+            numUATStaticMSO.AfterChangeValue += (s, e) => EventUATStaticMSOOnAfterChangeValue?.Invoke(s, e);
+            numUATStaticStep.AfterChangeValue += (s, e) => EventUATStaticStepOnAfterChangeValue?.Invoke(s, e);
+            numPower.AfterChangeValue += (s, e) => EventInterrPowerOnAfterChangeValue?.Invoke(s, e);
+            swhInterrAntenna.StateChanged += (s, e) => EventInterrAntennaOnStateChanged?.Invoke(s, e);
+            chkInterrEnable.CheckedChanged += (s, e) => EventInterrEnableOnCheckedChanged?.Invoke(s, e);
+            numS1030BPeriod.AfterChangeValue += (s, e) => EventS1030BPeriodOnAfterChangeValue?.Invoke(s, e);
+            numIQFilter.AfterChangeValue += (s, e) => EventSceIQFilterOnAfterChangeValue?.Invoke(s, e);
+            numHSpacing.AfterChangeValue += (s, e) => EventSceHSpacingOnAfterChangeValue?.Invoke(s, e);
+            cboChannel.SelectedIndexChanged += (s, e) => EventChannelOnSelectedIndexChanged?.Invoke(s, e);
+            chkAutoSpacing.CheckedChanged += (s, e) => EventAutoSpacingOnCheckedChanged?.Invoke(s, e);
+            numSpacingChannel.AfterChangeValue += (s, e) => EventSpacingChannelOnAfterChangeValue?.Invoke(s, e);
+            chkSUTCGPS.CheckedChanged += (s, e) => EventSUTCGPSOnCheckedChanged?.Invoke(s, e);
+            chkSweep.CheckedChanged += (s, e) => EventSweepOnCheckedChanged?.Invoke(s, e);
+            numSweepRate.AfterChangeValue += (s, e) => EventSweepRateOnAfterChangeValue?.Invoke(s, e);
+            numSweepInterval.AfterChangeValue += (s, e) => EventSweepIntervalOnAfterChangeValue?.Invoke(s, e);
+            cboUATTestMode.SelectedIndexChanged += (s, e) => EventSceUATTestModeOnSelectedIndexChanged?.Invoke(s, e);
+            numScePPower.AfterChangeValue += (s, e) => EventScePPowerOnAfterChangeValue?.Invoke(s, e);
+            numScePWidth.AfterChangeValue += (s, e) => EventScePWidthOnAfterChangeValue?.Invoke(s, e);
+            numFreq.AfterChangeValue += (s, e) => EventSceFreqOnAfterChangeValue?.Invoke(s, e);
+            swWaveLenngth.StateChanged += (s, e) => EventSceWaveLengthOnStateChanged?.Invoke(s, e);
+            numSceModFreq.AfterChangeValue += (s, e) => EventSceModFreqOnAfterChangeValue?.Invoke(s, e);
+            cboSConfigs.SelectedIndexChanged += (s, e) => EventSConfigsOnSelectedIndexChanged?.Invoke(s, e);
+            cboTOMR.SelectedIndexChanged += (s, e) => EventTOMROnSelectedIndexChanged?.Invoke(s, e);
+            cmdLoadMLat1090Rx1.Click += (s, e) => EventLoadMLat1090Rx1OnClick?.Invoke(s, e);
+            cmdLoadMLat1090Rx2.Click += (s, e) => EventLoadMLat1090Rx2OnClick?.Invoke(s, e);
+            cmdLoadMLat1090Rx3.Click += (s, e) => EventLoadMLat1090Rx3OnClick?.Invoke(s, e);
+            cmdLoadMLat1090Rx4.Click += (s, e) => EventLoadMLat1090Rx4OnClick?.Invoke(s, e);
+            lblMLatBlock1090Rx1.TextChanged += (s, e) => EventMLatBlock1090Rx1OnTextChanged?.Invoke(s, e);
+            lblMLatBlock1090Rx2.TextChanged += (s, e) => EventMLatBlock1090Rx2OnTextChanged?.Invoke(s, e);
+            lblMLatBlock1090Rx3.TextChanged += (s, e) => EventMLatBlock1090Rx3OnTextChanged?.Invoke(s, e);
+            lblMLatBlock1090Rx4.TextChanged += (s, e) => EventMLatBlock1090Rx4OnTextChanged?.Invoke(s, e);
+            swhData1090Rx1.StateChanged += (s, e) => EventData1090Rx1OnStateChanged?.Invoke(s, e);
+            swhData1090Rx2.StateChanged += (s, e) => EventData1090Rx2OnStateChanged?.Invoke(s, e);
+            swhData1090Rx3.StateChanged += (s, e) => EventData1090Rx3OnStateChanged?.Invoke(s, e);
+            swhData1090Rx4.StateChanged += (s, e) => EventData1090Rx4OnStateChanged?.Invoke(s, e);
+            cboVResolution.SelectedIndexChanged += (s, e) => EventVResolutionSelectedIndexChanged?.Invoke(s, e);
+        }
+
+        public ePelrizaTxChannels ChannelGrouping;
+        public double IGlobe_GroundSpeed;
+        public double IGroundSpeedModifier;
+        public bool LoadingFile;
+        public bool LoadingScenario;
+        public eScenarioType ScenarioType;
+        public eActionEvent actionEvent = eActionEvent.NoAction;
+        public ToolTip toolTip = new ToolTip();
+        private readonly TPGEUtility mytools;
+        private readonly TPGEContainer myContainer;
+
+        private DataTable Table(eTPGEScenarioDataset table)
+        {
+            return dataSetScenario.Tables[(int)table];
+        }
+
+        /// <summary>
+        /// A static intruder's table, or the dynamic one for every other type.
+        /// </summary>
+        private DataTable ByType(eIType type, eTPGEScenarioDataset statics, eTPGEScenarioDataset dynamics)
+        {
+            return Table(type == eIType.Static ? statics : dynamics);
+        }
+
+        private static DataRow[] OfIntruder(DataTable table, int inumber, string more = null, string sort = null)
+        {
+            return table.Select("INumber = " + inumber + (string.IsNullOrEmpty(more) ? "" : " AND " + more), sort);
+        }
+
+        private static void Remove(DataTable table, string filter)
+        {
+            foreach (DataRow row in table.Select(filter))
+                row.Delete();
+            table.AcceptChanges();
+        }
+
+        private static int EnabledCount(DataTable table)
+        {
+            return table.Select("Enable = true").Length;
+        }
+
+        #region Intruders
+        public DataRow[] GetIntruder(int inumber, eIType type)
+        {
+            return ByType(type, eTPGEScenarioDataset.Statics, eTPGEScenarioDataset.Dynamics).Select("Number = " + inumber);
+        }
+
+        /// <summary>
+        /// The intruder numbered so in a table of the data set (Statics or Dynamics); null when there is none.
+        /// </summary>
+        public DataRow GetIntruderRecord(int table, int inumber)
+        {
+            DataRow[] rows = dataSetScenario.Tables[table].Select("Number = " + inumber);
+            return rows.Length > 0 ? rows[0] : null;
+        }
+
+        public DataRow[] SelectIntruder(string filter, string sort, eIType type)
+        {
+            return ByType(type, eTPGEScenarioDataset.Statics, eTPGEScenarioDataset.Dynamics).Select(filter, sort);
+        }
+
+        public int GetIQuantity(eIType type)
+        {
+            return ByType(type, eTPGEScenarioDataset.Statics, eTPGEScenarioDataset.Dynamics).Rows.Count;
+        }
+
+        /// <summary>
+        /// The data set's number of the intruder shown under a number: the number itself, intruders
+        /// being numbered alike on the screen and in the data set.
+        /// </summary>
+        public short GetINumber(eIType type, short inumber, short ireference, string channel)
+        {
+            return inumber;
+        }
+
+        /// <summary>
+        /// Writes a column of the intruder numbered so, in a table of the data set.
+        /// </summary>
+        public void UpdateIntruderData(int table, int inumber, int column, string value)
+        {
+            DataRow row = GetIntruderRecord(table, inumber);
+            if (row != null)
+                row[column] = value;
+        }
+
+        public int StaticIntrudersEnable() { return EnabledCount(Table(eTPGEScenarioDataset.Statics)); }
+
+        public int DynamicIntruderEnable() { return EnabledCount(Table(eTPGEScenarioDataset.Dynamics)); }
+
+        public int GndStationsEnable() { return EnabledCount(Table(eTPGEScenarioDataset.GndStations)); }
+
+        public int GetVTsEnable() { return EnabledCount(Table(eTPGEScenarioDataset.VTBlocks)); }
+
+        public DataRow GetVBlockRecord(int nblock)
+        {
+            DataRow[] rows = Table(eTPGEScenarioDataset.VTBlocks).Select("NBlock = " + nblock);
+            return rows.Length > 0 ? rows[0] : null;
+        }
+        #endregion
+
+        #region Intruders' messages
+        public DataRow[] GetSquittersFromIntruder(int inumber, eIType type, string sort)
+        {
+            return OfIntruder(ByType(type, eTPGEScenarioDataset.StaticsSquitters, eTPGEScenarioDataset.DynamicsSquitters), inumber, null, sort);
+        }
+
+        public DataRow[] GetSquittersFromIntruderRowId(int inumber, int maskId, long rowId, eIType type)
+        {
+            return OfIntruder(ByType(type, eTPGEScenarioDataset.StaticsSquitters, eTPGEScenarioDataset.DynamicsSquitters), inumber, "MaskID = " + maskId + " AND RowID = " + rowId);
+        }
+
+        public DataRow[] SelectSquitters(string filter, eIType type)
+        {
+            return ByType(type, eTPGEScenarioDataset.StaticsSquitters, eTPGEScenarioDataset.DynamicsSquitters).Select(filter);
+        }
+
+        public DataRow[] GetBDSRegisterFromIntruder(int inumber, eIType type)
+        {
+            return OfIntruder(ByType(type, eTPGEScenarioDataset.StaticsExtended, eTPGEScenarioDataset.DynamicsExtended), inumber);
+        }
+
+        public DataRow[] GetBDSRegisterFromIntruderRowId(int inumber, int maskId, long rowId, eIType type)
+        {
+            return OfIntruder(ByType(type, eTPGEScenarioDataset.StaticsExtended, eTPGEScenarioDataset.DynamicsExtended), inumber, "MaskID = " + maskId + " AND RowID = " + rowId);
+        }
+
+        public DataRow[] GetBDSRegisterByRegisterNumber(int inumber, int register, eIType type)
+        {
+            return OfIntruder(ByType(type, eTPGEScenarioDataset.StaticsExtended, eTPGEScenarioDataset.DynamicsExtended), inumber, "RegisterNumber = " + register);
+        }
+
+        public DataRow[] GetBDSRegisterFromMasks(int inumber, string name, eIType type)
+        {
+            return OfIntruder(ByType(type, eTPGEScenarioDataset.StaticsExtended, eTPGEScenarioDataset.DynamicsExtended), inumber, "Name = '" + name.Replace("'", "''") + "'");
+        }
+
+        public DataRow[] GetBroadcastsFromIntruder(int inumber, eIType type) { return OfIntruder(Broadcasts(type), inumber); }
+
+        public DataRow[] GetBroadcastByIndex(int inumber, long rowId, eIType type) { return OfIntruder(Broadcasts(type), inumber, "RowID = " + rowId); }
+
+        public DataRow[] SelectBroadcasts(string filter, string sort, eIType type) { return Broadcasts(type).Select(filter, sort); }
+
+        public void RemoveBroadcast(string filter, eIType type) { Remove(Broadcasts(type), filter); }
+
+        private DataTable Broadcasts(eIType type) { return ByType(type, eTPGEScenarioDataset.StaticBroadcasts, eTPGEScenarioDataset.DynamicBroadcasts); }
+
+        public DataRow[] GetCoordinationsFromIntruder(int inumber, eIType type) { return OfIntruder(Coordinations(type), inumber); }
+
+        public DataRow[] GetCoordinationByIndex(int inumber, long rowId, eIType type) { return OfIntruder(Coordinations(type), inumber, "RowID = " + rowId); }
+
+        public DataRow[] SelectCoodinations(string filter, string sort, eIType type) { return Coordinations(type).Select(filter, sort); }
+
+        public void RemoveCoodinations(string filter, eIType type) { Remove(Coordinations(type), filter); }
+
+        private DataTable Coordinations(eIType type) { return ByType(type, eTPGEScenarioDataset.StaticCoordinations, eTPGEScenarioDataset.DynamicCoordinations); }
+
+        public DataRow[] GetDF16RepliesFromIntruder(int inumber, eIType type) { return OfIntruder(DF16Replies(type), inumber); }
+
+        public DataRow[] GetDF16REpliesByIndex(int inumber, long rowId, eIType type) { return OfIntruder(DF16Replies(type), inumber, "RowID = " + rowId); }
+
+        public DataRow[] SelectDF16Replies(string filter, string sort, eIType type) { return DF16Replies(type).Select(filter, sort); }
+
+        public void RemoveDF16Reply(string filter, eIType type) { Remove(DF16Replies(type), filter); }
+
+        private DataTable DF16Replies(eIType type) { return ByType(type, eTPGEScenarioDataset.StaticDF16Replies, eTPGEScenarioDataset.DynamicDF16Replies); }
+
+        public DataRow[] GetUF0sFromIntruder(int inumber, eIType type) { return OfIntruder(UF0s(type), inumber); }
+
+        public DataRow[] GetUF0ByIndex(int inumber, long rowId, eIType type) { return OfIntruder(UF0s(type), inumber, "RowID = " + rowId); }
+
+        public DataRow[] SelectUF0s(string filter, string sort, eIType type) { return UF0s(type).Select(filter, sort); }
+
+        public void RemoveUF0(string filter, eIType type) { Remove(UF0s(type), filter); }
+
+        private DataTable UF0s(eIType type) { return ByType(type, eTPGEScenarioDataset.StaticUF0, eTPGEScenarioDataset.DynamicUF0); }
+
+        public DataRow[] GetOSsFromIntruder(int inumber, eIType type) { return OfIntruder(OSs(type), inumber); }
+
+        public DataRow[] SelectOSs(string filter, string sort, eIType type) { return OSs(type).Select(filter, sort); }
+
+        public void RemoveOSs(string filter, eIType type) { Remove(OSs(type), filter); }
+
+        private DataTable OSs(eIType type) { return ByType(type, eTPGEScenarioDataset.StaticOSs, eTPGEScenarioDataset.DynamicOSs); }
+
+        public DataRow[] GetWaypointsFromIntruder(int inumber, eIType type) { return OfIntruder(ByType(type, eTPGEScenarioDataset.StaticWaypoints, eTPGEScenarioDataset.DynamicWaypoints), inumber); }
+
+        public void RemoveWaypoints(string filter, eIType type) { Remove(ByType(type, eTPGEScenarioDataset.StaticWaypoints, eTPGEScenarioDataset.DynamicWaypoints), filter); }
+
+        public DataRow[] GetPosWaypointsFromIntruder(int inumber, eIType type) { return OfIntruder(ByType(type, eTPGEScenarioDataset.StaticPosWaypoints, eTPGEScenarioDataset.DynamicPosWaypoints), inumber); }
+
+        public void RemovePosWaypoints(string filter, eIType type) { Remove(ByType(type, eTPGEScenarioDataset.StaticPosWaypoints, eTPGEScenarioDataset.DynamicPosWaypoints), filter); }
+
+        public DataRow[] GetMSScheduleFromIntruder(int inumber, int maskId, long rowId, eIType type) { return OfIntruder(MSSchedule(type), inumber, "MaskID = " + maskId + " AND RowID = " + rowId); }
+
+        public DataRow[] SelectMSSchedule(string filter, string sort, eIType type) { return MSSchedule(type).Select(filter, sort); }
+
+        public void RemoveMSSchedule(string filter, eIType type) { Remove(MSSchedule(type), filter); }
+
+        private DataTable MSSchedule(eIType type) { return ByType(type, eTPGEScenarioDataset.StaticMSSchedule, eTPGEScenarioDataset.DynamicMSSchedule); }
+
+        public DataRow[] GetUATADSBFromIntruder(string filter, eIType type) { return UATADSB(type).Select(filter); }
+
+        public DataRow[] SelectUATADSBMsg(string filter, string sort, eIType type) { return UATADSB(type).Select(filter, sort); }
+
+        public void RemoveUATADSB(string filter, eIType type) { Remove(UATADSB(type), filter); }
+
+        private DataTable UATADSB(eIType type) { return ByType(type, eTPGEScenarioDataset.StaticUATADSB, eTPGEScenarioDataset.DynamicUATADSB); }
+
+        public void RemoveDUATADSBMsgSchedule(string filter) { Remove(Table(eTPGEScenarioDataset.DynamicUATADSBSchedule), filter); }
+
+        public void RemoveOtherMS(string filter) { Remove(Table(eTPGEScenarioDataset.SDynamicOtherMS), filter); }
+
+        public void RemoveOtherMSSchedule(string filter) { Remove(Table(eTPGEScenarioDataset.SDynamicOtherMSSchedule), filter); }
+        #endregion
+
+        #region Ground stations and video blocks
+        public DataRow[] GetGndStationsFromNumber(int number) { return Table(eTPGEScenarioDataset.GndStations).Select("Number = " + number); }
+
+        public DataRow[] SelectGndStation(string filter, string sort) { return Table(eTPGEScenarioDataset.GndStations).Select(filter, sort); }
+
+        public DataRow[] GetInterrogationFromGndStation(int number) { return Table(eTPGEScenarioDataset.GndInterrogation).Select("GNumber = " + number); }
+
+        public DataRow[] SelectGndStationInterrogation(string filter, string sort) { return Table(eTPGEScenarioDataset.GndInterrogation).Select(filter, sort); }
+
+        public DataRow[] SelectVDBOSs(string filter, string sort) { return Table(eTPGEScenarioDataset.VTBlockOSs).Select(filter, sort); }
+
+        public void RemoveVDBOSs(string filter) { Remove(Table(eTPGEScenarioDataset.VTBlockOSs), filter); }
+
+        public DataRow[] SelectVTWaypoints(string filter, string sort) { return Table(eTPGEScenarioDataset.VTBlockWaypoints).Select(filter, sort); }
+
+        public void RemoveVTWaypoints(string filter) { Remove(Table(eTPGEScenarioDataset.VTBlockWaypoints), filter); }
+
+        /// <summary>
+        /// Writes a column of the ground station numbered so.
+        /// </summary>
+        public void UpdateGndStationData(int number, int column, string value)
+        {
+            foreach (DataRow row in GetGndStationsFromNumber(number))
+                row[column] = value;
+        }
+
+        public void UpdateVBlockData(int nblock, int column, string value)
+        {
+            DataRow row = GetVBlockRecord(nblock);
+            if (row != null)
+                row[column] = value;
+        }
+        #endregion
+
+        #region Screen
+        public void EnableControls(bool enable)
+        {
+            foreach (Control control in Controls[0].Controls)
+                control.Enabled = enable;
+        }
+
+        public void EnableFrequency(bool enable)
+        {
+            numFreq.Enabled = enable;
+        }
+        #endregion
+    }
+}
