@@ -592,7 +592,6 @@ namespace AlvaLor
             // 
             // cmdClearTable
             // 
-            this.cmdClearTable.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetSIMMode, "Display.ClearTable", true));
             this.cmdClearTable.Enabled = false;
             this.cmdClearTable.Location = new System.Drawing.Point(507, 165);
             this.cmdClearTable.Name = "cmdClearTable";
@@ -608,7 +607,6 @@ namespace AlvaLor
             // 
             this.txtFileName.BackColor = System.Drawing.Color.WhiteSmoke;
             this.txtFileName.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.txtFileName.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetSIMMode, "Display.FileName", true));
             this.txtFileName.Location = new System.Drawing.Point(10, 187);
             this.txtFileName.Name = "txtFileName";
             this.txtFileName.ReadOnly = true;
@@ -620,7 +618,6 @@ namespace AlvaLor
             // 
             // cmdStop
             // 
-            this.cmdStop.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetSIMMode, "Display.Stop", true));
             this.cmdStop.Enabled = false;
             this.cmdStop.Location = new System.Drawing.Point(368, 169);
             this.cmdStop.Name = "cmdStop";
@@ -635,7 +632,6 @@ namespace AlvaLor
             // 
             // cmdRecord
             // 
-            this.cmdRecord.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetSIMMode, "Display.Record", true));
             this.cmdRecord.Enabled = false;
             this.cmdRecord.Location = new System.Drawing.Point(305, 166);
             this.cmdRecord.Name = "cmdRecord";
@@ -650,7 +646,6 @@ namespace AlvaLor
             // 
             // cmdPlay
             // 
-            this.cmdPlay.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetSIMMode, "Display.Play", true));
             this.cmdPlay.Enabled = false;
             this.cmdPlay.Location = new System.Drawing.Point(261, 166);
             this.cmdPlay.Name = "cmdPlay";
@@ -677,7 +672,6 @@ namespace AlvaLor
             // 
             // cmdRecording
             // 
-            this.cmdRecording.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetSIMMode, "Display.Recording", true));
             this.cmdRecording.Enabled = false;
             this.cmdRecording.Location = new System.Drawing.Point(546, 165);
             this.cmdRecording.Name = "cmdRecording";
@@ -691,7 +685,6 @@ namespace AlvaLor
             // chkStartStop
             // 
             this.chkStartStop.AutoSize = true;
-            this.chkStartStop.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.dataSetSIMMode, "Display.StartStop", true));
             this.chkStartStop.Enabled = false;
             this.chkStartStop.Location = new System.Drawing.Point(124, 189);
             this.chkStartStop.Name = "chkStartStop";
@@ -706,7 +699,6 @@ namespace AlvaLor
             // chkCapture
             // 
             this.chkCapture.AutoSize = true;
-            this.chkCapture.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.dataSetSIMMode, "Display.Capture", true));
             this.chkCapture.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkCapture.Location = new System.Drawing.Point(217, 189);
             this.chkCapture.Name = "chkCapture";
@@ -719,7 +711,6 @@ namespace AlvaLor
             // 
             // cboOwnID
             // 
-            this.cboOwnID.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.dataSetSIMMode, "Display.OwnID", true));
             this.cboOwnID.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboOwnID.FormattingEnabled = true;
             this.cboOwnID.Items.AddRange(new object[] {
@@ -735,7 +726,6 @@ namespace AlvaLor
             // 
             // numOwnSource
             // 
-            this.numOwnSource.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetSIMMode, "Display.OwnSource", true));
             this.numOwnSource.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numOwnSource.Location = new System.Drawing.Point(414, 169);
             this.numOwnSource.Name = "numOwnSource";
@@ -865,7 +855,6 @@ namespace AlvaLor
             // chkMode
             // 
             this.chkMode.AutoSize = true;
-            this.chkMode.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.dataSetSIMMode, "Display.Mode", true));
             this.chkMode.Location = new System.Drawing.Point(234, 189);
             this.chkMode.Name = "chkMode";
             this.chkMode.Size = new System.Drawing.Size(56, 18);
@@ -877,7 +866,6 @@ namespace AlvaLor
             // 
             // numLongTimeNoSee
             // 
-            this.numLongTimeNoSee.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetSIMMode, "Display.LongTimeNoSee", true));
             this.numLongTimeNoSee.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numLongTimeNoSee.Location = new System.Drawing.Point(245, 168);
             this.numLongTimeNoSee.Name = "numLongTimeNoSee";
@@ -975,7 +963,6 @@ namespace AlvaLor
             scaleCustomDivision1,
             scaleCustomDivision2,
             scaleCustomDivision3});
-            this.knobOwnSource.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetSIMMode, "Display.OwnSource", true));
             this.knobOwnSource.DialColor = System.Drawing.SystemColors.ActiveBorder;
             this.knobOwnSource.EditRangeNumericFormatMode = NationalInstruments.UI.NumericFormatMode.CreateGenericMode("F0");
             this.knobOwnSource.KnobStyle = NationalInstruments.UI.KnobStyle.FlatWithThinNeedle;
@@ -1007,6 +994,19 @@ namespace AlvaLor
             ((System.ComponentModel.ISupportInitialize)(this.dataTable1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable3)).EndInit();
+            this.cmdClearTable.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetSIMMode, "Display.ClearTable", true));
+            this.txtFileName.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetSIMMode, "Display.FileName", true));
+            this.cmdStop.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetSIMMode, "Display.Stop", true));
+            this.cmdRecord.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetSIMMode, "Display.Record", true));
+            this.cmdPlay.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetSIMMode, "Display.Play", true));
+            this.cmdRecording.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetSIMMode, "Display.Recording", true));
+            this.chkStartStop.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.dataSetSIMMode, "Display.StartStop", true));
+            this.chkCapture.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.dataSetSIMMode, "Display.Capture", true));
+            this.cboOwnID.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.dataSetSIMMode, "Display.OwnID", true));
+            this.numOwnSource.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetSIMMode, "Display.OwnSource", true));
+            this.chkMode.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.dataSetSIMMode, "Display.Mode", true));
+            this.numLongTimeNoSee.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetSIMMode, "Display.LongTimeNoSee", true));
+            this.knobOwnSource.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetSIMMode, "Display.OwnSource", true));
             this.splitMain.Panel1.ResumeLayout(false);
             this.splitMain.Panel2.ResumeLayout(false);
             this.splitMain.Panel2.PerformLayout();

@@ -982,7 +982,6 @@ namespace AlvaLor
             // 
             // numLongTimeNoSee
             // 
-            this.numLongTimeNoSee.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetTGMode, "Display.LongTimeNoSee", true));
             this.numLongTimeNoSee.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numLongTimeNoSee.Location = new System.Drawing.Point(96, 129);
             this.numLongTimeNoSee.Name = "numLongTimeNoSee";
@@ -996,7 +995,6 @@ namespace AlvaLor
             // 
             // cmdClearTable
             // 
-            this.cmdClearTable.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetTGMode, "Display.ClearTable", true));
             this.cmdClearTable.Enabled = false;
             this.cmdClearTable.Location = new System.Drawing.Point(507, 126);
             this.cmdClearTable.Name = "cmdClearTable";
@@ -1010,7 +1008,6 @@ namespace AlvaLor
             // 
             // cmdBrowse
             // 
-            this.cmdBrowse.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetTGMode, "Display.Browse", true));
             this.cmdBrowse.Enabled = false;
             this.cmdBrowse.Location = new System.Drawing.Point(284, 127);
             this.cmdBrowse.Name = "cmdBrowse";
@@ -1026,7 +1023,6 @@ namespace AlvaLor
             // 
             this.txtFileName.BackColor = System.Drawing.Color.WhiteSmoke;
             this.txtFileName.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.txtFileName.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetTGMode, "Display.FileName", true));
             this.txtFileName.Location = new System.Drawing.Point(10, 131);
             this.txtFileName.Name = "txtFileName";
             this.txtFileName.ReadOnly = true;
@@ -1038,7 +1034,6 @@ namespace AlvaLor
             // 
             // cmdStop
             // 
-            this.cmdStop.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetTGMode, "Display.Stop", true));
             this.cmdStop.Enabled = false;
             this.cmdStop.Location = new System.Drawing.Point(368, 130);
             this.cmdStop.Name = "cmdStop";
@@ -1053,7 +1048,6 @@ namespace AlvaLor
             // 
             // cmdRecord
             // 
-            this.cmdRecord.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetTGMode, "Display.Record", true));
             this.cmdRecord.Enabled = false;
             this.cmdRecord.Location = new System.Drawing.Point(305, 127);
             this.cmdRecord.Name = "cmdRecord";
@@ -1068,7 +1062,6 @@ namespace AlvaLor
             // 
             // cmdPlay
             // 
-            this.cmdPlay.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetTGMode, "Display.Play", true));
             this.cmdPlay.Enabled = false;
             this.cmdPlay.Location = new System.Drawing.Point(212, 127);
             this.cmdPlay.Name = "cmdPlay";
@@ -1085,7 +1078,6 @@ namespace AlvaLor
             // 
             this.txtRePlayFrom.BackColor = System.Drawing.Color.WhiteSmoke;
             this.txtRePlayFrom.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.txtRePlayFrom.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetTGMode, "Display.RePlayFrom", true));
             this.txtRePlayFrom.Location = new System.Drawing.Point(217, 136);
             this.txtRePlayFrom.Name = "txtRePlayFrom";
             this.txtRePlayFrom.ReadOnly = true;
@@ -1098,7 +1090,6 @@ namespace AlvaLor
             // 
             this.txtRecordingTo.BackColor = System.Drawing.Color.WhiteSmoke;
             this.txtRecordingTo.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.txtRecordingTo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetTGMode, "Display.RecordingTo", true));
             this.txtRecordingTo.Location = new System.Drawing.Point(124, 136);
             this.txtRecordingTo.Name = "txtRecordingTo";
             this.txtRecordingTo.ReadOnly = true;
@@ -1109,7 +1100,6 @@ namespace AlvaLor
             // 
             // cmdRecording
             // 
-            this.cmdRecording.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetTGMode, "Display.Recording", true));
             this.cmdRecording.Enabled = false;
             this.cmdRecording.Location = new System.Drawing.Point(546, 126);
             this.cmdRecording.Name = "cmdRecording";
@@ -1123,7 +1113,6 @@ namespace AlvaLor
             // chkStartStop
             // 
             this.chkStartStop.AutoSize = true;
-            this.chkStartStop.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.dataSetTGMode, "Display.StartStop", true));
             this.chkStartStop.Location = new System.Drawing.Point(124, 150);
             this.chkStartStop.Name = "chkStartStop";
             this.chkStartStop.Size = new System.Drawing.Size(84, 18);
@@ -1136,7 +1125,6 @@ namespace AlvaLor
             // chkCapture
             // 
             this.chkCapture.AutoSize = true;
-            this.chkCapture.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.dataSetTGMode, "Display.Capture", true));
             this.chkCapture.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkCapture.Location = new System.Drawing.Point(217, 150);
             this.chkCapture.Name = "chkCapture";
@@ -1149,7 +1137,6 @@ namespace AlvaLor
             // 
             // cmdLoad
             // 
-            this.cmdLoad.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetTGMode, "Display.Load", true));
             this.cmdLoad.Location = new System.Drawing.Point(2, 146);
             this.cmdLoad.Name = "cmdLoad";
             this.cmdLoad.Size = new System.Drawing.Size(88, 25);
@@ -1185,7 +1172,6 @@ namespace AlvaLor
             // 
             // cboOwnID
             // 
-            this.cboOwnID.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.dataSetTGMode, "Display.OwnID", true));
             this.cboOwnID.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboOwnID.FormattingEnabled = true;
             this.cboOwnID.Items.AddRange(new object[] {
@@ -1244,7 +1230,6 @@ namespace AlvaLor
             // 
             this.numTPPort.BackColor = System.Drawing.Color.WhiteSmoke;
             this.numTPPort.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.numTPPort.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetTGMode, "Display.TGPort", true));
             this.numTPPort.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numTPPort.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.Indicator;
             this.numTPPort.Location = new System.Drawing.Point(50, 37);
@@ -1286,7 +1271,6 @@ namespace AlvaLor
             // 
             this.numTTGPort.BackColor = System.Drawing.Color.WhiteSmoke;
             this.numTTGPort.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.numTTGPort.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetTGMode, "Display.TTGPort", true));
             this.numTTGPort.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numTTGPort.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.Indicator;
             this.numTTGPort.Location = new System.Drawing.Point(46, 37);
@@ -1310,7 +1294,6 @@ namespace AlvaLor
             // 
             // swhProtocolType
             // 
-            this.swhProtocolType.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetTGMode, "Display.Protocol", true));
             this.swhProtocolType.InteractionMode = NationalInstruments.UI.BooleanInteractionMode.Indicator;
             this.swhProtocolType.Location = new System.Drawing.Point(126, 12);
             this.swhProtocolType.Name = "swhProtocolType";
@@ -1344,7 +1327,6 @@ namespace AlvaLor
             // 
             // numOwnSource
             // 
-            this.numOwnSource.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetTGMode, "Display.OwnSource", true));
             this.numOwnSource.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numOwnSource.Location = new System.Drawing.Point(414, 130);
             this.numOwnSource.Name = "numOwnSource";
@@ -1358,7 +1340,6 @@ namespace AlvaLor
             // txtTGDSName
             // 
             this.txtTGDSName.BackColor = System.Drawing.SystemColors.Window;
-            this.txtTGDSName.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetTGMode, "Display.TGDSName", true));
             this.txtTGDSName.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTGDSName.Location = new System.Drawing.Point(138, 128);
             this.txtTGDSName.MaxLength = 30;
@@ -1385,6 +1366,25 @@ namespace AlvaLor
             ((System.ComponentModel.ISupportInitialize)(this.dataSetTGMode)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable2)).EndInit();
+            this.numLongTimeNoSee.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetTGMode, "Display.LongTimeNoSee", true));
+            this.cmdClearTable.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetTGMode, "Display.ClearTable", true));
+            this.cmdBrowse.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetTGMode, "Display.Browse", true));
+            this.txtFileName.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetTGMode, "Display.FileName", true));
+            this.cmdStop.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetTGMode, "Display.Stop", true));
+            this.cmdRecord.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetTGMode, "Display.Record", true));
+            this.cmdPlay.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetTGMode, "Display.Play", true));
+            this.txtRePlayFrom.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetTGMode, "Display.RePlayFrom", true));
+            this.txtRecordingTo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetTGMode, "Display.RecordingTo", true));
+            this.cmdRecording.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetTGMode, "Display.Recording", true));
+            this.chkStartStop.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.dataSetTGMode, "Display.StartStop", true));
+            this.chkCapture.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.dataSetTGMode, "Display.Capture", true));
+            this.cmdLoad.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetTGMode, "Display.Load", true));
+            this.cboOwnID.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.dataSetTGMode, "Display.OwnID", true));
+            this.numTPPort.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetTGMode, "Display.TGPort", true));
+            this.numTTGPort.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetTGMode, "Display.TTGPort", true));
+            this.swhProtocolType.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetTGMode, "Display.Protocol", true));
+            this.numOwnSource.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetTGMode, "Display.OwnSource", true));
+            this.txtTGDSName.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetTGMode, "Display.TGDSName", true));
             this.grpConnectionStatus.ResumeLayout(false);
             this.grpConnectionStatus.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgdISummary)).EndInit();

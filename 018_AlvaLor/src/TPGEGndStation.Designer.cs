@@ -84,7 +84,6 @@ namespace AlvaLor
             // 
             // numGndStation2
             // 
-            this.numGndStation2.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetGndStation, "Display.GndNumber", true));
             this.numGndStation2.Enabled = false;
             this.numGndStation2.Location = new System.Drawing.Point(158, 49);
             this.numGndStation2.Maximum = new decimal(new int[] {
@@ -538,6 +537,7 @@ namespace AlvaLor
             ((System.ComponentModel.ISupportInitialize)(this.dataTable2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable4)).EndInit();
+            this.numGndStation2.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetGndStation, "Display.GndNumber", true));
             ((System.ComponentModel.ISupportInitialize)(this.numStop)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numStart)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numMaxNumber)).EndInit();

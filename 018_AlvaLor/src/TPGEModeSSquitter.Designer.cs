@@ -117,7 +117,6 @@ namespace AlvaLor
             // 
             // numAFCA
             // 
-            this.numAFCA.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetModeSSquitter, "Display.AFCA", true));
             this.numAFCA.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numAFCA.Location = new System.Drawing.Point(55, 764);
             this.numAFCA.Name = "numAFCA";
@@ -204,7 +203,6 @@ namespace AlvaLor
             // 
             // numDF
             // 
-            this.numDF.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetModeSSquitter, "Display.DF", true));
             this.numDF.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numDF.Location = new System.Drawing.Point(11, 764);
             this.numDF.Name = "numDF";
@@ -483,6 +481,8 @@ namespace AlvaLor
             ((System.ComponentModel.ISupportInitialize)(this.dataSetModeSSquitter)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable2)).EndInit();
+            this.numAFCA.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetModeSSquitter, "Display.AFCA", true));
+            this.numDF.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetModeSSquitter, "Display.DF", true));
             ((System.ComponentModel.ISupportInitialize)(this.numDF)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgdSquitter)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgdExtended)).EndInit();

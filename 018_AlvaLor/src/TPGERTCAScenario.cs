@@ -468,7 +468,6 @@ namespace AlvaLor
             // 
             // cmdClearTable
             // 
-            this.cmdClearTable.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetRTCAMode, "Display.ClearTable", true));
             this.cmdClearTable.Enabled = false;
             this.cmdClearTable.Location = new System.Drawing.Point(507, 165);
             this.cmdClearTable.Name = "cmdClearTable";
@@ -671,7 +670,6 @@ namespace AlvaLor
             // 
             // cmdBrowse
             // 
-            this.cmdBrowse.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetRTCAMode, "Display.Browse", true));
             this.cmdBrowse.Enabled = false;
             this.cmdBrowse.Location = new System.Drawing.Point(198, 166);
             this.cmdBrowse.Name = "cmdBrowse";
@@ -687,7 +685,6 @@ namespace AlvaLor
             // 
             this.txtFileName.BackColor = System.Drawing.Color.WhiteSmoke;
             this.txtFileName.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.txtFileName.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetRTCAMode, "Display.FileName", true));
             this.txtFileName.Location = new System.Drawing.Point(10, 187);
             this.txtFileName.Name = "txtFileName";
             this.txtFileName.ReadOnly = true;
@@ -699,7 +696,6 @@ namespace AlvaLor
             // 
             // cmdStop
             // 
-            this.cmdStop.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetRTCAMode, "Display.Stop", true));
             this.cmdStop.Enabled = false;
             this.cmdStop.Location = new System.Drawing.Point(368, 169);
             this.cmdStop.Name = "cmdStop";
@@ -714,7 +710,6 @@ namespace AlvaLor
             // 
             // cmdRecord
             // 
-            this.cmdRecord.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetRTCAMode, "Display.Record", true));
             this.cmdRecord.Enabled = false;
             this.cmdRecord.Location = new System.Drawing.Point(305, 166);
             this.cmdRecord.Name = "cmdRecord";
@@ -729,7 +724,6 @@ namespace AlvaLor
             // 
             // cmdPlay
             // 
-            this.cmdPlay.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetRTCAMode, "Display.Play", true));
             this.cmdPlay.Enabled = false;
             this.cmdPlay.Location = new System.Drawing.Point(261, 166);
             this.cmdPlay.Name = "cmdPlay";
@@ -756,7 +750,6 @@ namespace AlvaLor
             // 
             // cmdRecording
             // 
-            this.cmdRecording.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetRTCAMode, "Display.Recording", true));
             this.cmdRecording.Enabled = false;
             this.cmdRecording.Location = new System.Drawing.Point(546, 165);
             this.cmdRecording.Name = "cmdRecording";
@@ -770,7 +763,6 @@ namespace AlvaLor
             // chkStartStop
             // 
             this.chkStartStop.AutoSize = true;
-            this.chkStartStop.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.dataSetRTCAMode, "Display.StartStop", true));
             this.chkStartStop.Location = new System.Drawing.Point(124, 189);
             this.chkStartStop.Name = "chkStartStop";
             this.chkStartStop.Size = new System.Drawing.Size(84, 18);
@@ -783,7 +775,6 @@ namespace AlvaLor
             // chkCapture
             // 
             this.chkCapture.AutoSize = true;
-            this.chkCapture.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.dataSetRTCAMode, "Display.Capture", true));
             this.chkCapture.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkCapture.Location = new System.Drawing.Point(217, 189);
             this.chkCapture.Name = "chkCapture";
@@ -807,7 +798,6 @@ namespace AlvaLor
             // 
             // cboOwnID
             // 
-            this.cboOwnID.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.dataSetRTCAMode, "Display.OwnID", true));
             this.cboOwnID.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboOwnID.FormattingEnabled = true;
             this.cboOwnID.Items.AddRange(new object[] {
@@ -823,7 +813,6 @@ namespace AlvaLor
             // 
             // numOwnSource
             // 
-            this.numOwnSource.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetRTCAMode, "Display.OwnSource", true));
             this.numOwnSource.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numOwnSource.Location = new System.Drawing.Point(414, 169);
             this.numOwnSource.Name = "numOwnSource";
@@ -944,7 +933,6 @@ namespace AlvaLor
             // 
             // numLongTimeNoSee
             // 
-            this.numLongTimeNoSee.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetRTCAMode, "Display.LongTimeNoSee", true));
             this.numLongTimeNoSee.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numLongTimeNoSee.Location = new System.Drawing.Point(245, 168);
             this.numLongTimeNoSee.Name = "numLongTimeNoSee";
@@ -1031,7 +1019,6 @@ namespace AlvaLor
             scaleCustomDivision1,
             scaleCustomDivision2,
             scaleCustomDivision3});
-            this.knobOwnSource.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetRTCAMode, "Display.OwnSource", true));
             this.knobOwnSource.DialColor = System.Drawing.SystemColors.ActiveBorder;
             this.knobOwnSource.EditRangeNumericFormatMode = NationalInstruments.UI.NumericFormatMode.CreateGenericMode("F0");
             this.knobOwnSource.KnobStyle = NationalInstruments.UI.KnobStyle.FlatWithThinNeedle;
@@ -1068,6 +1055,19 @@ namespace AlvaLor
             ((System.ComponentModel.ISupportInitialize)(this.dataTable1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable3)).EndInit();
+            this.cmdClearTable.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetRTCAMode, "Display.ClearTable", true));
+            this.cmdBrowse.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetRTCAMode, "Display.Browse", true));
+            this.txtFileName.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetRTCAMode, "Display.FileName", true));
+            this.cmdStop.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetRTCAMode, "Display.Stop", true));
+            this.cmdRecord.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetRTCAMode, "Display.Record", true));
+            this.cmdPlay.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetRTCAMode, "Display.Play", true));
+            this.cmdRecording.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetRTCAMode, "Display.Recording", true));
+            this.chkStartStop.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.dataSetRTCAMode, "Display.StartStop", true));
+            this.chkCapture.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.dataSetRTCAMode, "Display.Capture", true));
+            this.cboOwnID.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.dataSetRTCAMode, "Display.OwnID", true));
+            this.numOwnSource.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetRTCAMode, "Display.OwnSource", true));
+            this.numLongTimeNoSee.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetRTCAMode, "Display.LongTimeNoSee", true));
+            this.knobOwnSource.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetRTCAMode, "Display.OwnSource", true));
             ((System.ComponentModel.ISupportInitialize)(this.numOwnSource)).EndInit();
             this.splitTotals.Panel1.ResumeLayout(false);
             this.splitTotals.Panel1.PerformLayout();

@@ -397,7 +397,6 @@ namespace AlvaLor
             // 
             // cmdCancel
             // 
-            this.cmdCancel.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetSWUpdate, "Display.Cancel", true));
             this.cmdCancel.Location = new System.Drawing.Point(458, 67);
             this.cmdCancel.Name = "cmdCancel";
             this.cmdCancel.Size = new System.Drawing.Size(64, 31);
@@ -408,7 +407,6 @@ namespace AlvaLor
             // 
             // cmdRefresh
             // 
-            this.cmdRefresh.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetSWUpdate, "Display.Refresh", true));
             this.cmdRefresh.Location = new System.Drawing.Point(533, 68);
             this.cmdRefresh.Name = "cmdRefresh";
             this.cmdRefresh.Size = new System.Drawing.Size(75, 23);
@@ -585,6 +583,8 @@ namespace AlvaLor
             ((System.ComponentModel.ISupportInitialize)(this.dataSetSWUpdate)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable2)).EndInit();
+            this.cmdCancel.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetSWUpdate, "Display.Cancel", true));
+            this.cmdRefresh.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetSWUpdate, "Display.Refresh", true));
             ((System.ComponentModel.ISupportInitialize)(this.dgdFirmWare)).EndInit();
             this.splitSWPrg.Panel1.ResumeLayout(false);
             this.splitSWPrg.Panel1.PerformLayout();

@@ -111,7 +111,6 @@ namespace AlvaLor
             // 
             // numGPIBAddress2
             // 
-            this.numGPIBAddress2.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetSystem, "Display.GPIBAddress", true));
             this.numGPIBAddress2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.numGPIBAddress2.Location = new System.Drawing.Point(125, 212);
             this.numGPIBAddress2.Maximum = new decimal(new int[] {
@@ -972,6 +971,7 @@ namespace AlvaLor
             ((System.ComponentModel.ISupportInitialize)(this.dataTable1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable3)).EndInit();
+            this.numGPIBAddress2.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetSystem, "Display.GPIBAddress", true));
             ((System.ComponentModel.ISupportInitialize)(this.numGPIBAddress)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

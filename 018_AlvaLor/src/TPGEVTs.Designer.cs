@@ -130,7 +130,6 @@ namespace AlvaLor
             // 
             // numVBlock2
             // 
-            this.numVBlock2.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetVTs, "Display.NBlock", true));
             this.numVBlock2.Enabled = false;
             this.numVBlock2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.numVBlock2.Location = new System.Drawing.Point(149, 36);
@@ -1142,6 +1141,7 @@ namespace AlvaLor
             ((System.ComponentModel.ISupportInitialize)(this.dataSetVTs)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable2)).EndInit();
+            this.numVBlock2.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetVTs, "Display.NBlock", true));
             ((System.ComponentModel.ISupportInitialize)(this.numTrack)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numVerticalSpeed)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numVelocity)).EndInit();

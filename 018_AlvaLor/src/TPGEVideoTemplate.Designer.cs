@@ -175,7 +175,6 @@ namespace AlvaLor
             // chkHexBinFormat
             // 
             this.chkHexBinFormat.AutoSize = true;
-            this.chkHexBinFormat.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.dataSetVideoTemplate, "Display.HexFormat", true));
             this.chkHexBinFormat.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkHexBinFormat.Location = new System.Drawing.Point(243, 307);
             this.chkHexBinFormat.Name = "chkHexBinFormat";
@@ -332,7 +331,6 @@ namespace AlvaLor
             // 
             // numPPosition
             // 
-            this.numPPosition.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetVideoTemplate, "Display.PPosition", true));
             this.numPPosition.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numPPosition.Location = new System.Drawing.Point(204, 304);
             this.numPPosition.Name = "numPPosition";
@@ -343,7 +341,6 @@ namespace AlvaLor
             // 
             // numPWidth
             // 
-            this.numPWidth.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetVideoTemplate, "Display.PWidth", true));
             this.numPWidth.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numPWidth.Location = new System.Drawing.Point(165, 304);
             this.numPWidth.Name = "numPWidth";
@@ -354,7 +351,6 @@ namespace AlvaLor
             // 
             // cmdRemove
             // 
-            this.cmdRemove.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetVideoTemplate, "Display.Remove", true));
             this.cmdRemove.Location = new System.Drawing.Point(84, 304);
             this.cmdRemove.Name = "cmdRemove";
             this.cmdRemove.Size = new System.Drawing.Size(75, 23);
@@ -365,7 +361,6 @@ namespace AlvaLor
             // 
             // cmdAdd
             // 
-            this.cmdAdd.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetVideoTemplate, "Display.Add", true));
             this.cmdAdd.Location = new System.Drawing.Point(3, 304);
             this.cmdAdd.Name = "cmdAdd";
             this.cmdAdd.Size = new System.Drawing.Size(75, 23);
@@ -406,6 +401,11 @@ namespace AlvaLor
             ((System.ComponentModel.ISupportInitialize)(this.dataTable1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable3)).EndInit();
+            this.chkHexBinFormat.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.dataSetVideoTemplate, "Display.HexFormat", true));
+            this.numPPosition.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetVideoTemplate, "Display.PPosition", true));
+            this.numPWidth.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetVideoTemplate, "Display.PWidth", true));
+            this.cmdRemove.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetVideoTemplate, "Display.Remove", true));
+            this.cmdAdd.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetVideoTemplate, "Display.Add", true));
             ((System.ComponentModel.ISupportInitialize)(this.numPPosition)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numPWidth)).EndInit();
             this.ResumeLayout(false);
