@@ -275,5 +275,27 @@ namespace Tests
                 Assert.Equal(tail, sdx.TailString);
             }
         }
+
+        [Fact]
+        public void ReceiverSummary_ShowsEachRateRow_AndTheOwnPositionItWasTakenAt()
+        {
+            using (Form form = new Form())
+            {
+                TPGEXPDRSDX sdx = Screen(form);
+                DataTable rates = sdx.dataSetSDX.Tables[(int)SDXTables.RateTab];
+                rates.Rows.Clear();
+                rates.Rows.Add(17, "DF17 Airborne Position", 5, new byte[14], 0.5, 0.6, 0.1, new byte[14], 112);
+                TPGEXPDRRInfo info = new TPGEXPDRRInfo(new TPGEContainer());
+                form.Controls.Add(info);
+
+                info.UpdateSummaryGrid(rates, 40.5, -3.5, 2000);
+
+                Assert.Equal(1, info.dgdSummary.Rows.Count);
+                Assert.Equal("DF17 Airborne Position", info.dgdSummary[(int)eXPDRRInfoGrid.Message, 0].Value);
+                Assert.Equal(0.1, info.dgdSummary[(int)eXPDRRInfoGrid.RateCombined, 0].Value);
+                Assert.Equal(40.5, info.numLatitude.Value);
+                Assert.Equal(-3.5, info.numLongitude.Value);
+            }
+        }
     }
 }

@@ -30,7 +30,7 @@ namespace CYVIDOR
         private static readonly string[] SetupTextColumns = { "Mode", "InterrogationMode", "TestMode", "DIPMode", "DBLInterrogationMode", "MaskName",
             "Name", "Frame", "Pattern", "Type", "UF", "RL", "AQ", "BDS", "MSAddress", "ElementaryEnhanced", "ElemEnhanced", "IIS",
             "PulseChar", "TriggerSource", "Antenna", "Quadrant", "PortSource", "TXChannel", "Phase", "RFSwitch", "AC", "Message", "GroupName", "Data",
-            "DataExtra", "PMode", "Remove", "Add" };
+            "DataExtra", "PMode", "Remove", "Add", "SelectAll", "UnselectAll", "Defaults" };
 
         /// <summary>
         /// The setup tables, one row each.
@@ -45,7 +45,8 @@ namespace CYVIDOR
 
         /// <summary>
         /// A setup table whose columns the enum names: flags tables (Enable, Visible) hold flags, pulse levels start OFF,
-        /// the PRF of the double-interrogation and interrogation tables is an Int16; with onerow, its one row.
+        /// the PRF of the double-interrogation and interrogation tables is an Int16, the rate data's messages are bytes; with
+        /// onerow, its one row.
         /// </summary>
         internal static void AddSetupTable(DataSet dataset, string tablename, Type columns, bool flags, bool onerow)
         {
@@ -57,6 +58,8 @@ namespace CYVIDOR
                     column = new DataColumn(name, typeof(bool)) { DefaultValue = false };
                 else if (name == "PRF" && (tablename == "DBLInterr" || tablename == "InterrTable"))
                     column = new DataColumn(name, typeof(short)) { DefaultValue = (short)100 };
+                else if (tablename == "RateData" && name.StartsWith("Data"))
+                    column = new DataColumn(name, typeof(byte[]));
                 else if (SetupIntColumns.Contains(name))
                     column = new DataColumn(name, typeof(int)) { DefaultValue = 0 };
                 else if (name.EndsWith("Level") && name.StartsWith("PL"))
