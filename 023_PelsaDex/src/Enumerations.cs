@@ -1292,15 +1292,18 @@ namespace PelsaDex
         FixedAndRotorValue,
     }
 
+    /// <summary>
+    /// Sub-ids of the DO-260 test messages: generators A-F from 0x80, test features 0x86 (start, stop and reset follow at 0x87-0x89).
+    /// </summary>
     public enum DO260TEST_SUBID
     {
-        GENADATA,
-        GENBDATA,
-        GENCDATA,
-        GENDDATA,
-        GENEDATA,
-        GENFDATA,
-        TESTFEATURES,
+        GENADATA = 128,
+        GENBDATA = 129,
+        GENCDATA = 130,
+        GENDDATA = 131,
+        GENEDATA = 132,
+        GENFDATA = 133,
+        TESTFEATURES = 134,
     }
 
     public enum eXPDRDeviceMode
@@ -1802,10 +1805,13 @@ namespace PelsaDex
         GPS,
     }
 
+    /// <summary>
+    /// Sub-ids of the MLat messages (FromUIToKernel headers).
+    /// </summary>
     public enum TRUE_MULTILAT_SUBID
     {
-        MLAT_SCENARIO_SETTINGS,
-        MLAT_ETYPE_BLOCKDEF,
+        MLAT_SCENARIO_SETTINGS = 128,
+        MLAT_ETYPE_BLOCKDEF = 130,
     }
 
     public enum MLATMainDataIndex
@@ -1824,10 +1830,13 @@ namespace PelsaDex
         DV_SYNC_CODE,
     }
 
+    /// <summary>
+    /// Sub-ids of the block transmission messages (FromUIToKernel headers).
+    /// </summary>
     public enum BLOCK_TRANSMISSION_SUBID
     {
-        BLOCK_TRANSMISSION_DEFINITIONS,
-        BLOCK_TRANSMISSION_START_TX,
+        BLOCK_TRANSMISSION_DEFINITIONS = 148,
+        BLOCK_TRANSMISSION_START_TX = 149,
     }
 
     public enum eXPDRTestMode
@@ -1963,5 +1972,15 @@ namespace PelsaDex
         eSIIntervalSendEvent = 2,
         eSIIntervalUpdRateEvent = 3,
         eSIMaxIntervalsEffRate,
+    }
+
+    /// <summary>
+    /// Message ids the front end sends to the kernel (the kernel hands them on to the DSP), as FromUIToKernel's headers give them.
+    /// </summary>
+    public enum MID
+    {
+        TRUE_MULTILAT = 87,
+        BLOCK_TRANSMISSION = 88,
+        DO260TEST = 96,
     }
 }
