@@ -15,8 +15,8 @@ namespace AlvaLor
     public class TPGEScenario : UserControl
     {
         public event numSecs_OnAfterChangeValue EventSecsOnAfterChangeValue;
-        public event numStatic_OnAfterChangeValue EventNStaticOnAfterChangeValue;
-        public event numDynamic_OnAfterChangeValue EventNDynamicOnAfterChangeValue;
+        public event AfterChangeNumericValueEventHandler EventNStaticOnAfterChangeValue;
+        public event AfterChangeNumericValueEventHandler EventNDynamicOnAfterChangeValue;
         public event AfterChangeNumericValueEventHandler EventNGndStationsOnAfterChangeValue;
         public event chkReplyIntFruits_OnCheckedChanged EventReplyIntFruitsOnCheckedChanged;
         public event chkTISI_OnCheckedChanged EventTISIOnCheckedChanged;
@@ -32,7 +32,7 @@ namespace AlvaLor
         public event chkSlantRange_OnCheckedChanged EventSlantRangeOnCheckedChanged;
         public event chkScenarioDoSquitter_OnCheckedChanged EventScenarioDoSquitterOnCheckedChanged;
         public event chkDoSquitterRcvd_OnCheckedChanged EventDoSquitterRcvdOnCheckedChanged;
-        public event cboAntennaConfig_OnSelectedIndexChanged EventAntennaConfigurationOnSelectedIndexChanged;
+        public event EventHandler EventAntennaConfigurationOnSelectedIndexChanged;
         public event chkOwnInputEnable_OnCheckedChanged EventOwnInputEnableOnCheckedChanged;
         public event numSquittersSpacing_OnAfterChangeValue EventSquittersSpacingOnAfterChangeValue;
         public event EventHandler EventScenarioModeOnSelectedIndexChanged;
@@ -168,9 +168,10 @@ namespace AlvaLor
         public ComboBox cboSMode;
         public Button cmdCompile;
         public NumericEdit numS1030BPeriod;
+        public CheckBox chkCapture;
+        public ComboBox cboOwnSource;
         public ComboBox ddlScenarios;
         public ComboBox cboUATTestMode;
-        public CheckBox chkCapture;
         public Switch swWaveLenngth;
         public NumericEdit numFreq;
         public NumericEdit numHSpacing;
@@ -179,7 +180,6 @@ namespace AlvaLor
         public Label lblMLatBlock1090Rx2;
         public Label lblMLatBlock1090Rx3;
         public Label lblMLatBlock1090Rx4;
-        public ComboBox cboOwnSource;
         public CheckBox chkSUTCGPS;
         private CheckBox chkGPSSync;
         private Button cmdSLoad;
@@ -495,6 +495,14 @@ namespace AlvaLor
             panel.Controls.Add(numS1030BPeriod);
             numS1030BPeriod.DataBindings.Add("Value", dataSetScenario, "Scenario.S1030BPeriod", true);
             numS1030BPeriod.Tag = "0,0,S1030BPeriod";
+            chkCapture = new CheckBox() { Text = "Capture" };
+            panel.Controls.Add(chkCapture);
+            chkCapture.DataBindings.Add("Checked", dataSetScenario, "Scenario.Capture", true);
+            chkCapture.Tag = "0,0,Capture";
+            cboOwnSource = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
+            panel.Controls.Add(cboOwnSource);
+            cboOwnSource.DataBindings.Add("SelectedItem", dataSetScenario, "Scenario.OwnSource", true);
+            cboOwnSource.Tag = "0,0,OwnSource";
             ddlScenarios = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(ddlScenarios);
             ddlScenarios.Tag = "0,0,Scenarios";
@@ -502,10 +510,6 @@ namespace AlvaLor
             panel.Controls.Add(cboUATTestMode);
             cboUATTestMode.DataBindings.Add("SelectedItem", dataSetScenario, "Scenario.UATTestMode", true);
             cboUATTestMode.Tag = "0,0,UATTestMode";
-            chkCapture = new CheckBox() { Text = "Capture" };
-            panel.Controls.Add(chkCapture);
-            chkCapture.DataBindings.Add("Checked", dataSetScenario, "Scenario.Capture", true);
-            chkCapture.Tag = "0,0,Capture";
             swWaveLenngth = new Switch();
             panel.Controls.Add(swWaveLenngth);
             swWaveLenngth.Tag = "0,0,WaveLenngth";
@@ -537,10 +541,6 @@ namespace AlvaLor
             panel.Controls.Add(lblMLatBlock1090Rx4);
             lblMLatBlock1090Rx4.DataBindings.Add("Text", dataSetScenario, "Scenario.MLatBlockPath1090Rx4", true);
             lblMLatBlock1090Rx4.Tag = "0,0,MLatBlockPath1090Rx4";
-            cboOwnSource = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
-            panel.Controls.Add(cboOwnSource);
-            cboOwnSource.DataBindings.Add("SelectedItem", dataSetScenario, "Scenario.OwnSource", true);
-            cboOwnSource.Tag = "0,0,OwnSource";
             chkSUTCGPS = new CheckBox() { Text = "SUTCGPS" };
             panel.Controls.Add(chkSUTCGPS);
             chkSUTCGPS.DataBindings.Add("Checked", dataSetScenario, "Scenario.UTCGPS", true);
@@ -726,6 +726,8 @@ namespace AlvaLor
         public eActionEvent actionEvent = eActionEvent.NoAction;
         public ToolTip toolTip = new ToolTip();
         private readonly TPGEUtility mytools;
+        private byte release;
+        private bool ready25;
         private readonly TPGEContainer myContainer;
 
         private DataTable Table(eTPGEScenarioDataset table)
@@ -976,6 +978,225 @@ namespace AlvaLor
         public void EnableFrequency(bool enable)
         {
             numFreq.Enabled = enable;
+        }
+        #endregion
+
+        #region Pulses
+        public DataRow[] GetATCRBSPulse(string txId) { return OfTx(eTPGEScenarioDataset.ATCRBSPulse, txId); }
+
+        public DataRow[] GetATCRBSPulseDeltaWidth(string txId) { return OfTx(eTPGEScenarioDataset.ATCRBSPWidth, txId); }
+
+        public DataRow[] GetATCRBSPulseDeltaPosition(string txId) { return OfTx(eTPGEScenarioDataset.ATCRBSPPos, txId); }
+
+        public DataRow[] GetATCRBSPulseDeltaAmplitude(string txId) { return OfTx(eTPGEScenarioDataset.ATCRBSPPwr, txId); }
+
+        public DataRow[] GetATCRBSPulseEnable(string txId) { return OfTx(eTPGEScenarioDataset.ATCRBSPOnOff, txId); }
+
+        public DataRow[] GetModeSPulse(string txId) { return OfTx(eTPGEScenarioDataset.ModeSPulse, txId); }
+
+        public DataRow[] GetModeSPulseDeltaWidth(string txId) { return OfTx(eTPGEScenarioDataset.ModeSPWidth, txId); }
+
+        public DataRow[] GetModeSPulseDeltaPosition(string txId) { return OfTx(eTPGEScenarioDataset.ModeSPPos, txId); }
+
+        public DataRow[] GetModeSPulseDeltaAmplitude(string txId) { return OfTx(eTPGEScenarioDataset.ModeSPPwr, txId); }
+
+        public DataRow[] GetModeSPulseEnable(string txId) { return OfTx(eTPGEScenarioDataset.ModeSPOnOff, txId); }
+
+        private DataRow[] OfTx(eTPGEScenarioDataset table, string txId)
+        {
+            return Table(table).Select("TxId = '" + txId.Replace("'", "''") + "'");
+        }
+
+        public void UpdateATCRBSPulseWidth(int row, short[] values) { SetPulses(eTPGEScenarioDataset.ATCRBSPWidth, row, values); }
+
+        public void UpdateATCRBSPulsePos(int row, short[] values) { SetPulses(eTPGEScenarioDataset.ATCRBSPPos, row, values); }
+
+        public void UpdateATCRBSPulsePwr(int row, short[] values) { SetPulses(eTPGEScenarioDataset.ATCRBSPPwr, row, values); }
+
+        public void UpdateATCRBSPulseEnable(int row, byte[] values) { SetPulses(eTPGEScenarioDataset.ATCRBSPOnOff, row, values.Select(v => v != 0).ToArray()); }
+
+        public void UpdateModeSPulseWidth(int row, short[] values) { SetPulses(eTPGEScenarioDataset.ModeSPWidth, row, values); }
+
+        public void UpdateModeSPulsePos(int row, short[] values) { SetPulses(eTPGEScenarioDataset.ModeSPPos, row, values); }
+
+        public void UpdateModeSPulsePwr(int row, short[] values) { SetPulses(eTPGEScenarioDataset.ModeSPPwr, row, values); }
+
+        public void UpdateModeSPulseEnable(int row, byte[] values) { SetPulses(eTPGEScenarioDataset.ModeSPOnOff, row, values.Select(v => v != 0).ToArray()); }
+
+        /// <summary>
+        /// Writes a generator's row of a pulse table: its pulses' values after the TxId column.
+        /// </summary>
+        private void SetPulses<T>(eTPGEScenarioDataset table, int row, T[] values)
+        {
+            DataRow dataRow = Cell(dataSetScenario.Tables[(int)table], row);
+            for (int i = 0; i < values.Length && i + 1 < dataRow.Table.Columns.Count; i++)
+                dataRow[i + 1] = values[i];
+        }
+
+        private static DataRow Cell(DataTable table, int row)
+        {
+            while (table.Rows.Count <= row)
+                table.Rows.Add(table.NewRow());
+            return table.Rows[row];
+        }
+
+        /// <summary>
+        /// Writes a cell of a table of the data set, by table, row and column.
+        /// </summary>
+        public void UpdatePulse(int table, int row, int column, string value) { Cell(dataSetScenario.Tables[table], row)[column] = value; }
+
+        public void UpdatePulseData(int table, int row, int column, string value) { UpdatePulse(table, row, column, value); }
+
+        public void UpdatePulseWidthData(int table, int row, int column, string value) { UpdatePulse(table, row, column, value); }
+
+        public void UpdatePulsePosData(int table, int row, int column, string value) { UpdatePulse(table, row, column, value); }
+
+        public void UpdatePulsePwrData(int table, int row, int column, string value) { UpdatePulse(table, row, column, value); }
+
+        public void UpdatePulseEnableData(int table, int row, int column, string value) { UpdatePulse(table, row, column, value); }
+
+        /// <summary>
+        /// A generator's pulses get no width, position or amplitude change and are all on.
+        /// </summary>
+        public void InitializeATCRBSPulseInfoTables(int generator)
+        {
+            ResetPulses(generator, eTPGEScenarioDataset.ATCRBSPWidth, eTPGEScenarioDataset.ATCRBSPPos, eTPGEScenarioDataset.ATCRBSPPwr, eTPGEScenarioDataset.ATCRBSPOnOff);
+        }
+
+        public void InitializeModeSPulseInfoTables(int generator)
+        {
+            ResetPulses(generator, eTPGEScenarioDataset.ModeSPWidth, eTPGEScenarioDataset.ModeSPPos, eTPGEScenarioDataset.ModeSPPwr, eTPGEScenarioDataset.ModeSPOnOff);
+        }
+
+        public void InitializePulseInfoTables(byte release)
+        {
+            for (int i = 0; i < mytools.LowPowerGenerators.Length; i++)
+            {
+                InitializeATCRBSPulseInfoTables(i);
+                InitializeModeSPulseInfoTables(i);
+            }
+        }
+
+        private void ResetPulses(int generator, eTPGEScenarioDataset width, eTPGEScenarioDataset position, eTPGEScenarioDataset amplitude, eTPGEScenarioDataset onOff)
+        {
+            foreach (eTPGEScenarioDataset table in new[] { width, position, amplitude, onOff })
+            {
+                DataRow row = Cell(Table(table), generator);
+                row[0] = mytools.LowPowerGenerators[generator];
+                for (int i = 1; i < row.Table.Columns.Count; i++)
+                    row[i] = table == onOff ? (object)true : (short)0;
+            }
+        }
+        #endregion
+
+        #region Schedules and settings
+        /// <summary>
+        /// Whether an enabled schedule of the intruder's mask runs at the time.
+        /// </summary>
+        public bool GetSquitterFlagAt(int inumber, int maskId, double time, eIType type)
+        {
+            foreach (DataRow row in OfIntruder(MSSchedule(type), inumber, "MaskID = " + maskId + " AND Enable = true"))
+            {
+                double start, stop;
+                if (double.TryParse(row["StartTime"].ToString(), out start) && double.TryParse(row["StopTime"].ToString(), out stop) && start <= time && time <= stop)
+                    return true;
+            }
+            return false;
+        }
+
+        public int GetWptMSScheduleCount(string filter, string sort, eIType type) { return MSSchedule(type).Select(filter, sort).Length; }
+
+        /// <summary>
+        /// Drops the schedules left without their intruder.
+        /// </summary>
+        public void GarbageCollectorMSSchedule(eIType type)
+        {
+            foreach (eIType kind in new[] { eIType.Static, eIType.Dynamic })
+                foreach (DataRow row in MSSchedule(kind).Select())
+                    if (GetIntruder(Convert.ToInt32(row["INumber"]), kind).Length == 0)
+                        row.Delete();
+            dataSetScenario.AcceptChanges();
+        }
+
+        public void UpdateIntrudersDoSquitter(bool doSquitter)
+        {
+            foreach (DataTable table in new[] { Table(eTPGEScenarioDataset.Statics), Table(eTPGEScenarioDataset.Dynamics) })
+                foreach (DataRow row in table.Rows)
+                    row["DoSquitter"] = doSquitter;
+        }
+
+        /// <summary>
+        /// Holds every intruder's powers within the power mode's range for the scenario's release.
+        /// </summary>
+        public void UpdateIntrudersPowers(int powerMode)
+        {
+            short min = 0, max = 0;
+            mytools.GetPowerRange(release, ready25, (byte)powerMode, ref min, ref max);
+            UpdateIntrudersPowers(min, max);
+        }
+
+        /// <summary>
+        /// Holds every intruder's squitter and reply powers within the range.
+        /// </summary>
+        public void UpdateIntrudersPowers(short min, short max)
+        {
+            foreach (DataTable table in new[] { Table(eTPGEScenarioDataset.Statics), Table(eTPGEScenarioDataset.Dynamics) })
+                foreach (DataRow row in table.Rows)
+                    foreach (string col in new[] { "PowerSquitter", "PowerReply" })
+                    {
+                        double power;
+                        if (double.TryParse(row[col].ToString(), out power))
+                            row[col] = Math.Min(Math.Max(power, min), max);
+                    }
+        }
+
+        public void UpdateUATADSBData(eIType type, int inumber, int mnumber, int column, string value)
+        {
+            foreach (DataRow row in OfIntruder(UATADSB(type), inumber, "MNumber = " + mnumber))
+                row[column] = value;
+        }
+
+        /// <summary>
+        /// The random schema's row, emptied first when asked.
+        /// </summary>
+        public void InitializeRandomSchemaTable(bool reset)
+        {
+            DataTable table = Table(eTPGEScenarioDataset.RandomSchema);
+            if (reset)
+                table.Rows.Clear();
+            Cell(table, 0);
+        }
+
+        public void UpdateDataRandomSchema(int column, string value) { Cell(Table(eTPGEScenarioDataset.RandomSchema), 0)[column] = value; }
+
+        /// <summary>
+        /// The squitter spacing's limits and starting value; the own and intruder power limits.
+        /// </summary>
+        public void InitializeScenario(byte release, bool loading, short spacingMin, short spacingMax, int spacing, short ownPower, short intrudersPower, bool ready25, bool readyVeryLow)
+        {
+            DataRow row = Cell(Table(eTPGEScenarioDataset.Scenario), 0);
+            row[(int)eScenarioTableCols.SquitterSpaceMin] = spacingMin;
+            row[(int)eScenarioTableCols.SquitterSpaceMax] = spacingMax;
+            row[(int)eScenarioTableCols.SquittersSpacing] = spacing;
+            numSquittersSpacing.Range = new NationalInstruments.UI.Range(spacingMin, spacingMax);
+            this.release = release;
+            this.ready25 = ready25;
+        }
+
+        /// <summary>
+        /// The intruder counts can be changed while the scenario is stopped.
+        /// </summary>
+        public void EnableIntruders()
+        {
+            numStatic.Enabled = numDynamic.Enabled = numGndStations.Enabled = !chkStartStop.Checked;
+        }
+
+        /// <summary>
+        /// A scenario with intruders can be saved and started.
+        /// </summary>
+        public void EnableSaveStartStop()
+        {
+            cmdSSave.Enabled = chkStartStop.Enabled = GetIQuantity(eIType.Static) + GetIQuantity(eIType.Dynamic) + Table(eTPGEScenarioDataset.GndStations).Rows.Count > 0;
         }
         #endregion
     }
