@@ -20,6 +20,32 @@ namespace uctrlScope
         public double amplitude;
         public double frequency;
         public double frequencyDeviation;
+        // the settings the front end writes from an ITS measurement command
+        public int signalType, aa, ws, quadrant, triggerlevel, cmdport, antenna, spr, syncpulse;
+        public bool RGSPhaseContinuosMode, RGSPhaseContinuousModeOneCycle, wasset, InstMode, frqready, frqValid;
+        public eRGS2000Versions RGSEmulatorVersion;
+
+        /// <summary>
+        /// Back to the state before any measurement command: every setting and reading cleared.
+        /// </summary>
+        public void defaults()
+        {
+            dataformat = pulse = mode = port = 0;
+            signalType = aa = ws = quadrant = triggerlevel = cmdport = antenna = spr = syncpulse = 0;
+            ready = RGSPhaseContinuosMode = RGSPhaseContinuousModeOneCycle = wasset = InstMode = frqready = frqValid = false;
+            amplitude = frequency = frequencyDeviation = 0;
+            RGSEmulatorVersion = default(eRGS2000Versions);
+        }
+    }
+
+    /// <summary>
+    /// Columns of the scope's display settings (row 0 of dataSetScope's first table), in the
+    /// order the front end copies them out.
+    /// </summary>
+    public enum eScopeDisplayTable
+    {
+        Port, Phase, Range, RefClock, Equalization, CancellationLevel, Frequency, DSP, LogScale, LinScale,
+        Trigger, Measures, PhaseCal, PathLoss, CancellationON, Delta45Max, MaxRun
     }
 
     public class rtcaScope : UserControl
