@@ -9,6 +9,7 @@ using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using TPGEUtilities;
 using DorbeVan;
+using System.Collections.Generic;
 
 namespace AlvaLor
 {
@@ -1197,6 +1198,221 @@ namespace AlvaLor
         public void EnableSaveStartStop()
         {
             cmdSSave.Enabled = chkStartStop.Enabled = GetIQuantity(eIType.Static) + GetIQuantity(eIType.Dynamic) + Table(eTPGEScenarioDataset.GndStations).Rows.Count > 0;
+        }
+        #endregion
+
+        #region Positions
+        private const double EarthRadiusNM = 3440.065;
+
+        private IEnumerable<DataRow> AllIntruders()
+        {
+            return Table(eTPGEScenarioDataset.Statics).Rows.Cast<DataRow>().Concat(Table(eTPGEScenarioDataset.Dynamics).Rows.Cast<DataRow>());
+        }
+
+        /// <summary>
+        /// Every intruder's latitude and longitude from its range (NM) and bearing (its phase, in
+        /// degrees) from the own aircraft, over the great circle.
+        /// </summary>
+        public void ReCalculateLatAndLong(double ownAltitude, double ownLatitude, double ownLongitude)
+        {
+            double lat1 = ownLatitude * Math.PI / 180, long1 = ownLongitude * Math.PI / 180;
+            foreach (DataRow row in AllIntruders())
+            {
+                double range, bearing;
+                if (!double.TryParse(row["Range"].ToString(), out range) || !double.TryParse(row["Phase"].ToString(), out bearing))
+                    continue;
+                double d = range / EarthRadiusNM, b = bearing * Math.PI / 180;
+                double lat2 = Math.Asin(Math.Sin(lat1) * Math.Cos(d) + Math.Cos(lat1) * Math.Sin(d) * Math.Cos(b));
+                double long2 = long1 + Math.Atan2(Math.Sin(b) * Math.Sin(d) * Math.Cos(lat1), Math.Cos(d) - Math.Sin(lat1) * Math.Sin(lat2));
+                row["Latitude"] = lat2 * 180 / Math.PI;
+                row["Longitude"] = long2 * 180 / Math.PI;
+            }
+        }
+
+        /// <summary>
+        /// Every intruder's range (NM) and bearing (its phase, in degrees) from the own aircraft,
+        /// from its latitude and longitude.
+        /// </summary>
+        public void ReCalculateRangeAndBearing(double ownAltitude, double ownLatitude, double ownLongitude)
+        {
+            double lat1 = ownLatitude * Math.PI / 180, long1 = ownLongitude * Math.PI / 180;
+            foreach (DataRow row in AllIntruders())
+            {
+                double lat, lon;
+                if (!double.TryParse(row["Latitude"].ToString(), out lat) || !double.TryParse(row["Longitude"].ToString(), out lon))
+                    continue;
+                double lat2 = lat * Math.PI / 180, dlong = lon * Math.PI / 180 - long1;
+                double a = Math.Pow(Math.Sin((lat2 - lat1) / 2), 2) + Math.Cos(lat1) * Math.Cos(lat2) * Math.Pow(Math.Sin(dlong / 2), 2);
+                row["Range"] = 2 * Math.Asin(Math.Min(1, Math.Sqrt(a))) * EarthRadiusNM;
+                double bearing = Math.Atan2(Math.Sin(dlong) * Math.Cos(lat2), Math.Cos(lat1) * Math.Sin(lat2) - Math.Sin(lat1) * Math.Cos(lat2) * Math.Cos(dlong)) * 180 / Math.PI;
+                row["Phase"] = (bearing + 360) % 360;
+            }
+        }
+        #endregion
+
+        #region Files
+        /// <summary>
+        /// Writes the scenario (its data set as XML, with a table of the own aircraft's values and
+        /// any table given beside) to the file; false, with the reason, when it can't.
+        /// </summary>
+        private bool Save(string pathname, ref string msg, DataTable extra, params (string Name, object Value)[] own)
+        {
+            try
+            {
+                DataSet file = dataSetScenario.Copy();
+                DataTable ownTable = file.Tables.Add("OwnAircraft");
+                foreach (var value in own)
+                    ownTable.Columns.Add(value.Name, typeof(object));
+                ownTable.Rows.Add(own.Select(v => v.Value).ToArray());
+                if (extra != null)
+                    file.Tables.Add(extra.Copy());
+                file.WriteXml(pathname, XmlWriteMode.WriteSchema);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                msg = ex.Message;
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Reads a scenario written by Save into the data set; the own aircraft's values row, or
+        /// null with the reason when it can't.
+        /// </summary>
+        private DataRow Load(string pathname, ref string msg, string extraName = null, DataTable extra = null)
+        {
+            try
+            {
+                LoadingScenario = LoadingFile = true;
+                DataSet file = new DataSet();
+                file.ReadXml(pathname, XmlReadMode.ReadSchema);
+                foreach (DataTable table in dataSetScenario.Tables)
+                {
+                    table.Rows.Clear();
+                    if (file.Tables.Contains(table.TableName))
+                        foreach (DataRow row in file.Tables[table.TableName].Rows)
+                            table.Rows.Add(row.ItemArray.Take(table.Columns.Count).ToArray());
+                }
+                dataSetScenario.AcceptChanges();
+                if (extra != null && extraName != null && file.Tables.Contains(extraName))
+                    extra.Merge(file.Tables[extraName]);
+                return file.Tables.Contains("OwnAircraft") && file.Tables["OwnAircraft"].Rows.Count > 0 ? file.Tables["OwnAircraft"].Rows[0] : file.Tables.Add("OwnAircraft").NewRow();
+            }
+            catch (Exception ex)
+            {
+                msg = ex.Message;
+                return null;
+            }
+            finally
+            {
+                LoadingScenario = LoadingFile = false;
+            }
+        }
+
+        private static void Take(DataRow own, string name, ref double value)
+        {
+            if (own.Table.Columns.Contains(name) && own[name] != DBNull.Value)
+                value = Convert.ToDouble(own[name]);
+        }
+
+        private static void Take(DataRow own, string name, ref int value)
+        {
+            if (own.Table.Columns.Contains(name) && own[name] != DBNull.Value)
+                value = Convert.ToInt32(own[name]);
+        }
+
+        public bool SaveScenario(string pathname, byte oem, double latitude, double longitude, double altitude, double nsVelocity, double ewVelocity, double verticalRate, int modeSAA, double heading, ref string msg)
+        {
+            return Save(pathname, ref msg, null, ("OEM", oem), ("Latitude", latitude), ("Longitude", longitude), ("Altitude", altitude), ("NSVelocity", nsVelocity), ("EWVelocity", ewVelocity), ("VerticalRate", verticalRate), ("ModeSAA", modeSAA), ("Heading", heading));
+        }
+
+        public bool SaveMRScenario(string pathname, byte oem, double latitude, double longitude, double altitude, double nsVelocity, double ewVelocity, double verticalRate, int modeSAA, double heading, ref string msg)
+        {
+            return SaveScenario(pathname, oem, latitude, longitude, altitude, nsVelocity, ewVelocity, verticalRate, modeSAA, heading, ref msg);
+        }
+
+        public bool SaveAvidyneScenario(string pathname, byte oem, double latitude, double longitude, double altitude, double nsVelocity, double ewVelocity, double verticalRate, int modeSAA, double heading, ref string msg)
+        {
+            return SaveScenario(pathname, oem, latitude, longitude, altitude, nsVelocity, ewVelocity, verticalRate, modeSAA, heading, ref msg);
+        }
+
+        public bool SaveTrueMLatScenario(string pathname, byte oem, double latitude, double longitude, double altitude, double nsVelocity, double ewVelocity, double verticalRate, int modeSAA, double heading, DataTable trueMLat, ref string msg)
+        {
+            DataTable table = trueMLat.Copy();
+            table.TableName = "TrueMLat";
+            return Save(pathname, ref msg, table, ("OEM", oem), ("Latitude", latitude), ("Longitude", longitude), ("Altitude", altitude), ("NSVelocity", nsVelocity), ("EWVelocity", ewVelocity), ("VerticalRate", verticalRate), ("ModeSAA", modeSAA), ("Heading", heading));
+        }
+
+        public bool SaveMLatScenario(string pathname, double latitude, double longitude, double altitude, int modeSAA, double heading, ref string msg)
+        {
+            return Save(pathname, ref msg, null, ("Latitude", latitude), ("Longitude", longitude), ("Altitude", altitude), ("ModeSAA", modeSAA), ("Heading", heading));
+        }
+
+        public bool SaveUATScenario(string pathname, double latitude, double longitude, double altitude, int modeSAA, double heading, ref string msg)
+        {
+            return SaveMLatScenario(pathname, latitude, longitude, altitude, modeSAA, heading, ref msg);
+        }
+
+        public bool LoadScenario(string pathname, string mask, byte release, byte oem, ref double latitude, ref double longitude, ref double altitude, ref double nsVelocity, ref double ewVelocity, ref double verticalRate, ref int modeSAA, ref double heading, ref string msg)
+        {
+            DataRow own = Load(pathname, ref msg);
+            if (own == null)
+                return false;
+            Take(own, "Latitude", ref latitude);
+            Take(own, "Longitude", ref longitude);
+            Take(own, "Altitude", ref altitude);
+            Take(own, "NSVelocity", ref nsVelocity);
+            Take(own, "EWVelocity", ref ewVelocity);
+            Take(own, "VerticalRate", ref verticalRate);
+            Take(own, "ModeSAA", ref modeSAA);
+            Take(own, "Heading", ref heading);
+            return true;
+        }
+
+        public bool LoadMRScenario(string pathname, string mask, byte release, byte oem, ref double latitude, ref double longitude, ref double altitude, ref double nsVelocity, ref double ewVelocity, ref double verticalRate, ref int modeSAA, ref double heading, ref string msg)
+        {
+            return LoadScenario(pathname, mask, release, oem, ref latitude, ref longitude, ref altitude, ref nsVelocity, ref ewVelocity, ref verticalRate, ref modeSAA, ref heading, ref msg);
+        }
+
+        public bool LoadAvidyneScenario(string pathname, string mask, byte release, byte oem, ref double latitude, ref double longitude, ref double altitude, ref double nsVelocity, ref double ewVelocity, ref double verticalRate, ref int modeSAA, ref double heading, ref string msg)
+        {
+            return LoadScenario(pathname, mask, release, oem, ref latitude, ref longitude, ref altitude, ref nsVelocity, ref ewVelocity, ref verticalRate, ref modeSAA, ref heading, ref msg);
+        }
+
+        public bool LoadTrueMLatScenario(string pathname, string mask, byte release, byte oem, ref double latitude, ref double longitude, ref double altitude, ref double nsVelocity, ref double ewVelocity, ref double verticalRate, ref int modeSAA, ref double heading, ref DataTable trueMLat, ref string msg)
+        {
+            trueMLat.Rows.Clear();
+            DataRow own = Load(pathname, ref msg, "TrueMLat", trueMLat);
+            if (own == null)
+                return false;
+            Take(own, "Latitude", ref latitude);
+            Take(own, "Longitude", ref longitude);
+            Take(own, "Altitude", ref altitude);
+            Take(own, "NSVelocity", ref nsVelocity);
+            Take(own, "EWVelocity", ref ewVelocity);
+            Take(own, "VerticalRate", ref verticalRate);
+            Take(own, "ModeSAA", ref modeSAA);
+            Take(own, "Heading", ref heading);
+            return true;
+        }
+
+        public bool LoadMLatScenario(string pathname, string mask, byte release, ref double latitude, ref double longitude, ref double altitude, ref int modeSAA, ref double heading, ref string msg)
+        {
+            DataRow own = Load(pathname, ref msg);
+            if (own == null)
+                return false;
+            Take(own, "Latitude", ref latitude);
+            Take(own, "Longitude", ref longitude);
+            Take(own, "Altitude", ref altitude);
+            Take(own, "ModeSAA", ref modeSAA);
+            Take(own, "Heading", ref heading);
+            return true;
+        }
+
+        public bool LoadUATScenario(string pathname, string mask, byte release, ref double latitude, ref double longitude, ref double altitude, ref int modeSAA, ref double heading, ref string msg)
+        {
+            return LoadMLatScenario(pathname, mask, release, ref latitude, ref longitude, ref altitude, ref modeSAA, ref heading, ref msg);
         }
         #endregion
     }
