@@ -24,7 +24,14 @@ using TPGEExportData;
 
 namespace PelsaDex
 {
-    public enum eLoadSaveActions { LoadConfig, SaveConfig };
+    public enum eLoadSaveActions { LoadConfig, SaveConfig,
+        // the file dialogs the front end opens, in the order its handlers name them
+        SelectAnyFileName, SelectTGFileName, SelectRTCAFileName, SelectSimulaFileName, LoadTGFileName, LoadTBlock, LoadMLatBlock,
+        LoadScenarioMLatBlock, LoadXPDRTBlock, LoadXPDRSDX, ExportData, SaveErrorLog, ExecuteFile, loadSimulatedMSG, loadSimulatedPE,
+        saveSimulatedMSG, saveSimulatedPE, LoadDO260Test, SaveDO260Test, ReportActivePassiveIntruders, LoadXPDRDBLTest, SaveMLatBlock,
+        LoadMLatScenario, SaveMLatScenario, LoadSFruitTable, SaveSFruitTable, LoadVCOM, LoadTGCList, SaveTGCList, SaveUATScenario,
+        LoadUATScenario, LoadMRScenario, SaveMRScenario, LoadDMETest, SaveDMETest, SaveXPDRSDX, LoadScenario, SaveScenario, LoadXPDRTest,
+        SaveXPDRTest, SaveXPDRDBLTest };
 
     public partial class frmTMain : Form
     {

@@ -380,8 +380,8 @@ namespace TPGEUtilities
 	}
 
 	/// <summary>
-	/// None is 7 and comes after every processor value. New processors should take a value between
-	/// 6 and 7 only if None stays last.
+	/// None is 7 and comes after every processor value the kernel reports. New processors should take a value between
+	/// 6 and 7 only if None stays last. The front end's other names for processors and products follow None.
 	/// </summary>
 	public enum eEProcessor
 	{
@@ -392,7 +392,14 @@ namespace TPGEUtilities
 		TRUEMLAT= 4,
 		DME     = 5,
 		MULTIRX = 6,
-		None    = 7
+		None    = 7,
+		ESA, E2_Basic, F50Plus, E2_Elementary, E2_Enhanced_WE, E2_Enhanced, ED73, PELRIZAProcessor, UATProcessor,
+		MULTIProcessor, XPDRProcessor, TCASProcessor, XPDRNonATCRBS, None_Computer_Only, eCAS, eXPDR, eMLat, eUAT,
+		eDME, eTCAS2000, eTransponder7000, ePelriza, ePAD, eDME5107, MULTI, WX, eTOWERSIMULATOR, eEXPN_SIMUL,
+		eEXPW_SIMUL, eEXPW_CDU, eUAT_CDU, ePRE_SELECTION, Mode5, Main, DualUAT, Multi, CPDLC, FIS_A, xpdr, MLat,
+		Archived, TPGE7000, TPGE7020, TPGE7030, HRM, TCASMainProc, TransponderProc, MultiRxProc, FruitPower, MR,
+		TCASContinuous, SCAT, ML5, MULTIREC, EFRAMEWORK, MLAT, MULTI_RX, TPGEMLAT, TPGEMULTIRX, SELEXMR, SELEXUAT,
+		SELEXMLAT, transponder, multiModes, TrueMLat, TPGETALKER
 	}
 
 	public enum eFieldFormats
@@ -406,7 +413,12 @@ namespace TPGEUtilities
 		T,
 		HEX,
 		OCT,
-		BIN
+		BIN,
+		// the front end's format names, after the table's letter codes
+		Octal, Char, Decimal, Binary, Lookup, DataText, B, octal, hexa, binary, bcd, eFieldDiscrete, ASCIIO, IntUD,
+		Int, ListFSystYesNo, Character, Float, Integer, Strictlist, List, Decim, Hexa, DecimHexa, OCTAL, ASCII,
+		INTEGER, FLOAT, DISCRETE, eOctal, eSText, eInteger, eBit, eDecimal, eText, SignedInteger, Unsigned_Integer,
+		Real_Number, Discrete, CHARIA5, DEC, HGT, LIST, STR, Hex, TwosComplement, ICharacter, Alpha, TextEntry
 	}
 
 	public enum eGPSAntennaLateralOffset
