@@ -122,7 +122,7 @@ namespace AlvaLor
         /// <summary>
         /// Sets up the panel for one transmitter type and model. minws and maxws bound both
         /// data-word controls, numsecs caps numStart and numStop, and bperiod is stored as
-        /// ModeNumSec for later use by InitializeTxBlockControls.
+        /// the block period (FramePeriod) for later use by InitializeTxBlockControls.
         /// </summary>
         public void InitializeControls(byte txreleasenumber, bool isffs, byte oem, short minws, short maxws, uint oaddress, double numsecs, short minpower, short maxpower, 
             double bperiod, eTxType txtype, bool quarterresolution)
@@ -135,52 +135,52 @@ namespace AlvaLor
             minpwr = minpower;
             maxpwr = maxpower;
 
-            dataSetTransmitter.Tables["tblMode"].Rows[0]["minwsoct"] = minws;
-            dataSetTransmitter.Tables["tblMode"].Rows[0]["maxwsoct"] = maxws;
-            dataSetTransmitter.Tables["tblMode"].Rows[0]["numsecs"] = numsecs;
+            dataSetTransmitter.Tables["Display"].Rows[0]["MinWS"] = minws;
+            dataSetTransmitter.Tables["Display"].Rows[0]["MaxWS"] = maxws;
+            dataSetTransmitter.Tables["Display"].Rows[0]["MaxTime"] = numsecs;
 
             // ModeS keeps whatever items cboMode already holds. Only MultiBlock selects an item,
             // and Ramp is off only for ModeS.
             switch (myTxType)
             {
                 case eTxType.ModeS:
-                    dataSetTransmitter.Tables["tblMode"].Rows[0]["Mode"] = "Mode S Message";
-                    dataSetTransmitter.Tables["tblMode"].Rows[0]["DF"] = "DF0";
-                    dataSetTransmitter.Tables["tblMode"].Rows[0]["GenA"] = "1090 RX1";
-                    dataSetTransmitter.Tables["tblMessageMode"].Rows[0]["Ramp"] = false;
+                    dataSetTransmitter.Tables["Display"].Rows[0]["Mode"] = "Mode S Message";
+                    dataSetTransmitter.Tables["Display"].Rows[0]["DF"] = "DF0";
+                    dataSetTransmitter.Tables["Display"].Rows[0]["TxChannel"] = "1090 RX1";
+                    dataSetTransmitter.Tables["Enable"].Rows[0]["Ramp"] = false;
                     break;
                 case eTxType.Mode1030:
                     cboMode.Items.Clear();
                     cboMode.Items.AddRange(myTools.S1030BMessageModes);
-                    dataSetTransmitter.Tables["tblMode"].Rows[0]["Mode"] = "Mode S Interrogation";
-                    dataSetTransmitter.Tables["tblMode"].Rows[0]["DF"] = "UF0";
-                    dataSetTransmitter.Tables["tblMode"].Rows[0]["GenA"] = "1030 RX1";
-                    dataSetTransmitter.Tables["tblMessageMode"].Rows[0]["Ramp"] = true;
+                    dataSetTransmitter.Tables["Display"].Rows[0]["Mode"] = "Mode S Interrogation";
+                    dataSetTransmitter.Tables["Display"].Rows[0]["DF"] = "UF0";
+                    dataSetTransmitter.Tables["Display"].Rows[0]["TxChannel"] = "1030 RX1";
+                    dataSetTransmitter.Tables["Enable"].Rows[0]["Ramp"] = true;
                     break;
                 case eTxType.XPDR1030:
                     cboMode.Items.Clear();
                     cboMode.Items.AddRange(myTools.XPDR1030BMessageModes);
-                    dataSetTransmitter.Tables["tblMode"].Rows[0]["Mode"] = "Mode S Interrogation";
-                    dataSetTransmitter.Tables["tblMode"].Rows[0]["DF"] = "UF0";
-                    dataSetTransmitter.Tables["tblMode"].Rows[0]["GenA"] = "1030 RX1";
-                    dataSetTransmitter.Tables["tblMessageMode"].Rows[0]["Ramp"] = true;
+                    dataSetTransmitter.Tables["Display"].Rows[0]["Mode"] = "Mode S Interrogation";
+                    dataSetTransmitter.Tables["Display"].Rows[0]["DF"] = "UF0";
+                    dataSetTransmitter.Tables["Display"].Rows[0]["TxChannel"] = "1030 RX1";
+                    dataSetTransmitter.Tables["Enable"].Rows[0]["Ramp"] = true;
                     break;
                 case eTxType.TxBlock:
                     cboMode.Items.Clear();
                     cboMode.Items.AddRange(myTools.TxBlockMessageModes);
-                    dataSetTransmitter.Tables["tblMode"].Rows[0]["Mode"] = "Mode S Message";
-                    dataSetTransmitter.Tables["tblMode"].Rows[0]["DF"] = "DF0";
-                    dataSetTransmitter.Tables["tblMode"].Rows[0]["GenA"] = "Gen A";
-                    dataSetTransmitter.Tables["tblMessageMode"].Rows[0]["Ramp"] = true;
+                    dataSetTransmitter.Tables["Display"].Rows[0]["Mode"] = "Mode S Message";
+                    dataSetTransmitter.Tables["Display"].Rows[0]["DF"] = "DF0";
+                    dataSetTransmitter.Tables["Display"].Rows[0]["TxChannel"] = "Gen A";
+                    dataSetTransmitter.Tables["Enable"].Rows[0]["Ramp"] = true;
                     break;
                 case eTxType.MultiBlock:
                     cboMode.Items.Clear();
                     cboMode.Items.AddRange(myTools.MultiBlockMessageModes);
                     cboMode.SelectedIndex = 0;
-                    dataSetTransmitter.Tables["tblMode"].Rows[0]["Mode"] = "Mode S Message";
-                    dataSetTransmitter.Tables["tblMode"].Rows[0]["DF"] = "DF0";
-                    dataSetTransmitter.Tables["tblMode"].Rows[0]["GenA"] = "Gen A";
-                    dataSetTransmitter.Tables["tblMessageMode"].Rows[0]["Ramp"] = true;
+                    dataSetTransmitter.Tables["Display"].Rows[0]["Mode"] = "Mode S Message";
+                    dataSetTransmitter.Tables["Display"].Rows[0]["DF"] = "DF0";
+                    dataSetTransmitter.Tables["Display"].Rows[0]["TxChannel"] = "Gen A";
+                    dataSetTransmitter.Tables["Enable"].Rows[0]["Ramp"] = true;
                     break;
                 default:
                     break;
@@ -202,28 +202,28 @@ namespace AlvaLor
                 maxpwr = myTools.Is7000(txreleasenumber) ? myTools.TTG7000PwrRanges[0][3, 1] :
                     myTools.TTG5000PwrRanges[0][3, 1];
 
-                dataSetTransmitter.Tables["tblBlockTime"].Rows[0]["dot1sresolution"] = myTools.PowerPrecisionDotOne;
-                dataSetTransmitter.Tables["tblBlockTime"].Rows[0]["dot1resolution"] = myTools.PowerResolutionDotOne;
-                dataSetTransmitter.Tables["tblBlockTime"].Rows[0]["mindot1"] = (myTools.Is7000(txreleasenumber) ? myTools.TTG7000PwrRanges[0][3,0] : 
+                dataSetTransmitter.Tables["Block"].Rows[0]["PowerPrecision"] = myTools.PowerPrecisionDotOne;
+                dataSetTransmitter.Tables["Block"].Rows[0]["PowerStep"] = myTools.PowerResolutionDotOne;
+                dataSetTransmitter.Tables["Block"].Rows[0]["PowerMin"] = (myTools.Is7000(txreleasenumber) ? myTools.TTG7000PwrRanges[0][3,0] : 
                     myTools.TTG5000PwrRanges[0][3,0]);
-                dataSetTransmitter.Tables["tblBlockTime"].Rows[0]["maxdot1"] = (myTools.Is7000(txreleasenumber) ? myTools.TTG7000PwrRanges[0][3,1] : 
+                dataSetTransmitter.Tables["Block"].Rows[0]["PowerMax"] = (myTools.Is7000(txreleasenumber) ? myTools.TTG7000PwrRanges[0][3,1] : 
                     myTools.TTG5000PwrRanges[0][3,1]);
             }
             else
             {
                 numPwrLvl.Range = new Range(minpwr, maxpwr);
-                dataSetTransmitter.Tables["tblBlockTime"].Rows[0]["maxdot1"] = maxpwr;
-                dataSetTransmitter.Tables["tblBlockTime"].Rows[0]["mindot1"] = minpwr;
+                dataSetTransmitter.Tables["Block"].Rows[0]["PowerMax"] = maxpwr;
+                dataSetTransmitter.Tables["Block"].Rows[0]["PowerMin"] = minpwr;
             }            
 
             // fromreply takes AvailableStart as it is now, so AvailableStart must be set before
             // this call.
-            dataSetTransmitter.Tables["tblMessageMode"].Rows[0]["fromreply"] = _availableStart;
+            dataSetTransmitter.Tables["Enable"].Rows[0]["StartStop"] = _availableStart;
 
             // is7000 is true only for TxBlock here, whatever the release number.
-            dataSetTransmitter.Tables["tblMessageMode"].Rows[0]["is7000"] = (myTxType == eTxType.TxBlock);
+            dataSetTransmitter.Tables["Enable"].Rows[0]["is7000"] = (myTxType == eTxType.TxBlock);
 
-            dataSetTransmitter.Tables["tblBlockTime"].Rows[0]["ModeNumSec"] = bperiod;
+            dataSetTransmitter.Tables["Block"].Rows[0]["FramePeriod"] = bperiod;
 
             numFramePeriod.Range = new Range(Convert.ToDouble(1), Convert.ToDouble(2500));
 
@@ -267,33 +267,33 @@ namespace AlvaLor
             switch (myTxType)
             {
                 case eTxType.ModeS:
-                    dgdTransmitter.Columns["ColumnTime"].Visible = true;
-                    dgdTransmitter.Columns["ColumnPort"].Visible = false;
-                    dgdTransmitter.Columns["DesignatorMode"].Width = 135;
+                    dgdTransmitter.Columns["CTime"].Visible = true;
+                    dgdTransmitter.Columns["TXID"].Visible = false;
+                    dgdTransmitter.Columns["CName"].Width = 135;
                     cmdMEFields.Tag = "Hyperlink,Message Frame Details Menu";
                     break;
                 case eTxType.Mode1030:
                 case eTxType.XPDR1030:
-                    dgdTransmitter.Columns["ColumnTime"].Visible = false;
-                    dgdTransmitter.Columns["ColumnPort"].Visible = false;
-                    dgdTransmitter.Columns["DesignatorMode"].Width = 215;
+                    dgdTransmitter.Columns["CTime"].Visible = false;
+                    dgdTransmitter.Columns["TXID"].Visible = false;
+                    dgdTransmitter.Columns["CName"].Width = 215;
                     cmdMEFields.Tag = "Hyperlink,Message Frame Details Menu";
-                    dataSetTransmitter.Tables["tblBlockTime"].Columns["ModeNumSec"].Caption = "1030 Block Repetition Rate (msecs)";
+                    dataSetTransmitter.Tables["Block"].Columns["FramePeriod"].Caption = "1030 Block Repetition Rate (msecs)";
                     break;
                 case eTxType.TxBlock:
-                    dgdTransmitter.Columns["ColumnTime"].Visible = false;
-                    dgdTransmitter.Columns["ColumnRate"].Visible = false;
-                    dgdTransmitter.Columns["ColumnPort"].Visible = true;
-                    dgdTransmitter.Columns["ColumnCodeType"].Visible = true;
-                    dgdTransmitter.Columns["DesignatorMode"].Width = 187;
+                    dgdTransmitter.Columns["CTime"].Visible = false;
+                    dgdTransmitter.Columns["Rate"].Visible = false;
+                    dgdTransmitter.Columns["TXID"].Visible = true;
+                    dgdTransmitter.Columns["Mode"].Visible = true;
+                    dgdTransmitter.Columns["CName"].Width = 187;
                     cmdMEFields.Tag = "Hyperlink,Message Frame Details Menu";
                     break;
                 case eTxType.MultiBlock:
-                    dgdTransmitter.Columns["ColumnTime"].Visible = false;
-                    dgdTransmitter.Columns["ColumnRate"].Visible = false;
-                    dgdTransmitter.Columns["ColumnPort"].Visible = false;
-                    dgdTransmitter.Columns["ColumnCodeType"].Visible = true;
-                    dgdTransmitter.Columns["DesignatorMode"].Width = 187;
+                    dgdTransmitter.Columns["CTime"].Visible = false;
+                    dgdTransmitter.Columns["Rate"].Visible = false;
+                    dgdTransmitter.Columns["TXID"].Visible = false;
+                    dgdTransmitter.Columns["Mode"].Visible = true;
+                    dgdTransmitter.Columns["CName"].Width = 187;
                     cmdMEFields.Tag = "Hyperlink,Message Frame Details Menu";
                     break;
                 default:
@@ -322,7 +322,7 @@ namespace AlvaLor
         public void InitializeTxBlockControls(byte txreleasenumber, bool isffs, byte oem, short minws, short maxws, uint oaddress,
             short minpower, short maxpower, eTxType txtype, bool quarterresolution, bool readyverylowpwr)
         {
-            double xf = myTools.MaxTimeUSecs(Convert.ToDouble(dataSetTransmitter.Tables["tblBlockTime"].Rows[0]["ModeNumSec"].ToString()));            
+            double xf = myTools.MaxTimeUSecs(Convert.ToDouble(dataSetTransmitter.Tables["Block"].Rows[0]["FramePeriod"].ToString()));            
             wasffsadded = isffs;
             ownaddress = oaddress;
             myTxType = txtype;
@@ -332,42 +332,42 @@ namespace AlvaLor
             minpwr = minpower;
             maxpwr = maxpower;
 
-            dataSetTransmitter.Tables["tblMode"].Rows[0]["minwsoct"] = minws;
-            dataSetTransmitter.Tables["tblMode"].Rows[0]["maxwsoct"] = maxws;
-            dataSetTransmitter.Tables["tblMode"].Rows[0]["numsecs"] = xf;
+            dataSetTransmitter.Tables["Display"].Rows[0]["MinWS"] = minws;
+            dataSetTransmitter.Tables["Display"].Rows[0]["MaxWS"] = maxws;
+            dataSetTransmitter.Tables["Display"].Rows[0]["MaxTime"] = xf;
 
             switch (myTxType)
             {
                 case eTxType.Mode1030:
                     cboMode.Items.Clear();
                     cboMode.Items.AddRange(myTools.S1030BMessageModes);
-                    dataSetTransmitter.Tables["tblMode"].Rows[0]["Mode"] = "Mode S Interrogation";
-                    dataSetTransmitter.Tables["tblMode"].Rows[0]["DF"] = "UF0";
-                    dataSetTransmitter.Tables["tblMode"].Rows[0]["GenA"] = "Gen A";
+                    dataSetTransmitter.Tables["Display"].Rows[0]["Mode"] = "Mode S Interrogation";
+                    dataSetTransmitter.Tables["Display"].Rows[0]["DF"] = "UF0";
+                    dataSetTransmitter.Tables["Display"].Rows[0]["TxChannel"] = "Gen A";
                     break;
                 case eTxType.XPDR1030:
                     cboMode.Items.Clear();
                     cboMode.Items.AddRange(myTools.XPDR1030BMessageModes);
-                    dataSetTransmitter.Tables["tblMode"].Rows[0]["Mode"] = "Mode S Interrogation";
-                    dataSetTransmitter.Tables["tblMode"].Rows[0]["DF"] = "UF0";
-                    dataSetTransmitter.Tables["tblMode"].Rows[0]["GenA"] = "Gen A";
+                    dataSetTransmitter.Tables["Display"].Rows[0]["Mode"] = "Mode S Interrogation";
+                    dataSetTransmitter.Tables["Display"].Rows[0]["DF"] = "UF0";
+                    dataSetTransmitter.Tables["Display"].Rows[0]["TxChannel"] = "Gen A";
                     break;
                 case eTxType.MultiBlock:
                     cboMode.Items.Clear();
                     cboMode.Items.AddRange(myTools.MultiBlockMessageModes);
                     cboMode.SelectedIndex = 0;
-                    dataSetTransmitter.Tables["tblMode"].Rows[0]["Mode"] = "Mode S Message";
-                    dataSetTransmitter.Tables["tblMode"].Rows[0]["DF"] = "DF0";
-                    dataSetTransmitter.Tables["tblMode"].Rows[0]["GenA"] = "Gen A";
+                    dataSetTransmitter.Tables["Display"].Rows[0]["Mode"] = "Mode S Message";
+                    dataSetTransmitter.Tables["Display"].Rows[0]["DF"] = "DF0";
+                    dataSetTransmitter.Tables["Display"].Rows[0]["TxChannel"] = "Gen A";
                     break;
                 // The default branch covers TxBlock and also ModeS, which both get the TxBlock
                 // message list.
                 default:
                     cboMode.Items.Clear();
                     cboMode.Items.AddRange(myTools.TxBlockMessageModes);
-                    dataSetTransmitter.Tables["tblMode"].Rows[0]["Mode"] = "Mode S Message";
-                    dataSetTransmitter.Tables["tblMode"].Rows[0]["DF"] = "DF0";
-                    dataSetTransmitter.Tables["tblMode"].Rows[0]["GenA"] = "Gen A";
+                    dataSetTransmitter.Tables["Display"].Rows[0]["Mode"] = "Mode S Message";
+                    dataSetTransmitter.Tables["Display"].Rows[0]["DF"] = "DF0";
+                    dataSetTransmitter.Tables["Display"].Rows[0]["TxChannel"] = "Gen A";
                     break;
             }
             
@@ -384,28 +384,28 @@ namespace AlvaLor
                 maxpwr = myTools.Is7000(txreleasenumber) ? myTools.TTG7000PwrRanges[0][3, 1] :
                     myTools.TTG5000PwrRanges[0][3, 1];
 
-                dataSetTransmitter.Tables["tblBlockTime"].Rows[0]["dot1sresolution"] = myTools.PowerPrecisionDotOne;
-                dataSetTransmitter.Tables["tblBlockTime"].Rows[0]["dot1resolution"] = myTools.PowerResolutionDotOne;
-                dataSetTransmitter.Tables["tblBlockTime"].Rows[0]["mindot1"] = (myTools.Is7000(txreleasenumber) ? myTools.TTG7000PwrRanges[0][3, 0] :
+                dataSetTransmitter.Tables["Block"].Rows[0]["PowerPrecision"] = myTools.PowerPrecisionDotOne;
+                dataSetTransmitter.Tables["Block"].Rows[0]["PowerStep"] = myTools.PowerResolutionDotOne;
+                dataSetTransmitter.Tables["Block"].Rows[0]["PowerMin"] = (myTools.Is7000(txreleasenumber) ? myTools.TTG7000PwrRanges[0][3, 0] :
                     myTools.TTG5000PwrRanges[0][3, 0]);
-                dataSetTransmitter.Tables["tblBlockTime"].Rows[0]["maxdot1"] = (myTools.Is7000(txreleasenumber) ? myTools.TTG7000PwrRanges[0][3, 1] :
+                dataSetTransmitter.Tables["Block"].Rows[0]["PowerMax"] = (myTools.Is7000(txreleasenumber) ? myTools.TTG7000PwrRanges[0][3, 1] :
                     myTools.TTG5000PwrRanges[0][3, 1]);
             }
             else
             {
                 numPwrLvl.Range = new Range(minpwr, maxpwr);
-                dataSetTransmitter.Tables["tblBlockTime"].Rows[0]["maxdot1"] = maxpwr;
-                dataSetTransmitter.Tables["tblBlockTime"].Rows[0]["mindot1"] = minpwr;
+                dataSetTransmitter.Tables["Block"].Rows[0]["PowerMax"] = maxpwr;
+                dataSetTransmitter.Tables["Block"].Rows[0]["PowerMin"] = minpwr;
             }
 
             // Ramp is always on in block mode, whatever the type.
-            dataSetTransmitter.Tables["tblMessageMode"].Rows[0]["Ramp"] = true;
+            dataSetTransmitter.Tables["Enable"].Rows[0]["Ramp"] = true;
 
-            dataSetTransmitter.Tables["tblMessageMode"].Rows[0]["fromreply"] = _availableStart;
+            dataSetTransmitter.Tables["Enable"].Rows[0]["StartStop"] = _availableStart;
 
             // Here the flag follows the release number, while InitializeControls derives it from
             // the transmitter type.
-            dataSetTransmitter.Tables["tblMessageMode"].Rows[0]["is7000"] = myTools.Is7000(txreleasenumber);
+            dataSetTransmitter.Tables["Enable"].Rows[0]["is7000"] = myTools.Is7000(txreleasenumber);
 
             // Block mode allows a much wider frame period (10 to 90000) than single mode (1 to
             // 2500).
@@ -441,15 +441,15 @@ namespace AlvaLor
 
             // Block mode lets several rows be selected at once; single mode turns this off.
             dgdTransmitter.MultiSelect = true;
-            dgdTransmitter.Columns["ColumnTime"].Visible = false;
-            dgdTransmitter.Columns["ColumnRate"].Visible = false;
+            dgdTransmitter.Columns["CTime"].Visible = false;
+            dgdTransmitter.Columns["Rate"].Visible = false;
             // The port column is shown only for 7000 releases.
-            dgdTransmitter.Columns["ColumnPort"].Visible = myTools.Is7000(txreleasenumber);
-            dgdTransmitter.Columns["ColumnCodeType"].Visible = true;
+            dgdTransmitter.Columns["TXID"].Visible = myTools.Is7000(txreleasenumber);
+            dgdTransmitter.Columns["Mode"].Visible = true;
             // When the port column is hidden, its width goes to the designator column, so the
             // visible total stays the same.
-            dgdTransmitter.Columns["DesignatorMode"].Width = 187 + (dgdTransmitter.Columns["ColumnPort"].Visible ?
-                0 : dgdTransmitter.Columns["ColumnPort"].Width);
+            dgdTransmitter.Columns["CName"].Width = 187 + (dgdTransmitter.Columns["TXID"].Visible ?
+                0 : dgdTransmitter.Columns["TXID"].Width);
             cmdMEFields.Tag = "Hyperlink,Frame Details Menu";            
         }
 

@@ -136,6 +136,9 @@ namespace AlvaLor
 		private DataColumn dataColumn56;
 		private DataColumn dataColumn52;
 		private DataColumn dataColumn57;
+		private DataColumn dataColumn58;
+		private DataColumn dataColumn59;
+		private DataColumn dataColumn60;
 		public ComboBox cboMode;
 		public ComboBox cboMasks;
 		/// <summary>
@@ -290,6 +293,9 @@ namespace AlvaLor
 			this.dataColumn56 = new System.Data.DataColumn();
 			this.dataColumn52 = new System.Data.DataColumn();
 			this.dataColumn57 = new System.Data.DataColumn();
+			this.dataColumn58 = new System.Data.DataColumn();
+			this.dataColumn59 = new System.Data.DataColumn();
+			this.dataColumn60 = new System.Data.DataColumn();
 			this.cboMode = new System.Windows.Forms.ComboBox();
 			this.cboMasks = new System.Windows.Forms.ComboBox();
 			this.numAAOrig = new NationalInstruments.UI.WindowsForms.NumericEdit();
@@ -597,7 +603,8 @@ namespace AlvaLor
             this.dataColumn33,
             this.dataColumn34,
             this.dataColumn35,
-            this.dataColumn49});
+            this.dataColumn49,
+            this.dataColumn58});
 			this.Display.TableName = "Display";
 			// 
 			// CMode
@@ -724,6 +731,11 @@ namespace AlvaLor
 			this.dataColumn49.ColumnName = "Frequency";
 			this.dataColumn49.DataType = typeof(short);
 			this.dataColumn49.DefaultValue = ((short)(1030));
+			// 
+			// dataColumn58
+			// 
+			this.dataColumn58.ColumnName = "DF";
+			this.dataColumn58.DefaultValue = "DF0";
 			// 
 			// Masks
 			// 
@@ -913,7 +925,9 @@ namespace AlvaLor
             this.dataColumn41,
             this.dataColumn42,
             this.dataColumn43,
-            this.dataColumn47});
+            this.dataColumn47,
+            this.dataColumn59,
+            this.dataColumn60});
 			this.dataTable2.TableName = "Enable";
 			// 
 			// dataColumn8
@@ -1047,6 +1061,18 @@ namespace AlvaLor
 			this.dataColumn47.ColumnName = "NTransmissions";
 			this.dataColumn47.DataType = typeof(bool);
 			this.dataColumn47.DefaultValue = false;
+			// 
+			// dataColumn59
+			// 
+			this.dataColumn59.ColumnName = "Ramp";
+			this.dataColumn59.DataType = typeof(bool);
+			this.dataColumn59.DefaultValue = true;
+			// 
+			// dataColumn60
+			// 
+			this.dataColumn60.ColumnName = "is7000";
+			this.dataColumn60.DataType = typeof(bool);
+			this.dataColumn60.DefaultValue = false;
 			// 
 			// dataTable3
 			// 
