@@ -205,7 +205,10 @@ namespace AlvaLor
             if (column == null)
                 num.InteractionMode = NumericEditInteractionModes.Indicator;
             else
+            {
                 num.DataBindings.Add("Value", datasetDMETx, "Display." + column, true);
+                num.AfterChangeValue += (s, e) => WriteBack(num, "Value");
+            }
             panel.Controls.AddRange(new Control[] { new Label { Text = column ?? "" }, num });
             return num;
         }
@@ -214,6 +217,7 @@ namespace AlvaLor
         {
             CheckBox chk = new CheckBox { Text = column, Tag = "0,0," + column };
             chk.DataBindings.Add("Checked", datasetDMETx, "Display." + column, true);
+            chk.CheckedChanged += (s, e) => WriteBack(chk, "Checked");
             panel.Controls.Add(chk);
             return chk;
         }
@@ -223,6 +227,7 @@ namespace AlvaLor
             ComboBox cbo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Tag = "0,0," + column };
             cbo.Items.AddRange(items);
             cbo.DataBindings.Add("SelectedItem", datasetDMETx, "Display." + column, true);
+            cbo.SelectedIndexChanged += (s, e) => { if (cbo.SelectedItem != null) WriteBack(cbo, "SelectedItem"); };
             panel.Controls.AddRange(new Control[] { new Label { Text = column }, cbo });
             return cbo;
         }
@@ -233,6 +238,16 @@ namespace AlvaLor
             cmd.DataBindings.Add("Text", datasetDMETx, "Display." + column, true);
             panel.Controls.Add(cmd);
             return cmd;
+        }
+
+        /// <summary>
+        /// A control's value reaches its Display column as it changes, before the front end's handler runs (which
+        /// reads the row, and some of which write nothing), so a later change of the row does not put the old value back.
+        /// </summary>
+        private void WriteBack(Control control, string property)
+        {
+            if (Display != null)
+                control.DataBindings[property].WriteValue();
         }
 
         private DataRow Display
@@ -269,10 +284,11 @@ namespace AlvaLor
                 Display["ChannelStep"] = step;
                 Display["ChannelPrecision"] = precision;
             }
+            bool outside = numChannel.Value < min || numChannel.Value > max;
             numChannel.CoercionInterval = step;
             numChannel.FormatMode = NumericFormatMode.CreateSimpleDoubleMode((int)precision);
             numChannel.Range = new Range(min, max);
-            if (numChannel.Value < min || numChannel.Value > max)
+            if (outside)
                 numChannel.Value = init;
             SetP2PosRange();
             actionEvent = eActionEvent.RefreshPagesOnly;
@@ -287,8 +303,9 @@ namespace AlvaLor
                 Display["P2PosMin"] = nominal - 7.9;
                 Display["P2PosMax"] = nominal + 7.9;
             }
+            bool outside = Math.Abs(numP2Pos.Value - nominal) > 7.9;
             numP2Pos.Range = new Range(nominal - 7.9, nominal + 7.9);
-            if (Math.Abs(numP2Pos.Value - nominal) > 7.9)
+            if (outside)
                 numP2Pos.Value = nominal;
         }
 

@@ -207,10 +207,21 @@ namespace AlvaLor
         private void LoadRow(int index)
         {
             DataGridViewRow row = dgdGndInterrogation.Rows[index];
+            // A row being added is entered before its cells hold their values.
+            if (row.Cells[(int)eGndInterrogationDataGrid.StopTime].Value == null)
+                return;
             ChangingRow = true;
             chkEnable.Checked = row.Cells[(int)eGndInterrogationDataGrid.Enable].Value.ToString() == "Yes";
             numStart.Value = Convert.ToDouble(row.Cells[(int)eGndInterrogationDataGrid.StartTime].Value, CultureInfo.InvariantCulture);
             numStop.Value = Convert.ToDouble(row.Cells[(int)eGndInterrogationDataGrid.StopTime].Value, CultureInfo.InvariantCulture);
+            // The Display row holds the current interrogation's values too, so a later change of the row keeps them.
+            if (dataSetGndIntrr.Tables["Display"].Rows.Count > 0)
+            {
+                chkEnable.DataBindings["Checked"].WriteValue();
+                numStart.DataBindings["Value"].WriteValue();
+                numStop.DataBindings["Value"].WriteValue();
+                dataSetGndIntrr.AcceptChanges();
+            }
             ChangingRow = false;
         }
 
