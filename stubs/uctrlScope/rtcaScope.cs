@@ -48,7 +48,7 @@ namespace uctrlScope
         Trigger, Measures, PhaseCal, PathLoss, CancellationON, Delta45Max, MaxRun
     }
 
-    public class rtcaScope : UserControl
+    public partial class rtcaScope : UserControl
     {
         public Switch Scope_MeasurementSw = new Switch(), TopBotSw = new Switch(), Normal = new Switch();
         public ComboBox cboMeasurements = new ComboBox(), sourcesTrig = new ComboBox(), cboPulseChar = new ComboBox();
