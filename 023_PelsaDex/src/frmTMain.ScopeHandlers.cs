@@ -11,8 +11,8 @@ namespace PelsaDex
         #region rtcaScope Events Handle
 
         /// <summary>
-        /// The scope's settings are kept where they are bound; those that are not bound are kept
-        /// by the scope itself. Senders are the scope's own controls.
+        /// The scope's settings are written where they are bound; those that are not bound are
+        /// kept by the scope's own controls. Senders are those controls.
         /// </summary>
         private static void WriteScopeBinding(object sender, string property)
         {
@@ -63,7 +63,8 @@ namespace PelsaDex
                 FromUIToKernel.ScopeMode_TriggerSource((byte)comboBox.SelectedIndex);
         }
 
-        // The channels' enables and sources are kept with the scope's settings.
+        // The channels' enables and sources are the scope's own settings; no kernel command
+        // names them alone.
         private void HandleEnabledCh1(object sender, EventArgs e) { WriteScopeBinding(sender, "Checked"); }
         private void HandleEnabledCh2(object sender, EventArgs e) { WriteScopeBinding(sender, "Checked"); }
         private void HandleSourceSelectedCh1(object sender, EventArgs e) { WriteScopeBinding(sender, "SelectedItem"); }
@@ -81,7 +82,8 @@ namespace PelsaDex
         private void HandleTrigLevelChanged(object sender, EventArgs e)
         {
             WriteScopeBinding(sender, "Value");
-            FromUIToKernel.ScopeMode_TriggerLevel((short)((NumericPointer)sender).Value);
+            NumericEdit numericEdit = sender as NumericEdit;
+            FromUIToKernel.ScopeMode_TriggerLevel((short)(numericEdit != null ? numericEdit.Value : ((NumericPointer)sender).Value));
         }
 
         /// <summary>
@@ -132,34 +134,18 @@ namespace PelsaDex
             }
         }
 
-        // The measured port, measurement and pulse are the scope's measurement data; the
-        // kernel's measurement requests read them from there.
-        private void HandleEventPortsOnSelectedIndexChanged(object sender, EventArgs e)
-        {
-            WriteScopeBinding(sender, "SelectedItem");
-            if (frmTMain.currentScope != null) frmTMain.currentScope.objIts.port = ((ComboBox)sender).SelectedIndex;
-        }
-
-        private void HandleEventMeasurementsOnSelectedIndexChanged(object sender, EventArgs e)
-        {
-            WriteScopeBinding(sender, "SelectedItem");
-            if (frmTMain.currentScope != null) frmTMain.currentScope.objIts.mode = ((ComboBox)sender).SelectedIndex;
-        }
-
-        private void HandleEventPulseCharOnSelectedIndexChanged(object sender, EventArgs e)
-        {
-            WriteScopeBinding(sender, "SelectedItem");
-            if (frmTMain.currentScope != null) frmTMain.currentScope.objIts.pulse = ((ComboBox)sender).SelectedIndex;
-        }
-
-        // Settings kept with the scope and used when it next measures.
+        // Settings kept with the scope (port and measurement also in its settings data set) and
+        // read from it when the kernel's measurement requests are built.
+        private void HandleEventPortsOnSelectedIndexChanged(object sender, EventArgs e) { WriteScopeBinding(sender, "SelectedItem"); }
+        private void HandleEventMeasurementsOnSelectedIndexChanged(object sender, EventArgs e) { WriteScopeBinding(sender, "SelectedItem"); }
+        private void HandleEventPulseCharOnSelectedIndexChanged(object sender, EventArgs e) { WriteScopeBinding(sender, "SelectedItem"); }
         private void HandleEventSignalTestOnCheckedChanged(object sender, EventArgs e) { WriteScopeBinding(sender, "Checked"); }
         private void HandleEventAutoAttOnCheckedChanged(object sender, EventArgs e) { WriteScopeBinding(sender, "Checked"); }
         private void HandleEventUUTInterrogationsOnCheckedChanged(object sender, EventArgs e) { WriteScopeBinding(sender, "Checked"); }
         private void HandleEventSyncModeOnStateChanged(object sender, ActionEventArgs e) { WriteScopeBinding(sender, "Value"); }
         private void HandleEventATETriggerSourceOnSelectedIndexChanged(object sender, EventArgs e) { WriteScopeBinding(sender, "SelectedItem"); }
         private void HandleEventScopeQuadrantOnSelectedIndexChanged(object sender, EventArgs e) { WriteScopeBinding(sender, "SelectedItem"); }
-        private void HandleEventScopeWSOnValueChanged(object sender, AfterChangeNumericValueEventArgs e) { WriteScopeBinding(sender, "Value"); }
+        private void HandleEventScopeWSOnValueChanged(object sender, EventArgs e) { WriteScopeBinding(sender, "Value"); }
         private void HandleEventSPROnValueChanged(object sender, AfterChangeNumericValueEventArgs e) { WriteScopeBinding(sender, "Value"); }
         private void HandleEventPresetOnTextChanged(object sender, EventArgs e) { WriteScopeBinding(sender, "Text"); }
 
