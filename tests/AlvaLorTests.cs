@@ -262,5 +262,58 @@ namespace Tests
                 Assert.Equal("00007777", n.Text);
             }
         }
+
+        [Fact]
+        public void Dme_SavedTest_LoadsBackIntoItsDisplayRow()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "AlvaLorDME.csv");
+            string err = "";
+            using (TPGEDMETx d = new TPGEDMETx(new TPGEContainer()))
+            {
+                DataRow row = Rows(d.datasetDMETx).Tables[0].Rows[0];
+                row["Channel"] = "DMEY"; row["ChannelValue"] = 40D; row["Range"] = 12.34; row["IdentCode"] = "ABC";
+                Assert.True(d.SaveDMETest(file, ref err), err);
+                d.ResetControls();
+                Assert.Equal("DMEX", row["Channel"]);
+                Assert.True(d.LoadDMETest(file, ref err), err);
+                Assert.Equal(new object[] { "DMEY", 40D, 12.34, "ABC" }, new[] { row["Channel"], row["ChannelValue"], row["Range"], row["IdentCode"] });
+                Assert.False(d.LoadDMETest(file + ".none", ref err));
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void GndInterrogations_FollowEachOther_AndOverlapsOfAMaskAreRefused()
+        {
+            using (TPGEGndStationInterrogation g = new TPGEGndStationInterrogation(new TPGEContainer()))
+            {
+                g.dataSetGndIntrr.Tables[0].Rows.Add(g.dataSetGndIntrr.Tables[0].NewRow());
+                Assert.False(g.AddFrameMessage());
+                g.dataSetGndIntrr.Tables[2].Rows.Add(5, "UF20 Ground Station", new byte[] { 1 }, "A0", (short)56, (short)20);
+                Assert.True(g.AddFrameMessage());
+                g.dgdGndInterrogation[(int)eGndInterrogationDataGrid.StopTime, 0].Value = "100.0";
+                Assert.True(g.AddFrameMessage());
+                Assert.Equal("100.0", g.dgdGndInterrogation[(int)eGndInterrogationDataGrid.StartTime, 1].Value);
+                Assert.Equal("2", g.dgdGndInterrogation[(int)eGndInterrogationDataGrid.NInterval, 1].Value);
+                Assert.False(g.IsValidStartTime(5, 1, 50, 6550));
+                Assert.True(g.IsValidStartTime(5, 1, 100, 6550));
+                Assert.False(g.IsValidStopTime(5, 1, 200, 150));
+            }
+        }
+
+        [Fact]
+        public void AtcrbsPulse_ShowsAGeneratorsScenarioPulseRows()
+        {
+            using (TPGEATCRBSPulse p = new TPGEATCRBSPulse())
+            {
+                DataRow row = Rows(p.dataSetATCRBSPulse).Tables[0].Rows[0];
+                object[] deltas = new object[17], enables = new object[17];
+                for (int i = 0; i < 17; i++) { deltas[i] = i; enables[i] = i % 2 == 0; }
+                enables[1] = "x";
+                p.UpdateDisplayTable(new object[] { "Gen B", 5, "100/200" }, deltas, deltas, deltas, enables);
+                Assert.Equal(new object[] { (short)5, "100/200", (short)2, (short)16, true, false, true },
+                    new[] { row["Reply"], row["RiseFall"], row["C1Width"], row["SPIPwr"], row["F1OnOff"], row["XOnOff"], row["SPIOnOff"] });
+            }
+        }
     }
 }
