@@ -33,6 +33,16 @@ namespace PelsaDex
             }
         }
 
+        /// <summary>
+        /// The transmitter's pulses are drawn by the SDX page: its settings are copied there and
+        /// the page's schema is rebuilt for the changed field.
+        /// </summary>
+        private void XPDRTX_UpdatePulseSchema(eXPDRSDXEditableFields field)
+        {
+            UpdateXPDRSDXFromXPDRTX();
+            XPDRSDX_UpdatePulseSchema(field, true);
+        }
+
         private void HandleEventXPDRTxPSP1P2OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e) { XPDRTxPulseChanged(sender); }
         private void HandleEventXPDRTxPSP1P3OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e) { XPDRTxPulseChanged(sender); }
         private void HandleEventXPDRTxPSP3P4OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e) { XPDRTxPulseChanged(sender); }
