@@ -315,5 +315,67 @@ namespace Tests
                     new[] { row["Reply"], row["RiseFall"], row["C1Width"], row["SPIPwr"], row["F1OnOff"], row["XOnOff"], row["SPIOnOff"] });
             }
         }
+
+        [Fact]
+        public void RcvrCustomMask_HexAndBitsFollowEachOther()
+        {
+            using (TPGETCASRcvrCustomMask m = new TPGETCASRcvrCustomMask())
+            {
+                m.EventMaskOnTextChanged += (s, e) => m.SetBitMask(Convert.ToString(Convert.ToInt64(m.txtMask.Text.Substring(0, 4), 16), 2).PadLeft(16, '0'));
+                m.SetAllBitsMask();
+                Assert.Equal(new string('F', 28), m.txtMask.Text);
+                m.ClearAllBitsMask();
+                m.chkMaskBits[0].Checked = true;
+                m.chkMaskBits[3].Checked = true;
+                Assert.Equal("9" + new string('0', 27), m.txtMask.Text);
+                typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(m.cmdBitPattern[2], new object[] { EventArgs.Empty });
+                Assert.Equal("2" + new string('0', 27), m.txtPattern.Text);
+                m.cboNBits.SelectedIndex = (int)eTCASRcvrCustomMaskNBits.N56;
+                m.Set1sPattern();
+                Assert.Equal(new string('F', 14), m.txtPattern.Text);
+            }
+        }
+
+        [Fact]
+        public void TxDO260SpecialTest_LoadsTheTransmittersTestRowAndResetsThePreamble()
+        {
+            using (TPGETxDO260SpecialTest st = new TPGETxDO260SpecialTest())
+            {
+                object[] test = new object[72];
+                for (int i = 0; i < test.Length; i++) test[i] = i;
+                test[0] = "ST3";
+                st.InitializeGeneratorTest(test, "ADVANCED", 56);
+                DataRow d = st.datasetTxDO260ST.Tables[(int)eTPGETxDO260STDataset.Display].Rows[0];
+                Assert.Equal(new object[] { "ST3", 1, 3, 18, 19, 23, 25, 26, 30, 31, 50, 51, 71, "ADVANCED" },
+                    new[] { d["SpecialTest"], d["P1Width"], d["P1GenPwr"], d["PDelay"], d["BadChipsReference"], d["BadChipsFirstBit"], d["PreambleValReference"],
+                        d["PVEnergyFirstBit"], d["PVNoEnergyLastBit"], d["CEnergyChip1"], d["CBadEnableChip5"], d["IncludePVDeltaAmplitude"], d["CBadEnableChip10"], d["ScenarioMode"] });
+                Assert.Equal(eActionEvent.ThruRestarAddOne, st.actionEvent);
+                d["P1Width"] = 99;
+                st.InitializePreambleFields();
+                Assert.Equal(1, d["P1Width"]);
+                st.InitializeGeneratorTest(test, "ADVANCED", 56);
+                Assert.Equal(eActionEvent.ThruRestarNC, st.actionEvent);
+                test[0] = "None";
+                st.InitializeGeneratorTest(test, "ADVANCED", 56);
+                Assert.Equal(eActionEvent.ThruRestarAddOne, st.actionEvent);
+                Assert.False((bool)st.datasetTxDO260ST.Tables[(int)eTPGETxDO260STDataset.Enable].Rows[0][0]);
+            }
+        }
+
+        [Fact]
+        public void SysIPHost_ListsTheKernelsHostsAndTheDSP()
+        {
+            using (TPGESysIPHost ip = new TPGESysIPHost())
+            {
+                ip.PopulateIPHostEntriesGrid("10.0.0.2:2001,10.0.0.3:2001", "127.0.0.1", "127.0.0.254", false, false);
+                Assert.Equal(3, ip.tableIPHost.Rows.Count);
+                Assert.Equal(new object[] { "10.0.0.3", "2001", "127.0.0.1", "127.0.0.254" },
+                    new[] { ip.tableIPHost.Rows[1][(int)eSysIPHostGrid.IPAddress], ip.tableIPHost.Rows[1][(int)eSysIPHostGrid.Port], ip.tableIPHost.Rows[2][(int)eSysIPHostGrid.IPAddress], ip.tableIPHost.Rows[2][(int)eSysIPHostGrid.Gateway] });
+                Assert.False(ip.DoRefresh);
+                ip.PopulateIPHostEntriesGrid("", "127.0.0.1", "", true, false);
+                Assert.Single(ip.tableIPHost.Rows);
+                Assert.True(ip.DoRefresh);
+            }
+        }
     }
 }
