@@ -149,6 +149,7 @@ namespace PelsaDex
             {
                 if (sdr.Text.ToString().Contains("Adding"))
                 {
+                    this.Cursor = Cursors.WaitCursor;
                     System.Data.DataRow dr = tcasPosWaypoints.dataSetPosWaypoints.Tables[0].Rows[0];
                     DataGridView grid = tcasPosWaypoints.dgdPosWaypoints;
                     int number = grid.Rows.Count + 1;
@@ -184,6 +185,7 @@ namespace PelsaDex
             {
                 if (x.Text.ToString().Contains("Removing"))
                 {
+                    this.Cursor = Cursors.WaitCursor;
                     DataGridView grid = tcasPosWaypoints.dgdPosWaypoints;
                     if (grid.CurrentRow != null &&
                         MessageBox.Show("Are you sure want to remove the waypoint selected?", AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)

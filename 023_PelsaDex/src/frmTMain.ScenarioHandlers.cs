@@ -81,7 +81,8 @@ namespace PelsaDex
                 frmTMain.tcasdisplayScreen.trafficDisplay.LAPIntruders.Clear();
                 frmTMain.tcasdisplayScreen.trafficDisplay.DisplayTimer.Enabled = false;
             }
-            frmTMain.currentScenario.chkCapture.Checked = false;
+            if (frmTMain.currentScenario != null)
+                frmTMain.currentScenario.chkCapture.Checked = false;
             frmTMain.ScenarioMode = eTTGScenarioMode.TCAS;
             // Own position goes back to the 429 source the scenario names, as on the MR screen.
             if (mytools.OwnInputEnable == 1)
