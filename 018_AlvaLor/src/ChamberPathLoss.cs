@@ -59,6 +59,9 @@ namespace AlvaLor
 		/// <summary>
 		/// Fruit low power
 		/// </summary>
-		FruitLPower
+		FruitLPower,
+		// the front end's names for the loss columns
+		PathLoss0 = Loss0, PathLoss45 = Loss45, PathLoss90 = Loss90, PathLoss135 = Loss135,
+		PathLoss180 = Loss180, PathLoss225 = Loss225, PathLoss270 = Loss270, PathLoss315 = Loss315
 	}
 }

@@ -72,7 +72,14 @@ namespace AlvaLor {
         INSVelocity,
         IVerticalRate,
         ITime,
-        ITCASOper
+        ITCASOper,
+        // the front end's names for the same columns; the own aircraft's Mode S address is its update key
+        ID = IntruderID, Type = IType, Status = IState, Address = IMSAddress, eModeSAACol = IMSAddress, MSAddress = IMSAddress,
+        OwnAircraft = IMSAddress, Vs = IVS, Altitude = IAltitude, eAltitudeCol = IAltitude, Latitude = ILatitude,
+        eLatitudeCol = ILatitude, Longitude = ILongitude, eLongitudeCol = ILongitude, Heading = IHeading, eHeadingCol = IHeading,
+        Vx = IEWVelocity, Vy = INSVelocity, Vz = IVerticalRate,
+        // no column of the grid names these
+        Range = ITCASOper + 1, Bearing, Altitude_reporting, Alert
     }
 
     public enum eTPGERTCAModeVisibleTableCols {

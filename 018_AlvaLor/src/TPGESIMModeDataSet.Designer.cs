@@ -37,7 +37,9 @@ namespace AlvaLor {
 
     public enum eTPGESIMModeISummaryGrid {
         totalname,
-        totalvalue
+        totalvalue,
+        eTPGESimModeTCAS = totalname,
+        eTPGESimModeCount = totalvalue
     }
 
     public enum eTPGESIMModeISummaryRows {
@@ -67,7 +69,15 @@ namespace AlvaLor {
         ITrack,
         ITime,
         ITCASOper,
-        PacketCount
+        PacketCount,
+        // the front end's names for the same columns; the own aircraft's Mode S address is its update key
+        eTPGESIMModeSimID = IntruderID, eTPGESIMModeType = IType, eTPGESimModeStatus = IState, eTPGESimModeModeS = IMSAddress,
+        MSAddress = IMSAddress, OwnAircraft = IMSAddress, eTPGESimModeAir = IVS, eTPGESimModeAlt = IAltitude, Altitude = IAltitude,
+        eTPGESimModeLat = ILatitude, Latitude = ILatitude, eTPGESimModeLon = ILongitude, Longitude = ILongitude,
+        eTPGESimModeHdg = IHeading, Heading = IHeading, eTPGESimModeHVelEW = IEWVelocity, eTPGESimModeHVelNS = INSVelocity,
+        eTPGESimModeHVelVert = IVerticalRate,
+        // no column of the grid names these
+        eTPGESimModeICAO24 = PacketCount + 1, eTPGESimModePath, eTPGESimModeSel
     }
 
     public enum eTPGESIMModeVisibleTableCols {

@@ -31,6 +31,10 @@ namespace AlvaLor
         Delay,
         RebootKernel,
         WaitingVersions,
+        // the front end's steps of the programming sequence
+        Starting, Initialize, ReadImageFile, WaitActivationProgrammingStart, SeeInitializePage,
+        FinishTotalProgramming, SeeWritePage, FinishAbortActionBeforeProgramming, SeeWaitForReboot,
+        ClosingAndActivating, ActionWaitForReboot, SeeGetVersion,
     };
     /// <summary>
     /// False is 0, True is 1 and And is 2. Only the first two line up with 0 and 1 from a boolean.
@@ -1265,6 +1269,11 @@ namespace AlvaLor
         PELRIZADetails,
         UATGndUplink,
         MultiRx,
+        // the front end's other field owners
+        Encoder, MSquitter, MsgTCASBDS, Coordination, DF16ReplyDetails, Intruder, eFieldsfromDownlink,
+        eFieldsfromReply, Squitter_DF11, TxDBLIN, TABLEINTRFIELDSDETAILS, LATSingleMessageTX, bMLatMSSquitter,
+        ModeSMessageOthers, ADSB, Direct, UATUplinkFields_UATHeader, Tabs, fromUATADSB, MLat1030BlockMsg,
+        tCAS_GND_I,
     };
     public enum eIType
     {

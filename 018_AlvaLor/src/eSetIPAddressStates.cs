@@ -15,6 +15,11 @@ namespace AlvaLor
         RebootKernel,
         FailedSet,
         Delay,
-        End
+        End,
+        // the front end's steps of the same sequence
+        start, reportToDSP, connectionToNewIP, waitingDSPNetworkInfo, waitingSaveIPFinished, rebootingKernel,
+        done, failedConnectionToNewIP, checkingCompletion, waitingAnsweringVersions, Init,
+        SetDefaultDSPNetworkConnection, WaitingForSetReply, SetADAPTERReportingError, Exit,
+        ResetSystemInConsequence,
     }
 }

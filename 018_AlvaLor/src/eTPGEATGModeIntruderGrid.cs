@@ -20,6 +20,12 @@ namespace AlvaLor
         INSVelocity = 12,
         IVerticalRate = 13,
         ITime = 14,
-        ITCASOper = 15
+        ITCASOper = 15,
+        // the front end's names for the same columns; the own aircraft's Mode S address is its update key
+        MS_Address = IMSAddress, OwnAircraft = IMSAddress, AircraftType = IType, VS = IVS, Altitude = IAltitude,
+        Latitude = ILatitude, Longitude = ILongitude, Heading = IHeading,
+        // no column of the grid names these
+        Mode_S_SourceAddress = 16, Mode_S_SourceActive, MonitorMode, WeightClass, ADSBEntry, UATTargetAddress, SSR_Addr,
+        Horizontal, Vertical
     }
 }
