@@ -376,7 +376,23 @@ namespace TPGEUtilities
 		DO260,
 		DO260A,
 		DO260B,
-		DO260C
+		DO260C,
+		// the front end's other names
+		Test_UniversalPulseGenerator, Test_TTG_XPDRSuppression, Test_TTG_ADSBSuppression, Test_Suppression_ATCRBS_MS,
+		Test_Suppression_Mode_S, Test_Suppression_ADSB_Short, Test_Suppression_ADSB_Long,
+		Test_Suppression_XPDR_113501, Test_Suppression_XPDR_S_113501, Test_Suppression_ADSB_113501,
+		Test_Suppression_ADSB_S_113501, Test_Suppression_UAT_ADSB_113501, Test_Suppression_UAT_V2UR_113501,
+		Test_Side_Lobe_ATCRBS_MS, Test_Side_Lobe_Mode_S, Test_Side_Lobe_ADSB_Short, Test_Side_Lobe_ADSB_Long,
+		Test_Side_Lobe_XPDR_113501, Test_Side_Lobe_XPDR_S_113501, Test_Side_Lobe_ADSB_113501,
+		Test_Side_Lobe_ADSB_S_113501, Test_Side_Lobe_UAT_ADSB_113501, Test_Side_Lobe_UAT_V2UR_113501,
+		Test_Suppression_ATCRBS_MS_Name, Test_Suppression_Mode_S_Name, Test_Suppression_ADSB_Short_Name,
+		Test_Suppression_ADSB_Long_Name, Test_Suppression_XPDR_113501_Name, Test_Suppression_XPDR_S_113501_Name,
+		Test_Suppression_ADSB_113501_Name, Test_Suppression_ADSB_S_113501_Name,
+		Test_Suppression_UAT_ADSB_113501_Name, Test_Suppression_UAT_V2UR_113501_Name, Test_Side_Lobe_ATCRBS_MS_Name,
+		Test_Side_Lobe_Mode_S_Name, Test_Side_Lobe_ADSB_Short_Name, Test_Side_Lobe_ADSB_Long_Name,
+		Test_Side_Lobe_XPDR_113501_Name, Test_Side_Lobe_XPDR_S_113501_Name, Test_Side_Lobe_ADSB_113501_Name,
+		Test_Side_Lobe_ADSB_S_113501_Name, Test_Side_Lobe_UAT_ADSB_113501_Name, Test_Side_Lobe_UAT_V2UR_113501_Name,
+		TriggerMode, FrequencyMode, SpacingMode, NumberOfReplays, RFFrequency
 	}
 
 	/// <summary>
@@ -484,7 +500,9 @@ namespace TPGEUtilities
 		ADSR,
 		ModeSTCASOnly,
 		ModeC,
-		FFSorUAT
+		FFSorUAT,
+		// the front end's other names
+		ModeSVCAS, ModeSTCAS, ModeSCATMINIAPP, ModeSPASSIVE
 	}
 
 	public enum eInstrumentAccess
@@ -567,7 +585,9 @@ namespace TPGEUtilities
 	public enum eMaskFormats
 	{
 		Trap,
-		Hilite
+		Hilite,
+		// the front end's other names
+		ABTGR2, ABTG
 	}
 
 	public enum eMCWaypointField
@@ -836,7 +856,9 @@ namespace TPGEUtilities
 		ARINC429,
 		ExternalApi,
 		UUT,
-		VCOM
+		VCOM,
+		// the front end's other names
+		Intruder
 	}
 
 	/// <summary>
@@ -875,7 +897,9 @@ namespace TPGEUtilities
 	{
 		Release,
 		Forced,
-		None
+		None,
+		// the front end's other names
+		eAuto, eManual
 	}
 
 	public enum ePwrRangeOrder
@@ -933,7 +957,10 @@ namespace TPGEUtilities
 		On,
 		Off,
 		// the kernel switches simulation under these names and reads it under others: one value per state
-		ON = On, SIM = On, Sim = On, SIMULATION = On, ENABLED = On, OFF = Off, DISABLED = Off
+		ON = On, SIM = On, Sim = On, SIMULATION = On, ENABLED = On, OFF = Off, DISABLED = Off,
+		// the front end's other names
+		Enable, Disable, kMonitor, kSimulation, kStandBy, STAT_EXTERNAL_INACTIVE, STAT_EXTERNAL_ACTIVE,
+		STAT_EXTERNAL_SEARCHING, eSimulationSuspended
 	}
 
 	public enum eReceiverPath
@@ -1022,7 +1049,9 @@ namespace TPGEUtilities
 		R100   = 100,
 		R230   = 230,
 		R600   = 600,
-		RNominal = 75
+		RNominal = 75,
+		// the front end's other names
+		DME
 	}
 
 	/// <summary>
@@ -1047,7 +1076,9 @@ namespace TPGEUtilities
 		V16,
 		V20,
 		V21,
-		V26
+		V26,
+		// the front end's other names
+		ECP, ECP33124_Pulses
 	}
 
 	public enum eRGSITSType

@@ -68,5 +68,7 @@ namespace TPGEUtilities
         /// Indicates a SSR interference pulse interrogation.
         /// </summary>
         InterferencePulse = 12,
+        // the front end's test kinds
+        SSRTesting, Sensitivity, Feed_Through, Constant_Random, Block_Interrogation
     }
 } 

@@ -5,6 +5,8 @@ namespace TPGEUtilities
     /// </summary>
     public enum eScenarioWaypointsBy
     {
-        Time, LatitudeLongitude, ForcedTrajectory
+        Time, LatitudeLongitude, ForcedTrajectory,
+        // the front end's other references
+        Ownship, Elapsed
     }
 }

@@ -3,7 +3,10 @@ namespace TPGEUtilities
     /// <summary>
     /// Normal = 0 is the default.
     /// </summary>
-    public enum eTTG7000Mode { Normal, Chamber }
+    public enum eTTG7000Mode { Normal, Chamber,
+        // the front end's other modes
+        eTTG7000ModeIFF
+    }
 
     /// <summary>
     /// The SYSTEM commands of the remote command set, as the parser hands them on.
