@@ -1415,5 +1415,52 @@ namespace AlvaLor
             return LoadMLatScenario(pathname, mask, release, ref latitude, ref longitude, ref altitude, ref modeSAA, ref heading, ref msg);
         }
         #endregion
+
+        #region Frames
+        /// <summary>
+        /// A message row's frame encoded again for the replying address and the own address.
+        /// </summary>
+        private void ReEncode(DataRow row, uint address, uint ownAddress)
+        {
+            byte format = 0, subfield = 0;
+            string data = "", frame = "";
+            uint parity = 0;
+            mytools.SplitFrameMessage(address, ownAddress, Convert.ToByte(row["Type"]), Convert.ToByte(row["Length"]), row["Frame"].ToString(), ref format, ref subfield, ref data, ref parity, ref frame);
+            row["Frame"] = frame;
+        }
+
+        public void UpdateFrameBroadcastRow(DataRow row, uint address, uint ownAddress, bool sending) { ReEncode(row, address, ownAddress); }
+
+        public void UpdateFrameCoordinationRow(DataRow row, uint address, uint ownAddress, bool sending) { ReEncode(row, address, ownAddress); }
+
+        /// <summary>
+        /// A DF16 reply encoded again for its intruder's address.
+        /// </summary>
+        public void UpdateFrameDF16ReplyRow(DataRow intruder, DataRow reply, eIType type)
+        {
+            ReEncode(reply, Convert.ToUInt32(intruder["ModeSAA"]), 0);
+        }
+
+        /// <summary>
+        /// A squitter with its intruder's AF/CA field (bits 6 to 8), encoded again for its address.
+        /// </summary>
+        public void UpdateFrameMSSquitterRow(DataRow row, byte afca, uint address, uint ownAddress)
+        {
+            byte length = Convert.ToByte(row["Length"]);
+            string bits = mytools.GetBinFormat(row["Frame"].ToString(), length);
+            bits = bits.Substring(bits.Length - length).Remove(5, 3).Insert(5, Convert.ToString(afca & 7, 2).PadLeft(3, '0'));
+            row["Frame"] = mytools.GetHexFormat(bits);
+            ReEncode(row, address, ownAddress);
+        }
+
+        /// <summary>
+        /// The ground stations' interrogations encoded again for the own address they interrogate.
+        /// </summary>
+        public void UpdateGndInterrogationByOwnAddress(uint ownAddress)
+        {
+            foreach (DataRow row in Table(eTPGEScenarioDataset.GndInterrogation).Rows)
+                ReEncode(row, ownAddress, ownAddress);
+        }
+        #endregion
     }
 }
