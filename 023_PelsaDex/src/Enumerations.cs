@@ -2001,4 +2001,110 @@ namespace PelsaDex
         BLOCK_TRANSMISSION = 88,
         DO260TEST = 96,
     }
+
+    public static class ActiveSettings
+    {
+        /// <summary>
+        /// Product-key flags (frmTMain.PKeyIncludeFunctionality) of the scenario files each module loads: the indexes the parser reads directly.
+        /// </summary>
+        public enum eSettings
+        {
+            ELM_FILE_SCENARIOS = 10,
+            UAT_FILE_SCENARIOS = 13,
+            MODES_FILE_SCENARIOS_VC = 21,
+            TCAS_FILE_SCENARIOS = 23,
+        }
+    }
+
+    public static class InputMsgIDs
+    {
+        public enum eTouchScreenMsgIDs
+        {
+            eSetTPGE_MSG_ID_TTG_SIUC_S_TABLE,
+            eSetTPGE_MSG_ID_TTG_SIUC_VAR_WIDTH,
+            eSetTPGE_MSG_ID_TTG_SIULC_VAR_WIDTH,
+            eTPGE_MSG_ID_TTG_SIUC_FIXED_WIDTH,
+            eTPGE_MSG_ID_TTG_SIULC_FIXED_WIDTH,
+            eTPGE_MSG_ID_TTG_SIULC_GEN_G_FIXED_WIDTH,
+            eTPGE_MSG_ID_TTG_SIULC2_GEN_H_FIXED_WIDTH,
+            eTPGE_MSG_ID_TTG_GIULC_GEN_H_FIXED_WIDTH,
+            eSetTPGE_MSG_ID_TTG_SIUC_VAR_AMPLITUDE,
+            eTPGE_MSG_ID_TTG_SIULC_VAR_AMPLITUDE,
+            eTPGE_MSG_ID_UPDATE_ES_LEVEL,
+            eTPGE_MSG_ID_TTG_SIULC_GEN_G_VAR_AMPLITUDE,
+            eTPGE_MSG_ID_TTG_SIULC_GEN_H_VAR_AMPLITUDE,
+            eTPGE_MSG_ID_TTG_GIULC_GEN_H_VAR_AMPLITUDE,
+            eTPGE_MSG_ID_TTG_SIULC2_GEN_G_VAR_AMPLITUDE,
+            eSetTPGE_MSG_ID_TTG_SIUC_VAR_SPACING,
+            eTPGE_MSG_ID_TTG_SIULC_VAR_SPACING,
+            eSetTPGE_MSG_ID_TTG_SIUC_FIXED_SPACING,
+            eTPGE_MSG_ID_TTG_SIULC_FIXED_SPACING,
+            eTPGE_MSG_ID_TTG_GIULC_VAR_SPACING,
+            eTPGE_MSG_ID_TTG_SIULC_GEN_G_VAR_SPACING,
+            eTPGE_MSG_ID_SETUP_ANTENNA_DEVIATION,
+            eTPGE_MSG_ID_SETUP_TIME_DEVIATION,
+            eTPGE_MSG_ID_HALF_POWER,
+            eTPGE_MSG_ID_TTG_SUPPRESSION_STATE,
+            eTPGE_MSG_ID_TTG_SUPPRESSION_PERCENT,
+            eTPGE_MSG_ID_TTG_FLTR_STATE,
+            eTPGE_MSG_ID_TTG_PRF,
+            eTPGE_MSG_ID_SET_SCOPE_TTG_MODE,
+            eTPGE_MSG_ID_SET_SCOPE_OFFSET_TTG_MODE,
+            eTPGE_MSG_ID_TTG_MODE_S_TABLE_DATA,
+            eTPGE_MSG_ID_TTG_SYNC_SYNC,
+            eTPGE_MSG_ID_TTG_FT_WIDTH,
+            eTPGE_MSG_ID_UPDATE_CAB_LOSS,
+            eTPGE_MSG_ID_UPDATE_CAB_LOSS_BOT,
+            eTPGE_MSG_ID_SET_FREQUENCY,
+        }
+    }
+
+    public static class StatusError
+    {
+        public enum eBITBYTE_Erros
+        {
+            BlockingFirmwareFault,
+            Fault,
+            NoCommunication,
+            TxOverPowerFault,
+            PCBTempFault,
+        }
+    }
+
+    public static class XPDRTxInterrogationReplyCollection
+    {
+        public enum eXPDRInterrogationReplyColumns
+        {
+            eTxIntDataField,
+            eTxReplyLength,
+            eTxReplyFormat,
+            eTxReplyMessageReceived,
+        }
+    }
+
+    public static class TCASsimConstants
+    {
+        public enum ScenarioTables
+        {
+            VideoBlocksOneShots,
+            VideoBlocksWaypoints,
+        }
+    }
+
+    public static class mEnums
+    {
+        public enum TABLECOLLECTION
+        {
+            TablesMRGenInterferenceConfig,
+        }
+    }
+
+    public static class TPGCommon
+    {
+        public enum SSRMode4Int
+        {
+            Mode_ES,
+            MILITARY_1090,
+        }
+    }
 }
