@@ -94,7 +94,9 @@ namespace AlvaLor
     /// </summary>
     public enum eTxPaths
     {
-        Upper_1, Upper_2, Upper_3, Upper_4, Upper_5, Lower_1, Lower_2, Lower_3, Lower_4, Lower_5
+        Upper_1, Upper_2, Upper_3, Upper_4, Upper_5, Lower_1, Lower_2, Lower_3, Lower_4, Lower_5,
+        // the front end's names of the all-antenna paths (its fifth and tenth)
+        path5 = Upper_5, path10 = Lower_5
     }
 
     /// <summary>

@@ -9,6 +9,7 @@ using AlvaLor;
 using TPGEUtilities;
 using GarneVik;
 using CYVIDOR;
+using Path = AlvaLor.eTxPaths;
 
 namespace PelsaDex
 {

@@ -240,44 +240,44 @@ namespace PelsaDex
 						// The two arms of this conditional are equal, so the processor table index
 						// is the generator number plus 2 (A = 2 ... F = 7) whichever processor is
 						// selected.
-						squitter = ((this.WhichEProcessor == (TPGEUtilities.eEProcessor.MLAT))?((int) 0x0002):((int) 0x0002));
+						squitter = ((WhichEProcessor == (TPGEUtilities.eEProcessor.MLAT))?((int) 0x0002):((int) 0x0002));
 						break;
 					#endregion
 					#region S-Gen B
 					case (byte)(1):
 						this.currentSettings.datasetTCASMenu.Tables[2].AcceptChanges();
-						squitter = ((this.WhichEProcessor == (TPGEUtilities.eEProcessor.MLAT))?((int) 0x0003):((int) 0x0003));
+						squitter = ((WhichEProcessor == (TPGEUtilities.eEProcessor.MLAT))?((int) 0x0003):((int) 0x0003));
 						break;
 					#endregion
 					#region S-Gen C
 					case (byte)(2):
 						this.currentSettings.datasetTCASMenu.Tables[3].AcceptChanges();
-						squitter = ((this.WhichEProcessor == (TPGEUtilities.eEProcessor.MLAT))?((int) 0x0004):((int) 0x0004));
+						squitter = ((WhichEProcessor == (TPGEUtilities.eEProcessor.MLAT))?((int) 0x0004):((int) 0x0004));
 						break;
 					#endregion
 					#region S-Gen D
 					case (byte)(3):
 						this.currentSettings.datasetTCASMenu.Tables[4].AcceptChanges();
-						squitter = ((this.WhichEProcessor == (TPGEUtilities.eEProcessor.MLAT))?((int) 0x0005):((int) 0x0005));
+						squitter = ((WhichEProcessor == (TPGEUtilities.eEProcessor.MLAT))?((int) 0x0005):((int) 0x0005));
 						break;
 					#endregion
 					#region S-Gen E
 					case (byte)(4):
 						this.currentSettings.datasetTCASMenu.Tables[5].AcceptChanges();
-						squitter = ((this.WhichEProcessor == (TPGEUtilities.eEProcessor.MLAT))?((int) 0x0006):((int) 0x0006));
+						squitter = ((WhichEProcessor == (TPGEUtilities.eEProcessor.MLAT))?((int) 0x0006):((int) 0x0006));
 						break;
 					#endregion
 					#region S-Gen F
 					case (byte)(5):
 						this.currentSettings.datasetTCASMenu.Tables[6].AcceptChanges();
-						squitter = ((this.WhichEProcessor == (TPGEUtilities.eEProcessor.MLAT))?((int) 0x0007):((int) 0x0007));
+						squitter = ((WhichEProcessor == (TPGEUtilities.eEProcessor.MLAT))?((int) 0x0007):((int) 0x0007));
 						break;
 					#endregion
 				}
 
 				// Mirrors the switch state into column 9 of the chosen table in the MLAT or MULTI
 				// dataset. Any other processor value leaves both datasets untouched.
-				switch (this.WhichEProcessor)
+				switch (WhichEProcessor)
 				{
 					case (TPGEUtilities.eEProcessor.MLAT):
 						this.tpgemlat.datasetMLAT.Tables[squitter].Rows[0][9] = senderSwitch.Value;

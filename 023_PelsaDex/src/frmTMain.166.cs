@@ -290,17 +290,17 @@ namespace PelsaDex
             {
                 // Burst spacing is sent in 0.1 steps, so 2.5 becomes 25. The quotient has to stay
                 // within 255 to fit the byte, and the count per burst has to fit a ushort.
-                FromUIToKernel.TransmitterSettings_SetXPDRBurstDefinition((ushort)this.tpgeXPDRSDX.numIPerBurst.Value, (byte)Math.Floor(this.tpgeXPDRSDX.numBurstSpacing.Value / 0.1));
+                FromUIToKernel.TransmitterSettings_SetXPDRBurstDefinition((ushort)tpgeXPDRSDX.numIPerBurst.Value, (byte)Math.Floor(tpgeXPDRSDX.numBurstSpacing.Value / 0.1));
             }
             else
             {
                 //If not reset the mode
-                XPDRSDX_SetMode(this.tpgeXPDRSDX.cboTestMode.SelectedIndex);
+                XPDRSDX_SetMode(tpgeXPDRSDX.cboTestMode.SelectedIndex);
             }
 
             // The on/off state is always sent last, after either the burst definition or the
             // re-sent test mode.
-            FromUIToKernel.TransmitterSettings_SetXPDRBurstOnOff(Convert.ToByte(this.tpgeXPDRSDX.swhBurst.Value));
+            FromUIToKernel.TransmitterSettings_SetXPDRBurstOnOff(Convert.ToByte(tpgeXPDRSDX.swhBurst.Value));
         }
 
         /// <summary>

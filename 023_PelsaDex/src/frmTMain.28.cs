@@ -176,7 +176,7 @@ namespace PelsaDex
             {
                 // The handle is released in finally so the scenario thread is freed even when
                 // parsing throws.
-                this.doScenarioMember.Set();  // Relinquish control of the application space.
+                doScenarioMember.Set();  // Relinquish control of the application space.
             }
 
         }
@@ -211,7 +211,7 @@ namespace PelsaDex
                 sourceACT = (byte)eACTSource.UI;
             }
 
-            this.doScenarioMember.Set();  // Relinquish control of the application space.
+            doScenarioMember.Set();  // Relinquish control of the application space.
         }
 
         private void RTCA317_OwnSource(byte value)
@@ -219,7 +219,7 @@ namespace PelsaDex
             if (tcasRTCAMode != null)
                 tcasRTCAMode.numOwnSource.Value = value;
 
-            this.doScenarioMember.Set();  // Relinquish control of the application space.
+            doScenarioMember.Set();  // Relinquish control of the application space.
         }
 
         private void RTCA317_Stop()
@@ -227,7 +227,7 @@ namespace PelsaDex
             if (tcasRTCAMode != null)
                 tcasRTCAMode.chkStartStop.Checked = false;
 
-            this.doScenarioMember.Set();  // Relinquish control of the application space.
+            doScenarioMember.Set();  // Relinquish control of the application space.
         }
 
         private void MoveToRTCA317Menu()
@@ -407,7 +407,7 @@ namespace PelsaDex
 
             }
 
-            this.doScenarioMember.Set();  // Relinquish control of the application space.
+            doScenarioMember.Set();  // Relinquish control of the application space.
         }
 
         /// <summary>
@@ -416,7 +416,7 @@ namespace PelsaDex
         private void RTCA317_IntruderContentToQueue(byte[] data)
         {
             QueueRTCAIC.Enqueue(data);
-            this.doScenarioMember.Set();  // Relinquish control of the application space.
+            doScenarioMember.Set();  // Relinquish control of the application space.
         }
 
         /// <summary>
@@ -617,7 +617,7 @@ namespace PelsaDex
             }
             finally
             {
-                this.doScenarioMember.Set();  // Relinquish control of the application space.
+                doScenarioMember.Set();  // Relinquish control of the application space.
             }
         }
 
@@ -653,7 +653,7 @@ namespace PelsaDex
                 sourceACT = (byte)eACTSource.UI;
             }
 
-            this.doScenarioMember.Set();  // Relinquish control of the application space.
+            doScenarioMember.Set();  // Relinquish control of the application space.
         }
 
         private void GoToSimulation()
@@ -669,7 +669,7 @@ namespace PelsaDex
             if (tpgeSimMode != null)
                 tpgeSimMode.chkStartStop.Checked = false;
 
-            this.doScenarioMember.Set();  // Relinquish control of the application space.
+            doScenarioMember.Set();  // Relinquish control of the application space.
         }
 
         private void Simula_OwnSource(byte value)
@@ -677,7 +677,7 @@ namespace PelsaDex
             if (tpgeSimMode != null)
                 tpgeSimMode.numOwnSource.Value = value;
 
-            this.doScenarioMember.Set();  // Relinquish control of the application space.
+            doScenarioMember.Set();  // Relinquish control of the application space.
 
         }
 
@@ -698,7 +698,7 @@ namespace PelsaDex
                 sourceACT = (byte)eACTSource.UI;
             }
 
-            this.doScenarioMember.Set();  // Relinquish control of the application space.
+            doScenarioMember.Set();  // Relinquish control of the application space.
         }
 
         /// <summary>
@@ -752,7 +752,7 @@ namespace PelsaDex
                 sourceACT = (byte)eACTSource.UI;
             }
 
-            this.doScenarioMember.Set();  // Relinquish control of the application space.
+            doScenarioMember.Set();  // Relinquish control of the application space.
         }
 
         private void TTG_Reboot()
@@ -772,7 +772,7 @@ namespace PelsaDex
         /// </summary>
         private void TTG_SunPass()
         {
-            this.doScenarioMember.Set();  // Relinquish control of the application space.
+            doScenarioMember.Set();  // Relinquish control of the application space.
             ProceedMovetoPage();
             if (this.doBackProcessWaitOne)
                 doBackProcess.Set();
@@ -803,7 +803,7 @@ namespace PelsaDex
             if (tpgesystemScreen != null)
                 tpgesystemScreen.numGPIBAddress.Value = (UInt16)pad;
 
-            this.doScenarioMember.Set();  // Relinquish control of the application space.
+            doScenarioMember.Set();  // Relinquish control of the application space.
         }
 
         private void System_SetRGSEmulatorVersion(byte[] data)
@@ -816,14 +816,14 @@ namespace PelsaDex
             else
                 myVersions.RGS2000 = Encoding.ASCII.GetString(data);
 
-            this.doScenarioMember.Set();  // Relinquish control of the application space.
+            doScenarioMember.Set();  // Relinquish control of the application space.
         }
 
         private void System_SetMSAddressFormat(byte[] data)
         {
             ChangeMSAddressFormat();
 
-            this.doScenarioMember.Set();  // Relinquish control of the application space.
+            doScenarioMember.Set();  // Relinquish control of the application space.
         }
 
         private void System_RemoteLocalControl(byte value)
@@ -834,7 +834,7 @@ namespace PelsaDex
             // BlockInput works through the Windows API.
             PelsaDex.NativeMethods.BlockInput(value == 1 ? true : false);
 
-            this.doScenarioMember.Set();  // Relinquish control of the application space.
+            doScenarioMember.Set();  // Relinquish control of the application space.
         }
 
         /// <summary>
@@ -851,7 +851,7 @@ namespace PelsaDex
             UnitTaskFailed[3] = false;
             Scenario_SetType();
 
-            this.doScenarioMember.Set();  // Relinquish control of the application space.
+            doScenarioMember.Set();  // Relinquish control of the application space.
         }
 
         private void System_EndTTGReset()
@@ -874,7 +874,7 @@ namespace PelsaDex
             UnitTaskFailed[2] = false;
             UnitTaskFailed[3] = false;
 
-            this.doScenarioMember.Set();  // Relinquish control of the application space.
+            doScenarioMember.Set();  // Relinquish control of the application space.
 
         }
     }

@@ -42,7 +42,7 @@ namespace PelsaDex
             {
                 // Both the transponder main menu and its settings menu take commands. The finally
                 // block only clears DefineTestModeBySDXCmd when the main transponder menu is open.
-                if (this.collectionMenus[(int)currentMenu].ToString().CompareTo(myMenus.GetMenuName(eMenu.mnuTPx_Transponder)) == 0 || this.collectionMenus[(int)currentMenu].ToString().CompareTo(myMenus.GetMenuName(eMenu.mnuTPx_TransponderSettings)) == 0)
+                if (collectionMenus[(int)currentMenu].ToString().CompareTo(myMenus.GetMenuName(eMenu.mnuTPx_Transponder)) == 0 || collectionMenus[(int)currentMenu].ToString().CompareTo(myMenus.GetMenuName(eMenu.mnuTPx_TransponderSettings)) == 0)
                 {
                     if (tpgeXPDRSDX != null)
                     {
@@ -531,7 +531,7 @@ namespace PelsaDex
                     }
                 }
                 
-                else if (this.collectionMenus[(int)currentMenu].ToString().CompareTo(myMenus.GetMenuName(eMenu.mnuDME_Main)) == 0 || this.collectionMenus[(int)currentMenu].ToString().CompareTo(myMenus.GetMenuName(eMenu.mnuDME_InstrumentSettings)) == 0 )
+                else if (collectionMenus[(int)currentMenu].ToString().CompareTo(myMenus.GetMenuName(eMenu.mnuDME_Main)) == 0 || collectionMenus[(int)currentMenu].ToString().CompareTo(myMenus.GetMenuName(eMenu.mnuDME_InstrumentSettings)) == 0 )
                 {
                     if (tpgeDMETx != null)
                     {
@@ -897,12 +897,12 @@ namespace PelsaDex
             }
             finally
             {
-                if (this.collectionMenus[(int)currentMenu].ToString().CompareTo(myMenus.GetMenuName(eMenu.mnuTPx_Transponder)) == 0)
+                if (collectionMenus[(int)currentMenu].ToString().CompareTo(myMenus.GetMenuName(eMenu.mnuTPx_Transponder)) == 0)
                     tpgeXPDRSDX.DefineTestModeBySDXCmd = false;
 
                 // This is always signalled, even after an error, so whoever waits on
                 // doScenarioMember is released.
-                this.doScenarioMember.Set();
+                doScenarioMember.Set();
             }
         }
     }

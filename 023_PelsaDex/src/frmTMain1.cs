@@ -587,7 +587,7 @@ namespace PelsaDex
             stuff.MessageSubID = 34;
             stuff.Packet = new byte[0];
             stuff.Checksum = stuff.GetChecksum();
-            this.FromUIToKernel_SendMessage(stuff);
+            FromUIToKernel_SendMessage(stuff);
         }
 
         /// <summary>
@@ -606,7 +606,7 @@ namespace PelsaDex
             // where the length is 3.
             stuff.Length =(ushort)(stuff.Packet.Length + 3);
             stuff.Checksum = stuff.GetChecksum();
-            this.FromUIToKernel_SendMessage(stuff);
+            FromUIToKernel_SendMessage(stuff);
         }
 
         #endregion
