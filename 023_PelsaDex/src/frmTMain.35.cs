@@ -52,7 +52,7 @@ namespace PelsaDex
         {
             // mainScreen is static, so calling this again replaces the instance shared by every
             // frmTMain, and handlers wired to the old instance stay attached to it.
-            mainScreen = new AlvaLor.TPGEVersions();
+            mainScreen = new AlvaLor.EVMENIAVersions();
             // Each subscription holds a reference to this form through the delegate target, so the
             // static panels keep the form alive for as long as they live.
             mainScreen.EventRefreshVersionsOnClick += new AlvaLor.cmdRefresh_OnClick(HandleEventRefreshVersionsOnClick);
