@@ -876,19 +876,22 @@ namespace PelsaDex
         P2B,
     }
 
+    /// <summary>
+    /// The DSP's answers to a firmware page (TPGEMessage.eAcknowledgeMessageSubID): waiting until one comes; a reboot after success is ACKandWait.
+    /// </summary>
     public enum eDSPTrans
     {
-        DspNoResponse,
-        DspResponseChecksumError,
-        DspResponseSuccess,
-        DspResponseSuccessReboot,
-        DspResponseMessageUnknown,
-        DspResponseIgnoredMessage,
-        DspResponseSameFirmwareVersion,
-        DspResponseIncompleteData,
-        DspResponseValueOutOfRange,
-        DspResponseInexistingDevice,
-        DspResponseCommandFailed,
+        DspResponseChecksumError = 0,
+        DspResponseSuccess = 1,
+        DspResponseMessageUnknown = 2,
+        DspResponseIgnoredMessage = 3,
+        DspResponseSameFirmwareVersion = 4,
+        DspResponseIncompleteData = 5,
+        DspResponseValueOutOfRange = 6,
+        DspResponseInexistingDevice = 8,
+        DspResponseCommandFailed = 9,
+        DspResponseSuccessReboot = 11,
+        DspNoResponse = 12,
     }
 
     public enum eXpdrData
@@ -1571,10 +1574,13 @@ namespace PelsaDex
         InitAPI,
     }
 
+    /// <summary>
+    /// The DSP's acknowledgement as the kernel relays it (TPGEMessage.eAcknowledgeMessageSubID): waiting (WaitingAck) until it comes, then ACK.
+    /// </summary>
     public enum eDSPAcknowledgement
     {
-        NoAcknowledgement,
-        Ok,
+        Ok = 1,
+        NoAcknowledgement = 12,
     }
 
     public enum eCalibrationFactorySettings
@@ -1784,9 +1790,12 @@ namespace PelsaDex
         FACTORY_SETTING_DUAL_IN_PROGRESS,
     }
 
+    /// <summary>
+    /// The acknowledgement state before a command is answered: WaitingAck (TPGEMessage.eAcknowledgeMessageSubID).
+    /// </summary>
     public enum eDSPAcks
     {
-        None,
+        None = 12,
     }
 
     public enum eDF11_SQx
