@@ -82,6 +82,10 @@ namespace TPGEFruitPower
             set { _identparent = value; }
         }
 
+        // the front end's names: the MLat block loader stores the message's number in Ident and its type in ParentIdent
+        public byte MsgNumber { get { return _ident; } }
+        public byte MsgType { get { return _identparent; } }
+
         [System.ComponentModel.Description("Gets or Sets the Message Child SubIndex")]
         public byte ChildIndex
         {

@@ -333,7 +333,7 @@ namespace PelsaDex
 			SetTouchCtrlsStyle(panelMenu.Controls, ActivatedTouchCtrls, true);
 		}
 		
-		public void BeginWaitingForOEMReady(byte bvalue, bool moretask) 
+		public void BeginWaitingForOEMReady(byte bvalue, bool moretask = false) 
 		{
 			// Unchecking the start/stop boxes of the scenario and transponder screens ends any
 			// transmission before the OEM changes.

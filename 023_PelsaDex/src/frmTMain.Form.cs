@@ -163,6 +163,9 @@ namespace PelsaDex
             this.backSetRxTimeStampMode.WorkerSupportsCancellation = true;
             this.backSetRxTimeStampMode.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backSetRxTimeStampMode_DoWork);
             this.backSetRxTimeStampMode.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backSetRxTimeStampMode_RunWorkerCompleted);
+            this.backWaitingForHighPwr = new System.ComponentModel.BackgroundWorker();
+            this.backWaitingForHighPwr.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backWaitingForHighPwr_DoWork);
+            this.backWaitingForHighPwr.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backWaitingForHighPwr_RunWorkerCompleted);
             this.backSetTxMode = new System.ComponentModel.BackgroundWorker();
             this.backSetTxMode.WorkerSupportsCancellation = true;
             this.backSetTxMode.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backSetTxMode_DoWork);

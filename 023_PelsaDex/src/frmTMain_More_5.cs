@@ -141,7 +141,7 @@ namespace PelsaDex
                                     // SetPulseVar* call in every case. The state name and the
                                     // eSDXPulseVariable chosen do not always share a number, as
                                     // here, so keep each pairing exactly as written.
-                                    tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.All;
+                                    tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.All;
                                     tpgeXPDRSDX.SetPulseVarWidth(whichITable, myP1, myP3, false);
                                 }
                             }
@@ -149,7 +149,7 @@ namespace PelsaDex
                             {
                                 if (Double.TryParse(splits[2], out myP1))
                                 {
-                                    tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.All;
+                                    tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.All;
                                     tpgeXPDRSDX.SetPulseVarWidth(whichITable, myP1, myP1, false);
                                 }
                             }
@@ -162,7 +162,7 @@ namespace PelsaDex
                             {
                                 if (Double.TryParse(splits[2], out myP1) && Double.TryParse(splits[3], out myP3))
                                 {
-                                    tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P1;
+                                    tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P1;
                                     tpgeXPDRSDX.SetPulseVarWidth(whichITable, myP1, myP3, false);
                                 }
                             }
@@ -170,7 +170,7 @@ namespace PelsaDex
                             {
                                 if (Double.TryParse(splits[2], out myP1))
                                 {
-                                    tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P1;
+                                    tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P1;
                                     tpgeXPDRSDX.SetPulseVarWidth(whichITable, myP1, myP1, false);
                                 }
                             }
@@ -183,7 +183,7 @@ namespace PelsaDex
                             {
                                 if (Double.TryParse(splits[2], out myP1) && Double.TryParse(splits[3], out myP3))
                                 {
-                                    tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P2;
+                                    tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P2;
                                     tpgeXPDRSDX.SetPulseVarWidth(whichITable, myP1, myP3, false);
                                 }
                             }
@@ -191,7 +191,7 @@ namespace PelsaDex
                             {
                                 if (Double.TryParse(splits[2], out myP1))
                                 {
-                                    tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P2;
+                                    tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P2;
                                     tpgeXPDRSDX.SetPulseVarWidth(whichITable, myP1, myP1, false);
                                 }
                             }
@@ -218,12 +218,12 @@ namespace PelsaDex
                                         // The warning text names P1 for either field.
                                         if(!tpgeXPDRSDX.ValidPowerLevel(whichITable, myP3, ref myP4))
                                             TTGInterface_Messages(System.DateTime.Now.ToString() + " - " + "Invalid Power Level Deviation Value for P1.", false);
-                                        tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P1;
+                                        tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P1;
                                         tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP2, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP4);
                                     }
                                     else
                                     {
-                                        tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P1;
+                                        tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P1;
                                         tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP2, splits[3], 0);
                                     }
                                 }
@@ -233,12 +233,12 @@ namespace PelsaDex
                                     {
                                         if (!tpgeXPDRSDX.ValidPowerLevel(whichITable, myP3, ref myP4))
                                             TTGInterface_Messages(System.DateTime.Now.ToString() + " - " + "Invalid Power Level Deviation Value for P1.", false);
-                                        tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P1;
+                                        tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P1;
                                         tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, splits[2], 0, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP4);
                                     }
                                     else
                                     {
-                                        tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P1;
+                                        tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P1;
                                         tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, splits[2], 0, splits[3], 0);
                                     }
                                 }
@@ -251,12 +251,12 @@ namespace PelsaDex
                                 {
                                     if (!tpgeXPDRSDX.ValidPowerLevel(whichITable, myP1, ref myP2))
                                         TTGInterface_Messages(System.DateTime.Now.ToString() + " - " + "Invalid Power Level Deviation Value for P1.", false);
-                                    tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P1;
+                                    tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P1;
                                     tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP2, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP2);
                                 }
                                 else
                                 {
-                                    tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P1;
+                                    tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P1;
                                     // A non-numeric single field is passed through as the level
                                     // name for both positions.
                                     tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, splits[2], 0, splits[2], 0);
@@ -279,12 +279,12 @@ namespace PelsaDex
                                     {
                                         if(!tpgeXPDRSDX.ValidPowerLevel(whichITable, myP3, ref myP4))
                                             TTGInterface_Messages(System.DateTime.Now.ToString() + " - " + "Invalid Power Level Deviation Value for P2.", false);
-                                        tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P2;
+                                        tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P2;
                                         tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP2, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP4);
                                     }
                                     else
                                     {
-                                        tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P2;
+                                        tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P2;
                                         tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP2, splits[3], 0);
                                     }
                                 }
@@ -294,12 +294,12 @@ namespace PelsaDex
                                     {
                                         if(!tpgeXPDRSDX.ValidPowerLevel(whichITable, myP3, ref myP4))
                                             TTGInterface_Messages(System.DateTime.Now.ToString() + " - " + "Invalid Power Level Deviation Value for P2.", false);
-                                        tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P2;
+                                        tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P2;
                                         tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, splits[2], 0, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP4);
                                     }
                                     else
                                     {
-                                        tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P2;
+                                        tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P2;
                                         tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, splits[2], 0, splits[3], 0);
                                     }
                                 }
@@ -310,12 +310,12 @@ namespace PelsaDex
                                 {
                                     if (!tpgeXPDRSDX.ValidPowerLevel(whichITable, myP1, ref myP2))
                                         TTGInterface_Messages(System.DateTime.Now.ToString() + " - " + "Invalid Power Level Deviation Value for P2.", false);
-                                    tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P2;
+                                    tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P2;
                                     tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP2, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP2);
                                 }
                                 else
                                 {
-                                    tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P2;
+                                    tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P2;
                                     tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, splits[2], 0, splits[2], 0);
                                 }
                             }
@@ -335,12 +335,12 @@ namespace PelsaDex
                                     {
                                         if(!tpgeXPDRSDX.ValidPowerLevel(whichITable, myP3, ref myP4))
                                             TTGInterface_Messages(System.DateTime.Now.ToString() + " - " + "Invalid Power Level Deviation Value for P3.", false);
-                                        tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P3;
+                                        tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P3;
                                         tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP2, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP4);
                                     }
                                     else
                                     {
-                                        tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P3;
+                                        tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P3;
                                         tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP2, splits[3], 0);
                                     }
                                 }
@@ -350,12 +350,12 @@ namespace PelsaDex
                                     {
                                         if(!tpgeXPDRSDX.ValidPowerLevel(whichITable, myP3, ref myP4))
                                             TTGInterface_Messages(System.DateTime.Now.ToString() + " - " + "Invalid Power Level Deviation Value for P3.", false);
-                                        tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P3;
+                                        tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P3;
                                         tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, splits[2], 0, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP4);
                                     }
                                     else
                                     {
-                                        tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P3;
+                                        tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P3;
                                         tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, splits[2], 0, splits[3], 0);
                                     }
                                 }
@@ -366,12 +366,12 @@ namespace PelsaDex
                                 {
                                     if (!tpgeXPDRSDX.ValidPowerLevel(whichITable, myP1, ref myP2))
                                         TTGInterface_Messages(System.DateTime.Now.ToString() + " - " + "Invalid Power Level Deviation Value for P3.", false);
-                                    tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P3;
+                                    tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P3;
                                     tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP2, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP2);
                                 }
                                 else
                                 {
-                                    tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P3;
+                                    tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P3;
                                     tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, splits[2], 0, splits[2], 0);
                                 }
                             }
@@ -391,12 +391,12 @@ namespace PelsaDex
                                     {
                                         if(!tpgeXPDRSDX.ValidPowerLevel(whichITable, myP3, ref myP4))
                                             TTGInterface_Messages(System.DateTime.Now.ToString() + " - " + "Invalid Power Level Deviation Value for P4.", false);
-                                        tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P4;
+                                        tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P4;
                                         tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP2, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP4);
                                     }
                                     else
                                     {
-                                        tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P4;
+                                        tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P4;
                                         tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP2, splits[3], 0);
                                     }
                                 }
@@ -406,12 +406,12 @@ namespace PelsaDex
                                     {
                                         if(!tpgeXPDRSDX.ValidPowerLevel(whichITable, myP3, ref myP4))
                                             TTGInterface_Messages(System.DateTime.Now.ToString() + " - " + "Invalid Power Level Deviation Value for P4.", false);
-                                        tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P4;
+                                        tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P4;
                                         tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, splits[2], 0, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP4);
                                     }
                                     else
                                     {
-                                        tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P4;
+                                        tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P4;
                                         tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, splits[2], 0, splits[3], 0);
                                     }
                                 }
@@ -422,12 +422,12 @@ namespace PelsaDex
                                 {
                                     if (!tpgeXPDRSDX.ValidPowerLevel(whichITable, myP1, ref myP2))
                                         TTGInterface_Messages(System.DateTime.Now.ToString() + " - " + "Invalid Power Level Deviation Value for P4.", false);
-                                    tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P4;
+                                    tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P4;
                                     tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP2, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP2);
                                 }
                                 else
                                 {
-                                    tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P4;
+                                    tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P4;
                                     tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, splits[2], 0, splits[2], 0);
                                 }
                             }
@@ -447,12 +447,12 @@ namespace PelsaDex
                                     {
                                         if(!tpgeXPDRSDX.ValidPowerLevel(whichITable, myP3, ref myP4))
                                             TTGInterface_Messages(System.DateTime.Now.ToString() + " - " + "Invalid Power Level Deviation Value for P6.", false);
-                                        tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P6;
+                                        tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P6;
                                         tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP2, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP4);
                                     }
                                     else
                                     {
-                                        tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P6;
+                                        tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P6;
                                         tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP2, splits[3], 0);
                                     }
                                 }
@@ -462,12 +462,12 @@ namespace PelsaDex
                                     {
                                         if(!tpgeXPDRSDX.ValidPowerLevel(whichITable, myP3, ref myP4))
                                             TTGInterface_Messages(System.DateTime.Now.ToString() + " - " + "Invalid Power Level Deviation Value for P6.", false);
-                                        tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P6;
+                                        tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P6;
                                         tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, splits[2], 0, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP4);
                                     }
                                     else
                                     {
-                                        tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P6;
+                                        tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P6;
                                         tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, splits[2], 0, splits[3], 0);
                                     }
                                 }
@@ -478,12 +478,12 @@ namespace PelsaDex
                                 {
                                     if (!tpgeXPDRSDX.ValidPowerLevel(whichITable, myP1, ref myP2))
                                         TTGInterface_Messages(System.DateTime.Now.ToString() + " - " + "Invalid Power Level Deviation Value for P6.", false);
-                                    tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P6;
+                                    tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P6;
                                     tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP2, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP2);
                                 }
                                 else
                                 {
-                                    tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P6;
+                                    tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P6;
                                     tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, splits[2], 0, splits[2], 0);
                                 }
                             }
@@ -503,12 +503,12 @@ namespace PelsaDex
                                     {
                                         if(!tpgeXPDRSDX.ValidPowerLevel(whichITable, myP3, ref myP4))
                                             TTGInterface_Messages(System.DateTime.Now.ToString() + " - " + "Invalid Power Level Deviation Value for P5.", false);
-                                        tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P5;
+                                        tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P5;
                                         tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP2, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP4);
                                     }
                                     else
                                     {
-                                        tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P5;
+                                        tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P5;
                                         tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP2, splits[3], 0);
                                     }
                                 }
@@ -518,12 +518,12 @@ namespace PelsaDex
                                     {
                                         if(!tpgeXPDRSDX.ValidPowerLevel(whichITable, myP3, ref myP4))
                                             TTGInterface_Messages(System.DateTime.Now.ToString() + " - " + "Invalid Power Level Deviation Value for P5.", false);
-                                        tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P5;
+                                        tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P5;
                                         tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, splits[2], 0, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP4);
                                     }
                                     else
                                     {
-                                        tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P5;
+                                        tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P5;
                                         tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, splits[2], 0, splits[3], 0);
                                     }
                                 }
@@ -534,12 +534,12 @@ namespace PelsaDex
                                 {
                                     if (!tpgeXPDRSDX.ValidPowerLevel(whichITable, myP1, ref myP2))
                                         TTGInterface_Messages(System.DateTime.Now.ToString() + " - " + "Invalid Power Level Deviation Value for P5.", false);
-                                    tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P5;
+                                    tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P5;
                                     tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP2, Enum.GetName(typeof(eXPDRSDXPulseLevel), (byte)eXPDRSDXPulseLevel.Standard), myP2);
                                 }
                                 else
                                 {
-                                    tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P5;
+                                    tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P5;
                                     tpgeXPDRSDX.SetPulseVarAmplitude(whichITable, splits[2], 0, splits[2], 0);
                                 }
                             }
@@ -552,7 +552,7 @@ namespace PelsaDex
                             {
                                 if (Double.TryParse(splits[2], out myP1) && Double.TryParse(splits[3], out myP3))
                                 {
-                                    tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P2;
+                                    tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P2;
                                     tpgeXPDRSDX.SetPulseVarSpacing(whichITable, myP1, myP3, false);
                                 }
                             }
@@ -560,7 +560,7 @@ namespace PelsaDex
                             {
                                 if (Double.TryParse(splits[2], out myP1))
                                 {
-                                    tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P2;
+                                    tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P2;
                                     tpgeXPDRSDX.SetPulseVarSpacing(whichITable, myP1, myP1, false);
                                 }
                             }
@@ -582,7 +582,7 @@ namespace PelsaDex
                                     {
                                         if (Double.TryParse(splits[2], out myP1) && Double.TryParse(splits[3], out myP3))
                                         {
-                                            tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P3;
+                                            tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P3;
                                             tpgeXPDRSDX.SetPulseVarWidth(whichITable, myP1, myP3, false);
                                         }
                                     }
@@ -590,7 +590,7 @@ namespace PelsaDex
                                     {
                                         if (Double.TryParse(splits[2], out myP1))
                                         {
-                                            tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P3;
+                                            tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P3;
                                             tpgeXPDRSDX.SetPulseVarWidth(whichITable, myP1, myP1, false);
                                         }
                                     }
@@ -612,7 +612,7 @@ namespace PelsaDex
 
                                     if (myInterr3 != (byte)eSDXDBLInterrogationType.SIMRateAndIdent)
                                     {
-                                        tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P4;
+                                        tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P4;
                                         tpgeXPDRSDX.SetPulseVarWidth(whichITable, incomingValue, incomingValue, false);
                                     }
                                 }
@@ -633,7 +633,7 @@ namespace PelsaDex
 
                                     if (myInterr6 == (byte)eSDXDBLInterrogationType.SIMRateAndIdent)
                                     {
-                                        tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P3;
+                                        tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P3;
                                         tpgeXPDRSDX.SetPulseVarWidth(whichITable, incomingValue, incomingValue, false);
                                     }
                                 }
@@ -654,7 +654,7 @@ namespace PelsaDex
 
                                     if (myInterr7 == (byte)eSDXDBLInterrogationType.SIMRateAndIdent)
                                     {
-                                        tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P4;
+                                        tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P4;
                                         tpgeXPDRSDX.SetPulseVarWidth(whichITable, incomingValue, incomingValue, false);
                                     }
                                 }
@@ -679,7 +679,7 @@ namespace PelsaDex
                                         {
                                             if (Double.TryParse(splits[2], out myP1) && Double.TryParse(splits[3], out myP3))
                                             {
-                                                tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P3;
+                                                tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P3;
                                                 tpgeXPDRSDX.SetPulseVarSpacing(whichITable, myP1, myP3, false);
                                             }
                                         }
@@ -687,7 +687,7 @@ namespace PelsaDex
                                         {
                                             if (Double.TryParse(splits[2], out myP1))
                                             {
-                                                tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P3;
+                                                tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P3;
                                                 tpgeXPDRSDX.SetPulseVarSpacing(whichITable, myP1, myP1, false);
                                             }
                                         }
@@ -714,7 +714,7 @@ namespace PelsaDex
                                         {
                                             if (Double.TryParse(splits[2], out myP1) && Double.TryParse(splits[3], out myP3))
                                             {
-                                                tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P4;
+                                                tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P4;
                                                 tpgeXPDRSDX.SetPulseVarSpacing(whichITable, myP1, myP3, false);
                                             }
                                         }
@@ -722,7 +722,7 @@ namespace PelsaDex
                                         {
                                             if (Double.TryParse(splits[2], out myP1))
                                             {
-                                                tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P4;
+                                                tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P4;
                                                 tpgeXPDRSDX.SetPulseVarSpacing(whichITable, myP1, myP1, false);
                                             }
                                         }
@@ -743,7 +743,7 @@ namespace PelsaDex
 
                                     if (myInterr6 == (byte)eSDXDBLInterrogationType.SIMRateAndIdent)
                                     {
-                                        tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P6;
+                                        tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P6;
                                         tpgeXPDRSDX.SetPulseVarSpacing(whichITable, incomingValue, incomingValue, false);
                                     }
                                 }
@@ -760,7 +760,7 @@ namespace PelsaDex
 
                                     if (myInterr6 == (byte)eSDXDBLInterrogationType.SIMRateAndIdent)
                                     {
-                                        tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P7;
+                                        tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P7;
                                         tpgeXPDRSDX.SetPulseVarSpacing(whichITable, incomingValue, incomingValue, false);
                                     }
                                 }
@@ -776,7 +776,7 @@ namespace PelsaDex
 
                                     if (myInterr6 == (byte)eSDXDBLInterrogationType.SIMRateAndIdent)
                                     {
-                                        tpgeXPDRSDX.PulseVariable = eSDXPulseVariable.P5;
+                                        tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P5;
                                         tpgeXPDRSDX.SetPulseVarSpacing(whichITable, incomingValue, incomingValue, false);
                                     }
                                 }

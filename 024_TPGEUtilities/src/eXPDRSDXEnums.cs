@@ -49,7 +49,8 @@ namespace TPGEUtilities
     public enum eSDXPulseVariable
     {
         eTxPulse, eReferencePulse, eTestPulse, eComparatorPulse, eTest2Pulse, eComparator2Pulse, eCompensationPulse,
-        All, P1, P2, P3, P4, P6, P5, P7
+        // the interrogation's pulses as the SDX screen's pulse edits number them (0 the first pulse's column), All (28) every pulse
+        P1 = 0, P2, P3, P4, P5, P6, P7, All = 28
     }
 
     /// <summary>
