@@ -1454,6 +1454,43 @@ namespace AlvaLor
         }
 
         /// <summary>
+        /// Writes a field (maxbits bits from startbit, counted from the frame's first bit) of a
+        /// message row's frame, then encodes the frame again for its address. A BDS register held
+        /// as its 56-bit MB alone takes the field at the same place of the MB (32 bits earlier) and
+        /// has no parity to encode.
+        /// </summary>
+        private void SetFrameBits(DataRow row, int startbit, int maxbits, long value, uint address, uint ownAddress)
+        {
+            byte length = Convert.ToByte(row["Length"]);
+            int at = length >= 112 ? startbit : startbit - 32;
+            string bits = mytools.GetBinFormat(row["Frame"].ToString(), length);
+            bits = bits.Substring(bits.Length - length);
+            if (at < 0 || at + maxbits > bits.Length)
+                return;
+            bits = bits.Remove(at, maxbits).Insert(at, Convert.ToString(value & ((1L << maxbits) - 1), 2).PadLeft(maxbits, '0'));
+            row["Frame"] = mytools.GetHexFormat(bits);
+            if (length >= 112)
+                ReEncode(row, address, ownAddress);
+        }
+
+        /// <summary>
+        /// An airborne position's altitude code (ME bits 9 to 20).
+        /// </summary>
+        public void UpdateAltitudeMSSquitterRow(DataRow row, int altitudeCode, uint address, uint ownAddress) { SetFrameBits(row, 40, 12, altitudeCode, address, ownAddress); }
+
+        public void UpdateAltitudeBDSRow(DataRow row, int altitudeCode, uint address, uint ownAddress) { SetFrameBits(row, 40, 12, altitudeCode, address, ownAddress); }
+
+        public void UpdatePosFieldsMSSquitterRow(DataRow row, int value, int startbit, int maxbits, uint address, uint ownAddress) { SetFrameBits(row, startbit, maxbits, value, address, ownAddress); }
+
+        public void UpdateVelFieldsMSSquitterRow(DataRow row, int value, int startbit, int maxbits, uint address, uint ownAddress) { SetFrameBits(row, startbit, maxbits, value, address, ownAddress); }
+
+        public void UpdateAOSFieldsMSSquitterRow(DataRow row, int value, int startbit, int maxbits, uint address, uint ownAddress) { SetFrameBits(row, startbit, maxbits, value, address, ownAddress); }
+
+        public void UpdatePosFieldsBDSRow(DataRow row, int value, int startbit, int maxbits, uint address, uint ownAddress) { SetFrameBits(row, startbit, maxbits, value, address, ownAddress); }
+
+        public void UpdateVelFieldsBDSRow(DataRow row, int value, int startbit, int maxbits, uint address, uint ownAddress) { SetFrameBits(row, startbit, maxbits, value, address, ownAddress); }
+
+        /// <summary>
         /// The ground stations' interrogations encoded again for the own address they interrogate.
         /// </summary>
         public void UpdateGndInterrogationByOwnAddress(uint ownAddress)
