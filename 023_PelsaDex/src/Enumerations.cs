@@ -1428,12 +1428,15 @@ namespace PelsaDex
         XPDRSetup,
     }
 
+    /// <summary>
+    /// The own aircraft's source: the database (0) or one of the three ARINC 429 ADIRS (1-3), as the source number selects it.
+    /// </summary>
     public enum FruitType
     {
-        ARINC_429_ADIRS_1,
-        ARINC_429_ADIRS_2,
-        ARINC_429_ADIRS_3,
-        DB,
+        DB = 0,
+        ARINC_429_ADIRS_1 = 1,
+        ARINC_429_ADIRS_2 = 2,
+        ARINC_429_ADIRS_3 = 3,
     }
 
     public enum eVirtualBlockAzimuth
@@ -1542,9 +1545,12 @@ namespace PelsaDex
         Save,
     }
 
+    /// <summary>
+    /// OEM indexes (TPGEUtility.TOEMSelectsName, TPGEUtilities.eOEM): Garmin is 8.
+    /// </summary>
     public enum eOEMSelectIndex
     {
-        OEMGarmin,
+        OEMGarmin = 8,
     }
 
     public enum eMultiMainDataTable
@@ -1757,9 +1763,12 @@ namespace PelsaDex
         POS_ODD_SQUITTER_POWER,
     }
 
+    /// <summary>
+    /// An OEM the unit's list (TPGEUtility.TOEMSelectsName, 0-15) does not hold: the first index past it.
+    /// </summary>
     public enum eOEMScenario
     {
-        Timeless8783,
+        Timeless8783 = 16,
     }
 
     public enum eModeSelection
@@ -1827,9 +1836,12 @@ namespace PelsaDex
         OnGround,
     }
 
+    /// <summary>
+    /// The receivers' time stamp mode byte: UTC from GPS (TPGEUtilities.eTimeStampMode.UTCGPS).
+    /// </summary>
     public enum UTC_GPS_Time
     {
-        GPS,
+        GPS = 2,
     }
 
     /// <summary>
@@ -1941,9 +1953,12 @@ namespace PelsaDex
         IsInterfaceMessageError,
     }
 
+    /// <summary>
+    /// An OEM the unit's list (TPGEUtility.TOEMSelectsName, 0-15) does not hold: the first index past it.
+    /// </summary>
     public enum eOEMSelect
     {
-        CSL,
+        CSL = 16,
     }
 
     public enum eMPSTransmissionMode
@@ -1981,9 +1996,12 @@ namespace PelsaDex
         Normal,
     }
 
+    /// <summary>
+    /// An OEM the unit's list (TPGEUtility.TOEMSelectsName, 0-15) does not hold: the first index past it.
+    /// </summary>
     public enum OEMSelect
     {
-        FAA_REAL_TIME,
+        FAA_REAL_TIME = 16,
     }
 
     public enum IImsgBlockIndex
