@@ -1,4 +1,5 @@
 using System;
+using Boolean = System.Boolean;
 using System.Collections;
 using System.Net.NetworkInformation;
 using System.Collections.Concurrent;

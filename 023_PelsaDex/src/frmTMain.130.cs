@@ -1,4 +1,5 @@
 using System;
+using Boolean = System.Boolean;
 using System.Windows.Forms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;

@@ -54,12 +54,12 @@ namespace PelsaDex
                 // for this reference and channel. Every later call must use the mapped number, not
                 // the displayed one.
                 inumber = currentScenario.GetINumber(eIType.IBEACON, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(eCurrentDataSet.ADSBIntruder, inumber, idfield, value.ToString());
+                currentScenario.UpdateIntruderData((int)eCurrentDataSet.ADSBIntruder, inumber, idfield, value.ToString());
             }
             if (itype == Enum.GetName(itypes, (int)eIType.IADSB))
             {
                 inumber = currentScenario.GetINumber(eIType.IADSB, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(eCurrentDataSet.fraADSBiTarget, inumber, isfield, value.ToString());
+                currentScenario.UpdateIntruderData((int)eCurrentDataSet.fraADSBiTarget, inumber, isfield, value.ToString());
             }
             // While the intruder page is being created, only the data is saved. The messages are
             // built once the page is complete.
@@ -101,12 +101,12 @@ namespace PelsaDex
             if (itype == Enum.GetName(itypes, (int)eIType.IBEACON))
             {
                 inumber = currentScenario.GetINumber(eIType.IBEACON, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(eCurrentDataSet.ADSBIntruder, inumber, idfield, value.ToString());
+                currentScenario.UpdateIntruderData((int)eCurrentDataSet.ADSBIntruder, inumber, idfield, value.ToString());
             }
             if (itype == Enum.GetName(itypes, (int)eIType.IADSB))
             {
                 inumber = currentScenario.GetINumber(eIType.IADSB, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(eCurrentDataSet.fraADSBiTarget, inumber, isfield, value.ToString());
+                currentScenario.UpdateIntruderData((int)eCurrentDataSet.fraADSBiTarget, inumber, isfield, value.ToString());
             }
             if (!newpage)
             {
@@ -143,12 +143,12 @@ namespace PelsaDex
             if (itype == Enum.GetName(itypes, (int)eIType.IBEACON))
             {
                 inumber = currentScenario.GetINumber(eIType.IBEACON, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(eCurrentDataSet.ADSBIntruder, inumber, idfield, value);
+                currentScenario.UpdateIntruderData((int)eCurrentDataSet.ADSBIntruder, inumber, idfield, value);
             }
             if (itype == Enum.GetName(itypes, (int)eIType.IADSB))
             {
                 inumber = currentScenario.GetINumber(eIType.IADSB, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(eCurrentDataSet.fraADSBiTarget, inumber, isfield, value);
+                currentScenario.UpdateIntruderData((int)eCurrentDataSet.fraADSBiTarget, inumber, isfield, value);
             }
             if (!newpage)
                 UpdateSquitterOfIntruderByModeACode();
@@ -263,12 +263,12 @@ namespace PelsaDex
             if (itype == Enum.GetName(itypes, (int)eIType.IBEACON))
             {
                 inumber = currentScenario.GetINumber(eIType.IBEACON, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(eCurrentDataSet.ADSBIntruder, inumber, idfield, value);
+                currentScenario.UpdateIntruderData((int)eCurrentDataSet.ADSBIntruder, inumber, idfield, value);
             }
             if (itype == Enum.GetName(itypes, (int)eIType.IADSB))
             {
                 inumber = currentScenario.GetINumber(eIType.IADSB, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(eCurrentDataSet.fraADSBiTarget, inumber, isfield, value);
+                currentScenario.UpdateIntruderData((int)eCurrentDataSet.fraADSBiTarget, inumber, isfield, value);
             }
             // The filter string matches rows on the mapped INumber. Using the displayed number
             // here could clear another intruder's waypoints.
@@ -330,12 +330,12 @@ namespace PelsaDex
             if (itype == Enum.GetName(itypes, (int)eIType.IBEACON))
             {
                 inumber = currentScenario.GetINumber(eIType.IBEACON, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(eCurrentDataSet.ADSBIntruder, inumber, idfield, value);
+                currentScenario.UpdateIntruderData((int)eCurrentDataSet.ADSBIntruder, inumber, idfield, value);
             }
             if (itype == Enum.GetName(itypes, (int)eIType.IADSB))
             {
                 inumber = currentScenario.GetINumber(eIType.IADSB, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(eCurrentDataSet.fraADSBiTarget, inumber, isfield, value);
+                currentScenario.UpdateIntruderData((int)eCurrentDataSet.fraADSBiTarget, inumber, isfield, value);
             }
             if (!newpage)
                 UpdateSurfaceSquittersOfIntruder(inumber, imode, itype);
@@ -377,12 +377,12 @@ namespace PelsaDex
             if (itype == Enum.GetName(itypes, (int)eIType.IBEACON))
             {
                 inumber = currentScenario.GetINumber(eIType.IBEACON, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(eCurrentDataSet.ADSBIntruder, inumber, idfield, value);
+                currentScenario.UpdateIntruderData((int)eCurrentDataSet.ADSBIntruder, inumber, idfield, value);
             }
             if (itype == Enum.GetName(itypes, (int)eIType.IADSB))
             {
                 inumber = currentScenario.GetINumber(eIType.IADSB, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(eCurrentDataSet.fraADSBiTarget, inumber, isfield, value);
+                currentScenario.UpdateIntruderData((int)eCurrentDataSet.fraADSBiTarget, inumber, isfield, value);
             }
             if (!newpage)
                 UpdateSurfaceSquittersOfIntruder(inumber, imode, itype);
@@ -413,12 +413,12 @@ namespace PelsaDex
             if (itype == Enum.GetName(itypes, (int)eIType.IBEACON))
             {
                 inumber = currentScenario.GetINumber(eIType.IBEACON, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(eCurrentDataSet.ADSBIntruder, inumber, idfield, value);
+                currentScenario.UpdateIntruderData((int)eCurrentDataSet.ADSBIntruder, inumber, idfield, value);
             }
             if (itype == Enum.GetName(itypes, (int)eIType.IADSB))
             {
                 inumber = currentScenario.GetINumber(eIType.IADSB, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(eCurrentDataSet.fraADSBiTarget, inumber, isfield, value);
+                currentScenario.UpdateIntruderData((int)eCurrentDataSet.fraADSBiTarget, inumber, isfield, value);
             }
             if (!newpage)
                 UpdateSurfaceSquittersOfIntruder(inumber, imode, itype);

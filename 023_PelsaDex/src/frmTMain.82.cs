@@ -165,14 +165,14 @@ namespace PelsaDex
                     iNumber = currentScenario.GetINumber((eIType)0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                     // Type 0 updates table 3 and type 1 updates table 2. Keep this pairing
                     // identical in every handler below.
-                    currentScenario.UpdateIntruderData(3, iNumber, eJV.eJV_Un_Longitude, newNumeric.Value.ToString());
+                    currentScenario.UpdateIntruderData(3, iNumber, (int)eJV.eJV_Un_Longitude, newNumeric.Value.ToString());
                 }
                 // This is a separate if, not else-if. Only one branch runs because the two enum
                 // names differ.
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 1))
                 {
                     iNumber = currentScenario.GetINumber((eIType)1, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
-                    currentScenario.UpdateIntruderData(2, iNumber, eJV.eJV_Un_Longitude, newNumeric.Value.ToString());
+                    currentScenario.UpdateIntruderData(2, iNumber, (int)eJV.eJV_Un_Longitude, newNumeric.Value.ToString());
                 }
             }
             Cursor = ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default;
@@ -205,12 +205,12 @@ namespace PelsaDex
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 0))
                 {
                     iNumber = currentScenario.GetINumber((eIType)0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
-                    currentScenario.UpdateIntruderData(3, iNumber, eJV.eJV_Track, newNumeric.Value.ToString());
+                    currentScenario.UpdateIntruderData(3, iNumber, (int)eJV.eJV_Track, newNumeric.Value.ToString());
                 }
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 1))
                 {
                     iNumber = currentScenario.GetINumber((eIType)1, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
-                    currentScenario.UpdateIntruderData(2, iNumber, eJV.eJV_Track, newNumeric.Value.ToString());
+                    currentScenario.UpdateIntruderData(2, iNumber, (int)eJV.eJV_Track, newNumeric.Value.ToString());
                 }
             }
             Cursor = ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default;
@@ -242,12 +242,12 @@ namespace PelsaDex
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 0))
                 {
                     iNumber = currentScenario.GetINumber((eIType)0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
-                    currentScenario.UpdateIntruderData(3, iNumber, eJV.eJV_Speed, newNumeric.Value.ToString());
+                    currentScenario.UpdateIntruderData(3, iNumber, (int)eJV.eJV_Speed, newNumeric.Value.ToString());
                 }
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 1))
                 {
                     iNumber = currentScenario.GetINumber((eIType)1, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
-                    currentScenario.UpdateIntruderData(2, iNumber, eJV.eJV_Speed, newNumeric.Value.ToString());
+                    currentScenario.UpdateIntruderData(2, iNumber, (int)eJV.eJV_Speed, newNumeric.Value.ToString());
                 }
             }
             Cursor = ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default;
@@ -280,12 +280,12 @@ namespace PelsaDex
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 0))
                 {
                     iNumber = currentScenario.GetINumber((eIType)0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
-                    currentScenario.UpdateIntruderData(3, iNumber, eJV.eJV_Trk_HeadingT, newNumeric.Value.ToString());
+                    currentScenario.UpdateIntruderData(3, iNumber, (int)eJV.eJV_Trk_HeadingT, newNumeric.Value.ToString());
                 }
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 1))
                 {
                     iNumber = currentScenario.GetINumber((eIType)1, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
-                    currentScenario.UpdateIntruderData(2, iNumber, eJV.eJV_Trk_HeadingT, newNumeric.Value.ToString());
+                    currentScenario.UpdateIntruderData(2, iNumber, (int)eJV.eJV_Trk_HeadingT, newNumeric.Value.ToString());
                 }
             }
             Cursor = ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default;
@@ -318,12 +318,12 @@ namespace PelsaDex
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 0))
                 {
                     iNumber = currentScenario.GetINumber((eIType)0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
-                    currentScenario.UpdateIntruderData(3, iNumber, eJV.eJV_De_CommandedHeading, newNumeric.Value.ToString());
+                    currentScenario.UpdateIntruderData(3, iNumber, (int)eJV.eJV_De_CommandedHeading, newNumeric.Value.ToString());
                 }
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 1))
                 {
                     iNumber = currentScenario.GetINumber((eIType)1, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
-                    currentScenario.UpdateIntruderData(2, iNumber, eJV.eJV_De_CommandedHeading, newNumeric.Value.ToString());
+                    currentScenario.UpdateIntruderData(2, iNumber, (int)eJV.eJV_De_CommandedHeading, newNumeric.Value.ToString());
                 }
             }
             Cursor = ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default;
@@ -355,12 +355,12 @@ namespace PelsaDex
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 0))
                 {
                     iNumber = currentScenario.GetINumber((eIType)0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
-                    currentScenario.UpdateIntruderData(3, iNumber, eJV.eJV_EnClbSpeedIndicator, newNumeric.Value.ToString());
+                    currentScenario.UpdateIntruderData(3, iNumber, (int)eJV.eJV_EnClbSpeedIndicator, newNumeric.Value.ToString());
                 }
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 1))
                 {
                     iNumber = currentScenario.GetINumber((eIType)1, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
-                    currentScenario.UpdateIntruderData(2, iNumber, eJV.eJV_EnClbSpeedIndicator, newNumeric.Value.ToString());
+                    currentScenario.UpdateIntruderData(2, iNumber, (int)eJV.eJV_EnClbSpeedIndicator, newNumeric.Value.ToString());
                 }
             }
             Cursor = ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default;
@@ -392,12 +392,12 @@ namespace PelsaDex
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 0))
                 {
                     iNumber = currentScenario.GetINumber((eIType)0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
-                    currentScenario.UpdateIntruderData(3, iNumber, eJV.eJV_SensitivityLevel, newNumeric.Value.ToString());
+                    currentScenario.UpdateIntruderData(3, iNumber, (int)eJV.eJV_SensitivityLevel, newNumeric.Value.ToString());
                 }
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 1))
                 {
                     iNumber = currentScenario.GetINumber((eIType)1, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
-                    currentScenario.UpdateIntruderData(2, iNumber, eJV.eJV_SensitivityLevel, newNumeric.Value.ToString());
+                    currentScenario.UpdateIntruderData(2, iNumber, (int)eJV.eJV_SensitivityLevel, newNumeric.Value.ToString());
                 }
             }
             Cursor = ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default;
@@ -430,12 +430,12 @@ namespace PelsaDex
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 0))
                 {
                     iNumber = currentScenario.GetINumber((eIType)0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
-                    currentScenario.UpdateIntruderData(3, iNumber, eJV.eJV_ARV, newNumeric.Value.ToString());
+                    currentScenario.UpdateIntruderData(3, iNumber, (int)eJV.eJV_ARV, newNumeric.Value.ToString());
                 }
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 1))
                 {
                     iNumber = currentScenario.GetINumber((eIType)1, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
-                    currentScenario.UpdateIntruderData(2, iNumber, eJV.eJV_ARV, newNumeric.Value.ToString());
+                    currentScenario.UpdateIntruderData(2, iNumber, (int)eJV.eJV_ARV, newNumeric.Value.ToString());
                 }
             }
             Cursor = ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default;
@@ -467,12 +467,12 @@ namespace PelsaDex
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 0))
                 {
                     iNumber = currentScenario.GetINumber((eIType)0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
-                    currentScenario.UpdateIntruderData(3, iNumber, eJV.eJV_BMTrafficAlert, newNumeric.Value.ToString());
+                    currentScenario.UpdateIntruderData(3, iNumber, (int)eJV.eJV_BMTrafficAlert, newNumeric.Value.ToString());
                 }
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 1))
                 {
                     iNumber = currentScenario.GetINumber((eIType)1, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
-                    currentScenario.UpdateIntruderData(2, iNumber, eJV.eJV_BMTrafficAlert, newNumeric.Value.ToString());
+                    currentScenario.UpdateIntruderData(2, iNumber, (int)eJV.eJV_BMTrafficAlert, newNumeric.Value.ToString());
                 }
             }
             Cursor = ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default;
@@ -504,12 +504,12 @@ namespace PelsaDex
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 0))
                 {
                     iNumber = currentScenario.GetINumber((eIType)0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
-                    currentScenario.UpdateIntruderData(3, iNumber, eJV.eJV_De_TrafficSelectionIndicator, newNumeric.Value.ToString());
+                    currentScenario.UpdateIntruderData(3, iNumber, (int)eJV.eJV_De_TrafficSelectionIndicator, newNumeric.Value.ToString());
                 }
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 1))
                 {
                     iNumber = currentScenario.GetINumber((eIType)1, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
-                    currentScenario.UpdateIntruderData(2, iNumber, eJV.eJV_De_TrafficSelectionIndicator, newNumeric.Value.ToString());
+                    currentScenario.UpdateIntruderData(2, iNumber, (int)eJV.eJV_De_TrafficSelectionIndicator, newNumeric.Value.ToString());
                 }
             }
             Cursor = ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default;
@@ -543,12 +543,12 @@ namespace PelsaDex
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 0))
                 {
                     iNumber = currentScenario.GetINumber((eIType)0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
-                    currentScenario.UpdateIntruderData(3, iNumber, eJV.eJV_Acc_SS, newNumeric.Value.ToString());
+                    currentScenario.UpdateIntruderData(3, iNumber, (int)eJV.eJV_Acc_SS, newNumeric.Value.ToString());
                 }
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 1))
                 {
                     iNumber = currentScenario.GetINumber((eIType)1, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
-                    currentScenario.UpdateIntruderData(2, iNumber, eJV.eJV_Acc_SS, newNumeric.Value.ToString());
+                    currentScenario.UpdateIntruderData(2, iNumber, (int)eJV.eJV_Acc_SS, newNumeric.Value.ToString());
                 }
             }
             Cursor = ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default;
@@ -581,12 +581,12 @@ namespace PelsaDex
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 0))
                 {
                     iNumber = currentScenario.GetINumber((eIType)0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
-                    currentScenario.UpdateIntruderData(3, iNumber, eJV.eJV_TC, newNumeric.Value.ToString());
+                    currentScenario.UpdateIntruderData(3, iNumber, (int)eJV.eJV_TC, newNumeric.Value.ToString());
                 }
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 1))
                 {
                     iNumber = currentScenario.GetINumber((eIType)1, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
-                    currentScenario.UpdateIntruderData(2, iNumber, eJV.eJV_TC, newNumeric.Value.ToString());
+                    currentScenario.UpdateIntruderData(2, iNumber, (int)eJV.eJV_TC, newNumeric.Value.ToString());
                 }
             }
             Cursor = ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default;

@@ -1,4 +1,5 @@
 using System;
+using Boolean = System.Boolean;
 using System.ServiceProcess;
 using System.Collections;
 using System.Linq;
