@@ -1416,6 +1416,47 @@ namespace AlvaLor
         }
         #endregion
 
+        #region UAT and multilateration
+        /// <summary>
+        /// Whether the targets of a multilateration 1090 receiver channel (0 to 3) are sent.
+        /// </summary>
+        public bool EnableMLatChannel(int channel)
+        {
+            Switch[] data = { swhData1090Rx1, swhData1090Rx2, swhData1090Rx3, swhData1090Rx4 };
+            return channel >= 0 && channel < data.Length && data[channel].Value;
+        }
+
+        /// <summary>
+        /// Gives the UAT intruders their message start opportunities in number order: the
+        /// scenario's first MSO for dynamic (static) intruders, then one step more each.
+        /// </summary>
+        public void ReAssignUATMSO()
+        {
+            DataRow scenario = Cell(Table(eTPGEScenarioDataset.Scenario), 0);
+            AssignMSO(Table(eTPGEScenarioDataset.Dynamics), scenario[(int)eScenarioTableCols.UATDynMSO], scenario[(int)eScenarioTableCols.UATDynMSOStep]);
+            AssignMSO(Table(eTPGEScenarioDataset.Statics), scenario[(int)eScenarioTableCols.UATStatMSO], scenario[(int)eScenarioTableCols.UATStatMSOStep]);
+        }
+
+        public void ReAssignUATMSO(int step)
+        {
+            DataRow scenario = Cell(Table(eTPGEScenarioDataset.Scenario), 0);
+            scenario[(int)eScenarioTableCols.UATDynMSOStep] = scenario[(int)eScenarioTableCols.UATStatMSOStep] = step;
+            ReAssignUATMSO();
+        }
+
+        private static void AssignMSO(DataTable intruders, object first, object step)
+        {
+            double mso, by;
+            if (!double.TryParse(first.ToString(), out mso) || !double.TryParse(step.ToString(), out by))
+                return;
+            foreach (DataRow row in intruders.Select("", "Number ASC"))
+            {
+                row["MSO"] = mso;
+                mso += by;
+            }
+        }
+        #endregion
+
         #region Frames
         /// <summary>
         /// A message row's frame encoded again for the replying address and the own address.
