@@ -2128,10 +2128,13 @@ namespace PelsaDex
 
     public static class TPGCommon
     {
+        /// <summary>
+        /// Interrogation types past the six (0-5) the double interrogation grid's switch takes by number.
+        /// </summary>
         public enum SSRMode4Int
         {
-            Mode_ES,
-            MILITARY_1090,
+            Mode_ES = 6,
+            MILITARY_1090 = 7,
         }
     }
 }
