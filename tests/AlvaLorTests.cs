@@ -181,6 +181,22 @@ namespace Tests
         }
 
         [Fact]
+        public void System_ProductKeyTypedInItsBoxes_IsWrittenToTheDataSet_AndIsTheKeyTheScreenGives()
+        {
+            using (Form f = new Form())
+            {
+                TPGESystem s = new TPGESystem();
+                Rows(s.dataSetSystem);
+                f.Controls.Add(s);
+                f.Show();
+                for (int i = 1; i <= 6; i++)
+                    s.Controls.Find("txtPKey" + i, true)[0].Text = "K" + i;
+                Assert.Equal("K1-K2-K3-K4-K5-K6", s.GetSystemProductKey());
+                Assert.Equal(new object[] { "K1", "K5", "K6" }, new[] { s.dataSetSystem.Tables[0].Rows[0][3], s.dataSetSystem.Tables[0].Rows[0][7], s.dataSetSystem.Tables[0].Rows[0][10] });
+            }
+        }
+
+        [Fact]
         public void Waypoints_TimeEditReachesTheFrontEnd()
         {
             using (EVMENIAWaypoints w = new EVMENIAWaypoints())

@@ -9,7 +9,7 @@ namespace AlvaLor
 {
     public partial class TPGESMLat : UserControl
     {
-        private System.Data.DataSet dataSetSMLat;
+        public System.Data.DataSet dataSetSMLat;
         private System.Data.DataTable Display;
         private System.Data.DataColumn CAAO;
         private System.Data.DataColumn CAAI;
