@@ -107,11 +107,10 @@ namespace AlvaLor
     public delegate void cmdCAdd_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdCRemove_OnTextChanged(object sender, EventArgs e);
     /// <summary>
-    /// This takes WPF RoutedEventArgs from System.Windows, not the WinForms EventArgs used by most
-    /// delegates here. It also carries a string value and an int index ahead of the event
-    /// arguments. A WinForms handler needs an adapter before it can subscribe.
+    /// The touch list's Cancel (TPGEListBoxTouch): it carries a string value and an int index
+    /// ahead of the event arguments.
     /// </summary>
-    public delegate void cmdCancel_OnClick(object sender, string value, int index, System.Windows.RoutedEventArgs e);
+    public delegate void cmdCancel_OnClick(object sender, string value, int index, EventArgs e);
     public delegate void cmdClearAllBitsMask_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdClearAllBitsPattern_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdClear_OnTextChanged(object sender, EventArgs e);
@@ -171,10 +170,10 @@ namespace AlvaLor
     public delegate void cmdOSAdd_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdOSRemove_OnTextChanged(object sender, EventArgs e);
     /// <summary>
-    /// This matches cmdCancel_OnClick parameter for parameter, including the WPF RoutedEventArgs. A
-    /// method with this shape can therefore handle both the Ok and the Cancel delegate.
+    /// This matches cmdCancel_OnClick parameter for parameter. A method with this shape can
+    /// therefore handle both the Ok and the Cancel delegate.
     /// </summary>
-    public delegate void cmdOk_OnClick(object sender, string value, int index, System.Windows.RoutedEventArgs e);
+    public delegate void cmdOk_OnClick(object sender, string value, int index, EventArgs e);
     public delegate void cmdOpenPDF_OnClick(object sender, EventArgs e);
     public delegate void cmdPReset_OnTextChanged(object sender, EventArgs e);
     public delegate void cmdPlay_OnTextChanged(object sender, EventArgs e);

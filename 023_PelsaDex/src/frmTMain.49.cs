@@ -9,6 +9,7 @@ using System.Media;
 using System.ServiceProcess;
 using System.Text;
 using System.Windows.Forms;
+using System.Windows.Forms.Integration;
 using NationalInstruments.UI.WindowsForms;
 using GarneVik;
 using AlvaLor;
