@@ -23,7 +23,7 @@ namespace CYVIDOR
     {
 		#region Public method
 
-		public void SetPulseVarWidth(int rowindex, double value, double value1, bool offset)
+		public void SetPulseVarWidth(int rowindex, double value, double value1, bool offset = false)
 		{
 
 			short reference = 0;

@@ -15,7 +15,7 @@ namespace CYVIDOR
         /// <param name="rowindex"> The specific Transponder that needs to update</param>
         /// <param name="value">The Sim Time offset</param>
         /// <param name="offset">flag to offset the user waveform or set the waveform</param>
-        public void SetPulseVarSpacing(int rowindex, double value, double value1, bool offset)
+        public void SetPulseVarSpacing(int rowindex, double value, double value1, bool offset = false)
         {
             // M also serves as the out target for the short.TryParse calls in the multiple-test
             // branch, so its value after that branch is whatever the last parsed row held.

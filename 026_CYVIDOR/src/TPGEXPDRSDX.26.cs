@@ -152,7 +152,7 @@ namespace CYVIDOR
         /// (sendschematram) and whether the interference or double data changed (isthisaDBLMan). An
         /// empty table is left untouched, except for InterferenceTable, which may add to it.
         /// </summary>
-        public void UpdateITable(int index, eXPDRSDXEditableFields field, bool sendtodsp, ISchema newschema)
+        public void UpdateITable(int index, eXPDRSDXEditableFields field, bool sendtodsp, ISchema newschema = null)
         {
             bool sendschematram = false;
             bool isthisaDBLMan = false;
