@@ -223,7 +223,7 @@ namespace PelsaDex
                             myrow[22] = tpgeXPDRDBLInterr.dgdTransmitter[(int)TxCol.JAmid, topbot].Value.ToString();
                             myrow.EndEdit();
                         } break;
-                    case (Int16)TPGCommon.SSRMode4Int.Mode_ES:
+                    case (byte)TPGCommon.SSRMode4Int.Mode_ES:
                         {
                             DataRow myrow = tpgeXPDRTx.datasetXPDRTx.Tables[10].Rows[0];
                             myrow.BeginEdit();
@@ -263,7 +263,7 @@ namespace PelsaDex
                     // of Tables[11] whose TopBot matches, sorted by RowIndex. Row 0 fills the
                     // table that case 0 uses (Tables[4]) and row 1 fills the table that case 1
                     // uses (Tables[7]).
-                    case (Int16)TPGCommon.SSRMode4Int.MILITARY_1090:
+                    case (byte)TPGCommon.SSRMode4Int.MILITARY_1090:
                         {
                             DataRow[] localRows;
                             // The filter is built by string concatenation. topbot is a number, so

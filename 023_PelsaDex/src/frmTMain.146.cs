@@ -188,7 +188,7 @@ namespace PelsaDex
                 // A high-power mode change is started only when the selection differs from the
                 // mode already active on the current processor, and only when the background
                 // worker is idle. The combo stays disabled until that worker finishes.
-                if (PowerModeByEProcessor[(byte)WhichEProcessor] != (byte)myComboBox.SelectedIndex)
+                if (PowerModeByEProcessor[(byte)WhichEProcessor] != (TPGEUtilities.eScenarioMode)(byte)myComboBox.SelectedIndex)
                 {
                     if (backWaitingForHighPwr != null && !backWaitingForHighPwr.IsBusy)
                     {
@@ -296,7 +296,7 @@ namespace PelsaDex
             // so the power update is skipped.
             if (currentScenario.cboSMode.SelectedIndex >= 0)
             {
-                if (PowerModeByEProcessor[(byte)WhichEProcessor] != (byte)currentScenario.cboSMode.SelectedIndex)
+                if (PowerModeByEProcessor[(byte)WhichEProcessor] != (TPGEUtilities.eScenarioMode)(byte)currentScenario.cboSMode.SelectedIndex)
                 {
                     if (backWaitingForHighPwr != null && !backWaitingForHighPwr.IsBusy)
                     {

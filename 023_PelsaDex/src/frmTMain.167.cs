@@ -962,20 +962,20 @@ namespace PelsaDex
             // The enum's hash code is its underlying integer value, which is used as the receiver
             // index.
             FromUIToKernel.ReceiverSettings_SetFactoryCalibrationParameters(
-                                    eCalibrationFactorySettings.Top1090MHz.GetHashCode(),
+                                    (byte)eCalibrationFactorySettings.Top1090MHz.GetHashCode(),
                                     LogVideo1090MTLTop
                                     );
             FromUIToKernel.ReceiverSettings_SetFactoryCalibrationParameters(
-                        eCalibrationFactorySettings.Top1030MHz.GetHashCode(),
+                        (byte)eCalibrationFactorySettings.Top1030MHz.GetHashCode(),
                         LogVideo1030MTLTop
                         );
 
             FromUIToKernel.ReceiverSettings_SetFactoryCalibrationParameters(
-                        eCalibrationFactorySettings.Bottom1090MHz.GetHashCode(),
+                        (byte)eCalibrationFactorySettings.Bottom1090MHz.GetHashCode(),
                         LogVideo1090MTLBottom
                         );
             FromUIToKernel.ReceiverSettings_SetFactoryCalibrationParameters(
-                        eCalibrationFactorySettings.Bottom1030MHz.GetHashCode(),
+                        (byte)eCalibrationFactorySettings.Bottom1030MHz.GetHashCode(),
                         LogVideo1030MTLBottom
                         );
             #endregion

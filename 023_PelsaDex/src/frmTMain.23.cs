@@ -828,9 +828,9 @@ namespace PelsaDex
                             if (bOk)
                                 switch (iPower)
                                 {
-                                    case (int)PowerMode.Lo: sReply = "LO"; break;
-                                    case (int)PowerMode.Hi: sReply = "HI"; break;
-                                    case (int)PowerMode.Vlo: sReply = "VLO"; break;
+                                    case (int)eScenarioMode.LowPower: sReply = "LO"; break;
+                                    case (int)eScenarioMode.HighPower: sReply = "HI"; break;
+                                    case (int)eScenarioMode.VeryLow: sReply = "VLO"; break;
                                     default: sReply = "#"; break;
                                 }
                             else sReply = "#";
@@ -1235,9 +1235,9 @@ namespace PelsaDex
                             if (bOk)
                                 switch (iPower)
                                 {
-                                    case (int)PowerMode.Lo: sReply = "LO"; break;
-                                    case (int)PowerMode.Hi: sReply = "HI"; break;
-                                    case (int)PowerMode.Vlo: sReply = "VLO"; break;
+                                    case (int)eScenarioMode.LowPower: sReply = "LO"; break;
+                                    case (int)eScenarioMode.HighPower: sReply = "HI"; break;
+                                    case (int)eScenarioMode.VeryLow: sReply = "VLO"; break;
                                     default: sReply = "#"; break;
                                 }
                             else sReply = "#";

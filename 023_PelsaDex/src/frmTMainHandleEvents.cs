@@ -375,8 +375,8 @@ namespace PelsaDex
 			{
 				// Double spacing always updates row 0 and the row after rowIntIvaChnGndxA,
 				// whatever row is current.
-				DBLInterr_UpdatePulseSchema(0, (int)eXPDRSDXEditableFields.DelaySpacing, false);
-				DBLInterr_UpdatePulseSchema((int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA + 1, (int)eXPDRSDXEditableFields.DelaySpacing, true);
+				DBLInterr_UpdatePulseSchema(0, eXPDRSDXEditableFields.DelaySpacing, false);
+				DBLInterr_UpdatePulseSchema((int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA + 1, eXPDRSDXEditableFields.DelaySpacing, true);
 			}
 		}
 	}
@@ -543,8 +543,8 @@ namespace PelsaDex
 				{
 					// Synchronized pulsing always updates row 0 and the row after
 					// rowIntIvaChnGndxA. Only the second call passes true.
-					DBLInterr_UpdatePulseSchema(0, (int)eXPDRSDXEditableFields.SynchronizedPulsingType, false);
-					DBLInterr_UpdatePulseSchema((int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA + 1, (int)eXPDRSDXEditableFields.SynchronizedPulsingType, true);
+					DBLInterr_UpdatePulseSchema(0, eXPDRSDXEditableFields.SynchronizedPulsingType, false);
+					DBLInterr_UpdatePulseSchema((int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA + 1, eXPDRSDXEditableFields.SynchronizedPulsingType, true);
 				}
 			}
 		}

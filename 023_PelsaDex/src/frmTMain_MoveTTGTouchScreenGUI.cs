@@ -50,7 +50,7 @@ namespace PelsaDex
                         // For TCAS the beacon power mode picks its own transmit mode; any mode
                         // that is neither low test nor beacon gets high power TCAS.
                         BeginWaitingForTxModeReady((PowerModeByEProcessor[(byte)WhichEProcessor] == (byte)eScenarioMode.smLTESTMODE) ? (byte)eTxMode.tmLTMODETCAS :
-                            (PowerModeByEProcessor[(byte)WhichEProcessor] == (byte)eScenarioMode.smBEACONMODE) ? (byte)eTxMode.tmBEACONMODE : (byte)eTxMode.tmHTMODETCAS);
+                            (PowerModeByEProcessor[(byte)WhichEProcessor] == eScenarioMode.smBEACONMODE) ? (byte)eTxMode.tmBEACONMODE : (byte)eTxMode.tmHTMODETCAS);
                         break;
                     case 3: // ATE
                         BeginWaitingForTxModeReady((byte)eTxMode.tmLTMODEATE);
@@ -76,7 +76,7 @@ namespace PelsaDex
                             case eScenarioType.estTCAS:
                                 BeginWaitingForTxModeReady(
                                     (PowerModeByEProcessor[(byte)WhichEProcessor] == (byte)eScenarioMode.smLTESTMODE) ? (byte)eTxMode.tmLTMODETCAS : 
-                                    (PowerModeByEProcessor[(byte)WhichEProcessor] == (byte)eScenarioMode.smBEACONMODE) ? (byte)eTxMode.tmBEACONMODE : (byte)eTxMode.tmHTMODETCAS);
+                                    (PowerModeByEProcessor[(byte)WhichEProcessor] == eScenarioMode.smBEACONMODE) ? (byte)eTxMode.tmBEACONMODE : (byte)eTxMode.tmHTMODETCAS);
                                 break;
                             case eScenarioType.estSTDBY:
                                 BeginWaitingForTxModeReady((byte)eTxMode.tmSTANDBY);

@@ -54,11 +54,11 @@ namespace TPGEUtilities
         }
 
         /// <summary>
-        /// The antenna of a path code (GetPath): 0 top (codes below 8), 1 bottom, on either series.
+        /// The antenna of a path (its name, coded by GetPath): 0 top (codes below 8), 1 bottom, on either series.
         /// </summary>
-        public int GetTopBotPath(byte releasenumber, byte path)
+        public int GetTopBotPath(byte releasenumber, string path)
         {
-            return path < 8 ? 0 : 1;
+            return GetPath(releasenumber, path) < 8 ? 0 : 1;
         }
 
         /// <summary>
