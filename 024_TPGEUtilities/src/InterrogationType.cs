@@ -68,7 +68,7 @@ namespace TPGEUtilities
         /// Indicates a SSR interference pulse interrogation.
         /// </summary>
         InterferencePulse = 12,
-        // the front end's test kinds
-        SSRTesting, Sensitivity, Feed_Through, Constant_Random, Block_Interrogation
+        // the SDX screen's test modes by their place in TPGEUtility.SDXTestModes, as the front end names them
+        SSRTesting = 0, Feed_Through = 1, Constant_Random = 2, Block_Interrogation = 3, Sensitivity = 4
     }
 } 
