@@ -33,7 +33,7 @@ namespace TPGEUtilities
         // the transmitter screen's names: codes 3, 4, 7 and 8 show the word fields in hex
         Code3 = CollinsPhaseOmni, Code4 = ACSSDirectional, Code7 = CollinsMagnitudeOmni, Code8 = Garmin,
         Federal = Code3, FormerAllied = Code4, TelneNo = Code7, Vendor = Code8, Allied = HoneywellDirectional, RALVOZO = PELRIZA,
-        // the front end's other OEM names
-        AvidyneIndex = ATGTest + 1, ColibriIndex, RosemountIndex, ceLRU, TELSAVEX
+        // the front end's names: the Avidyne key's two OEMs, and OEMs the list does not hold (one past it)
+        AvidyneIndex = AvidyneADSB, ColibriIndex = AvidyneTAS, RosemountIndex = ATGTest + 1, ceLRU = RosemountIndex, TELSAVEX = RosemountIndex
     }
 }
