@@ -84,9 +84,9 @@ namespace PelsaDex
             else if (frmTMain.SimulationMode == eSimulationMode.Simulation)
                 Dn122var |= (System.UInt16)(Convert.ToUInt16(dintruder[20])); //rep rate
             // The display list keys Mode C static intruders by nintruder + 32, and the "SMC" label
-            // subtracts 32 again, so intruder 1 shows as "SMC001" with GlobalID 33.
+            // subtracts 32 again, so intruder 1 shows as "SMC001" with Id 33.
             nintruder += 32;
-            int myindx = frmTMain.tcasdisplayScreen.trafficDisplay.LIntruders.FindIndex(x => x.GlobalID == nintruder);
+            int myindx = frmTMain.tcasdisplayScreen.trafficDisplay.LIntruders.FindIndex(x => x.Id == nintruder);
             if (myindx < 0)
             {
                 frmTMain.tcasdisplayScreen.trafficDisplay.LIntruders.Add(new IPosition(nintruder, (Byte)0, Convert.ToDouble(dintruder[8].ToString()), Convert.ToDouble(dintruder[7].ToString()), altitude, frmTMain.mytools.OwnAltitude, true, "SMC" + Convert.ToString(nintruder - 32).PadLeft(3, '0'), 0, 0, altitude, false, 0));
