@@ -423,17 +423,17 @@ namespace PelsaDex
                         {
                             // The type is matched by exact class name, so only these two classes
                             // get their list refreshed.
-                            if (softkey.Control.Sender.GetType().Name == "TPGEDiscreteIncrement")
+                            if (softkey.Control.Sender.GetType().Name == "EVMENIADiscreteNumeric")
                             {
-                                TPGEDiscreteIncrement incDec = (TPGEDiscreteIncrement)softkey.Control.Sender;
+                                EVMENIADiscreteNumeric incDec = (EVMENIADiscreteNumeric)softkey.Control.Sender;
                                 ((ComboBox)incDec.List).Items.Clear();
                                 ((ComboBox)incDec.List).Items.AddRange(softkey.Control.Items.ToArray());
                                 ((ComboBox)incDec.List).SelectedItem = softkey.Control.InitialValue;
                                 ((System.Windows.Forms.ListControl)incDec.List).SelectedIndex = softkey.Control.Items.IndexOf(softkey.Control.InitialValue);
                             }
-                            if (softkey.Control.Sender.GetType().Name == "TPGEDiscreteIncrementTextBox")
+                            if (softkey.Control.Sender.GetType().Name == "EVMENIADiscreteIncrementTextBox")
                             {
-                                TPGEDiscreteIncrementTextBox incDec = (TPGEDiscreteIncrementTextBox)softkey.Control.Sender;
+                                EVMENIADiscreteIncrementTextBox incDec = (EVMENIADiscreteIncrementTextBox)softkey.Control.Sender;
                                 ((ComboBox)incDec.List).Items.Clear();
                                 ((ComboBox)incDec.List).Items.AddRange(softkey.Control.Items.ToArray());
                                 ((ComboBox)incDec.List).SelectedItem = softkey.Control.InitialValue;

@@ -503,7 +503,7 @@ namespace PelsaDex
             int ij, ik;
             SoftKey usynchcontrol;
 
-            EVMENIADiscreteIncrement updcontrol;               // 08/01/19
+            EVMENIADiscreteNumeric updcontrol;               // 08/01/19
             EVMENIADiscreteIncrementTextBox updcontroltxt;     // 08/01/19
 
             if (SDXIndex >= 0 && SDXSource.Length > 0 && !tpgeXPDRSDXITable.LoadingPage)
@@ -528,9 +528,9 @@ namespace PelsaDex
 
                             // The type is matched by name, so a control derived from either class
                             // is not refreshed.
-                            if (usynchcontrol.Control.Sender != null && usynchcontrol.Control.Sender.GetType().Name == "EVMENIADiscreteIncrement")
+                            if (usynchcontrol.Control.Sender != null && usynchcontrol.Control.Sender.GetType().Name == "EVMENIADiscreteNumeric")
                             {
-                                updcontrol = (EVMENIADiscreteIncrement)usynchcontrol.Control.Sender;
+                                updcontrol = (EVMENIADiscreteNumeric)usynchcontrol.Control.Sender;
                                 updcontrol.List.Items.Clear();
                                 updcontrol.List.Items.AddRange(usynchcontrol.Control.Items.ToArray());
                                 updcontrol.List.SelectedItem = usynchcontrol.Control.InitialValue;

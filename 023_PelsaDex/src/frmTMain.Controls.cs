@@ -909,9 +909,9 @@ namespace PelsaDex
 
                             // The Sender's type is checked by class name, so renaming these
                             // controls stops this update from running.
-                            if (sfk.Control.Sender.GetType().Name == "TPGEDiscreteIncrement")
+                            if (sfk.Control.Sender.GetType().Name == "EVMENIADiscreteNumeric")
                             {
-                                var dc = (TPGEDiscreteIncrement)sfk.Control.Sender;
+                                var dc = (EVMENIADiscreteNumeric)sfk.Control.Sender;
 
                                 ((System.Windows.Forms.ComboBox)dc.List).Items.Clear();
                                 ((System.Windows.Forms.ComboBox)dc.List).Items.AddRange(sfk.Control.Items.ToArray());
@@ -920,9 +920,9 @@ namespace PelsaDex
                                 ((ListControl)(dc.List)).SelectedIndex = sfk.Control.Items.IndexOf(sfk.Control.InitialValue);
 
                             }
-                            if (sfk.Control.Sender.GetType().Name == "TPGEDiscreteIncrementTextBox")
+                            if (sfk.Control.Sender.GetType().Name == "EVMENIADiscreteIncrementTextBox")
                             {
-                                var dc = (TPGEDiscreteIncrementTextBox)sfk.Control.Sender;
+                                var dc = (EVMENIADiscreteIncrementTextBox)sfk.Control.Sender;
 
                                 ((System.Windows.Forms.ComboBox)dc.List).Items.Clear();
                                 ((System.Windows.Forms.ComboBox)dc.List).Items.AddRange(sfk.Control.Items.ToArray());

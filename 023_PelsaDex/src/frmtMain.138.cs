@@ -239,9 +239,9 @@ namespace PelsaDex
 					softKey.Control.NItems = softKey.Control.Items.Count;
 					if (softKey.Control.Sender != null)
 					{
-						if (softKey.Control.Sender.GetType().Name == "TPGEDiscreteIncrement")
+						if (softKey.Control.Sender.GetType().Name == "EVMENIADiscreteNumeric")
 						{
-							TPGEDiscreteIncrement tPGEDiscreteIncrement = (TPGEDiscreteIncrement)softKey.Control.Sender;
+							EVMENIADiscreteNumeric tPGEDiscreteIncrement = (EVMENIADiscreteNumeric)softKey.Control.Sender;
 							((ComboBox)tPGEDiscreteIncrement.List).Items.Clear();
 							((ComboBox)tPGEDiscreteIncrement.List).Items.AddRange(softKey.Control.Items.ToArray());
 							((ComboBox)tPGEDiscreteIncrement.List).SelectedItem = softKey.Control.InitialValue;
@@ -249,9 +249,9 @@ namespace PelsaDex
 							// and the selected item agree.
 							tPGEDiscreteIncrement.List.SelectedIndex = softKey.Control.Items.IndexOf(softKey.Control.InitialValue);
 						}
-						if (softKey.Control.Sender.GetType().Name == "TPGEDiscreteIncrementTextBox")
+						if (softKey.Control.Sender.GetType().Name == "EVMENIADiscreteIncrementTextBox")
 						{
-							TPGEDiscreteIncrementTextBox tPGEDiscreteIncrementTextBox = (TPGEDiscreteIncrementTextBox)softKey.Control.Sender;
+							EVMENIADiscreteIncrementTextBox tPGEDiscreteIncrementTextBox = (EVMENIADiscreteIncrementTextBox)softKey.Control.Sender;
 							((ComboBox)tPGEDiscreteIncrementTextBox.List).Items.Clear();
 							((ComboBox)tPGEDiscreteIncrementTextBox.List).Items.AddRange(softKey.Control.Items.ToArray());
 							((ComboBox)tPGEDiscreteIncrementTextBox.List).SelectedItem = softKey.Control.InitialValue;
