@@ -4000,7 +4000,7 @@ namespace DorbeVan
             }
             return dt;
         }
-        public DataTable GetUATPLMaskIDFieldsCollection(int maskid, byte doselect, byte addressq)
+        public DataTable GetUATPLMaskIDFieldsCollection(int maskid, byte doselect, byte addressq = 0)
         {
             DataTable dtable = new DataTable();
             try

@@ -119,7 +119,7 @@ public partial class frmTMain : Form
 		}
 		// The generator path is set before the loading check, so it follows the selected test mode
 		// during a page load too.
-		TTG7000_XPDRMode_GensPath(obj.SelectedIndex, reload: true);
+		TTG7000_XPDRMode_GensPath(obj.SelectedIndex, sendtodsp: true);
 		if (tpgeXPDRSDX.LoadingPage)
 		{
 			return;
@@ -158,7 +158,7 @@ public partial class frmTMain : Form
 			}
 			else
 			{
-				tpgeXPDRSDX.CreateBlockTx(100.0, bDefaultData: true);
+				tpgeXPDRSDX.CreateBlockTx(100.0, true, 0, 0, true, 0);
 				CreateXPDRBlockTx();
 			}
 			tpgeXPDRSDX.PopulateBlockTxGrid();
@@ -579,7 +579,7 @@ public partial class frmTMain : Form
 				TTG7000_XPDR_GenSettings((tpgeXPDRSDX.cboTestMode.SelectedItem != null && tpgeXPDRSDX.cboTestMode.SelectedIndex >= 0) ? tpgeXPDRSDX.cboTestMode.SelectedIndex : 0);
 				if (tpgeTransponder != null)
 				{
-					TTG7000_XPDRMode_GensPath((tpgeXPDRSDX != null) ? tpgeXPDRSDX.cboTestMode.SelectedIndex : 0, reload: false);
+					TTG7000_XPDRMode_GensPath((tpgeXPDRSDX != null) ? tpgeXPDRSDX.cboTestMode.SelectedIndex : 0, sendtodsp: false);
 					TTG7000_XPDRMode((tpgeXPDRSDX != null) ? tpgeXPDRSDX.cboTestMode.SelectedIndex : 0);
 				}
 				if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)

@@ -359,7 +359,7 @@ namespace PelsaDex
 							// soft keys are checked again for whether they should be enabled.
 							if (tpgeMLat1030BlockMsg.dgdTransmitter.Rows.Count <= 0)
 							{
-								tpgeMLat1030BlockMsg.SetEnableControls(state: false);
+								tpgeMLat1030BlockMsg.SetEnableControls(status: false);
 								ThruCollectionForEnablingSoftKeys();
 							}
 						}
