@@ -436,7 +436,7 @@ namespace AlvaLor
             TakeFields(fields);
         }
 
-        public void UpdateUATTargetFromGUplinkMessage(DataTable fields, DataRowChangeEventHandler changed)
+        public void UpdateUATTargetFromGUplinkMessage(DataTable fields, bool cellValueChanged)
         {
             TakeFields(fields);
         }

@@ -750,7 +750,7 @@ namespace PelsaDex
                 inumber = currentScenario.GetINumber(typeCall, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
                 
-                tcasIntruder.UpdateUATTargetFromGUplinkMessage((DataTable)this.tpgeUATGUplinkHeaderFields.dgdTxFields.DataSource, new DataRowChangeEventHandler(tpgeUATGUplinkHeaderFields.CellValueChanged));
+                tcasIntruder.UpdateUATTargetFromGUplinkMessage((DataTable)this.tpgeUATGUplinkHeaderFields.dgdTxFields.DataSource, tpgeUATGUplinkHeaderFields.CellValueChanged);
 
                 for (int i = 0; i < tpgeUATGUpLink.dgdSquitter.Rows.Count; i++)
                 {

@@ -844,7 +844,7 @@ namespace PelsaDex
                 ((NationalInstruments.UI.WindowsForms.Boolean)tcasATGMode.ledRePlaying).OffColor = System.Drawing.Color.DarkGreen;
                 // The LED blinks at the replay rate, in milliseconds, so the blinking matches the
                 // send pacing.
-                tcasATGMode.ledRePlaying.BlinkInterval = new TimeSpan(0, 0, 0, 0, tcasATGMode.RePlayingRate);
+                tcasATGMode.ledRePlaying.BlinkInterval = new TimeSpan(0, 0, 0, 0, (int)tcasATGMode.RePlayingRate);
 
                 if (br_abtgreader.BaseStream.Position < br_abtgreader.BaseStream.Length)
                 {

@@ -41,6 +41,13 @@ namespace NationalInstruments.UI.WindowsForms
             set { _blinkMode = value; UpdateBlink(); }
         }
 
+        /// <summary>The blink period while blinking (the timer's interval).</summary>
+        public TimeSpan BlinkInterval
+        {
+            get { return TimeSpan.FromMilliseconds(_blinkTimer.Interval); }
+            set { _blinkTimer.Interval = Math.Max(1, (int)value.TotalMilliseconds); }
+        }
+
         private void UpdateBlink()
         {
             _blinkTimer.Enabled = _blinkMode == LedBlinkMode.BlinkWhenOn && Value;
