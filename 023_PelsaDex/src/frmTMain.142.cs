@@ -549,7 +549,7 @@ namespace PelsaDex
 
 			// The time-stamp correction is set while the traffic generator is still running, just
 			// before it is stopped.
-			myContainer.SetITStampCorrection(1152.0);
+			myContainer.SetITStampCorrection(1152);
 			// The generator is turned off before the connection row is refreshed from the IP
 			// dialog, then turned back on, so the refreshed row is in place before it runs again.
 			FromUIToKernel.TrafficGenerator_Enable(false);
