@@ -24,8 +24,8 @@ namespace PelsaDex
     public partial class frmTMain : Form
     {
         private byte currentPage;
-        public TPGEWaypoints tcasWaypoints;
-        public TPGEPosWaypoints tcasPosWaypoints;
+        public EVMENIAWaypoints tcasWaypoints;
+        public EVMENIAPosWaypoints tcasPosWaypoints;
         public static TPGEScenario currentScenario = null;
 
         public ArrayList collectionSoftkeyByMenu; // contains all Soft keys user control sorted by Menu
