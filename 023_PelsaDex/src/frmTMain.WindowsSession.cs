@@ -1,4 +1,4 @@
-// The test set's Windows session restarted or shut down (Windows only).
+// The test set's Windows session: the Task Manager (Ctrl+Alt+Del) locked while the front end runs and unlocked on close, as the other shell restrictions are; Windows restarted or shut down (Windows only).
 using System;
 using System.Diagnostics;
 
@@ -6,6 +6,24 @@ namespace PelsaDex
 {
     public partial class frmTMain
     {
+        private void KillCtrlAltDelete()
+        {
+            Microsoft.Win32.RegistryKey regkey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Policies\System\", true);
+            if ((regkey != null) && (regkey.GetValue("DisableTaskMgr") == null))
+            {
+                regkey.SetValue("DisableTaskMgr", 1);
+            }
+        }
+
+        private void EnableCtrlAltDel()
+        {
+            Microsoft.Win32.RegistryKey regkey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Policies\System\", true);
+            if ((regkey != null) && (regkey.GetValue("DisableTaskMgr") != null))
+            {
+                regkey.DeleteValue("DisableTaskMgr");
+            }
+        }
+
         private void RestartWindows()
         {
             StartShutdown("/r /t 0");
