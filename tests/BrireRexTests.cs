@@ -1,10 +1,17 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Text;
+using BrireRex;
+using TPGEAliens;
 using TPGEMessage;
+using TPGEUtilities;
 using Xunit;
 
 namespace Tests
@@ -126,6 +133,96 @@ namespace Tests
             Assert.Equal(0x01, ack.SourceChr);
             Assert.Equal(new byte[] { (byte)eMessageID.SystemSettings, (byte)eSystemSettingsMessageSubID.Version }, ack.Packet);
             Assert.Null(Receive(other, (byte)eMessageID.Acknowledge, (byte)eAcknowledgeMessageSubID.ACK, 2));
+        }
+
+        // Text commands: every reader (GPIB, USB, external API) stops at the product-key check, which
+        // no key passes here, so these enter the kernel just behind it, where AnalyzeGPIBBufferRead
+        // hands a command set's result to the kernel's action, and read the GPIB reply from its
+        // output buffer and event status register.
+
+        /// <summary>A kernel with the parts the text path uses, as frmMain makes and loads them.</summary>
+        static frmMain Kernel()
+        {
+            frmMain k = (frmMain)FormatterServices.GetUninitializedObject(typeof(frmMain));
+            GC.SuppressFinalize(k);
+            k.myTTG7000Dictionary = new SoltaVel.TDictionary();
+            k.myTTG7000Dictionary.TTG7000_AddItems();
+            k.myTTG7000Dictionary.TTG7000GoTo_AddItems();
+            k.myI4882Parser = new I4882SR.I4882();
+            k.myATC1400ACommands = new ATC1400A.ATC1400ACommands();
+            k.myS1403DLCommands = new S1403DL.S1403DLCommands();
+            k.myGPIBESR = new GPIB_488P2_Status_Reporting.GPIBESR();
+            k.myGPIBComm = new GPIBComm(k);
+            k.InstrumentIDN = "ZALLENIX;TTG-XXXX RF Test Set;90-7000-0001";
+            return k;
+        }
+
+        /// <summary>AnalyzeGPIBBufferRead's steps for one command set's result: status by syntax, message reference, action.</summary>
+        static bool Act(frmMain k, ArrayList commands, eRGSTypeOfQuery query)
+        {
+            if (k.myTTG7000Dictionary.TTG7000_GetValue(Encoding.ASCII.GetString((byte[])commands[0]).Split(' ')[0].ToUpper()) != 0)
+                k.SetStatusRegisterBySyntax("!", query, commands);
+            k.myGPIBComm.SetMessageReference(query);
+            MethodInfo act = typeof(IRSParser).GetMethod("DoActionAccordingKey", BindingFlags.NonPublic | BindingFlags.Instance);
+            return (bool)act.Invoke(new IRSParser(k), new object[] { null, eAliensActions.PARSE, eSourceChr.GPIB, commands, null });
+        }
+
+        static bool Gpib488p2(frmMain k, string text)
+        {
+            eRGSTypeOfQuery query = eRGSTypeOfQuery.Command;
+            k.myGPIBComm.OutBuffer = "";
+            return Act(k, k.myI4882Parser.IdentifyCommand(Encoding.ASCII.GetBytes(text), ref query), query);
+        }
+
+        [Fact]
+        public void A488p2CommandIsAnsweredOnGpibAndOneOutOfRangeWithItsError()
+        {
+            frmMain k = Kernel();
+            Assert.True(Gpib488p2(k, "*IDN?"));
+            Assert.Equal(k.InstrumentIDN, k.myGPIBComm.OutBuffer);
+            Assert.True(Gpib488p2(k, "*ESE 300"));
+            Assert.Equal("<*ESE 300> Out of Range.", k.myGPIBComm.OutBuffer);
+            Assert.Equal(0x21, k.myGPIBESR.EventStatusRegister & 0x21);
+        }
+
+        [Fact]
+        public void AnInstrumentCommandReachesTheFrontEndAsItsKernelCommandAndOneOutOfRangeIsAnswered()
+        {
+            frmMain k = Kernel();
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            TcpClient ui = new TcpClient("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+            k.myUserConnection = new ArrayList { new ListenerClass.UserConnection(listener.AcceptTcpClient()) };
+            k.myUserConnectionName = new ArrayList { "Touch" };
+            foreach (string lockName in new[] { "BroadcastLock", "thisLock" })
+                typeof(frmMain).GetField(lockName, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(k, new object());
+
+            // ATC-1400A RF50: RF level -50 on the SDX generator, forwarded to the touch front end.
+            Assert.True(Act(k, k.myATC1400ACommands.IdentifyCommand(Encoding.ASCII.GetBytes("RF50")), eRGSTypeOfQuery.Command));
+            NetworkStream s = ui.GetStream();
+            s.ReadTimeout = 5000;
+            TMessage gen = Receive(s, (byte)eMessageID.SDX2000, (byte)SDX2000.eSDX2000.ReachGen, 5);
+            Assert.EndsWith(",-50,ATC", Encoding.ASCII.GetString(gen.Packet));
+
+            k.myGPIBComm.OutBuffer = "";
+            Assert.True(Act(k, k.myATC1400ACommands.IdentifyCommand(Encoding.ASCII.GetBytes("RF200")), eRGSTypeOfQuery.Command));
+            Assert.Equal("<RF200> PARAMETER OUT OF RANGE.", k.myGPIBComm.OutBuffer);
+            listener.Stop();
+        }
+
+        [Fact]
+        public void AnUnknownCommandIsTakenByNoCommandSetAndAnsweredWithTheCommandError()
+        {
+            frmMain k = Kernel();
+            byte[] foo = Encoding.ASCII.GetBytes("FOO");
+            eRGSTypeOfQuery query = eRGSTypeOfQuery.Command;
+            Assert.False(Gpib488p2(k, "FOO"));
+            Assert.False(Act(k, k.myATC1400ACommands.IdentifyCommand(foo), query));
+            Assert.False(Act(k, k.myS1403DLCommands.IdentifyCommand(foo, ref query), query));
+            // The line AnalyzeGPIBBufferRead answers with when no command set took the command.
+            Assert.True(Act(k, new ArrayList { Encoding.ASCII.GetBytes("ACKCMDERROR <FOO> Invalid Command") }, query));
+            Assert.Equal("<FOO> Invalid Command", k.myGPIBComm.OutBuffer);
+            Assert.Equal(0x21, k.myGPIBESR.EventStatusRegister & 0x21);
         }
     }
 }
