@@ -13,7 +13,7 @@ using System.Collections.Generic;
 
 namespace AlvaLor
 {
-    public class TPGEScenario : UserControl
+    public partial class TPGEScenario : UserControl
     {
         public event numSecs_OnAfterChangeValue EventSecsOnAfterChangeValue;
         public event AfterChangeNumericValueEventHandler EventNStaticOnAfterChangeValue;
@@ -737,11 +737,11 @@ namespace AlvaLor
         }
 
         /// <summary>
-        /// A static intruder's table, or the dynamic one for every other type.
+        /// A static intruder's table (for every kind filed under the statics), or the dynamic one.
         /// </summary>
         private DataTable ByType(eIType type, eTPGEScenarioDataset statics, eTPGEScenarioDataset dynamics)
         {
-            return Table(type == eIType.Static ? statics : dynamics);
+            return Table(IsStatic(type) ? statics : dynamics);
         }
 
         private static DataRow[] OfIntruder(DataTable table, int inumber, string more = null, string sort = null)
