@@ -2137,4 +2137,10 @@ namespace PelsaDex
             MILITARY_1090 = 7,
         }
     }
+
+    public enum Commands
+    {
+        ReadyToRecDataFailed,
+        ExecuteTest,
+    }
 }
