@@ -463,7 +463,7 @@ namespace PelsaDex
                         // The first argument is the value coerced by GetCoercionValue with a step
                         // of 0.025. The second argument is the raw parsed value.
                         if (double.TryParse(strArray2[2], out d))
-                            tpgeXPDRSDX.SetAntennaTimeDeviation(tableEntry, mytools.GetCoercionValue((decimal)d, 0.025M), d);
+                            tpgeXPDRSDX.SetAntennaTimeDeviation(tableEntry, (double)mytools.GetCoercionValue((decimal)d, 0.025M), d);
 
                         break;
                     

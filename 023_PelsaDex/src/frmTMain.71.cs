@@ -225,7 +225,7 @@ namespace PelsaDex
         {
             string msg = "";
             this.Cursor = Cursors.WaitCursor;
-            bool result = transmitterScreen.SaveBlock(pathname, title, mytools.OEMSelectIndex, ref msg);
+            bool result = transmitterScreen.SaveBlock(pathname, title, mytools.OEMSelectIndex, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, mytools.OwnNSVelocity, mytools.OwnEWVelocity, mytools.OwnVerticalRate, mytools.OwnModeSAA, mytools.OwnHeading, ref msg);
             this.Cursor = ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default;
             if (result == false)
             {
@@ -238,7 +238,7 @@ namespace PelsaDex
             string msg = "";
 
             this.Cursor = Cursors.WaitCursor;
-            bool result = transmitterScreen.LoadBlock(pathname, title, mytools.OEMSelectIndex, ref msg);
+            bool result = transmitterScreen.LoadBlock(pathname, title, mytools.OEMSelectIndex, ref mytools.OwnLatitude, ref mytools.OwnLongitude, ref mytools.OwnAltitude, ref mytools.OwnNSVelocity, ref mytools.OwnEWVelocity, ref mytools.OwnVerticalRate, ref mytools.OwnModeSAA, ref mytools.OwnHeading, ref msg);
             if (result == true)
             {
                 transmitterScreen.SetEnableControls(transmitterScreen.dgdTransmitter.Rows.Count > 0);
