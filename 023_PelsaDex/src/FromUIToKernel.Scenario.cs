@@ -1,4 +1,4 @@
-// The scenario commands the front end sends and no FromUIToKernel piece held: start, stop, reset, own report and source, the 429 configuration, fruit control, coordination interval; scenario message (0x53) sub-IDs as TPGEMessage's eScenarioMessageSubID numbers them, which the kernel passes to the DSP.
+// The scenario commands the front end sends and no FromUIToKernel piece held: start, stop, reset, own report and source, the 429 configuration, fruit control, coordination interval, PELRIZA fruits, the scenario's settings; scenario message (0x53) sub-IDs as TPGEMessage's eScenarioMessageSubID numbers them, which the kernel passes to the DSP.
 using System;
 
 namespace PelsaDex
@@ -47,6 +47,30 @@ namespace PelsaDex
             Buffer.BlockCopy(frmTMain.mytools.SwapFourBytes(BitConverter.GetBytes((float)altitude)), 0, packet, 8, 4);
             Buffer.BlockCopy(frmTMain.mytools.SwapFourBytes(BitConverter.GetBytes((float)heading)), 0, packet, 12, 4);
             ScenarioCommand(0x98, packet);
+        }
+
+        /// <summary>The fruit table's frame array for the PELRIZA fruit generators.</summary>
+        public static void Scenario_PelrizaFruits(byte[] data) { ScenarioCommand(0xB1, data); }
+
+        /// <summary>
+        /// The scenario's settings before it is sent: the gap (tenths, big-endian), the fruit board, TISI, the
+        /// scenario's flag, the special test (big-endian) and its mode, in that order; the DSP acknowledges it.
+        /// </summary>
+        public static void Scenario_Features(ushort gap, byte fruitboard, bool tisi, bool flag, short specialtest, byte mode)
+        {
+            byte[] packet = new byte[8];
+            byte[] temp = BitConverter.GetBytes(gap);
+            Array.Reverse(temp);
+            Buffer.BlockCopy(temp, 0, packet, 0, 2);
+            packet[2] = fruitboard;
+            packet[3] = Convert.ToByte(tisi);
+            packet[4] = Convert.ToByte(flag);
+            temp = BitConverter.GetBytes(specialtest);
+            Array.Reverse(temp);
+            Buffer.BlockCopy(temp, 0, packet, 5, 2);
+            packet[7] = mode;
+            frmTMain.CommandACKFromDSP = "5386";
+            ScenarioCommand(0x86, packet);
         }
 
         /// <summary>The TCAS 429 configuration: the positions (altitude, latitude, longitude, heading, UTC time), then their labels.</summary>

@@ -625,7 +625,7 @@ namespace PelsaDex
                             {
                                 // Requesting the mode that is already active is acknowledged
                                 // without touching any screen.
-                                if (PowerMode != (ePowerMode)(data[(int)TCASDataIndex.PowerMode]))
+                                if (PowerMode != (TPGEUtilities.eScenarioMode)(data[(int)TCASDataIndex.PowerMode]))
                                 {
                                     switch (WhichEProcessor)
                                     {
