@@ -101,7 +101,7 @@ namespace PelsaDex
     }
 
     /// <summary>
-    /// Columns of the container's mask field tables (DorbeVan TPGEContainer.GetMaskIDMEFieldsCollection, as DorbeVan.effields); column 16 carries the relative flag's value.
+    /// Columns of the container's mask field tables (DorbeVan TPGEContainer.GetMaskIDMEFieldsCollection, as DorbeVan.effields), which the field grids show as they are; the pair of item values is columns 9 and 10, first and second, as every field page adds them; column 16 carries the relative flag's value.
     /// </summary>
     public enum eFieldDetails
     {
@@ -113,8 +113,8 @@ namespace PelsaDex
         Format = 6,
         LSB = 7,
         Note = 8,
-        ValueMinLoc = 9,
-        ValueMaxLoc = 10,
+        ValueMaxLoc = 9,
+        ValueMinLoc = 10,
         Precision = 11,
         CodingID = 12,
         Editable = 13,
@@ -225,7 +225,7 @@ namespace PelsaDex
     }
 
     /// <summary>
-    /// Columns of the container's mask field tables (DorbeVan TPGEContainer.GetMaskIDFieldsCollection, as DorbeVan.effields).
+    /// Columns of the container's mask field tables (DorbeVan TPGEContainer.GetMaskIDFieldsCollection, as DorbeVan.effields); the pair of item values is columns 9 and 10, first and second, as every field page adds them.
     /// </summary>
     public enum eFieldTXDetail
     {
@@ -237,8 +237,8 @@ namespace PelsaDex
         valueFieldFormat = 6,
         valueLSB = 7,
         valueGeneralComment = 8,
-        valueQMinValue = 9,
-        valueQMaxValue = 10,
+        valueQMaxValue = 9,
+        valueQMinValue = 10,
         valuePrecision = 11,
         valueCodingID = 12,
         valueEditable = 13,
@@ -406,12 +406,15 @@ namespace PelsaDex
         MsgTypeUDS,
     }
 
+    /// <summary>
+    /// Columns of a field grid (TPGETCASTxFields, filled with the mask field table): the value (2), the pair of item values (9, 10) and the discrete initial value (DorbeVan.FieldsCollection.eDInitialValue).
+    /// </summary>
     public enum eGridTxColumns
     {
-        eTextEditable,
-        eValue,
-        etxTextDecimal,
-        eDValue,
+        eTextEditable = 2,
+        eValue = 9,
+        etxTextDecimal = 10,
+        eDValue = 17,
     }
 
     public enum eCoordinationColumns
@@ -715,11 +718,14 @@ namespace PelsaDex
         eJV_TC,
     }
 
+    /// <summary>
+    /// Columns of a field grid (TPGETCASTxFields, filled with the mask field table): the value (2) and the pair of item values (9, 10).
+    /// </summary>
     public enum eHiddenTxFieldsMatrix
     {
-        valueDefault,
-        valueQMaxValue,
-        valueQMinValue,
+        valueDefault = 2,
+        valueQMaxValue = 9,
+        valueQMinValue = 10,
     }
 
     public enum eScenarioDataRandom
