@@ -1,0 +1,138 @@
+// S1403 commands the remote hosts send that no S1403Class piece held: the reply number format, the pulse levels of P2, P3 and P4, the squitter address and tail, and the squitter capture's filter, state and mode with their queries.
+using System;
+using TPGEUtilities;
+
+namespace PelsaDex
+{
+    public static partial class S1403Class
+    {
+        // a number in the S1403 FORMAT, as the interlace and GPIB address queries give it
+        private static string FormatValue(uint x)
+        {
+            switch (frmTMain.tpgeXPDRSDX.S1403FORMAT)
+            {
+                case "HEX": return "#H" + Convert.ToString(x, 16).ToUpper();
+                case "OCT": return "#Q" + Convert.ToString(x, 8);
+                case "BIN": return "#B" + Convert.ToString(x, 2);
+                default: return x.ToString();
+            }
+        }
+
+        // a number as FormatValue writes it (#H, #Q, #B or plain)
+        private static uint ParseValue(string text)
+        {
+            text = text.Trim('"').ToUpper();
+            if (text.StartsWith("#H")) return Convert.ToUInt32(text.Substring(2), 16);
+            if (text.StartsWith("#Q")) return Convert.ToUInt32(text.Substring(2), 8);
+            if (text.StartsWith("#B")) return Convert.ToUInt32(text.Substring(2), 2);
+            return Convert.ToUInt32(text);
+        }
+
+        // the last field's pulse level (VAR, CAL or OFF); the stored one when it is none of them
+        private static eXPDRSDXPulseLevel ParseLevel(string[] ldata, eXPDRSDXPulseLevel level)
+        {
+            switch (ldata[ldata.Length - 1].Trim('"').ToUpper())
+            {
+                case "VAR": return eXPDRSDXPulseLevel.VAR;
+                case "CAL": return eXPDRSDXPulseLevel.CAL;
+                case "OFF": return eXPDRSDXPulseLevel.OFF;
+                default: return level;
+            }
+        }
+
+        /// <summary>FORMAT[,HEX / OCT / BIN / DEC]: the format numbers are answered in.</summary>
+        public static void Format(string[] ldata)
+        {
+            string f = ldata[1].Trim('"').ToUpper();
+            frmTMain.tpgeXPDRSDX.S1403FORMAT = f.StartsWith("HEX") ? "HEX" : f.StartsWith("OCT") ? "OCT" : f.StartsWith("BIN") ? "BIN" : "DEC";
+        }
+
+        // P2, P3 and P4 levels; the pulse variable picks the pulse (P2 1, P3 2, P4 3) as the Initialize… functions set it
+        public static void InterrogationP2(string[] ldata)
+        {
+            frmTMain.tpgeXPDRSDX.S1403P2LEVEL = ParseLevel(ldata, frmTMain.tpgeXPDRSDX.S1403P2LEVEL);
+            frmTMain.tpgeXPDRSDX.PulseVariable = 1;
+            SetATCRBSPulseLevel(frmTMain.tpgeXPDRSDX.S1403P2LEVEL);
+        }
+
+        public static void InterrogationP3(string[] ldata)
+        {
+            frmTMain.tpgeXPDRSDX.S1403P3LEVEL = ParseLevel(ldata, frmTMain.tpgeXPDRSDX.S1403P3LEVEL);
+            frmTMain.tpgeXPDRSDX.PulseVariable = 2;
+            SetATCRBSPulseLevel(frmTMain.tpgeXPDRSDX.S1403P3LEVEL);
+        }
+
+        public static void InterrogationP4(string[] ldata)
+        {
+            frmTMain.tpgeXPDRSDX.S1403P4LEVEL = ParseLevel(ldata, frmTMain.tpgeXPDRSDX.S1403P4LEVEL);
+            frmTMain.tpgeXPDRSDX.PulseVariable = 3;
+            SetATCRBSPulseLevel(frmTMain.tpgeXPDRSDX.S1403P4LEVEL);
+        }
+
+        // the level, "3:" first in the S1403 form, as the P4 and P6 queries begin
+        public static string InterrogationP2Query(string[] ldata)
+        {
+            return (string.Compare(ldata[1], "S1403") == 0 ? "3:" : "") + frmTMain.tpgeXPDRSDX.S1403P2LEVEL;
+        }
+
+        public static string InterrogationP3Query(string[] ldata)
+        {
+            return (string.Compare(ldata[1], "S1403") == 0 ? "3:" : "") + frmTMain.tpgeXPDRSDX.S1403P3LEVEL;
+        }
+
+        /// <summary>The transponder's squitter (DF11) address in the S1403 FORMAT.</summary>
+        public static string SquitterAddress(string[] ldata)
+        {
+            return FormatValue(Convert.ToUInt32(GetXPDRSquitterAddress(), 16));
+        }
+
+        /// <summary>Decodes the squitter address's country and tail (TailString, CountryString).</summary>
+        public static void SquitterTail()
+        {
+            frmTMain.tpgeXPDRSDX.Tail(Convert.ToUInt32(GetXPDRSquitterAddress(), 16));
+        }
+
+        /// <summary>SQCAPTFILTER[,value]: the squitter kinds captured (SquitterCaptureMask's bits).</summary>
+        public static void SquitterCaptureFilter(string[] ldata)
+        {
+            CaptureFilter = (ushort)ParseValue(ldata[1]);
+            SquitterCaptureMask();
+        }
+
+        public static string SquitterCaptureFilterQuery()
+        {
+            return FormatValue(CaptureFilter);
+        }
+
+        /// <summary>SQCAPTSTATE[,ON / OFF]: starts the capture on the filter's masks (an empty table when none was cleared yet), or stops it and carries out a clear asked for while it ran.</summary>
+        public static void SquitterCaptureState(string[] ldata)
+        {
+            CaptureState = ldata[1].Trim('"').ToUpper() == "ON";
+            if (CaptureState)
+            {
+                SquitterCaptureMask();
+                if (CaptureTable == null) SquitterCaptureClear();
+            }
+            else if (CaptureClear)
+            {
+                SquitterCaptureClear();
+            }
+        }
+
+        public static string SquitterCaptureStateQuery()
+        {
+            return CaptureState ? "ON" : "OFF";
+        }
+
+        /// <summary>SQCAPTMODE[,SINGLE / CONT].</summary>
+        public static void SquitterCaptureMode(string[] ldata)
+        {
+            CaptureModeSingle_Cont = ldata[1].Trim('"').ToUpper().StartsWith("CONT");
+        }
+
+        public static string SquitterCaptureModeQuery()
+        {
+            return CaptureModeSingle_Cont ? "CONT" : "SINGLE";
+        }
+    }
+}
