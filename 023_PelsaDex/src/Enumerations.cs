@@ -1175,9 +1175,12 @@ namespace PelsaDex
         LastRcvdReplyFrameITable,
     }
 
+    /// <summary>
+    /// The value column of a field grid row a soft key edits (the mask field table's Value, 2).
+    /// </summary>
     public enum TPGEFields
     {
-        Value,
+        Value = 2,
     }
 
     public enum RcvdReplyDataMode
