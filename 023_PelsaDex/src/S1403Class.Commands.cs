@@ -1,4 +1,4 @@
-// S1403 commands the remote hosts send that no S1403Class piece held: the reply number format, the pulse levels of P2, P3 and P4, the squitter address and tail, and the squitter capture's filter, state and mode with their queries.
+// S1403 commands the remote hosts send that no S1403Class piece held: the interrogation functions, the reply number format, the pulse levels of P2, P3 and P4, the squitter address and tail, and the squitter capture's filter, state and mode with their queries.
 using System;
 using TPGEUtilities;
 
@@ -38,6 +38,65 @@ namespace PelsaDex
                 case "OFF": return eXPDRSDXPulseLevel.OFF;
                 default: return level;
             }
+        }
+
+        // the interrogation functions: the function is the command's number (eInterrogationFunction), its pulses set as its Initialize… sets them
+        public static void InterrogationFunctionATC(string code)
+        {
+            S1403InterrogationFunction = Convert.ToInt32(code);
+            InitializeATCATCM();
+        }
+
+        public static void InterrogationFunctionACS(string code)
+        {
+            S1403InterrogationFunction = Convert.ToInt32(code);
+            InitializeACS();
+        }
+
+        public static void InterrogationFunctionACL(string code)
+        {
+            S1403InterrogationFunction = Convert.ToInt32(code);
+            InitializeACL();
+        }
+
+        /// <summary>The Mode S sequence of the enabled S menu entries.</summary>
+        public static void InterrogationFunctionSeq(string code)
+        {
+            S1403InterrogationFunction = Convert.ToInt32(code);
+            InitializeSEQ(0);
+        }
+
+        public static void InterrogationFunctionInterlace(string[] ldata)
+        {
+            S1403InterrogationFunction = Convert.ToInt32(ldata[0]);
+            InitializeInterlace();
+        }
+
+        public static void InterrogationFunctionDoubleInterrogation(string[] ldata)
+        {
+            S1403InterrogationFunction = Convert.ToInt32(ldata[0]);
+            InitializeDI();
+        }
+
+        /// <summary>MODB[,setting]: the burst, with its setting when one is given.</summary>
+        public static void InterrogationFunctionBurst(string[] ldata)
+        {
+            S1403InterrogationFunction = Convert.ToInt32(ldata[0]);
+            int setting;
+            if (ldata.Length > 1 && int.TryParse(ldata[1].Trim('"'), out setting))
+                frmTMain.tpgeXPDRSDX.S1403BURSTINTERROGATION = setting;
+            InitializeBurst();
+        }
+
+        /// <summary>The current interrogation function's command name.</summary>
+        public static string InterrogationFunctionQuery(string[] ldata)
+        {
+            return Enum.GetName(typeof(eS1403Commands), S1403InterrogationFunction);
+        }
+
+        public static string InterrogationFunctionBurstQuery()
+        {
+            return FormatValue((uint)frmTMain.tpgeXPDRSDX.S1403BURSTINTERROGATION);
         }
 
         /// <summary>FORMAT[,HEX / OCT / BIN / DEC]: the format numbers are answered in.</summary>
