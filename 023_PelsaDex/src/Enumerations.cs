@@ -417,20 +417,23 @@ namespace PelsaDex
         eDValue = 17,
     }
 
+    /// <summary>
+    /// Columns of a scenario's coordination rows, at the places eScenarioCoordinationsTableCols gives them.
+    /// </summary>
     public enum eCoordinationColumns
     {
-        StartTime,
-        StopTime,
-        Overwrite,
-        RL,
-        AQ,
-        Description,
-        INI,
-        NInterval,
-        DF,
-        CF,
-        Mask,
-        HTools,
+        HTools = 2,
+        Description = 3,
+        DF = 4,
+        CF = 5,
+        Mask = 7,
+        StartTime = 8,
+        StopTime = 9,
+        Overwrite = 10,
+        RL = 11,
+        AQ = 12,
+        INI = 14,
+        NInterval = 15,
     }
 
     public enum WidthTypeSeq
@@ -1344,10 +1347,13 @@ namespace PelsaDex
         BurstTest,
     }
 
+    /// <summary>
+    /// The scenario data set's intruder tables (eTPGEScenarioDataset): interrogating intruders are filed with the statics.
+    /// </summary>
     public enum eTablesIndex
     {
-        IntruderDown,
-        IntruderInter,
+        IntruderInter = 2,
+        IntruderDown = 3,
     }
 
     public enum eSource
