@@ -1,4 +1,4 @@
-// S1403 commands the remote hosts send that no S1403Class piece held: the interrogation functions, the reply number format, the pulse levels of P2, P3 and P4, the squitter address and tail, and the squitter capture's filter, state and mode with their queries.
+// S1403 commands the remote hosts send that no S1403Class piece held: the interrogation functions, the reply number format, the pulse levels of P2, P3 and P4, P6 and its SPR, the squitter address and tail, and the squitter capture's filter, state and mode with their queries.
 using System;
 using TPGEUtilities;
 
@@ -126,6 +126,46 @@ namespace PelsaDex
             frmTMain.tpgeXPDRSDX.S1403P4LEVEL = ParseLevel(ldata, frmTMain.tpgeXPDRSDX.S1403P4LEVEL);
             frmTMain.tpgeXPDRSDX.PulseVariable = 3;
             SetATCRBSPulseLevel(frmTMain.tpgeXPDRSDX.S1403P4LEVEL);
+        }
+
+        // the fields after the command, INT / IPC left out
+        private static System.Collections.Generic.List<string> Fields(string[] ldata)
+        {
+            var fields = new System.Collections.Generic.List<string>();
+            for (int i = 1; i < ldata.Length; i++)
+            {
+                string f = ldata[i].Trim('"').ToUpper();
+                if (f != "INT" && f != "IPC") fields.Add(f);
+            }
+            return fields;
+        }
+
+        // a width or spacing offset as the queries print it: CAL is none
+        private static double Offset(string field)
+        {
+            double value;
+            return double.TryParse(field, out value) ? value : 0.0;
+        }
+
+        /// <summary>
+        /// P6[,level][,width][,spacing], in the order P6Q answers them (its width is the stored width less
+        /// 0.5); the Mode S sequence takes them when it is rebuilt, at once when it is the function.
+        /// </summary>
+        public static void InterrogationP6(string[] ldata)
+        {
+            var fields = Fields(ldata);
+            if (fields.Count > 0) frmTMain.tpgeXPDRSDX.S1403P6LEVEL = ParseLevel(new[] { fields[0] }, frmTMain.tpgeXPDRSDX.S1403P6LEVEL);
+            if (fields.Count > 1) frmTMain.tpgeXPDRSDX.S1403P6WIDTH = Offset(fields[1]) + 0.5;
+            if (fields.Count > 2) frmTMain.tpgeXPDRSDX.S1403P6SPACING = Offset(fields[2]);
+            if (S1403InterrogationFunction == (int)eInterrogationFunction.InterrogationFunction_MODESA) InitializeSEQ(0);
+        }
+
+        /// <summary>P6SPR[,spacing]: the sync phase reversal's spacing (CAL none), taken as P6's are.</summary>
+        public static void InterrogationP6SPR(string[] ldata)
+        {
+            var fields = Fields(ldata);
+            if (fields.Count > 0) frmTMain.tpgeXPDRSDX.S1403SPRSPACING = Offset(fields[fields.Count - 1]);
+            if (S1403InterrogationFunction == (int)eInterrogationFunction.InterrogationFunction_MODESA) InitializeSEQ(0);
         }
 
         // the level, "3:" first in the S1403 form, as the P4 and P6 queries begin
