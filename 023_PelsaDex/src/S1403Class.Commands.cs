@@ -1,4 +1,4 @@
-// S1403 commands the remote hosts send that no S1403Class piece held: the interrogation functions, the reply number format, the pulse levels of P2, P3 and P4, P6 and its SPR, the squitter address and tail, and the squitter capture's filter, state and mode with their queries.
+// S1403 commands the remote hosts send that no S1403Class piece held: the interrogation functions, the ATC-1400A mode, widths and deviations, the reply number format, the pulse levels of P2, P3 and P4, P6 and its SPR, the squitter address and tail, and the squitter capture's filter, state and mode with their queries.
 using System;
 using TPGEUtilities;
 
@@ -97,6 +97,57 @@ namespace PelsaDex
         public static string InterrogationFunctionBurstQuery()
         {
             return FormatValue((uint)frmTMain.tpgeXPDRSDX.S1403BURSTINTERROGATION);
+        }
+
+        // ATC-1400A commands: the ATCRBS (RF) mode A or C is the SDX's Mode A or Mode C interrogation (index 0 or 2)
+        public static void ATC1400AATCRBS(string[] ldata)
+        {
+            bool modec = ldata[1].Trim('"').ToUpper() == "C";
+            frmTMain.tpgeXPDRSDX.S1403AtcrbsMode = (byte)(modec ? 1 : 0);
+            frmTMain.tpgeXPDRSDX.cboInterrType.SelectedIndex = modec ? 2 : 0;
+        }
+
+        public static void ATC1400AMode(string[] ldata)
+        {
+            ATC1400AATCRBS(ldata);
+        }
+
+        public static string ATC1400AModeQuery()
+        {
+            return frmTMain.tpgeXPDRSDX.S1403ATCRBSMODE == 0 ? "A" : "C";
+        }
+
+        public static string ATC1400ARFQuery()
+        {
+            return ATC1400AModeQuery();
+        }
+
+        public static string ATC1400AScopeQuery()
+        {
+            return InterrogationScopeQuery(null);
+        }
+
+        /// <summary>PWIDTH[,ALL / P1 / P2 / P3][,value]: the pulses' width (P1 0, P2 1, P3 2, all 28 as the SDX numbers them).</summary>
+        public static void ATC1400AP123Width(string[] ldata)
+        {
+            var fields = Fields(ldata);
+            double width;
+            if (fields.Count < 2 || !double.TryParse(fields[1], out width)) return;
+            frmTMain.tpgeXPDRSDX.PulseVariable = (byte)(fields[0] == "P1" ? eSDXPulseVariable.P1 : fields[0] == "P2" ? eSDXPulseVariable.P2 : fields[0] == "P3" ? eSDXPulseVariable.P3 : eSDXPulseVariable.All);
+            frmTMain.tpgeXPDRSDX.SetPulseVarWidth(0, width, width);
+        }
+
+        // PDEVP2 / PDEVP3[,value]: the pulse's position deviation from its nominal spacing
+        public static void ATC1400AP2Deviation(string[] ldata)
+        {
+            frmTMain.tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P2;
+            frmTMain.tpgeXPDRSDX.SetPulseVarSpacing(0, Offset(ldata[1]), Offset(ldata[1]), true);
+        }
+
+        public static void ATC1400AP3Deviation(string[] ldata)
+        {
+            frmTMain.tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P3;
+            frmTMain.tpgeXPDRSDX.SetPulseVarSpacing(0, Offset(ldata[1]), Offset(ldata[1]), true);
         }
 
         /// <summary>FORMAT[,HEX / OCT / BIN / DEC]: the format numbers are answered in.</summary>
