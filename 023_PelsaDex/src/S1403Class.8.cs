@@ -1,0 +1,95 @@
+// S1403 commands: the percent reply and the squitter count period, counts and DF17 grouping, as the S1403DL command set (006) sends them.
+using System;
+using System.Linq;
+
+namespace PelsaDex
+{
+    public static partial class S1403Class
+    {
+        // seconds the squitter counts cover (SQCNTPER, 10 to 300)
+        static int SquitterCountPeriodSecs = 10;
+
+        /// <summary>
+        /// REPLYPCTREPLY,antenna (0 top, 1 bottom, 2 both),TOTAL / ATC / MODES / BAD / NOREPLY / ALL,SCPI / S1403: the screen's
+        /// percent replies ("#" where it shows none); TOTAL is the ATC reply, or the Mode S one where the test has no ATC reply.
+        /// </summary>
+        public static string ReplyPercentReply(string[] ldata)
+        {
+            string[] p = frmTMain.tpgeXPDRSDX.GetPReply().Split(',');
+            // four fields are ATC top, ATC bottom, Mode S top, Mode S bottom; two are Mode S only
+            string[] atc = p.Length == 4 ? new string[] { p[0], p[1] } : new string[] { "#", "#" };
+            string[] modes = p.Length == 4 ? new string[] { p[2], p[3] } : new string[] { p[0], p[1] };
+            int antenna;
+            int.TryParse(ldata[1], out antenna);
+            string reply;
+            if (antenna > 1)
+                reply = string.Join(",", atc.Concat(modes));
+            else
+            {
+                string total = atc[antenna] != "#" ? atc[antenna] : modes[antenna];
+                switch (ldata[2])
+                {
+                    case "ATC": reply = atc[antenna]; break;
+                    case "MODES": reply = modes[antenna]; break;
+                    case "TOTAL": reply = total; break;
+                    case "NOREPLY": reply = double.TryParse(total, out dvalue) ? (100 - dvalue).ToString("0.0") : "#"; break;
+                    case "ALL": reply = atc[antenna] + "," + modes[antenna]; break;
+                    default: reply = "#"; break;
+                }
+            }
+            return (string.Compare(ldata[ldata.Length - 1], "S1403") == 0 ? "3:" : "") + reply;
+        }
+
+        /// <summary>SQCNTPER,seconds: the period the squitter counts cover.</summary>
+        public static void SquitterCountPeriod(string[] ldata)
+        {
+            int.TryParse(ldata[1], out SquitterCountPeriodSecs);
+        }
+
+        public static string SquitterCountPeriodQuery()
+        {
+            return SquitterCountPeriodSecs.ToString();
+        }
+
+        /// <summary>SQGRPDF17,ORIG / ORIGINAL / RTCA: the DF17 type grouping the squitter masks follow (a running capture takes the new masks).</summary>
+        public static void SquitterGroupingDF17(string[] ldata)
+        {
+            RTCA_ORIG = ldata[1].Trim('"').StartsWith("ORIG");
+            if (CaptureState) SquitterCaptureMask();
+        }
+
+        // the squitter kinds the count query names, in the command set's order
+        static readonly string[] SquitterKinds = { "ATC", "DF11", "DF17", "DF17A", "DF17E", "DF17I", "DF17O", "DF17P", "DF17S", "DF17T", "DF17V", "MODES" };
+
+        // a kind's masks: DF17 all the DF17 kinds, MODES DF11 and DF17; ATC replies are no squitters
+        private static uint[] SquitterKindMasks(string kind)
+        {
+            switch (kind)
+            {
+                case "DF11": return SquitterDF11Mask();
+                case "DF17A": return SquitterDF17AMask();
+                case "DF17E": return SquitterDF17EMask();
+                case "DF17I": return SquitterDF17IMask();
+                case "DF17O": return SquitterDF17OMask();
+                case "DF17P": return SquitterDF17PMask();
+                case "DF17S": return SquitterDF17SMask();
+                case "DF17T": return SquitterDF17TMask();
+                case "DF17V": return SquitterDF17VMask();
+                case "DF17": return SquitterKinds.Skip(3).Take(8).SelectMany(SquitterKindMasks).ToArray();
+                case "MODES": return SquitterDF11Mask().Concat(SquitterKindMasks("DF17")).ToArray();
+                default: return new uint[0];
+            }
+        }
+
+        /// <summary>SQCNTQ,ALL / kind: the squitters of the kind (each kind in turn for ALL) received over the count period.</summary>
+        public static string SquitterCountQuery(string[] ldata)
+        {
+            string kind = ldata[1].Trim('"');
+            return string.Join(",", (kind == "ALL" ? SquitterKinds : new string[] { kind }).Select(k =>
+            {
+                uint[] masks = SquitterKindMasks(k);
+                return (masks.Length == 0 ? 0 : frmTMain.myContainer.GetSquitterTime(masks, SquitterCountPeriodSecs).Rows.Count).ToString();
+            }));
+        }
+    }
+}
