@@ -1,4 +1,4 @@
-// S1403 commands the remote hosts send that no S1403Class piece held: the interrogation functions, the ATC-1400A mode, widths and deviations, the reply number format, the pulse levels of P2, P3 and P4, P6 and its SPR, the squitter address and tail, and the squitter capture's filter, state and mode with their queries.
+// S1403 commands the remote hosts send that no S1403Class piece held: the generators' state and level, the interrogation functions, the ATC-1400A mode, widths and deviations, the reply number format, the pulse levels of P2, P3 and P4, P6 and its SPR, the squitter address and tail, and the squitter capture's filter, state and mode with their queries.
 using System;
 using TPGEUtilities;
 
@@ -148,6 +148,43 @@ namespace PelsaDex
         {
             frmTMain.tpgeXPDRSDX.PulseVariable = (byte)eSDXPulseVariable.P3;
             frmTMain.tpgeXPDRSDX.SetPulseVarSpacing(0, Offset(ldata[1]), Offset(ldata[1]), true);
+        }
+
+        // the transponder settings' generators: TOP is A and B, BOT C and D (as GENS switches them), ALL the four
+        private static NationalInstruments.UI.WindowsForms.NumericEdit[] GeneratorPowers(string side)
+        {
+            AlvaLor.TPGEXPDRSettings settings = frmTMain.tpgeXPDRSettings;
+            switch (side)
+            {
+                case "TOP": return new[] { settings.numSignalAPower, settings.numSignalBPower };
+                case "BOT": return new[] { settings.numSignalCPower, settings.numSignalDPower };
+                default: return new[] { settings.numSignalAPower, settings.numSignalBPower, settings.numSignalCPower, settings.numSignalDPower };
+            }
+        }
+
+        /// <summary>GENS?[,TOP / BOT]: ON when the side's generators are on.</summary>
+        public static string GeneratorStateQuery(string[] ldata)
+        {
+            AlvaLor.TPGEXPDRSettings settings = frmTMain.tpgeXPDRSettings;
+            bool top = ldata.Length > 1 && string.Compare(ldata[1], "TOP") == 0;
+            return (top ? settings.swhGenAOnOff.Value && settings.swhGenBOnOff.Value : settings.swhGenCOnOff.Value && settings.swhGenDOnOff.Value) ? "ON" : "OFF";
+        }
+
+        /// <summary>GENV[,TOP / BOT / ALL][,value]: the side's generator power (dBm), as its power controls take it.</summary>
+        public static void GeneratorLevel(string[] ldata)
+        {
+            var fields = Fields(ldata);
+            double level;
+            if (fields.Count < 2 || !double.TryParse(fields[1], out level)) return;
+            foreach (var power in GeneratorPowers(fields[0]))
+                power.Value = level;
+        }
+
+        /// <summary>GENL[,TOP / BOT]: the side's (first generator's) power.</summary>
+        public static string GeneratorLevelQuery(string[] ldata)
+        {
+            var fields = Fields(ldata);
+            return GeneratorPowers(fields.Count > 0 ? fields[0] : "TOP")[0].Value.ToString("0.00");
         }
 
         /// <summary>FORMAT[,HEX / OCT / BIN / DEC]: the format numbers are answered in.</summary>
