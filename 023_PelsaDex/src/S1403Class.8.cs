@@ -1,4 +1,4 @@
-// S1403 commands: the percent reply and the squitter count period, counts and DF17 grouping, as the S1403DL command set (006) sends them.
+// S1403 commands: the percent reply and the burst condition, the squitter count period, counts, DF17 grouping and capture conditions, as the S1403DL command set (006) sends them.
 using System;
 using System.Linq;
 
@@ -90,6 +90,18 @@ namespace PelsaDex
                 uint[] masks = SquitterKindMasks(k);
                 return (masks.Length == 0 ? 0 : frmTMain.myContainer.GetSquitterTime(masks, SquitterCountPeriodSecs).Rows.Count).ToString();
             }));
+        }
+
+        /// <summary>DACQCQ: the burst's condition, START while the burst switch runs it, else STOP, as the SDX reports it.</summary>
+        public static string InterrogationFunctionBurstConditionQuery()
+        {
+            return frmTMain.tpgeXPDRSDX.GetBurstCondition() ? "START" : "STOP";
+        }
+
+        /// <summary>SQCAPTCONQ: the capture's conditions, its state, mode and filter, as their own queries answer them.</summary>
+        public static string SquitterCaptureConditionQuery()
+        {
+            return SquitterCaptureStateQuery() + "," + SquitterCaptureModeQuery() + "," + SquitterCaptureFilterQuery();
         }
     }
 }
