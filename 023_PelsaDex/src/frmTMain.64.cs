@@ -568,21 +568,21 @@ namespace PelsaDex
 							sk.Control.NItems = sk.Control.Items.Count;
 
 							//Stay in the control
-							if (sk.Control.Sender.GetType().Name == "TPGEDiscreteIncrement")
+							if (sk.Control.Sender.GetType().Name == "EVMENIADiscreteNumeric")
 							{
-								TPGEDiscreteIncrement tempTPGEDiscreteIncrement = (TPGEDiscreteIncrement)sk.Control.Sender;
+								EVMENIADiscreteNumeric tempTPGEDiscreteIncrement = (EVMENIADiscreteNumeric)sk.Control.Sender;
 								((System.Windows.Forms.ComboBox)tempTPGEDiscreteIncrement.List).Items.Clear();
 								((System.Windows.Forms.ComboBox)tempTPGEDiscreteIncrement.List).Items.AddRange(sk.Control.Items.ToArray());
 								((System.Windows.Forms.ComboBox)tempTPGEDiscreteIncrement.List).SelectedItem = sk.Control.InitialValue;
 								((System.Windows.Forms.ComboBox)tempTPGEDiscreteIncrement.List).SelectedIndex = sk.Control.Items.IndexOf(sk.Control.InitialValue);
 							}
-							if (sk.Control.Sender.GetType().Name == "TPGEDiscreteIncrementTextBox")
+							if (sk.Control.Sender.GetType().Name == "EVMENIADiscreteIncrementTextBox")
 							{
-								TPGEDiscreteIncrementTextBox TPGEDiscreteIncrementTextBox = (TPGEDiscreteIncrementTextBox)sk.Control.Sender;
-								((System.Windows.Forms.ComboBox)TPGEDiscreteIncrementTextBox.List).Items.Clear();
-								((System.Windows.Forms.ComboBox)TPGEDiscreteIncrementTextBox.List).Items.AddRange(sk.Control.Items.ToArray());
-								((System.Windows.Forms.ComboBox)TPGEDiscreteIncrementTextBox.List).SelectedItem = sk.Control.InitialValue;
-								((System.Windows.Forms.ComboBox)TPGEDiscreteIncrementTextBox.List).SelectedIndex = sk.Control.Items.IndexOf(sk.Control.InitialValue);
+								EVMENIADiscreteIncrementTextBox EVMENIADiscreteIncrementTextBox = (EVMENIADiscreteIncrementTextBox)sk.Control.Sender;
+								((System.Windows.Forms.ComboBox)EVMENIADiscreteIncrementTextBox.List).Items.Clear();
+								((System.Windows.Forms.ComboBox)EVMENIADiscreteIncrementTextBox.List).Items.AddRange(sk.Control.Items.ToArray());
+								((System.Windows.Forms.ComboBox)EVMENIADiscreteIncrementTextBox.List).SelectedItem = sk.Control.InitialValue;
+								((System.Windows.Forms.ComboBox)EVMENIADiscreteIncrementTextBox.List).SelectedIndex = sk.Control.Items.IndexOf(sk.Control.InitialValue);
 							}
 							//Update controls in my collections
 							currentPage[j] = sk;
