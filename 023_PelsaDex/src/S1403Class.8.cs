@@ -1,4 +1,4 @@
-// S1403 commands: the percent reply and the burst condition, the squitter count period, counts, DF17 grouping and capture conditions, as the S1403DL command set (006) sends them.
+// S1403 commands: the ATC-1400A width and deviation queries, the percent reply, the burst condition, the squitter count period, counts, DF17 grouping and capture conditions, as the S1403DL command set (006) sends them.
 using System;
 using System.Linq;
 
@@ -102,6 +102,34 @@ namespace PelsaDex
         public static string SquitterCaptureConditionQuery()
         {
             return SquitterCaptureStateQuery() + "," + SquitterCaptureModeQuery() + "," + SquitterCaptureFilterQuery();
+        }
+        // an entry (AMPLITUDE, POSITION, WIDTH) of the screen's pulse variable info for the pulse, 0 where it shows none
+        private static double PulseVarValue(TPGEUtilities.eSDXPulseVariable pulse, string name)
+        {
+            frmTMain.tpgeXPDRSDX.PulseVariable = (byte)pulse;
+            double value = 0;
+            foreach (string entry in frmTMain.tpgeXPDRSDX.GetPulseVarInfo().Split(';'))
+                if (entry.StartsWith(name + "=")) double.TryParse(entry.Substring(name.Length + 1), out value);
+            return value;
+        }
+
+        /// <summary>WIDTH: the widths of P1, P2 and P3, as PWIDTH sets them.</summary>
+        public static string ATC1400AP123WidthQuery()
+        {
+            return PulseVarValue(TPGEUtilities.eSDXPulseVariable.P1, "WIDTH").ToString("0.00") + ","
+                + PulseVarValue(TPGEUtilities.eSDXPulseVariable.P2, "WIDTH").ToString("0.00") + ","
+                + PulseVarValue(TPGEUtilities.eSDXPulseVariable.P3, "WIDTH").ToString("0.00");
+        }
+
+        /// <summary>P2DEV / P3DEV: the pulse's position deviation, CAL when none, as PDEVP2 / PDEVP3 set it.</summary>
+        public static string ATC1400AP2DeviationQuery()
+        {
+            return PulseVarValue(TPGEUtilities.eSDXPulseVariable.P2, "POSITION").ToString("+0.00;-0.00;CAL");
+        }
+
+        public static string ATC1400AP3DeviationQuery()
+        {
+            return PulseVarValue(TPGEUtilities.eSDXPulseVariable.P3, "POSITION").ToString("+0.00;-0.00;CAL");
         }
     }
 }
