@@ -1,4 +1,4 @@
-// S1403 commands: the ATC-1400A width and deviation queries, the percent reply, the burst condition, the squitter count period, counts, DF17 grouping and capture conditions, as the S1403DL command set (006) sends them.
+// S1403 commands: the generator time and level offsets, the ATC-1400A width and deviation queries, the percent reply, the burst condition, the squitter count period, counts, DF17 grouping and capture conditions, as the S1403DL command set (006) sends them.
 using System;
 using System.Linq;
 
@@ -37,7 +37,7 @@ namespace PelsaDex
                     default: reply = "#"; break;
                 }
             }
-            return (string.Compare(ldata[ldata.Length - 1], "S1403") == 0 ? "3:" : "") + reply;
+            return S1403Prefix(ldata) + reply;
         }
 
         /// <summary>SQCNTPER,seconds: the period the squitter counts cover.</summary>
@@ -130,6 +130,45 @@ namespace PelsaDex
         public static string ATC1400AP3DeviationQuery()
         {
             return PulseVarValue(TPGEUtilities.eSDXPulseVariable.P3, "POSITION").ToString("+0.00;-0.00;CAL");
+        }
+        // "3:" first in the S1403 form of a query (its last field), as the P4 and P6 queries begin
+        private static string S1403Prefix(string[] ldata)
+        {
+            return string.Compare(ldata[ldata.Length - 1], "S1403") == 0 ? "3:" : "";
+        }
+
+        /// <summary>GENT,value: the generator's time offset (us), the SDX's antenna time deviation.</summary>
+        public static void GeneratorTimeOffset(string[] ldata)
+        {
+            double.TryParse(ldata[1], out dvalue);
+            frmTMain.tpgeXPDRSDX.SetAntennaTimeDeviation(frmTMain.tpgeXPDRSDX.AllTableEntry, dvalue, dvalue);
+        }
+
+        public static string GeneratorTimeOffsetQuery(string[] ldata)
+        {
+            return S1403Prefix(ldata) + frmTMain.tpgeXPDRSDX.GetAntennaTimeDeviation().ToString("0.00");
+        }
+
+        /// <summary>GENTOPV,value: the top level offset (dB), the SDX's top power offset, applied to its top power.</summary>
+        public static void GeneratorLevelOffsetTop(string[] ldata)
+        {
+            double.TryParse(ldata[1], out dvalue);
+            frmTMain.tpgeXPDRSDX.GenPowerTopOffset = dvalue;
+            frmTMain.tpgeXPDRSDX.SetSDXPowerTop(frmTMain.tpgeXPDRSDX.GenPowerTop);
+        }
+
+        /// <summary>GENBOTV,value: the bottom level offset (dB), the SDX's antenna power deviation of the bottom from the top.</summary>
+        public static void GeneratorLevelOffsetBottom(string[] ldata)
+        {
+            double.TryParse(ldata[1], out dvalue);
+            frmTMain.tpgeXPDRSDX.SetAntennaPowerDeviation(frmTMain.tpgeXPDRSDX.AllTableEntry, dvalue, dvalue);
+        }
+
+        /// <summary>GENVQ,0 / 1: the top (0) or bottom (1) level offset.</summary>
+        public static string GeneratorLevelOffsetQuery(string[] ldata)
+        {
+            double offset = string.Compare(ldata[1], "1") == 0 ? frmTMain.tpgeXPDRSDX.GetAntennaPowerDeviation() : frmTMain.tpgeXPDRSDX.GenPowerTopOffset;
+            return S1403Prefix(ldata) + offset.ToString("0.0");
         }
     }
 }
