@@ -1,4 +1,4 @@
-// The service dialogs the form's function keys open outside demo mode (login, part and serial numbers, password change, supplier status reports): each asks the service password, and its OK key takes the result OK only when the password is right.
+// The service dialogs the form's function keys open outside demo mode (login, part and serial numbers, password change, supplier status reports, factory calibration): each asks the service password, and its OK key takes the result OK only when the password is right.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -111,5 +111,55 @@ namespace PelsaDex
         }
 
         public Button btnOk { get { return OkKey; } }
+    }
+
+    /// <summary>
+    /// The factory calibration: the form's pulse widths and starts and log video levels, edited here; OK (with the
+    /// password) saves them to the calibration file and sends them (DoFactoryCalibrationParameters).
+    /// </summary>
+    public class frmFCalib : ServiceDialog
+    {
+        private static readonly string[] Names =
+        {
+            "TopATCRBSP1Width", "TopATCRBSP2Width", "TopATCRBSP3Width", "TopATCRBSP4Width",
+            "BottomATCRBSP1Width", "BottomATCRBSP2Width", "BottomATCRBSP3Width", "BottomATCRBSP4Width",
+            "TopATCRBSP1Start", "TopATCRBSP2Start", "TopATCRBSP3Start", "TopATCRBSP4Start",
+            "BottomATCRBSP1Start", "BottomATCRBSP2Start", "BottomATCRBSP3Start", "BottomATCRBSP4Start",
+            "TopModeSP1Width", "TopModeSP2Width", "TopModeSP5Width", "TopModeSP6Width",
+            "BottomModeSP1Width", "BottomModeSP2Width", "BottomModeSP5Width", "BottomModeSP6Width",
+            "TopModeSP2Start", "TopModeSP5Start", "TopModeSP6Start", "TopModeSSPRStart",
+            "BottomModeSP2Start", "BottomModeSP5Start", "BottomModeSP6Start", "BottomModeSSPRStart",
+            "LogVideo1090MTLTop", "LogVideo1090MTLBottom", "LogVideo1030MTLTop", "LogVideo1030MTLBottom"
+        };
+
+        private readonly frmTMain owner;
+        private readonly DataGridView grid = new DataGridView { Width = 300, Height = 400, AllowUserToAddRows = false, RowHeadersVisible = false };
+
+        public frmFCalib(frmTMain owner, string password) : base("Factory Calibration", password)
+        {
+            this.owner = owner;
+            Size = new Size(360, 640);
+            grid.Columns.Add("Name", "Parameter");
+            grid.Columns.Add("Value", "Value");
+            grid.Columns[0].ReadOnly = true;
+            foreach (string name in Names)
+                grid.Rows.Add(name, typeof(frmTMain).GetField(name).GetValue(owner));
+            fields.Controls.Add(grid);
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (DialogResult == DialogResult.OK)
+            {
+                foreach (DataGridViewRow row in grid.Rows)
+                {
+                    short value;
+                    if (short.TryParse(Convert.ToString(row.Cells[1].Value), out value))
+                        typeof(frmTMain).GetField((string)row.Cells[0].Value).SetValue(owner, value);
+                }
+                owner.DoFactoryCalibrationParameters();
+            }
+            base.OnFormClosed(e);
+        }
     }
 }
