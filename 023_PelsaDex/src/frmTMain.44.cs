@@ -334,7 +334,7 @@ namespace PelsaDex
         void HandleEventRecordOnClick(object sender, EventArgs e, object container)
         {
             PictureBox pbxRecord = (PictureBox)sender;
-            TPGERecord tPGERecord = (TPGERecord)container;
+            EVMENIARecord tPGERecord = (EVMENIARecord)container;
             pbxRecord.Image = Resources.Record_Disabled;
             pbxRecord.Enabled = false;
             tPGERecord.cmdStop.Image = Resources.Stop_Normal_Blue;
@@ -367,7 +367,7 @@ namespace PelsaDex
         void HandleEventStopOnClick(object sender, EventArgs e, object container)
         {
             PictureBox pbxStop = (PictureBox)sender;
-            TPGERecord tPGERecord = (TPGERecord)container;
+            EVMENIARecord tPGERecord = (EVMENIARecord)container;
             pbxStop.Image = Resources.Stop_Disabled;
             pbxStop.Enabled = false;
             tPGERecord.cmdRecord.Image = Resources.Record_Hot;
