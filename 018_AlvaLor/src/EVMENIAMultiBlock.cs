@@ -18,7 +18,7 @@ namespace AlvaLor
     /// This user control represent the multi block table on the signal generator and
     /// the routines to fill out the content of this table.
     /// </summary>
-    public class EVMENIAMultiBlock : System.Windows.Forms.UserControl
+    public class TPGEMultiBlock : System.Windows.Forms.UserControl
     {
         #region Private Attributes, Events and Delegates
 
@@ -82,7 +82,7 @@ namespace AlvaLor
 
         #region Public Constructors
 
-        public EVMENIAMultiBlock(TPGEContainer mc)
+        public TPGEMultiBlock(TPGEContainer mc)
             : base()
         {
             InitializeComponent();

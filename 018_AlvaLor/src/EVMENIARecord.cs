@@ -9,23 +9,23 @@ namespace AlvaLor
 	//		Place the following event handlers after the component is instantiated: 
 	//      this . evmeNiaRecord . EventRecordOnClick += new cmdRecord_OnClick ( evmeNiaRecord_RecordClick );
 	//      this . evmeNiaRecord . EventStopOnClick += new cmdStop_OnClick ( evmeNiaRecord_StopClick );
-	public delegate void cmdRecord_OnClick ( object sender , EventArgs e , AlvaLor . EVMENIARecord evmeNiaRecord );
+	public delegate void cmdRecord_OnClick ( object sender , EventArgs e , AlvaLor . TPGERecord evmeNiaRecord );
 	/// <summary>
 	/// The third argument is the panel whose button was clicked, so one handler can serve several
 	/// panels; sender is the picture box itself.
 	/// </summary>
-	public delegate void cmdStop_OnClick ( object sender , EventArgs e , AlvaLor . EVMENIARecord evmeNiaRecord );
+	public delegate void cmdStop_OnClick ( object sender , EventArgs e , AlvaLor . TPGERecord evmeNiaRecord );
 
 	/// <summary>
 	/// Panel of a caption, record and pause picture boxes and a disabled action button; clicks are
 	/// passed to the host along with this instance.
 	/// </summary>
-	public class EVMENIARecord : System . Windows . Forms . UserControl
+	public class TPGERecord : System . Windows . Forms . UserControl
 	{
 		public event cmdRecord_OnClick EventRecordOnClick;
 		public event cmdStop_OnClick EventStopOnClick;
 
-		public EVMENIARecord ( )
+		public TPGERecord ( )
 		{
 			InitializeComponent ( );
 		}

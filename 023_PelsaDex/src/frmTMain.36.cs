@@ -126,7 +126,7 @@ namespace PelsaDex
         {
             // The waypoints panel gets no SetEnterEventHandle call here, so its child controls do
             // not get the Enter handling that other panels get in this file.
-            tcasWaypoints = new TPGEWaypoints();
+            tcasWaypoints = new EVMENIAWaypoints();
             tcasWaypoints.EventAddWaypointOnTextChanged += HandleEventAddWaypointOnTextChanged;
             tcasWaypoints.EventRemoveWaypointOnTextChanged += HandleEventRemoveWaypointOnTextChanged;
             tcasWaypoints.EventAtTimeWaypointOnAfterChangeValue += HandleEventAtTimeWaypointOnAfterChangeValue;
@@ -155,7 +155,7 @@ namespace PelsaDex
         {
             // As with the waypoints panel, SetEnterEventHandle is not called for the position
             // waypoints panel here.
-            tcasPosWaypoints = new TPGEPosWaypoints();
+            tcasPosWaypoints = new EVMENIAPosWaypoints();
             tcasPosWaypoints.EventRPWAddOnTextChanged += HandleEventRPWAddOnTextChanged;
             tcasPosWaypoints.EventRPWAltitudeOnAfterChangeValue += HandleEventRPWAltitudeOnAfterChangeValue;
             tcasPosWaypoints.EventRPWBearingOnAfterChangeValue += HandleEventRPWBearingOnAfterChangeValue;

@@ -56,7 +56,7 @@ namespace PelsaDex
         // VT Block OSs
         public TPGEVTBlockOS tpgeVTBOS;
         // Waypoints
-        public TPGEWaypoints tcasVTWaypoints;
+        public EVMENIAWaypoints tcasVTWaypoints;
         // SFruit
         public TPGESFruits tpgeSFruitTable;
         // Sce/Data Schema
@@ -230,7 +230,7 @@ namespace PelsaDex
         /// </summary>
         private void InitializeTPGEVTWaypointsControlEvents()
         {
-            tcasVTWaypoints = new TPGEWaypoints();
+            tcasVTWaypoints = new EVMENIAWaypoints();
             tcasVTWaypoints.EventAddWaypointOnTextChanged +=(this.HandleEventAddVTWaypointOnTextChanged);
             
             tcasVTWaypoints.EventRemoveWaypointOnTextChanged +=(this.HandleEventRemoveVTWaypointOnTextChanged);
