@@ -67,8 +67,8 @@ namespace PelsaDex
 				// rowIntIvaChnGndxA the power update passes false and the interference-power
 				// update that follows passes true. Every other row needs just the one call, so it
 				// passes true.
-				DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, (int)eXPDRSDXEditableFields.Power, tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index == (int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA ? false : true);
-				if (tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index == (int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA) DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, (int)eXPDRSDXEditableFields.InterferencePower, true);
+				DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, eXPDRSDXEditableFields.Power, tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index == (int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA ? false : true);
+				if (tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index == (int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA) DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, eXPDRSDXEditableFields.InterferencePower, true);
 			}
 		}
 	}
@@ -106,7 +106,7 @@ namespace PelsaDex
 
 				if (tpgeXPDRSDX.ITable.Count > 0)
 				{
-					DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, (int)eXPDRSDXEditableFields.PRF, true);
+					DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, eXPDRSDXEditableFields.PRF, true);
 				}
 			}
 		}
@@ -131,7 +131,7 @@ namespace PelsaDex
 				 && tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[7].Value != null)
 			{
 				// The field passed is Power, even though this handler reacts to a pulse edit.
-				DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, (int)eXPDRSDXEditableFields.Power, true);
+				DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, eXPDRSDXEditableFields.Power, true);
 			}
 		}
 	}
@@ -189,7 +189,7 @@ namespace PelsaDex
 			if (tpgeXPDRSDX.ITable.Count > 0 && tpgeXPDRDBLInterr.changingRow == false && tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow != null
 				&& tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[6].Value != null)
 			{
-				DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, (int)eXPDRSDXEditableFields.Power, true);
+				DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, eXPDRSDXEditableFields.Power, true);
 			}
 		}
 	}
@@ -344,12 +344,12 @@ namespace PelsaDex
 				// updated, and only the second call passes true.
 				if (tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index == (int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA)
 				{
-					DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, (int)eXPDRSDXEditableFields.DelaySpacing, false);
-					DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index + 1, (int)eXPDRSDXEditableFields.DelaySpacing, true);
+					DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, eXPDRSDXEditableFields.DelaySpacing, false);
+					DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index + 1, eXPDRSDXEditableFields.DelaySpacing, true);
 				}
 				else
 				{
-					DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, (int)eXPDRSDXEditableFields.DelaySpacing, true);
+					DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, eXPDRSDXEditableFields.DelaySpacing, true);
 				}
 			}
 		}
@@ -430,7 +430,7 @@ namespace PelsaDex
 			{
 				// Interlacing is applied to every element, using the schema of row
 				// rowIntIvaChnGndxA.
-				tpgeXPDRSDX.UpdateITable(mytools.ForEachElement, (int)eXPDRSDXEditableFields.ModeOfOperation, true, tpgeXPDRDBLInterr.GetSingleInterrSchema((int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA));
+				tpgeXPDRSDX.UpdateITable(mytools.ForEachElement, eXPDRSDXEditableFields.ModeOfOperation, true, tpgeXPDRDBLInterr.GetSingleInterrSchema((int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA));
 			}
 		}
 	}
@@ -455,7 +455,7 @@ namespace PelsaDex
 			{
 				// The ratio is applied to every element, using the schema of row
 				// rowIntIvaChnGndxB.
-				tpgeXPDRSDX.UpdateITable(mytools.ForEachElement, (int)eXPDRSDXEditableFields.IntToSuppRatio, true, tpgeXPDRDBLInterr.GetSingleInterrSchema((int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxB));
+				tpgeXPDRSDX.UpdateITable(mytools.ForEachElement, eXPDRSDXEditableFields.IntToSuppRatio, true, tpgeXPDRDBLInterr.GetSingleInterrSchema((int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxB));
 			}
 		}
 	}
@@ -501,8 +501,8 @@ namespace PelsaDex
 
 				// The same rule applies as for power: only the last update in the sequence passes
 				// true. For row rowIntIvaChnGndxA that last update is the jittered-PRF one.
-				DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, (int)eXPDRSDXEditableFields.Power, tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index == (int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA ? false : true);
-                if (tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index == (int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA) DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, (int)eXPDRSDXEditableFields.RandomJitteredPRF, true);
+				DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, eXPDRSDXEditableFields.Power, tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index == (int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA ? false : true);
+                if (tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index == (int)eXPDRDBLInterrDgdRowIndex.rowIntIvaChnGndxA) DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, eXPDRSDXEditableFields.RandomJitteredPRF, true);
             }
 		}
 	}
@@ -514,7 +514,7 @@ namespace PelsaDex
 		{
 			// Any cell edit refreshes the schema for the current row, not necessarily for the row
 			// that was edited.
-			DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, (int)eXPDRSDXEditableFields.Power, true);
+			DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, eXPDRSDXEditableFields.Power, true);
 		}
 	}
 
