@@ -334,7 +334,7 @@ namespace PelsaDex
         void HandleEventRecordOnClick(object sender, EventArgs e, object container)
         {
             PictureBox pbxRecord = (PictureBox)sender;
-            EVMENIARecord tPGERecord = (EVMENIARecord)container;
+            TPGERecord tPGERecord = (TPGERecord)container;
             pbxRecord.Image = Resources.Record_Disabled;
             pbxRecord.Enabled = false;
             tPGERecord.cmdStop.Image = Resources.Stop_Normal_Blue;
@@ -367,7 +367,7 @@ namespace PelsaDex
         void HandleEventStopOnClick(object sender, EventArgs e, object container)
         {
             PictureBox pbxStop = (PictureBox)sender;
-            EVMENIARecord tPGERecord = (EVMENIARecord)container;
+            TPGERecord tPGERecord = (TPGERecord)container;
             pbxStop.Image = Resources.Stop_Disabled;
             pbxStop.Enabled = false;
             tPGERecord.cmdRecord.Image = Resources.Record_Hot;
