@@ -66,13 +66,13 @@ namespace AlvaLor
         public delegate void cmdVLoad_OnTextChanged(object sender, EventArgs e);
         public event cmdVLoad_OnTextChanged EventVCOMLoadOnTextChanged;
 
-        public delegate void swhTGProtocolType_OnStateChanged(object sender, EventArgs e);
+        public delegate void swhTGProtocolType_OnStateChanged(object sender, NationalInstruments.UI.ActionEventArgs e);
         public event swhTGProtocolType_OnStateChanged EventTGProtocolTypeOnStateChanged;
 
         public delegate void txtTPIP_OnTextChanged(object sender, EventArgs e);
         public event txtTPIP_OnTextChanged EventTPIPOnTextChanged;
 
-        public delegate void numTPPort_OnAfterChangeValue(object sender, EventArgs e);
+        public delegate void numTPPort_OnAfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e);
         public event numTPPort_OnAfterChangeValue EventTPPortOnAfterChangeValue;
 
         public delegate void cmdTGRecording_OnTextChanged(object sender, EventArgs e);

@@ -14,6 +14,11 @@ namespace NationalInstruments.UI
         public double Minimum { get; }
         public double Maximum { get; }
 
+        public bool Contains(double value)
+        {
+            return value >= Minimum && value <= Maximum;
+        }
+
         internal static readonly Range Unbounded = new Range(double.NegativeInfinity, double.PositiveInfinity);
 
         internal double Clamp(double value)
