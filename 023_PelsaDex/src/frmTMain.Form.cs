@@ -114,6 +114,10 @@ namespace PelsaDex
             this.backDMETxMode.WorkerSupportsCancellation = true;
             this.backDMETxMode.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backDMETxMode_DoWork);
             this.backDMETxMode.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backDMETxMode_RunWorkerCompleted);
+            this.backXPDRTxMode = new System.ComponentModel.BackgroundWorker();
+            this.backXPDRTxMode.WorkerSupportsCancellation = true;
+            this.backXPDRTxMode.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backXPDRTxMode_DoWork);
+            this.backXPDRTxMode.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backXPDRTxMode_RunWorkerCompleted);
             this.backDisplayTargets = new System.ComponentModel.BackgroundWorker();
             this.backDisplayTargets.WorkerSupportsCancellation = true;
             this.backDisplayTargets.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backDisplayTargets_DoWork);
