@@ -50,7 +50,7 @@ namespace AlvaLor
         public event numUATMSOStep_OnAfterChangeValue EventUATMSOStepOnAfterChangeValue;
         public event chkRandomSpacing_OnCheckedChanged EventRandomSpacingOnCheckedChanged;
         public event chkSceManualWS_OnCheckedChanged EventSceManualWSOnCheckedChanged;
-        public event AfterChangeNumericValueEventHandler EventDynamicChannelOnAfterChangeValue;
+        public event numDynamicChannel_OnAfterChangeValue EventDynamicChannelOnAfterChangeValue;
         public event numStaticChannel_OnAfterChangeValue EventStaticChannelOnAfterChangeValue;
         public event numUATDynMSO_OnAfterChangeValue EventUATDynMSOOnAfterChangeValue;
         public event numUATDynStep_OnAfterChangeValue EventUATDynStepOnAfterChangeValue;

@@ -396,6 +396,8 @@ namespace AlvaLor
 
     public delegate void numStaticChannel_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
 
+    public delegate void numDynamicChannel_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
+
     public delegate void numSquittersSpacing_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
 
     public delegate void numSpacingChannel_OnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e);
