@@ -171,7 +171,7 @@ namespace AlvaLor
                 else if (field.Item1 is ComboBox)
                     Display[(int)field.Item2] = text;
             }
-            SetVisibleControlsByMode(mytools.GetInterrogationType(Convert.ToString(dgdTransmitter[(int)eXPDRDBLInterrGridCols.Interrogation, row].Value)));
+            SetVisibleControlsByMode(mytools.GetInterrogationType(Convert.ToString(dgdTransmitter[(int)eXPDRDBLInterrGridCols.Mode, row].Value)));
             changingRow = false;
         }
 
@@ -219,7 +219,7 @@ namespace AlvaLor
         }
 
         /// <summary>
-        /// The schema of a row as the interrogation table builds it: its interrogation type, power, PRF, frequency, pulses and
+        /// The schema of a row as the interrogation table builds it: its interrogation type (the Mode column, as the SDX's table holds it), power, PRF, frequency, pulses and
         /// levels; cable losses, power mode, interlace and ratio from the display row; a double interrogation, member of the
         /// given interrogation of a dual row (2 when it stands alone). A cell that does not parse takes the SDX screen's default.
         /// </summary>
@@ -229,7 +229,7 @@ namespace AlvaLor
             Func<eXPDRDBLInterrGridCols, double, double> number = (c, d) => { double v; return double.TryParse(cell(c), NumberStyles.Float, CultureInfo.InvariantCulture, out v) ? v : d; };
             Func<eXPDRDBLInterrGridCols, bool> flag = c => cell(c) == "On" || cell(c).ToLower() == "true";
             Func<eXPDRDBLInterrDisplayTableCols, double> shown = c => { double v; return double.TryParse(Convert.ToString(Display[(int)c]), out v) ? v : 0; };
-            return new ISchema(null, (short)row, false, 0, mytools.GetInterrogationType(cell(eXPDRDBLInterrGridCols.Interrogation)), (short)number(eXPDRDBLInterrGridCols.PRF, 100),
+            return new ISchema(null, (short)row, false, 0, mytools.GetInterrogationType(cell(eXPDRDBLInterrGridCols.Mode)), (short)number(eXPDRDBLInterrGridCols.PRF, 100),
                 number(eXPDRDBLInterrGridCols.Power, -20), number(eXPDRDBLInterrGridCols.Frequency, 1030),
                 shown(eXPDRDBLInterrDisplayTableCols.CableLoss), shown(eXPDRDBLInterrDisplayTableCols.CableLossBot),
                 number(eXPDRDBLInterrGridCols.PSP1, 2), number(eXPDRDBLInterrGridCols.PSP2, 8), number(eXPDRDBLInterrGridCols.PSP3, 2), number(eXPDRDBLInterrGridCols.PSP3, 2),

@@ -1047,12 +1047,16 @@ namespace PelsaDex
         UF5,
     }
 
+    /// <summary>
+    /// The tables PopulateDBLInterrGrid copies between, as their columns show: the SDX's double interrogation table (13),
+    /// its display row (0) and its alternate table (18), and the double interrogation page's alternate table (11).
+    /// </summary>
     public enum eSheetRecords
     {
-        Interrogators,
-        GeneralsParameters,
-        DoubleInterr,
-        ADSBAircraft,
+        Interrogators = 13,
+        GeneralsParameters = 0,
+        DoubleInterr = 11,
+        ADSBAircraft = 18,
     }
 
     public enum eScenarioTables
