@@ -208,6 +208,37 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void OwnAircraft_LatitudeTypedReachesTheFrontEnd_HeldWithinItsRange()
+        {
+            using (TPGETCASOwnAircraft o = new TPGETCASOwnAircraft())
+            {
+                double seen = 0;
+                o.EventLatitudeOnAfterChangeValue += (s, e) => seen = e.NewValue;
+                Type(o.numLatitude, "95");
+                Assert.Equal(90, seen);
+            }
+        }
+
+        [Fact]
+        public void Tcas_Coordinations_RowEnteredIsShown_AndAnEditGoesBackToIt()
+        {
+            using (Form f = new Form())
+            using (TPGECoordinations c = new TPGECoordinations(new TPGEContainer()))
+            {
+                Rows(c.dataSetCoordination);
+                f.Controls.Add(c);
+                f.Show();
+                c.dgdCoordinations.Rows.Add("1", "1.5", "2.5", "Yes", "No", "3", "4");
+                c.dgdCoordinations.Rows.Add("2", "3.5", "4.5", "No", "Yes", "5", "6");
+                c.dgdCoordinations.CurrentCell = c.dgdCoordinations.Rows[1].Cells[1];
+                Assert.Equal(3.5, c.numStart.Value);
+                Assert.True(c.chkINI.Checked);
+                Type(c.numRL, "9");
+                Assert.Equal("9", c.dgdCoordinations[5, 1].Value);
+            }
+        }
+
         // ---- the controls' rules ----
 
         [Fact]
