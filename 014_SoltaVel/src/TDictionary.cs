@@ -7,7 +7,7 @@ namespace SoltaVel
     /// Dictionary.Add, so calling one a second time on the same instance throws ArgumentException
     /// on its first key.
     /// </summary>
-    public class TDictionary
+    public partial class TDictionary
     {
         /// <summary>
         /// Sentinel returned by every GetValue method when a key is absent. It is a public mutable

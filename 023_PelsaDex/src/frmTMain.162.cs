@@ -106,7 +106,7 @@ namespace PelsaDex
                              scenarioRunning == eScenarioType.Standard && currentScenario.ScenarioType == eScenarioType.UATDynamicAllMessages))
                             if (LUATDynamics.Count > 0)
                                 BeginDoUATL();
-                        TTG_StartScenario();
+                        HWEXEC_StartScenario();
                         // Returning here skips the doBackProcess.Set at the end of this case.
                         return;
                     }

@@ -407,19 +407,19 @@ namespace PelsaDex
                 {
                     // Conventional is blue on white, Extended is green on white, Special is blue
                     // on yellow, and Most_Special_No_More is lime on yellow.
-                    case (int)TPGEDictionary.TPGEDictionary.TableRcvdSquitterCategory.Conventional:
+                    case (int)SoltaVel.TDictionary.TableRcvdSquitterCategory.Conventional:
                         dgr.Rows[e.RowIndex].DefaultCellStyle.ForeColor = Color.Blue;
                         dgr.Rows[e.RowIndex].DefaultCellStyle.BackColor = Color.White;
                         break;
-                    case (int)TPGEDictionary.TPGEDictionary.TableRcvdSquitterCategory.Extended:
+                    case (int)SoltaVel.TDictionary.TableRcvdSquitterCategory.Extended:
                         dgr.Rows[e.RowIndex].DefaultCellStyle.ForeColor = Color.ForestGreen;
                         dgr.Rows[e.RowIndex].DefaultCellStyle.BackColor = Color.White;
                         break;
-                    case (int)TPGEDictionary.TPGEDictionary.TableRcvdSquitterCategory.Special:
+                    case (int)SoltaVel.TDictionary.TableRcvdSquitterCategory.Special:
                         dgr.Rows[e.RowIndex].DefaultCellStyle.ForeColor = Color.Blue;
                         dgr.Rows[e.RowIndex].DefaultCellStyle.BackColor = Color.Yellow;
                         break;
-                    case (int)TPGEDictionary.TPGEDictionary.TableRcvdSquitterCategory.Most_Special_No_More:
+                    case (int)SoltaVel.TDictionary.TableRcvdSquitterCategory.Most_Special_No_More:
                         dgr.Rows[e.RowIndex].DefaultCellStyle.ForeColor = Color.LimeGreen;
                         dgr.Rows[e.RowIndex].DefaultCellStyle.BackColor = Color.Yellow;
                         break;
