@@ -48,7 +48,7 @@ namespace AlvaLor
         /// handlers the dataset writes and control updates also run only when the event has a
         /// subscriber, so with no subscriber the columns stay unchanged.
         /// </summary>
-        public delegate void numOwnSource_OnAfterChangeValue(object sender, EventArgs e);
+        public delegate void numOwnSource_OnAfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e);
         public event numOwnSource_OnAfterChangeValue EventOwnSourceOnAfterChangeValue;
 
         public delegate void cboOwnID_OnSelectedIndexChanged(object sender, EventArgs e);
@@ -60,7 +60,7 @@ namespace AlvaLor
         public delegate void chkTGCapture_OnCheckedChanged(object sender, EventArgs e);
         public event chkTGCapture_OnCheckedChanged EventTGCaptureOnCheckedChanged;
 
-        public delegate void numConnectionStatus_OnAfterChangeValue(object sender, EventArgs e);
+        public delegate void numConnectionStatus_OnAfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e);
         public event numConnectionStatus_OnAfterChangeValue EventConnectionStatusOnAfterChangeValue;
 
         public delegate void cmdVLoad_OnTextChanged(object sender, EventArgs e);
@@ -84,7 +84,7 @@ namespace AlvaLor
         public delegate void txtRePlayFrom_OnTextChanged(object sender, EventArgs e);
         public event txtRePlayFrom_OnTextChanged EventRePlayFromOnTextChanged;
 
-        public delegate void ledRePlaying_OnStateChanged(object sender, EventArgs e);
+        public delegate void ledRePlaying_OnStateChanged(object sender, NationalInstruments.UI.ActionEventArgs e);
         public event ledRePlaying_OnStateChanged EventRePlayingOnStateChanged;
 
         public delegate void cmdPlay_OnTextChanged(object sender, EventArgs e);
@@ -102,7 +102,7 @@ namespace AlvaLor
         public delegate void cmdTGClearTable_OnTextChanged(object sender, EventArgs e);
         public event cmdTGClearTable_OnTextChanged EventTGClearTableOnTextChanged;
 
-        public delegate void numLongTimeNoSee_OnAfterChangeValue(object sender, EventArgs e);
+        public delegate void numLongTimeNoSee_OnAfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e);
         public event numLongTimeNoSee_OnAfterChangeValue EventLongTimeNoSeeOnAfterChangeValue;
 
         public double RePlayingRate

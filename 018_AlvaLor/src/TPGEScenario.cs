@@ -16,8 +16,8 @@ namespace AlvaLor
     public partial class TPGEScenario : UserControl
     {
         public event numSecs_OnAfterChangeValue EventSecsOnAfterChangeValue;
-        public event AfterChangeNumericValueEventHandler EventNStaticOnAfterChangeValue;
-        public event AfterChangeNumericValueEventHandler EventNDynamicOnAfterChangeValue;
+        public event numStatic_OnAfterChangeValue EventNStaticOnAfterChangeValue;
+        public event numDynamic_OnAfterChangeValue EventNDynamicOnAfterChangeValue;
         public event AfterChangeNumericValueEventHandler EventNGndStationsOnAfterChangeValue;
         public event chkReplyIntFruits_OnCheckedChanged EventReplyIntFruitsOnCheckedChanged;
         public event chkTISI_OnCheckedChanged EventTISIOnCheckedChanged;
@@ -33,7 +33,7 @@ namespace AlvaLor
         public event chkSlantRange_OnCheckedChanged EventSlantRangeOnCheckedChanged;
         public event chkScenarioDoSquitter_OnCheckedChanged EventScenarioDoSquitterOnCheckedChanged;
         public event chkDoSquitterRcvd_OnCheckedChanged EventDoSquitterRcvdOnCheckedChanged;
-        public event EventHandler EventAntennaConfigurationOnSelectedIndexChanged;
+        public event cboAntennaConfig_OnSelectedIndexChanged EventAntennaConfigurationOnSelectedIndexChanged;
         public event chkOwnInputEnable_OnCheckedChanged EventOwnInputEnableOnCheckedChanged;
         public event numSquittersSpacing_OnAfterChangeValue EventSquittersSpacingOnAfterChangeValue;
         public event EventHandler EventScenarioModeOnSelectedIndexChanged;
@@ -42,7 +42,7 @@ namespace AlvaLor
         public event cboOwnSource_OnSelectedIndexChanged EventOwnSourceOnSelectedIndexChanged;
         public event chkStaticTM_OnCheckedChanged EventStaticTMOnCheckedChanged;
         public event chkLoop_OnCheckedChanged EventLoopOnCheckedChanged;
-        public event EventHandler EventScenarioResetOnTextChanged;
+        public event cmdReset_OnTextChanged EventScenarioResetOnTextChanged;
         public event EventHandler EventVResolutionSelectedIndexChanged;
         public event cmdCompile_OnTextChanged EventCompileOnTextChanged;
         public event cmdCompile_OnClick EventCompileOnClick;
