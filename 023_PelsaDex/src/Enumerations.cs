@@ -937,8 +937,8 @@ namespace PelsaDex
         ID,
         Name,
         ByteArray,
-        Mtype,
-        Mformat,
+        Mtype = 5,
+        Mformat = 4,
     }
 
     public enum eCurrentDataSet
@@ -998,8 +998,8 @@ namespace PelsaDex
 
     public enum eCoordinationTablesIndex
     {
-        CoordinationID,
-        Coordination,
+        CoordinationID = 2,
+        Coordination = 0,
     }
 
     public enum ePelrizaChannel
@@ -1081,14 +1081,14 @@ namespace PelsaDex
 
     public enum eDetailioncoordinatonColumnsIndex
     {
-        Overwite,
-        INI,
-        StartTime,
-        StopTime,
-        RL,
-        AQ,
-        MaxTime,
-        InitialStartTime,
+        Overwite = 2,
+        INI = 10,
+        StartTime = 4,
+        StopTime = 5,
+        RL = 3,
+        AQ = 6,
+        MaxTime = 8,
+        InitialStartTime = 7,
     }
 
     /// <summary>
@@ -1929,7 +1929,7 @@ namespace PelsaDex
 
     public enum eTableCoordIndex
     {
-        Coordination,
+        Coordination = 2,
     }
 
     public enum eTPGEATGModeGridIndex
