@@ -1,4 +1,4 @@
-// frmTMain's smaller page jobs: the receiver grid shown, an intruder's position waypoint and Mode S schedule power, the soft keys following their controls' range, the settings page a remote command opens, and the off-line message kept.
+// frmTMain's smaller page jobs: the receiver grid shown, an intruder's position waypoint and Mode S schedule power, the soft keys following the range of the screen's controls bound as they are, the settings page a remote command opens, and the off-line message kept.
 using System;
 using System.Collections;
 using System.Data;
@@ -58,8 +58,9 @@ namespace PelsaDex
         }
 
         /// <summary>
-        /// The soft keys of the current page that edit a numeric control take its range (minimum,
-        /// maximum), and the page is drawn again, on the form's thread.
+        /// The soft keys of the current page take the range (minimum, maximum) of the screen's
+        /// numeric control bound to the same dataset column, and the page is drawn again, on the
+        /// form's thread.
         /// </summary>
         private void ThruCollectionForRangeChanged()
         {
@@ -68,11 +69,11 @@ namespace PelsaDex
                 BeginInvoke(new MethodInvoker(ThruCollectionForRangeChanged));
                 return;
             }
-            if (currentPage >= collectionSoftkeyByMenuSplittedinPages.Count)
+            if (currentPage >= collectionSoftkeyByMenuSplittedinPages.Count || panelDisplay.Controls.Count == 0)
                 return;
             foreach (SoftKey softkey in (ArrayList)collectionSoftkeyByMenuSplittedinPages[currentPage])
             {
-                NumericEdit edit = softkey.Control.Sender as NumericEdit;
+                NumericEdit edit = string.IsNullOrEmpty(softkey.Control.Binding) ? null : FindBoundNumericEdit(panelDisplay.Controls[0], softkey.Control.Binding);
                 if (edit == null)
                     continue;
                 softkey.Control.Items = new ArrayList { edit.Range.Minimum.ToString(), edit.Range.Maximum.ToString() };
@@ -80,6 +81,21 @@ namespace PelsaDex
                 UpdateSourceCollection(softkey);
             }
             RefreshPanelMenuSoftKeys(false);
+        }
+
+        /// <summary>The numeric control of the screen whose value is bound to the member ("Table.Column").</summary>
+        private static NumericEdit FindBoundNumericEdit(Control parent, string member)
+        {
+            foreach (Control ctrl in parent.Controls)
+            {
+                Binding binding = (ctrl is NumericEdit) ? ctrl.DataBindings["Value"] : null;
+                if (binding != null && binding.BindingMemberInfo.BindingMember == member)
+                    return (NumericEdit)ctrl;
+                NumericEdit inner = FindBoundNumericEdit(ctrl, member);
+                if (inner != null)
+                    return inner;
+            }
+            return null;
         }
 
         /// <summary>

@@ -36,8 +36,8 @@ namespace PelsaDex
             {
                 DataRow row = (i < 16) ? atcrbs : modes;
                 int col = 2 * ((i < 16) ? i : i - 16);
-                startPulses[i] = System.Convert.ToInt16(row[col].ToString());
-                stopPulses[i] = System.Convert.ToInt16(row[col + 1].ToString());
+                short.TryParse(row[col].ToString(), out startPulses[i]);
+                short.TryParse(row[col + 1].ToString(), out stopPulses[i]);
                 amplitudePulses[i] = 1;
             }
             foreach (string stxid in mytools.LowPowerGenerators)
