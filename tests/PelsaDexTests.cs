@@ -1,0 +1,62 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
+using TPGEMessage;
+using Xunit;
+
+namespace Tests
+{
+    public class PelsaDexTests
+    {
+        /// <summary>
+        /// The front end, started as the README starts it, connects to a loopback listener standing in for
+        /// the kernel on 127.0.0.1:2050; the unit's versions sent to it (SystemSettings 0x43/0x0A, HW "21")
+        /// come back through FromUIToKernel as the hardware release (SystemStatus 0x65/0x10, 21).
+        /// </summary>
+        [Fact]
+        public void VersionsFromTheKernelAreAnsweredWithTheHardwareRelease()
+        {
+            TcpListener kernel = new TcpListener(IPAddress.Loopback, 2050);
+            for (DateTime end = DateTime.Now.AddSeconds(30); ; System.Threading.Thread.Sleep(500))
+            {
+                try { kernel.Start(); break; }
+                catch (SocketException) { if (DateTime.Now > end) throw; }
+            }
+            string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "023_PelsaDex", "bin", "Debug", "PelsaDex.exe"));
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, WorkingDirectory = Path.GetDirectoryName(exe) };
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            Process frontEnd = Process.Start(info);
+            try
+            {
+                Task<TcpClient> accept = kernel.AcceptTcpClientAsync();
+                Assert.True(accept.Wait(60000), "the front end did not connect");
+                NetworkStream s = accept.Result.GetStream();
+                s.ReadTimeout = 30000;
+                byte[] versions = new byte[28];
+                for (int i = 0; i < 24; i++) versions[i] = (byte)'1';
+                versions[24] = (byte)'2'; versions[25] = (byte)'1';
+                TMessage m = new TMessage { SyncChr = 0xCC, SourceChr = 0x06, MessageID = 0x43, MessageSubID = 0x0A, Packet = versions, Length = 31 };
+                byte[] f = new byte[35];
+                f[0] = 0xCC; f[1] = 0x06; f[2] = 0; f[3] = 31; f[4] = 0x43; f[5] = 0x0A;
+                Buffer.BlockCopy(versions, 0, f, 6, 28);
+                f[34] = m.GetChecksum();
+                s.Write(f, 0, f.Length);
+                // The first frame back: sync, source, length 4, ID, sub-ID, the release, checksum.
+                byte[] back = new byte[8];
+                for (int got = 0; got < back.Length;) got += s.Read(back, got, back.Length - got);
+                TMessage r = new TMessage { SyncChr = back[0], SourceChr = back[1], Length = 4, MessageID = back[4], MessageSubID = back[5], Packet = new byte[] { back[6] } };
+                Assert.Equal(new byte[] { 0xCC, 0x01, 0x00, 0x04, 0x65, 0x10, 21 }, new byte[] { back[0], back[1], back[2], back[3], back[4], back[5], back[6] });
+                Assert.Equal(r.GetChecksum(), back[7]);
+            }
+            finally
+            {
+                if (!frontEnd.HasExited) frontEnd.Kill();
+                frontEnd.WaitForExit(5000);
+                kernel.Stop();
+            }
+        }
+    }
+}
