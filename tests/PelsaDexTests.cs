@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using System.Threading.Tasks;
 using TPGEMessage;
 using Xunit;
@@ -16,16 +18,23 @@ namespace Tests
         /// the kernel on 127.0.0.1:2050; the unit's versions sent to it (SystemSettings 0x43/0x0A, HW "21")
         /// come back through FromUIToKernel as the hardware release (SystemStatus 0x65/0x10, 21).
         /// </summary>
+        static readonly string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "023_PelsaDex", "bin", "Debug", "PelsaDex.exe"));
+
+        /// <summary>A loopback listener in the kernel's place on 127.0.0.1:2050, as App.config names it.</summary>
+        static TcpListener Kernel()
+        {
+            TcpListener kernel = new TcpListener(IPAddress.Loopback, 2050);
+            for (DateTime end = DateTime.Now.AddSeconds(30); ; Thread.Sleep(500))
+            {
+                try { kernel.Start(); return kernel; }
+                catch (SocketException) { if (DateTime.Now > end) throw; }
+            }
+        }
+
         [Fact]
         public void VersionsFromTheKernelAreAnsweredWithTheHardwareRelease()
         {
-            TcpListener kernel = new TcpListener(IPAddress.Loopback, 2050);
-            for (DateTime end = DateTime.Now.AddSeconds(30); ; System.Threading.Thread.Sleep(500))
-            {
-                try { kernel.Start(); break; }
-                catch (SocketException) { if (DateTime.Now > end) throw; }
-            }
-            string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "023_PelsaDex", "bin", "Debug", "PelsaDex.exe"));
+            TcpListener kernel = Kernel();
             ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, WorkingDirectory = Path.GetDirectoryName(exe) };
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
             Process frontEnd = Process.Start(info);
@@ -57,6 +66,68 @@ namespace Tests
                 frontEnd.WaitForExit(5000);
                 kernel.Stop();
             }
+        }
+
+        /// <summary>
+        /// With no database the wake-up agenda waits on its check; Cancel (clicked by xdotool, as a
+        /// user would) ends it and Continue ends the wake-up: the front end logs in to the kernel and
+        /// sets up the default processor's (TCAS) generators, each one's external modulation sent as
+        /// its table holds it.
+        /// </summary>
+        [Fact]
+        public void WithoutTheDatabaseContinueLogsInAndSetsUpTheGenerators()
+        {
+            TcpListener kernel = Kernel();
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, WorkingDirectory = Path.GetDirectoryName(exe) };
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            Process frontEnd = Process.Start(info);
+            try
+            {
+                Task<TcpClient> accept = kernel.AcceptTcpClientAsync();
+                Assert.True(accept.Wait(60000), "the front end did not connect");
+                NetworkStream s = accept.Result.GetStream();
+                s.ReadTimeout = 60000;
+                List<string> frames = new List<string>();
+                Task reader = Task.Run(() =>
+                {
+                    while (!frames.Contains("54 05 05 00"))
+                    {
+                        byte[] head = Read(s, 4);
+                        byte[] body = Read(s, (head[2] << 8) | head[3]);
+                        lock (frames) frames.Add(BitConverter.ToString(body, 0, body.Length - 1).Replace('-', ' '));
+                    }
+                });
+                string window = Xdotool("search --sync --name ^Touch.Screen$").Split('\n')[0];
+                // Cancel and Continue sit at 520 and 600 in the status bar, 347 down the window.
+                Xdotool("mousemove --window " + window + " 558 347 click 1");
+                for (int i = 0; i < 30 && !frames.Exists(f => f.StartsWith("65 01")); i++, reader.Wait(2000))
+                    Xdotool("mousemove --window " + window + " 638 347 click 1");
+                Assert.True(reader.Wait(60000), "no generator set-up");
+                Assert.Equal("65 01 " + BitConverter.ToString(System.Text.Encoding.ASCII.GetBytes("Touch Screen API")).Replace('-', ' '), frames.Find(f => f.StartsWith("65 01")));
+                for (int gen = 0; gen < 6; gen++)
+                    Assert.Contains("54 05 0" + gen + " 00", frames);
+            }
+            finally
+            {
+                if (!frontEnd.HasExited) frontEnd.Kill();
+                frontEnd.WaitForExit(5000);
+                kernel.Stop();
+            }
+        }
+
+        static string Xdotool(string args)
+        {
+            Process p = Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false, RedirectStandardOutput = true });
+            string output = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return output;
+        }
+
+        static byte[] Read(NetworkStream s, int n)
+        {
+            byte[] b = new byte[n];
+            for (int got = 0; got < n;) got += s.Read(b, got, n - got);
+            return b;
         }
     }
 }

@@ -52,7 +52,7 @@ namespace PelsaDex
         public static System.Data.DataSet currentDataSet;
         public string TTG7000ProgrammingScriptFile;
         public string TTG7000KernelPathName;
-        public string AutoPrgPathName;
+        public string AutoPrgPathName = "";
         #endregion
 
         #endregion

@@ -81,7 +81,7 @@ namespace PelsaDex
         private Stopwatch cwatch = new Stopwatch();
         private Stopwatch swatchcompiling = new Stopwatch();
 
-        private AutoResetEvent doRefresh;
+        private AutoResetEvent doRefresh = new AutoResetEvent(false);
              
 
 

@@ -257,6 +257,9 @@ namespace PelsaDex
             this.splitTMain.Panel1.Controls.Add(this.panelMenu);
             this.splitTMain.Panel1.Controls.Add(this.panelStatusBar);
             this.panelMenu.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelDisplay = new System.Windows.Forms.Panel();
+            this.panelDisplay.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitTMain.Panel2.Controls.Add(this.panelDisplay);
             this.panelStatusBar.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panelStatusBar.Height = 48;
             this.panelStatusBar.Controls.AddRange(new System.Windows.Forms.Control[] { this.txtMenuName, this.pbarConnection, this.cmdCancelConnection, this.cmdContinue,
@@ -272,8 +275,8 @@ namespace PelsaDex
             this.cmdContinue.Left = 600;
             this.cmdContinue.Text = "Continue";
             this.cmdContinue.Enabled = false;
-            this.cmdCancelConnection.Click += (s, e) => this.backWakeUpAgenda.CancelAsync();
-            this.cmdContinue.Click += (s, e) => this.EndOfWakeUpAgenda();
+            this.cmdCancelConnection.Click += (s, e) => { this.backWakeUpAgenda.CancelAsync(); this.backDBAccesible.CancelAsync(); this.backWebRequest.CancelAsync(); };
+            this.cmdContinue.Click += (s, e) => { this.cmdContinue.Visible = false; this.EndOfWakeUpAgenda(); };
             this.lblZALLENIXWeb.Top = 120;
             this.picSafeRemove.Visible = false;
             this.lblStandBy.Left = 680;

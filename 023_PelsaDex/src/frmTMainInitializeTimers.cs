@@ -482,6 +482,9 @@ namespace PelsaDex
         }
         private void SubStScriptsFolder()
         {
+            // subst and drive letters are Windows's alone.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                return;
             procSubSt.StartInfo.FileName = "subst";
             // This maps drive T: to the Scripts folder under the startup path, with quotes so a
             // path with spaces still works.
