@@ -13,11 +13,6 @@ namespace Tests
 {
     public class PelsaDexTests
     {
-        /// <summary>
-        /// The front end, started as the README starts it, connects to a loopback listener standing in for
-        /// the kernel on 127.0.0.1:2050; the unit's versions sent to it (SystemSettings 0x43/0x0A, HW "21")
-        /// come back through FromUIToKernel as the hardware release (SystemStatus 0x65/0x10, 21).
-        /// </summary>
         static readonly string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "023_PelsaDex", "bin", "Debug", "PelsaDex.exe"));
 
         /// <summary>A loopback listener in the kernel's place on 127.0.0.1:2050, as App.config names it.</summary>
@@ -31,13 +26,24 @@ namespace Tests
             }
         }
 
+        /// <summary>The front end started as the README starts it, in its own folder under MONO_IOMAP=all.</summary>
+        static Process FrontEnd()
+        {
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, WorkingDirectory = Path.GetDirectoryName(exe) };
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            return Process.Start(info);
+        }
+
+        /// <summary>
+        /// The front end, started as the README starts it, connects to a loopback listener standing in for
+        /// the kernel on 127.0.0.1:2050; the unit's versions sent to it (SystemSettings 0x43/0x0A, HW "21")
+        /// come back through FromUIToKernel as the hardware release (SystemStatus 0x65/0x10, 21).
+        /// </summary>
         [Fact]
         public void VersionsFromTheKernelAreAnsweredWithTheHardwareRelease()
         {
             TcpListener kernel = Kernel();
-            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, WorkingDirectory = Path.GetDirectoryName(exe) };
-            info.EnvironmentVariables["MONO_IOMAP"] = "all";
-            Process frontEnd = Process.Start(info);
+            Process frontEnd = FrontEnd();
             try
             {
                 Task<TcpClient> accept = kernel.AcceptTcpClientAsync();
@@ -54,8 +60,7 @@ namespace Tests
                 f[34] = m.GetChecksum();
                 s.Write(f, 0, f.Length);
                 // The first frame back: sync, source, length 4, ID, sub-ID, the release, checksum.
-                byte[] back = new byte[8];
-                for (int got = 0; got < back.Length;) got += s.Read(back, got, back.Length - got);
+                byte[] back = Read(s, 8);
                 TMessage r = new TMessage { SyncChr = back[0], SourceChr = back[1], Length = 4, MessageID = back[4], MessageSubID = back[5], Packet = new byte[] { back[6] } };
                 Assert.Equal(new byte[] { 0xCC, 0x01, 0x00, 0x04, 0x65, 0x10, 21 }, new byte[] { back[0], back[1], back[2], back[3], back[4], back[5], back[6] });
                 Assert.Equal(r.GetChecksum(), back[7]);
@@ -78,9 +83,7 @@ namespace Tests
         public void WithoutTheDatabaseContinueLogsInAndSetsUpTheGenerators()
         {
             TcpListener kernel = Kernel();
-            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, WorkingDirectory = Path.GetDirectoryName(exe) };
-            info.EnvironmentVariables["MONO_IOMAP"] = "all";
-            Process frontEnd = Process.Start(info);
+            Process frontEnd = FrontEnd();
             try
             {
                 Task<TcpClient> accept = kernel.AcceptTcpClientAsync();
@@ -100,8 +103,11 @@ namespace Tests
                 string window = Xdotool("search --sync --name ^Touch.Screen$").Split('\n')[0];
                 // Cancel and Continue sit at 520 and 600 in the status bar, 347 down the window.
                 Xdotool("mousemove --window " + window + " 558 347 click 1");
-                for (int i = 0; i < 30 && !frames.Exists(f => f.StartsWith("65 01")); i++, reader.Wait(2000))
+                for (int i = 0; i < 30; i++, reader.Wait(2000))
+                {
+                    lock (frames) if (frames.Exists(f => f.StartsWith("65 01"))) break;
                     Xdotool("mousemove --window " + window + " 638 347 click 1");
+                }
                 Assert.True(reader.Wait(60000), "no generator set-up");
                 Assert.Equal("65 01 " + BitConverter.ToString(System.Text.Encoding.ASCII.GetBytes("Touch Screen API")).Replace('-', ' '), frames.Find(f => f.StartsWith("65 01")));
                 for (int gen = 0; gen < 6; gen++)
