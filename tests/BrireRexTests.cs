@@ -48,18 +48,20 @@ namespace Tests
     public class BrireRexTests : IClassFixture<KernelProcesses>
     {
         /// <summary>A front end on the kernel's touch port, waiting up to a minute for the kernel to listen.</summary>
-        static NetworkStream FrontEnd()
+        static TcpClient Connect()
         {
             for (DateTime end = DateTime.Now.AddSeconds(60); ; System.Threading.Thread.Sleep(500))
             {
-                try
-                {
-                    NetworkStream s = new TcpClient("127.0.0.1", 2050).GetStream();
-                    s.ReadTimeout = 1000;
-                    return s;
-                }
+                try { return new TcpClient("127.0.0.1", 2050); }
                 catch (SocketException) { if (DateTime.Now > end) throw; }
             }
+        }
+
+        static NetworkStream FrontEnd()
+        {
+            NetworkStream s = Connect().GetStream();
+            s.ReadTimeout = 1000;
+            return s;
         }
 
         static void Send(NetworkStream s, byte id, byte subid, params byte[] packet)
@@ -118,11 +120,18 @@ namespace Tests
             Assert.Equal(new byte[] { 0 }, answer.Packet);
         }
 
+        /// <summary>A front end that resets after another has connected is dropped: the next is still told the
+        /// status, and the acknowledge goes to its sender alone.</summary>
         [Fact]
         public void ACommandGoesToTheDspAndItsAcknowledgeBackToTheFrontEndThatSentIt()
         {
+            TcpClient gone = Connect();
             NetworkStream other = FrontEnd();
+            Assert.NotNull(Receive(other, 0x65, 0x0D, 10));
+            gone.Client.Close(0); // a reset
+            System.Threading.Thread.Sleep(1000);
             NetworkStream ui = FrontEnd();
+            Assert.NotNull(Receive(ui, 0x65, 0x0D, 10));
             TMessage ack = null;
             // The kernel reaches the DSP once its adapter reads up; until then the command finds no DSP.
             for (DateTime end = DateTime.Now.AddSeconds(60); ack == null && DateTime.Now < end;)

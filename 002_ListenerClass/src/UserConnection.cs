@@ -89,8 +89,13 @@ namespace ListenerClass
                     clientStream.Write(bufferWrite, 0, bufferWrite.Length);
                     clientStream.Flush();
                 }
-                catch (SocketException sckEx)
+                catch (IOException sckEx)
                 {
+                    // NetworkStream wraps the socket's error in an IOException.
+                }
+                catch (InvalidOperationException)
+                {
+                    // GetStream refuses a socket that is no longer connected.
                 }
             }
         }
@@ -122,6 +127,14 @@ namespace ListenerClass
                     // connection.
                     client.GetStream().BeginRead(readBuffer, 0, READ_BUFFER_SIZE,
                         new AsyncCallback(StreamReceiver), null);
+                }
+                catch (Exception e) when (e is IOException || e is InvalidOperationException)
+                {
+                    // A reset, or a socket that a failed send has left unconnected, ends the
+                    // connection as a close does: the handler gets its count of 0.
+                    LineReceive handler = LineReceived;
+                    if (handler != null)
+                        handler(this, readBuffer, 0);
                 }
                 catch (Exception e)
                 {

@@ -279,7 +279,7 @@ namespace BrireRex
 
         private void MyTouchHost_HandleUpdateStatusEvent(ListenerClass.UserConnection sender)
         {
-            sender.Name = "Touch#" + myUserConnectionName.Count.ToString();
+            sender.Name = "Touch#" + sender.IPAddress + ":" + sender.PortNumber;
             TouchConnected = true;
             this.tbUIStatus.Image = global::BrireRex.Properties.Resources.lan_connect;
             myUserConnectionName.Add(sender.Name);
@@ -520,7 +520,7 @@ namespace BrireRex
 
         private void MyFrontHost_HandleUpdateStatusEvent(ListenerClass.UserConnection sender)
         {
-            sender.Name = "Front#" + myUserConnectionName.Count.ToString();
+            sender.Name = "Front#" + sender.IPAddress + ":" + sender.PortNumber;
             myUserConnectionName.Add(sender.Name);
             myUserConnection.Add(sender);
 
@@ -537,7 +537,7 @@ namespace BrireRex
         #region HostKernel <-> HostBack
         private void MyBackHost_HandleUpdateStatusEvent(ListenerClass.UserConnection sender)
         {
-            sender.Name = "Back#" + myUserConnectionName.Count.ToString();
+            sender.Name = "Back#" + sender.IPAddress + ":" + sender.PortNumber;
             myUserConnectionName.Add(sender.Name);
             myUserConnection.Add(sender);
 
