@@ -103,7 +103,7 @@ namespace ListenerClass
         //Receive Binary Data
         private void StreamReceiver(IAsyncResult ar)
         {
-            int BytesRead;
+            int BytesRead = -1;
             lock (receiveSync)
             {
                 try
@@ -128,10 +128,10 @@ namespace ListenerClass
                     client.GetStream().BeginRead(readBuffer, 0, READ_BUFFER_SIZE,
                         new AsyncCallback(StreamReceiver), null);
                 }
-                catch (Exception e) when (e is IOException || e is InvalidOperationException)
+                catch (Exception) when (BytesRead < 0)
                 {
-                    // A reset, or a socket that a failed send has left unconnected, ends the
-                    // connection as a close does: the handler gets its count of 0.
+                    // The read itself failed (a reset, or a socket that a failed send has left
+                    // unconnected): the connection ends as a close does, the handler told 0.
                     LineReceive handler = LineReceived;
                     if (handler != null)
                         handler(this, readBuffer, 0);
