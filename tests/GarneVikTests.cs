@@ -39,5 +39,16 @@ namespace Tests
             Assert.Equal(string.Empty, ApplicationConfig.GetConfigValueFromPathName(path, "Kernel", "portnumber"));
             Assert.Throws<NullReferenceException>(() => ApplicationConfig.GetConfigValueFromPathName(path, "Chamber", "PathLoss0"));
         }
+
+        // A value written is read back, the section's other entries kept (the front end writes its
+        // scope ports, then reads every setting at its next start).
+        [Fact]
+        public void AWrittenValueIsReadBackWithTheRestOfItsSection()
+        {
+            string path = WriteSettings();
+            ApplicationConfig.SetConfigValueFromPathName(path, "Kernel", "PortNumber", "2051");
+            Assert.Equal("2051", ApplicationConfig.GetConfigValueFromPathName(path, "Kernel", "PortNumber"));
+            Assert.Equal("127.0.0.1", ApplicationConfig.GetConfigValueFromPathName(path, "Kernel", "IPAddress"));
+        }
     }
 }

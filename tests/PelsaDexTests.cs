@@ -101,12 +101,12 @@ namespace Tests
                     }
                 });
                 string window = Xdotool("search --sync --name ^Touch.Screen$").Split('\n')[0];
-                // Cancel and Continue sit at 520 and 600 in the status bar, 347 down the window.
-                Xdotool("mousemove --window " + window + " 558 347 click 1");
+                // Cancel and Continue sit at 520 and 600 in the status bar, 715 down the window.
+                Xdotool("mousemove --window " + window + " 558 715 click 1");
                 for (int i = 0; i < 30; i++, reader.Wait(2000))
                 {
                     lock (frames) if (frames.Exists(f => f.StartsWith("65 01"))) break;
-                    Xdotool("mousemove --window " + window + " 638 347 click 1");
+                    Xdotool("mousemove --window " + window + " 638 715 click 1");
                 }
                 Assert.True(reader.Wait(60000), "no generator set-up");
                 Assert.Equal("65 01 " + BitConverter.ToString(System.Text.Encoding.ASCII.GetBytes("Touch Screen API")).Replace('-', ' '), frames.Find(f => f.StartsWith("65 01")));

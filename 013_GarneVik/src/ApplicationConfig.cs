@@ -177,6 +177,18 @@ namespace GarneVik
             return string.Empty;
         }
 
+        /// <summary>
+        /// Replaces the section's element in the configuration's file with the edited one. Mono's
+        /// Configuration.Save leaves out a section whose raw XML was set, so the file is written here.
+        /// </summary>
+        private static void SaveSection(System.Configuration.Configuration ExeConfiguration, string SectionName, XmlDocument ConfigurationSectionXml)
+        {
+            XmlDocument FileXml = new XmlDocument();
+            FileXml.Load(ExeConfiguration.FilePath);
+            XmlNode SectionXml = FileXml.DocumentElement.SelectSingleNode(SectionName);
+            SectionXml.ParentNode.ReplaceChild(FileXml.ImportNode(ConfigurationSectionXml.DocumentElement, true), SectionXml);
+            FileXml.Save(ExeConfiguration.FilePath);
+        }
         public static void SetConfigValue(string SectionName, string KeyName, string Value)
         {
             // Writes to "<entry exe>.config" next to the running program.
@@ -206,12 +218,9 @@ namespace GarneVik
                             ApplicationSettingsValue.Attributes[SETTING_VALUE_NAME].Value = Value;
                         }
                     }
-                    // The edited XML must be pushed back into the section before Save. Saving
-                    // alone would not write the change, because the XmlDocument is a separate
-                    // copy.
-                    ConfigurationSection.SectionInformation.SetRawXml(ConfigurationSectionXml.OuterXml);
-                    // Save writes the whole configuration file where it was opened from.
-                    ExeConfiguration.Save();
+                    // The edited XML is written back as the section's element in the file the
+                    // configuration was opened from.
+                    SaveSection(ExeConfiguration, SectionName, ConfigurationSectionXml);
                 }
                 else
                 {
@@ -255,8 +264,7 @@ namespace GarneVik
                             ApplicationSettingsValue.Attributes[SETTING_VALUE_NAME].Value = Value;
                         }
                     }
-                    ConfigurationSection.SectionInformation.SetRawXml(ConfigurationSectionXml.OuterXml);
-                    ExeConfiguration.Save();
+                    SaveSection(ExeConfiguration, SectionName, ConfigurationSectionXml);
                 }
                 else
                 {
@@ -297,8 +305,7 @@ namespace GarneVik
                             ApplicationSettingsValue.Attributes[SETTING_VALUE_NAME].Value = Value;
                         }
                     }
-                    ConfigurationSection.SectionInformation.SetRawXml(ConfigurationSectionXml.OuterXml);
-                    ExeConfiguration.Save();
+                    SaveSection(ExeConfiguration, SectionName, ConfigurationSectionXml);
                 }
                 else
                 {

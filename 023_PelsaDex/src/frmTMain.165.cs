@@ -352,6 +352,7 @@ namespace PelsaDex
                         }
                     }
                     else ShowError(0, true, "Invalid Configuration.");
+                    WhichEProcessor = SetTTGDefaultProcessor();
                     WakeUpTTGDefaultProcessor();
                 }
                 else ShowError(0, true, "Invalid Configuration.");

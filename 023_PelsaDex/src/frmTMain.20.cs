@@ -19,7 +19,9 @@ namespace PelsaDex
 {
     public partial class frmTMain : Form
     {
-        public static TTGVersions myVersions;
+        // the firmware versions read "?" until the unit answers them
+        public static TTGVersions myVersions = new TTGVersions { HW = "??", RxMod1FPGA = "?.?", RxMod2FPGA = "?.?", TxMod1FPGA = "?.?", TxMod2FPGA = "?.?", TxMod3FPGA = "?.?",
+            Switch = "?.?", Chamber = "?.?", Spare = "?.?", RxFPGA = "?.?", TxFPGA = "?.?", RxDSP = "?.?", TxDSP = "?.?" };
 
         #region Measurement_SetParameters
         /// <summary>

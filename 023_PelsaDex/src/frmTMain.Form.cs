@@ -78,6 +78,7 @@ namespace PelsaDex
             ReadAppConfig();
             myTTG7000Dictionary = new SoltaVel.TDictionary();
             InitializeDictionaries();
+            LoadMenus();
             IsDictionaryLoaded = true;
             CreateUtilityTimers();
             agentInterpret = new Parser(this);
@@ -253,15 +254,15 @@ namespace PelsaDex
             this.picSafeRemove.Click += new System.EventHandler(this.picSafeRemove_Click);
             this.picERROR.VisibleChanged += new System.EventHandler(this.picERROR_VisibleChanged);
             this.splitTMain.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.splitTMain.Orientation = System.Windows.Forms.Orientation.Horizontal;
-            this.splitTMain.Panel1.Controls.Add(this.panelMenu);
-            this.splitTMain.Panel1.Controls.Add(this.panelStatusBar);
+            this.splitTMain.FixedPanel = System.Windows.Forms.FixedPanel.Panel2;
+            this.splitTMain.Panel2.Controls.Add(this.panelMenu);
             this.panelMenu.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelDisplay = new System.Windows.Forms.Panel();
             this.panelDisplay.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.splitTMain.Panel2.Controls.Add(this.panelDisplay);
+            this.panelDisplay.AutoScroll = true;
+            this.splitTMain.Panel1.Controls.Add(this.panelDisplay);
             this.panelStatusBar.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panelStatusBar.Height = 48;
+            this.panelStatusBar.Height = 64;
             this.panelStatusBar.Controls.AddRange(new System.Windows.Forms.Control[] { this.txtMenuName, this.pbarConnection, this.cmdCancelConnection, this.cmdContinue,
                 this.cmdUp, this.cmdDown, this.cmdReturn, this.cmdTPGTPL, this.cmdTouch, this.picERROR, this.picExplorer, this.picHelp, this.picOSK, this.picSafeRemove, this.cmdRMT, this.lblStandBy, this.pbarStandBy });
             this.panelMenu.Controls.Add(this.picIconCompany);
@@ -289,6 +290,21 @@ namespace PelsaDex
             this.picERROR.Tag = "";
             this.ClientSize = new System.Drawing.Size(1024, 768);
             this.Controls.Add(this.splitTMain);
+            this.Controls.Add(this.panelStatusBar);
+            this.splitTMain.SplitterDistance = 640;
+            // the navigation buttons and pictures in a row under the wake-up's controls
+            this.cmdUp.Text = "Up";
+            this.cmdDown.Text = "Down";
+            this.cmdReturn.Text = "Return";
+            this.cmdTPGTPL.Text = "TPG/TPL";
+            this.cmdTouch.Text = "Touch";
+            int x = 0;
+            foreach (System.Windows.Forms.Control c in new System.Windows.Forms.Control[] { this.cmdUp, this.cmdDown, this.cmdReturn, this.cmdTPGTPL, this.cmdTouch,
+                this.cmdRMT, this.picERROR, this.picExplorer, this.picHelp, this.picOSK, this.picSafeRemove })
+            {
+                c.SetBounds(x, 34, 75, 26);
+                x += 80;
+            }
             this.KeyPreview = true;
             this.Name = "frmTMain";
             this.Text = "Touch Screen";

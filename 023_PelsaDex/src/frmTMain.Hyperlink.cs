@@ -1,4 +1,4 @@
-// The menu a hyperlink opened (or the first menu at start) shown: its soft keys split into pages, the first page drawn and its keys enabled.
+// The menu a hyperlink opened (or the Main Menu at start) shown: its screen with its data set, its soft keys split into pages, the first page drawn and its keys enabled.
 using System.Collections;
 
 namespace PelsaDex
@@ -9,7 +9,13 @@ namespace PelsaDex
         {
             if (collectionSoftkeyByMenu == null || currentMenu >= collectionSoftkeyByMenu.Count)
                 return;
-            collectionSoftkeyByMenuSplittedinPages = SplitCollectionButtonOptionsInPages((ArrayList)collectionSoftkeyByMenu[currentMenu]);
+            ArrayList keys = (ArrayList)collectionSoftkeyByMenu[currentMenu];
+            ShowMenuScreen(cmdname, ref keys);
+            txtMenuName.Text = collectionMenus[currentMenu].ToString();
+            collectionSoftkeyByMenuSplittedinPages = SplitCollectionButtonOptionsInPages(keys);
+            currentPage = 0;
+            cmdUp.Enabled = false;
+            cmdDown.Enabled = false;
             RefreshPanelMenuSoftKeys(true);
             ThruCollectionForEnablingSoftKeys();
         }

@@ -100,7 +100,7 @@ namespace PelsaDex
 
         /// <summary>
         /// Pops one level of the menu stack: the menu, its page list and page number come back and
-        /// its page is shown again.
+        /// its screen and page are shown again.
         /// </summary>
         private void BackToPreviousPage()
         {
@@ -115,7 +115,12 @@ namespace PelsaDex
             QueueLIFO_currentPage.RemoveAt(last);
             QueueLIFO_collectionSoftkeyByMenu.RemoveAt(last);
             txtMenuName.Text = collectionMenus[currentMenu].ToString();
+            ArrayList keys = null;
+            ShowMenuScreen("", ref keys);
+            cmdUp.Enabled = false;
+            cmdDown.Enabled = false;
             RefreshPanelMenuSoftKeys(false);
+            ThruCollectionForEnablingSoftKeys();
         }
 
         /// <summary>
@@ -144,8 +149,8 @@ namespace PelsaDex
         }
 
         /// <summary>
-        /// Enables each soft key shown on the current page as its Enable binding reads in the
-        /// current dataset, on the form's thread.
+        /// Enables each soft key shown on the current page (panel control i is key i) as its Enable
+        /// binding reads in the current dataset, on the form's thread.
         /// </summary>
         public void ThruCollectionForEnablingSoftKeys()
         {
@@ -162,10 +167,12 @@ namespace PelsaDex
             int indextable = -1;
             string column = "";
             bool invert = false;
-            foreach (SoftKey softkey in (ArrayList)collectionSoftkeyByMenuSplittedinPages[currentPage])
+            ArrayList keys = (ArrayList)collectionSoftkeyByMenuSplittedinPages[currentPage];
+            for (int i = 0; i < keys.Count && i < panelMenu.Controls.Count; i++)
             {
-                Control ctrl = softkey.Control.Sender as Control;
-                if ((ctrl == null) || string.IsNullOrEmpty(softkey.Control.Enable))
+                SoftKey softkey = (SoftKey)keys[i];
+                Control ctrl = panelMenu.Controls[i];
+                if (string.IsNullOrEmpty(softkey.Control.Enable))
                     continue;
                 SetEnableBinding(softkey.Control.Enable, currentDataSet, ref indextable, ref column, ref invert);
                 if ((indextable < 0) || (column.Length == 0))

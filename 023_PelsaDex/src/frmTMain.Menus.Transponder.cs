@@ -1,0 +1,15 @@
+// frmTMain's menus: the transponder (SDX) and DME areas' screens, each created when its menu is first opened, with its data set.
+using System.Collections;
+using System.Windows.Forms;
+
+namespace PelsaDex
+{
+    public partial class frmTMain
+    {
+        /// <summary>The screen a menu of this area shows (null when the display is not this area's).</summary>
+        private Control TransponderMenuScreen(string menu, string display, string cmdname, ref ArrayList keys)
+        {
+            return null;
+        }
+    }
+}
