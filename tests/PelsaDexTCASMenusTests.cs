@@ -19,10 +19,11 @@ namespace Tests
 
         /// <summary>
         /// Behind the key check (TCAS MAIN opened by name), each TCAS menu shows its screen with that screen's data
-        /// set and Return walks back up the tree; the receiver's Clear key empties the received data in its grid.
+        /// set and Return walks back up the tree; the waypoints' Add key adds a waypoint to their grid and the
+        /// receiver's Clear key empties the received data in its grid.
         /// </summary>
         [Fact]
-        public void TheTCASMenusShowTheirScreensReturnWalksBackAndClearEmptiesTheReceiverGrid()
+        public void TheTCASMenusShowTheirScreensTheirCommandKeysReachTheScreensAndReturnWalksBackUp()
         {
             string[,] menus =
             {
@@ -44,6 +45,12 @@ namespace Tests
                 { "Fruit Table Menu", "TPGESFruits", "tpgeSFruitTable.dataSetSFruits" },
                 { "Rx Frame Details Menu", "TPGETCASTxFields", "tcasrxfieldsScreen.dataSetTxFields" },
             };
+            frontEnd.Open("Waypoints Menu");
+            Shows("Waypoints Menu", "EVMENIAWaypoints", "tcasWaypoints.dataSetWaypoints");
+            int waypoints = (int)frontEnd.Get("tcasWaypoints.dgdWaypoints.RowCount");
+            frontEnd.Press("Add");
+            Assert.Equal(waypoints + 1, frontEnd.Get("tcasWaypoints.dgdWaypoints.RowCount"));
+
             for (int i = 0; i < menus.GetLength(0); i++)
             {
                 frontEnd.Open(menus[i, 0]);
