@@ -166,8 +166,8 @@ namespace Tests
             int index;
             if (o is Control.ControlCollection && ((Control.ControlCollection)o).ContainsKey(name))
                 return ((Control.ControlCollection)o)[name];
-            if (o is IList && int.TryParse(name, out index))
-                return ((IList)o)[index];
+            if (o is ICollection && int.TryParse(name, out index))
+                return ((ICollection)o).Cast<object>().ElementAt(index);
             for (Type t = o.GetType(); t != null; t = t.BaseType)
             {
                 FieldInfo f = t.GetField(name, Any);
