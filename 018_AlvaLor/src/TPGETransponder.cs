@@ -20,6 +20,14 @@ namespace AlvaLor
         {
 
             dataSetXPDRMain = ScreenDataSet.Build("dataSetXPDRMain", typeof(eXPDRMainDataSetTables), typeof(eXPDRMenuTableCols), typeof(eXPDRMenuSignalGeneratorTableCols), typeof(eXPDRMenuSignalGeneratorTableCols), typeof(eXPDRMenuSignalGeneratorTableCols), typeof(eXPDRMenuSignalGeneratorTableCols), typeof(eXPDRMenuSignalGeneratorTableCols), typeof(eXPDRMenuSignalGeneratorTableCols), typeof(eXPDRMainEnableTableCols), typeof(eXPDRBlockTxTableCols), typeof(eXPDRMainVisibleTableCols), typeof(eXPDRBlockTableCols), typeof(eXPDRModeTxTableCols));
+            // The generators start off and unmodulated, with no external modulation (the test's set-up reads them).
+            for (int t = (int)eXPDRMainDataSetTables.SignalGeneratorA; t < (int)eXPDRMainDataSetTables.SignalGeneratorA + 6; t++)
+            {
+                DataColumnCollection gen = dataSetXPDRMain.Tables[t].Columns;
+                gen[(int)eXPDRMenuSignalGeneratorTableCols.OnOff].DefaultValue = false;
+                gen[(int)eXPDRMenuSignalGeneratorTableCols.Modulation].DefaultValue = false;
+                gen[(int)eXPDRMenuSignalGeneratorTableCols.ExtMod].DefaultValue = 0;
+            }
             FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
             Controls.Add(panel);
 

@@ -98,6 +98,7 @@ namespace CYVIDOR
             chkInterlace.DataBindings.Add("Checked", display, "Interlaced");
             chkMSBurstSquitter.DataBindings.Add("Checked", display, "BurstSquitter");
             chkScopeTrigger.DataBindings.Add("Checked", display, "ScopeTrigger");
+            chkStartStop.DataBindings.Add("Checked", display, "StartStop");
             chkSuppressionOut.DataBindings.Add("Checked", display, "Suppression");
             numBurstNSquitter.DataBindings.Add("Value", display, "BurstNSquitter");
             numBurstSpacing.DataBindings.Add("Value", display, "BurstSpacing");
@@ -127,6 +128,7 @@ namespace CYVIDOR
                 { chkMSBurstSquitter, "BurstSquitter" }, { numBurstNSquitter, "BurstNSquitter" }, { numPLP1, "PLP1PwrDev" },
                 { numPLP2, "PLP2PwrDev" }, { numPLP3, "PLP3PwrDev" }, { numPLP4, "PLP4PwrDev" } })
                 tag.Key.Tag = tag.Key.Name + ",0," + tag.Value;
+            cmdReplyFields.Tag = "Hyperlink,Reply Frame Details Menu";
 
             // The grids' columns as Enumerations.cs names them.
             foreach (var grid in new[] { Tuple.Create(dgdTransmitter, typeof(eXPDRSDXDBLInterrGridCols)), Tuple.Create(dgdInterrTable, typeof(eXPDRSDXInterrTableDataGrid)),

@@ -57,6 +57,7 @@ namespace CYVIDOR
             cboMode.Items.AddRange(mytools.XPDR1030BMessageModes);
             cboPMode.Items.AddRange(mytools.PowerModeName);
             cmdMEFields.Text = "Fields";
+            cmdMEFields.Tag = "Hyperlink,Interrogation Table Frame Details Menu";
 
             foreach (KeyValuePair<Control, string> bound in new Dictionary<Control, string> { { cboMode, "Mode" }, { numAAOrig, "AAOrig" }, { numAAInt, "AAInt" },
                 { cboMasks, "MaskName" }, { chkEnable, "Enable" }, { chkSync, "Sync" }, { cmdRemove, "Remove" }, { cmdAdd, "Add" }, { numPRF, "PRF" },

@@ -1,0 +1,97 @@
+using System.Threading;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("FrontEnd")]
+    public class PelsaDexTransponderMenusTests
+    {
+        readonly FrontEnd frontEnd;
+
+        public PelsaDexTransponderMenusTests(FrontEnd frontEnd) { this.frontEnd = frontEnd; }
+
+        void Shows(string menu, string screen, string dataSet)
+        {
+            Assert.Equal(menu, frontEnd.Get("txtMenuName.Text"));
+            Assert.Equal(screen, frontEnd.Screen);
+            Assert.True(frontEnd.Same("currentDataSet", dataSet), menu + ": " + dataSet);
+        }
+
+        void Return() { frontEnd.Call("cmdReturn_Click", null, null); }
+
+        /// <summary>
+        /// Behind the key check (the transponder menus opened by name), each shows its screen with that screen's data
+        /// set and Return walks back up the tree; on the SDX screen a test mode and an interrogation chosen with the
+        /// soft keys and the test started send the SDX mode to the kernel, and the DSP's acknowledge is taken.
+        /// </summary>
+        [Fact]
+        public void TheTransponderMenusShowTheirScreensAndTheSDXTestModeIsSentAndAcknowledged()
+        {
+            string[,] menus =
+            {
+                { "Interrogation Pulse Settings Menu", "TPGEXPDRTx", "tpgeXPDRTx.datasetXPDRTx" },
+                { "XPDR Interrogation Frame Details Menu", "TPGETCASTxFields", "tpgeXPDRTxIntrFields.dataSetTxFields" },
+                { "Pulse Settings Menu", "TPGEXPDRTx", "tpgeXPDRTx.datasetXPDRTx" },
+                { "Interrogation Definition Menu", "TPGEXPDRDBLInterr", "tpgeXPDRDBLInterr.dataSetDblInterr" },
+                { "Interrogation Table Menu", "TPGEXPDRSDXITable", "tpgeXPDRSDXITable.dataSetITable" },
+                { "Instrument Settings Menu", "TPGEXPDRSDX", "tpgeXPDRSDX.dataSetSDX" },
+                { "Measured Pulse Menu", "TPGEXPDRSDX", "tpgeXPDRSDX.dataSetSDX" },
+                { "Transponder Scope Menu", "rtcaScope", "tpgeMeasScope.dataSetScope" },
+                { "Transponder Settings Menu", "TPGEXPDRSettings", "tpgeXPDRSettings.datasetXPDRMenu" },
+                { "Summary Settings Menu", "TPGEXPDRSDXRxInfoSetup", "tpgeXPDRSDXRxInfoSetup.datasetSetup" },
+            };
+            for (int i = 0; i < menus.GetLength(0); i++)
+            {
+                frontEnd.Open(menus[i, 0]);
+                Shows(menus[i, 0], menus[i, 1], menus[i, 2]);
+            }
+            Return();
+            Shows("Receiver Summary Menu", "TPGEXPDRRInfo", "tpgeXPDRSDXRxInfo.datasetOwnAir");
+            Return();
+            Shows("Transponder Test Menu", "TPGEXPDRSDX", "tpgeXPDRSDX.dataSetSDX");
+            Return();
+            Shows("TXPDR MAIN", "TPGETransponder", "tpgeTransponder.dataSetXPDRMain");
+
+            frontEnd.Open("Transponder Test Menu");
+            frontEnd.Set("panelMenu.Controls.pnl_Test Mode.Controls.cbo_Test Mode.SelectedItem", "Interrogation Table");
+            frontEnd.Set("panelMenu.Controls.pnl_Interrogation.Controls.cbo_Interrogation.SelectedItem", "Mode S");
+            Assert.Equal("Mode S", frontEnd.Get("tpgeXPDRSDX.cboInterrType.SelectedItem"));
+            int mark = frontEnd.Sent;
+            frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", true);
+            frontEnd.WaitFrame(mark, "54 A3 00 02");
+            frontEnd.Send(0x40, 0x01, new byte[] { 0x54, 0xA3 });
+            FrontEnd.Wait(() => (string)frontEnd.Get("cmdHexAcknowledgement") == "54A3", "no acknowledge taken");
+            frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", false);
+            Assert.False((bool)frontEnd.Get("tpgeXPDRSDX.chkStartStop.Checked"));
+        }
+
+        /// <summary>
+        /// The DME menus show their screens with their data sets and Return walks back up; on the DME test screen a
+        /// channel chosen with its soft key is sent to the kernel (the Tx frequency asked for channel 20X), once the
+        /// kernel has answered the unit's versions.
+        /// </summary>
+        [Fact]
+        public void TheDMEMenusShowTheirScreensAndAChannelChosenIsSentToTheKernel()
+        {
+            byte[] versions = new byte[28];
+            for (int i = 0; i < 24; i++) versions[i] = (byte)'1';
+            versions[24] = (byte)'2'; versions[25] = (byte)'1';
+            frontEnd.Send(0x43, 0x0A, versions);
+            FrontEnd.Wait(() => (bool)frontEnd.Get("VersionsAnswered"), "versions not answered");
+
+            frontEnd.Open("DME Settings Menu");
+            Shows("DME Settings Menu", "TPGEXPDRSettings", "dmeSettingScreen.datasetXPDRMenu");
+            frontEnd.Open("DME Scope Menu");
+            Shows("DME Scope Menu", "rtcaScope", "tpgeMeasScope.dataSetScope");
+            frontEnd.Open("DME Pulse Menu");
+            Shows("DME Pulse Menu", "TPGEDMETx", "tpgeDMETx.datasetDMETx");
+            Return();
+            Shows("DME Test Menu", "TPGEDMETx", "tpgeDMETx.datasetDMETx");
+            int mark = frontEnd.Sent;
+            frontEnd.Set("panelMenu.Controls.pnl_Channel.Controls.num_Channel.Value", 20.0);
+            frontEnd.WaitFrame(mark, "59 03 13 00");
+            Return();
+            Shows("DME MAIN", "TPGEDME", "tpgeDME.datasetDME");
+        }
+    }
+}
