@@ -151,11 +151,17 @@ namespace PelsaDex
             return box;
         }
 
-        /// <summary>The key's control bound to its dataset column, when it has one.</summary>
+        /// <summary>
+        /// The key's control bound to its dataset column, when it has one; while the column is empty a
+        /// button shows the key's name and a text or list its initial value.
+        /// </summary>
         private void Bind(Control ctrl, string property, SoftKey key, int table, int column)
         {
-            if (table >= 0 && column >= 0)
-                ctrl.DataBindings.Add(property, currentDataSet.Tables[table], currentDataSet.Tables[table].Columns[column].ColumnName, true);
+            if (table < 0 || column < 0)
+                return;
+            Binding binding = ctrl.DataBindings.Add(property, currentDataSet.Tables[table], currentDataSet.Tables[table].Columns[column].ColumnName, true);
+            if (property == "Text" || property == "SelectedItem")
+                binding.NullValue = (ctrl is Button) ? key.Name : key.Control.InitialValue;
         }
 
         /// <summary>The key's range, its two items (in either order) when they are numbers.</summary>
