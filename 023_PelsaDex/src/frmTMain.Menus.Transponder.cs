@@ -23,10 +23,7 @@ namespace PelsaDex
                     return tpgeTransponder;
                 case "tpgeXPDRSDX":
                     if (tpgeXPDRSDX == null)
-                    {
                         InitializeTPGEXPDRSDXControlEvents();
-                        tpgeXPDRSDX.BindingContext = BindingContext;
-                    }
                     currentDataSet = tpgeXPDRSDX.dataSetSDX;
                     return tpgeXPDRSDX;
                 case "tpgeXPDRTxReplyFields":
@@ -97,7 +94,6 @@ namespace PelsaDex
                     {
                         InitializeTPGEDMETxControlEvents();
                         CreateInitialRow(tpgeDMETx.datasetDMETx);
-                        tpgeDMETx.BindingContext = BindingContext;
                     }
                     currentDataSet = tpgeDMETx.datasetDMETx;
                     return tpgeDMETx;

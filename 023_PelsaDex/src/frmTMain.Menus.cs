@@ -78,6 +78,9 @@ namespace PelsaDex
                 return;
             panelDisplay.Controls.Clear();
             screen.Location = new System.Drawing.Point(0, 0);
+            // the form's binding context given first, so a screen's controls are bound even when a
+            // control nested in it asks for its context while it is being added (Mono)
+            screen.BindingContext = BindingContext;
             panelDisplay.Controls.Add(screen);
         }
 
