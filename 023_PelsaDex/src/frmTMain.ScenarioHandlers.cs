@@ -65,6 +65,7 @@ namespace PelsaDex
                 this.DoTTG7000PELRIZAMode = false;
                 this.DoTTG7000UATMode = false;
                 this.DoTTG7000MRMode = false;
+                frmTMain.ScenarioMode = eTTGScenarioMode.TTGSendRun;
                 this.DoSendingDatatoDSP(0);
                 return;
             }
