@@ -216,6 +216,15 @@ namespace AlvaLor
             this.mytools = mytools;
             this.myContainer = myContainer;
             dataSetScenario = ScreenDataSet.Build("dataSetScenario", typeof(eTPGEScenarioDataset), typeof(eScenarioTableCols), typeof(eScenarioEnableTableCols), typeof(eScenarioStaticTableCols), typeof(eScenarioDynamicTableCols), typeof(eScenarioGndStationsTableCols), typeof(eScenarioSquittersTableCols), typeof(eScenarioSquittersTableCols), typeof(eScenarioExtendedTableCols), typeof(eScenarioExtendedTableCols), typeof(eScenarioCoordinationsTableCols), typeof(eScenarioCoordinationsTableCols), typeof(eScenarioBroadcastsTableCols), typeof(eScenarioBroadcastsTableCols), typeof(eScenarioDF16RepliesTableCols), typeof(eScenarioDF16RepliesTableCols), typeof(eScenarioUF0sTableCols), typeof(eScenarioUF0sTableCols), typeof(eScenarioGndInterrogationsTableCols), typeof(eATCRBSPulseTableCols), typeof(eModeSPulseTableCols), typeof(ePulseInfoTableCols), typeof(ePulseInfoTableCols), typeof(ePulseInfoTableCols), typeof(ePulseInfoTableCols), typeof(eModeSPulseInfoTableCols), typeof(eModeSPulseInfoTableCols), typeof(eModeSPulseInfoTableCols), typeof(eModeSPulseInfoTableCols), typeof(eScenarioWaypointsTableCols), typeof(eScenarioWaypointsTableCols), typeof(eScenarioVisibleTableCols), typeof(eScenarioSquittersTableCols), typeof(eScenarioSquittersTableCols), typeof(eScenarioVTBlockTableCols), typeof(eScenarioVTTableCols), typeof(eScenarioOSsTableCols), typeof(eScenarioOSsTableCols), typeof(eScenarioPosWaypointsTableCols), typeof(eScenarioPosWaypointsTableCols), typeof(eScenarioWaypointsTableCols), typeof(eScenarioMSScheduleTableCols), typeof(eScenarioMSScheduleTableCols), typeof(eScenarioSOneShotMessagesTableCols), typeof(eScenarioRangesTableCols), typeof(eScenarioS1030BMessagesTableCols), typeof(eScenarioSOtherMSTableCols), typeof(eScenarioSDynamicOtherMSScheduleTableCols), typeof(eScenarioVTBlockOSTableCols), typeof(eScenarioUATADSBTableCols), typeof(eScenarioUATADSBTableCols), typeof(eScenarioSDynUATADSBScheduleTableCols), typeof(eScenarioRandomSchematableCols), typeof(eScenarioUATGUplinkADTableCols), typeof(eScenarioMR1030MessagesTableCols), typeof(eScenarioRangeTableCols), typeof(eScenarioUATPFrameTableCols), typeof(eScenarioUATPFrameTableCols));
+            // A new scenario's values: its time, coordination repetition and static test mode as the Reset key sets them,
+            // its power range the first power mode's (the range InitializeScenario is given), its video data bits none.
+            DataColumnCollection columns = Table(eTPGEScenarioDataset.Scenario).Columns;
+            columns[(int)eScenarioTableCols.ScenarioTime].DefaultValue = 6550.0;
+            columns[(int)eScenarioTableCols.CRepetition].DefaultValue = 10000;
+            columns[(int)eScenarioTableCols.StaticTM].DefaultValue = false;
+            columns[(int)eScenarioTableCols.PowerMax].DefaultValue = mytools.LowPwrMaxRange;
+            columns[(int)eScenarioTableCols.PowerMin].DefaultValue = mytools.LowPwrMinRange;
+            Table(eTPGEScenarioDataset.VT).Columns[(int)eScenarioVTTableCols.VTDataBit].DefaultValue = 0;
             FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
             numSecs = new NumericEdit();
             panel.Controls.Add(numSecs);
@@ -643,8 +652,8 @@ namespace AlvaLor
             cmdLoadMLat1090Rx4.Tag = "0,0,LoadMLat1090Rx4";
             Controls.Add(panel);
             numSecs.AfterChangeValue += (s, e) => EventSecsOnAfterChangeValue?.Invoke(s, e);
-            numStatic.AfterChangeValue += (s, e) => EventNStaticOnAfterChangeValue?.Invoke(s, e);
-            numDynamic.AfterChangeValue += (s, e) => EventNDynamicOnAfterChangeValue?.Invoke(s, e);
+            numStatic.AfterChangeValue += (s, e) => { SetIQuantity(Table(eTPGEScenarioDataset.Statics), numStatic.Value); EventNStaticOnAfterChangeValue?.Invoke(s, e); };
+            numDynamic.AfterChangeValue += (s, e) => { SetIQuantity(Table(eTPGEScenarioDataset.Dynamics), numDynamic.Value); EventNDynamicOnAfterChangeValue?.Invoke(s, e); };
             numGndStations.AfterChangeValue += (s, e) => EventNGndStationsOnAfterChangeValue?.Invoke(s, e);
             chkReplyIntFruits.CheckedChanged += (s, e) => EventReplyIntFruitsOnCheckedChanged?.Invoke(s, e);
             chkTISI.CheckedChanged += (s, e) => EventTISIOnCheckedChanged?.Invoke(s, e);
@@ -784,6 +793,18 @@ namespace AlvaLor
         public int GetIQuantity(eIType type)
         {
             return ByType(type, eTPGEScenarioDataset.Statics, eTPGEScenarioDataset.Dynamics).Rows.Count;
+        }
+
+        /// <summary>
+        /// The intruders numbered 1 to the count: those past it (or unnumbered) removed, new ones enabled.
+        /// </summary>
+        private static void SetIQuantity(DataTable table, double count)
+        {
+            foreach (DataRow row in table.Select())
+                if (!int.TryParse(row["Number"].ToString(), out int number) || number > count)
+                    table.Rows.Remove(row);
+            for (int number = table.Rows.Count + 1; number <= count; number++)
+                table.Rows.Add(number, null, true);
         }
 
         /// <summary>
@@ -1179,6 +1200,8 @@ namespace AlvaLor
             row[(int)eScenarioTableCols.SquitterSpaceMin] = spacingMin;
             row[(int)eScenarioTableCols.SquitterSpaceMax] = spacingMax;
             row[(int)eScenarioTableCols.SquittersSpacing] = spacing;
+            row[(int)eScenarioTableCols.PowerMin] = ownPower;
+            row[(int)eScenarioTableCols.PowerMax] = intrudersPower;
             numSquittersSpacing.Range = new NationalInstruments.UI.Range(spacingMin, spacingMax);
             this.release = release;
             this.ready25 = ready25;

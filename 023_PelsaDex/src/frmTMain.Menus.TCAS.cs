@@ -30,6 +30,9 @@ namespace PelsaDex
                     {
                         InitializeTPGEScenarioControlEvents();
                         CreateInitialRow(tcasScenario.dataSetScenario);
+                        // its intruders, ground stations and video blocks are lists, empty until their counts are set
+                        foreach (eTPGEScenarioDataset list in new[] { eTPGEScenarioDataset.Statics, eTPGEScenarioDataset.Dynamics, eTPGEScenarioDataset.GndStations, eTPGEScenarioDataset.VTBlocks })
+                            tcasScenario.dataSetScenario.Tables[(int)list].Clear();
                     }
                     currentScenario = tcasScenario;
                     return TCASScreen(tcasScenario, tcasScenario.dataSetScenario);
