@@ -92,5 +92,23 @@ namespace Tests
             Shows("Traffic Display", "TPGETCASDisplay", "tcasdisplayScreen.dataSetTCASDisplay");
             Assert.Equal(45.5, frontEnd.Get("tcasdisplayScreen.trafficDisplay.numLatitude.Value"));
         }
-    }
+    
+        /// <summary>
+        /// A new scenario started with its Start key is sent to the kernel with the own position, whose latitude is the
+        /// one set on the Own Aircraft menu, and the traffic display plots while it runs.
+        /// </summary>
+        [Fact]
+        public void TheScenarioStartedWithItsKeySendsTheOwnLatitudeAndRunsTheTrafficDisplay()
+        {
+            frontEnd.Open("Own Aircraft Menu");
+            frontEnd.Set("panelMenu.Controls.pnl_Latitude.Controls.num_Latitude.Value", 12.25);
+            frontEnd.Open("Scenario Menu");
+            int mark = frontEnd.Sent;
+            frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", true);
+            // 12.25 as the big-endian float the own position frame carries after its two velocities.
+            Assert.StartsWith("53 82 00 00 00 00 00 00 00 00 41 44 00 00", frontEnd.WaitFrame(mark, "53 82"));
+            Assert.Equal(true, frontEnd.Get("tcasdisplayScreen.trafficDisplay.DisplayTimer.Enabled"));
+            frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", false);
+        }
+}
 }

@@ -66,6 +66,8 @@ namespace PelsaDex
                 this.DoTTG7000UATMode = false;
                 this.DoTTG7000MRMode = false;
                 frmTMain.ScenarioMode = eTTGScenarioMode.TTGSendRun;
+                // The traffic display plots the intruders the send puts in it while the scenario runs (stopped below).
+                frmTMain.tcasdisplayScreen.trafficDisplay.DisplayTimer.Enabled = true;
                 this.DoSendingDatatoDSP(0);
                 return;
             }
