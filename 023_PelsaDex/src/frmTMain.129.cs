@@ -17,7 +17,7 @@ namespace PelsaDex
         public BackgroundWorker backWaitingForHighPwr;
         public eScenarioMode PowerMode;
         public eTimeStampMode RcvrTimeStampMode;
-        private eScenarioMode[] PowerModeByEProcessor;
+        private eScenarioMode[] PowerModeByEProcessor = new eScenarioMode[8];
         public string TTG7000PELRIZAConfigFile = System.Windows.Forms.Application.StartupPath + "\\Configurations\\PELRIZA.config";
         private void HandleEventMultiScenarioModeOnSelectedIndexChanged(object sender, EventArgs e)
         {

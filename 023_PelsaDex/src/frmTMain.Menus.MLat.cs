@@ -1,14 +1,268 @@
-// frmTMain's menus: the UAT, MLat (PELRIZA) and multi-receiver areas' screens, each created when its menu is first opened, with its data set.
+// frmTMain's UAT, PELRIZA (MLat) and multi-receiver menus' screens: each made as the code makes it when its menu first opens, its data set made current, a field-detail menu's keys built from its frame.
 using System.Collections;
 using System.Windows.Forms;
+using AlvaLor;
 
 namespace PelsaDex
 {
     public partial class frmTMain
     {
-        /// <summary>The screen a menu of this area shows (null when the display is not this area's).</summary>
+        /// <summary>
+        /// The screen of a UAT, PELRIZA or multi-receiver menu (null when display is none of
+        /// theirs), made when first needed, with currentDataSet pointed at its data set; a
+        /// field-detail menu also gets its keys from the frame of the screen that opens it.
+        /// </summary>
         private Control MLatMenuScreen(string menu, string display, string cmdname, ref ArrayList keys)
         {
+            switch (display)
+            {
+                case "tpgeUAT":
+                    CreateTTGUATMainPage();
+                    currentDataSet = tpgeUAT.datasetUAT;
+                    return tpgeUAT;
+                case "uatSettingScreen":
+                    CreateTTGUATSettingsPage();
+                    currentDataSet = uatSettingScreen.datasetTCASMenu;
+                    return uatSettingScreen;
+                case "tpgeUATScenario":
+                    if (tpgeUATScenario == null)
+                    {
+                        InitializeTTGUATScenarioControlEvents();
+                        CreateInitialRow(tpgeUATScenario.dataSetScenario);
+                    }
+                    currentScenario = tpgeUATScenario;
+                    currentDataSet = currentScenario.dataSetScenario;
+                    return currentScenario;
+                case "TPGEMLatUATADSBFields":
+                    if (tpgeMLatUATADSB == null)
+                    {
+                        InitializeTPGEMLatUATADSBControlEvents();
+                        CreateInitialRow(tpgeMLatUATADSB.dataSetUATADSB);
+                        InitializeMLatUATADSBFieldsScreenControlEvents();
+                        CreateInitialRow(TPGEMLatUATADSBFields.dataSetTxFields);
+                    }
+                    currentDataSet = TPGEMLatUATADSBFields.dataSetTxFields;
+                    keys = CreateMLatUATADSBFrameFieldsDetailSoftkeys();
+                    return TPGEMLatUATADSBFields;
+                case "TPGEMLatDUATADSBFields":
+                    if (tpgeMlatDUATADSB == null)
+                    {
+                        InitializeTPGEMLatDUATADSBControlEvents();
+                        CreateInitialRow(tpgeMlatDUATADSB.dataSetDUATADSB);
+                        InitializeMLatDUATADSBFieldsScreenControlEvents();
+                        CreateInitialRow(TPGEMLatDUATADSBFields.dataSetTxFields);
+                    }
+                    currentDataSet = TPGEMLatDUATADSBFields.dataSetTxFields;
+                    keys = CreateMLatDUATADSBFrameFieldsDetailSoftkeys();
+                    return TPGEMLatDUATADSBFields;
+                case "tpgeUATGUplinkHeaderFields":
+                    if (tpgeUATGUpLink == null)
+                    {
+                        InitializeTPGEUATGUpLinkControlEvents();
+                        CreateInitialRow(tpgeUATGUpLink.dataSetUATADSB);
+                        InitializeUATGUplinkHeaderFieldsScreenControlEvents();
+                        CreateInitialRow(tpgeUATGUplinkHeaderFields.dataSetTxFields);
+                    }
+                    currentDataSet = tpgeUATGUplinkHeaderFields.dataSetTxFields;
+                    keys = CreateUATGUplinkHeaderFrameFieldsDetailSoftkeys();
+                    return tpgeUATGUplinkHeaderFields;
+                case "tpgeUATUPLinkAD":
+                    if (tpgeUATUPLinkAD == null)
+                    {
+                        InitializeUATGUplinkADFieldsScreenControlEvents();
+                        CreateInitialRow(tpgeUATUPLinkAD.dataSetUATGUplink);
+                    }
+                    currentDataSet = tpgeUATUPLinkAD.dataSetUATGUplink;
+                    return tpgeUATUPLinkAD;
+                case "tcasOwnAirPosScreen":
+                    CreateTPGETCASOwnAircraft();
+                    currentDataSet = tcasOwnAirPosScreen.dataSetTCASOwnAir;
+                    return tcasOwnAirPosScreen;
+                case "tpgeTxDO260":
+                    if (tpgeTxDO260 == null)
+                    {
+                        InitializeTPGETxDO260ControlEvents();
+                        CreateInitialRow(tpgeTxDO260.datasetTxDO260);
+                    }
+                    currentDataSet = tpgeTxDO260.datasetTxDO260;
+                    return tpgeTxDO260;
+                case "tpgeMeasScope":
+                    if (tpgeMeasScope == null)
+                        InitializeTPGEMeasScopeControlEvents();
+                    currentScope = tpgeMeasScope;
+                    currentDataSet = tpgeMeasScope.dataSetScope;
+                    return tpgeMeasScope;
+                case "tpgemlat":
+                    CreateTTGSELEXMainPage();
+                    currentDataSet = tpgemlat.datasetMLAT;
+                    return tpgemlat;
+                case "pelrizaSettingScreen":
+                    CreateTTGSELEXSettingsPage();
+                    currentDataSet = pelrizaSettingScreen.datasetTCASMenu;
+                    return pelrizaSettingScreen;
+                case "tmlatSettingScreen":
+                    if (tmlatSettingScreen == null)
+                    {
+                        tmlatSettingScreen = new TPGETCASSettings();
+                        CreateInitialRow(tmlatSettingScreen.datasetTCASMenu);
+                    }
+                    currentDataSet = tmlatSettingScreen.datasetTCASMenu;
+                    return tmlatSettingScreen;
+                case "ttgMultilaterationScenario":
+                    if (ttgMultilaterationScenario == null)
+                    {
+                        InitializeTTGMultilaterationScenarioControlEvents();
+                        CreateInitialRow(ttgMultilaterationScenario.dataSetScenario);
+                    }
+                    currentScenario = ttgMultilaterationScenario;
+                    currentDataSet = currentScenario.dataSetScenario;
+                    return currentScenario;
+                case "tpgeSMLat":
+                    if (tpgeSMLat == null)
+                    {
+                        InitializeTPGESMLatControlEvents();
+                        CreateInitialRow(tpgeSMLat.dataSetSMLat);
+                    }
+                    currentDataSet = tpgeSMLat.dataSetSMLat;
+                    return tpgeSMLat;
+                case "tpgeSMLatB":
+                    if (tpgeSMLatB == null)
+                    {
+                        InitializeTPGESMLatBControlEvents();
+                        CreateInitialRow(tpgeSMLatB.dataSetSMLatBlock);
+                    }
+                    currentDataSet = tpgeSMLatB.dataSetSMLatBlock;
+                    return tpgeSMLatB;
+                case "tpgeSMLatBFields":
+                    if (tpgeSMLatBFields == null)
+                    {
+                        InitializeTPGESMLatBFieldsControlEvents();
+                        CreateInitialRow(tpgeSMLatBFields.dataSetTxFields);
+                    }
+                    currentDataSet = tpgeSMLatBFields.dataSetTxFields;
+                    keys = CreateSMLatBFieldsDetailSoftkeys();
+                    return tpgeSMLatBFields;
+                case "tpgeMLatMSSquitterDetails":
+                    if (tpgeMLatSquitters == null)
+                    {
+                        InitializeTPGEMLatModeSSquitterControlEvents();
+                        CreateInitialRow(tpgeMLatSquitters.dataSetSelMSSquitter);
+                        InitializeMLatMSSquitterFrameFieldsScreenControlEvents();
+                        CreateInitialRow(tpgeMLatMSSquitterDetails.dataSetTxFields);
+                    }
+                    currentDataSet = tpgeMLatMSSquitterDetails.dataSetTxFields;
+                    keys = CreateMLatMSSquitterFrameFieldsDetailSoftkeys();
+                    return tpgeMLatMSSquitterDetails;
+                case "tpgeMLatOtherMSDetails":
+                    if (tpgeMLatOtherMS == null)
+                    {
+                        InitializeTPGEMLatOtherModeSControlEvents();
+                        CreateInitialRow(tpgeMLatOtherMS.dataSetSelMSSquitter);
+                        InitializeMLatOtherMSFrameFieldsScreenControlEvents();
+                        CreateInitialRow(tpgeMLatOtherMSDetails.dataSetTxFields);
+                    }
+                    currentDataSet = tpgeMLatOtherMSDetails.dataSetTxFields;
+                    keys = CreateMLatOtherMSFrameFieldsDetailSoftkeys();
+                    return tpgeMLatOtherMSDetails;
+                case "tpgeMLatOneShotMsg":
+                    if (tpgeMLatOneShotMsg == null)
+                    {
+                        InitializeMLatOneShotMsgScreenControlEvents();
+                        CreateInitialRow(tpgeMLatOneShotMsg.dataSetTransmitter);
+                    }
+                    currentDataSet = tpgeMLatOneShotMsg.dataSetTransmitter;
+                    return tpgeMLatOneShotMsg;
+                case "tpgeMLatOneShotFrameDetails":
+                    if (tpgeMLatOneShotFrameDetails == null)
+                    {
+                        InitializeMLatOneShotFrameFieldsScreenControlEvents();
+                        CreateInitialRow(tpgeMLatOneShotFrameDetails.dataSetTxFields);
+                    }
+                    currentDataSet = tpgeMLatOneShotFrameDetails.dataSetTxFields;
+                    keys = CreateMLatOneShotFrameFieldsDetailSoftkeys();
+                    return tpgeMLatOneShotFrameDetails;
+                case "tpgeMLat1030BlockMsg":
+                    if (tpgeMLat1030BlockMsg == null)
+                    {
+                        InitializeMLat1030BlockMsgScreenControlEvents();
+                        CreateInitialRow(tpgeMLat1030BlockMsg.dataSetTransmitter);
+                    }
+                    currentDataSet = tpgeMLat1030BlockMsg.dataSetTransmitter;
+                    return tpgeMLat1030BlockMsg;
+                case "tpgemulti":
+                    CreateTTGMRMainPage();
+                    currentDataSet = tpgemulti.datasetMultiRx;
+                    return tpgemulti;
+                case "tpgemultiSettingScreen":
+                    CreateTTGMRSettingsPage();
+                    currentDataSet = tpgemultiSettingScreen.datasetTCASMenu;
+                    return tpgemultiSettingScreen;
+                case "tpgemultiscenario":
+                    if (tpgemultiscenario == null)
+                    {
+                        InitializeTPGEMultiScenarioControlEvents();
+                        CreateInitialRow(tpgemultiscenario.dataSetScenario);
+                    }
+                    currentScenario = tpgemultiscenario;
+                    currentDataSet = currentScenario.dataSetScenario;
+                    return currentScenario;
+                case "tcasIntruder":
+                    if (tcasIntruder == null)
+                    {
+                        tcasIntruder = new EVMENIAIntruder();
+                        CreateInitialRow(tcasIntruder.dataSetIntruder);
+                    }
+                    currentDataSet = tcasIntruder.dataSetIntruder;
+                    return tcasIntruder;
+                case "tpgemultiBlockFrameFields":
+                    if (tpgemultiBlock == null)
+                    {
+                        InitializeMultiBlockScreenControlEvents();
+                        CreateInitialRow(tpgemultiBlock.dataSetMultiBlock);
+                        InitializeMultiBlockFrameFieldsScreenControlEvents();
+                        CreateInitialRow(tpgemultiBlockFrameFields.dataSetTxFields);
+                    }
+                    currentDataSet = tpgemultiBlockFrameFields.dataSetTxFields;
+                    keys = CreateMultiBFieldsDetailSoftkeys();
+                    return tpgemultiBlockFrameFields;
+                case "tpgemulti1030":
+                    if (tpgemulti1030 == null)
+                    {
+                        InitializeEVMENIAMulti1030ControlEvents();
+                        CreateInitialRow(tpgemulti1030.dataset1030);
+                        InitializeEVMENIAMulti1030IntrFieldsScreenControlEvents();
+                        CreateInitialRow(tpgemulti1030IntrFields.dataSetTxFields);
+                    }
+                    currentDataSet = tpgemulti1030.dataset1030;
+                    if (menu == "Multi-Receiver Interrogation Menu")
+                        keys = CreateMulti1030IntrFieldsDetailSoftkeys();
+                    return tpgemulti1030;
+                case "tcasrcvrScreen":
+                    if (tcasrcvrScreen == null)
+                    {
+                        InitializeTPGERcvrControlEvents();
+                        CreateInitialRow(tcasrcvrScreen.dataSetTCASRcvd);
+                    }
+                    currentDataSet = tcasrcvrScreen.dataSetTCASRcvd;
+                    return tcasrcvrScreen;
+                case "transmitterScreen":
+                    if (transmitterScreen == null)
+                    {
+                        InitializeTransmitterScreenControlEvents();
+                        CreateInitialRow(transmitterScreen.dataSetTransmitter);
+                    }
+                    currentDataSet = transmitterScreen.dataSetTransmitter;
+                    return transmitterScreen;
+                case "tcastxfieldsScreen":
+                    if (tcastxfieldsScreen == null)
+                    {
+                        InitializeTransmitterFieldsScreenControlEvents();
+                        CreateInitialRow(tcastxfieldsScreen.dataSetTxFields);
+                    }
+                    currentDataSet = tcastxfieldsScreen.dataSetTxFields;
+                    keys = CreateFieldsDetailSoftkeys();
+                    return tcastxfieldsScreen;
+            }
             return null;
         }
     }
