@@ -20,6 +20,12 @@ namespace AlvaLor
         {
 
             datasetMLAT = ScreenDataSet.Build("datasetMLAT", typeof(eMLATPosDataSetTables), typeof(eMLATEnableTableCols), typeof(ePELRIZASetupTableCols), typeof(eMLATPosSignalGenTableCols), typeof(eMLATPosSignalGenTableCols), typeof(eMLATPosSignalGenTableCols), typeof(eMLATPosSignalGenTableCols), typeof(eMLATPosSignalGenTableCols), typeof(eMLATPosSignalGenTableCols), typeof(eMLATPosATCRBSPosStartEndTableCols), typeof(eMLATPosModeSPosStartEndTableCols), typeof(eMLatVisibleTableCols));
+            // The generators start off and unmodulated (their reset reads both as bools).
+            for (int t = (int)eMLATPosDataSetTables.SignalGeneratorA; t <= (int)eMLATPosDataSetTables.SignalGeneratorF; t++)
+            {
+                datasetMLAT.Tables[t].Columns[(int)eMLATPosSignalGenTableCols.OnOff].DefaultValue = false;
+                datasetMLAT.Tables[t].Columns[(int)eMLATPosSignalGenTableCols.Modulation].DefaultValue = false;
+            }
             FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
             Controls.Add(panel);
 
