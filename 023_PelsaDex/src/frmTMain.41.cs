@@ -284,11 +284,13 @@ public partial class frmTMain
 
             CreateInitialRow(pelrizaSettingScreen.datasetTCASMenu);
 
-            pelrizaSettingScreen.InitializeControls(TxReleaseNumber, IsATGTest, mytools.IsMLatInclude(TTG7000ProductKey), WhichEProcessor, mytools.OEMSelectIndex, IsAvidyne, Ready25ByEProcessor[2], false, ReadyVeryLowByEProcessor[2], OEMPKeyList);
-
-            // currentSettings is pointed at this page only when the page is first created. Later
-            // calls leave currentSettings unchanged even if another page has taken it over.
+            // currentSettings is pointed at this page only when the page is first created (before
+            // its controls are set up, as its handlers read it). Later calls leave currentSettings
+            // unchanged even if another page has taken it over.
             currentSettings = pelrizaSettingScreen;
+            pelrizaSettingScreen.LoadingPage = true;
+            pelrizaSettingScreen.InitializeControls(TxReleaseNumber, IsATGTest, mytools.IsMLatInclude(TTG7000ProductKey), WhichEProcessor, mytools.OEMSelectIndex, IsAvidyne, Ready25ByEProcessor[2], false, ReadyVeryLowByEProcessor[2], OEMPKeyList);
+            pelrizaSettingScreen.LoadingPage = false;
         }
     }
 
@@ -385,11 +387,12 @@ public partial class frmTMain
             InitializeTPGEMRSettingsControlEvents();
             CreateInitialRow(tpgemultiSettingScreen.datasetTCASMenu);
 
-            tpgemultiSettingScreen.InitializeControls(TxReleaseNumber, IsATGTest, mytools.IsMLatInclude(TTG7000ProductKey), WhichEProcessor, mytools.OEMSelectIndex, IsAvidyne, Ready25ByEProcessor[6], false, ReadyVeryLowByEProcessor[6], OEMPKeyList);
-
             // As with the multilateration page, currentSettings is assigned only on first
             // creation.
             currentSettings = tpgemultiSettingScreen;
+            tpgemultiSettingScreen.LoadingPage = true;
+            tpgemultiSettingScreen.InitializeControls(TxReleaseNumber, IsATGTest, mytools.IsMLatInclude(TTG7000ProductKey), WhichEProcessor, mytools.OEMSelectIndex, IsAvidyne, Ready25ByEProcessor[6], false, ReadyVeryLowByEProcessor[6], OEMPKeyList);
+            tpgemultiSettingScreen.LoadingPage = false;
         }
     }
 }
