@@ -53,8 +53,9 @@ namespace Tests
 
         /// <summary>
         /// Behind the product key check, the PELRIZA menus open with their screens and data sets and Return walks
-        /// back up; on the multilateration menu the No Limit and Start keys send the block to the kernel: its
-        /// attributes (frame period 1000, hit 1, miss 0, transmissions 0 for no limit) and its messages.
+        /// back up; on the multilateration menu, No Limit turned off and Start send the block to the kernel: its
+        /// attributes (frame period 1000, hit 1, miss 0, the screen's 1 transmission, no longer 0 for no limit)
+        /// and its messages, then, on the kernel's answer, the block's start.
         /// </summary>
         [Fact]
         public void TheMLatMenusShowTheirScreensAndSendTheBlockSetUpThroughThem()
@@ -69,10 +70,15 @@ namespace Tests
                 "1030 Message Details Menu", "tpgeMLat1030BlockMsg.dataSetTransmitter");
             frontEnd.Open("PELRIZA Multilateration Menu");
             int mark = frontEnd.Sent;
-            frontEnd.Set("panelMenu.Controls.pnl_No Limit.Controls.swh_No Limit.Value", true);
+            frontEnd.Set("panelMenu.Controls.pnl_No Limit.Controls.swh_No Limit.Value", false);
             frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", true);
-            frontEnd.WaitFrame(mark, "58 93 00 00 03 E8 01 00 00 00");
+            frontEnd.WaitFrame(mark, "58 93 00 00 03 E8 01 00 00 01");
             frontEnd.WaitFrame(mark, "58 94 FF FF");
+            // the sending waits for the kernel's next answer (here the unit's versions) before it starts the block
+            byte[] versions = new byte[28];
+            for (int i = 0; i < 26; i++) versions[i] = (byte)(i < 24 ? '1' : i == 24 ? '2' : '1');
+            frontEnd.Send(0x43, 0x0A, versions);
+            frontEnd.WaitFrame(mark, "58 95");
             frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", false);
         }
     }
