@@ -55,7 +55,7 @@ namespace Tests
         /// Behind the product key check, the PELRIZA menus open with their screens and data sets and Return walks
         /// back up; on the multilateration menu, No Limit turned off and Start send the block to the kernel: its
         /// attributes (frame period 1000, hit 1, miss 0, the screen's 1 transmission, no longer 0 for no limit)
-        /// and its messages, then, on the kernel's answer, the block's start.
+        /// and its messages, then, on the DSP's acknowledge, the block's start.
         /// </summary>
         [Fact]
         public void TheMLatMenusShowTheirScreensAndSendTheBlockSetUpThroughThem()
@@ -74,12 +74,10 @@ namespace Tests
             frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", true);
             frontEnd.WaitFrame(mark, "58 93 00 00 03 E8 01 00 00 01");
             frontEnd.WaitFrame(mark, "58 94 FF FF");
-            // the sending waits for the kernel's next answer (here the unit's versions) before it starts the block
-            byte[] versions = new byte[28];
-            for (int i = 0; i < 26; i++) versions[i] = (byte)(i < 24 ? '1' : i == 24 ? '2' : '1');
-            frontEnd.Send(0x43, 0x0A, versions);
+            frontEnd.Send(0x40, 0x01, new byte[] { 0x58, 0x94 }); // the DSP's acknowledge of the block, which the sending waits for
             frontEnd.WaitFrame(mark, "58 95");
-            frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", false);
+            frontEnd.Set("tpgeSMLat.chkStartStop.Checked", false); // the screen's own Stop ends the run
+            Assert.False((bool)frontEnd.Get("IsScenarioRunning"));
         }
     }
 }

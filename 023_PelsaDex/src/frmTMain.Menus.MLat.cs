@@ -74,24 +74,6 @@ namespace PelsaDex
                     }
                     currentDataSet = tpgeUATUPLinkAD.dataSetUATGUplink;
                     return tpgeUATUPLinkAD;
-                case "tcasOwnAirPosScreen":
-                    CreateTPGETCASOwnAircraft();
-                    currentDataSet = tcasOwnAirPosScreen.dataSetTCASOwnAir;
-                    return tcasOwnAirPosScreen;
-                case "tpgeTxDO260":
-                    if (tpgeTxDO260 == null)
-                    {
-                        InitializeTPGETxDO260ControlEvents();
-                        CreateInitialRow(tpgeTxDO260.datasetTxDO260);
-                    }
-                    currentDataSet = tpgeTxDO260.datasetTxDO260;
-                    return tpgeTxDO260;
-                case "tpgeMeasScope":
-                    if (tpgeMeasScope == null)
-                        InitializeTPGEMeasScopeControlEvents();
-                    currentScope = tpgeMeasScope;
-                    currentDataSet = tpgeMeasScope.dataSetScope;
-                    return tpgeMeasScope;
                 case "tpgemlat":
                     CreateTTGSELEXMainPage();
                     currentDataSet = tpgemlat.datasetMLAT;
@@ -206,14 +188,6 @@ namespace PelsaDex
                     currentScenario = tpgemultiscenario;
                     currentDataSet = currentScenario.dataSetScenario;
                     return currentScenario;
-                case "tcasIntruder":
-                    if (tcasIntruder == null)
-                    {
-                        tcasIntruder = new EVMENIAIntruder();
-                        CreateInitialRow(tcasIntruder.dataSetIntruder);
-                    }
-                    currentDataSet = tcasIntruder.dataSetIntruder;
-                    return tcasIntruder;
                 case "tpgemultiBlockFrameFields":
                     if (tpgemultiBlock == null)
                     {
@@ -237,31 +211,6 @@ namespace PelsaDex
                     if (menu == "Multi-Receiver Interrogation Menu")
                         keys = CreateMulti1030IntrFieldsDetailSoftkeys();
                     return tpgemulti1030;
-                case "tcasrcvrScreen":
-                    if (tcasrcvrScreen == null)
-                    {
-                        InitializeTPGERcvrControlEvents();
-                        CreateInitialRow(tcasrcvrScreen.dataSetTCASRcvd);
-                    }
-                    currentDataSet = tcasrcvrScreen.dataSetTCASRcvd;
-                    return tcasrcvrScreen;
-                case "transmitterScreen":
-                    if (transmitterScreen == null)
-                    {
-                        InitializeTransmitterScreenControlEvents();
-                        CreateInitialRow(transmitterScreen.dataSetTransmitter);
-                    }
-                    currentDataSet = transmitterScreen.dataSetTransmitter;
-                    return transmitterScreen;
-                case "tcastxfieldsScreen":
-                    if (tcastxfieldsScreen == null)
-                    {
-                        InitializeTransmitterFieldsScreenControlEvents();
-                        CreateInitialRow(tcastxfieldsScreen.dataSetTxFields);
-                    }
-                    currentDataSet = tcastxfieldsScreen.dataSetTxFields;
-                    keys = CreateFieldsDetailSoftkeys();
-                    return tcastxfieldsScreen;
             }
             return null;
         }
