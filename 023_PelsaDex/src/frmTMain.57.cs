@@ -84,8 +84,8 @@ namespace PelsaDex
 
 
 
-		private System.Diagnostics.Stopwatch StartStandBy = new System.Diagnostics.Stopwatch();
-        private System.Diagnostics.Stopwatch OEMStartStandBy = new System.Diagnostics.Stopwatch();
+		private System.Diagnostics.Stopwatch StartStandBy;
+        private System.Diagnostics.Stopwatch OEMStartStandBy;
 
 
 
