@@ -313,10 +313,10 @@ namespace PelsaDex
         private void XPDRSDX_SendSchemasToDSP(bool senditable, bool sendinterference, bool turnonoff)
         {
             //Test if waondering when the scenario is playing
-            if ((IsScenarioRunning) && (scenarioRunning == eScenarioType.TxXponderModeSTest))
+            if ((IsScenarioRunning) && (scenarioRunning == eScenarioType.eXPDRSDXMenu))
             {
-                // Tables go out only while the Mode S transmit scenario is running. Otherwise this
-                // call does nothing.
+                // Tables go out only while the SDX test (started by its Start box) is running.
+                // Otherwise this call does nothing.
                 Cursor = Cursors.WaitCursor;
 
                 //Test if the table has to be reset
