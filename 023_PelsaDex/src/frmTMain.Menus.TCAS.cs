@@ -101,7 +101,11 @@ namespace PelsaDex
                     CreateTTGTCASSettingsPage();
                     return TCASScreen(tcasSettingScreen, tcasSettingScreen.datasetTCASMenu);
                 case "tcasATGMode":
-                    MoveToABTGMenu();
+                    if (tcasATGMode == null)
+                    {
+                        InitializeTPGEATGModeControlEvents();
+                        CreateInitialRow(tcasATGMode.dataSetTGMode);
+                    }
                     return TCASScreen(tcasATGMode, tcasATGMode.dataSetTGMode);
                 case "tcasRTCAMode":
                     if (tcasRTCAMode == null)
