@@ -130,6 +130,7 @@ namespace Tests
         public void Dispose()
         {
             kernel.Close();
+            form.Exit();
         }
     }
 
@@ -141,15 +142,23 @@ namespace Tests
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
         Form form;
+        Thread main;
 
         public void Start(string exe)
         {
             Directory.SetCurrentDirectory(Path.GetDirectoryName(exe));
-            Thread main = new Thread(() => AppDomain.CurrentDomain.ExecuteAssembly(exe)) { IsBackground = true };
+            main = new Thread(() => AppDomain.CurrentDomain.ExecuteAssembly(exe)) { IsBackground = true };
             main.SetApartmentState(ApartmentState.STA);
             main.Start();
             FrontEnd.Wait(() => Application.OpenForms.Count > 0 && Application.OpenForms[0].IsHandleCreated, "no main window");
             form = Application.OpenForms[0];
+        }
+
+        /// <summary>Ends the form's message loop, as closing the front end does, so that the runner can exit.</summary>
+        public void Exit()
+        {
+            form.BeginInvoke(new MethodInvoker(Application.ExitThread));
+            main.Join(30000);
         }
 
         object OnForm(Func<object> f)
