@@ -14,8 +14,9 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The touch front end as its Program.Main starts it, in an application domain of its own (its folder, its
-    /// config), beside a loopback kernel on 127.0.0.1:2050 that keeps every frame the front end sends. Its wake-up
+    /// The touch front end as its Program.Main starts it, in an application domain of its own (its folder as
+    /// current directory, its config; its assemblies the tests' own files, as Mono shares an assembly file's types
+    /// between the domains that load it), beside a loopback kernel on 127.0.0.1:2050 that keeps every frame the front end sends. Its wake-up
     /// is ended as a user ends it with no database (Cancel, Continue); then the tests, behind the product key
     /// check, open menus with GoToPageName, press soft keys and read the form's state, on the form's thread.
     /// </summary>
@@ -35,7 +36,7 @@ namespace Tests
                 try { listener.Start(); break; }
                 catch (SocketException) { if (DateTime.Now > end) throw; }
             }
-            domain = AppDomain.CreateDomain("PelsaDex", null, new AppDomainSetup { ApplicationBase = Path.GetDirectoryName(exe), ConfigurationFile = exe + ".config" });
+            domain = AppDomain.CreateDomain("PelsaDex", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = exe + ".config" });
             form = (FrontEndDomain)domain.CreateInstanceFromAndUnwrap(typeof(FrontEndDomain).Assembly.Location, typeof(FrontEndDomain).FullName);
             form.Start(exe);
             var accept = listener.AcceptTcpClientAsync();
@@ -147,7 +148,7 @@ namespace Tests
         public void Start(string exe)
         {
             Directory.SetCurrentDirectory(Path.GetDirectoryName(exe));
-            main = new Thread(() => AppDomain.CurrentDomain.ExecuteAssembly(exe)) { IsBackground = true };
+            main = new Thread(() => AppDomain.CurrentDomain.ExecuteAssemblyByName(Path.GetFileNameWithoutExtension(exe))) { IsBackground = true };
             main.SetApartmentState(ApartmentState.STA);
             main.Start();
             FrontEnd.Wait(() => Application.OpenForms.Count > 0 && Application.OpenForms[0].IsHandleCreated, "no main window");
