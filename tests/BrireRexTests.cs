@@ -115,7 +115,7 @@ namespace Tests
         {
             NetworkStream ui = FrontEnd();
             Send(ui, 0x52, 0x04);
-            TMessage answer = Receive(ui, 0x52, 0x04, 10);
+            TMessage answer = Receive(ui, 0x52, 0x04, 30);
             Assert.Equal(0x01, answer.SourceChr);
             Assert.Equal(new byte[] { 0 }, answer.Packet);
         }

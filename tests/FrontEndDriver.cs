@@ -132,6 +132,8 @@ namespace Tests
         {
             kernel.Close();
             form.Exit();
+            try { AppDomain.Unload(domain); }
+            catch (CannotUnloadAppDomainException) { }
         }
     }
 
@@ -155,7 +157,7 @@ namespace Tests
             form = Application.OpenForms[0];
         }
 
-        /// <summary>Ends the form's message loop, as closing the front end does, so that the runner can exit.</summary>
+        /// <summary>Ends the form's message loop, as closing the front end does, so that its domain unloads and the runner exits.</summary>
         public void Exit()
         {
             form.BeginInvoke(new MethodInvoker(Application.ExitThread));
