@@ -73,6 +73,13 @@ namespace PelsaDex
                 message.Run(Convert.ToByte(value), (byte[])attributes);
                 return;
             }
+            // The refresh a transmit worker asks for once its frames are sent (246, with the
+            // receiver mask) signals the doScenarioMember wait it holds.
+            if ((ctrl == mainScreen) && (action == "246"))
+            {
+                doScenarioMember.Set();
+                return;
+            }
             if (string.IsNullOrEmpty(action))
             {
                 if (ctrl is CheckBox)

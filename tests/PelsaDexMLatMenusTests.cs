@@ -1,0 +1,89 @@
+using Xunit;
+
+namespace Tests
+{
+    [Collection("FrontEnd")]
+    public class PelsaDexMLatMenusTests
+    {
+        readonly FrontEnd frontEnd;
+
+        public PelsaDexMLatMenusTests(FrontEnd frontEnd) { this.frontEnd = frontEnd; }
+
+        /// <summary>Each menu, opened from the Main Menu as the program's navigation opens it, shows its screen
+        /// alone with that screen's data set current, and Return brings back the menu above it.</summary>
+        void Walk(params string[] menus)
+        {
+            for (int i = 0; i < menus.Length; i += 2)
+            {
+                frontEnd.Open("Main Menu");
+                frontEnd.Open(menus[i]);
+                Assert.True(frontEnd.Same("panelDisplay.Controls.0", menus[i + 1].Substring(0, menus[i + 1].IndexOf('.'))), menus[i] + " shows " + frontEnd.Screen);
+                Assert.True(frontEnd.Same("currentDataSet", menus[i + 1]), menus[i] + "'s data set");
+                string parent = (string)frontEnd.Call("GetSoftKeyParentName", menus[i]);
+                frontEnd.Call("cmdReturn_Click", null, null);
+                Assert.Equal(parent, frontEnd.Get("txtMenuName.Text"));
+            }
+        }
+
+        /// <summary>
+        /// Behind the product key check, the UAT and multi-receiver menus and the DO-260 tests' menus open with
+        /// their screens and data sets and Return walks back up; the DO-260 test's Reset key reaches the screen's
+        /// handler, which resets the test and gives the key its idle caption back.
+        /// </summary>
+        [Fact]
+        public void TheUATAndDO260MenusShowTheirScreensAndTheTestResets()
+        {
+            Walk("UAT MAIN", "tpgeUAT.datasetUAT", "UAT Settings Menu", "uatSettingScreen.datasetTCASMenu",
+                "UAT Receiving Station Menu", "tcasOwnAirPosScreen.dataSetTCASOwnAir", "UAT Scenario Menu", "tpgeUATScenario.dataSetScenario",
+                "UAT Payload Fields Menu", "TPGEMLatUATADSBFields.dataSetTxFields", "Dynamic UAT Payload Fields Menu", "TPGEMLatDUATADSBFields.dataSetTxFields",
+                "UAT-Specific Header Fields Menu", "tpgeUATGUplinkHeaderFields.dataSetTxFields", "Dynamic UAT Payload Frames Menu", "tpgeUATUPLinkAD.dataSetUATGUplink",
+                "MULTI-RECEIVER MAIN", "tpgemulti.datasetMultiRx", "Multi-Receiver Settings Menu", "tpgemultiSettingScreen.datasetTCASMenu",
+                "Multi-Receiver Own Aircraft Menu", "tcasOwnAirPosScreen.dataSetTCASOwnAir", "Multi-Receiver Receiver Menu", "tcasrcvrScreen.dataSetTCASRcvd",
+                "Multi-Receiver Scope Menu", "tpgeMeasScope.dataSetScope", "Multi-Receiver Scenario Menu", "tpgemultiscenario.dataSetScenario",
+                "Multi-Receiver 1090 Targets Menu", "tcasIntruder.dataSetIntruder", "Block Frame Details Menu", "tpgemultiBlockFrameFields.dataSetTxFields",
+                "Multi-Receiver UAT Targets Menu", "tcasIntruder.dataSetIntruder", "Multi-Receiver 1030 Messages Menu", "tpgemulti1030.dataset1030",
+                "Multi-Receiver Interrogation Menu", "tpgemulti1030.dataset1030", "Multi-Rx Add Message Menu", "transmitterScreen.dataSetTransmitter",
+                "Multi-Rx Message Details Menu", "tcastxfieldsScreen.dataSetTxFields", "Multi-Receiver RTCA/DO-260 Tests", "tpgeTxDO260.datasetTxDO260",
+                "PELRIZA RTCA/DO-260 Tests Menu", "tpgeTxDO260.datasetTxDO260");
+            frontEnd.Open("PELRIZA RTCA/DO-260 Tests Menu");
+            frontEnd.Press("Reset");
+            Assert.Equal("Reset", frontEnd.Get("tpgeTxDO260.cmdReset.Text"));
+            Assert.Equal("Reset", frontEnd.Get("panelMenu.Controls.cmd_Reset.Text"));
+            frontEnd.Open("Main Menu");
+        }
+
+        /// <summary>
+        /// Behind the product key check, the PELRIZA menus open with their screens and data sets and Return walks
+        /// back up; on the multilateration menu, No Limit turned off and Start send the block to the kernel: its
+        /// attributes (frame period 1000, hit 1, miss 0, the screen's 1 transmission, no longer 0 for no limit)
+        /// and its messages, then the block's start; the screen's Stop ends the run and the kernel's next
+        /// message is still taken (the sending left no wait holding the command queue).
+        /// </summary>
+        [Fact]
+        public void TheMLatMenusShowTheirScreensAndSendTheBlockSetUpThroughThem()
+        {
+            Walk("PELRIZA MAIN", "tpgemlat.datasetMLAT", "PELRIZA Settings Menu", "pelrizaSettingScreen.datasetTCASMenu",
+                "MLat Settings Menu", "tmlatSettingScreen.datasetTCASMenu", "Receiving Station Menu", "tcasOwnAirPosScreen.dataSetTCASOwnAir",
+                "PELRIZA Scope Menu", "tpgeMeasScope.dataSetScope", "PELRIZA Scenario Menu", "ttgMultilaterationScenario.dataSetScenario",
+                "PELRIZA Multilateration Menu", "tpgeSMLat.dataSetSMLat", "Multilateration Block Transmission Menu", "tpgeSMLatB.dataSetSMLatBlock",
+                "Multilateration Frame Details Menu", "tpgeSMLatBFields.dataSetTxFields", "Squitter Frame Fields Menu", "tpgeMLatMSSquitterDetails.dataSetTxFields",
+                "DF Message Frame Fields Menu", "tpgeMLatOtherMSDetails.dataSetTxFields", "1090 Individual Message Menu", "tpgeMLatOneShotMsg.dataSetTransmitter",
+                "Message Frame Details Menu", "tpgeMLatOneShotFrameDetails.dataSetTxFields", "1030 Message Menu", "tpgeMLat1030BlockMsg.dataSetTransmitter",
+                "1030 Message Details Menu", "tpgeMLat1030BlockMsg.dataSetTransmitter");
+            frontEnd.Open("PELRIZA Multilateration Menu");
+            int mark = frontEnd.Sent;
+            frontEnd.Set("panelMenu.Controls.pnl_No Limit.Controls.swh_No Limit.Value", false);
+            frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", true);
+            frontEnd.WaitFrame(mark, "58 93 00 00 03 E8 01 00 00 01");
+            frontEnd.WaitFrame(mark, "58 94 FF FF");
+            frontEnd.WaitFrame(mark, "58 95 00 01");
+            mark = frontEnd.Sent;
+            frontEnd.Set("tpgeSMLat.chkStartStop.Checked", false); // the screen's own Stop ends the run
+            frontEnd.WaitFrame(mark, "58 95 00 00");
+            Assert.False((bool)frontEnd.Get("IsScenarioRunning"));
+            frontEnd.Send(0x40, 0x01, new byte[] { 0x58, 0x96 });
+            FrontEnd.Wait(() => (string)frontEnd.Get("cmdHexAcknowledgement") == "5896", "the kernel's next message not taken", 10);
+            frontEnd.Open("Main Menu");
+        }
+    }
+}
