@@ -85,5 +85,30 @@ namespace Tests
             FrontEnd.Wait(() => (string)frontEnd.Get("cmdHexAcknowledgement") == "5896", "the kernel's next message not taken", 10);
             frontEnd.Open("Main Menu");
         }
+
+        /// <summary>
+        /// Behind the product key check, a multi-receiver scenario started and stopped with its Start key leaves the
+        /// multi-receiver mode to be set again, and its main menu, opened next, sets the generators up from its screen:
+        /// each generator's on/off and frequency, then the setup's suppression out, phase noise, receiver path and
+        /// pulse width.
+        /// </summary>
+        [Fact]
+        public void TheMultiReceiverScenarioStoppedHasItsGeneratorsSetUpFromItsScreen()
+        {
+            frontEnd.Open("Multi-Receiver Scenario Menu");
+            int mark = frontEnd.Sent;
+            frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", true);
+            frontEnd.WaitFrame(mark, "44 0F 01");
+            frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", false);
+            frontEnd.WaitFrame(mark, "53 8A");
+            Assert.False((bool)frontEnd.Get("IsScenarioRunning"));
+            mark = frontEnd.Sent;
+            frontEnd.Open("MULTI-RECEIVER MAIN");
+            for (int gen = 0; gen < 6; gen++)
+                frontEnd.WaitFrame(mark, "54 87 0" + gen + " 00");
+            frontEnd.WaitFrame(mark, "54 9E 00 00 00 64");
+            frontEnd.WaitFrame(mark, "54 9F 00");
+            frontEnd.Open("Main Menu");
+        }
     }
 }

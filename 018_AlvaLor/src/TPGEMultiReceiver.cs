@@ -20,6 +20,14 @@ namespace AlvaLor
         {
 
             datasetMultiRx = ScreenDataSet.Build("datasetMultiRx", typeof(eMultiRxDataSetTables), typeof(eMultiRxEnableTableCols), typeof(eMultiRxSetupTableCols), typeof(eMultiRxSignalGenTableCols), typeof(eMultiRxSignalGenTableCols), typeof(eMultiRxSignalGenTableCols), typeof(eMultiRxSignalGenTableCols), typeof(eMultiRxSignalGenTableCols), typeof(eMultiRxSignalGenTableCols), typeof(eMultiRxATCRBSPosStartEndTableCols), typeof(eMultiRxModeSPosStartEndTableCols), typeof(eMultiRxVisibleTableCols), typeof(eMultiRxBlockTxTableCols), typeof(eMultiRxBlockTableCols));
+            // The generators start off and unmodulated, the setup's phase noise and pulse width at 0 (the MR mode reads them so).
+            for (int t = (int)eMultiRxDataSetTables.SignalGeneratorA; t <= (int)eMultiRxDataSetTables.SignalGeneratorF; t++)
+            {
+                datasetMultiRx.Tables[t].Columns[(int)eMultiRxSignalGenTableCols.OnOff].DefaultValue = false;
+                datasetMultiRx.Tables[t].Columns[(int)eMultiRxSignalGenTableCols.Modulation].DefaultValue = false;
+            }
+            datasetMultiRx.Tables[(int)eMultiRxDataSetTables.MultiSetup].Columns[(int)eMultiRxSetupTableCols.PhaseAmplitude].DefaultValue = 0;
+            datasetMultiRx.Tables[(int)eMultiRxDataSetTables.MultiSetup].Columns[(int)eMultiRxSetupTableCols.PulseWidth].DefaultValue = 0;
             FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
             Controls.Add(panel);
 
