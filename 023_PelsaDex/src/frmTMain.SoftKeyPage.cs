@@ -159,9 +159,27 @@ namespace PelsaDex
         {
             if (table < 0 || column < 0)
                 return;
-            Binding binding = ctrl.DataBindings.Add(property, currentDataSet.Tables[table], currentDataSet.Tables[table].Columns[column].ColumnName, true);
+            // bound as the shown screen's controls are (through the data set, else to the table), so that key and screen
+            // share one binding manager (under Mono, a write through one view the other screen's handler accepts leaves
+            // the other view holding a freed row)
+            System.Data.DataTable data = currentDataSet.Tables[table];
+            Binding binding = (panelDisplay.Controls.Count > 0 && BindsTo(panelDisplay.Controls[0], currentDataSet))
+                ? ctrl.DataBindings.Add(property, currentDataSet, data.TableName + "." + data.Columns[column].ColumnName, true)
+                : ctrl.DataBindings.Add(property, data, data.Columns[column].ColumnName, true);
             if (property == "Text" || property == "SelectedItem")
                 binding.NullValue = (ctrl is Button) ? key.Name : key.Control.InitialValue;
+        }
+
+        /// <summary>True when a control of the screen is bound to that data source.</summary>
+        private static bool BindsTo(Control screen, object source)
+        {
+            foreach (Binding b in screen.DataBindings)
+                if (b.DataSource == source)
+                    return true;
+            foreach (Control c in screen.Controls)
+                if (BindsTo(c, source))
+                    return true;
+            return false;
         }
 
         /// <summary>The key's range, its two items (in either order) when they are numbers.</summary>
