@@ -110,5 +110,46 @@ namespace Tests
             Assert.Equal(true, frontEnd.Get("tcasdisplayScreen.trafficDisplay.DisplayTimer.Enabled"));
             frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", false);
         }
+
+        /// <summary>
+        /// A dynamic intruder added with the scenario's count key and given a waypoint with the keys of its Waypoints
+        /// menu (opened from the intruder's) has that waypoint in the scenario once Return leaves the waypoints; the
+        /// Waypoints menu opened for another intruder shows that one's.
+        /// </summary>
+        [Fact]
+        public void AWaypointGivenWithTheKeysIsTheScenarioIntrudersWaypoint()
+        {
+            frontEnd.Open("Scenario Menu");
+            frontEnd.Set("panelMenu.Controls.pnl_Dynamic Intruders.Controls.num_Dynamic_Intruders.Value", 1.0);
+            try
+            {
+                Assert.Equal(1, frontEnd.Get("tcasScenario.dataSetScenario.Tables.3.Rows.Count"));
+                int waypoints = (int)frontEnd.Get("tcasScenario.dataSetScenario.Tables.29.Rows.Count");
+                frontEnd.Press("Intruders");
+                frontEnd.Set("panelMenu.Controls.pnl_Intruder.Controls.num_Intruder.Value", 1.0);
+                frontEnd.Set("panelMenu.Controls.pnl_Type.Controls.cbo_Type.SelectedItem", "Dynamic");
+                frontEnd.Press("Waypoints");
+                Assert.Equal(0, frontEnd.Get("tcasWaypoints.dgdWaypoints.RowCount"));
+                frontEnd.Set("panelMenu.Controls.pnl_Parameter Name.Controls.cbo_Parameter Name.SelectedItem", "Track");
+                frontEnd.Set("panelMenu.Controls.pnl_Parameter Value.Controls.num_Parameter_Value.Value", 90.0);
+                frontEnd.Press("Add");
+                frontEnd.Call("cmdReturn_Click", null, null);
+                Assert.Equal("Intruders Menu", frontEnd.Get("txtMenuName.Text"));
+                string row = "tcasScenario.dataSetScenario.Tables.29.Rows." + waypoints + ".ItemArray.";
+                Assert.Equal("1", frontEnd.Get(row + "0").ToString());
+                Assert.Equal("Track", frontEnd.Get(row + "3"));
+                Assert.Equal(90.0, System.Convert.ToDouble(frontEnd.Get(row + "4")));
+                // another intruder's waypoints menu shows that intruder's (none)
+                frontEnd.Set("panelMenu.Controls.pnl_Intruder.Controls.num_Intruder.Value", 2.0);
+                frontEnd.Press("Waypoints");
+                Assert.Equal(0, frontEnd.Get("tcasWaypoints.dgdWaypoints.RowCount"));
+            }
+            finally
+            {
+                frontEnd.Open("Scenario Menu");
+                frontEnd.Set("panelMenu.Controls.pnl_Dynamic Intruders.Controls.num_Dynamic_Intruders.Value", 0.0);
+                frontEnd.Open("Main Menu");
+            }
+        }
 }
 }

@@ -80,6 +80,8 @@ namespace AlvaLor
             FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
             cboType = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboType);
+            // the intruder kinds by the names the front end compares them with (eIType's values 0 and 1)
+            cboType.Items.AddRange(new object[] { eIType.Dynamic.ToString(), eIType.Static.ToString() });
             cboType.DataBindings.Add("SelectedItem", dataSetIntruder, "Display.IType", true);
             cboType.Tag = "0,0,IType";
             numIntruder = new NumericEdit();

@@ -365,8 +365,8 @@ namespace PelsaDex
 
             AlvaLor.eIType iScenarioType = eIType.ADSB_SITE;
             System.Data.DataRow dtrWPTNew;
-            // Table 28 holds ADS-B site waypoints and table 29 holds Mode S site waypoints. The
-            // defaults are ADS-B and table 28 unless the combo box selects MODES_SITE.
+            // Table 28 holds static (ADS-B site) waypoints and table 29 dynamic (Mode S site) ones, the type
+            // list naming them by eIType's values 1 and 0 as PopulateWaypointsGrid reads them; table 28 by default.
             int iReport = 28;
             System.Type etype = typeof(eIType);
             short shIValue = 0;
@@ -376,13 +376,13 @@ namespace PelsaDex
 
             if (tcasIntruder.cboType.SelectedItem != null)
             {
-                if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(etype, eIType.MODES_SITE))
+                if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(etype, (0)))
                 {
                     iScenarioType = eIType.MODES_SITE;
                     iReport = 29;
                 }
 
-                if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(etype, eIType.ADSB_SITE))
+                if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(etype, (1)))
                 {
                     iScenarioType = eIType.ADSB_SITE;
                     iReport = 28;
@@ -703,7 +703,10 @@ namespace PelsaDex
             // The BDS frame cell is set only when the frame text is non-empty. Otherwise it stays
             // null, and UpdateIntruderWaypoints later stores that as "".
             if (bdsframe.Length > 0) str[7] = bdsframe;
+            // The row is entered as it is added (Mono gives it its values after), so that entry is the grid's filling.
+            tcasWaypoints.PopulatingGrid = true;
             iWPTIndex = tcasWaypoints.dgdWaypoints.Rows.Add(str);
+            tcasWaypoints.PopulatingGrid = false;
             tcasWaypoints.dgdWaypoints.ClearSelection();
             if (tcasWaypoints.dgdWaypoints.Rows.Count > 0 && iWPTIndex != -1)
             {

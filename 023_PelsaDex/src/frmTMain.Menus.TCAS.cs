@@ -42,6 +42,9 @@ namespace PelsaDex
                         tcasIntruder = new EVMENIAIntruder();
                         CreateInitialRow(tcasIntruder.dataSetIntruder);
                     }
+                    // back from its waypoints, the intruder's waypoints are the rows left in their grid
+                    if (cmdname.Length == 0 && tcasWaypoints != null && collectionDisplayByMenu[previousMenu].ToString() == "tcasWaypoints")
+                        UpdateIntruderWaypoints();
                     return TCASScreen(tcasIntruder, tcasIntruder.dataSetIntruder);
                 case "tcasWaypoints":
                     if (tcasWaypoints == null)
@@ -49,6 +52,9 @@ namespace PelsaDex
                         InitializeTPGEWaypointsControlEvents();
                         CreateInitialRow(tcasWaypoints.dataSetWaypoints);
                     }
+                    // opened by the intruder's key, its grid shows that intruder's waypoints
+                    if (cmdname.Length > 0 && tcasIntruder != null)
+                        PopulateWaypointsGrid((int)tcasIntruder.numIntruder.Value, tcasIntruder.cboType.SelectedItem?.ToString());
                     return TCASScreen(tcasWaypoints, tcasWaypoints.dataSetWaypoints);
                 case "tcasGndStation":
                     CreateGndStationPage();
