@@ -22,7 +22,8 @@ namespace Tests
         /// <summary>
         /// Behind the key check (the transponder menus opened by name), each shows its screen with that screen's data
         /// set and Return walks back up the tree; on the SDX screen a test mode and an interrogation chosen with the
-        /// soft keys and the test started send the SDX mode to the kernel, and the DSP's acknowledge is taken.
+        /// soft keys and the test started send the SDX mode to the kernel, and the DSP's acknowledge is taken: a single
+        /// interrogation (its mode and PRF) goes as its pulse bitmap, an interrogation table as its block definition.
         /// </summary>
         [Fact]
         public void TheTransponderMenusShowTheirScreensAndTheSDXTestModeIsSentAndAcknowledged()
@@ -53,10 +54,20 @@ namespace Tests
             Shows("TXPDR MAIN", "TPGETransponder", "tpgeTransponder.dataSetXPDRMain");
 
             frontEnd.Open("Transponder Test Menu");
+            frontEnd.Set("panelMenu.Controls.pnl_Test Mode.Controls.cbo_Test Mode.SelectedItem", "Single Interrogation");
+            frontEnd.Set("panelMenu.Controls.pnl_Interrogation.Controls.cbo_Interrogation.SelectedItem", "Mode A");
+            frontEnd.Set("panelMenu.Controls.pnl_PRF.Controls.num_PRF.Value", 100.0);
+            int mark = frontEnd.Sent;
+            frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", true);
+            frontEnd.WaitFrame(mark, "54 97");
+            frontEnd.WaitFrame(mark, "54 96");
+            frontEnd.WaitFrame(mark, "54 A3 00 00");
+            frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", false);
+
             frontEnd.Set("panelMenu.Controls.pnl_Test Mode.Controls.cbo_Test Mode.SelectedItem", "Interrogation Table");
             frontEnd.Set("panelMenu.Controls.pnl_Interrogation.Controls.cbo_Interrogation.SelectedItem", "Mode S");
             Assert.Equal("Mode S", frontEnd.Get("tpgeXPDRSDX.cboInterrType.SelectedItem"));
-            int mark = frontEnd.Sent;
+            mark = frontEnd.Sent;
             frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", true);
             frontEnd.WaitFrame(mark, "54 97");
             frontEnd.WaitFrame(mark, "54 A3 00 02");
@@ -64,6 +75,7 @@ namespace Tests
             FrontEnd.Wait(() => (string)frontEnd.Get("cmdHexAcknowledgement") == "54A3", "no acknowledge taken");
             frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", false);
             Assert.False((bool)frontEnd.Get("tpgeXPDRSDX.chkStartStop.Checked"));
+            frontEnd.Open("Main Menu");
         }
 
         /// <summary>

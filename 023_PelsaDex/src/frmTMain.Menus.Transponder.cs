@@ -11,7 +11,9 @@ namespace PelsaDex
         /// and the double interrogation screen seed their own rows; a field-detail menu's keys are built from
         /// the row its screen's fields come from. The SDX and DME test screens hold a scope control, which takes
         /// the form's binding context while the screen is being shown, so the screen's own controls would not be
-        /// told of it: they are given it when made, so they follow their data set as the soft keys write it.
+        /// told of it: they are given it when made, so they follow their data set as the soft keys write it. The SDX
+        /// screen, once made, copies its settings into the transponder main screen's single interrogation row, as
+        /// its interrogation list does on each change: choosing Single Interrogation copies that row back.
         /// </summary>
         private Control TransponderMenuScreen(string menu, string display, string cmdname, ref ArrayList keys)
         {
@@ -23,7 +25,10 @@ namespace PelsaDex
                     return tpgeTransponder;
                 case "tpgeXPDRSDX":
                     if (tpgeXPDRSDX == null)
+                    {
                         InitializeTPGEXPDRSDXControlEvents();
+                        UpdateXPDRFromSDX();
+                    }
                     currentDataSet = tpgeXPDRSDX.dataSetSDX;
                     return tpgeXPDRSDX;
                 case "tpgeXPDRTxReplyFields":

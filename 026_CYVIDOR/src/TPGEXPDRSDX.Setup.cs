@@ -111,6 +111,7 @@ namespace CYVIDOR
             numPLP3.DataBindings.Add("Value", display, "PLP3PwrDev");
             numPLP4.DataBindings.Add("Value", display, "PLP4PwrDev");
             numPower.DataBindings.Add("Value", display, "Power");
+            numPRF.DataBindings.Add("Value", display, "PRF");
 
             // Each setting control's tag names its display column ("control,table,column"), as the front end reads it.
             foreach (System.Reflection.FieldInfo field in GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
