@@ -57,6 +57,7 @@ namespace Tests
             frontEnd.Set("panelMenu.Controls.pnl_Test Mode.Controls.cbo_Test Mode.SelectedItem", "Single Interrogation");
             frontEnd.Set("panelMenu.Controls.pnl_Interrogation.Controls.cbo_Interrogation.SelectedItem", "Mode A");
             frontEnd.Set("panelMenu.Controls.pnl_PRF.Controls.num_PRF.Value", 100.0);
+            FrontEnd.Wait(() => (double)frontEnd.Get("tpgeXPDRSDX.numPRF.Value") == 100.0, "PRF not on the SDX screen", 10);
             int mark = frontEnd.Sent;
             frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", true);
             frontEnd.WaitFrame(mark, "54 97");
