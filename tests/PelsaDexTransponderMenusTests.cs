@@ -23,7 +23,8 @@ namespace Tests
         /// Behind the key check (the transponder menus opened by name), each shows its screen with that screen's data
         /// set and Return walks back up the tree; on the SDX screen a test mode and an interrogation chosen with the
         /// soft keys and the test started send the SDX mode to the kernel, and the DSP's acknowledge is taken: a single
-        /// interrogation (its mode and PRF) goes as its pulse bitmap, an interrogation table as its block definition.
+        /// interrogation (its mode and PRF) goes as its pulse bitmap, and the screen's controls come back once it is sent;
+        /// an interrogation table goes as its block definition.
         /// </summary>
         [Fact]
         public void TheTransponderMenusShowTheirScreensAndTheSDXTestModeIsSentAndAcknowledged()
@@ -63,6 +64,7 @@ namespace Tests
             frontEnd.WaitFrame(mark, "54 97");
             frontEnd.WaitFrame(mark, "54 96");
             frontEnd.WaitFrame(mark, "54 A3 00 00");
+            FrontEnd.Wait(() => (bool)frontEnd.Get("tpgeXPDRSDX.grpTestMode.Enabled"), "the SDX controls not back once sent", 20);
             frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", false);
 
             frontEnd.Set("panelMenu.Controls.pnl_Test Mode.Controls.cbo_Test Mode.SelectedItem", "Interrogation Table");
@@ -82,7 +84,7 @@ namespace Tests
         /// <summary>
         /// The DME menus show their screens with their data sets and Return walks back up; on the DME test screen a
         /// channel chosen with its soft key is sent to the kernel (the Tx frequency asked for channel 20X), once the
-        /// kernel has answered the unit's versions.
+        /// kernel has answered the unit's versions and the DSP the Tx frequency asked before it, which the screen shows.
         /// </summary>
         [Fact]
         public void TheDMEMenusShowTheirScreensAndAChannelChosenIsSentToTheKernel()
@@ -90,6 +92,7 @@ namespace Tests
             byte[] versions = new byte[28];
             for (int i = 0; i < 24; i++) versions[i] = (byte)'1';
             versions[24] = (byte)'2'; versions[25] = (byte)'1';
+            int mark = frontEnd.Sent;
             frontEnd.Send(0x43, 0x0A, versions);
             FrontEnd.Wait(() => (bool)frontEnd.Get("VersionsAnswered"), "versions not answered");
 
@@ -101,9 +104,15 @@ namespace Tests
             Shows("DME Pulse Menu", "TPGEDMETx", "tpgeDMETx.datasetDMETx");
             Return();
             Shows("DME Test Menu", "TPGEDMETx", "tpgeDMETx.datasetDMETx");
-            int mark = frontEnd.Sent;
+            frontEnd.WaitFrame(mark, "59 03 00 00");
+            frontEnd.Send(0x59, 0x03, new byte[] { 0x27, 0x9A });
+            FrontEnd.Wait(() => !(bool)frontEnd.Get("backDMETxFreq.IsBusy"), "the Tx frequency's answer not taken");
+            Assert.Equal(1013.8, (double)frontEnd.Get("tpgeDMETx.numFreq.Value"), 1);
+            mark = frontEnd.Sent;
             frontEnd.Set("panelMenu.Controls.pnl_Channel.Controls.num_Channel.Value", 20.0);
             frontEnd.WaitFrame(mark, "59 03 13 00");
+            frontEnd.Send(0x59, 0x03, new byte[] { 0x27, 0xA0 });
+            FrontEnd.Wait(() => !(bool)frontEnd.Get("backDMETxFreq.IsBusy"), "the Tx frequency's answer not taken");
             Return();
             Shows("DME MAIN", "TPGEDME", "tpgeDME.datasetDME");
         }

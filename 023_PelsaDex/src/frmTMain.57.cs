@@ -84,7 +84,7 @@ namespace PelsaDex
 
 
 
-		private System.Diagnostics.Stopwatch StartStandBy;
+		private System.Diagnostics.Stopwatch StartStandBy = new System.Diagnostics.Stopwatch();
         private System.Diagnostics.Stopwatch OEMStartStandBy;
 
 

@@ -184,6 +184,11 @@ namespace PelsaDex
             K(eMessageID.DO260Test, 0x88, AnyDO260, (s, d) => DO260_StopTest());
             // DME, MLat transmit block, fruit table.
             K(eMessageID.DME, 150, Utility.DMEAvailable, (s, d) => DME_SetControls(s, d));
+            // The DSP's answers to the DME screen's own queries, taken as its acknowledgements are.
+            K(eMessageID.DME, (byte)eDMEMessageSubID.GetRxFrequency, Always, (s, d) => DME_GetRxFrequency(d));
+            K(eMessageID.DME, (byte)eDMEMessageSubID.GetUUTPRF, Always, (s, d) => DME_GetUUTPRF(d));
+            K(eMessageID.DME, (byte)eDMEMessageSubID.GetTxFrequency, Always, (s, d) => DME_GetTxFrequency(d));
+            K(eMessageID.DME, (byte)eDMEMessageSubID.GetDistance, Always, (s, d) => DME_GetDistance(d));
             K(eMessageID.TCASFrameBlockTransmission, 8, Utility.MLatTxBlockAvailable, (s, d) => MLatBlock_UpdateAttributes(d));
             K(eMessageID.TCASFrameBlockTransmission, 9, Utility.MLatTxBlockAvailable, (s, d) => MLatTXBlock_NMessages(d));
             K(eMessageID.TCASFrameBlockTransmission, 10, Utility.MLatTxBlockAvailable, (s, d) => MLatTXBlock_ATCRBSPulses(d));
