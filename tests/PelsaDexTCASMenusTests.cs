@@ -114,10 +114,11 @@ namespace Tests
         /// <summary>
         /// A dynamic intruder added with the scenario's count key and given a waypoint with the keys of its Waypoints
         /// menu (opened from the intruder's) has that waypoint in the scenario once Return leaves the waypoints; the
-        /// Waypoints menu opened for another intruder shows that one's.
+        /// Waypoints menu opened for another intruder shows that one's. The scenario started with its key then defines
+        /// the intruder to the kernel (its number in the Mode C intruder's frame) and the traffic display plots it.
         /// </summary>
         [Fact]
-        public void AWaypointGivenWithTheKeysIsTheScenarioIntrudersWaypoint()
+        public void AnIntruderGivenAWaypointWithTheKeysIsSentAsTheScenarioStartsAndPlottedOnTheTrafficDisplay()
         {
             frontEnd.Open("Scenario Menu");
             frontEnd.Set("panelMenu.Controls.pnl_Dynamic Intruders.Controls.num_Dynamic_Intruders.Value", 1.0);
@@ -143,6 +144,15 @@ namespace Tests
                 frontEnd.Set("panelMenu.Controls.pnl_Intruder.Controls.num_Intruder.Value", 2.0);
                 frontEnd.Press("Waypoints");
                 Assert.Equal(0, frontEnd.Get("tcasWaypoints.dgdWaypoints.RowCount"));
+
+                frontEnd.Open("Scenario Menu");
+                int mark = frontEnd.Sent;
+                frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", true);
+                // the intruder's number at the packet's byte 34
+                Assert.Equal("00 01", string.Join(" ", frontEnd.WaitFrame(mark, "53 80").Split(' '), 36, 2));
+                FrontEnd.Wait(() => (int)frontEnd.Get("tcasdisplayScreen.trafficDisplay.Traffic_Display.Annotations.Count") == 1, "the intruder not plotted", 10);
+                Assert.Equal("DMC001", frontEnd.Get("tcasdisplayScreen.trafficDisplay.LIntruders.0.Address"));
+                frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", false);
             }
             finally
             {
@@ -151,5 +161,5 @@ namespace Tests
                 frontEnd.Open("Main Menu");
             }
         }
-}
+    }
 }
