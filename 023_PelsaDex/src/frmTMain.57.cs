@@ -85,7 +85,7 @@ namespace PelsaDex
 
 
 		private System.Diagnostics.Stopwatch StartStandBy = new System.Diagnostics.Stopwatch();
-        private System.Diagnostics.Stopwatch OEMStartStandBy;
+        private System.Diagnostics.Stopwatch OEMStartStandBy = new System.Diagnostics.Stopwatch();
 
 
 
