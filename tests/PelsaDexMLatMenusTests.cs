@@ -53,6 +53,26 @@ namespace Tests
         }
 
         /// <summary>
+        /// Behind the product key check, the UAT scenario's Start key sends the scenario to the kernel and, the send
+        /// done, starts it; its Stop ends it. (Its targets' payloads are not sent with it: nothing fills the UAT
+        /// dynamics list their frames, 53 A4, are built from.)
+        /// </summary>
+        [Fact]
+        public void TheUATScenarioStartedWithItsKeyIsSentAndStarted()
+        {
+            frontEnd.Open("UAT Scenario Menu");
+            int mark = frontEnd.Sent;
+            frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", true);
+            frontEnd.WaitFrame(mark, "53 8B 27 10");
+            frontEnd.WaitFrame(mark, "53 89");
+            mark = frontEnd.Sent;
+            frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", false);
+            frontEnd.WaitFrame(mark, "53 8A");
+            Assert.False((bool)frontEnd.Get("IsScenarioRunning"));
+            frontEnd.Open("Main Menu");
+        }
+
+        /// <summary>
         /// Behind the product key check, the PELRIZA menus open with their screens and data sets and Return walks
         /// back up; on the multilateration menu, No Limit turned off and Start send the block to the kernel: its
         /// attributes (frame period 1000, hit 1, miss 0, the screen's 1 transmission, no longer 0 for no limit)
@@ -87,8 +107,9 @@ namespace Tests
         }
 
         /// <summary>
-        /// Behind the product key check, a multi-receiver scenario started and stopped with its Start key leaves the
-        /// multi-receiver mode to be set again, and its main menu, opened next, sets the generators up from its screen:
+        /// Behind the product key check, a multi-receiver scenario started with its Start key is sent to the kernel and
+        /// started; stopped, it leaves the multi-receiver mode to be set again, and its main menu, opened next, sets the
+        /// generators up from its screen:
         /// each generator's on/off and frequency, then the setup's suppression out, phase noise, receiver path and
         /// pulse width.
         /// </summary>
@@ -99,6 +120,8 @@ namespace Tests
             int mark = frontEnd.Sent;
             frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", true);
             frontEnd.WaitFrame(mark, "44 0F 01");
+            frontEnd.WaitFrame(mark, "53 8B 27 10");
+            frontEnd.WaitFrame(mark, "53 89");
             frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", false);
             frontEnd.WaitFrame(mark, "53 8A");
             Assert.False((bool)frontEnd.Get("IsScenarioRunning"));

@@ -222,6 +222,10 @@ namespace AlvaLor
             columns[(int)eScenarioTableCols.ScenarioTime].DefaultValue = 6550.0;
             columns[(int)eScenarioTableCols.CRepetition].DefaultValue = 10000;
             columns[(int)eScenarioTableCols.StaticTM].DefaultValue = false;
+            // the features its start sends (TISI, slant range, GPS time mark) off
+            columns[(int)eScenarioTableCols.TISI].DefaultValue = false;
+            columns[(int)eScenarioTableCols.SlantRange].DefaultValue = false;
+            columns[(int)eScenarioTableCols.GPSTimeMark].DefaultValue = false;
             columns[(int)eScenarioTableCols.PowerMax].DefaultValue = mytools.LowPwrMaxRange;
             columns[(int)eScenarioTableCols.PowerMin].DefaultValue = mytools.LowPwrMinRange;
             Table(eTPGEScenarioDataset.VT).Columns[(int)eScenarioVTTableCols.VTDataBit].DefaultValue = 0;

@@ -377,6 +377,7 @@ namespace PelsaDex
                 DoTTG7000UATMode = false;
                 DoTTG7000MRMode = false;
                 SuspendOwnAircraftSourcing();
+                ScenarioMode = TPGEUtilities.eTTGScenarioMode.TTGSendRun;
                 DoSendingDatatoDSP(0);
             }
             else

@@ -205,6 +205,7 @@ namespace PelsaDex
                 this.DoTTG7000PELRIZAMode = false;
                 this.DoTTG7000UATMode = false;
                 this.DoTTG7000MRMode = false;
+                ScenarioMode = eTTGScenarioMode.TTGSendRun;
                 DoSendingDatatoDSP(0);
             }
             else

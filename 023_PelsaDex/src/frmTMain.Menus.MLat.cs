@@ -30,6 +30,7 @@ namespace PelsaDex
                         InitializeTTGUATScenarioControlEvents();
                         CreateInitialRow(tpgeUATScenario.dataSetScenario);
                     }
+                    CreateTCASDisplayPage(); // the scenario's send resets the traffic display
                     currentScenario = tpgeUATScenario;
                     currentDataSet = currentScenario.dataSetScenario;
                     return currentScenario;
@@ -185,6 +186,7 @@ namespace PelsaDex
                         InitializeTPGEMultiScenarioControlEvents();
                         CreateInitialRow(tpgemultiscenario.dataSetScenario);
                     }
+                    CreateTCASDisplayPage(); // the scenario's send resets the traffic display
                     currentScenario = tpgemultiscenario;
                     currentDataSet = currentScenario.dataSetScenario;
                     return currentScenario;
