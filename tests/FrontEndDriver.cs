@@ -86,6 +86,13 @@ namespace Tests
             return found;
         }
 
+        /// <summary>The DSP's acknowledge (its ID and sub-ID) of the first frame sent since the mark that starts with the text.</summary>
+        public void Acknowledge(int mark, string start)
+        {
+            string[] frame = WaitFrame(mark, start).Split(' ');
+            Send(0x40, 0x01, new[] { Convert.ToByte(frame[0], 16), Convert.ToByte(frame[1], 16) });
+        }
+
         /// <summary>A frame from the kernel to the front end (the DSP's source byte 0x06, as the kernel forwards it).</summary>
         public void Send(byte id, byte subid, byte[] packet, byte source = 0x06)
         {

@@ -64,7 +64,8 @@ namespace Tests
             int mark = frontEnd.Sent;
             frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", true);
             frontEnd.WaitFrame(mark, "53 8B 27 10");
-            frontEnd.WaitFrame(mark, "53 89");
+            frontEnd.Acknowledge(mark, "53 89");
+            FrontEnd.Wait(() => !(bool)frontEnd.Get("backWaitingForDSP.IsBusy"), "the scenario's start not acknowledged");
             mark = frontEnd.Sent;
             frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", false);
             frontEnd.WaitFrame(mark, "53 8A");
@@ -121,7 +122,8 @@ namespace Tests
             frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", true);
             frontEnd.WaitFrame(mark, "44 0F 01");
             frontEnd.WaitFrame(mark, "53 8B 27 10");
-            frontEnd.WaitFrame(mark, "53 89");
+            frontEnd.Acknowledge(mark, "53 89");
+            FrontEnd.Wait(() => !(bool)frontEnd.Get("backWaitingForDSP.IsBusy"), "the scenario's start not acknowledged");
             frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", false);
             frontEnd.WaitFrame(mark, "53 8A");
             Assert.False((bool)frontEnd.Get("IsScenarioRunning"));
