@@ -29,6 +29,12 @@ namespace NationalInstruments.UI.WindowsForms
             set { _switchStyle = value; Invalidate(); }
         }
 
+        /// <summary>The size it has when its creator sets none (the designers set theirs).</summary>
+        protected override Size DefaultSize
+        {
+            get { return new Size(64, 32); }
+        }
+
         /// <summary>A slot with the lever on the right when on, on the left when off.</summary>
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
         {
