@@ -93,6 +93,13 @@ namespace Tests
             Send(0x40, 0x01, new[] { Convert.ToByte(frame[0], 16), Convert.ToByte(frame[1], 16) });
         }
 
+        /// <summary>The DSP's acknowledge of the scenario's start (53 89) sent since the mark, once the front end's wait for it has ended.</summary>
+        public void AcknowledgeStart(int mark)
+        {
+            Acknowledge(mark, "53 89");
+            Wait(() => !(bool)Get("backWaitingForDSP.IsBusy"), "the scenario's start not acknowledged");
+        }
+
         /// <summary>A frame from the kernel to the front end (the DSP's source byte 0x06, as the kernel forwards it).</summary>
         public void Send(byte id, byte subid, byte[] packet, byte source = 0x06)
         {

@@ -64,8 +64,7 @@ namespace Tests
             int mark = frontEnd.Sent;
             frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", true);
             frontEnd.WaitFrame(mark, "53 8B 27 10");
-            frontEnd.Acknowledge(mark, "53 89");
-            FrontEnd.Wait(() => !(bool)frontEnd.Get("backWaitingForDSP.IsBusy"), "the scenario's start not acknowledged");
+            frontEnd.AcknowledgeStart(mark);
             mark = frontEnd.Sent;
             frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", false);
             frontEnd.WaitFrame(mark, "53 8A");
@@ -122,8 +121,7 @@ namespace Tests
             frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", true);
             frontEnd.WaitFrame(mark, "44 0F 01");
             frontEnd.WaitFrame(mark, "53 8B 27 10");
-            frontEnd.Acknowledge(mark, "53 89");
-            FrontEnd.Wait(() => !(bool)frontEnd.Get("backWaitingForDSP.IsBusy"), "the scenario's start not acknowledged");
+            frontEnd.AcknowledgeStart(mark);
             frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", false);
             frontEnd.WaitFrame(mark, "53 8A");
             Assert.False((bool)frontEnd.Get("IsScenarioRunning"));

@@ -92,7 +92,7 @@ namespace Tests
             Shows("Traffic Display", "TPGETCASDisplay", "tcasdisplayScreen.dataSetTCASDisplay");
             Assert.Equal(45.5, frontEnd.Get("tcasdisplayScreen.trafficDisplay.numLatitude.Value"));
         }
-    
+
         /// <summary>
         /// A new scenario started with its Start key is sent to the kernel with the own position, whose latitude is the
         /// one set on the Own Aircraft menu, and the traffic display plots while it runs.
@@ -108,8 +108,7 @@ namespace Tests
             // 12.25 as the big-endian float the own position frame carries after its two velocities.
             Assert.StartsWith("53 82 00 00 00 00 00 00 00 00 41 44 00 00", frontEnd.WaitFrame(mark, "53 82"));
             Assert.Equal(true, frontEnd.Get("tcasdisplayScreen.trafficDisplay.DisplayTimer.Enabled"));
-            frontEnd.Acknowledge(mark, "53 89");
-            FrontEnd.Wait(() => !(bool)frontEnd.Get("backWaitingForDSP.IsBusy"), "the scenario's start not acknowledged");
+            frontEnd.AcknowledgeStart(mark);
             frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", false);
         }
 
@@ -154,8 +153,7 @@ namespace Tests
                 Assert.Equal("00 01", string.Join(" ", frontEnd.WaitFrame(mark, "53 80").Split(' '), 36, 2));
                 FrontEnd.Wait(() => (int)frontEnd.Get("tcasdisplayScreen.trafficDisplay.Traffic_Display.Annotations.Count") == 1, "the intruder not plotted", 10);
                 Assert.Equal("DMC001", frontEnd.Get("tcasdisplayScreen.trafficDisplay.LIntruders.0.Address"));
-                frontEnd.Acknowledge(mark, "53 89");
-                FrontEnd.Wait(() => !(bool)frontEnd.Get("backWaitingForDSP.IsBusy"), "the scenario's start not acknowledged");
+                frontEnd.AcknowledgeStart(mark);
                 frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", false);
             }
             finally

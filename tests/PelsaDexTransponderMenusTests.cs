@@ -73,8 +73,7 @@ namespace Tests
             mark = frontEnd.Sent;
             frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", true);
             frontEnd.WaitFrame(mark, "54 97");
-            frontEnd.WaitFrame(mark, "54 A3 00 02");
-            frontEnd.Send(0x40, 0x01, new byte[] { 0x54, 0xA3 });
+            frontEnd.Acknowledge(mark, "54 A3 00 02");
             FrontEnd.Wait(() => (string)frontEnd.Get("cmdHexAcknowledgement") == "54A3", "no acknowledge taken");
             frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", false);
             Assert.False((bool)frontEnd.Get("tpgeXPDRSDX.chkStartStop.Checked"));
