@@ -537,8 +537,8 @@ namespace PelsaDex
             int idx = panelDisplay.Controls.IndexOf(elemHostKB);
             if (idx >= 0)
             {
-                elemHostKB.Enabled = false;
                 IgnoreTouchCtrls = true;
+                elemHostKB.Enabled = false;
                 panelDisplay.Controls[idx].SendToBack();
             }
         }
