@@ -123,6 +123,9 @@ namespace Tests
         /// <summary>Presses the current page's soft key of that name (its button), as a touch does.</summary>
         public void Press(string key) { form.Click("panelMenu.Controls.cmd_" + key); }
 
+        /// <summary>Taps the control reached from the form by the path (a screen's field, an input panel's key).</summary>
+        public void Tap(string path) { form.Click(path); }
+
         /// <summary>Opens a menu as the program's own navigation does, then waits for its name in the status bar.</summary>
         public void Open(string menu)
         {
@@ -244,6 +247,16 @@ namespace Tests
 
         public bool Same(string a, string b) { return (bool)OnForm(() => ReferenceEquals(Reach(a), Reach(b))); }
 
-        public void Click(string path) { OnForm(() => { ((Button)Reach(path)).PerformClick(); return null; }); }
+        /// <summary>A button pressed, or another control tapped (its Click raised, as a touch raises it).</summary>
+        public void Click(string path)
+        {
+            OnForm(() =>
+            {
+                object control = Reach(path);
+                if (control is Button) ((Button)control).PerformClick();
+                else typeof(Control).GetMethod("OnClick", Any).Invoke(control, new object[] { EventArgs.Empty });
+                return null;
+            });
+        }
     }
 }

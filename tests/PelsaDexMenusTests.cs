@@ -40,5 +40,55 @@ namespace Tests
             Assert.Equal("EVMENIAVersions", frontEnd.Screen);
             Assert.True(frontEnd.Same("currentDataSet", "mainScreen.dataSetVersions"));
         }
+
+        /// <summary>
+        /// A tap on a System screen field opens the input panel made at start for its kind: the number pad on the GPIB
+        /// address (5, Enter: the field holds 5, sent to the kernel), the list picker on Scope Port 1 (another item, OK:
+        /// selected), the keyboard on a product key box (typed, Enter: the box holds it, Update Key sends it); Cancel on
+        /// each leaves its field as it was.
+        /// </summary>
+        [Fact]
+        public void ATapOnASystemFieldOpensItsPanelWhoseEnterWritesTheField()
+        {
+            frontEnd.Open("System Menu");
+            int mark = frontEnd.Sent;
+            frontEnd.Tap("tpgesystemScreen.numGPIBAddress");
+            Assert.Equal("NumEntry", frontEnd.Get("panelDisplay.Controls.0"));
+            frontEnd.Tap("tpgeNumEntry.bnFive");
+            frontEnd.Tap("tpgeNumEntry.bnEnter");
+            Assert.Equal(5.0, frontEnd.Get("tpgesystemScreen.numGPIBAddress.Value"));
+            frontEnd.WaitFrame(mark, "80 01 05");
+            frontEnd.Tap("tpgesystemScreen.numGPIBAddress");
+            frontEnd.Tap("tpgeNumEntry.bnNine");
+            frontEnd.Tap("tpgeNumEntry.bnCancel");
+            Assert.Equal(5.0, frontEnd.Get("tpgesystemScreen.numGPIBAddress.Value"));
+
+            int port = (int)frontEnd.Get("tpgesystemScreen.cboScopePort1.SelectedIndex"), other = port == 0 ? 1 : 0;
+            frontEnd.Tap("tpgesystemScreen.cboScopePort1");
+            Assert.Equal("TPGEListBoxTouch", frontEnd.Get("panelDisplay.Controls.0.Child"));
+            frontEnd.Set("tpgeListEntry.lstControl.SelectedIndex", other);
+            frontEnd.Tap("tpgeListEntry.cmdOk");
+            Assert.Equal(other, frontEnd.Get("tpgesystemScreen.cboScopePort1.SelectedIndex"));
+            frontEnd.Tap("tpgesystemScreen.cboScopePort1");
+            frontEnd.Set("tpgeListEntry.lstControl.SelectedIndex", port);
+            frontEnd.Tap("tpgeListEntry.cmdCancel");
+            Assert.Equal(other, frontEnd.Get("tpgesystemScreen.cboScopePort1.SelectedIndex"));
+
+            frontEnd.Tap("tpgesystemScreen.txtPKey1");
+            Assert.Equal("TPGEKeyboard", frontEnd.Get("panelDisplay.Controls.0.Child"));
+            frontEnd.Set("tpgeKB.txtContent.Text", "12AB5");
+            frontEnd.Tap("tpgeKB.cmdEnter");
+            Assert.Equal("12AB5", frontEnd.Get("tpgesystemScreen.txtPKey1.Text"));
+            mark = frontEnd.Sent;
+            frontEnd.Press("Update Key");
+            frontEnd.WaitFrame(mark, "65 03 31 32 41 42 35 2D");
+            Assert.Equal("Invalid Key", frontEnd.Get("tpgesystemScreen.lblValidKey.Text"));
+            string key2 = (string)frontEnd.Get("tpgesystemScreen.txtPKey2.Text");
+            frontEnd.Tap("tpgesystemScreen.txtPKey2");
+            Assert.Equal("TPGEKeyboard", frontEnd.Get("panelDisplay.Controls.0.Child"));
+            frontEnd.Set("tpgeKB.txtContent.Text", "FFFF");
+            frontEnd.Tap("tpgeKB.cmdCancel");
+            Assert.Equal(key2, frontEnd.Get("tpgesystemScreen.txtPKey2.Text"));
+        }
     }
 }

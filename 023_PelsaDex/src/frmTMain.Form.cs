@@ -81,6 +81,9 @@ namespace PelsaDex
             LoadMenus();
             IsDictionaryLoaded = true;
             CreateUtilityTimers();
+            CreateNumericTouchControl();
+            CreateListTouchControl();
+            CreateKBTouchControl();
             agentInterpret = new Parser(this);
             threadInterpret = new Thread(agentInterpret.DoDecoding) { IsBackground = true };
             threadInterpret.Start();
