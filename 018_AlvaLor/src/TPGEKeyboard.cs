@@ -45,6 +45,20 @@ namespace AlvaLor
             txtContent.SelectAll();
         }
 
+        // the keys are typed in the box (there are no on-screen keys): it takes the focus each time the keyboard is shown,
+        // once its window is made on the display the first time (after the tap that shows it), when enabled again the next times
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            BeginInvoke(new MethodInvoker(() => txtContent.Focus()));
+        }
+
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            base.OnEnabledChanged(e);
+            txtContent.Focus();
+        }
+
         private void EndEntry(string value)
         {
             if (EventKBEnterOnClick != null) EventKBEnterOnClick(value);
