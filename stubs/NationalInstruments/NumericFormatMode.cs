@@ -67,7 +67,7 @@ namespace NationalInstruments.UI
         /// <summary>Upper-case hexadecimal of the whole part; padded with zeros to digits when asked.</summary>
         public static NumericFormatMode CreateHexadecimalMode(int digits, bool padWithZeros)
         {
-            return new HexFormatMode(padWithZeros ? digits : 0);
+            return new HexadecimalMode(padWithZeros ? digits : 0);
         }
 
         private class DoubleFormatMode : NumericFormatMode
@@ -90,11 +90,11 @@ namespace NationalInstruments.UI
             }
         }
 
-        private class HexFormatMode : NumericFormatMode
+        private class HexadecimalMode : NumericFormatMode
         {
             private readonly int _digits;
 
-            public HexFormatMode(int digits)
+            public HexadecimalMode(int digits)
             {
                 _digits = digits;
             }
