@@ -146,6 +146,11 @@ namespace PelsaDex
                     {
                         InitializeTPGETxDO260GensControlEvents();
                         CreateInitialRow(tpgeTxDO260Gens.datasetTxDO260Gens);
+                        // Its controls first take their row's values as a page being filled: the path list is bound before
+                        // the generator list, whose selection its handler reads, so the handlers write nothing meanwhile.
+                        tpgeTxDO260Gens.LoadingPage = true;
+                        tpgeTxDO260Gens.BindingContext = BindingContext;
+                        tpgeTxDO260Gens.LoadingPage = false;
                     }
                     return TCASScreen(tpgeTxDO260Gens, tpgeTxDO260Gens.datasetTxDO260Gens);
                 // The field-detail screens: their keys are the fields of the message selected on the screen that opens them.
