@@ -63,6 +63,12 @@ namespace NationalInstruments.UI.WindowsForms
             return Math.Max(0, Math.Min(1, f));
         }
 
+        /// <summary>The size it has when its creator sets none (the designers set theirs).</summary>
+        protected override Size DefaultSize
+        {
+            get { return new Size(64, 64); }
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

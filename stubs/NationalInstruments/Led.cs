@@ -55,6 +55,12 @@ namespace NationalInstruments.UI.WindowsForms
             Invalidate();
         }
 
+        /// <summary>The size it has when its creator sets none (the designers set theirs).</summary>
+        protected override Size DefaultSize
+        {
+            get { return new Size(32, 32); }
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

@@ -47,6 +47,12 @@ namespace NationalInstruments.UI.WindowsForms
             return f < 0 ? 0 : f > 1 ? 1 : f;
         }
 
+        /// <summary>The size it has when its creator sets none (the designers set theirs).</summary>
+        protected override Size DefaultSize
+        {
+            get { return new Size(120, 40); }
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
