@@ -1,8 +1,10 @@
 // Builds a screen's data set from the enums its callers index it by: one table per member of the
-// tables enum (in value order, named after the member), one column per member of that table's column enum.
+// tables enum (in value order, named after the member), one column per member of that table's column enum; and labels a
+// screen's fields with their columns' captions.
 using System;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 
 namespace AlvaLor
 {
@@ -82,6 +84,33 @@ namespace AlvaLor
             if (release <= 9 || release == 20 || release == 21 || (release >= 50 && release <= 55) || release == 80 || release == 85)
                 return stype != TPGEUtilities.eScenarioType.English ? 1090 : 1030;
             return null;
+        }
+
+        /// <summary>
+        /// Puts a label before each field of a screen's flow that shows no name of its own (a key or check box shows its
+        /// text or its text's column; a label, group, grid, tab control or a control holding others needs none): the
+        /// caption of the column the field is bound to, else of the column its tag ("...,table,column") names.
+        /// </summary>
+        public static void LabelFields(Control flow)
+        {
+            foreach (Control field in flow.Controls.Cast<Control>().ToArray())
+            {
+                if (field is ButtonBase && (field.Text.Length > 0 || field.DataBindings["Text"] != null) || field is Label || field is GroupBox
+                    || field is DataGridView || field is DataGrid || field is TabControl || field is ContainerControl)
+                    continue;
+                Label label = new Label { Text = Caption(field) };
+                flow.Controls.Add(label);
+                flow.Controls.SetChildIndex(label, flow.Controls.GetChildIndex(field));
+            }
+        }
+
+        private static string Caption(Control field)
+        {
+            if (field.DataBindings.Count == 0)
+                return field.Tag.ToString().Split(',')[2];
+            Binding binding = field.DataBindings[0];
+            DataTable table = binding.DataSource as DataTable ?? ((DataSet)binding.DataSource).Tables[binding.BindingMemberInfo.BindingPath];
+            return table.Columns[binding.BindingMemberInfo.BindingField].Caption;
         }
 
         private static string[] Names(Type e)

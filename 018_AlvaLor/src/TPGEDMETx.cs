@@ -106,12 +106,13 @@ namespace AlvaLor
 
             panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
             Controls.Add(panel);
+            Size = new System.Drawing.Size(620, 837);
             cboChannel = Combo("Channel", Enum.GetNames(typeof(eDMEChannels)));
             cboChannel.SelectedIndexChanged += (s, e) => EventDMEChannelOnSelectedIndexChanged?.Invoke(s, e);
             numChannel = Num("ChannelValue");
             numChannel.RangeChanged += (s, e) => EventDMEChannelOnRangeChanged?.Invoke(s, e);
             numChannel.AfterChangeValue += numChannel_AfterChangeValue;
-            numChannelXY = Num(null);
+            numChannelXY = Num(null, "ChannelXY");
             numChannelXY.AfterChangeValue += (s, e) => EventDMEChannelXYOnAfterChangeValue?.Invoke(s, e);
             numFreq = Num("Frequency");
             numFreq.AfterChangeValue += (s, e) => EventDMEFreqOnAfterChangeValue?.Invoke(s, e);
@@ -191,15 +192,15 @@ namespace AlvaLor
             cmdSave.TextChanged += (s, e) => EventDMESaveOnTextChanged?.Invoke(s, e);
             cmdReset = Key("Reset");
             cmdReset.TextChanged += (s, e) => EventDMEResetOnTextChanged?.Invoke(s, e);
-            numPRF = Num(null);
-            numCalcRange = Num(null);
-            numCalcVelocity = Num(null);
+            numPRF = Num(null, "PRF");
+            numCalcRange = Num(null, "CalcRange");
+            numCalcVelocity = Num(null, "CalcVelocity");
             txtCalcDirection = new TextBox { ReadOnly = true };
             panel.Controls.AddRange(new Control[] { new Label { Text = "Direction" }, txtCalcDirection, measScope });
         }
 
-        /// <summary>A numeric bound to a Display column; with no column, a reading the front end sets.</summary>
-        private NumericEdit Num(string column)
+        /// <summary>A numeric bound to a Display column; with no column, a reading the front end sets, labelled with its name.</summary>
+        private NumericEdit Num(string column, string reading = "")
         {
             NumericEdit num = new NumericEdit { Tag = column == null ? "0,-1," : "0,0," + column };
             if (column == null)
@@ -209,7 +210,7 @@ namespace AlvaLor
                 num.DataBindings.Add("Value", datasetDMETx, "Display." + column, true);
                 num.AfterChangeValue += (s, e) => WriteBack(num, "Value");
             }
-            panel.Controls.AddRange(new Control[] { new Label { Text = column ?? "" }, num });
+            panel.Controls.AddRange(new Control[] { new Label { Text = column ?? reading }, num });
             return num;
         }
 

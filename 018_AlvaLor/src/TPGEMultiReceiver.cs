@@ -30,6 +30,7 @@ namespace AlvaLor
             datasetMultiRx.Tables[(int)eMultiRxDataSetTables.MultiSetup].Columns[(int)eMultiRxSetupTableCols.PulseWidth].DefaultValue = 0;
             FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
             Controls.Add(panel);
+            Size = new System.Drawing.Size(620, 406);
 
             panel.Controls.Add(new DataGrid { DataSource = datasetMultiRx, Width = 600, Height = 400 });
         }

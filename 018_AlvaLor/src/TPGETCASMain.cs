@@ -36,6 +36,7 @@ namespace AlvaLor
             setup[(int)eTCASSetupTableCols.PulseWidth].DefaultValue = 0;
             FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
             Controls.Add(panel);
+            Size = new System.Drawing.Size(620, 406);
 
             panel.Controls.Add(new DataGrid { DataSource = dataSetTCASMain, Width = 600, Height = 400 });
         }

@@ -59,7 +59,9 @@ namespace AlvaLor
             panel.Controls.Add(numHeading360);
             chkEnable429 = Check(panel, eOwnAircraftTableCols.Enable429, "429 Input");
             chkBroadcasting = Check(panel, eOwnAircraftTableCols.Broadcasting, "Broadcasting");
+            ScreenDataSet.LabelFields(panel);
             Controls.Add(panel);
+            Size = new System.Drawing.Size(620, 108);
 
             numLatitude.AfterChangeValue += (s, e) => EventLatitudeOnAfterChangeValue?.Invoke(s, e);
             numLongitude.AfterChangeValue += (s, e) => EventLongitudeOnAfterChangeValue?.Invoke(s, e);

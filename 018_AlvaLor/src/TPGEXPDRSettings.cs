@@ -299,7 +299,9 @@ namespace AlvaLor
             panel.Controls.Add(cmdLastState);
             cmdLastState.DataBindings.Add("Text", datasetXPDRMenu, "XPDRMenu.LastState", true);
             cmdLastState.Tag = "0,0,LastState";
+            ScreenDataSet.LabelFields(panel);
             Controls.Add(panel);
+            Size = new System.Drawing.Size(620, 738);
             cboRcvrPath.SelectedIndexChanged += (s, e) => EventXPDRRcvrPathOnSelectedIndexChanged?.Invoke(s, e);
             numSignalAFreq.AfterChangeValue += (s, e) => EventXPDRSignalFreqOnAfterChangeValue?.Invoke(s, e);
             numSignalBFreq.AfterChangeValue += (s, e) => EventXPDRSignalFreqOnAfterChangeValue?.Invoke(s, e);
