@@ -46,7 +46,9 @@ namespace CYVIDOR
 
             FlowLayoutPanel screen = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
             screen.Controls.AddRange(new Control[] { numLatitude, numLongitude, dgdSummary });
+            TPGEXPDRSDX.LabelFields(screen, datasetOwnAir);
             Controls.Add(screen);
+            Size = new System.Drawing.Size(620, 182);
         }
 
         /// <summary>

@@ -75,6 +75,25 @@ namespace CYVIDOR
         }
 
         /// <summary>
+        /// Puts a label before each field of a screen's flow that shows no name of its own (a key or check box shows its
+        /// text or its text's column; a label, group, grid or a control holding others needs none): the caption of the
+        /// column its tag ("name,table,column") names in the data set, else the field's name.
+        /// </summary>
+        internal static void LabelFields(Control flow, DataSet dataset)
+        {
+            foreach (Control field in flow.Controls.Cast<Control>().ToArray())
+            {
+                if (field is ButtonBase && (field.Text.Length > 0 || field.DataBindings["Text"] != null) || field is Label || field is GroupBox
+                    || field is DataGridView || field is ContainerControl)
+                    continue;
+                string[] tag = Convert.ToString(field.Tag).Split(',');
+                Label label = new Label { Text = tag.Length == 3 ? dataset.Tables[int.Parse(tag[1])].Columns[tag[2]].Caption : field.Name };
+                flow.Controls.Add(label);
+                flow.Controls.SetChildIndex(label, flow.Controls.GetChildIndex(field));
+            }
+        }
+
+        /// <summary>
         /// Lists of the screen's combo boxes, the bindings its handlers write back, every control placed on the screen, and its handlers wired.
         /// </summary>
         private void PlaceControls()
@@ -139,7 +158,8 @@ namespace CYVIDOR
             foreach (DataGridView grid in new[] { dgdTransmitter, dgdInterrTable, dgdBlockTx, dgdReply, dgdDBLReply })
                 grid.AllowUserToAddRows = false;
 
-            FlowLayoutPanel screen = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
+            // The controls' flow lies below the designer's fields (715 x 178), the screen's size holding both.
+            FlowLayoutPanel screen = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 2112, AutoScroll = true };
             screen.Controls.AddRange(new Control[] { grpTestMode, cboTestMode, cboInterrType, cboPMode, cboPulseChar, cboQuad, cboTrigger, Port,
                 lblAA, numAA, numAAInt, numAAOrig, lblWS, numWS, lblQuadrant, numPRF, numPower, numPwrBottom, numFreq, numCabLoss, numCabLossBot, SPR,
                 numPLP1, numPLP2, numPLP3, numPLP4, swTopBottom, chkStartStop, chkDouble, chkInterference, chkInterlace, chkSuppressionOut, numSuppresionPerc,
@@ -152,8 +172,10 @@ namespace CYVIDOR
                 txtMSBottomPercReply, numReplyTModeC, numReplyBModeC, numReplyTModeS, numReplyBModeS, numReplyTPRF, numReplyBPRF, numReplyMSTPRF, numReplyMSBPRF,
                 numReplyMSTPerc, numReplyMSBPerc, txtReplyTModeC, txtReplyBModeC, txtReplyTModeS, txtReplyBModeS, txtReplyTPRF, txtReplyBPRF,
                 grpDBLReplyInfo, dgdDBLReply, txtDBLReplyDelay, txtDBLReplyJitter, measScope, splitMain });
+            LabelFields(screen, dataSetSDX);
             Controls.Add(screen);
             screen.BringToFront();
+            Size = new System.Drawing.Size(715, 2290);
 
             // Each control's handler in the files, on its event.
             cboInterrType.SelectedIndexChanged += cboInterrType_SelectedIndexChanged;

@@ -88,7 +88,9 @@ namespace CYVIDOR
             FlowLayoutPanel screen = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
             screen.Controls.AddRange(new Control[] { cboMode, cboMasks, numAAOrig, numAAInt, chkEnable, chkSync, numPRF, numPower, numFreq, cboPMode,
                 cmdAdd, cmdRemove, cmdMEFields, dgdTransmitter });
+            TPGEXPDRSDX.LabelFields(screen, dataSetITable);
             Controls.Add(screen);
+            Size = new System.Drawing.Size(620, 270);
             SetEnableControls(false);
             SetEnableSyncControl(false);
         }

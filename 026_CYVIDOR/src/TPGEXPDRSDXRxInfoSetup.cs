@@ -62,7 +62,9 @@ namespace CYVIDOR
 
             FlowLayoutPanel screen = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
             screen.Controls.AddRange(new Control[] { numMaxMessage, cmdSelectAll, cmdUnselectAll, cmdDefaults, dgdMessage });
+            TPGEXPDRSDX.LabelFields(screen, datasetSetup);
             Controls.Add(screen);
+            Size = new System.Drawing.Size(620, 185);
             PopulateMessages();
         }
 

@@ -143,11 +143,17 @@ namespace uctrlScope
             LoadDefaultPhaseTable();
             LoadedPhaseTable = false;
 
+            // each control beside a label with its name
+            foreach (System.Reflection.FieldInfo field in GetType().GetFields())
+                if (field.GetValue(this) is Control named)
+                    named.Name = field.Name;
             FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
-            panel.Controls.AddRange(new Control[] { Scope_MeasurementSw, Normal, RisingFallingSw, TopBotSw, syncMode, chkCh1, chkCh2, sourcesTrig, sourcesCh1, sourcesCh2, ATE_TrigSrc,
+            foreach (Control setting in new Control[] { Scope_MeasurementSw, Normal, RisingFallingSw, TopBotSw, syncMode, chkCh1, chkCh2, sourcesTrig, sourcesCh1, sourcesCh2, ATE_TrigSrc,
                 cboMeasurements, cboPulseChar, Port, cboQuad, whisper_shout, numAA, triggerLevel, SPR, sampleFreq, blkCnt, chkSignalTest, chkAutoAtt, chkUUTInterr,
-                cmdSingle, cmdTrigger, cmdClearCh1, cmdClearCh2, cmdPreset });
+                cmdSingle, cmdTrigger, cmdClearCh1, cmdClearCh2, cmdPreset })
+                panel.Controls.AddRange(new Control[] { new Label { Text = setting.Name }, setting });
             Controls.Add(panel);
+            Size = new System.Drawing.Size(614, 371);
 
             Scope_MeasurementSw.StateChanged += (s, e) => scope_measurement_switched?.Invoke(s, e);
             Normal.StateChanged += (s, e) => { timerUpdateScale.Enabled = Normal.Value; normal_single_switched?.Invoke(s, e); };
