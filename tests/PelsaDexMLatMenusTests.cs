@@ -10,7 +10,7 @@ namespace Tests
         public PelsaDexMLatMenusTests(FrontEnd frontEnd) { this.frontEnd = frontEnd; }
 
         /// <summary>Each menu, opened from the Main Menu as the program's navigation opens it, shows its screen
-        /// alone with that screen's data set current, and Return brings back the menu above it.</summary>
+        /// alone with that screen's data set current and sized to hold its fields, and Return brings back the menu above it.</summary>
         void Walk(params string[] menus)
         {
             for (int i = 0; i < menus.Length; i += 2)
@@ -19,6 +19,7 @@ namespace Tests
                 frontEnd.Open(menus[i]);
                 Assert.True(frontEnd.Same("panelDisplay.Controls.0", menus[i + 1].Substring(0, menus[i + 1].IndexOf('.'))), menus[i] + " shows " + frontEnd.Screen);
                 Assert.True(frontEnd.Same("currentDataSet", menus[i + 1]), menus[i] + "'s data set");
+                Assert.True((int)frontEnd.Get("panelDisplay.Controls.0.Controls.0.DisplayRectangle.Height") <= (int)frontEnd.Get("panelDisplay.Controls.0.Controls.0.ClientSize.Height"), menus[i] + "'s screen does not hold its fields");
                 string parent = (string)frontEnd.Call("GetSoftKeyParentName", menus[i]);
                 frontEnd.Call("cmdReturn_Click", null, null);
                 Assert.Equal(parent, frontEnd.Get("txtMenuName.Text"));

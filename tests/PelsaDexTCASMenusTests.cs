@@ -15,6 +15,8 @@ namespace Tests
             Assert.Equal(menu, frontEnd.Get("txtMenuName.Text"));
             Assert.Equal(screen, frontEnd.Screen);
             Assert.True(frontEnd.Same("currentDataSet", dataSet), menu + ": " + dataSet);
+            // its size holds its fields: its panel of fields needs no scrolling (a screen given none stays at 150 x 150)
+            Assert.True((int)frontEnd.Get("panelDisplay.Controls.0.Controls.0.DisplayRectangle.Height") <= (int)frontEnd.Get("panelDisplay.Controls.0.Controls.0.ClientSize.Height"), menu + "'s screen does not hold its fields");
         }
 
         /// <summary>
@@ -28,6 +30,8 @@ namespace Tests
             string[,] menus =
             {
                 { "TCAS MAIN", "TPGETCASMain", "tcasmainScreen.dataSetTCASMain" },
+                { "RTCA/DO-260 Gen Definition Menu", "TPGETxDO260Gens", "tpgeTxDO260Gens.datasetTxDO260Gens" },
+                { "RTCA/DO-260 Mode S Definition", "TPGETxDO260Gens", "tpgeTxDO260Gens.datasetTxDO260Gens" },
                 { "Scenario Menu", "TPGEScenario", "tcasScenario.dataSetScenario" },
                 { "Traffic Display", "TPGETCASDisplay", "tcasdisplayScreen.dataSetTCASDisplay" },
                 { "Targets Menu", "EVMENIAIntruder", "tcasIntruder.dataSetIntruder" },
