@@ -110,6 +110,9 @@ namespace AlvaLor
 		{
 			// This call is required by the Windows.Forms Designer.
 			InitializeComponent();
+			// the address field over the up-down that shares its place, as its designer order stacks them (Mono
+			// stacked the up-down on top once their windows were made, so a tap on the address's number reached the up-down)
+			this.Load += (sender, e) => numGPIBAddress.BringToFront();
 
 		}
 
