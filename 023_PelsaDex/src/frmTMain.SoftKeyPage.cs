@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
+using AlvaLor;
 
 namespace PelsaDex
 {
@@ -60,6 +61,43 @@ namespace PelsaDex
                 Bind(button, "Text", key, table, column);
                 return button;
             }
+            // the file keys (018's controls, whose browse button hands the handler their text box, where the chosen
+            // file's path is written) and the record key (its record and stop parts writing its action's caption)
+            if (kind == "UCTRLBROWSE" || kind == "UCTRLLBROWSE")
+            {
+                TPGELBrowse browse = new TPGELBrowse { Name = "brw_" + key.Name, Tag = tag };
+                browse.ControlName.Text = key.Name;
+                browse.ItemText.Name = "txt_" + key.Name;
+                browse.ItemText.Tag = tag + "," + key.Control.Format;
+                Bind(browse.ItemText, "Text", key, table, column);
+                browse.EventLBrowseOnClick += (kind == "UCTRLBROWSE") ? (cmdLBrowse_OnClick)HandleEventBrowseOnClick : HandleEventLBrowseOnClick;
+                browse.EventLItemTextOnTextChanged += (kind == "UCTRLBROWSE") ? (LItemText_OnTextChanged)HandleEventItemTextOnTextChanged : HandleEventLItemTextOnTextChanged;
+                return browse;
+            }
+            if (kind == "UCTRLTEXTBROWSE")
+            {
+                EVMENIATextBrowse textbrowse = new EVMENIATextBrowse { Name = "tbr_" + key.Name, Tag = tag };
+                textbrowse.ControlName.Text = key.Name;
+                textbrowse.txtbox.Name = "txt_" + key.Name;
+                textbrowse.txtbox.Text = key.Control.InitialValue;
+                textbrowse.txtbox.Tag = tag + "," + key.Control.Format;
+                Bind(textbrowse.txtbox, "Text", key, table, column);
+                textbrowse.EventTBrowseOnClick += HandleTBBoxControlBrowseOnClick;
+                textbrowse.EventTxtBOnTextChanged += HandleTBoxControlOnTextChanged;
+                textbrowse.EventTxtBOnValidated += HandleEventTxtOnValidated;
+                return textbrowse;
+            }
+            if (kind == "UCTRLRECORD")
+            {
+                TPGERecord record = new TPGERecord { Name = "rec_" + key.Name, Tag = page + "," + place };
+                record.ControlName.Text = key.Name;
+                record.cmdAction.Name = "cmd_" + key.Name;
+                record.cmdAction.Tag = tag;
+                Bind(record.cmdAction, "Text", key, table, column);
+                record.EventRecordOnClick += HandleEventRecordOnClick;
+                record.EventStopOnClick += HandleEventStopOnClick;
+                return record;
+            }
             Panel box = new Panel { Name = "pnl_" + key.Name, Height = 60, BorderStyle = BorderStyle.FixedSingle };
             Label caption = new Label { Text = key.Name, Dock = DockStyle.Top, Height = 18 };
             Control edit;
@@ -101,10 +139,6 @@ namespace PelsaDex
                     edit = swh;
                     break;
                 case "UCTRLTEXTBOX":
-                case "UCTRLTEXTBROWSE":
-                case "UCTRLBROWSE":
-                case "UCTRLLBROWSE":
-                case "UCTRLRECORD":
                     TextBox text = new TextBox { Name = "txt_" + key.Name, Text = key.Control.InitialValue };
                     Bind(text, "Text", key, table, column);
                     text.TextChanged += HandleTBoxControlOnTextChanged;
