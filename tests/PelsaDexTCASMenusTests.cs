@@ -1,4 +1,5 @@
 using System.Data;
+using System.IO;
 using Xunit;
 
 namespace Tests
@@ -74,6 +75,56 @@ namespace Tests
             frontEnd.Call("cmdReturn_Click", null, null);
             Assert.Equal("Main Menu", frontEnd.Get("txtMenuName.Text"));
             Assert.Equal("EVMENIAVersions", frontEnd.Screen);
+        }
+
+        /// <summary>
+        /// Each traffic mode started with its menu's Start key (the real time simulation's once its Mode is on) starts the
+        /// mode's scenario; on the mode's Record/Replay menu (under the mode's menu, which gives its file key the kind of
+        /// file) a traffic file of the loader's records chosen with the file key (its path written to the key's box, as the
+        /// file dialog writes it) is the screen's file, and its Replay key sends each record to the kernel as the mode's
+        /// traffic.
+        /// </summary>
+        [Fact]
+        public void ATrafficFileChosenWithAModesFileKeyIsReplayedToTheKernelOnceTheModeStarts()
+        {
+            string[,] modes =
+            {
+                { "Traffic Generator", "tcasATGMode", ".abt", "B0 01" },
+                { "RTCA 317", "tcasRTCAMode", ".abt", "B0 01" },
+                { "Real Time Simulation", "tpgeSimMode", ".sim", "C2 0C" },
+            };
+            for (int i = 0; i < modes.GetLength(0); i++)
+            {
+                frontEnd.Open(modes[i, 0] + " Mode Menu");
+                if (modes[i, 2] == ".sim")
+                    frontEnd.Set("panelMenu.Controls.pnl_Mode.Controls.swh_Mode.Value", true);
+                int mark = frontEnd.Sent;
+                frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", true);
+                frontEnd.WaitFrame(mark, "53 9F 01");
+
+                // the records as the kernel records them and the replay reads them: a 16-bit length, then the bytes
+                string file = Path.Combine(Path.GetTempPath(), "traffic" + modes[i, 2]);
+                using (BinaryWriter writer = new BinaryWriter(File.Create(file)))
+                    foreach (byte[] record in new[] { new byte[] { 0x0A, 0x0B, 0x0C }, new byte[] { 0x0D, 0x0E } })
+                    {
+                        writer.Write((short)record.Length);
+                        writer.Write(record);
+                    }
+                frontEnd.Press("Record/Replay");
+                frontEnd.Set("panelMenu.Controls.brw_File Name.ItemText.Text", file);
+                Assert.Equal(file, frontEnd.Get(modes[i, 1] + ".txtFileName.Text"));
+                mark = frontEnd.Sent;
+                frontEnd.Press("Replay");
+                frontEnd.WaitFrame(mark, modes[i, 3] + " 0A 0B 0C");
+                frontEnd.WaitFrame(mark, modes[i, 3] + " 0D 0E");
+                FrontEnd.Wait(() => (string)frontEnd.Get(modes[i, 1] + ".cmdPlay.Text") == "Replay", "the replay not ended", 10);
+
+                frontEnd.Call("cmdReturn_Click", null, null);
+                frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", false);
+                if (modes[i, 2] == ".sim")
+                    frontEnd.Set("panelMenu.Controls.pnl_Mode.Controls.swh_Mode.Value", false);
+            }
+            frontEnd.Open("Main Menu");
         }
 
         /// <summary>

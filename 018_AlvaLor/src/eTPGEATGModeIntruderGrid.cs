@@ -24,8 +24,9 @@ namespace AlvaLor
         // the front end's names for the same columns; the own aircraft's Mode S address is its update key
         MS_Address = IMSAddress, OwnAircraft = IMSAddress, AircraftType = IType, VS = IVS, Altitude = IAltitude,
         Latitude = ILatitude, Longitude = ILongitude, Heading = IHeading,
-        // no column of the grid names these
-        Mode_S_SourceAddress = 16, Mode_S_SourceActive, MonitorMode, WeightClass, ADSBEntry, UATTargetAddress, SSR_Addr,
-        Horizontal, Vertical
+        // the own row's columns as the front end fills and updates them (its address, state, "N/A" Mode A and ident,
+        // "Airborne", and from its latitude on its position, heading and velocities)
+        Mode_S_SourceAddress = IMSAddress, SSR_Addr = IMSAddress, Mode_S_SourceActive = IState, MonitorMode = IModeACode,
+        UATTargetAddress = IIdent, WeightClass = IVS, ADSBEntry = ILatitude, Horizontal = IEWVelocity, Vertical = INSVelocity
     }
 }

@@ -989,11 +989,16 @@ namespace PelsaDex
         VelocityType,
     }
 
+    /// <summary>
+    /// The real time simulation's own aircraft sources, its own source knob's values: entered on the screen (0, the own
+    /// report sent as it is edited), ARINC 429 input (1), and an intruder of the simulation taken as the own (4, its ID
+    /// chosen in the own ID list), as TPGESimula shows them and eOwnSource numbers them.
+    /// </summary>
     public enum eOwnAircraftPositionSource
     {
-        AIRSPEED,
-        INTERNAL,
-        EXTERNAL429,
+        AIRSPEED = 4,
+        INTERNAL = 0,
+        EXTERNAL429 = 1,
     }
 
     public enum eCoordinationTablesIndex
@@ -1320,13 +1325,18 @@ namespace PelsaDex
         AltitudeQNH,
     }
 
+    /// <summary>
+    /// The traffic generator's summary grid (TPGEATGMode.dgdISummary, a name and a value column): the value column, the
+    /// rows of its three aircraft types (ADS-B Only, TCAS Only, Dual) and the total's row, as ABTG_UpdateTypeSummary and
+    /// ABTG_UpdateOwnRow write them.
+    /// </summary>
     public enum eISummaryIndex
     {
-        TotalTargetsValue,
-        TargetsValue,
-        FixedValue,
-        RotorValue,
-        FixedAndRotorValue,
+        TotalTargetsValue = 3,
+        TargetsValue = 1,
+        FixedValue = 0,
+        RotorValue = 1,
+        FixedAndRotorValue = 2,
     }
 
     /// <summary>
@@ -1932,9 +1942,10 @@ namespace PelsaDex
         Coordination = 2,
     }
 
+    /// <summary>The traffic generator's summary grid: its value column.</summary>
     public enum eTPGEATGModeGridIndex
     {
-        SummaryTable,
+        SummaryTable = 1,
     }
 
     public enum eSdxMode

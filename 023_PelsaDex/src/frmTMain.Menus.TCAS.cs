@@ -111,6 +111,7 @@ namespace PelsaDex
                     {
                         InitializeTPGEATGModeControlEvents();
                         CreateInitialRow(tcasATGMode.dataSetTGMode);
+                        ABTG_SetOwnAircraft();
                     }
                     return TCASScreen(tcasATGMode, tcasATGMode.dataSetTGMode);
                 case "tcasRTCAMode":
@@ -118,6 +119,7 @@ namespace PelsaDex
                     {
                         InitializeTPGERTCAModeControlEvents();
                         CreateInitialRow(tcasRTCAMode.dataSetRTCAMode);
+                        RTCA_SetOwnAircraft();
                     }
                     return TCASScreen(tcasRTCAMode, tcasRTCAMode.dataSetRTCAMode);
                 case "tpgeSimMode":
@@ -125,6 +127,7 @@ namespace PelsaDex
                     {
                         InitializeTPGESimModeControlEvents();
                         CreateInitialRow(tpgeSimMode.dataSetSIMMode);
+                        Simula_SetOwnAircraft();
                     }
                     return TCASScreen(tpgeSimMode, tpgeSimMode.dataSetSIMMode);
                 case "tpgeSFruitTable":
