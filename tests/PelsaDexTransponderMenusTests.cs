@@ -24,7 +24,7 @@ namespace Tests
         /// set and Return walks back up the tree; on the SDX screen a test mode and an interrogation chosen with the
         /// soft keys and the test started send the SDX mode to the kernel, and the DSP's acknowledge is taken: a single
         /// interrogation (its mode and PRF) goes as its pulse bitmap, and the screen's controls come back once it is sent;
-        /// an interrogation table goes as its block definition.
+        /// an interrogation table goes as its block definition, with the entry enabled on the Interrogation Table screen.
         /// </summary>
         [Fact]
         public void TheTransponderMenusShowTheirScreensAndTheSDXTestModeIsSentAndAcknowledged()
@@ -70,9 +70,14 @@ namespace Tests
             frontEnd.Set("panelMenu.Controls.pnl_Test Mode.Controls.cbo_Test Mode.SelectedItem", "Interrogation Table");
             frontEnd.Set("panelMenu.Controls.pnl_Interrogation.Controls.cbo_Interrogation.SelectedItem", "Mode S");
             Assert.Equal("Mode S", frontEnd.Get("tpgeXPDRSDX.cboInterrType.SelectedItem"));
+            frontEnd.Open("Interrogation Table Menu");
+            Assert.Equal(1, frontEnd.Get("tpgeXPDRSDXITable.dgdTransmitter.Rows.Count"));
+            frontEnd.Set("tpgeXPDRSDXITable.chkEnable.Checked", true);
+            frontEnd.Open("Transponder Test Menu");
             mark = frontEnd.Sent;
             frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", true);
             frontEnd.WaitFrame(mark, "54 97");
+            frontEnd.WaitFrame(mark, "54 96");
             frontEnd.Acknowledge(mark, "54 A3 00 02");
             FrontEnd.Wait(() => (string)frontEnd.Get("cmdHexAcknowledgement") == "54A3", "no acknowledge taken");
             frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", false);

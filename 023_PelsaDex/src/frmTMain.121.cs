@@ -91,6 +91,9 @@ namespace PelsaDex
                 // The bound value is written into the data set and committed right away, so later
                 // reads see it as unchanged data.
                 currentDataSet.AcceptChanges();
+                // The SDX's interrogation table entry shown (its selected entry) is enabled or
+                // disabled with it, as the table's test sends its enabled entries.
+                tpgeXPDRSDX.SetModeSTableState(chkEnable.Checked);
 
                 // Populate the appropriate Interrogation Table entry (item) to reflect the newly updated value
                 // And... if that's not happening right now && there IS a collection && there are rows in the data grid && one of them is the current one... 

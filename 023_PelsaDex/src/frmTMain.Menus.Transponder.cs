@@ -66,6 +66,8 @@ namespace PelsaDex
                     if (tpgeXPDRSDXITable == null)
                         InitializeTPGEXPDRSDXITableScreenControlEvents();
                     currentDataSet = tpgeXPDRSDXITable.dataSetITable;
+                    // its rows are the SDX screen's interrogation table's, the selected entry's values in its fields
+                    PopulateSDXITableGrid();
                     return tpgeXPDRSDXITable;
                 case "tpgeXPDRSDXITableIntrFields":
                     if (tpgeXPDRSDXITableIntrFields == null)

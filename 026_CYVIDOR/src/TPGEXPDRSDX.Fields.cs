@@ -73,7 +73,8 @@ namespace CYVIDOR
         public eXPDRReplySource _synctarget;
         public eActionEvent actionEvent;
         public short restoresyncSlot;
-        public int ModeSTableEntry, TypeTableEntry, ModeSSyncEntry, InterrogationMaskIdTrapped = -1, previousMode, previousTest, _previousstep;
+        // the interrogation table's selected entry, numbered from 1 as the table's rows are
+        public int ModeSTableEntry = 1, TypeTableEntry, ModeSSyncEntry, InterrogationMaskIdTrapped = -1, previousMode, previousTest, _previousstep;
         public int _maxdelay, _maxjitter, _mindelay = 1000000, _minjitter = 1000000;
         public short syncSlot, _genprf, _sqtratemask;
         public int[][] _modeminmaxdelay = new int[2][];

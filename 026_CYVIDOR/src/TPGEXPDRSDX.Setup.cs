@@ -45,8 +45,8 @@ namespace CYVIDOR
 
         /// <summary>
         /// A setup table whose columns the enum names: flags tables (Enable, Visible) hold flags, pulse levels start OFF,
-        /// the PRF of the double-interrogation and interrogation tables is an Int16, the rate data's messages are bytes; with
-        /// onerow, its one row.
+        /// the PRF of the double-interrogation and interrogation tables is an Int16, the interrogation table's entries are
+        /// numbered from 1, the rate data's messages are bytes; with onerow, its one row.
         /// </summary>
         internal static void AddSetupTable(DataSet dataset, string tablename, Type columns, bool flags, bool onerow)
         {
@@ -60,6 +60,8 @@ namespace CYVIDOR
                     column = new DataColumn(name, typeof(short)) { DefaultValue = (short)100 };
                 else if (tablename == "RateData" && name.StartsWith("Data"))
                     column = new DataColumn(name, typeof(byte[]));
+                else if (name == "Number" && tablename == "InterrTable")
+                    column = new DataColumn(name, typeof(int)) { DefaultValue = 1 };
                 else if (SetupIntColumns.Contains(name))
                     column = new DataColumn(name, typeof(int)) { DefaultValue = 0 };
                 else if (name.EndsWith("Level") && name.StartsWith("PL"))
