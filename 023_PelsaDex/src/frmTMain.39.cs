@@ -509,6 +509,8 @@ namespace PelsaDex
             
             uatSettingScreen.EventTCASPulseWidthOnAfterChangeValue +=(this.HandleEventUATPulseWidthOnAfterChangeValue);
             
+            uatSettingScreen.EventTCASSModeOnSelectedIndexChanged +=(this.HandleEventUATSModeOnSelectedIndexChanged);
+            
             uatSettingScreen.EventAntennaPathOnSelectedIndexChanged +=(this.HandleEventUATAntennaPathOnSelectedIndexChanged);
             
             uatSettingScreen.EventSignalExtModOnStateChanged +=(this.HandleEventUATSignalExtModOnStateChanged);
