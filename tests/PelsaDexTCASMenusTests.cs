@@ -19,8 +19,8 @@ namespace Tests
 
         /// <summary>
         /// Behind the key check (TCAS MAIN opened by name), each TCAS menu shows its screen with that screen's data
-        /// set and Return walks back up the tree; the waypoints' Add key adds a waypoint to their grid and the
-        /// receiver's Clear key empties the received data in its grid.
+        /// set and Return walks back up the tree; the waypoints' Add key adds a waypoint to their grid, the Scenario
+        /// Menu's fields have their captions, and the receiver's Clear key empties the received data in its grid.
         /// </summary>
         [Fact]
         public void TheTCASMenusShowTheirScreensTheirCommandKeysReachTheScreensAndReturnWalksBackUp()
@@ -50,6 +50,19 @@ namespace Tests
             int waypoints = (int)frontEnd.Get("tcasWaypoints.dgdWaypoints.RowCount");
             frontEnd.Press("Add");
             Assert.Equal(waypoints + 1, frontEnd.Get("tcasWaypoints.dgdWaypoints.RowCount"));
+
+            // on the Scenario Menu each field showing no text of its own has its column's caption in a label before it,
+            // and the screen is high enough for the last of them
+            frontEnd.Open("Scenario Menu");
+            string fields = "panelDisplay.Controls.0.Controls.0.Controls.";
+            int count = (int)frontEnd.Get(fields + "Count");
+            for (int i = 0; i < count; i++)
+                if (frontEnd.Get(fields + i + ".Tag") != null && (string)frontEnd.Get(fields + i) != "CheckBox" && (string)frontEnd.Get(fields + i) != "Button")
+                {
+                    Assert.Equal("Label", frontEnd.Get(fields + (i - 1)));
+                    Assert.Equal(((string)frontEnd.Get(fields + i + ".Tag")).Split(',')[2], frontEnd.Get(fields + (i - 1) + ".Text"));
+                }
+            Assert.True((int)frontEnd.Get(fields + (count - 1) + ".Bottom") <= (int)frontEnd.Get("panelDisplay.Controls.0.Height"));
 
             for (int i = 0; i < menus.GetLength(0); i++)
             {

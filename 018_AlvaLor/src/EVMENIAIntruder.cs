@@ -308,6 +308,9 @@ namespace AlvaLor
             panel.Controls.Add(numAFCA);
             numAFCA.DataBindings.Add("Value", dataSetIntruder, "Display.AFCA", true);
             numAFCA.Tag = "0,0,AFCA";
+            TPGEScenario.LabelFields(panel);
+            // as high as its fields laid out on the width the other screens have
+            Size = new Size(623, panel.GetPreferredSize(new Size(623, 0)).Height);
             Controls.Add(panel);
 
         }
