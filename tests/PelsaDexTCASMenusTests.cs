@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using Xunit;
 
 namespace Tests
@@ -164,6 +165,8 @@ namespace Tests
                 frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", true);
                 // the intruder's number at the packet's byte 34
                 Assert.Equal("00 01", string.Join(" ", frontEnd.WaitFrame(mark, "53 80").Split(' '), 36, 2));
+                // and its waypoint, the scenario's Waypoints By being the own ship
+                frontEnd.WaitFrame(mark, "53 83");
                 FrontEnd.Wait(() => (int)frontEnd.Get("tcasdisplayScreen.trafficDisplay.Traffic_Display.Annotations.Count") == 1, "the intruder not plotted", 10);
                 Assert.Equal("DMC001", frontEnd.Get("tcasdisplayScreen.trafficDisplay.LIntruders.0.Address"));
                 frontEnd.AcknowledgeStart(mark);
@@ -171,6 +174,64 @@ namespace Tests
             }
             finally
             {
+                frontEnd.Open("Scenario Menu");
+                frontEnd.Set("panelMenu.Controls.pnl_Dynamic Intruders.Controls.num_Dynamic_Intruders.Value", 0.0);
+                frontEnd.Open("Main Menu");
+            }
+        }
+
+        /// <summary>
+        /// Two dynamic intruders given their values on the intruder screen (the first range 5 and altitude 3000, the
+        /// second range 10): the screen shows each one's own again when the Intruder key comes back to it; the
+        /// scenario's Start defines each to the kernel with them (53 80: altitude and range as big-endian floats at
+        /// packet bytes 10 and 30, its number at 34) and the traffic display, set to 20 NM, plots the two apart. Reset,
+        /// on the menu's second page, then writes the scenario's defaults to their end and puts its caption back.
+        /// </summary>
+        [Fact]
+        public void IntrudersGivenTheirValuesOnTheIntruderScreenShowThemAgainAreSentAndPlottedApartAndResetEndsTheScenario()
+        {
+            frontEnd.Open("Scenario Menu");
+            frontEnd.Set("panelMenu.Controls.pnl_Dynamic Intruders.Controls.num_Dynamic_Intruders.Value", 2.0);
+            try
+            {
+                frontEnd.Press("Intruders");
+                frontEnd.Set("panelMenu.Controls.pnl_Type.Controls.cbo_Type.SelectedItem", "Dynamic");
+                frontEnd.Set("panelMenu.Controls.pnl_Intruder.Controls.num_Intruder.Value", 1.0);
+                frontEnd.Set("tcasIntruder.numRange.Value", 5.0);
+                frontEnd.Set("tcasIntruder.numAltitude.Value", 3000.0);
+                frontEnd.Set("panelMenu.Controls.pnl_Intruder.Controls.num_Intruder.Value", 2.0);
+                Assert.Equal(0.0, frontEnd.Get("tcasIntruder.numAltitude.Value"));
+                frontEnd.Set("tcasIntruder.numRange.Value", 10.0);
+                frontEnd.Set("panelMenu.Controls.pnl_Intruder.Controls.num_Intruder.Value", 1.0);
+                Assert.Equal(5.0, frontEnd.Get("tcasIntruder.numRange.Value"));
+                Assert.Equal(3000.0, frontEnd.Get("tcasIntruder.numAltitude.Value"));
+
+                frontEnd.Open("Scenario Menu");
+                int mark = frontEnd.Sent;
+                frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", true);
+                string first = frontEnd.WaitFrame(mark, "53 80"), second;
+                for (int m = mark; (second = frontEnd.WaitFrame(m, "53 80")) == first; m++) ;
+                string[] sent = new[] { first, second }.Select(f => string.Join(" ", f.Split(' '), 12, 4) + " " + string.Join(" ", f.Split(' '), 32, 6)).OrderBy(f => f.Substring(f.Length - 5)).ToArray();
+                Assert.Equal(new[] { "45 3B 80 00 40 A0 00 00 00 01", "00 00 00 00 41 20 00 00 00 02" }, sent);
+                string display = "tcasdisplayScreen.trafficDisplay.";
+                frontEnd.Set(display + "cbonMi.SelectedIndex", 3);
+                FrontEnd.Wait(() => (int)frontEnd.Get(display + "Traffic_Display.Annotations.Count") == 2, "the intruders not plotted", 10);
+                Assert.NotEqual(frontEnd.Get(display + "Traffic_Display.Annotations.0.YPosition"), frontEnd.Get(display + "Traffic_Display.Annotations.1.YPosition"));
+                frontEnd.AcknowledgeStart(mark);
+                frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", false);
+
+                frontEnd.Set("tcasScenario.chkRandomSpacing.Checked", true);
+                frontEnd.Call("cmdDown_Click", null, null);
+                frontEnd.Press("Reset");
+                Assert.Equal(0, frontEnd.Get("tcasScenario.dataSetScenario.Tables.3.Rows.Count"));
+                Assert.Equal("Ownship", frontEnd.Get("tcasScenario.cboWaypoints.SelectedItem"));
+                Assert.Equal(-20.0, frontEnd.Get("tcasScenario.numPower.Value"));
+                Assert.Equal(false, frontEnd.Get("tcasScenario.chkRandomSpacing.Checked"));
+                Assert.Equal("Reset", frontEnd.Get("tcasScenario.dataSetScenario.Tables.0.Rows.0.ItemArray.27"));
+            }
+            finally
+            {
+                frontEnd.Open("Main Menu"); // the Scenario Menu opened again shows its first page
                 frontEnd.Open("Scenario Menu");
                 frontEnd.Set("panelMenu.Controls.pnl_Dynamic Intruders.Controls.num_Dynamic_Intruders.Value", 0.0);
                 frontEnd.Open("Main Menu");

@@ -216,12 +216,19 @@ namespace AlvaLor
             this.mytools = mytools;
             this.myContainer = myContainer;
             dataSetScenario = ScreenDataSet.Build("dataSetScenario", typeof(eTPGEScenarioDataset), typeof(eScenarioTableCols), typeof(eScenarioEnableTableCols), typeof(eScenarioStaticTableCols), typeof(eScenarioDynamicTableCols), typeof(eScenarioGndStationsTableCols), typeof(eScenarioSquittersTableCols), typeof(eScenarioSquittersTableCols), typeof(eScenarioExtendedTableCols), typeof(eScenarioExtendedTableCols), typeof(eScenarioCoordinationsTableCols), typeof(eScenarioCoordinationsTableCols), typeof(eScenarioBroadcastsTableCols), typeof(eScenarioBroadcastsTableCols), typeof(eScenarioDF16RepliesTableCols), typeof(eScenarioDF16RepliesTableCols), typeof(eScenarioUF0sTableCols), typeof(eScenarioUF0sTableCols), typeof(eScenarioGndInterrogationsTableCols), typeof(eATCRBSPulseTableCols), typeof(eModeSPulseTableCols), typeof(ePulseInfoTableCols), typeof(ePulseInfoTableCols), typeof(ePulseInfoTableCols), typeof(ePulseInfoTableCols), typeof(eModeSPulseInfoTableCols), typeof(eModeSPulseInfoTableCols), typeof(eModeSPulseInfoTableCols), typeof(eModeSPulseInfoTableCols), typeof(eScenarioWaypointsTableCols), typeof(eScenarioWaypointsTableCols), typeof(eScenarioVisibleTableCols), typeof(eScenarioSquittersTableCols), typeof(eScenarioSquittersTableCols), typeof(eScenarioVTBlockTableCols), typeof(eScenarioVTTableCols), typeof(eScenarioOSsTableCols), typeof(eScenarioOSsTableCols), typeof(eScenarioPosWaypointsTableCols), typeof(eScenarioPosWaypointsTableCols), typeof(eScenarioWaypointsTableCols), typeof(eScenarioMSScheduleTableCols), typeof(eScenarioMSScheduleTableCols), typeof(eScenarioSOneShotMessagesTableCols), typeof(eScenarioRangesTableCols), typeof(eScenarioS1030BMessagesTableCols), typeof(eScenarioSOtherMSTableCols), typeof(eScenarioSDynamicOtherMSScheduleTableCols), typeof(eScenarioVTBlockOSTableCols), typeof(eScenarioUATADSBTableCols), typeof(eScenarioUATADSBTableCols), typeof(eScenarioSDynUATADSBScheduleTableCols), typeof(eScenarioRandomSchematableCols), typeof(eScenarioUATGUplinkADTableCols), typeof(eScenarioMR1030MessagesTableCols), typeof(eScenarioRangeTableCols), typeof(eScenarioUATPFrameTableCols), typeof(eScenarioUATPFrameTableCols));
-            // A new scenario's values: its time, coordination repetition and static test mode as the Reset key sets them,
-            // its power range the first power mode's (the range InitializeScenario is given), its video data bits none.
+            // A new scenario's values: its time, coordination repetition, static test mode, antenna configuration and
+            // waypoints reference as the Reset key sets them, its power range the first power mode's (the range
+            // InitializeScenario is given), its video data bits none.
             DataColumnCollection columns = Table(eTPGEScenarioDataset.Scenario).Columns;
             columns[(int)eScenarioTableCols.ScenarioTime].DefaultValue = 6550.0;
             columns[(int)eScenarioTableCols.CRepetition].DefaultValue = 10000;
             columns[(int)eScenarioTableCols.StaticTM].DefaultValue = false;
+            columns[(int)eScenarioTableCols.AntennaConfig].DefaultValue = eAntennaConfig.Dual.ToString();
+            columns[(int)eScenarioTableCols.WaypointsBy].DefaultValue = eScenarioWaypointsBy.Ownship.ToString();
+            columns[(int)eScenarioTableCols.Channel].DefaultValue = mytools.PELRIZAAllChannels[0];
+            // the command buttons' idle captions, which their handlers write back
+            foreach (eScenarioTableCols command in new[] { eScenarioTableCols.Load, eScenarioTableCols.Save, eScenarioTableCols.Reset, eScenarioTableCols.Compile })
+                columns[(int)command].DefaultValue = command.ToString();
             // the features its start sends (TISI, slant range, GPS time mark) off
             columns[(int)eScenarioTableCols.TISI].DefaultValue = false;
             columns[(int)eScenarioTableCols.SlantRange].DefaultValue = false;
@@ -238,6 +245,10 @@ namespace AlvaLor
             dynamics[(int)eScenarioDynamicTableCols.Reply].DefaultValue = false;
             dynamics[(int)eScenarioDynamicTableCols.ModeAIdentBit].DefaultValue = false;
             dynamics[(int)eScenarioDynamicTableCols.AltitudeReport].DefaultValue = true;
+            // a Mode C intruder on the first generator, its TIS-B position the ADS-B one, as the intruder screen's lists name them
+            dynamics[(int)eScenarioDynamicTableCols.Mode].DefaultValue = mytools.IModeTCASScenario[(int)eIMode.ModeC];
+            dynamics[(int)eScenarioDynamicTableCols.TxID].DefaultValue = mytools.LowPowerGenerators[0];
+            dynamics[(int)eScenarioDynamicTableCols.TISBPosType].DefaultValue = mytools.TISBPosTypes[0];
             FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
             numSecs = new NumericEdit();
             panel.Controls.Add(numSecs);
@@ -245,6 +256,8 @@ namespace AlvaLor
             numSecs.Tag = "0,0,ScenarioTime";
             cboChannel = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboChannel);
+            // the receiver channels, by position as the target menus choose them (1090 RX1 0, UAT RX1 4)
+            cboChannel.Items.AddRange(mytools.PELRIZAAllChannels);
             cboChannel.DataBindings.Add("SelectedItem", dataSetScenario, "Scenario.Channel", true);
             cboChannel.Tag = "0,0,Channel";
             numDynQUATRX1 = new NumericEdit();
@@ -339,14 +352,21 @@ namespace AlvaLor
             chkDoSquitterRcvd.Tag = "0,0,DoCSRcvd";
             cboAntennaConfig = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboAntennaConfig);
+            // the configurations by their names, whose position the front end sends
+            cboAntennaConfig.Items.AddRange(Enum.GetNames(typeof(eAntennaConfig)));
             cboAntennaConfig.DataBindings.Add("SelectedItem", dataSetScenario, "Scenario.AntennaConfig", true);
             cboAntennaConfig.Tag = "0,0,AntennaConfig";
             cboWaypoints = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboWaypoints);
+            // the own ship first (range and bearing give the position), then the kinds whose latitude and longitude do;
+            // the send reads the text for Ownship or Time, else Elapsed
+            cboWaypoints.Items.AddRange(new object[] { eScenarioWaypointsBy.Ownship.ToString(), eScenarioWaypointsBy.Time.ToString(), eScenarioWaypointsBy.Elapsed.ToString() });
             cboWaypoints.DataBindings.Add("SelectedItem", dataSetScenario, "Scenario.WaypointsBy", true);
             cboWaypoints.Tag = "0,0,WaypointsBy";
             cboVResolution = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboVResolution);
+            // the video template's resolution (ns), 50 as the Reset key and the template's waveform take it
+            cboVResolution.Items.AddRange(new object[] { "25", "50" });
             cboVResolution.Tag = "0,0,VResolution";
             swhData1090Rx1 = new Switch();
             panel.Controls.Add(swhData1090Rx1);
@@ -472,6 +492,9 @@ namespace AlvaLor
             numStatQUATRX2.Tag = "0,0,NSUATRX2";
             cboSConfigs = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboSConfigs);
+            // the configurations of the PELRIZA settings file, named as its sections with a space before the number
+            for (int i = 1; i <= 10; i++)
+                cboSConfigs.Items.Add("Configuration " + i);
             cboSConfigs.DataBindings.Add("SelectedItem", dataSetScenario, "Scenario.SConfiguration", true);
             cboSConfigs.Tag = "0,0,SConfiguration";
             numUATDynMSO = new NumericEdit();
@@ -492,6 +515,7 @@ namespace AlvaLor
             numUATStaticStep.Tag = "0,0,UATStatMSOStep";
             cboInterrType = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboInterrType);
+            cboInterrType.Items.AddRange(mytools.InterrogationTypeName);
             cboInterrType.Tag = "0,0,InterrType";
             numPRF = new NumericEdit();
             panel.Controls.Add(numPRF);

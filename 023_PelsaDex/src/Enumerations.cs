@@ -792,23 +792,27 @@ namespace PelsaDex
         IFULLGroup19Type,
     }
 
+    /// <summary>
+    /// The dynamic intruders' columns the intruder screen's handlers write (Reply3 and Reply6: the screen's WS1 and
+    /// WS2 reply antennas, which they read back from its Display row).
+    /// </summary>
     public enum eDInfo
     {
-        Range,
-        Latitude,
-        Longitude,
-        OverrideRangeCal,
-        Message2,
-        Reply2,
-        Reply3,
-        WS1Reply,
-        Reply6,
-        WS2Reply,
-        Squitter1,
-        TxID,
-        Reply,
-        Squitter,
-        VelocityType,
+        Range = AlvaLor.eScenarioDynamicTableCols.Range,
+        Latitude = AlvaLor.eScenarioDynamicTableCols.Latitude,
+        Longitude = AlvaLor.eScenarioDynamicTableCols.Longitude,
+        OverrideRangeCal = AlvaLor.eScenarioDynamicTableCols.Override,
+        Message2 = AlvaLor.eScenarioDynamicTableCols.MessageRange,
+        Reply2 = AlvaLor.eScenarioDynamicTableCols.MSReplyAntenna,
+        Reply3 = AlvaLor.eIDisplayTableCols.WS1ReplyAntenna,
+        WS1Reply = AlvaLor.eScenarioDynamicTableCols.WS1ReplyAntenna,
+        Reply6 = AlvaLor.eIDisplayTableCols.WS2ReplyAntenna,
+        WS2Reply = AlvaLor.eScenarioDynamicTableCols.WS2ReplyAntenna,
+        Squitter1 = AlvaLor.eScenarioDynamicTableCols.SquitterAntenna,
+        TxID = AlvaLor.eScenarioDynamicTableCols.TxID,
+        Reply = AlvaLor.eScenarioDynamicTableCols.Probability,
+        Squitter = AlvaLor.eScenarioDynamicTableCols.ProbabilitySquitter,
+        VelocityType = AlvaLor.eScenarioDynamicTableCols.VelocityType,
     }
 
     public enum eTxMode
@@ -943,8 +947,8 @@ namespace PelsaDex
 
     public enum eCurrentDataSet
     {
-        ADSBIntruder,
-        fraADSBiTarget,
+        ADSBIntruder = AlvaLor.eTPGEScenarioDataset.Dynamics,
+        fraADSBiTarget = AlvaLor.eTPGEScenarioDataset.Statics,
     }
 
     public enum PosWaypointColumnIndex
@@ -972,21 +976,25 @@ namespace PelsaDex
         rowIntIvaChnGndxB,
     }
 
+    /// <summary>
+    /// The same columns of the other intruders' table (eITableIndex.Waypoint), the one ChangingIntruderField writes
+    /// for them.
+    /// </summary>
     public enum eWInfo
     {
-        Range,
-        Latitude,
-        Longitude,
-        OverrideRangeCal,
-        Message2,
-        Reply2,
-        WS1Reply,
-        WS2Reply,
-        Squitter1,
-        TxID,
-        Reply,
-        Squitter,
-        VelocityType,
+        Range = AlvaLor.eScenarioStaticTableCols.Range,
+        Latitude = AlvaLor.eScenarioStaticTableCols.Latitude,
+        Longitude = AlvaLor.eScenarioStaticTableCols.Longitude,
+        OverrideRangeCal = AlvaLor.eScenarioStaticTableCols.Override,
+        Message2 = AlvaLor.eScenarioStaticTableCols.MessageRange,
+        Reply2 = AlvaLor.eScenarioStaticTableCols.MSReplyAntenna,
+        WS1Reply = AlvaLor.eScenarioStaticTableCols.WS1ReplyAntenna,
+        WS2Reply = AlvaLor.eScenarioStaticTableCols.WS2ReplyAntenna,
+        Squitter1 = AlvaLor.eScenarioStaticTableCols.SquitterAntenna,
+        TxID = AlvaLor.eScenarioStaticTableCols.TxID,
+        Reply = AlvaLor.eScenarioStaticTableCols.Probability,
+        Squitter = AlvaLor.eScenarioStaticTableCols.ProbabilitySquitter,
+        VelocityType = AlvaLor.eScenarioStaticTableCols.VelocityType,
     }
 
     public enum eOwnAircraftPositionSource
@@ -1147,10 +1155,13 @@ namespace PelsaDex
         RandomJitterVal,
     }
 
+    /// <summary>
+    /// The scenario's intruder tables, as the handlers' other calls name them (3 and 2).
+    /// </summary>
     public enum eITableIndex
     {
-        Dynamic,
-        Waypoint,
+        Dynamic = AlvaLor.eTPGEScenarioDataset.Dynamics,
+        Waypoint = AlvaLor.eTPGEScenarioDataset.Statics,
     }
 
     public enum eDownlinkFormat

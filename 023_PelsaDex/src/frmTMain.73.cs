@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 using TPGEMessage;
 using AlvaLor;
@@ -12,6 +13,271 @@ namespace PelsaDex
 {
     public partial class frmTMain : Form
     {
+        /// <summary>
+        /// The intruder screen made with its lists (the TCAS intruder modes, TIS-B position types and generators its
+        /// handlers read), each of its fields' events handled and the touch handler on its fields, as the other screens
+        /// are made.
+        /// </summary>
+        private void InitializeEVMENIAIntruderControlEvents()
+        {
+            tcasIntruder = new EVMENIAIntruder();
+            tcasIntruder.cboMode.Items.AddRange(mytools.IModeTCASScenario);
+            tcasIntruder.cboPosType.Items.AddRange(mytools.TISBPosTypes);
+            tcasIntruder.cboTxID.Items.AddRange(mytools.LowPowerGenerators);
+            tcasIntruder.EventIntruderOnAfterChangeValue += HandleEventIntruderOnAfterChangeValue;
+            tcasIntruder.EventTypeOnSelectedIndexChanged += HandleEventTypeOnSelectedIndexChanged;
+            tcasIntruder.EventIAltitudeOnAfterChangeValue += HandleEventIAltitudeOnAfterChangeValue;
+            tcasIntruder.EventIRangeOnAfterChangeValue += HandleEventIRangeOnAfterChangeValue;
+            tcasIntruder.EventILatitudeOnAfterChangeValue += HandleEventILatitudeOnAfterChangeValue;
+            tcasIntruder.EventILongitudeOnAfterChangeValue += HandleEventILongitudeOnAfterChangeValue;
+            tcasIntruder.EventIOverrideRangeCalcOnCheckedChanged += HandleEventIOverrideRangeCalcOnCheckedChanged;
+            tcasIntruder.EventMessageRangeOnTextChanged += HandleEventMessageRangeOnTextChanged;
+            tcasIntruder.EventIReplyAntennaOnSelectedIndexChanged += HandleEventIReplyAntennaOnSelectedIndexChanged;
+            tcasIntruder.EventWS1RAntennaOnSelectedIndexChanged += HandleEventWS1RAntennaOnSelectedIndexChanged;
+            tcasIntruder.EventWS2RAntennaOnSelectedIndexChanged += HandleEventWS2RAntennaOnSelectedIndexChanged;
+            tcasIntruder.EventISquitterAntennaOnSelectedIndexChanged += HandleEventISquitterAntennaOnSelectedIndexChanged;
+            tcasIntruder.EventTxIDOnSelectedIndexChanged += HandleEventTxIDOnSelectedIndexChanged;
+            tcasIntruder.EventProbabilityOnSelectedIndexChanged += HandleEventProbabilitySelectedIndexChanged;
+            tcasIntruder.EventProbabilitySquitterOnSelectedIndexChanged += HandleEventProbabilitySquitterOnSelectedIndexChanged;
+            tcasIntruder.EventVelocityTypeOnSelectedIndexChanged += HandleEventVelocityTypeOnSelectedIndexChanged;
+            tcasIntruder.EventAirIdentificationOnTextChanged += HandleEventAirIdentificationOnTextChanged;
+            tcasIntruder.EventAirIdentificationOnValidated += HandleEventAirIdentificationOnValidated;
+            tcasIntruder.EventADSBMsgOnTextChanged += HandleEventADSBMsgOnTextChanged;
+            tcasIntruder.EventRSBPayloadOnTextChanged += HandleEventRSBPayloadOnTextChanged;
+            tcasIntruder.EventADSBMsgOnValidated += HandleEventADSBMsgOnValidated;
+            tcasIntruder.EventRSBPayloadOnValidated += HandleEventRSBPayloadOnValidated;
+            tcasIntruder.EventFECParityOnTextChanged += HandleEventFECParityOnTextChanged;
+            tcasIntruder.EventRSBFECOnTextChanged += HandleEventRSBFECOnTextChanged;
+            tcasIntruder.EventFECParityOnValidated += HandleEventFECParityOnValidated;
+            tcasIntruder.EventRSBFECOnValidated += HandleEventRSBFECOnValidated;
+            tcasIntruder.EventSLOnSelectedIndexChanged += HandleEventSLOnSelectedIndexChanged;
+            tcasIntruder.EventRIAQ0OnSelectedIndexChanged += HandleEventRIAQ0OnSelectedIndexChanged;
+            tcasIntruder.EventRIAQ1OnSelectedIndexChanged += HandleEventRIAQ1OnSelectedIndexChanged;
+            tcasIntruder.EventCPROnSelectedIndexChanged += HandleEventCPROnSelectedIndexChanged;
+            tcasIntruder.EventRIDF16OnSelectedIndexChanged += HandleEventRIDF16OnSelectedIndexChanged;
+            tcasIntruder.EventIReplyQuadOnSelectedIndexChanged += HandleEventIReplyQuadOnSelectedIndexChanged;
+            tcasIntruder.EventWS1RQuadrantOnSelectedIndexChanged += HandleEventWS1RQuadrantOnSelectedIndexChanged;
+            tcasIntruder.EventWS2RQuadrantOnSelectedIndexChanged += HandleEventWS2RQuadrantOnSelectedIndexChanged;
+            tcasIntruder.EventIPowerSquitterOnAfterChangeValue += HandleEventIPowerSquitterOnAfterChangeValue;
+            tcasIntruder.EventIPowerReplyOnAfterChangeValue += HandleEventIPowerReplyOnAfterChangeValue;
+            tcasIntruder.EventIACOnStateChanged += HandleEventIACOnStateChanged;
+            tcasIntruder.EventIWS1OnAfterChangeValue += HandleEventIWS1OnAfterChangeValue;
+            tcasIntruder.EventIWS2OnAfterChangeValue += HandleEventIWS2OnAfterChangeValue;
+            tcasIntruder.EventWS1ReplyCriteria1OnAfterChangeValue += HandleEventWS1ReplyCriteria1OnAfterChangeValue;
+            tcasIntruder.EventWS2ReplyCriteria1OnAfterChangeValue += HandleEventWS2ReplyCriteria1OnAfterChangeValue;
+            tcasIntruder.EventMSReplyCriteria1OnAfterChangeValue += HandleEventMSReplyCriteria1OnAfterChangeValue;
+            tcasIntruder.EventReplyCriteria2OnAfterChangeValue += HandleEventReplyCriteria2OnAfterChangeValue;
+            tcasIntruder.EventIdentTypeOnValueChanged += HandleEventIdentTypeOnValueChanged;
+            tcasIntruder.EventPosTypeOnValueChanged += HandleEventPosTypeOnValueChanged;
+            tcasIntruder.EventSurfaceTypeOnValueChanged += HandleEventSurfaceTypeOnValueChanged;
+            tcasIntruder.EventIDFOnAfterChangeValue += HandleEventIDFOnAfterChangeValue;
+            tcasIntruder.EventIAFCAOnAfterChangeValue += HandleEventIAFCAOnAfterChangeValue;
+            tcasIntruder.EventIFSOnAfterChangeValue += HandleEventIFSOnAfterChangeValue;
+            tcasIntruder.EventIDROnAfterChangeValue += HandleEventIDROnAfterChangeValue;
+            tcasIntruder.EventIUMOnAfterChangeValue += HandleEventIUMOnAfterChangeValue;
+            tcasIntruder.EventIVelocityOnAfterChangeValue += HandleEventIVelocityOnAfterChangeValue;
+            tcasIntruder.EventIVerticalSpeedOnAfterChangeValue += HandleEventIVerticalSpeedOnAfterChangeValue;
+            tcasIntruder.EventITrackOnAfterChangeValue += HandleEventITrackOnAfterChangeValue;
+            tcasIntruder.EventIModeAAOnAfterChangeValue += HandleEventIModeAAOnAfterChangeValue;
+            tcasIntruder.EventIModeABOnAfterChangeValue += HandleEventIModeABOnAfterChangeValue;
+            tcasIntruder.EventIModeACOnAfterChangeValue += HandleEventIModeACOnAfterChangeValue;
+            tcasIntruder.EventIModeADOnAfterChangeValue += HandleEventIModeADOnAfterChangeValue;
+            tcasIntruder.EventIModeAIdentBitOnCheckedChanged += HandleEventIModeAIdentBitOnCheckedChanged;
+            tcasIntruder.EventDO260OnSelectedIndexChanged += HandleEventDO260OnSelectedIndexChanged;
+            tcasIntruder.EventMovementOnSelectedIndexChanged += HandleEventMovementOnSelectedIndexChanged;
+            tcasIntruder.EventSpeedOnAfterChangeValue += HandleEventSpeedOnAfterChangeValue;
+            tcasIntruder.EventMiscInputOnSelectedIndexChanged += HandleEventMiscInputOnSelectedIndexChanged;
+            tcasIntruder.EventMissAltitudeOnAfterChangeValue += HandleEventMissAltitudeOnAfterChangeValue;
+            tcasIntruder.EventMissPhaseOnAfterChangeValue += HandleEventMissPhaseOnAfterChangeValue;
+            tcasIntruder.EventMissRangeOnAfterChangeValue += HandleEventMissRangeOnAfterChangeValue;
+            tcasIntruder.EventIPayloadOnSelectedIndexChanged += HandleEventIPayloadOnSelectedIndexChanged;
+            tcasIntruder.EventAGStateOnSelectedIndexChanged += HandleEventAGStateOnSelectedIndexChanged;
+            tcasIntruder.EventNICOnSelectedIndexChanged += HandleEventNICOnSelectedIndexChanged;
+            tcasIntruder.EventUplinkFBOnSelectedIndexChanged += HandleEventUplinkFBOnSelectedIndexChanged;
+            tcasIntruder.EventIAltTypeOnStateChanged += HandleEventIAltTypeOnStateChanged;
+            tcasIntruder.EventVVSourceOnStateChanged += HandleEventVVSourceOnStateChanged;
+            tcasIntruder.EventIMSOOnAfterChangeValue += HandleEventIMSOOnAfterChangeValue;
+            tcasIntruder.EventOffSetOnAfterChangeValue += HandleEventOffSetOnAfterChangeValue;
+            tcasIntruder.EventFECCalculateOnTextChanged += HandleEventFECCalculateOnTextChanged;
+            tcasIntruder.EventUTCFlagOnCheckedChanged += HandleEventUTCFlagOnCheckedChanged;
+            tcasIntruder.EventUATOffsetOverrideOnCheckedChanged += HandleEventUATOffsetOverrideOnCheckedChanged;
+            tcasIntruder.EventAddressQOnAfterChangeValue += HandleEvenAddressQOnAfterChangeValue;
+            tcasIntruder.EventTAHTypeOnSelectedIndexChanged += HandleEventTAHTypeOnSelectedIndexChanged;
+            tcasIntruder.EventGPSLateralOnSelectedIndexChanged += HandleEventGPSLateralOnSelectedIndexChanged;
+            tcasIntruder.EventGPSLongitudinalOnSelectedIndexChanged += HandleEventGPSLongitudinalOnSelectedIndexChanged;
+            tcasIntruder.EventAVSizeOnSelectedIndexChanged += HandleEventAVSizeOnSelectedIndexChanged;
+            tcasIntruder.EventBearingRateOnAfterChangeValue += HandleEventBearingRateOnAfterChangeValue;
+            tcasIntruder.EventPosSSOnAfterChangeValue += HandleEventPosSSOnAfterChangeValue;
+            tcasIntruder.EventPosTimeOnAfterChangeValue += HandleEventPosTimeOnAfterChangeValue;
+            tcasIntruder.EventPosSAFOnAfterChangeValue += HandleEventPosSAFOnAfterChangeValue;
+            tcasIntruder.EventPosNICBOnAfterChangeValue += HandleEventPosNICBOnAfterChangeValue;
+            tcasIntruder.EventVIFROnAfterChangeValue += HandleEventVIFROnAfterChangeValue;
+            tcasIntruder.EventVIntentOnAfterChangeValue += HandleEventVIntentOnAfterChangeValue;
+            tcasIntruder.EventVNACVOnAfterChangeValue += HandleEventVNACVOnAfterChangeValue;
+            tcasIntruder.EventVDBAOnAfterChangeValue += HandleEventVDBAOnAfterChangeValue;
+            tcasIntruder.EventVelATOnAfterChangeValue += HandleEventVelATOnAfterChangeValue;
+            tcasIntruder.EventVelHSOnAfterChangeValue += HandleEventVelHSOnAfterChangeValue;
+            tcasIntruder.EventAltitudeNoDataOnCheckedChanged += HandleEventAltitudeNoDataOnCheckedChanged;
+            tcasIntruder.EventGrndSpeedNoDataOnCheckedChanged += HandleEventGrndSpeedNoDataOnCheckedChanged;
+            tcasIntruder.EventGndTrackStatusOnCheckedChanged += HandleEventGndTrackStatusOnCheckedChanged;
+            tcasIntruder.EventPValidOnCheckedChanged += HandleEventPValidOnCheckedChanged;
+            tcasIntruder.EventADValidOnCheckedChanged += HandleEventADValidOnCheckedChanged;
+            tcasIntruder.EventEWVAvailableOnCheckedChanged += HandleEventEWVAvailableOnCheckedChanged;
+            tcasIntruder.EventNSVAvailableOnCheckedChanged += HandleEventNSVAvailableOnCheckedChanged;
+            tcasIntruder.EventVRAvailableOnCheckedChanged += HandleEventVRAvailableOnCheckedChanged;
+            tcasIntruder.EventGNSSAvailableOnCheckedChanged += HandleEventGNSSAvailableOnCheckedChanged;
+            tcasIntruder.EventAirSAvailableOnCheckedChanged += HandleEventAirSAvailableOnCheckedChanged;
+            tcasIntruder.EventTVDSIOnAfterChangeValue += HandleEventTVDSIOnAfterChangeValue;
+            tcasIntruder.EventTBCFOnAfterChangeValue += HandleEventTBCFOnAfterChangeValue;
+            tcasIntruder.EventTACapOnAfterChangeValue += HandleEventTACapOnAfterChangeValue;
+            tcasIntruder.EventTVMIOnAfterChangeValue += HandleEventTVMIOnAfterChangeValue;
+            tcasIntruder.EventTAltitudeOnAfterChangeValue += HandleEventTAltitudeOnAfterChangeValue;
+            tcasIntruder.EventTHDASIOnAfterChangeValue += HandleEventTHDASIOnAfterChangeValue;
+            tcasIntruder.EventTAltNoDataOnCheckedChanged += HandleEventTAltNoDataOnCheckedChanged;
+            tcasIntruder.EventTHTAOnAfterChangeValue += HandleEventTHTAOnAfterChangeValue;
+            tcasIntruder.EventTBPSNoDataOnCheckedChanged += HandleEventTBPSNoDataOnCheckedChanged;
+            tcasIntruder.EventTHNoDataOnCheckedChanged += HandleEventTHNoDataOnCheckedChanged;
+            tcasIntruder.EventTHTIOnAfterChangeValue += HandleEventTHTIOnAfterChangeValue;
+            tcasIntruder.EventTHMIOnAfterChangeValue += HandleEventTHMIOnAfterChangeValue;
+            tcasIntruder.EventTNACPOnAfterChangeValue += HandleEventTNACPOnAfterChangeValue;
+            tcasIntruder.EventTNICBOnAfterChangeValue += HandleEventTNICBOnAfterChangeValue;
+            tcasIntruder.EventTSILOnAfterChangeValue += HandleEventTSILOnAfterChangeValue;
+            tcasIntruder.EventTCMCOnAfterChangeValue += HandleEventTCMCOnAfterChangeValue;
+            tcasIntruder.EventTEPSOnAfterChangeValue += HandleEventTEPSOnAfterChangeValue;
+            tcasIntruder.EventTSILSOnAfterChangeValue += HandleEventTSILSOnAfterChangeValue;
+            tcasIntruder.EventTATOnAfterChangeValue += HandleEventTATOnAfterChangeValue;
+            tcasIntruder.EventTBPSOnAfterChangeValue += HandleEventTBPSOnAfterChangeValue;
+            tcasIntruder.EventTSHSOnAfterChangeValue += HandleEventTSHSOnAfterChangeValue;
+            tcasIntruder.EventTMCPMBOnAfterChangeValue += HandleEventTMCPMBOnAfterChangeValue;
+            tcasIntruder.EventTAEGOnAfterChangeValue += HandleEventTAEGOnAfterChangeValue;
+            tcasIntruder.EventTVEGOnAfterChangeValue += HandleEventTVEGOnAfterChangeValue;
+            tcasIntruder.EventTAHMOnAfterChangeValue += HandleEventTAHMOnAfterChangeValue;
+            tcasIntruder.EventTADROnAfterChangeValue += HandleEventTADROnAfterChangeValue;
+            tcasIntruder.EventTAPPOnAfterChangeValue += HandleEventTAPPOnAfterChangeValue;
+            tcasIntruder.EventTTOPOnAfterChangeValue += HandleEventTTOPOnAfterChangeValue;
+            tcasIntruder.EventTSubTypeOnAfterChangeValue += HandleEventTSubTypeOnAfterChangeValue;
+            tcasIntruder.EventTCPFormatOnAfterChangeValue += HandleEventTCPFormatOnAfterChangeValue;
+            tcasIntruder.EventSlotIdOnAfterChangeValue += HandleEventSlotIdOnAfterChangeValue;
+            tcasIntruder.EventTISBIDOnAfterChangeValue += HandleEventTISBIDOnAfterChangeValue;
+            tcasIntruder.EventTLMGOnAfterChangeValue += HandleEventTLMGOnAfterChangeValue;
+            tcasIntruder.EventAOSSLMOnAfterChangeValue += HandleEventAOSSLMOnAfterChangeValue;
+            tcasIntruder.EventAOSNTOnAfterChangeValue += HandleEventAOSNTOnAfterChangeValue;
+            tcasIntruder.EventAOSPOAOnAfterChangeValue += HandleEventAOSPOAOnAfterChangeValue;
+            tcasIntruder.EventAOSCDTIOnAfterChangeValue += HandleEventAOSCDTIOnAfterChangeValue;
+            tcasIntruder.EventAOSESIOnAfterChangeValue += HandleEventAOSESIOnAfterChangeValue;
+            tcasIntruder.EventAOSSLLOnAfterChangeValue += HandleEventAOSSLLOnAfterChangeValue;
+            tcasIntruder.EventAOSARVOnAfterChangeValue += HandleEventAOSARVAfterChangeValue;
+            tcasIntruder.EventAOSB2LOnAfterChangeValue += HandleEventAOSB2LOnAfterChangeValue;
+            tcasIntruder.EventAOSTSOnAfterChangeValue += HandleEventAOSTSOnAfterChangeValue;
+            tcasIntruder.EventAOSUATOnAfterChangeValue += HandleEventAOSUATOnAfterChangeValue;
+            tcasIntruder.EventAOSTCOnAfterChangeValue += HandleEventAOSTCOnAfterChangeValue;
+            tcasIntruder.EventAOSNACVOnAfterChangeValue += HandleEventAOSNACVOnAfterChangeValue;
+            tcasIntruder.EventAOSADROnAfterChangeValue += HandleEventAOSADROnAfterChangeValue;
+            tcasIntruder.EventAOSNISCOnAfterChangeValue += HandleEventAOSNISCOnAfterChangeValue;
+            tcasIntruder.EventAOSOMOnAfterChangeValue += HandleEventAOSOMOnAfterChangeValue;
+            tcasIntruder.EventAOSRAOnAfterChangeValue += HandleEventAOSRAOnAfterChangeValue;
+            tcasIntruder.EventAOSIDTOnAfterChangeValue += HandleEventAOSIDTOnAfterChangeValue;
+            tcasIntruder.EventAOSATCOnAfterChangeValue += HandleEventAOSATCOnAfterChangeValue;
+            tcasIntruder.EventAOSSAFOnAfterChangeValue += HandleEventAOSSAFOnAfterChangeValue;
+            tcasIntruder.EventAOSSDAOnAfterChangeValue += HandleEventAOSSDAOnAfterChangeValue;
+            tcasIntruder.EventAOSGPSLATOnAfterChangeValue += HandleEventAOSGPSLATOnAfterChangeValue;
+            tcasIntruder.EventAOSGPSLONGOnAfterChangeValue += HandleEventAOSGPSLONGOnAfterChangeValue;
+            tcasIntruder.EventAOSNISAOnAfterChangeValue += HandleEventAOSNISAOnAfterChangeValue;
+            tcasIntruder.EventAOSNISBOnAfterChangeValue += HandleEventAOSNISBOnAfterChangeValue;
+            tcasIntruder.EventAOSNACPOnAfterChangeValue += HandleEventAOSNACPOnAfterChangeValue;
+            tcasIntruder.EventVelNACPOnAfterChangeValue += HandleEventVelNACPOnAfterChangeValue;
+            tcasIntruder.EventSVDIOnAfterChangeValue += HandleEventSVDIOnAfterChangeValue;
+            tcasIntruder.EventVNICSAOnAfterChangeValue += HandleEventVNICSAOnAfterChangeValue;
+            tcasIntruder.EventVSILOnAfterChangeValue += HandleEventVSILOnAfterChangeValue;
+            tcasIntruder.EventVTMHeadTypeOnAfterChangeValue += HandleEventVTMHeadTypeOnAfterChangeValue;
+            tcasIntruder.EventIdentECOnAfterChangeValue += HandleEventIdentECOnAfterChangeValue;
+            tcasIntruder.EventEPSOnAfterChangeValue += HandleEventEPSOnAfterChangeValue;
+            tcasIntruder.EventAirSpeedOnAfterChangeValue += HandleEventAirSpeedOnAfterChangeValue;
+            tcasIntruder.EventAOSBAQOnAfterChangeValue += HandleEventAOSBAQOnAfterChangeValue;
+            tcasIntruder.EventAOSGVAOnAfterChangeValue += HandleEventAOSGVAOnAfterChangeValue;
+            tcasIntruder.EventAOSSILOnAfterChangeValue += HandleEventAOSSILOnAfterChangeValue;
+            tcasIntruder.EventAOSNICBOnAfterChangeValue += HandleEventAOSNICBOnAfterChangeValue;
+            tcasIntruder.EventAOSTOHOnAfterChangeValue += HandleEventAOSTOHOnAfterChangeValue;
+            tcasIntruder.EventAOSHRDOnAfterChangeValue += HandleEventAOSHRDOnAfterChangeValue;
+            tcasIntruder.EventAOSSILSOnAfterChangeValue += HandleEventAOSSILSOnAfterChangeValue;
+            tcasIntruder.EventAOSAVSizeOnAfterChangeValue += HandleEventAOSAVSizeOnAfterChangeValue;
+            tcasIntruder.EventGPSAntennaAxisOnAfterChangeValue += HandleEventGPSAntennaAxisOnAfterChangeValue;
+            tcasIntruder.EventIMFOnAfterChangeValue += HandleEventIMFOnAfterChangeValue;
+            tcasIntruder.EventPosTypeOnSelectedIndexChanged += HandleEventPosTypeOnSelectedIndexChanged;
+            tcasIntruder.EventASARAOnAfterChangeValue += HandleEventASARAOnAfterChangeValue;
+            tcasIntruder.EventASSubTypeOnAfterChangeValue += HandleEventASSubTypeOnAfterChangeValue;
+            tcasIntruder.EventASRACOnAfterChangeValue += HandleEventASRACOnAfterChangeValue;
+            tcasIntruder.EventASRATOnAfterChangeValue += HandleEventASRATOnAfterChangeValue;
+            tcasIntruder.EventASMTEOnAfterChangeValue += HandleEventASMTEOnAfterChangeValue;
+            tcasIntruder.EventASTTIOnAfterChangeValue += HandleEventASTTIOnAfterChangeValue;
+            tcasIntruder.EventASTIDOnAfterChangeValue += HandleEventASTIDOnAfterChangeValue;
+            tcasIntruder.EventUATDatasetSizeOnSelectedIndexChanged += HandleEventUATDatasetSizeOnSelectedIndexChanged;
+            tcasIntruder.EventUATReGenerateDataSetOnClick += HandleEventUATReGenerateDataSetOnClick;
+            SetEnterEventHandle(tcasIntruder.Controls);
+        }
+
+        /// <summary>
+        /// Shows the chosen intruder (the screen's Intruder and Type) on the intruder screen: its row of the scenario's
+        /// table for its type copied into the screen's Display row, column by column of the same name (its mode,
+        /// address, reference, ident bit, generator and GPS antenna offsets under the screen's names), while the page
+        /// is created and loading, so that no field's handler takes the values as an edit. An intruder the scenario
+        /// does not hold leaves the page as it is.
+        /// </summary>
+        private void CreateIntruderPage()
+        {
+            if (currentScenario == null || tcasIntruder.cboType.SelectedItem == null)
+                return;
+            DataRow[] intruder = currentScenario.GetIntruder((int)tcasIntruder.numIntruder.Value, (eIType)Enum.Parse(typeof(eIType), tcasIntruder.cboType.SelectedItem.ToString()));
+            if (intruder.Length == 0)
+                return;
+            string[] names = { "Mode", "IMode", "ModeSAA", "AA", "Reference", "IReference", "ModeAIdentBit", "ModeAIdent", "TxID", "TxId", "GPSAntennaLateral", "GPSLateral", "GPSAntennaLongitudinal", "GPSLongitudinal" };
+            DataRow display = tcasIntruder.dataSetIntruder.Tables[(int)eIntruderDataSetTables.Display].Rows[0];
+            CreatingIntruderPage = tcasIntruder.LoadingPage = true;
+            foreach (DataColumn column in intruder[0].Table.Columns)
+            {
+                int renamed = Array.IndexOf(names, column.ColumnName);
+                string name = renamed >= 0 && renamed % 2 == 0 ? names[renamed + 1] : column.ColumnName;
+                if (display.Table.Columns.Contains(name))
+                    display[name] = intruder[0][column];
+            }
+            tcasIntruder.dataSetIntruder.AcceptChanges();
+            CreatingIntruderPage = tcasIntruder.LoadingPage = false;
+        }
+
+        private void HandleEventIntruderOnAfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e)
+        {
+            if (!tcasIntruder.LoadingPage)
+                CreateIntruderPage();
+        }
+
+        private void HandleEventTypeOnSelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (!tcasIntruder.LoadingPage)
+                CreateIntruderPage();
+        }
+
+        /// <summary>
+        /// Handles a change to the intruder altitude field, as the range field's handler does: the altitude is written
+        /// to the bound data set and to the scenario's intruder table, then the position squitters take it.
+        /// </summary>
+        private void HandleEventIAltitudeOnAfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e)
+        {
+            NationalInstruments.UI.WindowsForms.NumericEdit edit = (NationalInstruments.UI.WindowsForms.NumericEdit)sender;
+            string[] arr = edit.Tag.ToString().Split(new char[] { ',' });
+            if (Convert.ToInt16(arr[1]) >= 0 && arr[2].Length > 0 && !tcasIntruder.LoadingPage && edit.DataBindings["Value"].IsBinding)
+            {
+                edit.DataBindings["Value"].WriteValue();
+                tcasIntruder.dataSetIntruder.AcceptChanges();
+                if (tcasIntruder.cboType.SelectedItem != null)
+                {
+                    ChangingIntruderField(tcasIntruder.cboType.SelectedItem.ToString(), (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value,
+                        currentScenario.cboChannel.SelectedItem.ToString(), (int)eScenarioDynamicTableCols.Altitude, (int)eScenarioStaticTableCols.Altitude, edit.Value.ToString());
+                    if (!CreatingIntruderPage)
+                        UpdatePositionSquittersOfIntruderByAltitude((short)tcasIntruder.numIntruder.Value, tcasIntruder.cboMode.SelectedIndex, tcasIntruder.cboType.SelectedItem.ToString());
+                }
+            }
+        }
+
         /// <summary>
         /// Handles a change to the intruder range field. The new range is written to the bound data
         /// set and to the scenario's intruder table, and then latitude and longitude are

@@ -39,12 +39,13 @@ namespace PelsaDex
                 case "tcasIntruder":
                     if (tcasIntruder == null)
                     {
-                        tcasIntruder = new EVMENIAIntruder();
+                        InitializeEVMENIAIntruderControlEvents();
                         CreateInitialRow(tcasIntruder.dataSetIntruder);
                     }
                     // back from its waypoints, the intruder's waypoints are the rows left in their grid
                     if (cmdname.Length == 0 && tcasWaypoints != null && collectionDisplayByMenu[previousMenu].ToString() == "tcasWaypoints")
                         UpdateIntruderWaypoints();
+                    CreateIntruderPage();
                     return TCASScreen(tcasIntruder, tcasIntruder.dataSetIntruder);
                 case "tcasWaypoints":
                     if (tcasWaypoints == null)
