@@ -107,7 +107,8 @@ namespace Tests
         }
 
         /// <summary>
-        /// Behind the product key check, a multi-receiver scenario started with its Start key is sent to the kernel and
+        /// Behind the product key check, the multi-receiver scenario's interrogation type and PRF reach its 1030 message's
+        /// table and its antenna switch turns; the scenario started with its Start key is sent to the kernel and
         /// started; stopped, it leaves the multi-receiver mode to be set again, and its main menu, opened next, sets the
         /// generators up from its screen:
         /// each generator's on/off and frequency, then the setup's suppression out, phase noise, receiver path and
@@ -117,6 +118,11 @@ namespace Tests
         public void TheMultiReceiverScenarioStoppedHasItsGeneratorsSetUpFromItsScreen()
         {
             frontEnd.Open("Multi-Receiver Scenario Menu");
+            frontEnd.Set("tpgemultiscenario.cboInterrType.SelectedItem", "Mode S");
+            frontEnd.Set("tpgemultiscenario.numPRF.Value", 500.0);
+            Assert.Equal("Mode S", frontEnd.Get("tpgemultiscenario.dataSetScenario.Tables.53.Rows.0.ItemArray.7"));
+            Assert.Equal(500.0, frontEnd.Get("tpgemultiscenario.dataSetScenario.Tables.53.Rows.0.ItemArray.0"));
+            frontEnd.Set("tpgemultiscenario.swhInterrAntenna.Value", true);
             int mark = frontEnd.Sent;
             frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", true);
             frontEnd.WaitFrame(mark, "44 0F 01");

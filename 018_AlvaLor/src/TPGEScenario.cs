@@ -89,6 +89,9 @@ namespace AlvaLor
         public event swhData1090Rx2_OnStateChanged EventData1090Rx2OnStateChanged;
         public event swhData1090Rx3_OnStateChanged EventData1090Rx3OnStateChanged;
         public event swhData1090Rx4_OnStateChanged EventData1090Rx4OnStateChanged;
+        public event cboInterrType_OnSelectedIndexChanged EventInterrTypeOnSelectedIndexChanged;
+        public event num_OnAfterChangeValue EventInterrPRFOnAfterChangeValue;
+        public event chkShowDisplay_OnCheckedChanged EventShowDisplayOnCheckedChanged;
 
         public NumericEdit numSecs;
         public ComboBox cboChannel;
@@ -209,6 +212,7 @@ namespace AlvaLor
         private Button cmdLoadMLat1090Rx2;
         private Button cmdLoadMLat1090Rx3;
         private Button cmdLoadMLat1090Rx4;
+        public CheckBox chkShowDisplay;
         public DataSet dataSetScenario;
 
         public TPGEScenario(TPGEUtility mytools, TPGEContainer myContainer)
@@ -516,12 +520,17 @@ namespace AlvaLor
             cboInterrType = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboInterrType);
             cboInterrType.Items.AddRange(mytools.InterrogationTypeName);
-            cboInterrType.Tag = "0,0,InterrType";
+            // the interrogation of the multi-receiver scenario's 1030 message (its mode, PRF, power, antenna and enable),
+            // which their handlers write through these bindings
+            cboInterrType.DataBindings.Add("SelectedItem", dataSetScenario, "MR1030Messages.Mode", true);
+            cboInterrType.Tag = "0,0,Mode";
             numPRF = new NumericEdit();
             panel.Controls.Add(numPRF);
+            numPRF.DataBindings.Add("Value", dataSetScenario, "MR1030Messages.PRF", true);
             numPRF.Tag = "0,0,PRF";
             numPower = new NumericEdit();
             panel.Controls.Add(numPower);
+            numPower.DataBindings.Add("Value", dataSetScenario, "MR1030Messages.Power", true);
             numPower.Tag = "0,0,Power";
             chkRandomSpacing = new CheckBox() { Text = "RandomSpacing" };
             panel.Controls.Add(chkRandomSpacing);
@@ -639,10 +648,12 @@ namespace AlvaLor
             numStaticChannel.Tag = "0,0,StaticChannel";
             swhInterrAntenna = new Switch();
             panel.Controls.Add(swhInterrAntenna);
-            swhInterrAntenna.Tag = "0,0,InterrAntenna";
+            swhInterrAntenna.DataBindings.Add("Value", dataSetScenario, "MR1030Messages.Antenna", true);
+            swhInterrAntenna.Tag = "0,0,Antenna";
             chkInterrEnable = new CheckBox() { Text = "InterrEnable" };
             panel.Controls.Add(chkInterrEnable);
-            chkInterrEnable.Tag = "0,0,InterrEnable";
+            chkInterrEnable.DataBindings.Add("Checked", dataSetScenario, "MR1030Messages.Enable", true);
+            chkInterrEnable.Tag = "0,0,Enable";
             chkAutoSpacing = new CheckBox() { Text = "AutoSpacing" };
             panel.Controls.Add(chkAutoSpacing);
             chkAutoSpacing.DataBindings.Add("Checked", dataSetScenario, "Scenario.AutoSpacing", true);
@@ -687,6 +698,10 @@ namespace AlvaLor
             cmdLoadMLat1090Rx4 = new Button() { Text = "LoadMLat1090Rx4" };
             panel.Controls.Add(cmdLoadMLat1090Rx4);
             cmdLoadMLat1090Rx4.Tag = "0,0,LoadMLat1090Rx4";
+            // the multi-receiver scenario's traffic display on or off, which its handler starts or stops
+            chkShowDisplay = new CheckBox() { Text = "ShowDisplay" };
+            panel.Controls.Add(chkShowDisplay);
+            chkShowDisplay.Tag = "0,0,ShowDisplay";
             LabelFields(panel);
             // as high as its fields laid out on the width the other screens have
             Size = new Size(623, panel.GetPreferredSize(new Size(623, 0)).Height);
@@ -765,6 +780,9 @@ namespace AlvaLor
             swhData1090Rx3.StateChanged += (s, e) => EventData1090Rx3OnStateChanged?.Invoke(s, e);
             swhData1090Rx4.StateChanged += (s, e) => EventData1090Rx4OnStateChanged?.Invoke(s, e);
             cboVResolution.SelectedIndexChanged += (s, e) => EventVResolutionSelectedIndexChanged?.Invoke(s, e);
+            cboInterrType.SelectedIndexChanged += (s, e) => EventInterrTypeOnSelectedIndexChanged?.Invoke(s, e);
+            numPRF.AfterChangeValue += (s, e) => EventInterrPRFOnAfterChangeValue?.Invoke(s, e);
+            chkShowDisplay.CheckedChanged += (s, e) => EventShowDisplayOnCheckedChanged?.Invoke(s, e);
         }
 
         public ePelrizaTxChannels ChannelGrouping;

@@ -202,6 +202,9 @@ namespace PelsaDex
             tpgemultiscenario.EventS1030BPeriodOnAfterChangeValue += HandleEventS1030BPeriodOnAfterChangeValue;
             tpgemultiscenario.EventSceIQFilterOnAfterChangeValue += HandleEventUATMSIQFilterOnAfterChangeValue;
             tpgemultiscenario.EventSceHSpacingOnAfterChangeValue += HandleEventUATMSHSpacingOnAfterChangeValue;
+            tpgemultiscenario.EventInterrTypeOnSelectedIndexChanged += HandleEventInterrTypeOnSelectedIndexChanged;
+            tpgemultiscenario.EventInterrPRFOnAfterChangeValue += HandleEventInterrPRFOnAfterChangeValue;
+            tpgemultiscenario.EventShowDisplayOnCheckedChanged += HandleEventShowDisplayOnCheckedChanged;
             SetEnterEventHandle(tpgemultiscenario.Controls);
         }
     }
