@@ -89,6 +89,9 @@ namespace AlvaLor
         public event swhData1090Rx2_OnStateChanged EventData1090Rx2OnStateChanged;
         public event swhData1090Rx3_OnStateChanged EventData1090Rx3OnStateChanged;
         public event swhData1090Rx4_OnStateChanged EventData1090Rx4OnStateChanged;
+        public event cboInterrType_OnSelectedIndexChanged EventInterrTypeOnSelectedIndexChanged;
+        public event num_OnAfterChangeValue EventInterrPRFOnAfterChangeValue;
+        public event chkShowDisplay_OnCheckedChanged EventShowDisplayOnCheckedChanged;
 
         public NumericEdit numSecs;
         public ComboBox cboChannel;
@@ -209,6 +212,7 @@ namespace AlvaLor
         private Button cmdLoadMLat1090Rx2;
         private Button cmdLoadMLat1090Rx3;
         private Button cmdLoadMLat1090Rx4;
+        public CheckBox chkShowDisplay;
         public DataSet dataSetScenario;
 
         public TPGEScenario(TPGEUtility mytools, TPGEContainer myContainer)
@@ -216,12 +220,19 @@ namespace AlvaLor
             this.mytools = mytools;
             this.myContainer = myContainer;
             dataSetScenario = ScreenDataSet.Build("dataSetScenario", typeof(eTPGEScenarioDataset), typeof(eScenarioTableCols), typeof(eScenarioEnableTableCols), typeof(eScenarioStaticTableCols), typeof(eScenarioDynamicTableCols), typeof(eScenarioGndStationsTableCols), typeof(eScenarioSquittersTableCols), typeof(eScenarioSquittersTableCols), typeof(eScenarioExtendedTableCols), typeof(eScenarioExtendedTableCols), typeof(eScenarioCoordinationsTableCols), typeof(eScenarioCoordinationsTableCols), typeof(eScenarioBroadcastsTableCols), typeof(eScenarioBroadcastsTableCols), typeof(eScenarioDF16RepliesTableCols), typeof(eScenarioDF16RepliesTableCols), typeof(eScenarioUF0sTableCols), typeof(eScenarioUF0sTableCols), typeof(eScenarioGndInterrogationsTableCols), typeof(eATCRBSPulseTableCols), typeof(eModeSPulseTableCols), typeof(ePulseInfoTableCols), typeof(ePulseInfoTableCols), typeof(ePulseInfoTableCols), typeof(ePulseInfoTableCols), typeof(eModeSPulseInfoTableCols), typeof(eModeSPulseInfoTableCols), typeof(eModeSPulseInfoTableCols), typeof(eModeSPulseInfoTableCols), typeof(eScenarioWaypointsTableCols), typeof(eScenarioWaypointsTableCols), typeof(eScenarioVisibleTableCols), typeof(eScenarioSquittersTableCols), typeof(eScenarioSquittersTableCols), typeof(eScenarioVTBlockTableCols), typeof(eScenarioVTTableCols), typeof(eScenarioOSsTableCols), typeof(eScenarioOSsTableCols), typeof(eScenarioPosWaypointsTableCols), typeof(eScenarioPosWaypointsTableCols), typeof(eScenarioWaypointsTableCols), typeof(eScenarioMSScheduleTableCols), typeof(eScenarioMSScheduleTableCols), typeof(eScenarioSOneShotMessagesTableCols), typeof(eScenarioRangesTableCols), typeof(eScenarioS1030BMessagesTableCols), typeof(eScenarioSOtherMSTableCols), typeof(eScenarioSDynamicOtherMSScheduleTableCols), typeof(eScenarioVTBlockOSTableCols), typeof(eScenarioUATADSBTableCols), typeof(eScenarioUATADSBTableCols), typeof(eScenarioSDynUATADSBScheduleTableCols), typeof(eScenarioRandomSchematableCols), typeof(eScenarioUATGUplinkADTableCols), typeof(eScenarioMR1030MessagesTableCols), typeof(eScenarioRangeTableCols), typeof(eScenarioUATPFrameTableCols), typeof(eScenarioUATPFrameTableCols));
-            // A new scenario's values: its time, coordination repetition and static test mode as the Reset key sets them,
-            // its power range the first power mode's (the range InitializeScenario is given), its video data bits none.
+            // A new scenario's values: its time, coordination repetition, static test mode, antenna configuration and
+            // waypoints reference as the Reset key sets them, its power range the first power mode's (the range
+            // InitializeScenario is given), its video data bits none.
             DataColumnCollection columns = Table(eTPGEScenarioDataset.Scenario).Columns;
             columns[(int)eScenarioTableCols.ScenarioTime].DefaultValue = 6550.0;
             columns[(int)eScenarioTableCols.CRepetition].DefaultValue = 10000;
             columns[(int)eScenarioTableCols.StaticTM].DefaultValue = false;
+            columns[(int)eScenarioTableCols.AntennaConfig].DefaultValue = eAntennaConfig.Dual.ToString();
+            columns[(int)eScenarioTableCols.WaypointsBy].DefaultValue = eScenarioWaypointsBy.Ownship.ToString();
+            columns[(int)eScenarioTableCols.Channel].DefaultValue = mytools.PELRIZAAllChannels[0];
+            // the command buttons' idle captions, which their handlers write back
+            foreach (eScenarioTableCols command in new[] { eScenarioTableCols.Load, eScenarioTableCols.Save, eScenarioTableCols.Reset, eScenarioTableCols.Compile })
+                columns[(int)command].DefaultValue = command.ToString();
             // the features its start sends (TISI, slant range, GPS time mark) off
             columns[(int)eScenarioTableCols.TISI].DefaultValue = false;
             columns[(int)eScenarioTableCols.SlantRange].DefaultValue = false;
@@ -238,6 +249,10 @@ namespace AlvaLor
             dynamics[(int)eScenarioDynamicTableCols.Reply].DefaultValue = false;
             dynamics[(int)eScenarioDynamicTableCols.ModeAIdentBit].DefaultValue = false;
             dynamics[(int)eScenarioDynamicTableCols.AltitudeReport].DefaultValue = true;
+            // a Mode C intruder on the first generator, its TIS-B position the ADS-B one, as the intruder screen's lists name them
+            dynamics[(int)eScenarioDynamicTableCols.Mode].DefaultValue = mytools.IModeTCASScenario[(int)eIMode.ModeC];
+            dynamics[(int)eScenarioDynamicTableCols.TxID].DefaultValue = mytools.LowPowerGenerators[0];
+            dynamics[(int)eScenarioDynamicTableCols.TISBPosType].DefaultValue = mytools.TISBPosTypes[0];
             FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
             numSecs = new NumericEdit();
             panel.Controls.Add(numSecs);
@@ -245,6 +260,8 @@ namespace AlvaLor
             numSecs.Tag = "0,0,ScenarioTime";
             cboChannel = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboChannel);
+            // the receiver channels, by position as the target menus choose them (1090 RX1 0, UAT RX1 4)
+            cboChannel.Items.AddRange(mytools.PELRIZAAllChannels);
             cboChannel.DataBindings.Add("SelectedItem", dataSetScenario, "Scenario.Channel", true);
             cboChannel.Tag = "0,0,Channel";
             numDynQUATRX1 = new NumericEdit();
@@ -339,14 +356,21 @@ namespace AlvaLor
             chkDoSquitterRcvd.Tag = "0,0,DoCSRcvd";
             cboAntennaConfig = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboAntennaConfig);
+            // the configurations by their names, whose position the front end sends
+            cboAntennaConfig.Items.AddRange(Enum.GetNames(typeof(eAntennaConfig)));
             cboAntennaConfig.DataBindings.Add("SelectedItem", dataSetScenario, "Scenario.AntennaConfig", true);
             cboAntennaConfig.Tag = "0,0,AntennaConfig";
             cboWaypoints = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboWaypoints);
+            // the own ship first (range and bearing give the position), then the kinds whose latitude and longitude do;
+            // the send reads the text for Ownship or Time, else Elapsed
+            cboWaypoints.Items.AddRange(new object[] { eScenarioWaypointsBy.Ownship.ToString(), eScenarioWaypointsBy.Time.ToString(), eScenarioWaypointsBy.Elapsed.ToString() });
             cboWaypoints.DataBindings.Add("SelectedItem", dataSetScenario, "Scenario.WaypointsBy", true);
             cboWaypoints.Tag = "0,0,WaypointsBy";
             cboVResolution = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboVResolution);
+            // the video template's resolution (ns), 50 as the Reset key and the template's waveform take it
+            cboVResolution.Items.AddRange(new object[] { "25", "50" });
             cboVResolution.Tag = "0,0,VResolution";
             swhData1090Rx1 = new Switch();
             panel.Controls.Add(swhData1090Rx1);
@@ -472,6 +496,9 @@ namespace AlvaLor
             numStatQUATRX2.Tag = "0,0,NSUATRX2";
             cboSConfigs = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboSConfigs);
+            // the configurations of the PELRIZA settings file, named as its sections with a space before the number
+            for (int i = 1; i <= 10; i++)
+                cboSConfigs.Items.Add("Configuration " + i);
             cboSConfigs.DataBindings.Add("SelectedItem", dataSetScenario, "Scenario.SConfiguration", true);
             cboSConfigs.Tag = "0,0,SConfiguration";
             numUATDynMSO = new NumericEdit();
@@ -492,12 +519,18 @@ namespace AlvaLor
             numUATStaticStep.Tag = "0,0,UATStatMSOStep";
             cboInterrType = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboInterrType);
-            cboInterrType.Tag = "0,0,InterrType";
+            cboInterrType.Items.AddRange(mytools.InterrogationTypeName);
+            // the interrogation of the multi-receiver scenario's 1030 message (its mode, PRF, power, antenna and enable),
+            // which their handlers write through these bindings
+            cboInterrType.DataBindings.Add("SelectedItem", dataSetScenario, "MR1030Messages.Mode", true);
+            cboInterrType.Tag = "0,0,Mode";
             numPRF = new NumericEdit();
             panel.Controls.Add(numPRF);
+            numPRF.DataBindings.Add("Value", dataSetScenario, "MR1030Messages.PRF", true);
             numPRF.Tag = "0,0,PRF";
             numPower = new NumericEdit();
             panel.Controls.Add(numPower);
+            numPower.DataBindings.Add("Value", dataSetScenario, "MR1030Messages.Power", true);
             numPower.Tag = "0,0,Power";
             chkRandomSpacing = new CheckBox() { Text = "RandomSpacing" };
             panel.Controls.Add(chkRandomSpacing);
@@ -615,10 +648,12 @@ namespace AlvaLor
             numStaticChannel.Tag = "0,0,StaticChannel";
             swhInterrAntenna = new Switch();
             panel.Controls.Add(swhInterrAntenna);
-            swhInterrAntenna.Tag = "0,0,InterrAntenna";
+            swhInterrAntenna.DataBindings.Add("Value", dataSetScenario, "MR1030Messages.Antenna", true);
+            swhInterrAntenna.Tag = "0,0,Antenna";
             chkInterrEnable = new CheckBox() { Text = "InterrEnable" };
             panel.Controls.Add(chkInterrEnable);
-            chkInterrEnable.Tag = "0,0,InterrEnable";
+            chkInterrEnable.DataBindings.Add("Checked", dataSetScenario, "MR1030Messages.Enable", true);
+            chkInterrEnable.Tag = "0,0,Enable";
             chkAutoSpacing = new CheckBox() { Text = "AutoSpacing" };
             panel.Controls.Add(chkAutoSpacing);
             chkAutoSpacing.DataBindings.Add("Checked", dataSetScenario, "Scenario.AutoSpacing", true);
@@ -663,6 +698,13 @@ namespace AlvaLor
             cmdLoadMLat1090Rx4 = new Button() { Text = "LoadMLat1090Rx4" };
             panel.Controls.Add(cmdLoadMLat1090Rx4);
             cmdLoadMLat1090Rx4.Tag = "0,0,LoadMLat1090Rx4";
+            // the multi-receiver scenario's traffic display on or off, which its handler starts or stops
+            chkShowDisplay = new CheckBox() { Text = "ShowDisplay" };
+            panel.Controls.Add(chkShowDisplay);
+            chkShowDisplay.Tag = "0,0,ShowDisplay";
+            LabelFields(panel);
+            // as high as its fields laid out on the width the other screens have
+            Size = new Size(623, panel.GetPreferredSize(new Size(623, 0)).Height);
             Controls.Add(panel);
             numSecs.AfterChangeValue += (s, e) => EventSecsOnAfterChangeValue?.Invoke(s, e);
             numStatic.AfterChangeValue += (s, e) => { SetIQuantity(Table(eTPGEScenarioDataset.Statics), numStatic.Value); EventNStaticOnAfterChangeValue?.Invoke(s, e); };
@@ -738,6 +780,9 @@ namespace AlvaLor
             swhData1090Rx3.StateChanged += (s, e) => EventData1090Rx3OnStateChanged?.Invoke(s, e);
             swhData1090Rx4.StateChanged += (s, e) => EventData1090Rx4OnStateChanged?.Invoke(s, e);
             cboVResolution.SelectedIndexChanged += (s, e) => EventVResolutionSelectedIndexChanged?.Invoke(s, e);
+            cboInterrType.SelectedIndexChanged += (s, e) => EventInterrTypeOnSelectedIndexChanged?.Invoke(s, e);
+            numPRF.AfterChangeValue += (s, e) => EventInterrPRFOnAfterChangeValue?.Invoke(s, e);
+            chkShowDisplay.CheckedChanged += (s, e) => EventShowDisplayOnCheckedChanged?.Invoke(s, e);
         }
 
         public ePelrizaTxChannels ChannelGrouping;
@@ -752,6 +797,28 @@ namespace AlvaLor
         private byte release;
         private bool ready25;
         private readonly TPGEContainer myContainer;
+
+        /// <summary>
+        /// Puts a label before each field that shows no text of its own (all but the check boxes and buttons), with
+        /// its column's caption (the column's name where it has none; the tag's column where it is bound to none).
+        /// </summary>
+        internal static void LabelFields(FlowLayoutPanel panel)
+        {
+            foreach (Control field in panel.Controls.Cast<Control>().ToArray())
+            {
+                if (field is CheckBox || field is ButtonBase)
+                    continue;
+                string caption = field.Tag.ToString().Split(',')[2];
+                if (field.DataBindings.Count > 0)
+                {
+                    BindingMemberInfo member = field.DataBindings[0].BindingMemberInfo;
+                    caption = ((DataSet)field.DataBindings[0].DataSource).Tables[member.BindingPath].Columns[member.BindingField].Caption;
+                }
+                Label label = new Label { Text = caption, AutoSize = true };
+                panel.Controls.Add(label);
+                panel.Controls.SetChildIndex(label, panel.Controls.GetChildIndex(field));
+            }
+        }
 
         private DataTable Table(eTPGEScenarioDataset table)
         {
