@@ -88,14 +88,14 @@ namespace AlvaLor
 
         /// <summary>
         /// Puts a label before each field of a screen's flow that shows no name of its own (a key or check box shows its
-        /// text or its text's column; a label, group, grid, tab control or a control holding others needs none): the
+        /// text or its text's column; a caption label, group, grid, tab control or a control holding others needs none): the
         /// caption of the column the field is bound to, else of the column its tag ("...,table,column") names.
         /// </summary>
         public static void LabelFields(Control flow)
         {
             foreach (Control field in flow.Controls.Cast<Control>().ToArray())
             {
-                if (field is ButtonBase && (field.Text.Length > 0 || field.DataBindings["Text"] != null) || field is Label || field is GroupBox
+                if (field is ButtonBase && (field.Text.Length > 0 || field.DataBindings["Text"] != null) || field is Label && field.DataBindings.Count == 0 || field is GroupBox
                     || field is DataGridView || field is DataGrid || field is TabControl || field is ContainerControl)
                     continue;
                 Label label = new Label { Text = Caption(field) };

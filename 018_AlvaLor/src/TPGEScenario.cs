@@ -702,7 +702,7 @@ namespace AlvaLor
             chkShowDisplay = new CheckBox() { Text = "ShowDisplay" };
             panel.Controls.Add(chkShowDisplay);
             chkShowDisplay.Tag = "0,0,ShowDisplay";
-            LabelFields(panel);
+            ScreenDataSet.LabelFields(panel);
             // as high as its fields laid out on the width the other screens have
             Size = new Size(623, panel.GetPreferredSize(new Size(623, 0)).Height);
             Controls.Add(panel);
@@ -797,28 +797,6 @@ namespace AlvaLor
         private byte release;
         private bool ready25;
         private readonly TPGEContainer myContainer;
-
-        /// <summary>
-        /// Puts a label before each field that shows no text of its own (all but the check boxes and buttons), with
-        /// its column's caption (the column's name where it has none; the tag's column where it is bound to none).
-        /// </summary>
-        internal static void LabelFields(FlowLayoutPanel panel)
-        {
-            foreach (Control field in panel.Controls.Cast<Control>().ToArray())
-            {
-                if (field is CheckBox || field is ButtonBase)
-                    continue;
-                string caption = field.Tag.ToString().Split(',')[2];
-                if (field.DataBindings.Count > 0)
-                {
-                    BindingMemberInfo member = field.DataBindings[0].BindingMemberInfo;
-                    caption = ((DataSet)field.DataBindings[0].DataSource).Tables[member.BindingPath].Columns[member.BindingField].Caption;
-                }
-                Label label = new Label { Text = caption, AutoSize = true };
-                panel.Controls.Add(label);
-                panel.Controls.SetChildIndex(label, panel.Controls.GetChildIndex(field));
-            }
-        }
 
         private DataTable Table(eTPGEScenarioDataset table)
         {
