@@ -994,7 +994,7 @@ namespace AlvaLor
                 fec.TextChanged += (s, e) => EventRSBFECOnTextChanged?.Invoke(s, e);
                 fec.Validated += (s, e) => EventRSBFECOnValidated?.Invoke(s, e);
             }
-            ScreenDataSet.LabelFields(panel);
+            ScreenDataSet.LabelFields(panel, 623);
             // as high as its fields laid out on the width the other screens have
             Size = new Size(623, panel.GetPreferredSize(new Size(623, 0)).Height);
             Controls.Add(panel);

@@ -89,18 +89,34 @@ namespace AlvaLor
         /// <summary>
         /// Puts a label before each field of a screen's flow that shows no name of its own (a key or check box shows its
         /// text or its text's column; a caption label, group, grid, tab control or a control holding others needs none): the
-        /// caption of the column the field is bound to, else of the column its tag ("...,table,column") names.
+        /// caption of the column the field is bound to, else of the column its tag ("...,table,column") names. The flow,
+        /// laid out on rows of that width, breaks its row before a label whose field would not fit beside it.
         /// </summary>
-        public static void LabelFields(Control flow)
+        public static void LabelFields(FlowLayoutPanel flow, int width)
         {
+            int x = 0;
+            Control previous = null;
             foreach (Control field in flow.Controls.Cast<Control>().ToArray())
             {
-                if (field is ButtonBase && (field.Text.Length > 0 || field.DataBindings["Text"] != null) || field is Label && field.DataBindings.Count == 0 || field is GroupBox
-                    || field is DataGridView || field is DataGrid || field is TabControl || field is ContainerControl)
-                    continue;
-                Label label = new Label { Text = Caption(field) };
-                flow.Controls.Add(label);
-                flow.Controls.SetChildIndex(label, flow.Controls.GetChildIndex(field));
+                int room = field.Margin.Horizontal + field.Width;
+                if (!(field is ButtonBase && (field.Text.Length > 0 || field.DataBindings["Text"] != null) || field is Label && field.DataBindings.Count == 0 || field is GroupBox
+                    || field is DataGridView || field is DataGrid || field is TabControl || field is ContainerControl))
+                {
+                    Label label = new Label { Text = Caption(field), AutoSize = true };
+                    flow.Controls.Add(label);
+                    flow.Controls.SetChildIndex(label, flow.Controls.GetChildIndex(field));
+                    int caption = label.Margin.Horizontal + label.PreferredWidth;
+                    if (x > 0 && x + caption + room > width)
+                    {
+                        flow.SetFlowBreak(previous, true);
+                        x = 0;
+                    }
+                    x += caption;
+                }
+                else if (x + room > width)
+                    x = 0;
+                x += room;
+                previous = field;
             }
         }
 

@@ -702,7 +702,7 @@ namespace AlvaLor
             chkShowDisplay = new CheckBox() { Text = "ShowDisplay" };
             panel.Controls.Add(chkShowDisplay);
             chkShowDisplay.Tag = "0,0,ShowDisplay";
-            ScreenDataSet.LabelFields(panel);
+            ScreenDataSet.LabelFields(panel, 623);
             // as high as its fields laid out on the width the other screens have
             Size = new Size(623, panel.GetPreferredSize(new Size(623, 0)).Height);
             Controls.Add(panel);

@@ -59,9 +59,9 @@ namespace AlvaLor
             panel.Controls.Add(numHeading360);
             chkEnable429 = Check(panel, eOwnAircraftTableCols.Enable429, "429 Input");
             chkBroadcasting = Check(panel, eOwnAircraftTableCols.Broadcasting, "Broadcasting");
-            ScreenDataSet.LabelFields(panel);
+            ScreenDataSet.LabelFields(panel, 620);
             Controls.Add(panel);
-            Size = new System.Drawing.Size(620, 108);
+            Size = new System.Drawing.Size(620, panel.GetPreferredSize(new System.Drawing.Size(620, 0)).Height);
 
             numLatitude.AfterChangeValue += (s, e) => EventLatitudeOnAfterChangeValue?.Invoke(s, e);
             numLongitude.AfterChangeValue += (s, e) => EventLongitudeOnAfterChangeValue?.Invoke(s, e);

@@ -195,9 +195,9 @@ namespace AlvaLor
             panel.Controls.Add(swhDisplay);
             swhDisplay.DataBindings.Add("Value", dataSetTCASRcvd, "Display.Display", true);
             swhDisplay.Tag = "0,3,Display";
-            ScreenDataSet.LabelFields(panel);
+            ScreenDataSet.LabelFields(panel, 620);
             Controls.Add(panel);
-            Size = new System.Drawing.Size(620, 498);
+            Size = new System.Drawing.Size(620, panel.GetPreferredSize(new System.Drawing.Size(620, 0)).Height);
             dgdRcvr.CellPainting += (s, e) => EventRcvrDataOnCellPainting?.Invoke(s, e);
             dgdRcvr.RowPrePaint += (s, e) => EventRcvrDataOnRowPrePaint?.Invoke(s, e);
             swhRFACReply.StateChanged += (s, e) => EventMaskOnStateChanged?.Invoke(s, e);

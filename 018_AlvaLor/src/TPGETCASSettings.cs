@@ -397,9 +397,9 @@ namespace AlvaLor
             panel.Controls.Add(numPulseWidth);
             numPulseWidth.DataBindings.Add("Value", datasetTCASMenu, "TCASMenu.PulseWidth", true);
             numPulseWidth.Tag = "0,0,PulseWidth";
-            ScreenDataSet.LabelFields(panel);
+            ScreenDataSet.LabelFields(panel, 620);
             Controls.Add(panel);
-            Size = new System.Drawing.Size(620, 902);
+            Size = new System.Drawing.Size(620, panel.GetPreferredSize(new System.Drawing.Size(620, 0)).Height);
             cboOEM.SelectedIndexChanged += (s, e) => EventOEMSelectedOnSelectedIndexChanged?.Invoke(s, e);
             cboRcvrPath.SelectedIndexChanged += (s, e) => EventRcvrPathOnSelectedIndexChanged?.Invoke(s, e);
             numSignalAFreq.AfterChangeValue += (s, e) => EventSignalFreqOnValueChanged?.Invoke(s, e);

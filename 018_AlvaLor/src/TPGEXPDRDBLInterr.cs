@@ -115,9 +115,9 @@ namespace AlvaLor
             FlowLayoutPanel screen = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
             screen.Controls.AddRange(new Control[] { cboMode, cboMasks, cboPMode, numPower, numPRF, numPulse, numFreq, numDelay, numDBLSpacing, numIRatio, numAAInt, numBDS, numIIS,
                 chkSync, chkElemEnha, chkCapture, chkInterlaced, chkSynchronized, cmdLoad, cmdSave, dgdTransmitter });
-            ScreenDataSet.LabelFields(screen);
+            ScreenDataSet.LabelFields(screen, 620);
             Controls.Add(screen);
-            Size = new System.Drawing.Size(620, 348);
+            Size = new System.Drawing.Size(620, screen.GetPreferredSize(new System.Drawing.Size(620, 0)).Height);
         }
 
         private DataRow Display { get { return dataSetDblInterr.Tables[(int)eXPDRDBLInterrDataSetTables.Display].Rows[0]; } }

@@ -299,9 +299,9 @@ namespace AlvaLor
             panel.Controls.Add(cmdLastState);
             cmdLastState.DataBindings.Add("Text", datasetXPDRMenu, "XPDRMenu.LastState", true);
             cmdLastState.Tag = "0,0,LastState";
-            ScreenDataSet.LabelFields(panel);
+            ScreenDataSet.LabelFields(panel, 620);
             Controls.Add(panel);
-            Size = new System.Drawing.Size(620, 738);
+            Size = new System.Drawing.Size(620, panel.GetPreferredSize(new System.Drawing.Size(620, 0)).Height);
             cboRcvrPath.SelectedIndexChanged += (s, e) => EventXPDRRcvrPathOnSelectedIndexChanged?.Invoke(s, e);
             numSignalAFreq.AfterChangeValue += (s, e) => EventXPDRSignalFreqOnAfterChangeValue?.Invoke(s, e);
             numSignalBFreq.AfterChangeValue += (s, e) => EventXPDRSignalFreqOnAfterChangeValue?.Invoke(s, e);

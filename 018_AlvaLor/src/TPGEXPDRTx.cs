@@ -226,9 +226,9 @@ namespace AlvaLor
             panel.Controls.Add(numXPDRFrequency);
             numXPDRFrequency.DataBindings.Add("Value", datasetXPDRTx, "Display.Frequency", true);
             numXPDRFrequency.Tag = "0,0,Frequency";
-            ScreenDataSet.LabelFields(panel);
+            ScreenDataSet.LabelFields(panel, 620);
             Controls.Add(panel);
-            Size = new System.Drawing.Size(620, 643);
+            Size = new System.Drawing.Size(620, panel.GetPreferredSize(new System.Drawing.Size(620, 0)).Height);
             cmdXPDRTxDefault.TextChanged += (s, e) => EventXPDRTxDefaultOnTextChanged?.Invoke(s, e);
             cboXPDRTxMode.SelectedIndexChanged += (s, e) => EventXPDRTxModeOnSelectedIndexChanged?.Invoke(s, e);
             numXPDRTxPower.AfterChangeValue += (s, e) => EventXPDRTxPowerOnAfterChangeValue?.Invoke(s, e);
