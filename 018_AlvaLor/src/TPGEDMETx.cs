@@ -361,8 +361,8 @@ namespace AlvaLor
         public void InitializeMeasuredPulse()
         {
             measScope.Scope_MeasurementSw.Value = false;
-            if (cboPulseChar.SelectedIndex < measScope.cboPulseChar.Items.Count)
-                measScope.cboPulseChar.SelectedIndex = cboPulseChar.SelectedIndex;
+            // the scope's pulse of that name (DME_X_P1 is its DMEXP1)
+            measScope.cboPulseChar.SelectedItem = Convert.ToString(cboPulseChar.SelectedItem).Replace("_", "");
             measScope.triggerLevel.Value = triggerLevel.Value;
             measScope.CableLoss = numCabLoss.Value;
         }

@@ -105,15 +105,26 @@ namespace CYVIDOR
             cboPMode.Items.AddRange(mytools.PowerModeName);
             cboPulseChar.Items.AddRange(mytools.SDXScopePulseChar);
             cboQuad.Items.AddRange(mytools.IReplyQuadrant);
+            // the trigger and the port are the scope's, whose list position each copies into the scope's
+            cboTrigger.Items.AddRange(measScope.sourcesTrig.Items.Cast<object>().ToArray());
+            Port.Items.AddRange(measScope.Port.Items.Cast<object>().ToArray());
             foreach (ComboBox cbo in new[] { cboTestMode, cboInterrType, cboPMode, cboPulseChar, cboTrigger, cboQuad, Port })
                 cbo.DropDownStyle = ComboBoxStyle.DropDownList;
 
+            // Each list starts on its first item, as the code starts from it: the test mode the transponder main page takes
+            // while this screen is not made (0), the reply info of interrogation type 0 (TypeTableEntry), the power mode an
+            // unset one falls back to (0), the pulse a Mode A reply keeps, and the scope's own trigger, port and quadrant.
             DataTable display = dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.Display];
+            foreach (KeyValuePair<ComboBox, string> start in new Dictionary<ComboBox, string> { { cboTestMode, "TestMode" }, { cboInterrType, "Mode" },
+                { cboPMode, "DIPMode" }, { cboPulseChar, "PulseChar" }, { cboTrigger, "TriggerSource" }, { cboQuad, "Quadrant" }, { Port, "PortSource" } })
+                display.Rows[0][start.Value] = start.Key.Items[0];
             cboInterrType.DataBindings.Add("SelectedItem", display, "Mode");
             cboTestMode.DataBindings.Add("SelectedItem", display, "TestMode");
             cboPMode.DataBindings.Add("SelectedItem", display, "DIPMode");
             cboPulseChar.DataBindings.Add("SelectedItem", display, "PulseChar");
             cboTrigger.DataBindings.Add("SelectedItem", display, "TriggerSource");
+            cboQuad.DataBindings.Add("SelectedItem", display, "Quadrant");
+            Port.DataBindings.Add("SelectedItem", display, "PortSource");
             chkBurst.DataBindings.Add("Checked", display, "Burst");
             chkInterference.DataBindings.Add("Checked", display, "InterfPulse");
             chkInterlace.DataBindings.Add("Checked", display, "Interlaced");

@@ -186,6 +186,26 @@ namespace uctrlScope
             numAA.AfterChangeValue += (s, e) => EventScopeAAOnAfterChangeValue?.Invoke(s, e);
             timerUpdateScale.Tick += (s, e) => EventTimerUpdateScale?.Invoke(s, e);
             timerNoInterrogations.Elapsed += (s, e) => EventXSecsNoInterrogationsElapsed?.Invoke(s, e);
+
+            // The lists: trigger sources in the order the kernel is sent their position (eScopeTriggerSources), channel
+            // sources, measurements (eScopeModes, the measured pulse's first), pulses (ScopePulseChar, as the kernel's signal
+            // filter and the remote settings index them), the four ports the phase tables are kept for (numbered from 1 as
+            // the remote settings give them) and the reply quadrants the SDX screen copies. Each starts on its first, as the
+            // remote settings do, and is tagged with its name, as the front end's list picker reads a list's tag.
+            TPGEUtility tools = new TPGEUtility();
+            sourcesTrig.Items.AddRange(tools.TTG7000_ScopeTriggerSource);
+            sourcesCh1.Items.AddRange(tools.TTG7000_ScopeChSource);
+            sourcesCh2.Items.AddRange(tools.TTG7000_ScopeChSource);
+            cboMeasurements.Items.AddRange(tools.TTG7000_ScopeModes);
+            cboPulseChar.Items.AddRange(tools.ScopePulseChar);
+            Port.Items.AddRange(new object[] { "1", "2", "3", "4" });
+            cboQuad.Items.AddRange(tools.IReplyQuadrant);
+            foreach (ComboBox list in new[] { sourcesTrig, sourcesCh1, sourcesCh2, cboMeasurements, cboPulseChar, Port, cboQuad })
+            {
+                list.DropDownStyle = ComboBoxStyle.DropDownList;
+                list.Tag = list.Name;
+                list.SelectedIndex = 0;
+            }
         }
 
         /// <summary>
