@@ -26,7 +26,8 @@ namespace Tests
         /// set and Return walks back up the tree; on the SDX screen a test mode and an interrogation chosen with the
         /// soft keys and the test started send the SDX mode to the kernel, and the DSP's acknowledge is taken: a single
         /// interrogation (its mode and PRF) goes as its pulse bitmap, and the screen's controls come back once it is sent;
-        /// an interrogation table goes as its block definition, with the entry enabled on the Interrogation Table screen.
+        /// an interrogation table goes as its block definition, with the entry enabled on the Interrogation Table screen. A tap
+        /// on a list of the transponder screens (the scopes' included) opens the list picker on the list's value.
         /// </summary>
         [Fact]
         public void TheTransponderMenusShowTheirScreensAndTheSDXTestModeIsSentAndAcknowledged()
@@ -84,6 +85,27 @@ namespace Tests
             FrontEnd.Wait(() => (string)frontEnd.Get("cmdHexAcknowledgement") == "54A3", "no acknowledge taken");
             frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", false);
             Assert.False((bool)frontEnd.Get("tpgeXPDRSDX.chkStartStop.Checked"));
+
+            // a tap on a screen's list opens the list picker on its value, Cancel leaves it; another port chosen with OK is the scope's too
+            string[,] lists =
+            {
+                { "Single Interrogation Mode Menu", "tpgeXPDRTx.cboXPDRTxMode" }, { "Double Interrogation Menu", "tpgeXPDRDBLInterr.cboMode" },
+                { "Transponder Test Menu", "tpgeXPDRSDX.cboTestMode" }, { "Transponder Test Menu", "tpgeXPDRSDX.measScope.cboPulseChar" },
+                { "Interrogation Table Menu", "tpgeXPDRSDXITable.cboPMode" }, { "Transponder Scope Menu", "tpgeMeasScope.sourcesTrig" },
+            };
+            for (int i = 0; i < lists.GetLength(0); i++)
+            {
+                frontEnd.Open(lists[i, 0]);
+                frontEnd.Tap(lists[i, 1]);
+                Assert.Equal("TPGEListBoxTouch", frontEnd.Get("panelDisplay.Controls.0.Child"));
+                Assert.Equal(frontEnd.Get(lists[i, 1] + ".SelectedItem"), frontEnd.Get("tpgeListEntry.InitialItem"));
+                frontEnd.Tap("tpgeListEntry.cmdCancel");
+            }
+            frontEnd.Open("Transponder Test Menu");
+            frontEnd.Tap("tpgeXPDRSDX.Port");
+            frontEnd.Set("tpgeListEntry.lstControl.SelectedIndex", 2);
+            frontEnd.Tap("tpgeListEntry.cmdOk");
+            Assert.Equal(2, frontEnd.Get("tpgeXPDRSDX.measScope.Port.SelectedIndex"));
             frontEnd.Open("Main Menu");
         }
 

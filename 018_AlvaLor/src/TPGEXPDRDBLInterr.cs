@@ -66,6 +66,10 @@ namespace AlvaLor
             dgdTransmitter.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             cboMode.Items.AddRange(mytools.SDXInterrogationTypeName);
             cboPMode.Items.AddRange(mytools.PowerModeName);
+            // a double interrogation starts as the SDX screen's default pair, two Mode A interrogations, at the power mode an
+            // unset power mode falls back to
+            display[(int)eXPDRDBLInterrDisplayTableCols.Mode] = cboMode.Items[0];
+            display[(int)eXPDRDBLInterrDisplayTableCols.PMode] = cboPMode.Items[0];
 
             Bind(cboMode, eXPDRDBLInterrDisplayTableCols.Mode, eXPDRDBLInterrGridCols.Mode);
             Bind(numPRF, eXPDRDBLInterrDisplayTableCols.PRF, eXPDRDBLInterrGridCols.PRF);
@@ -134,6 +138,9 @@ namespace AlvaLor
                 dataSetDblInterr.Tables[(int)eXPDRDBLInterrDataSetTables.Display], name, true);
             if (gridcolumn.HasValue)
                 rowFields.Add(Tuple.Create(control, column, gridcolumn.Value));
+            // a list's choice is in the display row before the front end hears of it, as its handlers build the schema from there
+            if (control is ComboBox)
+                ((ComboBox)control).SelectedIndexChanged += (o, e) => control.DataBindings["SelectedItem"].WriteValue();
         }
 
         private static string CellText(Control control)

@@ -119,7 +119,10 @@ namespace AlvaLor
             panel.Controls.Add(cmdXPDRTxDefault);
             cmdXPDRTxDefault.DataBindings.Add("Text", datasetXPDRTx, "Display.Default", true);
             cmdXPDRTxDefault.Tag = "0,0,Default";
+            // the interrogation types the SDX screen's interrogation list names, which this screen's mode is copied from
             cboXPDRTxMode = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
+            cboXPDRTxMode.Items.AddRange(new TPGEUtility().SDXInterrogationTypeName);
+            datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Columns["Mode"].DefaultValue = cboXPDRTxMode.Items[0];
             panel.Controls.Add(cboXPDRTxMode);
             cboXPDRTxMode.DataBindings.Add("SelectedItem", datasetXPDRTx, "Display.Mode", true);
             cboXPDRTxMode.Tag = "0,0,Mode";

@@ -56,6 +56,10 @@ namespace CYVIDOR
             dgdTransmitter.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             cboMode.Items.AddRange(mytools.XPDR1030BMessageModes);
             cboPMode.Items.AddRange(mytools.PowerModeName);
+            // the table's mode starts on its first, the Mode S interrogation (the type the SDX's interrogation table
+            // sends for it), the power mode on the one an unset power mode falls back to
+            display.Rows[0]["Mode"] = cboMode.Items[0];
+            display.Rows[0]["PMode"] = cboPMode.Items[0];
             cmdMEFields.Text = "Fields";
             cmdMEFields.Tag = "Hyperlink,Interrogation Table Frame Details Menu";
 
@@ -66,6 +70,9 @@ namespace CYVIDOR
                 bound.Key.Name = bound.Value;
                 bound.Key.Tag = bound.Value + "," + (int)eXPDRSDXITableDataSetTables.Display + "," + bound.Value;
                 bound.Key.DataBindings.Add(bound.Key is ComboBox ? "SelectedItem" : bound.Key is CheckBox ? "Checked" : bound.Key is Button ? "Text" : "Value", display, bound.Value);
+                // a list's choice is in the display row before the front end hears of it, as its handlers build the row's schema from there
+                if (bound.Key is ComboBox)
+                    ((ComboBox)bound.Key).SelectedIndexChanged += (o, e) => ((Control)o).DataBindings["SelectedItem"].WriteValue();
             }
 
             cboMode.SelectedIndexChanged += (o, e) => EventSDXITableModeOnSelectedIndexChanged?.Invoke(o, e);
