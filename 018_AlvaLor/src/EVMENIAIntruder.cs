@@ -411,6 +411,7 @@ namespace AlvaLor
         public Button cmdReGenerateDataSet;
         public DataSet dataSetIntruder;
         private readonly FlowLayoutPanel panel;
+        private readonly TPGEUtility myTools = new TPGEUtility();
 
         public EVMENIAIntruder()
         {
@@ -433,10 +434,12 @@ namespace AlvaLor
             numIReference.Tag = "0,0,IReference";
             cboAGState = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboAGState);
+            cboAGState.Items.AddRange(myTools.IUATAGState);
             cboAGState.DataBindings.Add("SelectedItem", dataSetIntruder, "Display.AGState", true);
             cboAGState.Tag = "0,0,AGState";
             cboDO260 = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboDO260);
+            cboDO260.Items.AddRange(myTools.IDO260);
             cboDO260.DataBindings.Add("SelectedItem", dataSetIntruder, "Display.DO260", true);
             cboDO260.Tag = "0,0,DO260";
             swhAC = new Switch();
@@ -449,10 +452,12 @@ namespace AlvaLor
             numSpeed.Tag = "0,0,Speed";
             cboGPSLateral = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboGPSLateral);
+            cboGPSLateral.Items.AddRange(myTools.GPSAntennaLateral);
             cboGPSLateral.DataBindings.Add("SelectedItem", dataSetIntruder, "Display.GPSLateral", true);
             cboGPSLateral.Tag = "0,0,GPSLateral";
             cboGPSLongitudinal = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboGPSLongitudinal);
+            cboGPSLongitudinal.Items.AddRange(myTools.GPSAntennaLongitudinal);
             cboGPSLongitudinal.DataBindings.Add("SelectedItem", dataSetIntruder, "Display.GPSLongitudinal", true);
             cboGPSLongitudinal.Tag = "0,0,GPSLongitudinal";
             numAA = new NumericEdit();
@@ -465,6 +470,7 @@ namespace AlvaLor
             cboMode.Tag = "0,0,IMode";
             cboPayload = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboPayload);
+            cboPayload.Items.AddRange(myTools.SELEXUATPayLoads);
             cboPayload.DataBindings.Add("SelectedItem", dataSetIntruder, "Display.Payload", true);
             cboPayload.Tag = "0,0,Payload";
             txtADSBMsg = new TextBox();
@@ -498,6 +504,7 @@ namespace AlvaLor
             numIMF.Tag = "0,0,IMF";
             cboVelocityType = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboVelocityType);
+            cboVelocityType.Items.AddRange(myTools.IVelocityType);
             cboVelocityType.DataBindings.Add("SelectedItem", dataSetIntruder, "Display.VelocityType", true);
             cboVelocityType.Tag = "0,0,VelocityType";
             numVerticalSpeed = new NumericEdit();
@@ -648,23 +655,26 @@ namespace AlvaLor
             panel.Controls.Add(numAFCA);
             numAFCA.DataBindings.Add("Value", dataSetIntruder, "Display.AFCA", true);
             numAFCA.Tag = "0,0,AFCA";
-            // the other fields the front end's handlers are written for, each bound to its column of the Display row
+            // the other fields the front end's handlers are written for, each bound to its column of the Display row, a
+            // list holding the names TPGEUtility gives its field
             lblMessageRange = Field(new Label(), "Text", "MessageRange");
-            cboReplyAntenna = Combo("MSReplyAntenna");
-            cboWS1RAntenna = Combo("WS1ReplyAntenna");
-            cboWS2RAntenna = Combo("WS2ReplyAntenna");
-            cboSquitterAntenna = Combo("SquitterAntenna");
-            cboProbability = Combo("Probability");
-            cboProbabilitySquitter = Combo("ProbabilitySquitter");
+            cboReplyAntenna = Combo("MSReplyAntenna", myTools.IReplyAntenna);
+            cboWS1RAntenna = Combo("WS1ReplyAntenna", myTools.IReplyAntenna);
+            cboWS2RAntenna = Combo("WS2ReplyAntenna", myTools.IReplyAntenna);
+            cboSquitterAntenna = Combo("SquitterAntenna", myTools.ISquitterAntenna);
+            cboProbability = Combo("Probability", myTools.IProbPattern);
+            cboProbabilitySquitter = Combo("ProbabilitySquitter", myTools.IProbPattern);
             txtAirIdentification = Field(new TextBox(), "Text", "Identification");
-            cboSL = Combo("SL");
-            cboRIAQ0 = Combo("RIAQ0");
-            cboRIAQ1 = Combo("RIAQ1");
-            cboCPR = Combo("CPRFormat");
-            cboRIDF16 = Combo("RIDF16");
+            cboSL = Combo("SL", myTools.ISL);
+            cboRIAQ0 = Combo("RIAQ0", myTools.IRIAQ0);
+            cboRIAQ1 = Combo("RIAQ1", myTools.IRIAQ1);
+            cboCPR = Combo("CPRFormat", myTools.CPREncoding);
+            cboRIDF16 = Combo("RIDF16", myTools.IRIDF16);
             cboReplyQuad = Field(new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList }, null, "ReplyQuad");
-            cboWS1RQuadrant = Combo("WS1ReplyQuadrant");
-            cboWS2RQuadrant = Combo("WS2ReplyQuadrant");
+            cboReplyQuad.Items.AddRange(myTools.IReplyQuadrant);
+            cboReplyQuad.SelectedIndex = 0;
+            cboWS1RQuadrant = Combo("WS1ReplyQuadrant", myTools.IReplyQuadrant);
+            cboWS2RQuadrant = Combo("WS2ReplyQuadrant", myTools.IReplyQuadrant);
             numPowerReply = Num("PowerReply");
             numIWS1 = Num("WS1");
             numIWS2 = Num("WS2");
@@ -683,13 +693,13 @@ namespace AlvaLor
             numModeAC = Num("ModeAC");
             numModeAD = Num("ModeAD");
             chkIdentBit = Check("ModeAIdent");
-            cboMovement = Combo("Movement");
-            cboMiscInput = Combo("MiscInput");
+            cboMovement = Combo("Movement", myTools.IMovement);
+            cboMiscInput = Combo("MiscInput", myTools.MiscInputDO260);
             numMissAltitude = Num("MissAltitude");
             numMissPhase = Num("MissPhase");
             numMissRange = Num("MissRange");
-            cboNIC = Combo("NIC");
-            cboUplinkFB = Combo("UplinkFB");
+            cboNIC = Combo("NIC", myTools.IUATNIC);
+            cboUplinkFB = Combo("UplinkFB", myTools.IUATUplinkFB);
             swhAltType = Field(new Switch(), "Value", "AltitudeType");
             swhVVSource = Field(new Switch(), "Value", "VVSource");
             numMSO = Num("MSO");
@@ -698,8 +708,8 @@ namespace AlvaLor
             dataSetIntruder.Tables[(int)eIntruderDataSetTables.Display].Columns[(int)eIDisplayTableCols.FECCalculate].DefaultValue = "FEC Calculator";
             chkUTCFlag = Check("UTCFlag");
             numAddressQ = Num("AddressQ");
-            cboTAHType = Combo("TAHType");
-            cboAVSize = Combo("AVSize");
+            cboTAHType = Combo("TAHType", myTools.IUATTAHType);
+            cboAVSize = Combo("AVSize", myTools.IUATAVSize);
             numBearingRate = Num("BearingRate");
             numPosSS = Num("PosSS");
             numPosTime = Num("PosTime");
@@ -1017,7 +1027,12 @@ namespace AlvaLor
 
         private NumericEdit Num(string column) { return Field(new NumericEdit(), "Value", column); }
 
-        private ComboBox Combo(string column) { return Field(new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList }, "SelectedItem", column); }
+        private ComboBox Combo(string column, string[] items)
+        {
+            ComboBox combo = Field(new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList }, "SelectedItem", column);
+            combo.Items.AddRange(items);
+            return combo;
+        }
 
         private CheckBox Check(string column) { return Field(new CheckBox() { Text = column }, "Checked", column); }
 

@@ -230,6 +230,15 @@ namespace AlvaLor
             columns[(int)eScenarioTableCols.AntennaConfig].DefaultValue = eAntennaConfig.Dual.ToString();
             columns[(int)eScenarioTableCols.WaypointsBy].DefaultValue = eScenarioWaypointsBy.Ownship.ToString();
             columns[(int)eScenarioTableCols.Channel].DefaultValue = mytools.PELRIZAAllChannels[0];
+            // no special test, the first PELRIZA configuration and the 1030 message's first interrogation type, as
+            // Reset selects them; the power mode the low power one (eScenarioMode 0, whose range the power limits are),
+            // the own position from the database (own source 0) and the UAT test mode Normal
+            columns[(int)eScenarioTableCols.SpecialTest].DefaultValue = eSpecialTests.None.ToString();
+            columns[(int)eScenarioTableCols.SConfiguration].DefaultValue = mytools.PELRIZAConfigName[0];
+            Table(eTPGEScenarioDataset.MR1030Messages).Columns[(int)eScenarioMR1030MessagesTableCols.Mode].DefaultValue = mytools.InterrogationTypeName[0];
+            columns[(int)eScenarioTableCols.ScenarioMode].DefaultValue = mytools.ScenarioPowerModes[(int)eScenarioMode.LowPower];
+            columns[(int)eScenarioTableCols.OwnSource].DefaultValue = OwnSources[0];
+            columns[(int)eScenarioTableCols.UATTestMode].DefaultValue = mytools.UATTestMode[0];
             // the command buttons' idle captions, which their handlers write back
             foreach (eScenarioTableCols command in new[] { eScenarioTableCols.Load, eScenarioTableCols.Save, eScenarioTableCols.Reset, eScenarioTableCols.Compile })
                 columns[(int)command].DefaultValue = command.ToString();
@@ -249,10 +258,23 @@ namespace AlvaLor
             dynamics[(int)eScenarioDynamicTableCols.Reply].DefaultValue = false;
             dynamics[(int)eScenarioDynamicTableCols.ModeAIdentBit].DefaultValue = false;
             dynamics[(int)eScenarioDynamicTableCols.AltitudeReport].DefaultValue = true;
-            // a Mode C intruder on the first generator, its TIS-B position the ADS-B one, as the intruder screen's lists name them
-            dynamics[(int)eScenarioDynamicTableCols.Mode].DefaultValue = mytools.IModeTCASScenario[(int)eIMode.ModeC];
-            dynamics[(int)eScenarioDynamicTableCols.TxID].DefaultValue = mytools.LowPowerGenerators[0];
-            dynamics[(int)eScenarioDynamicTableCols.TISBPosType].DefaultValue = mytools.TISBPosTypes[0];
+            // A new intruder (dynamic or static): a Mode C one on the first generator, its TIS-B position the ADS-B one, and
+            // each other list of the intruder screen at its first name (no reply nor squitter, as the reply is off; the reply
+            // antennas Bottom Only and quadrants Forward, the code 0 that GetReplyLocation and GetReplyQuadrant give an
+            // empty one), as the intruder screen's lists name them
+            foreach (DataColumnCollection intruders in new[] { dynamics, Table(eTPGEScenarioDataset.Statics).Columns })
+            {
+                intruders["Mode"].DefaultValue = mytools.IModeTCASScenario[(int)eIMode.ModeC];
+                foreach (var list in new[] { ("TxID", mytools.LowPowerGenerators), ("TISBPosType", mytools.TISBPosTypes), ("AGState", mytools.IUATAGState),
+                    ("DO260", mytools.IDO260), ("GPSAntennaLateral", mytools.GPSAntennaLateral), ("GPSAntennaLongitudinal", mytools.GPSAntennaLongitudinal),
+                    ("Payload", mytools.SELEXUATPayLoads), ("VelocityType", mytools.IVelocityType), ("MSReplyAntenna", mytools.IReplyAntenna),
+                    ("WS1ReplyAntenna", mytools.IReplyAntenna), ("WS2ReplyAntenna", mytools.IReplyAntenna), ("SquitterAntenna", mytools.ISquitterAntenna),
+                    ("Probability", mytools.IProbPattern), ("ProbabilitySquitter", mytools.IProbPattern), ("SL", mytools.ISL), ("RIAQ0", mytools.IRIAQ0),
+                    ("RIAQ1", mytools.IRIAQ1), ("CPRFormat", mytools.CPREncoding), ("RIDF16", mytools.IRIDF16), ("WS1ReplyQuadrant", mytools.IReplyQuadrant),
+                    ("WS2ReplyQuadrant", mytools.IReplyQuadrant), ("Movement", mytools.IMovement), ("MiscInput", mytools.MiscInputDO260), ("NIC", mytools.IUATNIC),
+                    ("UplinkFB", mytools.IUATUplinkFB), ("TAHType", mytools.IUATTAHType), ("AVSize", mytools.IUATAVSize) })
+                    intruders[list.Item1].DefaultValue = list.Item2[0];
+            }
             FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
             numSecs = new NumericEdit();
             panel.Controls.Add(numSecs);
@@ -340,6 +362,8 @@ namespace AlvaLor
             numCReplyI.Tag = "0,0,CRepetition";
             cboSpecialTest = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboSpecialTest);
+            // the special tests by their numbers (ST1 1 ... ST25 25), which the Mode S intruders' update takes (8, 9, 23, 24)
+            cboSpecialTest.Items.AddRange(Enum.GetNames(typeof(eSpecialTests)));
             cboSpecialTest.DataBindings.Add("SelectedItem", dataSetScenario, "Scenario.SpecialTest", true);
             cboSpecialTest.Tag = "0,0,SpecialTest";
             chkSlantRange = new CheckBox() { Text = "SlantRange" };
@@ -358,6 +382,8 @@ namespace AlvaLor
             panel.Controls.Add(cboAntennaConfig);
             // the configurations by their names, whose position the front end sends
             cboAntennaConfig.Items.AddRange(Enum.GetNames(typeof(eAntennaConfig)));
+            // selected as the new scenario's, so that its handler sends the configuration for a user's choice (or Reset) only
+            cboAntennaConfig.SelectedIndex = 0;
             cboAntennaConfig.DataBindings.Add("SelectedItem", dataSetScenario, "Scenario.AntennaConfig", true);
             cboAntennaConfig.Tag = "0,0,AntennaConfig";
             cboWaypoints = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
@@ -371,6 +397,7 @@ namespace AlvaLor
             panel.Controls.Add(cboVResolution);
             // the video template's resolution (ns), 50 as the Reset key and the template's waveform take it
             cboVResolution.Items.AddRange(new object[] { "25", "50" });
+            cboVResolution.SelectedIndex = 1;
             cboVResolution.Tag = "0,0,VResolution";
             swhData1090Rx1 = new Switch();
             panel.Controls.Add(swhData1090Rx1);
@@ -499,6 +526,9 @@ namespace AlvaLor
             // the configurations of the PELRIZA settings file, named as its sections with a space before the number
             for (int i = 1; i <= 10; i++)
                 cboSConfigs.Items.Add("Configuration " + i);
+            // selected as the new scenario's, so that the binding finds it and its handler, which sets the generators up
+            // for it, runs for a user's choice only
+            cboSConfigs.SelectedIndex = 0;
             cboSConfigs.DataBindings.Add("SelectedItem", dataSetScenario, "Scenario.SConfiguration", true);
             cboSConfigs.Tag = "0,0,SConfiguration";
             numUATDynMSO = new NumericEdit();
@@ -541,6 +571,8 @@ namespace AlvaLor
             numVTEnable.Tag = "0,0,VTEnable";
             cboSMode = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboSMode);
+            // the power modes by their eScenarioMode values, as its handler maps the index (1 the high power one)
+            cboSMode.Items.AddRange(mytools.ScenarioPowerModes);
             cboSMode.DataBindings.Add("SelectedItem", dataSetScenario, "Scenario.ScenarioMode", true);
             cboSMode.Tag = "0,0,ScenarioMode";
             cmdCompile = new Button() { Text = "Compile" };
@@ -557,6 +589,7 @@ namespace AlvaLor
             chkCapture.Tag = "0,0,Capture";
             cboOwnSource = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboOwnSource);
+            cboOwnSource.Items.AddRange(OwnSources);
             cboOwnSource.DataBindings.Add("SelectedItem", dataSetScenario, "Scenario.OwnSource", true);
             cboOwnSource.Tag = "0,0,OwnSource";
             ddlScenarios = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
@@ -564,6 +597,10 @@ namespace AlvaLor
             ddlScenarios.Tag = "0,0,Scenarios";
             cboUATTestMode = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboUATTestMode);
+            // the UAT test modes, Normal first, by the indexes its handlers take (eUATSTest)
+            cboUATTestMode.Items.AddRange(mytools.UATTestMode);
+            // selected as the new scenario's, so that its handler (which resets the scenario for the test) runs for a user's choice only
+            cboUATTestMode.SelectedIndex = 0;
             cboUATTestMode.DataBindings.Add("SelectedItem", dataSetScenario, "Scenario.UATTestMode", true);
             cboUATTestMode.Tag = "0,0,UATTestMode";
             swWaveLenngth = new Switch();
@@ -797,6 +834,11 @@ namespace AlvaLor
         private byte release;
         private bool ready25;
         private readonly TPGEContainer myContainer;
+
+        /// <summary>
+        /// The own aircraft's sources by the index SetOwnAircraftSource sends: the database, then the three 429 ADAHRS.
+        /// </summary>
+        private static readonly string[] OwnSources = { "DB", "429 ADAHRS-1", "429 ADAHRS-2", "429 ADAHRS-3" };
 
         private DataTable Table(eTPGEScenarioDataset table)
         {
