@@ -551,17 +551,17 @@ namespace AlvaLor
             panel.Controls.Add(cboInterrType);
             cboInterrType.Items.AddRange(mytools.InterrogationTypeName);
             // the interrogation of the multi-receiver scenario's 1030 message (its mode, PRF, power, antenna and enable),
-            // which their handlers write through these bindings
+            // which their handlers write through these bindings, each tagged with that table, where a tap finds its caption
             cboInterrType.DataBindings.Add("SelectedItem", dataSetScenario, "MR1030Messages.Mode", true);
-            cboInterrType.Tag = "0,0,Mode";
+            cboInterrType.Tag = "0," + (int)eTPGEScenarioDataset.MR1030Messages + ",Mode";
             numPRF = new NumericEdit();
             panel.Controls.Add(numPRF);
             numPRF.DataBindings.Add("Value", dataSetScenario, "MR1030Messages.PRF", true);
-            numPRF.Tag = "0,0,PRF";
+            numPRF.Tag = "0," + (int)eTPGEScenarioDataset.MR1030Messages + ",PRF";
             numPower = new NumericEdit();
             panel.Controls.Add(numPower);
             numPower.DataBindings.Add("Value", dataSetScenario, "MR1030Messages.Power", true);
-            numPower.Tag = "0,0,Power";
+            numPower.Tag = "0," + (int)eTPGEScenarioDataset.MR1030Messages + ",Power";
             chkRandomSpacing = new CheckBox() { Text = "RandomSpacing" };
             panel.Controls.Add(chkRandomSpacing);
             chkRandomSpacing.DataBindings.Add("Checked", dataSetScenario, "Scenario.RandomSpacing", true);
@@ -686,11 +686,11 @@ namespace AlvaLor
             swhInterrAntenna = new Switch();
             panel.Controls.Add(swhInterrAntenna);
             swhInterrAntenna.DataBindings.Add("Value", dataSetScenario, "MR1030Messages.Antenna", true);
-            swhInterrAntenna.Tag = "0,0,Antenna";
+            swhInterrAntenna.Tag = "0," + (int)eTPGEScenarioDataset.MR1030Messages + ",Antenna";
             chkInterrEnable = new CheckBox() { Text = "InterrEnable" };
             panel.Controls.Add(chkInterrEnable);
             chkInterrEnable.DataBindings.Add("Checked", dataSetScenario, "MR1030Messages.Enable", true);
-            chkInterrEnable.Tag = "0,0,Enable";
+            chkInterrEnable.Tag = "0," + (int)eTPGEScenarioDataset.MR1030Messages + ",Enable";
             chkAutoSpacing = new CheckBox() { Text = "AutoSpacing" };
             panel.Controls.Add(chkAutoSpacing);
             chkAutoSpacing.DataBindings.Add("Checked", dataSetScenario, "Scenario.AutoSpacing", true);
@@ -739,6 +739,13 @@ namespace AlvaLor
             chkShowDisplay = new CheckBox() { Text = "ShowDisplay" };
             panel.Controls.Add(chkShowDisplay);
             chkShowDisplay.Tag = "0,0,ShowDisplay";
+            // the run time and the counts the front end writes (the enabled intruders, ground stations and video blocks, and each
+            // receiver's totals, which Reset zeroes) are shown, not entered, as the simulation screen shows its run time
+            foreach (NumericEdit count in new[] { numRunTime, numDynamicEnable, numStaticEnable, numGndEnable, numVTEnable, numTotal1030RX1, numTotal1090RX1,
+                numTotal1090RX2, numTotal1090RX3, numTotal1090RX4, numTotalUATRX1, numTotalUATRX2, numStatE1090RX1, numStatE1090RX2, numStatE1090RX3,
+                numStatE1090RX4, numStatEUATRX1, numStatEUATRX2, numDynE1090RX1, numDynE1090RX2, numDynE1090RX3, numDynE1090RX4, numDynEUATRX1,
+                numDynEUATRX2, numOS1030RX1, numOS1090RX1, numOS1090RX2, numOS1090RX3, numOS1090RX4, numOSUATRX1, numOSUATRX2 })
+                count.InteractionMode = NumericEditInteractionModes.Indicator;
             ScreenDataSet.LabelFields(panel, 623);
             // as high as its fields laid out on the width the other screens have
             Size = new Size(623, panel.GetPreferredSize(new Size(623, 0)).Height);
