@@ -22,6 +22,23 @@ namespace Tests
         }
 
         /// <summary>
+        /// A tap on each list of a screen (but those left, whose items nothing in the code names or whose column no table
+        /// holds) opens the list picker on the list's item, and its Cancel closes it.
+        /// </summary>
+        void TapsEachList(string screen, params string[] left)
+        {
+            string fields = screen + ".Controls.0.Controls.";
+            for (int i = 0, count = (int)frontEnd.Get(fields + "Count"); i < count; i++)
+                if ((string)frontEnd.Get(fields + i) == "ComboBox" && !left.Contains(((string)frontEnd.Get(fields + i + ".Tag")).Split(',')[2]))
+                {
+                    frontEnd.Tap(fields + i);
+                    Assert.Equal(frontEnd.Get(fields + i + ".SelectedItem"), frontEnd.Get("tpgeListEntry.lstControl.SelectedItem"));
+                    frontEnd.Tap("tpgeListEntry.cmdCancel");
+                    Assert.Equal(frontEnd.Get(screen), frontEnd.Get("panelDisplay.Controls.0"));
+                }
+        }
+
+        /// <summary>
         /// Behind the key check (TCAS MAIN opened by name), each TCAS menu shows its screen with that screen's data
         /// set and Return walks back up the tree; the waypoints' Add key adds a waypoint to their grid, the Scenario
         /// Menu's fields have their captions, and the receiver's Clear key empties the received data in its grid.
@@ -237,8 +254,8 @@ namespace Tests
 
         /// <summary>
         /// Two dynamic intruders given their values on the intruder screen (the first range 5 and altitude 3000, the
-        /// second range 10): the screen shows each one's own again when the Intruder key comes back to it; the
-        /// scenario's Start defines each to the kernel with them (53 80: altitude and range as big-endian floats at
+        /// second range 10): the screen shows each one's own again when the Intruder key comes back to it, and a tap on
+        /// each of its lists, and of the scenario screen's, opens the list picker; the scenario's Start defines each to the kernel with them (53 80: altitude and range as big-endian floats at
         /// packet bytes 10 and 30, its number at 34) and the traffic display, set to 20 NM, plots the two apart. Reset,
         /// on the menu's second page, then writes the scenario's defaults to their end and puts its caption back.
         /// </summary>
@@ -260,8 +277,15 @@ namespace Tests
                 frontEnd.Set("panelMenu.Controls.pnl_Intruder.Controls.num_Intruder.Value", 1.0);
                 Assert.Equal(5.0, frontEnd.Get("tcasIntruder.numRange.Value"));
                 Assert.Equal(3000.0, frontEnd.Get("tcasIntruder.numAltitude.Value"));
+                TapsEachList("tcasIntruder", "DataSetSize", "ReplyQuad");
 
                 frontEnd.Open("Scenario Menu");
+                TapsEachList("tcasScenario", "VResolution", "Scenarios", "TOMR");
+                // another antenna configuration chosen in the picker is the scenario's (until Reset)
+                frontEnd.Tap("tcasScenario.cboAntennaConfig");
+                frontEnd.Set("tpgeListEntry.lstControl.SelectedIndex", 2);
+                frontEnd.Tap("tpgeListEntry.cmdOk");
+                Assert.Equal(frontEnd.Get("tcasScenario.cboAntennaConfig.Items.2"), frontEnd.Get("tcasScenario.dataSetScenario.Tables.0.Rows.0.ItemArray.19"));
                 int mark = frontEnd.Sent;
                 frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", true);
                 string first = frontEnd.WaitFrame(mark, "53 80"), second;
