@@ -83,7 +83,7 @@ namespace Tests
                 if (frontEnd.Get(fields + i + ".Tag") != null && (string)frontEnd.Get(fields + i) != "CheckBox" && (string)frontEnd.Get(fields + i) != "Button")
                 {
                     Assert.Equal("Label", frontEnd.Get(fields + (i - 1)));
-                    Assert.Equal(((string)frontEnd.Get(fields + i + ".Tag")).Split(',')[2], frontEnd.Get(fields + (i - 1) + ".Text"));
+                    Assert.Equal(((string)frontEnd.Get(fields + i + ".Tag")).Split(',').Last(), frontEnd.Get(fields + (i - 1) + ".Text"));
                 }
             Assert.True((int)frontEnd.Get(fields + (count - 1) + ".Bottom") <= (int)frontEnd.Get("panelDisplay.Controls.0.Height"));
 

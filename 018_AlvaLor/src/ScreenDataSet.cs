@@ -89,8 +89,9 @@ namespace AlvaLor
         /// <summary>
         /// Puts a label before each field of a screen's flow that shows no name of its own (a key or check box shows its
         /// text or its text's column; a caption label, group, grid, tab control or a control holding others needs none): the
-        /// caption of the column the field is bound to, else of the column its tag ("...,table,column") names. The flow,
-        /// laid out on rows of that width, breaks its row before a label whose field would not fit beside it.
+        /// caption of the column the field is bound to, else of the column its tag ("...,table,column") names (an unbound
+        /// field's tag is its name, as the designer screens tag theirs). The flow, laid out on rows of that width, breaks its
+        /// row before a label whose field would not fit beside it.
         /// </summary>
         public static void LabelFields(FlowLayoutPanel flow, int width)
         {
@@ -123,7 +124,7 @@ namespace AlvaLor
         private static string Caption(Control field)
         {
             if (field.DataBindings.Count == 0)
-                return field.Tag.ToString().Split(',')[2];
+                return field.Tag.ToString().Split(',').Last();
             Binding binding = field.DataBindings[0];
             DataTable table = binding.DataSource as DataTable ?? ((DataSet)binding.DataSource).Tables[binding.BindingMemberInfo.BindingPath];
             return table.Columns[binding.BindingMemberInfo.BindingField].Caption;

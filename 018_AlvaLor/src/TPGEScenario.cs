@@ -296,7 +296,7 @@ namespace AlvaLor
             numDynQUATRX2.Tag = "0,0,NDUATRX2";
             numUATADSBRate = new NumericEdit();
             panel.Controls.Add(numUATADSBRate);
-            numUATADSBRate.Tag = "0,0,UATADSBRate";
+            numUATADSBRate.Tag = "UATADSBRate";
             numDynamic = new NumericEdit();
             panel.Controls.Add(numDynamic);
             numDynamic.DataBindings.Add("Value", dataSetScenario, "Scenario.NDynamic", true);
@@ -327,7 +327,7 @@ namespace AlvaLor
             numStatic.Tag = "0,0,NStatics";
             numVT = new NumericEdit();
             panel.Controls.Add(numVT);
-            numVT.Tag = "0,0,VT";
+            numVT.Tag = "VT";
             numDynQ1090RX1 = new NumericEdit();
             panel.Controls.Add(numDynQ1090RX1);
             numDynQ1090RX1.DataBindings.Add("Value", dataSetScenario, "Scenario.ND1090RX1", true);
