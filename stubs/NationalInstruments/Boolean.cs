@@ -97,6 +97,8 @@ namespace NationalInstruments.UI.WindowsForms
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
+            // The mouse is released before the switch turns: the clicks made while its StateChanged runs reach the controls they are on.
+            Capture = false;
             if (Enabled && e.Button == MouseButtons.Left && InteractionMode == BooleanInteractionMode.SwitchWhenReleased && ClientRectangle.Contains(e.Location))
                 SetValue(!_value, UI.Action.Mouse);
         }
