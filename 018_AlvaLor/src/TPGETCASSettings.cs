@@ -107,6 +107,7 @@ namespace AlvaLor
         private ComboBox cboAntennaPwrSwitch;
         private NumericEdit numPulseWidth;
         public DataSet datasetTCASMenu;
+        private TPGEUtility myTools = new TPGEUtility();
 
         public TPGETCASSettings()
         {
@@ -151,7 +152,7 @@ namespace AlvaLor
             numSignalAPower.Tag = "0,1,Power";
             cboSignalARiseFall = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboSignalARiseFall);
-            cboSignalARiseFall.DataBindings.Add("SelectedItem", datasetTCASMenu, "SignalGeneratorA.RiseFall", true);
+            cboSignalARiseFall.DataBindings.Add("SelectedItem", datasetTCASMenu, "SignalGeneratorA.SRiseFall", true);
             cboSignalARiseFall.Tag = "0,1,RiseFall";
             numSignalBFreq = new NumericEdit();
             panel.Controls.Add(numSignalBFreq);
@@ -179,7 +180,7 @@ namespace AlvaLor
             numSignalBPower.Tag = "1,2,Power";
             cboSignalBRiseFall = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboSignalBRiseFall);
-            cboSignalBRiseFall.DataBindings.Add("SelectedItem", datasetTCASMenu, "SignalGeneratorB.RiseFall", true);
+            cboSignalBRiseFall.DataBindings.Add("SelectedItem", datasetTCASMenu, "SignalGeneratorB.SRiseFall", true);
             cboSignalBRiseFall.Tag = "1,2,RiseFall";
             numSignalCFreq = new NumericEdit();
             panel.Controls.Add(numSignalCFreq);
@@ -207,7 +208,7 @@ namespace AlvaLor
             numSignalCPower.Tag = "2,3,Power";
             cboSignalCRiseFall = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboSignalCRiseFall);
-            cboSignalCRiseFall.DataBindings.Add("SelectedItem", datasetTCASMenu, "SignalGeneratorC.RiseFall", true);
+            cboSignalCRiseFall.DataBindings.Add("SelectedItem", datasetTCASMenu, "SignalGeneratorC.SRiseFall", true);
             cboSignalCRiseFall.Tag = "2,3,RiseFall";
             numSignalDFreq = new NumericEdit();
             panel.Controls.Add(numSignalDFreq);
@@ -235,7 +236,7 @@ namespace AlvaLor
             numSignalDPower.Tag = "3,4,Power";
             cboSignalDRiseFall = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboSignalDRiseFall);
-            cboSignalDRiseFall.DataBindings.Add("SelectedItem", datasetTCASMenu, "SignalGeneratorD.RiseFall", true);
+            cboSignalDRiseFall.DataBindings.Add("SelectedItem", datasetTCASMenu, "SignalGeneratorD.SRiseFall", true);
             cboSignalDRiseFall.Tag = "3,4,RiseFall";
             numSignalEFreq = new NumericEdit();
             panel.Controls.Add(numSignalEFreq);
@@ -263,7 +264,7 @@ namespace AlvaLor
             numSignalEPower.Tag = "4,5,Power";
             cboSignalERiseFall = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboSignalERiseFall);
-            cboSignalERiseFall.DataBindings.Add("SelectedItem", datasetTCASMenu, "SignalGeneratorE.RiseFall", true);
+            cboSignalERiseFall.DataBindings.Add("SelectedItem", datasetTCASMenu, "SignalGeneratorE.SRiseFall", true);
             cboSignalERiseFall.Tag = "4,5,RiseFall";
             numSignalFFreq = new NumericEdit();
             panel.Controls.Add(numSignalFFreq);
@@ -291,7 +292,7 @@ namespace AlvaLor
             numSignalFPower.Tag = "5,6,Power";
             cboSignalFRiseFall = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboSignalFRiseFall);
-            cboSignalFRiseFall.DataBindings.Add("SelectedItem", datasetTCASMenu, "SignalGeneratorF.RiseFall", true);
+            cboSignalFRiseFall.DataBindings.Add("SelectedItem", datasetTCASMenu, "SignalGeneratorF.SRiseFall", true);
             cboSignalFRiseFall.Tag = "5,6,RiseFall";
             cboRcvrPath = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboRcvrPath);
@@ -299,27 +300,27 @@ namespace AlvaLor
             cboRcvrPath.Tag = "0,0,ReceiverPath";
             swhSignalASRiseFall = new Switch();
             panel.Controls.Add(swhSignalASRiseFall);
-            swhSignalASRiseFall.DataBindings.Add("Value", datasetTCASMenu, "SignalGeneratorA.SRiseFall", true);
+            swhSignalASRiseFall.DataBindings.Add("Value", datasetTCASMenu, "SignalGeneratorA.RiseFall", true);
             swhSignalASRiseFall.Tag = "0,1,SRiseFall";
             swhSignalBSRiseFall = new Switch();
             panel.Controls.Add(swhSignalBSRiseFall);
-            swhSignalBSRiseFall.DataBindings.Add("Value", datasetTCASMenu, "SignalGeneratorB.SRiseFall", true);
+            swhSignalBSRiseFall.DataBindings.Add("Value", datasetTCASMenu, "SignalGeneratorB.RiseFall", true);
             swhSignalBSRiseFall.Tag = "1,2,SRiseFall";
             swhSignalCSRiseFall = new Switch();
             panel.Controls.Add(swhSignalCSRiseFall);
-            swhSignalCSRiseFall.DataBindings.Add("Value", datasetTCASMenu, "SignalGeneratorC.SRiseFall", true);
+            swhSignalCSRiseFall.DataBindings.Add("Value", datasetTCASMenu, "SignalGeneratorC.RiseFall", true);
             swhSignalCSRiseFall.Tag = "2,3,SRiseFall";
             swhSignalDSRiseFall = new Switch();
             panel.Controls.Add(swhSignalDSRiseFall);
-            swhSignalDSRiseFall.DataBindings.Add("Value", datasetTCASMenu, "SignalGeneratorD.SRiseFall", true);
+            swhSignalDSRiseFall.DataBindings.Add("Value", datasetTCASMenu, "SignalGeneratorD.RiseFall", true);
             swhSignalDSRiseFall.Tag = "3,4,SRiseFall";
             swhSignalESRiseFall = new Switch();
             panel.Controls.Add(swhSignalESRiseFall);
-            swhSignalESRiseFall.DataBindings.Add("Value", datasetTCASMenu, "SignalGeneratorE.SRiseFall", true);
+            swhSignalESRiseFall.DataBindings.Add("Value", datasetTCASMenu, "SignalGeneratorE.RiseFall", true);
             swhSignalESRiseFall.Tag = "4,5,SRiseFall";
             swhSignalFSRiseFall = new Switch();
             panel.Controls.Add(swhSignalFSRiseFall);
-            swhSignalFSRiseFall.DataBindings.Add("Value", datasetTCASMenu, "SignalGeneratorF.SRiseFall", true);
+            swhSignalFSRiseFall.DataBindings.Add("Value", datasetTCASMenu, "SignalGeneratorF.RiseFall", true);
             swhSignalFSRiseFall.Tag = "5,6,SRiseFall";
             swhSignalASynthCal = new Switch();
             panel.Controls.Add(swhSignalASynthCal);
@@ -397,6 +398,7 @@ namespace AlvaLor
             panel.Controls.Add(numPulseWidth);
             numPulseWidth.DataBindings.Add("Value", datasetTCASMenu, "TCASMenu.PulseWidth", true);
             numPulseWidth.Tag = "0,0,PulseWidth";
+            FillLists(0, false);
             ScreenDataSet.LabelFields(panel, 620);
             Controls.Add(panel);
             Size = new System.Drawing.Size(620, panel.GetPreferredSize(new System.Drawing.Size(620, 0)).Height);
@@ -480,17 +482,50 @@ namespace AlvaLor
         public bool UpdatingRanges;
 
         /// <summary>
-        /// The OEM list offered is the product key's; the OEM index selects in it.
+        /// The lists are filled for the release; the OEM list offered is the product key's, and the OEM at the OEM
+        /// index is the page's OEM.
         /// </summary>
         public void InitializeControls(byte release, bool atgTest, bool mlatIncluded, eEProcessor processor, byte oemIndex, bool avidyne, bool ready25, bool chamber, bool readyVeryLow, System.Collections.Generic.List<string> oems)
         {
+            FillLists(release, readyVeryLow);
             cboOEM.Items.Clear();
             cboOEM.Items.AddRange(oems.ToArray());
             if (oemIndex < cboOEM.Items.Count)
-                cboOEM.SelectedIndex = oemIndex;
+                datasetTCASMenu.Tables[0].Rows[0][(int)eTCASMenuTableCols.OEMSelect] = cboOEM.Items[oemIndex];
             if (readyVeryLow) SetupLowPower();
             else if (chamber) SetupChamber(release);
             else SetupNormal(release, avidyne);
+        }
+
+        /// <summary>
+        /// The lists hold what their handlers send by position: the power modes (eScenarioMode, very low power where
+        /// the processor is ready for it), the release's generator paths (GetPath), the rise/falls (eRiseFallIndex),
+        /// the release's receiver paths (SetReceiverPath) and the antenna power switch positions (SetAntennaPowerSwitch).
+        /// </summary>
+        private void FillLists(byte release, bool readyVeryLow)
+        {
+            Fill(cboSMode, readyVeryLow ? myTools.VeryLowPowerModes : myTools.ScenarioPowerModes);
+            foreach (ComboBox path in new[] { cboSignalAPath, cboSignalBPath, cboSignalCPath, cboSignalDPath, cboSignalEPath, cboSignalFPath })
+                Fill(path, myTools.Is5000(release) ? myTools.TTG5000TxPaths : myTools.TxPaths);
+            foreach (ComboBox riseFall in new[] { cboSignalARiseFall, cboSignalBRiseFall, cboSignalCRiseFall, cboSignalDRiseFall, cboSignalERiseFall, cboSignalFRiseFall })
+                Fill(riseFall, myTools.RiseFallModes);
+            Fill(cboRcvrPath, myTools.Is7000(release) && release >= (byte)eHardwareRelease.Combiner ? myTools.RxPathCombiner : myTools.RxPathNoCombiner);
+            Fill(cboAntennaPwrSwitch, myTools.AntennaPowerSwitchName);
+        }
+
+        /// <summary>
+        /// Fills a list; the column it is bound to starts at the first item, and a row holding none of them takes it.
+        /// </summary>
+        internal static void Fill(ComboBox list, string[] items)
+        {
+            list.Items.Clear();
+            list.Items.AddRange(items);
+            Binding binding = list.DataBindings["SelectedItem"];
+            DataColumn column = ((DataSet)binding.DataSource).Tables[binding.BindingMemberInfo.BindingPath].Columns[binding.BindingMemberInfo.BindingField];
+            column.DefaultValue = items[0];
+            foreach (DataRow row in column.Table.Rows)
+                if (Array.IndexOf(items, row[column]) < 0)
+                    row[column] = items[0];
         }
 
         /// <summary>

@@ -81,6 +81,7 @@ namespace AlvaLor
         private Switch swhSuppressionOut;
         private Button cmdLastState;
         public DataSet datasetXPDRMenu;
+        private TPGEUtility myTools = new TPGEUtility();
 
         public TPGEXPDRSettings()
         {
@@ -113,7 +114,7 @@ namespace AlvaLor
             swhSignalAExtMod.Tag = "0,1,ExtMod";
             cboSignalARiseFall = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboSignalARiseFall);
-            cboSignalARiseFall.DataBindings.Add("SelectedItem", datasetXPDRMenu, "SignalGeneratorA.RiseFall", true);
+            cboSignalARiseFall.DataBindings.Add("SelectedItem", datasetXPDRMenu, "SignalGeneratorA.SRiseFall", true);
             cboSignalARiseFall.Tag = "0,1,RiseFall";
             numSignalBFreq = new NumericEdit();
             panel.Controls.Add(numSignalBFreq);
@@ -137,7 +138,7 @@ namespace AlvaLor
             swhSignalBExtMod.Tag = "1,2,ExtMod";
             cboSignalBRiseFall = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboSignalBRiseFall);
-            cboSignalBRiseFall.DataBindings.Add("SelectedItem", datasetXPDRMenu, "SignalGeneratorB.RiseFall", true);
+            cboSignalBRiseFall.DataBindings.Add("SelectedItem", datasetXPDRMenu, "SignalGeneratorB.SRiseFall", true);
             cboSignalBRiseFall.Tag = "1,2,RiseFall";
             numSignalCFreq = new NumericEdit();
             panel.Controls.Add(numSignalCFreq);
@@ -161,7 +162,7 @@ namespace AlvaLor
             swhSignalCExtMod.Tag = "2,3,ExtMod";
             cboSignalCRiseFall = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboSignalCRiseFall);
-            cboSignalCRiseFall.DataBindings.Add("SelectedItem", datasetXPDRMenu, "SignalGeneratorC.RiseFall", true);
+            cboSignalCRiseFall.DataBindings.Add("SelectedItem", datasetXPDRMenu, "SignalGeneratorC.SRiseFall", true);
             cboSignalCRiseFall.Tag = "2,3,RiseFall";
             numSignalDFreq = new NumericEdit();
             panel.Controls.Add(numSignalDFreq);
@@ -185,7 +186,7 @@ namespace AlvaLor
             swhSignalDExtMod.Tag = "3,4,ExtMod";
             cboSignalDRiseFall = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboSignalDRiseFall);
-            cboSignalDRiseFall.DataBindings.Add("SelectedItem", datasetXPDRMenu, "SignalGeneratorD.RiseFall", true);
+            cboSignalDRiseFall.DataBindings.Add("SelectedItem", datasetXPDRMenu, "SignalGeneratorD.SRiseFall", true);
             cboSignalDRiseFall.Tag = "3,4,RiseFall";
             numSignalEFreq = new NumericEdit();
             panel.Controls.Add(numSignalEFreq);
@@ -209,7 +210,7 @@ namespace AlvaLor
             swhSignalEExtMod.Tag = "4,5,ExtMod";
             cboSignalERiseFall = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboSignalERiseFall);
-            cboSignalERiseFall.DataBindings.Add("SelectedItem", datasetXPDRMenu, "SignalGeneratorE.RiseFall", true);
+            cboSignalERiseFall.DataBindings.Add("SelectedItem", datasetXPDRMenu, "SignalGeneratorE.SRiseFall", true);
             cboSignalERiseFall.Tag = "4,5,RiseFall";
             numSignalFFreq = new NumericEdit();
             panel.Controls.Add(numSignalFFreq);
@@ -233,7 +234,7 @@ namespace AlvaLor
             swhSignalFExtMod.Tag = "5,6,ExtMod";
             cboSignalFRiseFall = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboSignalFRiseFall);
-            cboSignalFRiseFall.DataBindings.Add("SelectedItem", datasetXPDRMenu, "SignalGeneratorF.RiseFall", true);
+            cboSignalFRiseFall.DataBindings.Add("SelectedItem", datasetXPDRMenu, "SignalGeneratorF.SRiseFall", true);
             cboSignalFRiseFall.Tag = "5,6,RiseFall";
             swhGenAOnOff = new Switch();
             panel.Controls.Add(swhGenAOnOff);
@@ -253,27 +254,27 @@ namespace AlvaLor
             swhGenDOnOff.Tag = "3,4,OnOff";
             swhSignalASRiseFall = new Switch();
             panel.Controls.Add(swhSignalASRiseFall);
-            swhSignalASRiseFall.DataBindings.Add("Value", datasetXPDRMenu, "SignalGeneratorA.SRiseFall", true);
+            swhSignalASRiseFall.DataBindings.Add("Value", datasetXPDRMenu, "SignalGeneratorA.RiseFall", true);
             swhSignalASRiseFall.Tag = "0,1,SRiseFall";
             swhSignalBSRiseFall = new Switch();
             panel.Controls.Add(swhSignalBSRiseFall);
-            swhSignalBSRiseFall.DataBindings.Add("Value", datasetXPDRMenu, "SignalGeneratorB.SRiseFall", true);
+            swhSignalBSRiseFall.DataBindings.Add("Value", datasetXPDRMenu, "SignalGeneratorB.RiseFall", true);
             swhSignalBSRiseFall.Tag = "1,2,SRiseFall";
             swhSignalCSRiseFall = new Switch();
             panel.Controls.Add(swhSignalCSRiseFall);
-            swhSignalCSRiseFall.DataBindings.Add("Value", datasetXPDRMenu, "SignalGeneratorC.SRiseFall", true);
+            swhSignalCSRiseFall.DataBindings.Add("Value", datasetXPDRMenu, "SignalGeneratorC.RiseFall", true);
             swhSignalCSRiseFall.Tag = "2,3,SRiseFall";
             swhSignalDSRiseFall = new Switch();
             panel.Controls.Add(swhSignalDSRiseFall);
-            swhSignalDSRiseFall.DataBindings.Add("Value", datasetXPDRMenu, "SignalGeneratorD.SRiseFall", true);
+            swhSignalDSRiseFall.DataBindings.Add("Value", datasetXPDRMenu, "SignalGeneratorD.RiseFall", true);
             swhSignalDSRiseFall.Tag = "3,4,SRiseFall";
             swhSignalESRiseFall = new Switch();
             panel.Controls.Add(swhSignalESRiseFall);
-            swhSignalESRiseFall.DataBindings.Add("Value", datasetXPDRMenu, "SignalGeneratorE.SRiseFall", true);
+            swhSignalESRiseFall.DataBindings.Add("Value", datasetXPDRMenu, "SignalGeneratorE.RiseFall", true);
             swhSignalESRiseFall.Tag = "4,5,SRiseFall";
             swhSignalFSRiseFall = new Switch();
             panel.Controls.Add(swhSignalFSRiseFall);
-            swhSignalFSRiseFall.DataBindings.Add("Value", datasetXPDRMenu, "SignalGeneratorF.SRiseFall", true);
+            swhSignalFSRiseFall.DataBindings.Add("Value", datasetXPDRMenu, "SignalGeneratorF.RiseFall", true);
             swhSignalFSRiseFall.Tag = "5,6,SRiseFall";
             swhGenEOnOff = new Switch();
             panel.Controls.Add(swhGenEOnOff);
@@ -299,6 +300,7 @@ namespace AlvaLor
             panel.Controls.Add(cmdLastState);
             cmdLastState.DataBindings.Add("Text", datasetXPDRMenu, "XPDRMenu.LastState", true);
             cmdLastState.Tag = "0,0,LastState";
+            InitializeControls(0, false, eEProcessor.XPDR);
             ScreenDataSet.LabelFields(panel, 620);
             Controls.Add(panel);
             Size = new System.Drawing.Size(620, panel.GetPreferredSize(new System.Drawing.Size(620, 0)).Height);
@@ -364,10 +366,17 @@ namespace AlvaLor
         public bool UpdatingRanges;
 
         /// <summary>
-        /// The controls need nothing beyond their bindings to the menu data set.
+        /// The lists hold what their handlers send by position: the release's generator paths (GetPath), the
+        /// rise/falls (eRiseFallIndex), the antenna power switch positions and the release's receiver paths.
         /// </summary>
         public void InitializeControls(byte release, bool ready25, eEProcessor processor)
         {
+            foreach (ComboBox path in new[] { cboSignalAPath, cboSignalBPath, cboSignalCPath, cboSignalDPath, cboSignalEPath, cboSignalFPath })
+                TPGETCASSettings.Fill(path, myTools.Is5000(release) ? myTools.TTG5000TxPaths : myTools.TxPaths);
+            foreach (ComboBox riseFall in new[] { cboSignalARiseFall, cboSignalBRiseFall, cboSignalCRiseFall, cboSignalDRiseFall, cboSignalERiseFall, cboSignalFRiseFall })
+                TPGETCASSettings.Fill(riseFall, myTools.RiseFallModes);
+            TPGETCASSettings.Fill(cboAntennaPwrSwitch, myTools.AntennaPowerSwitchName);
+            TPGETCASSettings.Fill(cboRcvrPath, myTools.Is7000(release) && release >= (byte)eHardwareRelease.Combiner ? myTools.RxPathCombiner : myTools.RxPathNoCombiner);
         }
 
         /// <summary>
