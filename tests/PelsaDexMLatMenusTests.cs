@@ -29,7 +29,10 @@ namespace Tests
         /// <summary>
         /// Behind the product key check, the UAT and multi-receiver menus and the DO-260 tests' menus open with
         /// their screens and data sets and Return walks back up; the DO-260 test's Reset key reaches the screen's
-        /// handler, which resets the test and gives the key its idle caption back.
+        /// handler, which resets the test and gives the key its idle caption back. A tap on the UAT settings' S mode
+        /// opens the list picker on the UAT main's High Power; Low Power chosen there is written to the page (the
+        /// front end holds the processor in low power, so nothing is sent), and High Power chosen back is sent to the
+        /// kernel once it has answered the unit's versions.
         /// </summary>
         [Fact]
         public void TheUATAndDO260MenusShowTheirScreensAndTheTestResets()
@@ -50,6 +53,23 @@ namespace Tests
             frontEnd.Press("Reset");
             Assert.Equal("Reset", frontEnd.Get("tpgeTxDO260.cmdReset.Text"));
             Assert.Equal("Reset", frontEnd.Get("panelMenu.Controls.cmd_Reset.Text"));
+
+            byte[] versions = new byte[28];
+            for (int i = 0; i < 26; i++) versions[i] = (byte)(i == 24 ? '2' : '1');
+            frontEnd.Send(0x43, 0x0A, versions);
+            FrontEnd.Wait(() => (bool)frontEnd.Get("VersionsAnswered"), "versions not answered");
+            frontEnd.Open("UAT Settings Menu");
+            frontEnd.Tap("uatSettingScreen.cboSMode");
+            Assert.Equal("High Power", frontEnd.Get("tpgeListEntry.InitialItem"));
+            frontEnd.Set("tpgeListEntry.lstControl.SelectedIndex", 0);
+            frontEnd.Tap("tpgeListEntry.cmdOk");
+            Assert.Equal("Low Power", frontEnd.Get("uatSettingScreen.datasetTCASMenu.Tables.0.Rows.0.ItemArray.12"));
+            int mark = frontEnd.Sent;
+            frontEnd.Tap("uatSettingScreen.cboSMode");
+            frontEnd.Set("tpgeListEntry.lstControl.SelectedIndex", 1);
+            frontEnd.Tap("tpgeListEntry.cmdOk");
+            frontEnd.Acknowledge(mark, "44 0C 01");
+            FrontEnd.Wait(() => !(bool)frontEnd.Get("backWaitingForHighPwr.IsBusy"), "the power mode not acknowledged");
             frontEnd.Open("Main Menu");
         }
 

@@ -165,6 +165,10 @@ public partial class frmTMain
             // ReadyVeryLowByEProcessor: 0 here, 1 for transponder, 2 for multilateration, 3 for
             // UAT and 6 for multi-receiver. A new page needs its own slot.
             tcasSettingScreen.InitializeControls(TxReleaseNumber, IsATGTest, mytools.IsMLatInclude(TTG7000ProductKey), WhichEProcessor, mytools.OEMSelectIndex, IsAvidyne, Ready25ByEProcessor[0], false, ReadyVeryLowByEProcessor[0], OEMPKeyList);
+            // Its fields take their row's values as a page being filled (LoadingPage), so their handlers send only what a user then chooses.
+            tcasSettingScreen.LoadingPage = true;
+            tcasSettingScreen.BindingContext = BindingContext;
+            tcasSettingScreen.LoadingPage = false;
         }
     }
 
@@ -230,10 +234,11 @@ public partial class frmTMain
             InitializeTPGEXPDRSettingsControlEvents();
 
             CreateInitialRow(tpgeXPDRSettings.datasetXPDRMenu);
-            // LoadingPage stays true only for the duration of InitializeControls and is lowered
-            // straight after it.
+            // LoadingPage stays true only while InitializeControls runs and the fields are bound,
+            // and is lowered straight after it.
             tpgeXPDRSettings.LoadingPage = true;
             tpgeXPDRSettings.InitializeControls(TxReleaseNumber, Ready25ByEProcessor[1], WhichEProcessor);
+            tpgeXPDRSettings.BindingContext = BindingContext; // its fields take their row's values as the page is filled
             tpgeXPDRSettings.LoadingPage = false;
         }
     }
@@ -290,6 +295,7 @@ public partial class frmTMain
             currentSettings = pelrizaSettingScreen;
             pelrizaSettingScreen.LoadingPage = true;
             pelrizaSettingScreen.InitializeControls(TxReleaseNumber, IsATGTest, mytools.IsMLatInclude(TTG7000ProductKey), WhichEProcessor, mytools.OEMSelectIndex, IsAvidyne, Ready25ByEProcessor[2], false, ReadyVeryLowByEProcessor[2], OEMPKeyList);
+            pelrizaSettingScreen.BindingContext = BindingContext; // its fields take their row's values as the page is filled
             pelrizaSettingScreen.LoadingPage = false;
         }
     }
@@ -331,6 +337,10 @@ public partial class frmTMain
             // when this method raised it.
             if ((GoToSettingsForAllScenarioType == false))
                 uatSettingScreen.LoadingPage = false;
+            // Its fields take their row's values as a page being filled (LoadingPage), so their handlers send only what a user then chooses.
+            uatSettingScreen.LoadingPage = true;
+            uatSettingScreen.BindingContext = BindingContext;
+            uatSettingScreen.LoadingPage = false;
         }
     }
 
@@ -392,6 +402,7 @@ public partial class frmTMain
             currentSettings = tpgemultiSettingScreen;
             tpgemultiSettingScreen.LoadingPage = true;
             tpgemultiSettingScreen.InitializeControls(TxReleaseNumber, IsATGTest, mytools.IsMLatInclude(TTG7000ProductKey), WhichEProcessor, mytools.OEMSelectIndex, IsAvidyne, Ready25ByEProcessor[6], false, ReadyVeryLowByEProcessor[6], OEMPKeyList);
+            tpgemultiSettingScreen.BindingContext = BindingContext; // its fields take their row's values as the page is filled
             tpgemultiSettingScreen.LoadingPage = false;
         }
     }

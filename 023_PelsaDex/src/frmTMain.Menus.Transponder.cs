@@ -109,6 +109,9 @@ namespace PelsaDex
                     {
                         InitializeTPGEDMESettingsControlEvents();
                         CreateInitialRow(dmeSettingScreen.datasetXPDRMenu);
+                        dmeSettingScreen.LoadingPage = true; // its fields take their row's values as a page being filled
+                        dmeSettingScreen.BindingContext = BindingContext;
+                        dmeSettingScreen.LoadingPage = false;
                     }
                     currentDataSet = dmeSettingScreen.datasetXPDRMenu;
                     return dmeSettingScreen;
