@@ -105,14 +105,7 @@ namespace PelsaDex
                     currentDataSet = tpgeDMETx.datasetDMETx;
                     return tpgeDMETx;
                 case "dmeSettingScreen":
-                    if (dmeSettingScreen == null)
-                    {
-                        InitializeTPGEDMESettingsControlEvents();
-                        CreateInitialRow(dmeSettingScreen.datasetXPDRMenu);
-                        dmeSettingScreen.LoadingPage = true; // its fields take their row's values as a page being filled
-                        dmeSettingScreen.BindingContext = BindingContext;
-                        dmeSettingScreen.LoadingPage = false;
-                    }
+                    CreateDMESettingsPage();
                     currentDataSet = dmeSettingScreen.datasetXPDRMenu;
                     return dmeSettingScreen;
             }

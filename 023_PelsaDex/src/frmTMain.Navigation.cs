@@ -1,4 +1,4 @@
-// The pages the front end moves to that no Create…Page builds (transponder and DME settings, ATG mode), and the scenario's current step.
+// The front end's moves to the transponder settings, DME settings and ATG mode pages (with the DME settings page's maker), and the scenario's current step.
 namespace PelsaDex
 {
     public partial class frmTMain
@@ -15,16 +15,22 @@ namespace PelsaDex
 
         private void MovetoDMESettingsMenu()
         {
+            CreateDMESettingsPage();
+            GoToPageName("DME Settings Menu");
+            ProceedMovetoPage();
+        }
+
+        /// <summary>Builds the DME settings screen once, its fields taking their row's values as a page being filled.</summary>
+        private void CreateDMESettingsPage()
+        {
             if (dmeSettingScreen == null)
             {
                 InitializeTPGEDMESettingsControlEvents();
                 CreateInitialRow(dmeSettingScreen.datasetXPDRMenu);
-                dmeSettingScreen.LoadingPage = true; // its fields take their row's values as a page being filled
+                dmeSettingScreen.LoadingPage = true;
                 dmeSettingScreen.BindingContext = BindingContext;
                 dmeSettingScreen.LoadingPage = false;
             }
-            GoToPageName("DME Settings Menu");
-            ProceedMovetoPage();
         }
 
         /// <summary>Builds the ATG mode screen once, as the pages that read it need it.</summary>
