@@ -505,12 +505,22 @@ namespace AlvaLor
         private void FillLists(byte release, bool readyVeryLow)
         {
             Fill(cboSMode, readyVeryLow ? myTools.VeryLowPowerModes : myTools.ScenarioPowerModes);
-            foreach (ComboBox path in new[] { cboSignalAPath, cboSignalBPath, cboSignalCPath, cboSignalDPath, cboSignalEPath, cboSignalFPath })
-                Fill(path, myTools.Is5000(release) ? myTools.TTG5000TxPaths : myTools.TxPaths);
-            foreach (ComboBox riseFall in new[] { cboSignalARiseFall, cboSignalBRiseFall, cboSignalCRiseFall, cboSignalDRiseFall, cboSignalERiseFall, cboSignalFRiseFall })
-                Fill(riseFall, myTools.RiseFallModes);
-            Fill(cboRcvrPath, myTools.Is7000(release) && release >= (byte)eHardwareRelease.Combiner ? myTools.RxPathCombiner : myTools.RxPathNoCombiner);
-            Fill(cboAntennaPwrSwitch, myTools.AntennaPowerSwitchName);
+            FillGeneratorLists(myTools, release, new[] { cboSignalAPath, cboSignalBPath, cboSignalCPath, cboSignalDPath, cboSignalEPath, cboSignalFPath },
+                new[] { cboSignalARiseFall, cboSignalBRiseFall, cboSignalCRiseFall, cboSignalDRiseFall, cboSignalERiseFall, cboSignalFRiseFall }, cboRcvrPath, cboAntennaPwrSwitch);
+        }
+
+        /// <summary>
+        /// A settings page's generator lists (its paths for the release, its rise/falls), its receiver paths for the
+        /// release and its antenna power switch positions, as this page and the transponder settings page hold them.
+        /// </summary>
+        internal static void FillGeneratorLists(TPGEUtility tools, byte release, ComboBox[] paths, ComboBox[] riseFalls, ComboBox rcvrPath, ComboBox antennaPwrSwitch)
+        {
+            foreach (ComboBox path in paths)
+                Fill(path, tools.Is5000(release) ? tools.TTG5000TxPaths : tools.TxPaths);
+            foreach (ComboBox riseFall in riseFalls)
+                Fill(riseFall, tools.RiseFallModes);
+            Fill(rcvrPath, tools.Is7000(release) && release >= (byte)eHardwareRelease.Combiner ? tools.RxPathCombiner : tools.RxPathNoCombiner);
+            Fill(antennaPwrSwitch, tools.AntennaPowerSwitchName);
         }
 
         /// <summary>

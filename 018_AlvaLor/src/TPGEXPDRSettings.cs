@@ -371,12 +371,8 @@ namespace AlvaLor
         /// </summary>
         public void InitializeControls(byte release, bool ready25, eEProcessor processor)
         {
-            foreach (ComboBox path in new[] { cboSignalAPath, cboSignalBPath, cboSignalCPath, cboSignalDPath, cboSignalEPath, cboSignalFPath })
-                TPGETCASSettings.Fill(path, myTools.Is5000(release) ? myTools.TTG5000TxPaths : myTools.TxPaths);
-            foreach (ComboBox riseFall in new[] { cboSignalARiseFall, cboSignalBRiseFall, cboSignalCRiseFall, cboSignalDRiseFall, cboSignalERiseFall, cboSignalFRiseFall })
-                TPGETCASSettings.Fill(riseFall, myTools.RiseFallModes);
-            TPGETCASSettings.Fill(cboAntennaPwrSwitch, myTools.AntennaPowerSwitchName);
-            TPGETCASSettings.Fill(cboRcvrPath, myTools.Is7000(release) && release >= (byte)eHardwareRelease.Combiner ? myTools.RxPathCombiner : myTools.RxPathNoCombiner);
+            TPGETCASSettings.FillGeneratorLists(myTools, release, new[] { cboSignalAPath, cboSignalBPath, cboSignalCPath, cboSignalDPath, cboSignalEPath, cboSignalFPath },
+                new[] { cboSignalARiseFall, cboSignalBRiseFall, cboSignalCRiseFall, cboSignalDRiseFall, cboSignalERiseFall, cboSignalFRiseFall }, cboRcvrPath, cboAntennaPwrSwitch);
         }
 
         /// <summary>
