@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using TPGEMessage;
@@ -230,13 +231,15 @@ namespace PelsaDex
             DataRow[] intruder = currentScenario.GetIntruder((int)tcasIntruder.numIntruder.Value, (eIType)Enum.Parse(typeof(eIType), tcasIntruder.cboType.SelectedItem.ToString()));
             if (intruder.Length == 0)
                 return;
-            string[] names = { "Mode", "IMode", "ModeSAA", "AA", "Reference", "IReference", "ModeAIdentBit", "ModeAIdent", "TxID", "TxId", "GPSAntennaLateral", "GPSLateral", "GPSAntennaLongitudinal", "GPSLongitudinal" };
+            Dictionary<string, string> renamed = new Dictionary<string, string> { { "Mode", "IMode" }, { "ModeSAA", "AA" }, { "Reference", "IReference" },
+                { "ModeAIdentBit", "ModeAIdent" }, { "TxID", "TxId" }, { "GPSAntennaLateral", "GPSLateral" }, { "GPSAntennaLongitudinal", "GPSLongitudinal" } };
             DataRow display = tcasIntruder.dataSetIntruder.Tables[(int)eIntruderDataSetTables.Display].Rows[0];
             CreatingIntruderPage = tcasIntruder.LoadingPage = true;
             foreach (DataColumn column in intruder[0].Table.Columns)
             {
-                int renamed = Array.IndexOf(names, column.ColumnName);
-                string name = renamed >= 0 && renamed % 2 == 0 ? names[renamed + 1] : column.ColumnName;
+                string name;
+                if (!renamed.TryGetValue(column.ColumnName, out name))
+                    name = column.ColumnName;
                 if (display.Table.Columns.Contains(name))
                     display[name] = intruder[0][column];
             }
