@@ -133,6 +133,13 @@ namespace Tests
             Wait(() => (string)Get("txtMenuName.Text") == menu, "menu " + menu + " not shown");
         }
 
+        /// <summary>The menu's screen is sized to hold its fields: its panel of fields needs no scrolling (a screen given no
+        /// size stays at 150 x 150).</summary>
+        public void HoldsItsFields(string menu)
+        {
+            Assert.True((int)Get("panelDisplay.Controls.0.Controls.0.DisplayRectangle.Height") <= (int)Get("panelDisplay.Controls.0.Controls.0.ClientSize.Height"), menu + "'s screen does not hold its fields");
+        }
+
         /// <summary>The type of the screen shown alone in the display.</summary>
         public string Screen { get { return (int)Get("panelDisplay.Controls.Count") == 1 ? (string)Get("panelDisplay.Controls.0") : null; } }
 

@@ -19,7 +19,7 @@ namespace Tests
                 frontEnd.Open(menus[i]);
                 Assert.True(frontEnd.Same("panelDisplay.Controls.0", menus[i + 1].Substring(0, menus[i + 1].IndexOf('.'))), menus[i] + " shows " + frontEnd.Screen);
                 Assert.True(frontEnd.Same("currentDataSet", menus[i + 1]), menus[i] + "'s data set");
-                Assert.True((int)frontEnd.Get("panelDisplay.Controls.0.Controls.0.DisplayRectangle.Height") <= (int)frontEnd.Get("panelDisplay.Controls.0.Controls.0.ClientSize.Height"), menus[i] + "'s screen does not hold its fields");
+                frontEnd.HoldsItsFields(menus[i]);
                 string parent = (string)frontEnd.Call("GetSoftKeyParentName", menus[i]);
                 frontEnd.Call("cmdReturn_Click", null, null);
                 Assert.Equal(parent, frontEnd.Get("txtMenuName.Text"));

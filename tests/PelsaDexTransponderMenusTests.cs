@@ -15,8 +15,7 @@ namespace Tests
             Assert.Equal(menu, frontEnd.Get("txtMenuName.Text"));
             Assert.Equal(screen, frontEnd.Screen);
             Assert.True(frontEnd.Same("currentDataSet", dataSet), menu + ": " + dataSet);
-            // its size holds its fields: its panel of fields needs no scrolling (a screen given none stays at 150 x 150)
-            Assert.True((int)frontEnd.Get("panelDisplay.Controls.0.Controls.0.DisplayRectangle.Height") <= (int)frontEnd.Get("panelDisplay.Controls.0.Controls.0.ClientSize.Height"), menu + "'s screen does not hold its fields");
+            frontEnd.HoldsItsFields(menu);
         }
 
         void Return() { frontEnd.Call("cmdReturn_Click", null, null); }
