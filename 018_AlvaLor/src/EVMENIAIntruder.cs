@@ -599,6 +599,8 @@ namespace AlvaLor
             panel.Controls.Add(cboDatasetSize);
             cboDatasetSize.DataBindings.Add("SelectedItem", dataSetIntruder, "Display.DataSetSize", true);
             cboDatasetSize.Tag = "0,0,DataSetSize";
+            // shown only: its size is the payload's, worked out by SetDataSetSize
+            cboDatasetSize.Enabled = false;
             numASSubType = new NumericEdit();
             panel.Controls.Add(numASSubType);
             numASSubType.DataBindings.Add("Value", dataSetIntruder, "Display.ASSubType", true);
@@ -670,7 +672,8 @@ namespace AlvaLor
             cboRIAQ1 = Combo("RIAQ1", myTools.IRIAQ1);
             cboCPR = Combo("CPRFormat", myTools.CPREncoding);
             cboRIDF16 = Combo("RIDF16", myTools.IRIDF16);
-            cboReplyQuad = Field(new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList }, null, "ReplyQuad");
+            // bound to no column: tagged as a field of no data set (table index -1), its caption its name's last part
+            cboReplyQuad = Field(new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList, Name = "cbo_ReplyQuad" }, null, "-1,ReplyQuad");
             cboReplyQuad.Items.AddRange(myTools.IReplyQuadrant);
             cboReplyQuad.SelectedIndex = 0;
             cboWS1RQuadrant = Combo("WS1ReplyQuadrant", myTools.IReplyQuadrant);

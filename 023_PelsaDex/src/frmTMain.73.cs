@@ -221,27 +221,36 @@ namespace PelsaDex
         /// Shows the chosen intruder (the screen's Intruder and Type) on the intruder screen: its row of the scenario's
         /// table for its type copied into the screen's Display row, column by column of the same name (its mode,
         /// address, reference, ident bit, generator and GPS antenna offsets under the screen's names), while the page
-        /// is created and loading, so that no field's handler takes the values as an edit. An intruder the scenario
-        /// does not hold leaves the page as it is.
+        /// is created and loading, so that no field's handler takes the values as an edit. Opened on no intruder the
+        /// scenario holds, the page shows the scenario's first (a dynamic one before a static one); an intruder the
+        /// scenario does not hold shows the defaults a new intruder of its type (a dynamic one when none is chosen) gets.
         /// </summary>
-        private void CreateIntruderPage()
+        private void CreateIntruderPage(bool opening = false)
         {
-            if (currentScenario == null || tcasIntruder.cboType.SelectedItem == null)
+            if (currentScenario == null)
                 return;
-            DataRow[] intruder = currentScenario.GetIntruder((int)tcasIntruder.numIntruder.Value, (eIType)Enum.Parse(typeof(eIType), tcasIntruder.cboType.SelectedItem.ToString()));
-            if (intruder.Length == 0)
-                return;
-            Dictionary<string, string> renamed = new Dictionary<string, string> { { "Mode", "IMode" }, { "ModeSAA", "AA" }, { "Reference", "IReference" },
-                { "ModeAIdentBit", "ModeAIdent" }, { "TxID", "TxId" }, { "GPSAntennaLateral", "GPSLateral" }, { "GPSAntennaLongitudinal", "GPSLongitudinal" } };
             DataRow display = tcasIntruder.dataSetIntruder.Tables[(int)eIntruderDataSetTables.Display].Rows[0];
             CreatingIntruderPage = tcasIntruder.LoadingPage = true;
-            foreach (DataColumn column in intruder[0].Table.Columns)
+            if (display["IType"] == DBNull.Value)
+                display["IType"] = eIType.Dynamic.ToString();
+            eIType type = (eIType)Enum.Parse(typeof(eIType), display["IType"].ToString());
+            DataRow[] intruder = currentScenario.GetIntruder(Convert.ToInt32(display["INumber"] == DBNull.Value ? 0 : display["INumber"]), type);
+            foreach (eIType held in new[] { eIType.Dynamic, eIType.Static })
+                if (opening && intruder.Length == 0 && (intruder = currentScenario.GetIntruder(1, held)).Length > 0)
+                {
+                    display["IType"] = (type = held).ToString();
+                    display["INumber"] = 1;
+                }
+            DataRow shown = intruder.Length > 0 ? intruder[0] : currentScenario.dataSetScenario.Tables[(int)(type == eIType.Static ? eTPGEScenarioDataset.Statics : eTPGEScenarioDataset.Dynamics)].NewRow();
+            Dictionary<string, string> renamed = new Dictionary<string, string> { { "Mode", "IMode" }, { "ModeSAA", "AA" }, { "Reference", "IReference" },
+                { "ModeAIdentBit", "ModeAIdent" }, { "TxID", "TxId" }, { "GPSAntennaLateral", "GPSLateral" }, { "GPSAntennaLongitudinal", "GPSLongitudinal" } };
+            foreach (DataColumn column in shown.Table.Columns)
             {
                 string name;
                 if (!renamed.TryGetValue(column.ColumnName, out name))
                     name = column.ColumnName;
                 if (display.Table.Columns.Contains(name))
-                    display[name] = intruder[0][column];
+                    display[name] = shown[column];
             }
             tcasIntruder.dataSetIntruder.AcceptChanges();
             CreatingIntruderPage = tcasIntruder.LoadingPage = false;

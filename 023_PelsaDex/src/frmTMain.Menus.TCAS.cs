@@ -45,7 +45,7 @@ namespace PelsaDex
                     // back from its waypoints, the intruder's waypoints are the rows left in their grid
                     if (cmdname.Length == 0 && tcasWaypoints != null && collectionDisplayByMenu[previousMenu].ToString() == "tcasWaypoints")
                         UpdateIntruderWaypoints();
-                    CreateIntruderPage();
+                    CreateIntruderPage(true);
                     return TCASScreen(tcasIntruder, tcasIntruder.dataSetIntruder);
                 case "tcasWaypoints":
                     if (tcasWaypoints == null)
