@@ -28,7 +28,7 @@ namespace Tests
         {
             string fields = screen + ".Controls.0.Controls.";
             for (int i = 0, count = (int)frontEnd.Get(fields + "Count"); i < count; i++)
-                if ((string)frontEnd.Get(fields + i) == "ComboBox" && !left.Contains(((string)frontEnd.Get(fields + i + ".Tag")).Split(',')[2]))
+                if ((string)frontEnd.Get(fields + i) == "ComboBox" && (bool)frontEnd.Get(fields + i + ".Enabled") && !left.Contains(((string)frontEnd.Get(fields + i + ".Tag")).Split(',').Last()))
                 {
                     frontEnd.Tap(fields + i);
                     Assert.Equal(frontEnd.Get(fields + i + ".SelectedItem"), frontEnd.Get("tpgeListEntry.lstControl.SelectedItem"));
@@ -252,9 +252,10 @@ namespace Tests
         }
 
         /// <summary>
-        /// Two dynamic intruders given their values on the intruder screen (the first range 5 and altitude 3000, the
-        /// second range 10): the screen shows each one's own again when the Intruder key comes back to it, and a tap on
-        /// each of its lists, and of the scenario screen's, opens the list picker; the scenario's Start defines each to the kernel with them (53 80: altitude and range as big-endian floats at
+        /// Two dynamic intruders: the intruder screen opens on the first, a tap on each of its lists opening the list
+        /// picker on its item; given their values there (the first range 5 and altitude 3000, the second range 10), the
+        /// screen shows each one's own again when the Intruder key (the Targets Menu's too) comes back to it, and a tap on
+        /// each list of the scenario screen opens the list picker; the scenario's Start defines each to the kernel with them (53 80: altitude and range as big-endian floats at
         /// packet bytes 10 and 30, its number at 34) and the traffic display, set to 20 NM, plots the two apart. Reset,
         /// on the menu's second page, then writes the scenario's defaults to their end and puts its caption back.
         /// </summary>
@@ -266,8 +267,10 @@ namespace Tests
             try
             {
                 frontEnd.Press("Intruders");
-                frontEnd.Set("panelMenu.Controls.pnl_Type.Controls.cbo_Type.SelectedItem", "Dynamic");
-                frontEnd.Set("panelMenu.Controls.pnl_Intruder.Controls.num_Intruder.Value", 1.0);
+                // opened on the scenario's first intruder, each list on its item
+                Assert.Equal("Dynamic", frontEnd.Get("panelMenu.Controls.pnl_Type.Controls.cbo_Type.SelectedItem"));
+                Assert.Equal(1.0, frontEnd.Get("panelMenu.Controls.pnl_Intruder.Controls.num_Intruder.Value"));
+                TapsEachList("tcasIntruder");
                 frontEnd.Set("tcasIntruder.numRange.Value", 5.0);
                 frontEnd.Set("tcasIntruder.numAltitude.Value", 3000.0);
                 frontEnd.Set("panelMenu.Controls.pnl_Intruder.Controls.num_Intruder.Value", 2.0);
@@ -276,7 +279,11 @@ namespace Tests
                 frontEnd.Set("panelMenu.Controls.pnl_Intruder.Controls.num_Intruder.Value", 1.0);
                 Assert.Equal(5.0, frontEnd.Get("tcasIntruder.numRange.Value"));
                 Assert.Equal(3000.0, frontEnd.Get("tcasIntruder.numAltitude.Value"));
-                TapsEachList("tcasIntruder", "DataSetSize", "ReplyQuad");
+                // a target chosen on the Targets Menu shows its own values
+                frontEnd.Open("Scenario Menu");
+                frontEnd.Press("Targets");
+                frontEnd.Set("panelMenu.Controls.pnl_Intruder.Controls.num_Intruder.Value", 2.0);
+                Assert.Equal(10.0, frontEnd.Get("tcasIntruder.numRange.Value"));
 
                 frontEnd.Open("Scenario Menu");
                 TapsEachList("tcasScenario", "VResolution", "Scenarios", "TOMR");
