@@ -134,15 +134,16 @@ namespace AlvaLor
             panel.Controls.Add(numXPDRTxPRF);
             numXPDRTxPRF.DataBindings.Add("Value", datasetXPDRTx, "Display.PRF", true);
             numXPDRTxPRF.Tag = "0,0,PRF";
+            // the pulse spacings P1-P2, P1-P3 and P3-P4 are the display row's PSP1 to PSP3, as the SDX screen takes them
             numXPDRTxPSP1P2 = new NumericEdit();
             panel.Controls.Add(numXPDRTxPSP1P2);
-            numXPDRTxPSP1P2.Tag = "0,0,XPDRTxPSP1P2";
+            numXPDRTxPSP1P2.Tag = "0,0,PSP1";
             numXPDRTxPSP1P3 = new NumericEdit();
             panel.Controls.Add(numXPDRTxPSP1P3);
-            numXPDRTxPSP1P3.Tag = "0,0,XPDRTxPSP1P3";
+            numXPDRTxPSP1P3.Tag = "0,0,PSP2";
             numXPDRTxPSP3P4 = new NumericEdit();
             panel.Controls.Add(numXPDRTxPSP3P4);
-            numXPDRTxPSP3P4.Tag = "0,0,XPDRTxPSP3P4";
+            numXPDRTxPSP3P4.Tag = "0,0,PSP3";
             numXPDRTxPWP1 = new NumericEdit();
             panel.Controls.Add(numXPDRTxPWP1);
             numXPDRTxPWP1.DataBindings.Add("Value", datasetXPDRTx, "Display.PWP1", true);
@@ -183,12 +184,15 @@ namespace AlvaLor
             panel.Controls.Add(numXPDRTxAAInt);
             numXPDRTxAAInt.DataBindings.Add("Value", datasetXPDRTx, "Display.AAInt", true);
             numXPDRTxAAInt.Tag = "0,0,AAInt";
+            // the pulse's level (eTPGEXPDRPulseLevel), starting on the first, and its power deviation: the display row's P1 level and deviation
             cboXPDRPulseLevel = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
+            cboXPDRPulseLevel.Items.AddRange(Enum.GetNames(typeof(eTPGEXPDRPulseLevel)));
+            cboXPDRPulseLevel.SelectedIndex = 0;
             panel.Controls.Add(cboXPDRPulseLevel);
-            cboXPDRPulseLevel.Tag = "0,0,XPDRPulseLevel";
+            cboXPDRPulseLevel.Tag = "0,0,PLP1Level";
             numXPDRPulseLevel = new NumericEdit();
             panel.Controls.Add(numXPDRPulseLevel);
-            numXPDRPulseLevel.Tag = "0,0,XPDRPulseLevel";
+            numXPDRPulseLevel.Tag = "0,0,PLP1PwrDev";
             tmrXPDRPercentReplyTimer = new System.Timers.Timer();
             cmdXPDRTxLoad = new Button() { Text = "XPDRTxLoad" };
             panel.Controls.Add(cmdXPDRTxLoad);
@@ -203,7 +207,7 @@ namespace AlvaLor
             chkXPDRTXCapture.Tag = "0,0,XPDRTXCapture";
             numXPDRTXBDS = new NumericEdit();
             panel.Controls.Add(numXPDRTXBDS);
-            numXPDRTXBDS.Tag = "0,0,XPDRTXBDS";
+            numXPDRTXBDS.Tag = "0,0,BDS";
             chkXPDRTXElemEnha = new CheckBox() { Text = "XPDRTXElemEnha" };
             panel.Controls.Add(chkXPDRTXElemEnha);
             chkXPDRTXElemEnha.Tag = "0,0,XPDRTXElemEnha";
@@ -215,12 +219,13 @@ namespace AlvaLor
             panel.Controls.Add(swhXPDRSync);
             swhXPDRSync.DataBindings.Add("Value", datasetXPDRTx, "Display.Sync", true);
             swhXPDRSync.Tag = "0,0,Sync";
+            // the single pulse's width, as the double interrogation screen's pulse is its width
             numXPDRPulse = new NumericEdit();
             panel.Controls.Add(numXPDRPulse);
-            numXPDRPulse.Tag = "0,0,XPDRPulse";
+            numXPDRPulse.Tag = "0,0,PulseWidth";
             numXPDRTXPSP1P5 = new NumericEdit();
             panel.Controls.Add(numXPDRTXPSP1P5);
-            numXPDRTXPSP1P5.Tag = "0,0,XPDRTXPSP1P5";
+            numXPDRTXPSP1P5.Tag = "0,0,PSP5";
             chkXPDRInterfP2 = new CheckBox() { Text = "XPDRInterfP2" };
             panel.Controls.Add(chkXPDRInterfP2);
             chkXPDRInterfP2.DataBindings.Add("Checked", datasetXPDRTx, "Display.InterfP2", true);
