@@ -390,6 +390,8 @@ namespace AlvaLor
             panel.Controls.Add(cboAntennaPath);
             cboAntennaPath.DataBindings.Add("SelectedItem", datasetTCASMenu, "TCASMenu.AntennaPath", true);
             cboAntennaPath.Tag = "0,0,AntennaPath";
+            // nothing names the antenna paths, so the list is shown, not chosen from, as the scenario screen shows its counts
+            cboAntennaPath.Enabled = false;
             cboAntennaPwrSwitch = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboAntennaPwrSwitch);
             cboAntennaPwrSwitch.DataBindings.Add("SelectedItem", datasetTCASMenu, "TCASMenu.AntennaPwrSwitch", true);
