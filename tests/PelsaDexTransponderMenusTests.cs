@@ -91,6 +91,7 @@ namespace Tests
                 { "Single Interrogation Mode Menu", "tpgeXPDRTx.cboXPDRTxMode" }, { "Double Interrogation Menu", "tpgeXPDRDBLInterr.cboMode" },
                 { "Transponder Test Menu", "tpgeXPDRSDX.cboTestMode" }, { "Transponder Test Menu", "tpgeXPDRSDX.measScope.cboPulseChar" },
                 { "Interrogation Table Menu", "tpgeXPDRSDXITable.cboPMode" }, { "Transponder Scope Menu", "tpgeMeasScope.sourcesTrig" },
+                { "Pulse Settings Menu", "tpgeXPDRTx.cboXPDRPulseLevel" },
             };
             for (int i = 0; i < lists.GetLength(0); i++)
             {
@@ -100,6 +101,11 @@ namespace Tests
                 Assert.Equal(frontEnd.Get(lists[i, 1] + ".SelectedItem"), frontEnd.Get("tpgeListEntry.InitialItem"));
                 frontEnd.Tap("tpgeListEntry.cmdCancel");
             }
+            // a pulse spacing opens the number pad on itself
+            frontEnd.Tap("tpgeXPDRTx.numXPDRTxPSP1P2");
+            Assert.Equal("NumEntry", frontEnd.Get("panelDisplay.Controls.0"));
+            Assert.True(frontEnd.Same("tpgeNumEntry.Target", "tpgeXPDRTx.numXPDRTxPSP1P2"));
+            frontEnd.Tap("tpgeNumEntry.bnCancel");
             frontEnd.Open("Transponder Test Menu");
             frontEnd.Tap("tpgeXPDRSDX.Port");
             frontEnd.Set("tpgeListEntry.lstControl.SelectedIndex", 2);
