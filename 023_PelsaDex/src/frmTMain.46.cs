@@ -384,8 +384,7 @@ namespace PelsaDex
                 }
                 else
                 {
-                    // Writes to column 17, the same column the RGS2000 version handler uses.
-                    tpgesystemScreen.dataSetSystem.Tables[0].Rows[0][17] = cmbBx.SelectedItem.ToString();
+                    tpgesystemScreen.dataSetSystem.Tables[0].Rows[0][18] = cmbBx.SelectedItem.ToString();
                 }
 
                 // update TPGEMaintenanceOutSysSettings dataset
