@@ -126,6 +126,9 @@ public partial class frmTMain
             InitializeTPGESystemControlEvents();
 
             CreateInitialRow(tpgesystemScreen.dataSetSystem);
+            // the scope ports start on the ones read from the config at start, which their handlers write back
+            tpgesystemScreen.dataSetSystem.Tables[0].Rows[0][1] = mytools.ScopeName[mytools.ScopePort1Index];
+            tpgesystemScreen.dataSetSystem.Tables[0].Rows[0][2] = mytools.ScopeName[mytools.ScopePort2Index];
         }
     }
 
