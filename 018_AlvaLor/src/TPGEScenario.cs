@@ -398,7 +398,10 @@ namespace AlvaLor
             // the video template's resolution (ns), 50 as the Reset key and the template's waveform take it
             cboVResolution.Items.AddRange(new object[] { "25", "50" });
             cboVResolution.SelectedIndex = 1;
-            cboVResolution.Tag = "0,0,VResolution";
+            // bound to no column: tagged as the touch handler takes a list bound to no data set (its table index -1, its
+            // caption its name's part after "_"), after the two parts its handler reads, which then writes nothing
+            cboVResolution.Name = "cbo_VResolution";
+            cboVResolution.Tag = "0,0,-1,VResolution";
             swhData1090Rx1 = new Switch();
             panel.Controls.Add(swhData1090Rx1);
             swhData1090Rx1.DataBindings.Add("Value", dataSetScenario, "Scenario.DoTargets1090Rx1", true);
@@ -595,6 +598,8 @@ namespace AlvaLor
             ddlScenarios = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(ddlScenarios);
             ddlScenarios.Tag = "0,0,Scenarios";
+            // its items and TOMR's nothing names: both are shown only, so a tap opens no picker
+            ddlScenarios.Enabled = false;
             cboUATTestMode = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboUATTestMode);
             // the UAT test modes, Normal first, by the indexes its handlers take (eUATSTest)
@@ -679,10 +684,12 @@ namespace AlvaLor
             numUATMSOStep.Tag = "0,0,MSOStep";
             numDynamicChannel = new NumericEdit();
             panel.Controls.Add(numDynamicChannel);
-            numDynamicChannel.Tag = "0,0,DynamicChannel";
+            // the channel's dynamic and static counts and spacing are bound to no column (the table holds them by receiver, none
+            // for the channel chosen): tagged with their names, as the VT rate is
+            numDynamicChannel.Tag = "DynamicChannel";
             numStaticChannel = new NumericEdit();
             panel.Controls.Add(numStaticChannel);
-            numStaticChannel.Tag = "0,0,StaticChannel";
+            numStaticChannel.Tag = "StaticChannel";
             swhInterrAntenna = new Switch();
             panel.Controls.Add(swhInterrAntenna);
             swhInterrAntenna.DataBindings.Add("Value", dataSetScenario, "MR1030Messages.Antenna", true);
@@ -697,16 +704,19 @@ namespace AlvaLor
             chkAutoSpacing.Tag = "0,0,AutoSpacing";
             numSpacingChannel = new NumericEdit();
             panel.Controls.Add(numSpacingChannel);
-            numSpacingChannel.Tag = "0,0,SpacingChannel";
+            numSpacingChannel.Tag = "SpacingChannel";
             chkSweep = new CheckBox() { Text = "Sweep" };
             panel.Controls.Add(chkSweep);
             chkSweep.Tag = "0,0,Sweep";
             numSweepRate = new NumericEdit();
             panel.Controls.Add(numSweepRate);
-            numSweepRate.Tag = "0,0,SweepRate";
+            // the sweep's rate and interval are UAT RX2's, as the Enable table names the screen's sweep fields
+            numSweepRate.DataBindings.Add("Value", dataSetScenario, "Scenario.UATRX2SweepRate", true);
+            numSweepRate.Tag = "0,0,UATRX2SweepRate";
             numSweepInterval = new NumericEdit();
             panel.Controls.Add(numSweepInterval);
-            numSweepInterval.Tag = "0,0,SweepInterval";
+            numSweepInterval.DataBindings.Add("Value", dataSetScenario, "Scenario.UATRX2SweepInterval", true);
+            numSweepInterval.Tag = "0,0,UATRX2SweepInterval";
             numScePPower = new NumericEdit();
             panel.Controls.Add(numScePPower);
             numScePPower.DataBindings.Add("Value", dataSetScenario, "Scenario.PPower", true);
@@ -723,6 +733,7 @@ namespace AlvaLor
             panel.Controls.Add(cboTOMR);
             cboTOMR.DataBindings.Add("SelectedItem", dataSetScenario, "Scenario.TOMR", true);
             cboTOMR.Tag = "0,0,TOMR";
+            cboTOMR.Enabled = false;
             cmdLoadMLat1090Rx1 = new Button() { Text = "LoadMLat1090Rx1" };
             panel.Controls.Add(cmdLoadMLat1090Rx1);
             cmdLoadMLat1090Rx1.Tag = "0,0,LoadMLat1090Rx1";
@@ -1101,7 +1112,7 @@ namespace AlvaLor
         public void EnableControls(bool enable)
         {
             foreach (Control control in Controls[0].Controls)
-                control.Enabled = enable;
+                control.Enabled = enable && control != ddlScenarios && control != cboTOMR;   // the lists shown only stay so
         }
 
         public void EnableFrequency(bool enable)
