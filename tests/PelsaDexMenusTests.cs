@@ -44,7 +44,7 @@ namespace Tests
         /// <summary>
         /// A tap on a System screen field opens the input panel made at start for its kind: the number pad on the GPIB
         /// address (5, Enter: the field holds 5, sent to the kernel), the list picker on Scope Port 1 (another item, OK:
-        /// selected), the keyboard on a product key box (typed, Enter: the box holds it, Update Key sends it); Cancel on
+        /// selected) and on Scope Port 2's port (another chosen is sent and kept after Return), the keyboard on a product key box (typed, Enter: the box holds it, Update Key sends it); Cancel on
         /// each leaves its field as it was.
         /// </summary>
         [Fact]
@@ -73,6 +73,18 @@ namespace Tests
             frontEnd.Set("tpgeListEntry.lstControl.SelectedIndex", port);
             frontEnd.Tap("tpgeListEntry.cmdCancel");
             Assert.Equal(other, frontEnd.Get("tpgesystemScreen.cboScopePort1.SelectedIndex"));
+            // Scope Port 2 opens on its port; GenB chosen is sent to the kernel and stays after Return and System again
+            string scope2 = (string)frontEnd.Get("tpgesystemScreen.cboScopePort2.SelectedItem");
+            frontEnd.Tap("tpgesystemScreen.cboScopePort2");
+            Assert.Equal(scope2, frontEnd.Get("tpgeListEntry.InitialItem"));
+            mark = frontEnd.Sent;
+            frontEnd.Set("tpgeListEntry.lstControl.SelectedIndex", 5);
+            frontEnd.Tap("tpgeListEntry.cmdOk");
+            frontEnd.WaitFrame(mark, "43 01 02 07");
+            frontEnd.Call("cmdReturn_Click", null, null);
+            frontEnd.Open("System Menu");
+            Assert.Equal("GenB Pulse Mod", frontEnd.Get("tpgesystemScreen.cboScopePort2.SelectedItem"));
+            frontEnd.Set("tpgesystemScreen.cboScopePort2.SelectedItem", scope2);
 
             frontEnd.Tap("tpgesystemScreen.txtPKey1");
             Assert.Equal("TPGEKeyboard", frontEnd.Get("panelDisplay.Controls.0.Child"));

@@ -21,14 +21,14 @@ namespace Tests
         }
 
         /// <summary>
-        /// A tap on each list of a screen (but those left, whose items nothing in the code names or whose column no table
-        /// holds) opens the list picker on the list's item, and its Cancel closes it.
+        /// A tap on each list of a screen (but those shown only, disabled) opens the list picker on the list's item, and
+        /// its Cancel closes it.
         /// </summary>
-        void TapsEachList(string screen, params string[] left)
+        void TapsEachList(string screen)
         {
             string fields = screen + ".Controls.0.Controls.";
             for (int i = 0, count = (int)frontEnd.Get(fields + "Count"); i < count; i++)
-                if ((string)frontEnd.Get(fields + i) == "ComboBox" && (bool)frontEnd.Get(fields + i + ".Enabled") && !left.Contains(((string)frontEnd.Get(fields + i + ".Tag")).Split(',').Last()))
+                if ((string)frontEnd.Get(fields + i) == "ComboBox" && (bool)frontEnd.Get(fields + i + ".Enabled"))
                 {
                     frontEnd.Tap(fields + i);
                     Assert.Equal(frontEnd.Get(fields + i + ".SelectedItem"), frontEnd.Get("tpgeListEntry.lstControl.SelectedItem"));
@@ -286,7 +286,12 @@ namespace Tests
                 Assert.Equal(10.0, frontEnd.Get("tcasIntruder.numRange.Value"));
 
                 frontEnd.Open("Scenario Menu");
-                TapsEachList("tcasScenario", "VResolution", "Scenarios", "TOMR");
+                TapsEachList("tcasScenario");
+                // the VT rate, bound to no column, takes a value from the number pad
+                frontEnd.Tap("tcasScenario.numVT");
+                frontEnd.Tap("tpgeNumEntry.bnFive");
+                frontEnd.Tap("tpgeNumEntry.bnEnter");
+                Assert.Equal(5.0, frontEnd.Get("tcasScenario.numVT.Value"));
                 // another antenna configuration chosen in the picker is the scenario's (until Reset)
                 frontEnd.Tap("tcasScenario.cboAntennaConfig");
                 frontEnd.Set("tpgeListEntry.lstControl.SelectedIndex", 2);

@@ -14,13 +14,13 @@ namespace PelsaDex
 
         /// <summary>
         /// The Tag check every screen handler makes ("x,index,name": index not negative, name not
-        /// empty); when it passes, a bound property is written to its row and the data set
-        /// committed.
+        /// empty; a field bound to no column is tagged with its name alone); when it passes, a bound
+        /// property is written to its row and the data set committed.
         /// </summary>
         private bool WriteTaggedBinding(Control ctrl, string property)
         {
             string[] tagParts = ctrl.Tag.ToString().Split(',');
-            if (Convert.ToInt16(tagParts[1]) < 0 || tagParts[2].Length == 0)
+            if (tagParts.Length < 3 || Convert.ToInt16(tagParts[1]) < 0 || tagParts[2].Length == 0)
                 return false;
             if (ctrl.DataBindings[property] != null && ctrl.DataBindings[property].IsBinding)
             {
