@@ -235,12 +235,14 @@ namespace PelsaDex
                 display["IType"] = eIType.Dynamic.ToString();
             eIType type = (eIType)Enum.Parse(typeof(eIType), display["IType"].ToString());
             DataRow[] intruder = currentScenario.GetIntruder(Convert.ToInt32(display["INumber"] == DBNull.Value ? 0 : display["INumber"]), type);
-            foreach (eIType held in new[] { eIType.Dynamic, eIType.Static })
-                if (opening && intruder.Length == 0 && (intruder = currentScenario.GetIntruder(1, held)).Length > 0)
-                {
-                    display["IType"] = (type = held).ToString();
-                    display["INumber"] = 1;
-                }
+            if (opening && intruder.Length == 0)
+                foreach (eIType held in new[] { eIType.Dynamic, eIType.Static })
+                    if (intruder.Length == 0 && currentScenario.GetIntruder(1, held).Length > 0)
+                    {
+                        intruder = currentScenario.GetIntruder(1, held);
+                        display["IType"] = (type = held).ToString();
+                        display["INumber"] = 1;
+                    }
             DataRow shown = intruder.Length > 0 ? intruder[0] : currentScenario.dataSetScenario.Tables[(int)(type == eIType.Static ? eTPGEScenarioDataset.Statics : eTPGEScenarioDataset.Dynamics)].NewRow();
             Dictionary<string, string> renamed = new Dictionary<string, string> { { "Mode", "IMode" }, { "ModeSAA", "AA" }, { "Reference", "IReference" },
                 { "ModeAIdentBit", "ModeAIdent" }, { "TxID", "TxId" }, { "GPSAntennaLateral", "GPSLateral" }, { "GPSAntennaLongitudinal", "GPSLongitudinal" } };
