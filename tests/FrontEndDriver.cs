@@ -140,6 +140,15 @@ namespace Tests
             Assert.True((int)Get("panelDisplay.Controls.0.Controls.0.DisplayRectangle.Height") <= (int)Get("panelDisplay.Controls.0.Controls.0.ClientSize.Height"), menu + "'s screen does not hold its fields");
         }
 
+        /// <summary>The menu is shown with its screen, whose data set is the current one and whose size holds its fields.</summary>
+        public void Shows(string menu, string screen, string dataSet)
+        {
+            Assert.Equal(menu, Get("txtMenuName.Text"));
+            Assert.Equal(screen, Screen);
+            Assert.True(Same("currentDataSet", dataSet), menu + ": " + dataSet);
+            HoldsItsFields(menu);
+        }
+
         /// <summary>The type of the screen shown alone in the display.</summary>
         public string Screen { get { return (int)Get("panelDisplay.Controls.Count") == 1 ? (string)Get("panelDisplay.Controls.0") : null; } }
 

@@ -12,14 +12,6 @@ namespace Tests
 
         public PelsaDexTCASMenusTests(FrontEnd frontEnd) { this.frontEnd = frontEnd; }
 
-        void Shows(string menu, string screen, string dataSet)
-        {
-            Assert.Equal(menu, frontEnd.Get("txtMenuName.Text"));
-            Assert.Equal(screen, frontEnd.Screen);
-            Assert.True(frontEnd.Same("currentDataSet", dataSet), menu + ": " + dataSet);
-            frontEnd.HoldsItsFields(menu);
-        }
-
         /// <summary>
         /// A tap on each list of a screen (but those shown only, disabled) opens the list picker on the list's item, and
         /// its Cancel closes it.
@@ -68,7 +60,7 @@ namespace Tests
                 { "Rx Frame Details Menu", "TPGETCASTxFields", "tcasrxfieldsScreen.dataSetTxFields" },
             };
             frontEnd.Open("Waypoints Menu");
-            Shows("Waypoints Menu", "EVMENIAWaypoints", "tcasWaypoints.dataSetWaypoints");
+            frontEnd.Shows("Waypoints Menu", "EVMENIAWaypoints", "tcasWaypoints.dataSetWaypoints");
             int waypoints = (int)frontEnd.Get("tcasWaypoints.dgdWaypoints.RowCount");
             frontEnd.Press("Add");
             Assert.Equal(waypoints + 1, frontEnd.Get("tcasWaypoints.dgdWaypoints.RowCount"));
@@ -89,11 +81,11 @@ namespace Tests
             for (int i = 0; i < menus.GetLength(0); i++)
             {
                 frontEnd.Open(menus[i, 0]);
-                Shows(menus[i, 0], menus[i, 1], menus[i, 2]);
+                frontEnd.Shows(menus[i, 0], menus[i, 1], menus[i, 2]);
             }
 
             frontEnd.Call("cmdReturn_Click", null, null);
-            Shows("Receiver Menu", "TPGETCASRcvr", "tcasrcvrScreen.dataSetTCASRcvd");
+            frontEnd.Shows("Receiver Menu", "TPGETCASRcvr", "tcasrcvrScreen.dataSetTCASRcvd");
             // A received squitter, as the receiver's Refresh reads them (the receiver's columns, category 0).
             DataTable received = new DataTable();
             foreach (string column in System.Enum.GetNames(typeof(TPGEUtilities.eRcvdDataCols)))
@@ -105,7 +97,7 @@ namespace Tests
             Assert.Equal(0, frontEnd.Get("tcasrcvrScreen.dgdRcvr.DataSource.Rows.Count"));
 
             frontEnd.Call("cmdReturn_Click", null, null);
-            Shows("TCAS MAIN", "TPGETCASMain", "tcasmainScreen.dataSetTCASMain");
+            frontEnd.Shows("TCAS MAIN", "TPGETCASMain", "tcasmainScreen.dataSetTCASMain");
             frontEnd.Call("cmdReturn_Click", null, null);
             Assert.Equal("Main Menu", frontEnd.Get("txtMenuName.Text"));
             Assert.Equal("EVMENIAVersions", frontEnd.Screen);
@@ -169,12 +161,12 @@ namespace Tests
         public void TheTrafficDisplayShowsTheOwnLatitudeSetOnTheOwnAircraftMenu()
         {
             frontEnd.Open("Own Aircraft Menu");
-            Shows("Own Aircraft Menu", "TPGETCASOwnAircraft", "tcasOwnAirPosScreen.dataSetTCASOwnAir");
+            frontEnd.Shows("Own Aircraft Menu", "TPGETCASOwnAircraft", "tcasOwnAirPosScreen.dataSetTCASOwnAir");
             frontEnd.Set("panelMenu.Controls.pnl_Latitude.Controls.num_Latitude.Value", 45.5);
             Assert.Equal(45.5, frontEnd.Get("tcasOwnAirPosScreen.numLatitude.Value"));
             Assert.Equal(45.5, frontEnd.Get("mytools.OwnLatitude"));
             frontEnd.Open("Traffic Display");
-            Shows("Traffic Display", "TPGETCASDisplay", "tcasdisplayScreen.dataSetTCASDisplay");
+            frontEnd.Shows("Traffic Display", "TPGETCASDisplay", "tcasdisplayScreen.dataSetTCASDisplay");
             Assert.Equal(45.5, frontEnd.Get("tcasdisplayScreen.trafficDisplay.numLatitude.Value"));
         }
 

@@ -10,14 +10,6 @@ namespace Tests
 
         public PelsaDexTransponderMenusTests(FrontEnd frontEnd) { this.frontEnd = frontEnd; }
 
-        void Shows(string menu, string screen, string dataSet)
-        {
-            Assert.Equal(menu, frontEnd.Get("txtMenuName.Text"));
-            Assert.Equal(screen, frontEnd.Screen);
-            Assert.True(frontEnd.Same("currentDataSet", dataSet), menu + ": " + dataSet);
-            frontEnd.HoldsItsFields(menu);
-        }
-
         void Return() { frontEnd.Call("cmdReturn_Click", null, null); }
 
         /// <summary>
@@ -47,14 +39,14 @@ namespace Tests
             for (int i = 0; i < menus.GetLength(0); i++)
             {
                 frontEnd.Open(menus[i, 0]);
-                Shows(menus[i, 0], menus[i, 1], menus[i, 2]);
+                frontEnd.Shows(menus[i, 0], menus[i, 1], menus[i, 2]);
             }
             Return();
-            Shows("Receiver Summary Menu", "TPGEXPDRRInfo", "tpgeXPDRSDXRxInfo.datasetOwnAir");
+            frontEnd.Shows("Receiver Summary Menu", "TPGEXPDRRInfo", "tpgeXPDRSDXRxInfo.datasetOwnAir");
             Return();
-            Shows("Transponder Test Menu", "TPGEXPDRSDX", "tpgeXPDRSDX.dataSetSDX");
+            frontEnd.Shows("Transponder Test Menu", "TPGEXPDRSDX", "tpgeXPDRSDX.dataSetSDX");
             Return();
-            Shows("TXPDR MAIN", "TPGETransponder", "tpgeTransponder.dataSetXPDRMain");
+            frontEnd.Shows("TXPDR MAIN", "TPGETransponder", "tpgeTransponder.dataSetXPDRMain");
 
             frontEnd.Open("Transponder Test Menu");
             frontEnd.Set("panelMenu.Controls.pnl_Test Mode.Controls.cbo_Test Mode.SelectedItem", "Single Interrogation");
@@ -130,13 +122,13 @@ namespace Tests
             FrontEnd.Wait(() => (bool)frontEnd.Get("VersionsAnswered"), "versions not answered");
 
             frontEnd.Open("DME Settings Menu");
-            Shows("DME Settings Menu", "TPGEXPDRSettings", "dmeSettingScreen.datasetXPDRMenu");
+            frontEnd.Shows("DME Settings Menu", "TPGEXPDRSettings", "dmeSettingScreen.datasetXPDRMenu");
             frontEnd.Open("DME Scope Menu");
-            Shows("DME Scope Menu", "rtcaScope", "tpgeMeasScope.dataSetScope");
+            frontEnd.Shows("DME Scope Menu", "rtcaScope", "tpgeMeasScope.dataSetScope");
             frontEnd.Open("DME Pulse Menu");
-            Shows("DME Pulse Menu", "TPGEDMETx", "tpgeDMETx.datasetDMETx");
+            frontEnd.Shows("DME Pulse Menu", "TPGEDMETx", "tpgeDMETx.datasetDMETx");
             Return();
-            Shows("DME Test Menu", "TPGEDMETx", "tpgeDMETx.datasetDMETx");
+            frontEnd.Shows("DME Test Menu", "TPGEDMETx", "tpgeDMETx.datasetDMETx");
             frontEnd.WaitFrame(mark, "59 03 00 00");
             frontEnd.Send(0x59, 0x03, new byte[] { 0x27, 0x9A });
             FrontEnd.Wait(() => !(bool)frontEnd.Get("backDMETxFreq.IsBusy"), "the Tx frequency's answer not taken");
@@ -147,7 +139,7 @@ namespace Tests
             frontEnd.Send(0x59, 0x03, new byte[] { 0x27, 0xA0 });
             FrontEnd.Wait(() => !(bool)frontEnd.Get("backDMETxFreq.IsBusy"), "the Tx frequency's answer not taken");
             Return();
-            Shows("DME MAIN", "TPGEDME", "tpgeDME.datasetDME");
+            frontEnd.Shows("DME MAIN", "TPGEDME", "tpgeDME.datasetDME");
         }
     }
 }
