@@ -90,6 +90,19 @@ namespace Tests
             frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", false);
             frontEnd.WaitFrame(mark, "53 8A");
             Assert.False((bool)frontEnd.Get("IsScenarioRunning"));
+
+            // the channel's dynamic count stands for the receiver chosen in the Channel list: 3 entered for UAT RX1 is the
+            // scenario's UAT RX1 count, and shows again when the screen is opened again
+            frontEnd.Tap("tpgeUATScenario.cboChannel");
+            frontEnd.Set("tpgeListEntry.lstControl.SelectedItem", "UAT RX1");
+            frontEnd.Tap("tpgeListEntry.cmdOk");
+            frontEnd.Tap("tpgeUATScenario.numDynamicChannel");
+            frontEnd.Tap("tpgeNumEntry.bnThree");
+            frontEnd.Tap("tpgeNumEntry.bnEnter");
+            Assert.Equal(3.0, frontEnd.Get("tpgeUATScenario.dataSetScenario.Tables.0.Rows.0.ItemArray.33"));
+            frontEnd.Open("Main Menu");
+            frontEnd.Open("UAT Scenario Menu");
+            Assert.Equal(3.0, frontEnd.Get("tpgeUATScenario.numDynamicChannel.Value"));
             frontEnd.Open("Main Menu");
         }
 

@@ -279,11 +279,25 @@ namespace Tests
 
                 frontEnd.Open("Scenario Menu");
                 TapsEachList("tcasScenario");
-                // the VT rate, bound to no column, takes a value from the number pad
-                frontEnd.Tap("tcasScenario.numVT");
-                frontEnd.Tap("tpgeNumEntry.bnFive");
-                frontEnd.Tap("tpgeNumEntry.bnEnter");
-                Assert.Equal(5.0, frontEnd.Get("tcasScenario.numVT.Value"));
+                // the video block and ground station counts given on the number pad make the blocks and stations: block 2 and
+                // station 2 chosen on their menus are shown (a new block a Mode C one)
+                foreach (string count in new[] { "tcasScenario.numVT", "tcasScenario.numGndStations" })
+                {
+                    frontEnd.Tap(count);
+                    frontEnd.Tap("tpgeNumEntry.bnTwo");
+                    frontEnd.Tap("tpgeNumEntry.bnEnter");
+                    Assert.Equal(2.0, frontEnd.Get(count + ".Value"));
+                }
+                foreach (string[] chosen in new[] { new[] { "Video Blocks", "tcasSVTVideoBlock.numVBlock" }, new[] { "Ground Stations", "tcasGndStation.numGndStation" } })
+                {
+                    frontEnd.Press(chosen[0]);
+                    frontEnd.Tap(chosen[1]);
+                    frontEnd.Tap("tpgeNumEntry.bnTwo");
+                    frontEnd.Tap("tpgeNumEntry.bnEnter");
+                    Assert.Equal(2.0, frontEnd.Get(chosen[1] + ".Value"));
+                    frontEnd.Open("Scenario Menu");
+                }
+                Assert.Equal("Mode C", frontEnd.Get("tcasSVTVideoBlock.cboMode.SelectedItem"));
                 // another antenna configuration chosen in the picker is the scenario's (until Reset)
                 frontEnd.Tap("tcasScenario.cboAntennaConfig");
                 frontEnd.Set("tpgeListEntry.lstControl.SelectedIndex", 2);

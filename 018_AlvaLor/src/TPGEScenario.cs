@@ -275,6 +275,18 @@ namespace AlvaLor
                     ("UplinkFB", mytools.IUATUplinkFB), ("TAHType", mytools.IUATTAHType), ("AVSize", mytools.IUATAVSize) })
                     intruders[list.Item1].DefaultValue = list.Item2[0];
             }
+            // A new ground station (the count gives it its number and enable), as the station screen reads it: from the
+            // start to the scenario's end, its Mode S address 0.
+            DataColumnCollection stations = Table(eTPGEScenarioDataset.GndStations).Columns;
+            stations[(int)eScenarioGndStationsTableCols.StartingAt].DefaultValue = 0.0;
+            stations[(int)eScenarioGndStationsTableCols.StoppingAt].DefaultValue = 6550.0;
+            stations[(int)eScenarioGndStationsTableCols.ModeSAA].DefaultValue = 0;
+            // A new video block (the count gives it its number and enable): a Mode C one, as a new intruder is, replying on
+            // the first reply antenna and quadrant, as the video block screen's lists name them.
+            DataColumnCollection blocks = Table(eTPGEScenarioDataset.VTBlocks).Columns;
+            blocks[(int)eScenarioVTBlockTableCols.TriggerSource].DefaultValue = mytools.IModeTCASScenario[(int)eIMode.ModeC];
+            blocks[(int)eScenarioVTBlockTableCols.ReplyAntenna].DefaultValue = mytools.IReplyAntenna[0];
+            blocks[(int)eScenarioVTBlockTableCols.ReplyQuadrant].DefaultValue = mytools.IReplyQuadrant[0];
             FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
             numSecs = new NumericEdit();
             panel.Controls.Add(numSecs);
@@ -684,12 +696,8 @@ namespace AlvaLor
             numUATMSOStep.Tag = "0,0,MSOStep";
             numDynamicChannel = new NumericEdit();
             panel.Controls.Add(numDynamicChannel);
-            // the channel's dynamic and static counts and spacing are bound to no column (the table holds them by receiver, none
-            // for the channel chosen): tagged with their names, as the VT rate is
-            numDynamicChannel.Tag = "DynamicChannel";
             numStaticChannel = new NumericEdit();
             panel.Controls.Add(numStaticChannel);
-            numStaticChannel.Tag = "StaticChannel";
             swhInterrAntenna = new Switch();
             panel.Controls.Add(swhInterrAntenna);
             swhInterrAntenna.DataBindings.Add("Value", dataSetScenario, "MR1030Messages.Antenna", true);
@@ -704,7 +712,7 @@ namespace AlvaLor
             chkAutoSpacing.Tag = "0,0,AutoSpacing";
             numSpacingChannel = new NumericEdit();
             panel.Controls.Add(numSpacingChannel);
-            numSpacingChannel.Tag = "SpacingChannel";
+            BindChannelFields();
             chkSweep = new CheckBox() { Text = "Sweep" };
             panel.Controls.Add(chkSweep);
             chkSweep.Tag = "0,0,Sweep";
@@ -764,7 +772,7 @@ namespace AlvaLor
             numSecs.AfterChangeValue += (s, e) => EventSecsOnAfterChangeValue?.Invoke(s, e);
             numStatic.AfterChangeValue += (s, e) => { SetIQuantity(Table(eTPGEScenarioDataset.Statics), numStatic.Value); EventNStaticOnAfterChangeValue?.Invoke(s, e); };
             numDynamic.AfterChangeValue += (s, e) => { SetIQuantity(Table(eTPGEScenarioDataset.Dynamics), numDynamic.Value); EventNDynamicOnAfterChangeValue?.Invoke(s, e); };
-            numGndStations.AfterChangeValue += (s, e) => EventNGndStationsOnAfterChangeValue?.Invoke(s, e);
+            numGndStations.AfterChangeValue += (s, e) => { SetIQuantity(Table(eTPGEScenarioDataset.GndStations), numGndStations.Value); EventNGndStationsOnAfterChangeValue?.Invoke(s, e); };
             chkReplyIntFruits.CheckedChanged += (s, e) => EventReplyIntFruitsOnCheckedChanged?.Invoke(s, e);
             chkTISI.CheckedChanged += (s, e) => EventTISIOnCheckedChanged?.Invoke(s, e);
             chkGPSSync.CheckedChanged += (s, e) => EventGPSSyncOnCheckedChanged?.Invoke(s, e);
@@ -784,7 +792,7 @@ namespace AlvaLor
             numSquittersSpacing.AfterChangeValue += (s, e) => EventSquittersSpacingOnAfterChangeValue?.Invoke(s, e);
             cboSMode.SelectedIndexChanged += (s, e) => EventScenarioModeOnSelectedIndexChanged?.Invoke(s, e);
             numRunTime.AfterChangeValue += (s, e) => EventRunTimeOnAfterChangeValue?.Invoke(s, e);
-            numVT.AfterChangeValue += (s, e) => EventSNVTOnAfterChangeValue?.Invoke(s, e);
+            numVT.AfterChangeValue += (s, e) => { SetIQuantity(Table(eTPGEScenarioDataset.VTBlocks), numVT.Value); EventSNVTOnAfterChangeValue?.Invoke(s, e); };
             cboOwnSource.SelectedIndexChanged += (s, e) => EventOwnSourceOnSelectedIndexChanged?.Invoke(s, e);
             chkStaticTM.CheckedChanged += (s, e) => EventStaticTMOnCheckedChanged?.Invoke(s, e);
             chkLoop.CheckedChanged += (s, e) => EventLoopOnCheckedChanged?.Invoke(s, e);
@@ -807,7 +815,7 @@ namespace AlvaLor
             numS1030BPeriod.AfterChangeValue += (s, e) => EventS1030BPeriodOnAfterChangeValue?.Invoke(s, e);
             numIQFilter.AfterChangeValue += (s, e) => EventSceIQFilterOnAfterChangeValue?.Invoke(s, e);
             numHSpacing.AfterChangeValue += (s, e) => EventSceHSpacingOnAfterChangeValue?.Invoke(s, e);
-            cboChannel.SelectedIndexChanged += (s, e) => EventChannelOnSelectedIndexChanged?.Invoke(s, e);
+            cboChannel.SelectedIndexChanged += (s, e) => { BindChannelFields(); EventChannelOnSelectedIndexChanged?.Invoke(s, e); };
             chkAutoSpacing.CheckedChanged += (s, e) => EventAutoSpacingOnCheckedChanged?.Invoke(s, e);
             numSpacingChannel.AfterChangeValue += (s, e) => EventSpacingChannelOnAfterChangeValue?.Invoke(s, e);
             chkSUTCGPS.CheckedChanged += (s, e) => EventSUTCGPSOnCheckedChanged?.Invoke(s, e);
@@ -914,15 +922,21 @@ namespace AlvaLor
         }
 
         /// <summary>
-        /// The intruders numbered 1 to the count: those past it (or unnumbered) removed, new ones enabled.
+        /// The intruders (ground stations, video blocks) numbered 1 to the count in their first column: those past it
+        /// (or unnumbered) removed, new ones enabled.
         /// </summary>
         private static void SetIQuantity(DataTable table, double count)
         {
             foreach (DataRow row in table.Select())
-                if (!int.TryParse(row["Number"].ToString(), out int number) || number > count)
+                if (!int.TryParse(row[0].ToString(), out int number) || number > count)
                     table.Rows.Remove(row);
             for (int number = table.Rows.Count + 1; number <= count; number++)
-                table.Rows.Add(number, null, true);
+            {
+                DataRow row = table.NewRow();
+                row[0] = number;
+                row["Enable"] = true;
+                table.Rows.Add(row);
+            }
         }
 
         /// <summary>
@@ -1109,6 +1123,28 @@ namespace AlvaLor
         #endregion
 
         #region Screen
+        /// <summary>
+        /// The channel's dynamic and static counts and spacing are those the scenario holds for the receiver chosen in the
+        /// Channel list (its ND, NS and Spacing columns): bound to them, tagged and captioned with them; a count the receiver
+        /// has no column for (the 1030 receiver's) is shown only.
+        /// </summary>
+        private void BindChannelFields()
+        {
+            string receiver = (cboChannel.SelectedItem ?? mytools.PELRIZAAllChannels[0]).ToString().Replace(" ", "");
+            foreach (var field in new[] { (numDynamicChannel, "ND" + receiver), (numStaticChannel, "NS" + receiver), (numSpacingChannel, "Spacing" + receiver.Replace("RX", "Rx")) })
+            {
+                bool held = Table(eTPGEScenarioDataset.Scenario).Columns.Contains(field.Item2);
+                field.Item1.DataBindings.Clear();
+                if (held)
+                    field.Item1.DataBindings.Add("Value", dataSetScenario, "Scenario." + field.Item2, true);
+                field.Item1.Tag = "0,0," + field.Item2;
+                field.Item1.InteractionMode = held ? NumericEditInteractionModes.Default : NumericEditInteractionModes.Indicator;
+                Control label = field.Item1.Parent.Controls[field.Item1.Parent.Controls.GetChildIndex(field.Item1) - 1];
+                if (label is Label)
+                    label.Text = field.Item2;
+            }
+        }
+
         public void EnableControls(bool enable)
         {
             foreach (Control control in Controls[0].Controls)
