@@ -108,9 +108,11 @@ namespace CYVIDOR
         NORMAL, FLATCODE, TACAN, ALTITUDE, AIMS, TEST
     }
 
+    // The SDX data set's tables (eXPDRSDXDataSetTables) that hold the test's page options, double interrogation, interrogation table and interference pulse.
     public enum eSDXFD
     {
-        PAGETESTOPTIONS, LBTAB_DBLPIRREPLY, LBTAB_SNGPIRREPLY, LBTAB_INTERPULSE, LBTAB_MISSEDREPLY
+        PAGETESTOPTIONS = eXPDRSDXDataSetTables.Display, LBTAB_DBLPIRREPLY = eXPDRSDXDataSetTables.DBLInterr, LBTAB_SNGPIRREPLY = eXPDRSDXDataSetTables.InterrTable,
+        LBTAB_INTERPULSE = eXPDRSDXDataSetTables.InterfPulse, LBTAB_MISSEDREPLY
     }
 
     public enum eSDXFD_PagatestOptionsCol

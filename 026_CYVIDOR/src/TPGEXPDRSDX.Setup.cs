@@ -144,6 +144,11 @@ namespace CYVIDOR
             numPLP4.DataBindings.Add("Value", display, "PLP4PwrDev");
             numPower.DataBindings.Add("Value", display, "Power");
             numPRF.DataBindings.Add("Value", display, "PRF");
+            numFreq.DataBindings.Add("Value", display, "Frequency");
+            numSuppresionPerc.DataBindings.Add("Value", display, "SuppressionPerc");
+            numInterrTriggerOffset.DataBindings.Add("Value", display, "InterrTriggerOffset");
+            numIPerBurst.DataBindings.Add("Value", display, "IPerBurst");
+            numWS.DataBindings.Add("Value", display, "WS");
 
             // Each setting control's tag names its display column ("control,table,column"), as the front end reads it.
             foreach (System.Reflection.FieldInfo field in GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
