@@ -137,12 +137,15 @@ namespace AlvaLor
             // the pulse spacings P1-P2, P1-P3 and P3-P4 are the display row's PSP1 to PSP3, as the SDX screen takes them
             numXPDRTxPSP1P2 = new NumericEdit();
             panel.Controls.Add(numXPDRTxPSP1P2);
+            numXPDRTxPSP1P2.DataBindings.Add("Value", datasetXPDRTx, "Display.PSP1", true);
             numXPDRTxPSP1P2.Tag = "0,0,PSP1";
             numXPDRTxPSP1P3 = new NumericEdit();
             panel.Controls.Add(numXPDRTxPSP1P3);
+            numXPDRTxPSP1P3.DataBindings.Add("Value", datasetXPDRTx, "Display.PSP2", true);
             numXPDRTxPSP1P3.Tag = "0,0,PSP2";
             numXPDRTxPSP3P4 = new NumericEdit();
             panel.Controls.Add(numXPDRTxPSP3P4);
+            numXPDRTxPSP3P4.DataBindings.Add("Value", datasetXPDRTx, "Display.PSP3", true);
             numXPDRTxPSP3P4.Tag = "0,0,PSP3";
             numXPDRTxPWP1 = new NumericEdit();
             panel.Controls.Add(numXPDRTxPWP1);
@@ -188,10 +191,13 @@ namespace AlvaLor
             cboXPDRPulseLevel = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             cboXPDRPulseLevel.Items.AddRange(Enum.GetNames(typeof(eTPGEXPDRPulseLevel)));
             cboXPDRPulseLevel.SelectedIndex = 0;
+            datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Columns["PLP1Level"].DefaultValue = cboXPDRPulseLevel.Items[0];
             panel.Controls.Add(cboXPDRPulseLevel);
+            cboXPDRPulseLevel.DataBindings.Add("SelectedItem", datasetXPDRTx, "Display.PLP1Level", true);
             cboXPDRPulseLevel.Tag = "0,0,PLP1Level";
             numXPDRPulseLevel = new NumericEdit();
             panel.Controls.Add(numXPDRPulseLevel);
+            numXPDRPulseLevel.DataBindings.Add("Value", datasetXPDRTx, "Display.PLP1PwrDev", true);
             numXPDRPulseLevel.Tag = "0,0,PLP1PwrDev";
             tmrXPDRPercentReplyTimer = new System.Timers.Timer();
             cmdXPDRTxLoad = new Button() { Text = "XPDRTxLoad" };
@@ -207,6 +213,7 @@ namespace AlvaLor
             chkXPDRTXCapture.Tag = "0,0,XPDRTXCapture";
             numXPDRTXBDS = new NumericEdit();
             panel.Controls.Add(numXPDRTXBDS);
+            numXPDRTXBDS.DataBindings.Add("Value", datasetXPDRTx, "Display.BDS", true);
             numXPDRTXBDS.Tag = "0,0,BDS";
             chkXPDRTXElemEnha = new CheckBox() { Text = "XPDRTXElemEnha" };
             panel.Controls.Add(chkXPDRTXElemEnha);
@@ -222,9 +229,11 @@ namespace AlvaLor
             // the single pulse's width, as the double interrogation screen's pulse is its width
             numXPDRPulse = new NumericEdit();
             panel.Controls.Add(numXPDRPulse);
+            numXPDRPulse.DataBindings.Add("Value", datasetXPDRTx, "Display.PulseWidth", true);
             numXPDRPulse.Tag = "0,0,PulseWidth";
             numXPDRTXPSP1P5 = new NumericEdit();
             panel.Controls.Add(numXPDRTXPSP1P5);
+            numXPDRTXPSP1P5.DataBindings.Add("Value", datasetXPDRTx, "Display.PSP5", true);
             numXPDRTXPSP1P5.Tag = "0,0,PSP5";
             chkXPDRInterfP2 = new CheckBox() { Text = "XPDRInterfP2" };
             panel.Controls.Add(chkXPDRInterfP2);
