@@ -18,7 +18,9 @@ namespace Tests
         /// soft keys and the test started send the SDX mode to the kernel, and the DSP's acknowledge is taken: a single
         /// interrogation (its mode and PRF) goes as its pulse bitmap, and the screen's controls come back once it is sent;
         /// an interrogation table goes as its block definition, with the entry enabled on the Interrogation Table screen. A tap
-        /// on a list of the transponder screens (the scopes' included) opens the list picker on the list's value.
+        /// on a list of the transponder screens (the scopes' included) opens the list picker on the list's value. A value entered
+        /// as a user does reaches its data set: the transmitter's P1-P5 spacing, the SDX test mode chosen, and the SDX
+        /// interrogation trigger offset, which is sent to the kernel.
         /// </summary>
         [Fact]
         public void TheTransponderMenusShowTheirScreensAndTheSDXTestModeIsSentAndAcknowledged()
@@ -98,11 +100,26 @@ namespace Tests
             Assert.Equal("NumEntry", frontEnd.Get("panelDisplay.Controls.0"));
             Assert.True(frontEnd.Same("tpgeNumEntry.Target", "tpgeXPDRTx.numXPDRTxPSP1P2"));
             frontEnd.Tap("tpgeNumEntry.bnCancel");
+            // the P1-P5 spacing entered on the number pad is the display row's PSP5
+            frontEnd.Tap("tpgeXPDRTx.numXPDRTXPSP1P5");
+            frontEnd.Tap("tpgeNumEntry.bnFour");
+            frontEnd.Tap("tpgeNumEntry.bnEnter");
+            Assert.Equal(4.0, frontEnd.Get("tpgeXPDRTx.datasetXPDRTx.Tables.0.Rows.0.ItemArray.74"));
             frontEnd.Open("Transponder Test Menu");
             frontEnd.Tap("tpgeXPDRSDX.Port");
             frontEnd.Set("tpgeListEntry.lstControl.SelectedIndex", 2);
             frontEnd.Tap("tpgeListEntry.cmdOk");
             Assert.Equal(2, frontEnd.Get("tpgeXPDRSDX.measScope.Port.SelectedIndex"));
+            // a test mode chosen in the picker is the display row's; the interrogation trigger offset entered (1) is sent with it, as (offset + 1) / 0.025 steps
+            frontEnd.Tap("tpgeXPDRSDX.cboTestMode");
+            frontEnd.Set("tpgeListEntry.lstControl.SelectedIndex", 1);
+            frontEnd.Tap("tpgeListEntry.cmdOk");
+            Assert.Equal("Double Interrogation", frontEnd.Get("tpgeXPDRSDX.dataSetSDX.Tables.0.Rows.0.ItemArray.43"));
+            mark = frontEnd.Sent;
+            frontEnd.Tap("tpgeXPDRSDX.numInterrTriggerOffset");
+            frontEnd.Tap("tpgeNumEntry.bnOne");
+            frontEnd.Tap("tpgeNumEntry.bnEnter");
+            frontEnd.WaitFrame(mark, "54 A8 00 50");
             frontEnd.Open("Main Menu");
         }
 
