@@ -245,7 +245,8 @@ namespace Tests
 
         /// <summary>
         /// Two dynamic intruders: the intruder screen opens on the first, a tap on each of its lists opening the list
-        /// picker on its item; given their values there (the first range 5 and altitude 3000, the second range 10), the
+        /// picker on its item; given their values there (the first range 5 and altitude 3000, the second range 10 and, with
+        /// the number pad, DF 17 and AF/CA 5, which reach its row), the
         /// screen shows each one's own again when the Intruder key (the Targets Menu's too) comes back to it, and a tap on
         /// each list of the scenario screen opens the list picker; the scenario's Start defines each to the kernel with them (53 80: altitude and range as big-endian floats at
         /// packet bytes 10 and 30, its number at 34) and the traffic display, set to 20 NM, plots the two apart. Reset,
@@ -268,6 +269,10 @@ namespace Tests
                 frontEnd.Set("panelMenu.Controls.pnl_Intruder.Controls.num_Intruder.Value", 2.0);
                 Assert.Equal(0.0, frontEnd.Get("tcasIntruder.numAltitude.Value"));
                 frontEnd.Set("tcasIntruder.numRange.Value", 10.0);
+                // its DF 17 and AF/CA 5 entered with the number pad stay on the screen and reach its row (columns 32, 33)
+                foreach (string tap in new[] { "tcasIntruder.numDF", "tpgeNumEntry.bnOne", "tpgeNumEntry.bnSeven", "tpgeNumEntry.bnEnter", "tcasIntruder.numAFCA", "tpgeNumEntry.bnFive", "tpgeNumEntry.bnEnter" })
+                    frontEnd.Tap(tap);
+                Assert.Equal(new object[] { 17.0, 5.0, "17", "5" }, new[] { "tcasIntruder.numDF.Value", "tcasIntruder.numAFCA.Value", "tcasScenario.dataSetScenario.Tables.3.Rows.1.ItemArray.32", "tcasScenario.dataSetScenario.Tables.3.Rows.1.ItemArray.33" }.Select(frontEnd.Get));
                 frontEnd.Set("panelMenu.Controls.pnl_Intruder.Controls.num_Intruder.Value", 1.0);
                 Assert.Equal(5.0, frontEnd.Get("tcasIntruder.numRange.Value"));
                 Assert.Equal(3000.0, frontEnd.Get("tcasIntruder.numAltitude.Value"));
@@ -276,6 +281,7 @@ namespace Tests
                 frontEnd.Press("Targets");
                 frontEnd.Set("panelMenu.Controls.pnl_Intruder.Controls.num_Intruder.Value", 2.0);
                 Assert.Equal(10.0, frontEnd.Get("tcasIntruder.numRange.Value"));
+                Assert.Equal(17.0, frontEnd.Get("tcasIntruder.numDF.Value"));
 
                 frontEnd.Open("Scenario Menu");
                 TapsEachList("tcasScenario");

@@ -250,9 +250,9 @@ namespace AlvaLor
             columns[(int)eScenarioTableCols.PowerMin].DefaultValue = mytools.LowPwrMinRange;
             Table(eTPGEScenarioDataset.VT).Columns[(int)eScenarioVTTableCols.VTDataBit].DefaultValue = 0;
             // A new dynamic intruder's values (the count gives it only its number and enable), those its send reads:
-            // at the own position from the start to the scenario's end, reporting its altitude, its Mode A code 0000.
+            // at the own position from the start to the scenario's end, reporting its altitude, its Mode A code 0000; its DF 0, which its screen's DF field reads.
             DataColumnCollection dynamics = Table(eTPGEScenarioDataset.Dynamics).Columns;
-            foreach (eScenarioDynamicTableCols col in new[] { eScenarioDynamicTableCols.StartingAt, eScenarioDynamicTableCols.Altitude, eScenarioDynamicTableCols.Phase, eScenarioDynamicTableCols.Range, eScenarioDynamicTableCols.PowerReply, eScenarioDynamicTableCols.WS1, eScenarioDynamicTableCols.WS2, eScenarioDynamicTableCols.Velocity, eScenarioDynamicTableCols.VerticalSpeed, eScenarioDynamicTableCols.Track, eScenarioDynamicTableCols.ModeAA, eScenarioDynamicTableCols.ModeAB, eScenarioDynamicTableCols.ModeAC, eScenarioDynamicTableCols.ModeAD, eScenarioDynamicTableCols.Latitude, eScenarioDynamicTableCols.Longitude })
+            foreach (eScenarioDynamicTableCols col in new[] { eScenarioDynamicTableCols.DF, eScenarioDynamicTableCols.StartingAt, eScenarioDynamicTableCols.Altitude, eScenarioDynamicTableCols.Phase, eScenarioDynamicTableCols.Range, eScenarioDynamicTableCols.PowerReply, eScenarioDynamicTableCols.WS1, eScenarioDynamicTableCols.WS2, eScenarioDynamicTableCols.Velocity, eScenarioDynamicTableCols.VerticalSpeed, eScenarioDynamicTableCols.Track, eScenarioDynamicTableCols.ModeAA, eScenarioDynamicTableCols.ModeAB, eScenarioDynamicTableCols.ModeAC, eScenarioDynamicTableCols.ModeAD, eScenarioDynamicTableCols.Latitude, eScenarioDynamicTableCols.Longitude })
                 dynamics[(int)col].DefaultValue = 0;
             dynamics[(int)eScenarioDynamicTableCols.StoppingAt].DefaultValue = 6550.0;
             dynamics[(int)eScenarioDynamicTableCols.Reply].DefaultValue = false;

@@ -802,7 +802,8 @@ namespace PelsaDex
 
         #region IAFCA
         /// <summary>
-        /// Stores the AFCA value. Modes 1 and 2 rebuild the whole squitter; every other mode index,
+        /// Stores the AFCA value in the intruder's row (its kind as the screen's Type list names it,
+        /// eIType's 0 and 1). Modes 1 and 2 rebuild the whole squitter; every other mode index,
         /// including -1 when nothing is selected, rebuilds only the squitter headers.
         /// </summary>
         private void ChangingIntruderAFCA( string itype, int imode, short inumber, short ireference, string channel,
@@ -810,13 +811,13 @@ namespace PelsaDex
         {
             Type iTypeEnum = typeof( eIType );
 
-            if ( itype == Enum.GetName( iTypeEnum, eIType.Intruder ) )
+            if ( itype == Enum.GetName( iTypeEnum, eIType.Dynamic ) )
             {
                 inumber = currentScenario.GetINumber( eIType.Intruder, inumber, ireference, channel );
                 currentScenario.UpdateIntruderData( 3, inumber, idfield,
                     value ); // for Data.IntruderData Datatable
             }
-            if ( itype == Enum.GetName( iTypeEnum, eIType.Interrogator ) )
+            if ( itype == Enum.GetName( iTypeEnum, eIType.Static ) )
             {
                 inumber = currentScenario.GetINumber( eIType.Interrogator, inumber, ireference, channel );
                 currentScenario.UpdateIntruderData( 2, inumber, isfield,

@@ -331,18 +331,18 @@ namespace PelsaDex
                         return;
                     }
             }
-            // Column positions differ per type. Mode_S uses table 3 with payload column 33 and
-            // address column 5. Extended uses table 2 with payload column 31 and address column 3.
-            if (itype == Enum.GetName(myTypeE, eIType.Mode_S))
+            // Column positions differ per type. A dynamic intruder uses table 3 with payload column 33 and
+            // address column 5. A static one uses table 2 with payload column 31 and address column 3.
+            if (itype == Enum.GetName(myTypeE, eIType.Dynamic))
             {
-                mySType = eIType.Mode_S;
+                mySType = eIType.Dynamic;
                 myMessageTableIndex = 3;
                 myPayloadIndex = 33;
                 myIndexIndex = 5;
             }
-            if (itype == Enum.GetName(myTypeE, eIType.Extended))
+            if (itype == Enum.GetName(myTypeE, eIType.Static))
             {
-                mySType = eIType.Extended;
+                mySType = eIType.Static;
                 myMessageTableIndex = 2;
                 myPayloadIndex = 31;
                 myIndexIndex = 3;
