@@ -29,6 +29,7 @@ namespace PelsaDex
                     {
                         InitializeTTGUATScenarioControlEvents();
                         CreateInitialRow(tpgeUATScenario.dataSetScenario);
+                        tpgeUATScenario.dataSetScenario.Tables[(int)eTPGEScenarioDataset.GndInterrogation].Clear(); // its ground stations' interrogations are a list, empty until one is added
                     }
                     CreateTCASDisplayPage(); // the scenario's send resets the traffic display
                     currentScenario = tpgeUATScenario;
@@ -96,6 +97,7 @@ namespace PelsaDex
                     {
                         InitializeTTGMultilaterationScenarioControlEvents();
                         CreateInitialRow(ttgMultilaterationScenario.dataSetScenario);
+                        ttgMultilaterationScenario.dataSetScenario.Tables[(int)eTPGEScenarioDataset.GndInterrogation].Clear(); // its ground stations' interrogations are a list, empty until one is added
                     }
                     currentScenario = ttgMultilaterationScenario;
                     currentDataSet = currentScenario.dataSetScenario;
@@ -185,6 +187,7 @@ namespace PelsaDex
                     {
                         InitializeTPGEMultiScenarioControlEvents();
                         CreateInitialRow(tpgemultiscenario.dataSetScenario);
+                        tpgemultiscenario.dataSetScenario.Tables[(int)eTPGEScenarioDataset.GndInterrogation].Clear(); // its ground stations' interrogations are a list, empty until one is added
                     }
                     CreateTCASDisplayPage(); // the scenario's send resets the traffic display
                     currentScenario = tpgemultiscenario;

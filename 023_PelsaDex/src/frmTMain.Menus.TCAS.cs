@@ -30,8 +30,8 @@ namespace PelsaDex
                     {
                         InitializeTPGEScenarioControlEvents();
                         CreateInitialRow(tcasScenario.dataSetScenario);
-                        // its intruders, ground stations and video blocks are lists, empty until their counts are set
-                        foreach (eTPGEScenarioDataset list in new[] { eTPGEScenarioDataset.Statics, eTPGEScenarioDataset.Dynamics, eTPGEScenarioDataset.GndStations, eTPGEScenarioDataset.VTBlocks })
+                        // its intruders, ground stations (and their interrogations) and video blocks are lists, empty until their counts are set
+                        foreach (eTPGEScenarioDataset list in new[] { eTPGEScenarioDataset.Statics, eTPGEScenarioDataset.Dynamics, eTPGEScenarioDataset.GndStations, eTPGEScenarioDataset.GndInterrogation, eTPGEScenarioDataset.VTBlocks })
                             tcasScenario.dataSetScenario.Tables[(int)list].Clear();
                     }
                     currentScenario = tcasScenario;
@@ -96,6 +96,7 @@ namespace PelsaDex
                     return TCASScreen(tpgeMeasScope, tpgeMeasScope.dataSetScope);
                 case "tcasOwnAirPosScreen":
                     CreateTPGETCASOwnAircraft();
+                    CreateTCASDisplayPage(); // the own position entered is written to the traffic display
                     return TCASScreen(tcasOwnAirPosScreen, tcasOwnAirPosScreen.dataSetTCASOwnAir);
                 case "tpge429Config":
                     if (tpge429Config == null)
