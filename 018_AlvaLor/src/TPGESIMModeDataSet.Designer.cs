@@ -76,8 +76,8 @@ namespace AlvaLor {
         eTPGESimModeLat = ILatitude, Latitude = ILatitude, eTPGESimModeLon = ILongitude, Longitude = ILongitude,
         eTPGESimModeHdg = IHeading, Heading = IHeading, eTPGESimModeHVelEW = IEWVelocity, eTPGESimModeHVelNS = INSVelocity,
         eTPGESimModeHVelVert = IVerticalRate,
-        // no column of the grid names these
-        eTPGESimModeICAO24 = PacketCount + 1, eTPGESimModePath, eTPGESimModeSel
+        // the own row's cells that Simula_AddOwnRow fills at 4, 5 and 17 (N/A for the own aircraft)
+        eTPGESimModeICAO24 = IModeACode, eTPGESimModePath = IIdent, eTPGESimModeSel = PacketCount
     }
 
     public enum eTPGESIMModeVisibleTableCols {
