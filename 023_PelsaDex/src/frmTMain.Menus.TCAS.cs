@@ -151,6 +151,7 @@ namespace PelsaDex
                     {
                         InitializeTPGETxDO260GensControlEvents();
                         CreateInitialRow(tpgeTxDO260Gens.datasetTxDO260Gens);
+                        tpgeTxDO260Gens.datasetTxDO260Gens.Tables["Mask"].Clear(); // its masks are a list, read from the masks' database
                         // Its controls first take their row's values as a page being filled: the path list is bound before
                         // the generator list, whose selection its handler reads, so the handlers write nothing meanwhile.
                         tpgeTxDO260Gens.LoadingPage = true;
