@@ -74,6 +74,31 @@ namespace Tests
         }
 
         /// <summary>
+        /// A latitude entered on the UAT Receiving Station menu (tapped, the number pad's 3 7 and Enter) is the own
+        /// aircraft's and the traffic display's own position, as from TCAS MAIN; an address entered on the multi-receiver's
+        /// Own Aircraft menu, its scenario open, is the own aircraft's Mode S address.
+        /// </summary>
+        [Fact]
+        public void TheOwnPositionAndAddressEnteredOnTheReceivingStationMenusAreTheOwnAircrafts()
+        {
+            frontEnd.Open("UAT Receiving Station Menu");
+            frontEnd.Tap("tcasOwnAirPosScreen.numLatitude");
+            frontEnd.Tap("tpgeNumEntry.bnThree");
+            frontEnd.Tap("tpgeNumEntry.bnSeven");
+            frontEnd.Tap("tpgeNumEntry.bnEnter");
+            Assert.Equal(37.0, frontEnd.Get("mytools.OwnLatitude"));
+            Assert.Equal(37.0, frontEnd.Get("tcasdisplayScreen.trafficDisplay.numLatitude.Value"));
+            frontEnd.Open("Multi-Receiver Scenario Menu");
+            frontEnd.Open("Multi-Receiver Own Aircraft Menu");
+            frontEnd.Tap("tcasOwnAirPosScreen.numModeSAA");
+            frontEnd.Tap("tpgeNumEntry.bnSeven");
+            frontEnd.Tap("tpgeNumEntry.bnEnter");
+            Assert.Equal(7, frontEnd.Get("mytools.OwnModeSAA"));
+            Assert.Equal("7", frontEnd.Get("tcasOwnAirPosScreen.dataSetTCASOwnAir.Tables.0.Rows.0.ItemArray.5").ToString());
+            frontEnd.Open("Main Menu");
+        }
+
+        /// <summary>
         /// Behind the product key check, the UAT scenario's Start key sends the scenario to the kernel and, the send
         /// done, starts it; its Stop ends it. (Its targets' payloads are not sent with it: nothing fills the UAT
         /// dynamics list their frames, 53 A4, are built from.)

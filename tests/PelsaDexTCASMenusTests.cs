@@ -108,7 +108,8 @@ namespace Tests
         /// mode's scenario; on the mode's Record/Replay menu (under the mode's menu, which gives its file key the kind of
         /// file) a traffic file of the loader's records chosen with the file key (its path written to the key's box, as the
         /// file dialog writes it) is the screen's file, and its Replay key sends each record to the kernel as the mode's
-        /// traffic.
+        /// traffic. On the real time simulation's menu, an own source entered with the number pad reaches the screen's
+        /// data set, the kernel and the own row first.
         /// </summary>
         [Fact]
         public void ATrafficFileChosenWithAModesFileKeyIsReplayedToTheKernelOnceTheModeStarts()
@@ -122,9 +123,26 @@ namespace Tests
             for (int i = 0; i < modes.GetLength(0); i++)
             {
                 frontEnd.Open(modes[i, 0] + " Mode Menu");
-                if (modes[i, 2] == ".sim")
-                    frontEnd.Set("panelMenu.Controls.pnl_Mode.Controls.swh_Mode.Value", true);
                 int mark = frontEnd.Sent;
+                if (modes[i, 2] == ".sim")
+                {
+                    // an own source entered (the 429 input, 1) is the screen's and the kernel's, the own row staying the
+                    // own aircraft's; back to the internal one (0), the own row's position is reported to the kernel
+                    foreach (string digit in new[] { "One", "Zero" })
+                    {
+                        frontEnd.Tap("tpgeSimMode.numOwnSource");
+                        frontEnd.Tap("tpgeNumEntry.bn" + digit);
+                        frontEnd.Tap("tpgeNumEntry.bnEnter");
+                        Assert.Equal(digit == "One" ? 1.0 : 0.0, frontEnd.Get("tpgeSimMode.dataSetSIMMode.Tables.0.Rows.0.ItemArray.0"));
+                        frontEnd.WaitFrame(mark, "C2 03 0" + (digit == "One" ? 1 : 0));
+                        string own = "tpgeSimMode.dgdIntruders.Rows." + frontEnd.Get("ownRowNumber") + ".Cells.";
+                        Assert.Equal("OWN", frontEnd.Get(own + "0.Value"));
+                        Assert.Equal("N/A", frontEnd.Get(own + "17.Value"));
+                    }
+                    frontEnd.WaitFrame(mark, "53 98");
+                    frontEnd.Set("panelMenu.Controls.pnl_Mode.Controls.swh_Mode.Value", true);
+                    mark = frontEnd.Sent;
+                }
                 frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", true);
                 frontEnd.WaitFrame(mark, "53 9F 01");
 
@@ -150,6 +168,25 @@ namespace Tests
                 if (modes[i, 2] == ".sim")
                     frontEnd.Set("panelMenu.Controls.pnl_Mode.Controls.swh_Mode.Value", false);
             }
+            frontEnd.Open("Main Menu");
+        }
+
+        /// <summary>
+        /// Mode S chosen as the test type on the RTCA/DO-260 Gen Definition menu (tapped, the list picker's item and OK)
+        /// is the screen's and its generator's test type, and shows the squitter's fields with the frames of the masks
+        /// there are.
+        /// </summary>
+        [Fact]
+        public void ATestTypeChosenOnTheDO260GenDefinitionIsItsGeneratorsTestType()
+        {
+            frontEnd.Open("RTCA/DO-260 Gen Definition Menu");
+            frontEnd.Tap("tpgeTxDO260Gens.cboTestType");
+            frontEnd.Set("tpgeListEntry.lstControl.SelectedIndex", 1);
+            frontEnd.Tap("tpgeListEntry.cmdOk");
+            Assert.Equal("Mode S", frontEnd.Get("tpgeTxDO260Gens.datasetTxDO260Gens.Tables.1.Rows.0.ItemArray.10"));
+            Assert.Equal("Mode S", frontEnd.Get("tpgeTxDO260.datasetTxDO260.Tables.2.Rows." + frontEnd.Get("tpgeTxDO260Gens.cboGenerators.SelectedIndex") + ".ItemArray.3"));
+            Assert.True((bool)frontEnd.Get("tpgeTxDO260Gens.grpSquitter.Enabled"));
+            Assert.Equal(frontEnd.Get("tpgeTxDO260Gens.datasetTxDO260Gens.Tables.2.Rows.Count"), frontEnd.Get("tpgeTxDO260Gens.cboMessageName.Items.Count"));
             frontEnd.Open("Main Menu");
         }
 
