@@ -30,8 +30,8 @@ namespace PelsaDex
                     {
                         InitializeTPGEScenarioControlEvents();
                         CreateInitialRow(tcasScenario.dataSetScenario);
-                        // its intruders, ground stations and video blocks are lists, empty until their counts are set
-                        foreach (eTPGEScenarioDataset list in new[] { eTPGEScenarioDataset.Statics, eTPGEScenarioDataset.Dynamics, eTPGEScenarioDataset.GndStations, eTPGEScenarioDataset.VTBlocks })
+                        // its intruders, ground stations (and their interrogations) and video blocks are lists, empty until their counts are set
+                        foreach (eTPGEScenarioDataset list in new[] { eTPGEScenarioDataset.Statics, eTPGEScenarioDataset.Dynamics, eTPGEScenarioDataset.GndStations, eTPGEScenarioDataset.GndInterrogation, eTPGEScenarioDataset.VTBlocks })
                             tcasScenario.dataSetScenario.Tables[(int)list].Clear();
                     }
                     currentScenario = tcasScenario;
@@ -96,6 +96,7 @@ namespace PelsaDex
                     return TCASScreen(tpgeMeasScope, tpgeMeasScope.dataSetScope);
                 case "tcasOwnAirPosScreen":
                     CreateTPGETCASOwnAircraft();
+                    CreateTCASDisplayPage(); // the own position entered is written to the traffic display
                     return TCASScreen(tcasOwnAirPosScreen, tcasOwnAirPosScreen.dataSetTCASOwnAir);
                 case "tpge429Config":
                     if (tpge429Config == null)
@@ -150,6 +151,7 @@ namespace PelsaDex
                     {
                         InitializeTPGETxDO260GensControlEvents();
                         CreateInitialRow(tpgeTxDO260Gens.datasetTxDO260Gens);
+                        tpgeTxDO260Gens.datasetTxDO260Gens.Tables["Mask"].Clear(); // its masks are a list, read from the masks' database
                         // Its controls first take their row's values as a page being filled: the path list is bound before
                         // the generator list, whose selection its handler reads, so the handlers write nothing meanwhile.
                         tpgeTxDO260Gens.LoadingPage = true;
