@@ -28,8 +28,7 @@ namespace PelsaDex
                     if (tpgeUATScenario == null)
                     {
                         InitializeTTGUATScenarioControlEvents();
-                        CreateInitialRow(tpgeUATScenario.dataSetScenario);
-                        tpgeUATScenario.dataSetScenario.Tables[(int)eTPGEScenarioDataset.GndInterrogation].Clear(); // its ground stations' interrogations are a list, empty until one is added
+                        CreateScenarioInitialRows(tpgeUATScenario);
                     }
                     CreateTCASDisplayPage(); // the scenario's send resets the traffic display
                     currentScenario = tpgeUATScenario;
@@ -96,8 +95,7 @@ namespace PelsaDex
                     if (ttgMultilaterationScenario == null)
                     {
                         InitializeTTGMultilaterationScenarioControlEvents();
-                        CreateInitialRow(ttgMultilaterationScenario.dataSetScenario);
-                        ttgMultilaterationScenario.dataSetScenario.Tables[(int)eTPGEScenarioDataset.GndInterrogation].Clear(); // its ground stations' interrogations are a list, empty until one is added
+                        CreateScenarioInitialRows(ttgMultilaterationScenario);
                     }
                     currentScenario = ttgMultilaterationScenario;
                     currentDataSet = currentScenario.dataSetScenario;
@@ -186,8 +184,7 @@ namespace PelsaDex
                     if (tpgemultiscenario == null)
                     {
                         InitializeTPGEMultiScenarioControlEvents();
-                        CreateInitialRow(tpgemultiscenario.dataSetScenario);
-                        tpgemultiscenario.dataSetScenario.Tables[(int)eTPGEScenarioDataset.GndInterrogation].Clear(); // its ground stations' interrogations are a list, empty until one is added
+                        CreateScenarioInitialRows(tpgemultiscenario);
                     }
                     CreateTCASDisplayPage(); // the scenario's send resets the traffic display
                     currentScenario = tpgemultiscenario;

@@ -13,6 +13,17 @@ namespace PelsaDex
         /// creates it elsewhere when still null, its data set made the current one; a field-detail menu's keys are
         /// built from the screen whose button opens it, when that screen exists.
         /// </summary>
+        /// <summary>
+        /// A scenario screen's first rows, one in each table, but its intruders, ground stations (and their interrogations)
+        /// and video blocks, lists empty until their counts are set.
+        /// </summary>
+        private void CreateScenarioInitialRows(TPGEScenario scenario)
+        {
+            CreateInitialRow(scenario.dataSetScenario);
+            foreach (eTPGEScenarioDataset list in new[] { eTPGEScenarioDataset.Statics, eTPGEScenarioDataset.Dynamics, eTPGEScenarioDataset.GndStations, eTPGEScenarioDataset.GndInterrogation, eTPGEScenarioDataset.VTBlocks })
+                scenario.dataSetScenario.Tables[(int)list].Clear();
+        }
+
         private Control TCASMenuScreen(string menu, string display, string cmdname, ref ArrayList keys)
         {
             switch (display)
@@ -29,10 +40,7 @@ namespace PelsaDex
                     if (tcasScenario == null)
                     {
                         InitializeTPGEScenarioControlEvents();
-                        CreateInitialRow(tcasScenario.dataSetScenario);
-                        // its intruders, ground stations (and their interrogations) and video blocks are lists, empty until their counts are set
-                        foreach (eTPGEScenarioDataset list in new[] { eTPGEScenarioDataset.Statics, eTPGEScenarioDataset.Dynamics, eTPGEScenarioDataset.GndStations, eTPGEScenarioDataset.GndInterrogation, eTPGEScenarioDataset.VTBlocks })
-                            tcasScenario.dataSetScenario.Tables[(int)list].Clear();
+                        CreateScenarioInitialRows(tcasScenario);
                     }
                     currentScenario = tcasScenario;
                     return TCASScreen(tcasScenario, tcasScenario.dataSetScenario);
