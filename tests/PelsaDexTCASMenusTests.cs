@@ -172,14 +172,16 @@ namespace Tests
         }
 
         /// <summary>
-        /// Mode S chosen as the test type on the RTCA/DO-260 Gen Definition menu (tapped, the list picker's item and OK)
-        /// is the screen's and its generator's test type, and shows the squitter's fields with the frames of the masks
-        /// there are.
+        /// The test reset on the RTCA/DO-260 Tests menu (which gives it its generators), Mode S chosen as the test type on
+        /// its Gen Definition menu (tapped, the list picker's item and OK) is the screen's and its generator's test type,
+        /// and shows the squitter's fields with the frames of the masks there are.
         /// </summary>
         [Fact]
         public void ATestTypeChosenOnTheDO260GenDefinitionIsItsGeneratorsTestType()
         {
-            frontEnd.Open("RTCA/DO-260 Gen Definition Menu");
+            frontEnd.Open("RTCA/DO-260 Tests Menu");
+            frontEnd.Press("Reset");
+            frontEnd.Press("Gen Definition");
             frontEnd.Tap("tpgeTxDO260Gens.cboTestType");
             frontEnd.Set("tpgeListEntry.lstControl.SelectedIndex", 1);
             frontEnd.Tap("tpgeListEntry.cmdOk");
@@ -323,7 +325,7 @@ namespace Tests
                 frontEnd.Open("Scenario Menu");
                 TapsEachList("tcasScenario");
                 // the video block and ground station counts given on the number pad make the blocks and stations: block 2 and
-                // station 2 chosen on their menus are shown (a new block a Mode C one)
+                // station 2 chosen on their menus are shown (a new block a Mode C one from Gen B)
                 foreach (string count in new[] { "tcasScenario.numVT", "tcasScenario.numGndStations" })
                 {
                     frontEnd.Tap(count);
@@ -340,7 +342,7 @@ namespace Tests
                     Assert.Equal(2.0, frontEnd.Get(chosen[1] + ".Value"));
                     frontEnd.Open("Scenario Menu");
                 }
-                Assert.Equal("Mode C", frontEnd.Get("tcasSVTVideoBlock.cboMode.SelectedItem"));
+                Assert.Equal(new object[] { "Mode C", "Gen B" }, new[] { "tcasSVTVideoBlock.cboMode.SelectedItem", "tcasSVTVideoBlock.cboTxID.SelectedItem" }.Select(frontEnd.Get));
                 // another antenna configuration chosen in the picker is the scenario's (until Reset)
                 frontEnd.Tap("tcasScenario.cboAntennaConfig");
                 frontEnd.Set("tpgeListEntry.lstControl.SelectedIndex", 2);

@@ -282,8 +282,10 @@ namespace AlvaLor
             stations[(int)eScenarioGndStationsTableCols.StoppingAt].DefaultValue = 6550.0;
             stations[(int)eScenarioGndStationsTableCols.ModeSAA].DefaultValue = 0;
             // A new video block (the count gives it its number and enable): a Mode C one, as a new intruder is, replying on
-            // the first reply antenna and quadrant, as the video block screen's lists name them.
+            // the first reply antenna and quadrant from the first generator, as the video block screen's lists name them (its
+            // generators the old release's, which its designer lists).
             DataColumnCollection blocks = Table(eTPGEScenarioDataset.VTBlocks).Columns;
+            blocks[(int)eScenarioVTBlockTableCols.TxID].DefaultValue = mytools.TxChannelsOldRelease[0];
             blocks[(int)eScenarioVTBlockTableCols.TriggerSource].DefaultValue = mytools.IModeTCASScenario[(int)eIMode.ModeC];
             blocks[(int)eScenarioVTBlockTableCols.ReplyAntenna].DefaultValue = mytools.IReplyAntenna[0];
             blocks[(int)eScenarioVTBlockTableCols.ReplyQuadrant].DefaultValue = mytools.IReplyQuadrant[0];
