@@ -21,13 +21,15 @@ namespace AlvaLor
 
             dataSetTCASMain = ScreenDataSet.Build("dataSetTCASMain", typeof(eTCASMainDataSetTables), typeof(eTCASMainEnableTableCols), typeof(eATCRBSPosStartEndTableCols), typeof(eModeSPosStartEndTableCols), typeof(eTCASSetupTableCols), typeof(eTCASSignalGeneratorTableCols), typeof(eTCASSignalGeneratorTableCols), typeof(eTCASSignalGeneratorTableCols), typeof(eTCASSignalGeneratorTableCols), typeof(eTCASSignalGeneratorTableCols), typeof(eTCASSignalGeneratorTableCols), typeof(eTCASMainVisibleTableCols), typeof(eTCASBlockTxTableCols), typeof(eTCASBlockTableCols), typeof(eTCASMeasurementTableCols));
             // The generators start off and unmodulated, at 0 MHz and 0 dBm with no external
-            // modulation; the setup's phase noise and pulse width start at 0.
+            // modulation; the setup's phase noise and pulse width start at 0. A power is kept as the double the front end
+            // reads it as, whatever number is written (the DO-260 test writes its generators' as shorts).
             for (int t = (int)eTCASMainDataSetTables.SignalGeneratorA; t <= (int)eTCASMainDataSetTables.SignalGeneratorF; t++)
             {
                 DataColumnCollection gen = dataSetTCASMain.Tables[t].Columns;
                 gen[(int)eTCASSignalGeneratorTableCols.OnOff].DefaultValue = false;
                 gen[(int)eTCASSignalGeneratorTableCols.Modulation].DefaultValue = false;
                 gen[(int)eTCASSignalGeneratorTableCols.Frequency].DefaultValue = 0.0;
+                gen[(int)eTCASSignalGeneratorTableCols.Power].DataType = typeof(double);
                 gen[(int)eTCASSignalGeneratorTableCols.Power].DefaultValue = 0.0;
                 gen[(int)eTCASSignalGeneratorTableCols.ExtMod].DefaultValue = 0;
             }

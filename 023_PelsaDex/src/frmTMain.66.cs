@@ -486,13 +486,34 @@ namespace PelsaDex
 				tpgeTxDO260.EnableControls(false);
 
 				// The DSP transmission mode is reset and controls are locked before the background
-				// send starts. Controls stay disabled until other code re-enables them.
+				// send starts. Controls stay disabled until the send has ended.
 				SetTransmissionMode(4); // reset transmission mode of the DSP
 
 				mytools.ElapsedTime(10);
 				SetTARAStandByProgressBar("Sending data ...", true, false);
 				backDO260SendScenarioData.RunWorkerAsync();
 			}
+		}
+
+		private void backDO260SendScenarioData_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
+		{
+			DO260_SendTest();
+		}
+
+		/// <summary>
+		/// The test sent: the stand-by bar hidden and Start/Stop given back, so that the test can be stopped, and a
+		/// requester that started it acknowledged.
+		/// </summary>
+		private void backDO260SendScenarioData_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+		{
+			SetTARAStandByProgressBar("", false);
+			tpgeTxDO260.EnableControls(true);
+			if (sourceACT != 8)
+			{
+				FromUIToKernel.Acknowledge_ACK(sourceACT, e.Error == null ? mytools.OEMSelectIndex == (byte)eOEM.TELSAVEX ? "." : "*" : "?");
+				sourceACT = 8;
+			}
+			if (doBackProcessWaitOne) doBackProcess.Set();
 		}
 
 		private void UpdateDO260FromMainScreen()

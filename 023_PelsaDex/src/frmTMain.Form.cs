@@ -136,6 +136,10 @@ namespace PelsaDex
             this.backExternalCmdsCompile.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backExternalCmdsCompile_RunWorkerCompleted);
             this.backExternalCmdsCompile.WorkerReportsProgress = true;
             this.backExternalCmdsCompile.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.backExternalCmdsCompile_ProgressChanged);
+            this.backDO260SendScenarioData = new System.ComponentModel.BackgroundWorker();
+            this.backDO260SendScenarioData.WorkerSupportsCancellation = true;
+            this.backDO260SendScenarioData.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backDO260SendScenarioData_DoWork);
+            this.backDO260SendScenarioData.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backDO260SendScenarioData_RunWorkerCompleted);
             this.backHWEXECSendScenarioData = new System.ComponentModel.BackgroundWorker();
             this.backHWEXECSendScenarioData.WorkerSupportsCancellation = true;
             this.backHWEXECSendScenarioData.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backHWEXECSendScenarioData_DoWork);
