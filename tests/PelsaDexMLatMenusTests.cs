@@ -74,6 +74,25 @@ namespace Tests
         }
 
         /// <summary>
+        /// The PELRIZA DO-260 test started with its menu's Start key sends its features and its start to the kernel
+        /// (60 86, 60 87) and, once sent, gives the screen's Start/Stop back; the key turned back stops it (60 88).
+        /// </summary>
+        [Fact]
+        public void ThePELRIZADO260StartKeySendsItsTest()
+        {
+            frontEnd.Open("PELRIZA RTCA/DO-260 Tests Menu");
+            int mark = frontEnd.Sent;
+            frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", true);
+            frontEnd.WaitFrame(mark, "60 86");
+            frontEnd.WaitFrame(mark, "60 87");
+            FrontEnd.Wait(() => (bool)frontEnd.Get("tpgeTxDO260.chkStartStop.Enabled"), "the test not sent", 20);
+            mark = frontEnd.Sent;
+            frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", false);
+            frontEnd.WaitFrame(mark, "60 88");
+            frontEnd.Open("Main Menu");
+        }
+
+        /// <summary>
         /// A latitude entered on the UAT Receiving Station menu (tapped, the number pad's 3 7 and Enter) is the own
         /// aircraft's and the traffic display's own position, as from TCAS MAIN; an address entered on the multi-receiver's
         /// Own Aircraft menu, its scenario open, is the own aircraft's Mode S address.

@@ -193,6 +193,61 @@ namespace Tests
         }
 
         /// <summary>
+        /// On the receiver's Capture menu the RF DF and TX DF switches turned on are in the receiver's FIFO mask (its ModeSRX
+        /// and ModeSTX columns) and in the mask sent to the kernel (52 07: bits 0 and 4), and show so when the Receiver Menu
+        /// is opened again; turned off, the mask sent is empty.
+        /// </summary>
+        [Fact]
+        public void AReceiverMaskSwitchTurnedIsInTheMaskSentToTheKernel()
+        {
+            frontEnd.Open("Capture Menu");
+            int mark = frontEnd.Sent;
+            frontEnd.Set("tcasrcvrScreen.swhRFDF.Value", true);
+            frontEnd.WaitFrame(mark, "52 07 00 01");
+            frontEnd.Set("tcasrcvrScreen.swhTXDF.Value", true);
+            frontEnd.WaitFrame(mark, "52 07 00 11");
+            Assert.Equal(new object[] { true, true }, new[] { "0", "4" }.Select(c => frontEnd.Get("tcasrcvrScreen.dataSetTCASRcvd.Tables.2.Rows.0.ItemArray." + c)));
+            frontEnd.Open("Main Menu");
+            frontEnd.Open("Receiver Menu");
+            Assert.Equal(true, frontEnd.Get("tcasrcvrScreen.swhTXDF.Value"));
+            mark = frontEnd.Sent;
+            frontEnd.Set("tcasrcvrScreen.swhRFDF.Value", false);
+            frontEnd.Set("tcasrcvrScreen.swhTXDF.Value", false);
+            frontEnd.WaitFrame(mark, "52 07 00 00");
+            frontEnd.Open("Main Menu");
+        }
+
+        /// <summary>
+        /// The DO-260 test reset on its Tests menu, Gen A enabled with a Mode A/Mode C reply on its Gen Definition menu, and
+        /// started with the screen's Start/Stop check box, sends Gen A's frame with its reply's waveform (60 80), the test's
+        /// features and its start (60 86, 60 87) and gives the check box back once sent; unchecked, the test stops (60 88).
+        /// </summary>
+        [Fact]
+        public void TheDO260TestStartedWithItsCheckBoxSendsItsGeneratorsFrameAndStops()
+        {
+            frontEnd.Open("RTCA/DO-260 Tests Menu");
+            frontEnd.Press("Reset");
+            frontEnd.Press("Gen Definition");
+            frontEnd.Tap("tpgeTxDO260Gens.chkGenEnable");
+            frontEnd.Tap("tpgeTxDO260Gens.cboTestType");
+            frontEnd.Set("tpgeListEntry.lstControl.SelectedItem", "Mode A/Mode C");
+            frontEnd.Tap("tpgeListEntry.cmdOk");
+            frontEnd.Call("cmdReturn_Click", null, null);
+            int mark = frontEnd.Sent;
+            frontEnd.Tap("tpgeTxDO260.chkStartStop");
+            // Gen A's header (not random, its own trigger, no delay, DF 255), then its waveform
+            Assert.Contains(frontEnd.WaitFrame(mark, "60 80 00 01 00 00 00 FF").Split(' ').Skip(8), b => b != "00");
+            frontEnd.WaitFrame(mark, "60 86");
+            frontEnd.WaitFrame(mark, "60 87");
+            FrontEnd.Wait(() => (bool)frontEnd.Get("tpgeTxDO260.chkStartStop.Enabled"), "the test not sent", 20);
+            mark = frontEnd.Sent;
+            frontEnd.Tap("tpgeTxDO260.chkStartStop");
+            frontEnd.WaitFrame(mark, "60 88");
+            frontEnd.Press("Reset");
+            frontEnd.Open("Main Menu");
+        }
+
+        /// <summary>
         /// The own aircraft's latitude, changed with the Own Aircraft menu's key, is the own position the traffic
         /// display (opened from the scenario's menu) shows.
         /// </summary>
