@@ -15,7 +15,8 @@ namespace PelsaDex
 
         /// <summary>
         /// The double interrogation grid's rows become the SDX's double interrogation rows, in order (a field a row's
-        /// mode has not, N/A, keeps the SDX's value; the sync field's On/Off is its flag); the spacing, interlace, ratio,
+        /// mode has not, N/A, keeps the SDX's value; the sync field's On/Off is its flag; an empty grid, which
+        /// PopulateDBLInterrGrid has not filled, leaves them, as an empty SDX table leaves the grid); the spacing, interlace, ratio,
         /// cable losses and power mode go back into the SDX's display row, the page's alternate rows (when it has any)
         /// become the SDX's.
         /// </summary>
@@ -23,7 +24,7 @@ namespace PelsaDex
         {
             DataTable table = tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.DBLInterr];
             int rows = tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count;
-            while (table.Rows.Count > rows)
+            while (rows > 0 && table.Rows.Count > rows)
                 table.Rows.RemoveAt(table.Rows.Count - 1);
             for (int i = 0; i < rows; i++)
             {

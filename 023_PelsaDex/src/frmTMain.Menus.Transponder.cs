@@ -45,6 +45,9 @@ namespace PelsaDex
                     {
                         InitializeTPGEXPDRTxControlEvents();
                         CreateInitialRow(tpgeXPDRTx.datasetXPDRTx);
+                        // its alternate table holds the Mode A and Mode C rows (RowIndex 1 the second), which the SDX's are copied from
+                        tpgeXPDRTx.datasetXPDRTx.Tables[(int)AlvaLor.eTPGEXPDRTxDataSetTables.Alternate].Rows[0][1] = "Mode A";
+                        tpgeXPDRTx.datasetXPDRTx.Tables[(int)AlvaLor.eTPGEXPDRTxDataSetTables.Alternate].Rows.Add(1, "Mode C");
                     }
                     currentDataSet = tpgeXPDRTx.datasetXPDRTx;
                     return tpgeXPDRTx;

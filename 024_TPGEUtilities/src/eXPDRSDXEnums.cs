@@ -90,11 +90,13 @@ namespace TPGEUtilities
         InterferenceTable, AllITable, PRF, PowerDev, MaxPower, Frequency, Mode, Enable, Pressed, PressedALL,
         TBTime, TBTimeALL, ModePRF, ModeMaxPower, InsertRow, RemoveRow, PattDelay, IRatio, IFormat,
         ClearITable, InterferenceSingle, PMode, InterferenceFrequency, PSync, Width, PulseSpacing,
-        PulseS, AntPowerDeviation, AntTimeDeviation, DATA, P3Width, ALL, eXPDRSDXField_MOPS, fldFrequency,
+        PulseS, AntPowerDeviation, AntTimeDeviation, DATA, P3Width, ALL, fldFrequency,
         fldMessageType, fldClearTable, DblModeA, PulsesPopulated, PowerP2, InterferenceTransmit, Period,
         Filter, InterferenceReplyData, InterferencePower, InterrogationSync, PeriodicRate, SingleTimeAndSignal,
         CWCapable, CFOMaxResSyncHz, xsediP1MsgCode, Power, DelaySpacing, ModeOfOperation, IntToSuppRatio,
-        RandomJitteredPRF, SynchronizedPulsingType
+        RandomJitteredPRF, SynchronizedPulsingType,
+        // the transmitter's pulse settings edited: its entry rebuilt from the SDX page and sent, as a Mode edit rebuilds it
+        eXPDRSDXField_MOPS = Mode
     }
 
     /// <summary>

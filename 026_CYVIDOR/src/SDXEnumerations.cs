@@ -130,7 +130,8 @@ namespace CYVIDOR
 
     public enum eSDXSQLTable
     {
-        DBLInterrTABLE1, InterrTABLE1, DialogTABLE1, MiscTABLE1, AntennaTABLE1
+        // the antenna settings' table is the SDX data set's display table (eXPDRSDXDataSetTables), whose ScopeTrigger chkScopeTrigger is bound to
+        DBLInterrTABLE1, InterrTABLE1, DialogTABLE1, MiscTABLE1, AntennaTABLE1 = eXPDRSDXDataSetTables.Display
     }
 
     public enum eSDXTableName
@@ -150,7 +151,7 @@ namespace CYVIDOR
 
     public enum eSQLAntennaTable
     {
-        ScopeTrigger
+        ScopeTrigger = eXPDRSDXDisplaytableCols.ScopeTrigger
     }
 
     public enum eSQLDBLInterrFM

@@ -22,18 +22,18 @@ namespace CYVIDOR
 
         private static readonly string[] SetupBoolColumns = { "Suppression", "SLS", "Default", "StartStop", "Load", "Save", "Capture", "Sync", "Enable",
             "Interlaced", "InterfPulse", "Burst", "BurstStart", "DoubleI", "BurstSquitter", "ScopeTrigger", "Synchronized", "Trap", "IsPosition", "Selected",
-            "Continuous", "NoLimit", "Alternating", "ParityB", "P2", "PulseSync" };
+            "Continuous", "NoLimit", "Alternating", "ParityB", "P2", "PulseSync", "Antenna" };
 
         private static readonly string[] SetupIntColumns = { "MaskID", "MaskId", "MessageId", "GroupId", "FPGAIndex", "Number", "Length", "RowIndex",
             "TopBot", "SendingNumber", "MissingNumber", "NTransmissions", "Quantity", "FSize", "AAOrig", "AAInt" };
 
         private static readonly string[] SetupTextColumns = { "Mode", "InterrogationMode", "TestMode", "DIPMode", "DBLInterrogationMode", "MaskName",
             "Name", "Frame", "Pattern", "Type", "UF", "RL", "AQ", "BDS", "MSAddress", "ElementaryEnhanced", "ElemEnhanced", "IIS",
-            "PulseChar", "TriggerSource", "Antenna", "Quadrant", "PortSource", "TXChannel", "Phase", "RFSwitch", "AC", "Message", "GroupName", "Data",
+            "PulseChar", "TriggerSource", "Quadrant", "PortSource", "TXChannel", "Phase", "RFSwitch", "AC", "Message", "GroupName", "Data",
             "DataExtra", "PMode", "Remove", "Add", "SelectAll", "UnselectAll", "Defaults" };
 
         /// <summary>
-        /// The setup tables, one row each.
+        /// The setup tables, one row each, the double interrogation's two.
         /// </summary>
         private void CreateSetupDataSet()
         {
@@ -41,6 +41,12 @@ namespace CYVIDOR
                 AddSetupTable(dataSetSDX, Enum.GetName(typeof(eXPDRSDXDataSetTables), t), SetupTableColumns[t],
                     t == (int)eXPDRSDXDataSetTables.Enable || t == (int)eXPDRSDXDataSetTables.Visible, false);
             CreateInitialRow(dataSetSDX);
+            // the double interrogation's two rows, the first interrogator (TopBot 0) and the second (1), the default pair of Mode A
+            DataTable dbl = dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.DBLInterr];
+            dbl.Rows.Add(dbl.NewRow());
+            dbl.Rows[1]["TopBot"] = 1;
+            foreach (DataRow row in dbl.Rows)
+                row["Mode"] = mytools.SDXInterrogationTypeName[0];
         }
 
         /// <summary>
@@ -126,6 +132,8 @@ namespace CYVIDOR
             cboQuad.DataBindings.Add("SelectedItem", display, "Quadrant");
             Port.DataBindings.Add("SelectedItem", display, "PortSource");
             chkBurst.DataBindings.Add("Checked", display, "Burst");
+            chkDouble.DataBindings.Add("Checked", display, "DoubleI");
+            swTopBottom.DataBindings.Add("Value", display, "Antenna");
             chkInterference.DataBindings.Add("Checked", display, "InterfPulse");
             chkInterlace.DataBindings.Add("Checked", display, "Interlaced");
             chkMSBurstSquitter.DataBindings.Add("Checked", display, "BurstSquitter");
