@@ -124,6 +124,57 @@ namespace Tests
         }
 
         /// <summary>
+        /// With the SDX's single interrogation running, a P1-P2 spacing entered (4) on the Single Interrogation Mode menu,
+        /// its Start box checked, is sent at once in the interrogation's block definition (54 97, then 54 96 with 4 µs as 160
+        /// steps). On the SDX screen the Top/Bottom switch turned and the Double and Interlace boxes tapped are kept in its
+        /// display row (Antenna, DoubleI, Interlaced), the Scope Trigger box tapped sends the trigger setting with its flag
+        /// (54 A8 80), and the Start box tapped stops the test and, with Double Interrogation chosen, starts the double test
+        /// (54 A3 00 01) from the double interrogation's two interrogators.
+        /// </summary>
+        [Fact]
+        public void TheSDXSwitchesAreKeptAndASpacingEnteredWhileTheTestRunsIsSent()
+        {
+            frontEnd.Open("Transponder Test Menu");
+            frontEnd.Set("panelMenu.Controls.pnl_Test Mode.Controls.cbo_Test Mode.SelectedItem", "Single Interrogation");
+            frontEnd.Set("panelMenu.Controls.pnl_Interrogation.Controls.cbo_Interrogation.SelectedItem", "Mode A");
+            frontEnd.Set("panelMenu.Controls.pnl_PRF.Controls.num_PRF.Value", 100.0);
+            FrontEnd.Wait(() => (double)frontEnd.Get("tpgeXPDRSDX.numPRF.Value") == 100.0, "PRF not on the SDX screen", 10);
+            int mark = frontEnd.Sent;
+            frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", true);
+            frontEnd.WaitFrame(mark, "54 96");
+            FrontEnd.Wait(() => (bool)frontEnd.Get("tpgeXPDRSDX.grpTestMode.Enabled"), "the SDX controls not back once sent", 20);
+            frontEnd.Open("Single Interrogation Mode Menu");
+            frontEnd.Tap("tpgeXPDRTx.chkStartStop");
+            mark = frontEnd.Sent;
+            frontEnd.Tap("tpgeXPDRTx.numXPDRTxPSP1P2");
+            frontEnd.Tap("tpgeNumEntry.bnFour");
+            frontEnd.Tap("tpgeNumEntry.bnEnter");
+            frontEnd.WaitFrame(mark, "54 97");
+            Assert.StartsWith("54 96 C0 40 00 A0", frontEnd.WaitFrame(mark, "54 96"));
+            frontEnd.Tap("tpgeXPDRTx.chkStartStop");
+            frontEnd.Open("Transponder Test Menu");
+            frontEnd.Tap("tpgeXPDRSDX.chkStartStop");
+            Assert.False((bool)frontEnd.Get("tpgeXPDRSDX.chkStartStop.Checked"));
+
+            frontEnd.Set("panelMenu.Controls.pnl_Test Mode.Controls.cbo_Test Mode.SelectedItem", "Double Interrogation");
+            frontEnd.Set("tpgeXPDRSDX.swTopBottom.Value", true);
+            frontEnd.Tap("tpgeXPDRSDX.chkDouble");
+            frontEnd.Tap("tpgeXPDRSDX.chkInterlace");
+            foreach (int column in new[] { 49, 75, 65 })
+                Assert.Equal(true, frontEnd.Get("tpgeXPDRSDX.dataSetSDX.Tables.0.Rows.0.ItemArray." + column));
+            mark = frontEnd.Sent;
+            frontEnd.Tap("tpgeXPDRSDX.chkScopeTrigger");
+            frontEnd.WaitFrame(mark, "54 A8 80");
+            frontEnd.Tap("tpgeXPDRSDX.chkScopeTrigger");
+            mark = frontEnd.Sent;
+            frontEnd.Tap("tpgeXPDRSDX.chkStartStop");
+            frontEnd.WaitFrame(mark, "54 A3 00 01");
+            FrontEnd.Wait(() => (bool)frontEnd.Get("tpgeXPDRSDX.grpTestMode.Enabled"), "the SDX controls not back once sent", 20);
+            frontEnd.Tap("tpgeXPDRSDX.chkStartStop");
+            frontEnd.Open("Main Menu");
+        }
+
+        /// <summary>
         /// The DME menus show their screens with their data sets and Return walks back up; on the DME test screen a
         /// channel chosen with its soft key is sent to the kernel (the Tx frequency asked for channel 20X), once the
         /// kernel has answered the unit's versions and the DSP the Tx frequency asked before it, which the screen shows.
