@@ -269,6 +269,8 @@ namespace PelsaDex
             dmeSettingScreen.EventXPDRGenOnOffOnStateChanged += new swhXPDRGenOnOff_OnStateChanged(this.HandleEventDMEGenOnOffOnStateChanged);
             dmeSettingScreen.EventAntennaPwrSwitchOnSelectedIndexChanged += new cboAPwrSwitch_OnSelectedIndexChanged(this.HandleEventDMEAntennaPwrSwitchOnSelectedIndexChanged);
             dmeSettingScreen.EventXPDRRcvrPathOnSelectedIndexChanged += new cboXPDRRcvrPath_OnSelectedIndexChanged(this.HandleEventDMERcvrPathOnSelectedIndexChanged);
+            // no handler of its own here: the rise/fall chosen is kept in its column
+            dmeSettingScreen.EventXPDRSignalRiseFallOnSelectedIndexChanged += (s, e) => WriteTaggedSelectedItem(s);
             // Called last so that every control on the settings screen gets the enter handling,
             // matching the other settings screens.
             SetEnterEventHandle(dmeSettingScreen.Controls);

@@ -168,6 +168,7 @@ namespace PelsaDex
             tcasScenario.EventUATMSOStepOnAfterChangeValue += HandleEventUATMSOStepOnAfterChangeValue;
             tcasScenario.EventRandomSpacingOnCheckedChanged += HandleEventRandomSpacingOnCheckedChanged;
             tcasScenario.EventSceManualWSOnCheckedChanged += HandleEventSceManualWSOnCheckedChanged;
+            tcasScenario.EventChannelOnSelectedIndexChanged += HandleEventChannelOnSelectedIndexChanged;
             SetEnterEventHandle(tcasScenario.Controls);
         }
 
@@ -205,6 +206,7 @@ namespace PelsaDex
             tpgemultiscenario.EventInterrTypeOnSelectedIndexChanged += HandleEventInterrTypeOnSelectedIndexChanged;
             tpgemultiscenario.EventInterrPRFOnAfterChangeValue += HandleEventInterrPRFOnAfterChangeValue;
             tpgemultiscenario.EventShowDisplayOnCheckedChanged += HandleEventShowDisplayOnCheckedChanged;
+            tpgemultiscenario.EventChannelOnSelectedIndexChanged += HandleEventChannelOnSelectedIndexChanged;
             SetEnterEventHandle(tpgemultiscenario.Controls);
         }
     }

@@ -686,6 +686,8 @@ namespace PelsaDex
 				pelrizaSettingScreen.EventTCASPulseWidthOnAfterChangeValue += new numTCASPulseWidth_OnAfterChangeValue(this.HandleEventSPulseWidthOnAfterChangeValue);
 				pelrizaSettingScreen.EventTCASSModeOnSelectedIndexChanged += new cboTCASSMode_OnSelectedIndexChanged(this.HandleEventSSModeOnSelectedIndexChanged);
 				pelrizaSettingScreen.EventAntennaPathOnSelectedIndexChanged += new cboAntennaPath_OnSelectedIndexChanged(this.HandleEventSAntennaPathOnSelectedIndexChanged);
+				// no handler of its own here: the choice is kept in its column
+				pelrizaSettingScreen.EventTCASAPwrSwitchOnSelectedIndexChanged += (s, e) => WriteTaggedSelectedItem(s);
 				this.SetEnterEventHandle(pelrizaSettingScreen.Controls);
 
 		}

@@ -516,6 +516,8 @@ namespace PelsaDex
             uatSettingScreen.EventSignalExtModOnStateChanged +=(this.HandleEventUATSignalExtModOnStateChanged);
             
             uatSettingScreen.EventTCASAPwrSwitchOnSelectedIndexChanged +=(this.HandleEventUATAPwrSwitchOnSelectedIndexChanged);
+            // no handler of its own here: the switch is kept in its column
+            uatSettingScreen.EventSignalSynthCalOnStateChanged += (s, e) => WriteTaggedValue(s);
             // Applied last so that every settings control already exists on the panel when it
             // runs.
             SetEnterEventHandle(uatSettingScreen.Controls);

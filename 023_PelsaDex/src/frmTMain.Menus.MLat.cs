@@ -151,6 +151,7 @@ namespace PelsaDex
                     if (tpgeMLatOneShotMsg == null)
                     {
                         InitializeMLatOneShotMsgScreenControlEvents();
+                        KeepMessageFields(tpgeMLatOneShotMsg);
                         CreateInitialRow(tpgeMLatOneShotMsg.dataSetTransmitter);
                     }
                     currentDataSet = tpgeMLatOneShotMsg.dataSetTransmitter;
@@ -168,6 +169,11 @@ namespace PelsaDex
                     if (tpgeMLat1030BlockMsg == null)
                     {
                         InitializeMLat1030BlockMsgScreenControlEvents();
+                        KeepMessageFields(tpgeMLat1030BlockMsg);
+                        // nor to these (the 1090 individual message screen's handlers of them read that screen)
+                        tpgeMLat1030BlockMsg.EventTimeOnAfterChangeValue += (s, e) => WriteTaggedValue(s);
+                        tpgeMLat1030BlockMsg.EventTxStartOnAfterChangeValue += (s, e) => WriteTaggedValue(s);
+                        tpgeMLat1030BlockMsg.EventTxStopOnAfterChangeValue += (s, e) => WriteTaggedValue(s);
                         CreateInitialRow(tpgeMLat1030BlockMsg.dataSetTransmitter);
                     }
                     currentDataSet = tpgeMLat1030BlockMsg.dataSetTransmitter;
@@ -215,6 +221,23 @@ namespace PelsaDex
                     return tpgemulti1030;
             }
             return null;
+        }
+
+        /// <summary>
+        /// The fields of a PELRIZA message screen (1090 individual, 1030) its set-up subscribes no handler to, so a value
+        /// entered there is written to its binding and kept: Phase, RF Switch, WS1, WS2 and Transmissions by the transmitter
+        /// screen's handlers, which do only that; No Limit and Start|Stop, whose transmitter screen handlers act on that
+        /// screen, as the scenario screens' plain fields are (Start|Stop starts nothing here, as before).
+        /// </summary>
+        private void KeepMessageFields(TPGETransmitter screen)
+        {
+            screen.EventPhaseOnAfterChangeValue += HandleEventPhaseOnAfterChangeValue;
+            screen.EventRFSwitchOnSelectedIndexChanged += HandleEventRFSwitchOnSelectedIndexChanged;
+            screen.EventWS1OnAfterChangeValue += HandleEventWS1OnAfterChangeValue;
+            screen.EventWS2OnAfterChangeValue += HandleEventWS2OnAfterChangeValue;
+            screen.EventTxBNTxOnAfterChangeValue += HandleEventTxBNTxOnAfterChangeValue;
+            screen.EventTxBNoLimitOnCheckedChanged += (s, e) => WriteTaggedChecked(s);
+            screen.EventTxStartStopOnCheckedChanged += (s, e) => WriteTaggedChecked(s);
         }
     }
 }
