@@ -64,10 +64,14 @@ namespace PelsaDex
                     return tpgeXPDRDBLInterr;
                 case "tpgeXPDRSDXITable":
                     if (tpgeXPDRSDXITable == null)
+                    {
                         InitializeTPGEXPDRSDXITableScreenControlEvents();
+                        currentDataSet = tpgeXPDRSDXITable.dataSetITable;
+                        // its rows are the SDX screen's interrogation table's, the selected entry's values in its fields;
+                        // then the rows added and the values entered on it are its own
+                        PopulateSDXITableGrid();
+                    }
                     currentDataSet = tpgeXPDRSDXITable.dataSetITable;
-                    // its rows are the SDX screen's interrogation table's, the selected entry's values in its fields
-                    PopulateSDXITableGrid();
                     return tpgeXPDRSDXITable;
                 case "tpgeXPDRSDXITableIntrFields":
                     if (tpgeXPDRSDXITableIntrFields == null)
