@@ -38,7 +38,8 @@ namespace CYVIDOR
         public NumericEdit numReplyTModeC = new NumericEdit(), numReplyTModeS = new NumericEdit(), numReplyTPRF = new NumericEdit();
         public NumericEdit numSuppresionPerc = new NumericEdit(), numWS = new NumericEdit(), SPR = new NumericEdit(), triggerLevel = new NumericEdit();
         public SplitContainer splitMain = new SplitContainer();
-        public Switch swTopBottom = new Switch(), swhBurst = new Switch();
+        // the burst's Start is shown in burst mode and pressed while the test runs (chkBurst_CheckedChanged, EnableScopeMeasurement)
+        public Switch swTopBottom = new Switch(), swhBurst = new Switch { Visible = false, Enabled = false };
         public TextBox txtBottomInterr = new TextBox(), txtDBLReplyDelay = new TextBox(), txtDBLReplyJitter = new TextBox(), txtIReplyDelay = new TextBox();
         public TextBox txtIReplyJitter = new TextBox(), txtMCBottomPercReply = new TextBox(), txtMCTopPercReply = new TextBox();
         public TextBox txtMSBottomPercReply = new TextBox(), txtMSTopPercReply = new TextBox(), txtRCModeACode = new TextBox(), txtReplayDelay = new TextBox();
