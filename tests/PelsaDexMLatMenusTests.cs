@@ -99,6 +99,60 @@ namespace Tests
         }
 
         /// <summary>
+        /// Values entered as a user enters them are kept when their menu is opened again from the Main Menu: a phase on the
+        /// 1090 Individual Message menu and its No Limit turned off, a time on the 1030 Message menu, the antenna power
+        /// switch on the PELRIZA Settings, generator A's synth cal on the UAT Settings and a channel on the multi-receiver scenario.
+        /// </summary>
+        [Fact]
+        public void ValuesEnteredOnThePELRIZAUATAndMultiReceiverScreensAreKeptWhenTheirMenuIsOpenedAgain()
+        {
+            frontEnd.Open("1090 Individual Message Menu");
+            Enter("tpgeMLatOneShotMsg.numPhase");
+            frontEnd.Tap("tpgeMLatOneShotMsg.chkNoLimit");
+            frontEnd.Open("1030 Message Menu");
+            Enter("tpgeMLat1030BlockMsg.numTime");
+            frontEnd.Open("PELRIZA Settings Menu");
+            Choose("pelrizaSettingScreen.cboAntennaPwrSwitch", "20 dB Amplifier");
+            frontEnd.Open("UAT Settings Menu");
+            frontEnd.Set("uatSettingScreen.swhSignalASynthCal.Value", true);
+            frontEnd.Open("Multi-Receiver Scenario Menu");
+            Choose("tpgemultiscenario.cboChannel", "1090 RX3");
+            string[,] kept =
+            {
+                { "1090 Individual Message Menu", "tpgeMLatOneShotMsg.numPhase.Value", "7" }, { "1090 Individual Message Menu", "tpgeMLatOneShotMsg.chkNoLimit.Checked", "False" },
+                { "1030 Message Menu", "tpgeMLat1030BlockMsg.numTime.Value", "7" }, { "PELRIZA Settings Menu", "pelrizaSettingScreen.cboAntennaPwrSwitch.SelectedItem", "20 dB Amplifier" },
+                { "UAT Settings Menu", "uatSettingScreen.swhSignalASynthCal.Value", "True" }, { "Multi-Receiver Scenario Menu", "tpgemultiscenario.cboChannel.SelectedItem", "1090 RX3" },
+            };
+            for (int i = 0; i < kept.GetLength(0); i++)
+            {
+                frontEnd.Open("Main Menu");
+                frontEnd.Open(kept[i, 0]);
+                Assert.True(kept[i, 2] == frontEnd.Get(kept[i, 1]).ToString(), kept[i, 1] + " is " + frontEnd.Get(kept[i, 1]));
+            }
+            // in their columns: the antenna power switch, generator A's synth cal, the channel
+            Assert.Equal("20 dB Amplifier", frontEnd.Get("pelrizaSettingScreen.datasetTCASMenu.Tables.0.Rows.0.ItemArray.14"));
+            Assert.Equal(true, frontEnd.Get("uatSettingScreen.datasetTCASMenu.Tables.1.Rows.0.ItemArray.7"));
+            Assert.Equal("1090 RX3", frontEnd.Get("tpgemultiscenario.dataSetScenario.Tables.0.Rows.0.ItemArray.41"));
+            frontEnd.Open("Main Menu");
+        }
+
+        /// <summary>7 entered in a field with the number pad.</summary>
+        void Enter(string field)
+        {
+            frontEnd.Tap(field);
+            frontEnd.Tap("tpgeNumEntry.bnSeven");
+            frontEnd.Tap("tpgeNumEntry.bnEnter");
+        }
+
+        /// <summary>An item chosen in a list with the list picker.</summary>
+        void Choose(string list, string item)
+        {
+            frontEnd.Tap(list);
+            frontEnd.Set("tpgeListEntry.lstControl.SelectedItem", item);
+            frontEnd.Tap("tpgeListEntry.cmdOk");
+        }
+
+        /// <summary>
         /// Behind the product key check, the UAT scenario's Start key sends the scenario to the kernel and, the send
         /// done, starts it; its Stop ends it. (Its targets' payloads are not sent with it: nothing fills the UAT
         /// dynamics list their frames, 53 A4, are built from.)

@@ -210,6 +210,24 @@ namespace Tests
         }
 
         /// <summary>
+        /// A channel chosen with the list picker on the Scenario Menu is the scenario's and shows again when the menu is
+        /// opened again from the Main Menu.
+        /// </summary>
+        [Fact]
+        public void AChannelChosenOnTheScenarioMenuIsKeptWhenTheMenuIsOpenedAgain()
+        {
+            frontEnd.Open("Scenario Menu");
+            frontEnd.Tap("tcasScenario.cboChannel");
+            frontEnd.Set("tpgeListEntry.lstControl.SelectedItem", "1090 RX2");
+            frontEnd.Tap("tpgeListEntry.cmdOk");
+            Assert.Equal("1090 RX2", frontEnd.Get("tcasScenario.dataSetScenario.Tables.0.Rows.0.ItemArray.41"));
+            frontEnd.Open("Main Menu");
+            frontEnd.Open("Scenario Menu");
+            Assert.Equal("1090 RX2", frontEnd.Get("tcasScenario.cboChannel.SelectedItem"));
+            frontEnd.Open("Main Menu");
+        }
+
+        /// <summary>
         /// A new scenario started with its Start key is sent to the kernel with the own position, whose latitude is the
         /// one set on the Own Aircraft menu, and the traffic display plots while it runs.
         /// </summary>

@@ -124,6 +124,46 @@ namespace Tests
         }
 
         /// <summary>
+        /// Values entered as a user enters them are kept when their menu is opened again from the Main Menu: a PRF on the
+        /// Interrogation Table (its page is filled from the SDX's table once, when it is made) and generator A's rise/fall
+        /// on the DME Settings.
+        /// </summary>
+        [Fact]
+        public void ValuesEnteredOnTheInterrogationTableAndTheDMESettingsAreKeptWhenTheirMenuIsOpenedAgain()
+        {
+            frontEnd.Open("Interrogation Table Menu");
+            frontEnd.Tap("tpgeXPDRSDXITable.numPRF");
+            frontEnd.Tap("tpgeNumEntry.bnSeven");
+            frontEnd.Tap("tpgeNumEntry.bnEnter");
+            frontEnd.Open("DME Settings Menu");
+            frontEnd.Tap("dmeSettingScreen.cboSignalARiseFall");
+            frontEnd.Set("tpgeListEntry.lstControl.SelectedItem", "100/200");
+            frontEnd.Tap("tpgeListEntry.cmdOk");
+            frontEnd.Open("Main Menu");
+            frontEnd.Open("Interrogation Table Menu");
+            Assert.Equal(7.0, frontEnd.Get("tpgeXPDRSDXITable.numPRF.Value"));
+            frontEnd.Open("Main Menu");
+            frontEnd.Open("DME Settings Menu");
+            Assert.Equal("100/200", frontEnd.Get("dmeSettingScreen.cboSignalARiseFall.SelectedItem"));
+            Assert.Equal("100/200", frontEnd.Get("dmeSettingScreen.datasetXPDRMenu.Tables.1.Rows.0.ItemArray.6"));
+            frontEnd.Open("Main Menu");
+        }
+
+        /// <summary>
+        /// On the Transponder Test Menu the burst's Start is neither shown nor pressed while the burst mode is off (the burst
+        /// mode shows it, the test running enables it), so no burst starts outside the burst mode.
+        /// </summary>
+        [Fact]
+        public void TheBurstStartIsNotOfferedOutsideTheBurstMode()
+        {
+            frontEnd.Open("Transponder Test Menu");
+            Assert.False((bool)frontEnd.Get("tpgeXPDRSDX.chkBurst.Checked"));
+            Assert.False((bool)frontEnd.Get("tpgeXPDRSDX.swhBurst.Visible"));
+            Assert.False((bool)frontEnd.Get("tpgeXPDRSDX.swhBurst.Enabled"));
+            frontEnd.Open("Main Menu");
+        }
+
+        /// <summary>
         /// The DME menus show their screens with their data sets and Return walks back up; on the DME test screen a
         /// channel chosen with its soft key is sent to the kernel (the Tx frequency asked for channel 20X), once the
         /// kernel has answered the unit's versions and the DSP the Tx frequency asked before it, which the screen shows.
