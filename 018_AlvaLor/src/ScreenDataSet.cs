@@ -25,6 +25,18 @@ namespace AlvaLor
         }
 
         /// <summary>
+        /// A copy of the data set to write to a file with its schema: its columns hold no default, as a schema can't
+        /// hold an object column's default (the screen's own columns keep theirs).
+        /// </summary>
+        public static DataSet ForFile(DataSet dataSet)
+        {
+            DataSet file = dataSet.Copy();
+            foreach (DataColumn column in file.Tables.Cast<DataTable>().SelectMany(t => t.Columns.Cast<DataColumn>()))
+                column.DefaultValue = DBNull.Value;
+            return file;
+        }
+
+        /// <summary>
         /// Generator A to F (0 to 5) of a generator name such as "Gen A" or "Sig Gen C"; -1 when it is none.
         /// </summary>
         public static int GeneratorIndex(string genname)

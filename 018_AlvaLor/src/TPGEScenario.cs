@@ -1438,7 +1438,7 @@ namespace AlvaLor
         {
             try
             {
-                DataSet file = dataSetScenario.Copy();
+                DataSet file = ScreenDataSet.ForFile(dataSetScenario);
                 DataTable ownTable = file.Tables.Add("OwnAircraft");
                 foreach (var value in own)
                     ownTable.Columns.Add(value.Name, typeof(object));

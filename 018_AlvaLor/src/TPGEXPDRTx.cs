@@ -323,7 +323,7 @@ namespace AlvaLor
         {
             try
             {
-                datasetXPDRTx.WriteXml(pathname, XmlWriteMode.WriteSchema);
+                ScreenDataSet.ForFile(datasetXPDRTx).WriteXml(pathname, XmlWriteMode.WriteSchema);
                 return true;
             }
             catch (Exception ex)
