@@ -167,12 +167,14 @@ namespace PelsaDex
                 {
                     ExplorerStyleViewer_Open(sender, "Open File", eLoadSaveActions.LoadXPDRTest, ".CSV");
                     button.Text = "Load";
+                    currentDataSet.Tables[0].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.Load] = "Load";
                 }
             }
             catch (Exception ex)
             {
                 string message = ex.Message;
                 button.Text = "Load";
+                currentDataSet.Tables[0].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.Load] = "Load";
             }
         }
 
@@ -186,12 +188,14 @@ namespace PelsaDex
                 {
                     ExplorerStyleViewer_Open(sender, "Save File As", eLoadSaveActions.SaveXPDRTest, ".CSV");
                     button.Text = "Save";
+                    currentDataSet.Tables[0].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.Save] = "Save";
                 }
             }
             catch (Exception ex)
             {
                 string message = ex.Message;
                 button.Text = "Save";
+                currentDataSet.Tables[0].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.Save] = "Save";
             }
             this.Cursor = (this.ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default);
         }
