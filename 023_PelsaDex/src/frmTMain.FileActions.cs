@@ -25,8 +25,8 @@ namespace PelsaDex
                 case eLoadSaveActions.SaveXPDRDBLTest: DoSaveXPDRDBLInterrTest(path); break;
                 case eLoadSaveActions.LoadXPDRTest: DoLoadLoadXPDRTest(path); break;
                 case eLoadSaveActions.SaveXPDRTest: DoSaveXPDRTest(path); break;
-                case eLoadSaveActions.LoadMLatScenario: DoLoadTrueMLatScenario(path); break;
-                case eLoadSaveActions.SaveMLatScenario: DoSaveTrueMLatScenario(path); break;
+                case eLoadSaveActions.LoadMLatScenario: DoLoadPelrizaScenario(path); break;
+                case eLoadSaveActions.SaveMLatScenario: DoSavePelrizaScenario(path); break;
                 case eLoadSaveActions.LoadSFruitTable: DoLoadSFruitTable(path); break;
                 case eLoadSaveActions.SaveSFruitTable: DoSaveSFruitTable(path); break;
                 case eLoadSaveActions.LoadScenario: DoLoadScenario(path); break;
