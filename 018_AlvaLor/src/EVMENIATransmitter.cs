@@ -482,7 +482,11 @@ namespace AlvaLor
                                     row[15] = cfg[9]; //Switch RF
                                     row[17] = "0";                                    
 
-                                    this.dgdTransmitter.Rows.Add(row);
+                                    // The row is made with its values before it is added: a row added from values is
+                                    // entered (its RowEnter reading its cells) before they are set, under Mono.
+                                    DataGridViewRow gridRow = new DataGridViewRow();
+                                    gridRow.CreateCells(this.dgdTransmitter, row);
+                                    this.dgdTransmitter.Rows.Add(gridRow);
 
                                     line = sr.ReadLine();
                                 }

@@ -1028,13 +1028,15 @@ namespace PelsaDex
         Mode_S_DF17_BIN_ES1090,
     }
 
+    // RemovingS to SavingS: the columns of the transmitter data set's Block table (its table 2) that the Add Message
+    // Menu's Remove, Reset, Load and Save handlers write their key's idle caption back to
     public enum eAppConfigurationParameter
     {
-        RemovingS,
-        ResetS,
-        LoadingS,
-        SavingS,
-        Mask,
+        RemovingS = 2,
+        ResetS = 9,
+        LoadingS = 3,
+        SavingS = 4,
+        Mask = 4,
     }
 
     public enum eATCRBSInterrType

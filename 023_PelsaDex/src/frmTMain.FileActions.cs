@@ -11,7 +11,11 @@ namespace PelsaDex
             switch (action)
             {
                 case eLoadSaveActions.LoadTBlock:
-                case eLoadSaveActions.LoadXPDRTBlock: DoLoadTxBlock(path, "Block Transmission"); break;
+                case eLoadSaveActions.LoadXPDRTBlock:
+                case eLoadSaveActions.loadSimulatedMSG:
+                case eLoadSaveActions.loadSimulatedPE: DoLoadTxBlock(path, "Block Transmission"); break;
+                case eLoadSaveActions.saveSimulatedMSG:
+                case eLoadSaveActions.saveSimulatedPE: DoSaveTxBlock(path, "Block Transmission"); break;
                 case eLoadSaveActions.LoadMLatBlock: DoLoadMLatBlock(path, true, true); break;
                 case eLoadSaveActions.SaveMLatBlock: DoSaveMLatBlock(path); break;
                 case eLoadSaveActions.LoadXPDRSDX: DoLoadXPDRSDX(path); break;
