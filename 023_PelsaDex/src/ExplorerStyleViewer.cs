@@ -20,7 +20,7 @@ namespace PelsaDex
         private string folder;
 
         private readonly Label lblFolder = new Label { Dock = DockStyle.Top, Height = 24 };
-        private readonly ListBox lstFiles = new ListBox { Dock = DockStyle.Fill, IntegralHeight = false };
+        private readonly ListBox lstFiles = new ListBox { Dock = DockStyle.Fill, IntegralHeight = false, DisplayMember = "Name" };
         private readonly TextBox txtName = new TextBox { Dock = DockStyle.Bottom };
         private readonly Panel panelKeys = new Panel { Dock = DockStyle.Bottom, Height = 50 };
         private readonly Button cmdOk = new Button { Text = "OK", Width = 100, Height = 40, Location = new Point(10, 5) };
@@ -53,7 +53,17 @@ namespace PelsaDex
             ShowFolder();
         }
 
-        // the folder's parent (as ".."), its folders, then its files of the extension
+        // put in the display, it covers the display's shown part beside its scroll bar (docked, it would fill the display's
+        // scrolled area, as tall as the screen under it, its name box and keys under the status bar)
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (Parent == null) return;
+            Dock = DockStyle.None;
+            Bounds = new Rectangle(0, 0, Parent.DisplayRectangle.Width, Parent.ClientSize.Height);
+        }
+
+        // the folder's parent (as ".."), its folders, then its files of the extension (shown by their names)
         private void ShowFolder()
         {
             lblFolder.Text = folder;
