@@ -133,6 +133,19 @@ namespace Tests
             Wait(() => (string)Get("txtMenuName.Text") == menu, "menu " + menu + " not shown");
         }
 
+        /// <summary>The file viewer a Load or Save key opened over the screen, shown whole in the display (its name box and
+        /// keys above the status bar): a name typed in its name box (a name in its folder, or a whole path) and its OK
+        /// tapped; the viewer closes, and the file's path is returned.</summary>
+        public string FileViewer(string name)
+        {
+            Assert.Equal("ExplorerStyleViewer", Get("panelDisplay.Controls.0"));
+            Assert.True((int)Get("panelDisplay.Controls.0.Bottom") <= (int)Get("panelDisplay.ClientSize.Height"), "the file viewer's keys lie under the status bar");
+            Set("panelDisplay.Controls.0.txtName.Text", name);
+            Tap("panelDisplay.Controls.0.cmdOk");
+            Assert.NotEqual("ExplorerStyleViewer", Get("panelDisplay.Controls.0"));
+            return (string)Get("PathFileName");
+        }
+
         /// <summary>The menu's screen is sized to hold its fields: its panel of fields needs no scrolling (a screen given no
         /// size stays at 150 x 150).</summary>
         public void HoldsItsFields(string menu)

@@ -193,6 +193,41 @@ namespace Tests
         }
 
         /// <summary>
+        /// On the Add Message Menu a block file loaded with the Load key (its path typed in the file viewer and OK) shows its
+        /// message and frame period; saved with the Save key, emptied with Reset and loaded back, the block shows them again.
+        /// </summary>
+        [Fact]
+        public void ABlockSavedOnTheAddMessageMenuAndLoadedBackShowsAgain()
+        {
+            string block = Path.Combine(Path.GetTempPath(), "block.CSV"), saved = Path.Combine(Path.GetTempPath(), "block-saved.CSV");
+            File.WriteAllLines(block, new[] { "Block Transmission", "Block Definition", "Frame Period, Bad Parity, Mode, Send, Miss, No Limit, No. Transmissions",
+                "250,False,Continuous,1,0,True,1", "Block Data Definition", "Number,Mode,Name,Frame,AA Orig.,AA Int.,Phase, Power Level, Tx Channel, Tx Path, Time(us)",
+                "1,Mode S,DF17,'8D4840D6202CC371C32CE0576098,4840D6,N/A,0,-20,Gen A,Top,0" });
+            try
+            {
+                frontEnd.Open("Add Message Menu");
+                foreach (string[] key in new[] { new[] { "Load", block }, new[] { "Save", saved }, new[] { "Reset" }, new[] { "Load", saved } })
+                {
+                    frontEnd.Press(key[0]);
+                    if (key.Length > 1)
+                        frontEnd.FileViewer(key[1]);
+                    bool reset = key[0] == "Reset";
+                    Assert.Equal(reset ? 0 : 1, frontEnd.Get("transmitterScreen.dgdTransmitter.RowCount"));
+                    Assert.Equal(reset ? 100.0 : 250.0, frontEnd.Get("transmitterScreen.numFramePeriod.Value"));
+                }
+                Assert.Equal(new object[] { "DF17", "8D4840D6202CC371C32CE0576098" }, new[] { "2", "3" }.Select(c => frontEnd.Get("transmitterScreen.dgdTransmitter.Rows.0.Cells." + c + ".Value")));
+            }
+            finally
+            {
+                frontEnd.Open("Add Message Menu");
+                frontEnd.Press("Reset"); // the block emptied, as the other tests find it
+                File.Delete(block);
+                File.Delete(saved);
+                frontEnd.Open("Main Menu");
+            }
+        }
+
+        /// <summary>
         /// The own aircraft's latitude, changed with the Own Aircraft menu's key, is the own position the traffic
         /// display (opened from the scenario's menu) shows.
         /// </summary>
@@ -289,13 +324,15 @@ namespace Tests
         /// screen shows each one's own again when the Intruder key (the Targets Menu's too) comes back to it, and a tap on
         /// each list of the scenario screen opens the list picker; the scenario's Start defines each to the kernel with them (53 80: altitude and range as big-endian floats at
         /// packet bytes 10 and 30, its number at 34) and the traffic display, set to 20 NM, plots the two apart. Reset,
-        /// on the menu's second page, then writes the scenario's defaults to their end and puts its caption back.
+        /// on the menu's second page, then writes the scenario's defaults to their end and puts its caption back; the
+        /// scenario saved before it (its Save key, a name and OK in the file viewer) and loaded back holds the two again.
         /// </summary>
         [Fact]
         public void IntrudersGivenTheirValuesOnTheIntruderScreenShowThemAgainAreSentAndPlottedApartAndResetEndsTheScenario()
         {
             frontEnd.Open("Scenario Menu");
             frontEnd.Set("panelMenu.Controls.pnl_Dynamic Intruders.Controls.num_Dynamic_Intruders.Value", 2.0);
+            string file = null;
             try
             {
                 frontEnd.Press("Intruders");
@@ -363,15 +400,30 @@ namespace Tests
 
                 frontEnd.Set("tcasScenario.chkRandomSpacing.Checked", true);
                 frontEnd.Call("cmdDown_Click", null, null);
+                frontEnd.Press("Save");
+                file = frontEnd.FileViewer("tcas-scenario");
                 frontEnd.Press("Reset");
                 Assert.Equal(0, frontEnd.Get("tcasScenario.dataSetScenario.Tables.3.Rows.Count"));
                 Assert.Equal("Ownship", frontEnd.Get("tcasScenario.cboWaypoints.SelectedItem"));
                 Assert.Equal(-20.0, frontEnd.Get("tcasScenario.numPower.Value"));
                 Assert.Equal(false, frontEnd.Get("tcasScenario.chkRandomSpacing.Checked"));
                 Assert.Equal("Reset", frontEnd.Get("tcasScenario.dataSetScenario.Tables.0.Rows.0.ItemArray.27"));
+
+                // the scenario saved before Reset and loaded back holds its two intruders, each with its values
+                frontEnd.Press("Load");
+                frontEnd.FileViewer(Path.GetFileName(file));
+                Assert.Equal(2.0, frontEnd.Get("tcasScenario.numDynamic.Value"));
+                frontEnd.Open("Main Menu");
+                frontEnd.Open("Scenario Menu");
+                frontEnd.Press("Intruders");
+                frontEnd.Set("panelMenu.Controls.pnl_Intruder.Controls.num_Intruder.Value", 1.0);
+                Assert.Equal(new object[] { 5.0, 3000.0 }, new[] { "tcasIntruder.numRange.Value", "tcasIntruder.numAltitude.Value" }.Select(frontEnd.Get));
+                frontEnd.Set("panelMenu.Controls.pnl_Intruder.Controls.num_Intruder.Value", 2.0);
+                Assert.Equal(new object[] { 10.0, 17.0 }, new[] { "tcasIntruder.numRange.Value", "tcasIntruder.numDF.Value" }.Select(frontEnd.Get));
             }
             finally
             {
+                if (file != null) File.Delete(file);
                 frontEnd.Open("Main Menu"); // the Scenario Menu opened again shows its first page
                 frontEnd.Open("Scenario Menu");
                 frontEnd.Set("panelMenu.Controls.pnl_Dynamic Intruders.Controls.num_Dynamic_Intruders.Value", 0.0);
