@@ -11,7 +11,11 @@ namespace PelsaDex
             switch (action)
             {
                 case eLoadSaveActions.LoadTBlock:
-                case eLoadSaveActions.LoadXPDRTBlock: DoLoadTxBlock(path, "Block Transmission"); break;
+                case eLoadSaveActions.LoadXPDRTBlock:
+                case eLoadSaveActions.loadSimulatedMSG:
+                case eLoadSaveActions.loadSimulatedPE: DoLoadTxBlock(path, "Block Transmission"); break;
+                case eLoadSaveActions.saveSimulatedMSG:
+                case eLoadSaveActions.saveSimulatedPE: DoSaveTxBlock(path, "Block Transmission"); break;
                 case eLoadSaveActions.LoadMLatBlock: DoLoadMLatBlock(path, true, true); break;
                 case eLoadSaveActions.SaveMLatBlock: DoSaveMLatBlock(path); break;
                 case eLoadSaveActions.LoadXPDRSDX: DoLoadXPDRSDX(path); break;
@@ -25,8 +29,8 @@ namespace PelsaDex
                 case eLoadSaveActions.SaveXPDRDBLTest: DoSaveXPDRDBLInterrTest(path); break;
                 case eLoadSaveActions.LoadXPDRTest: DoLoadLoadXPDRTest(path); break;
                 case eLoadSaveActions.SaveXPDRTest: DoSaveXPDRTest(path); break;
-                case eLoadSaveActions.LoadMLatScenario: DoLoadTrueMLatScenario(path); break;
-                case eLoadSaveActions.SaveMLatScenario: DoSaveTrueMLatScenario(path); break;
+                case eLoadSaveActions.LoadMLatScenario: DoLoadPelrizaScenario(path); break;
+                case eLoadSaveActions.SaveMLatScenario: DoSavePelrizaScenario(path); break;
                 case eLoadSaveActions.LoadSFruitTable: DoLoadSFruitTable(path); break;
                 case eLoadSaveActions.SaveSFruitTable: DoSaveSFruitTable(path); break;
                 case eLoadSaveActions.LoadScenario: DoLoadScenario(path); break;
