@@ -9,11 +9,6 @@ namespace PelsaDex
     public partial class frmTMain
     {
         /// <summary>
-        /// The screen a menu of this area shows (null when the display is not this area's): created as the code
-        /// creates it elsewhere when still null, its data set made the current one; a field-detail menu's keys are
-        /// built from the screen whose button opens it, when that screen exists.
-        /// </summary>
-        /// <summary>
         /// A scenario screen's first rows, one in each table, but its intruders, ground stations (and their interrogations)
         /// and video blocks, lists empty until their counts are set.
         /// </summary>
@@ -24,6 +19,11 @@ namespace PelsaDex
                 scenario.dataSetScenario.Tables[(int)list].Clear();
         }
 
+        /// <summary>
+        /// The screen a menu of this area shows (null when the display is not this area's): created as the code
+        /// creates it elsewhere when still null, its data set made the current one; a field-detail menu's keys are
+        /// built from the screen whose button opens it, when that screen exists.
+        /// </summary>
         private Control TCASMenuScreen(string menu, string display, string cmdname, ref ArrayList keys)
         {
             switch (display)
