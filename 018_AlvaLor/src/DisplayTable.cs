@@ -108,7 +108,7 @@ namespace AlvaLor
 		/// <summary>
 		/// IMode 4 or 5
 		/// </summary>
-		IMode,
+		Mode,
 
 		/// <summary>
 		/// Enable column
@@ -125,7 +125,7 @@ namespace AlvaLor
 		/// <summary>
 		/// AA address
 		/// </summary>
-		AA,
+		ModeSAA,
 		/// <summary>
 		/// Report ground/report airborne
 		/// </summary>
@@ -205,7 +205,7 @@ namespace AlvaLor
 		/// <summary>
 		/// Ident: 0, 1, 2, 3, or 0-3
 		/// </summary>
-		ModeAIdent,
+		ModeAIdentBit,
 		/// <summary>
 		/// Max number of IModes
 		/// </summary>
@@ -553,12 +553,12 @@ namespace AlvaLor
 		/// <summary>
 		/// Dead Reckoning
 		/// </summary>
-		GPSLateral,
+		GPSAntennaLateral,
 
 		/// <summary>
 		/// Dead Reckoning time
 		/// </summary>
-		GPSLongitudinal,
+		GPSAntennaLongitudinal,
 
 		/// <summary>
 		/// If the lateral or longitudinal offsets ar eto be overriden with the default

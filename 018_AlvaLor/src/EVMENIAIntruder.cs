@@ -204,6 +204,10 @@ namespace AlvaLor
         public event num_OnAfterChangeValue EventASTIDOnAfterChangeValue;
         public event EventHandler EventUATDatasetSizeOnSelectedIndexChanged;
         public event EventHandler EventUATReGenerateDataSetOnClick;
+        // The fields whose value no handler of the front end writes to the intruder (the Mode list, the Mode S address,
+        // Ground, Phase, Altitude Report, Reply, Squitter, Starting At, Stopping At and the TCP format): one event, by which
+        // the front end writes each to it.
+        public event EventHandler EventFieldOnValueChanged;
 
         public ComboBox cboType;
         public NumericEdit numIntruder;
@@ -453,21 +457,21 @@ namespace AlvaLor
             cboGPSLateral = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboGPSLateral);
             cboGPSLateral.Items.AddRange(myTools.GPSAntennaLateral);
-            cboGPSLateral.DataBindings.Add("SelectedItem", dataSetIntruder, "Display.GPSLateral", true);
-            cboGPSLateral.Tag = "0,0,GPSLateral";
+            cboGPSLateral.DataBindings.Add("SelectedItem", dataSetIntruder, "Display.GPSAntennaLateral", true);
+            cboGPSLateral.Tag = "0,0,GPSAntennaLateral";
             cboGPSLongitudinal = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboGPSLongitudinal);
             cboGPSLongitudinal.Items.AddRange(myTools.GPSAntennaLongitudinal);
-            cboGPSLongitudinal.DataBindings.Add("SelectedItem", dataSetIntruder, "Display.GPSLongitudinal", true);
-            cboGPSLongitudinal.Tag = "0,0,GPSLongitudinal";
+            cboGPSLongitudinal.DataBindings.Add("SelectedItem", dataSetIntruder, "Display.GPSAntennaLongitudinal", true);
+            cboGPSLongitudinal.Tag = "0,0,GPSAntennaLongitudinal";
             numAA = new NumericEdit();
             panel.Controls.Add(numAA);
-            numAA.DataBindings.Add("Value", dataSetIntruder, "Display.AA", true);
-            numAA.Tag = "0,0,AA";
+            numAA.DataBindings.Add("Value", dataSetIntruder, "Display.ModeSAA", true);
+            numAA.Tag = "0,0,ModeSAA";
             cboMode = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboMode);
-            cboMode.DataBindings.Add("SelectedItem", dataSetIntruder, "Display.IMode", true);
-            cboMode.Tag = "0,0,IMode";
+            cboMode.DataBindings.Add("SelectedItem", dataSetIntruder, "Display.Mode", true);
+            cboMode.Tag = "0,0,Mode";
             cboPayload = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
             panel.Controls.Add(cboPayload);
             cboPayload.Items.AddRange(myTools.SELEXUATPayLoads);
@@ -695,7 +699,7 @@ namespace AlvaLor
             numModeAB = Num("ModeAB");
             numModeAC = Num("ModeAC");
             numModeAD = Num("ModeAD");
-            chkIdentBit = Check("ModeAIdent");
+            chkIdentBit = Check("ModeAIdentBit");
             cboMovement = Combo("Movement", myTools.IMovement);
             cboMiscInput = Combo("MiscInput", myTools.MiscInputDO260);
             numMissAltitude = Num("MissAltitude");
@@ -997,6 +1001,17 @@ namespace AlvaLor
             numASTID.AfterChangeValue += (s, e) => EventASTIDOnAfterChangeValue?.Invoke(s, e);
             cboDatasetSize.SelectedIndexChanged += (s, e) => EventUATDatasetSizeOnSelectedIndexChanged?.Invoke(s, e);
             cmdReGenerateDataSet.Click += (s, e) => EventUATReGenerateDataSetOnClick?.Invoke(s, e);
+            cboMode.SelectedIndexChanged += (s, e) => EventFieldOnValueChanged?.Invoke(s, e);
+            foreach (NumericEdit field in new[] { numAA, numPhase, numStart, numStop, numTCPFormat })
+                field.AfterChangeValue += (s, e) => EventFieldOnValueChanged?.Invoke(s, e);
+            foreach (CheckBox field in new[] { chkGround, chkAltitudeReport, chkReply, chkDoSquitter })
+                field.CheckedChanged += (s, e) => EventFieldOnValueChanged?.Invoke(s, e);
+            // The fields whose handlers write the intruder but not the screen's row (the AC switch, the DO-260, A/G state,
+            // payload, movement and TIS-B position lists): the value written there once the handler has run, as the other
+            // handlers write theirs, so that the row, refreshed by another field's handler, shows it again.
+            swhAC.StateChanged += (s, e) => { if (!LoadingPage) swhAC.DataBindings[0].WriteValue(); };
+            foreach (ComboBox field in new[] { cboDO260, cboAGState, cboPayload, cboMovement, cboPosType })
+                field.SelectedIndexChanged += (s, e) => { if (!LoadingPage) field.DataBindings[0].WriteValue(); };
             foreach (TextBox payload in new[] { txtRSB1Payload, txtRSB2Payload, txtRSB3Payload, txtRSB4Payload, txtRSB5Payload, txtRSB6Payload })
             {
                 payload.TextChanged += (s, e) => EventRSBPayloadOnTextChanged?.Invoke(s, e);
@@ -1154,7 +1169,7 @@ namespace AlvaLor
             int df = frame[0] >> 3;
             Display[(int)eIDisplayTableCols.DF] = df;
             if (df == 11 || df == 17 || df == 18)
-                Display[(int)eIDisplayTableCols.AA] = (frame[1] << 16) | (frame[2] << 8) | frame[3];
+                Display[(int)eIDisplayTableCols.ModeSAA] = (frame[1] << 16) | (frame[2] << 8) | frame[3];
         }
 
         /// <summary>

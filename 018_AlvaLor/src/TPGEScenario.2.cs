@@ -19,10 +19,11 @@ namespace AlvaLor
         #region Intruder kinds
         /// <summary>
         /// The kinds the front end files under the static intruders (table Statics: INTC, SI,
-        /// Mode_S_All, the coordinations' eInter, UAT TCP, the ground targets, the waypoints' ADSB_SITE); every other kind is
-        /// a dynamic intruder.
+        /// Mode_S_All, the coordinations' eInter, UAT TCP, the ground targets, the waypoints' ADSB_SITE, and the static
+        /// intruder's Waypoint, IADSB, UAT, Extended, Vehicle and noTIS_B that the intruder screen's handlers pass); every
+        /// other kind is a dynamic intruder.
         /// </summary>
-        private static readonly eIType[] StaticKinds = { eIType.Static, eIType.static_, eIType.STATIC, eIType.eStatic, eIType.ntStaticIntruder, eIType.eTStatic, eIType.ETrueMBufferStatic, eIType.INTC, eIType.SI, eIType.Mode_S_All, eIType.eInter, eIType.TCP, eIType.Ground, eIType.ADSB_SITE };
+        private static readonly eIType[] StaticKinds = { eIType.Static, eIType.static_, eIType.STATIC, eIType.eStatic, eIType.ntStaticIntruder, eIType.eTStatic, eIType.ETrueMBufferStatic, eIType.INTC, eIType.SI, eIType.Mode_S_All, eIType.eInter, eIType.TCP, eIType.Ground, eIType.ADSB_SITE, eIType.Waypoint, eIType.IADSB, eIType.UAT, eIType.Extended, eIType.Vehicle, eIType.noTIS_B };
 
         private static bool IsStatic(eIType type) { return StaticKinds.Contains(type); }
 

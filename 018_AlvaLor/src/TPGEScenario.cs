@@ -249,15 +249,21 @@ namespace AlvaLor
             columns[(int)eScenarioTableCols.PowerMax].DefaultValue = mytools.LowPwrMaxRange;
             columns[(int)eScenarioTableCols.PowerMin].DefaultValue = mytools.LowPwrMinRange;
             Table(eTPGEScenarioDataset.VT).Columns[(int)eScenarioVTTableCols.VTDataBit].DefaultValue = 0;
-            // A new dynamic intruder's values (the count gives it only its number and enable), those its send reads:
-            // at the own position from the start to the scenario's end, reporting its altitude, its Mode A code 0000; its DF 0, which its screen's DF field reads.
+            // A new intruder's values, dynamic or static alike (the count gives it only its number and enable), those its send
+            // and its screen's handlers read: at the own position from the start to the scenario's end, reporting its altitude,
+            // its Mode A code 0000; its DF and AF/CA 0, which its screen's DF field and its squitters read; its range
+            // calculation not overridden and its altitude type and vertical rate source off, which their handlers compare their
+            // check box and switches with.
             DataColumnCollection dynamics = Table(eTPGEScenarioDataset.Dynamics).Columns;
-            foreach (eScenarioDynamicTableCols col in new[] { eScenarioDynamicTableCols.DF, eScenarioDynamicTableCols.StartingAt, eScenarioDynamicTableCols.Altitude, eScenarioDynamicTableCols.Phase, eScenarioDynamicTableCols.Range, eScenarioDynamicTableCols.PowerReply, eScenarioDynamicTableCols.WS1, eScenarioDynamicTableCols.WS2, eScenarioDynamicTableCols.Velocity, eScenarioDynamicTableCols.VerticalSpeed, eScenarioDynamicTableCols.Track, eScenarioDynamicTableCols.ModeAA, eScenarioDynamicTableCols.ModeAB, eScenarioDynamicTableCols.ModeAC, eScenarioDynamicTableCols.ModeAD, eScenarioDynamicTableCols.Latitude, eScenarioDynamicTableCols.Longitude })
-                dynamics[(int)col].DefaultValue = 0;
-            dynamics[(int)eScenarioDynamicTableCols.StoppingAt].DefaultValue = 6550.0;
-            dynamics[(int)eScenarioDynamicTableCols.Reply].DefaultValue = false;
-            dynamics[(int)eScenarioDynamicTableCols.ModeAIdentBit].DefaultValue = false;
-            dynamics[(int)eScenarioDynamicTableCols.AltitudeReport].DefaultValue = true;
+            foreach (DataColumnCollection intruders in new[] { dynamics, Table(eTPGEScenarioDataset.Statics).Columns })
+            {
+                foreach (eScenarioDynamicTableCols col in new[] { eScenarioDynamicTableCols.DF, eScenarioDynamicTableCols.AFCA, eScenarioDynamicTableCols.StartingAt, eScenarioDynamicTableCols.Altitude, eScenarioDynamicTableCols.Phase, eScenarioDynamicTableCols.Range, eScenarioDynamicTableCols.PowerReply, eScenarioDynamicTableCols.WS1, eScenarioDynamicTableCols.WS2, eScenarioDynamicTableCols.Velocity, eScenarioDynamicTableCols.VerticalSpeed, eScenarioDynamicTableCols.Track, eScenarioDynamicTableCols.ModeAA, eScenarioDynamicTableCols.ModeAB, eScenarioDynamicTableCols.ModeAC, eScenarioDynamicTableCols.ModeAD, eScenarioDynamicTableCols.Latitude, eScenarioDynamicTableCols.Longitude })
+                    intruders[col.ToString()].DefaultValue = 0;
+                intruders["StoppingAt"].DefaultValue = 6550.0;
+                foreach (string off in new[] { "Reply", "ModeAIdentBit", "Override", "AltitudeType", "VVSource" })
+                    intruders[off].DefaultValue = false;
+                intruders["AltitudeReport"].DefaultValue = true;
+            }
             // A new intruder (dynamic or static): a Mode C one on the first generator, its TIS-B position the ADS-B one, and
             // each other list of the intruder screen at its first name (no reply nor squitter, as the reply is off; the reply
             // antennas Bottom Only and quadrants Forward, the code 0 that GetReplyLocation and GetReplyQuadrant give an
@@ -951,13 +957,15 @@ namespace AlvaLor
         }
 
         /// <summary>
-        /// Writes a column of the intruder numbered so, in a table of the data set.
+        /// Writes a column of the intruder numbered so, in a table of the data set: a True or False given (a check box's or
+        /// switch's value, as its handler gives it) as the flag it names, as a new intruder holds its flags and the send
+        /// reads them (the ident bit and altitude report as numbers).
         /// </summary>
         public void UpdateIntruderData(int table, int inumber, int column, string value)
         {
             DataRow row = GetIntruderRecord(table, inumber);
             if (row != null)
-                row[column] = value;
+                row[column] = bool.TryParse(value, out bool flag) ? (object)flag : value;
         }
 
         public int StaticIntrudersEnable() { return EnabledCount(Table(eTPGEScenarioDataset.Statics)); }

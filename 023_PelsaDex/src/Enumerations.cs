@@ -705,20 +705,24 @@ namespace PelsaDex
         Longitude,
     }
 
+    /// <summary>
+    /// The intruder columns the ADS-B target state and aircraft operational status handlers (frmTMain.82) write, in
+    /// their order: TargetLMG to AOSTC, alike in the dynamic and static intruders' tables.
+    /// </summary>
     public enum eJV
     {
-        eJV_Un_Longitude,
-        eJV_Track,
-        eJV_Speed,
-        eJV_Trk_HeadingT,
-        eJV_De_CommandedHeading,
-        eJV_EnClbSpeedIndicator,
-        eJV_SensitivityLevel,
-        eJV_ARV,
-        eJV_BMTrafficAlert,
-        eJV_De_TrafficSelectionIndicator,
-        eJV_Acc_SS,
-        eJV_TC,
+        eJV_Un_Longitude = AlvaLor.eScenarioDynamicTableCols.TargetLMG,
+        eJV_Track = AlvaLor.eScenarioDynamicTableCols.AOSSLM,
+        eJV_Speed = AlvaLor.eScenarioDynamicTableCols.AOSNT,
+        eJV_Trk_HeadingT = AlvaLor.eScenarioDynamicTableCols.AOSPOA,
+        eJV_De_CommandedHeading = AlvaLor.eScenarioDynamicTableCols.AOSCDTI,
+        eJV_EnClbSpeedIndicator = AlvaLor.eScenarioDynamicTableCols.AOSESI,
+        eJV_SensitivityLevel = AlvaLor.eScenarioDynamicTableCols.AOSSLL,
+        eJV_ARV = AlvaLor.eScenarioDynamicTableCols.AOSARV,
+        eJV_BMTrafficAlert = AlvaLor.eScenarioDynamicTableCols.AOSB2L,
+        eJV_De_TrafficSelectionIndicator = AlvaLor.eScenarioDynamicTableCols.AOSTS,
+        eJV_Acc_SS = AlvaLor.eScenarioDynamicTableCols.AOSUAT,
+        eJV_TC = AlvaLor.eScenarioDynamicTableCols.AOSTC,
     }
 
     /// <summary>
@@ -1552,10 +1556,14 @@ namespace PelsaDex
         Message,
     }
 
+    /// <summary>
+    /// The intruder columns the slot ID and TIS-B ID handlers (frmTMain.82) write, alike in the dynamic and static
+    /// intruders' tables.
+    /// </summary>
     public enum eVI
     {
-        eVI_TargetModeTransponderID,
-        eVI_TISBID,
+        eVI_TargetModeTransponderID = AlvaLor.eScenarioDynamicTableCols.SlotID,
+        eVI_TISBID = AlvaLor.eScenarioDynamicTableCols.TISBID,
     }
 
     public enum eTCASMainDataTable

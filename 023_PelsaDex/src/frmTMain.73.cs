@@ -214,16 +214,18 @@ namespace PelsaDex
             tcasIntruder.EventASTIDOnAfterChangeValue += HandleEventASTIDOnAfterChangeValue;
             tcasIntruder.EventUATDatasetSizeOnSelectedIndexChanged += HandleEventUATDatasetSizeOnSelectedIndexChanged;
             tcasIntruder.EventUATReGenerateDataSetOnClick += HandleEventUATReGenerateDataSetOnClick;
+            tcasIntruder.EventFieldOnValueChanged += HandleEventIFieldOnValueChanged;
             SetEnterEventHandle(tcasIntruder.Controls);
         }
 
         /// <summary>
         /// Shows the chosen intruder (the screen's Intruder and Type) on the intruder screen: its row of the scenario's
-        /// table for its type copied into the screen's Display row, column by column of the same name (its mode,
-        /// address, reference, ident bit, generator and GPS antenna offsets under the screen's names), while the page
-        /// is created and loading, so that no field's handler takes the values as an edit. Opened on no intruder the
-        /// scenario holds, the page shows the scenario's first (a dynamic one before a static one); an intruder the
-        /// scenario does not hold shows the defaults a new intruder of its type (a dynamic one when none is chosen) gets.
+        /// table for its type copied into the screen's Display row, column by column of the same name (its reference and
+        /// generator under the screen's names), while the page is created and loading, so that no field's handler takes
+        /// the values as an edit. Opened on no intruder the scenario holds, the page shows the scenario's first (a dynamic
+        /// one before a static one); an intruder the scenario does not hold shows the defaults a new intruder of its type
+        /// (a dynamic one when none is chosen) gets, and its page stays one being created: its fields' handlers rebuild none
+        /// of its squitters, as it has neither row nor squitters.
         /// </summary>
         private void CreateIntruderPage(bool opening = false)
         {
@@ -244,8 +246,7 @@ namespace PelsaDex
                         display["INumber"] = 1;
                     }
             DataRow shown = intruder.Length > 0 ? intruder[0] : currentScenario.dataSetScenario.Tables[(int)(type == eIType.Static ? eTPGEScenarioDataset.Statics : eTPGEScenarioDataset.Dynamics)].NewRow();
-            Dictionary<string, string> renamed = new Dictionary<string, string> { { "Mode", "IMode" }, { "ModeSAA", "AA" }, { "Reference", "IReference" },
-                { "ModeAIdentBit", "ModeAIdent" }, { "TxID", "TxId" }, { "GPSAntennaLateral", "GPSLateral" }, { "GPSAntennaLongitudinal", "GPSLongitudinal" } };
+            Dictionary<string, string> renamed = new Dictionary<string, string> { { "Reference", "IReference" }, { "TxID", "TxId" } };
             foreach (DataColumn column in shown.Table.Columns)
             {
                 string name;
@@ -255,7 +256,27 @@ namespace PelsaDex
                     display[name] = shown[column];
             }
             tcasIntruder.dataSetIntruder.AcceptChanges();
-            CreatingIntruderPage = tcasIntruder.LoadingPage = false;
+            tcasIntruder.LoadingPage = false;
+            CreatingIntruderPage = intruder.Length == 0;
+        }
+
+        /// <summary>
+        /// A value given in an intruder screen's field that no handler writes to the intruder (EventFieldOnValueChanged):
+        /// written to the screen's row and, as the other fields' handlers write theirs, to the intruder's row in its column
+        /// of the field's name (ChangingIntruderField).
+        /// </summary>
+        private void HandleEventIFieldOnValueChanged(object sender, EventArgs e)
+        {
+            Control field = (Control)sender;
+            string column = field.Tag.ToString().Split(',')[2];
+            if (tcasIntruder.LoadingPage || tcasIntruder.cboType.SelectedItem == null)
+                return;
+            field.DataBindings[0].WriteValue();
+            tcasIntruder.dataSetIntruder.AcceptChanges();
+            ChangingIntruderField(tcasIntruder.cboType.SelectedItem.ToString(), (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value,
+                currentScenario.cboChannel.SelectedItem.ToString(), currentScenario.dataSetScenario.Tables[(int)eTPGEScenarioDataset.Dynamics].Columns.IndexOf(column),
+                currentScenario.dataSetScenario.Tables[(int)eTPGEScenarioDataset.Statics].Columns.IndexOf(column),
+                tcasIntruder.dataSetIntruder.Tables[(int)eIntruderDataSetTables.Display].Rows[0][column].ToString());
         }
 
         private void HandleEventIntruderOnAfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e)
@@ -332,13 +353,13 @@ namespace PelsaDex
                         {
                             if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enumType, eIType.Dynamic))
                             {
-                                // i stays 0 when the type is neither Dynamic nor Waypoint. That 0
+                                // i stays 0 when the type is neither Dynamic nor Static. That 0
                                 // is still passed to UpdatePositionSquittersOfIntruderByPosition
                                 // below.
                                 i = currentScenario.GetINumber(eIType.Dynamic, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData((int)eITableIndex.Dynamic, (int)i, (int)eDInfo.Range, edit.Value.ToString());
                             }
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enumType, eIType.Waypoint))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enumType, eIType.Static))
                             {
                                 i = currentScenario.GetINumber(eIType.Waypoint, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData((int)eITableIndex.Waypoint, (int)i, (int)eWInfo.Range, edit.Value.ToString());
@@ -431,7 +452,7 @@ namespace PelsaDex
                                 i = currentScenario.GetINumber(eIType.Dynamic, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData((int)eITableIndex.Dynamic, (int)i, (int)eDInfo.Latitude, edit.Value.ToString());
                             }
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enumType, eIType.Waypoint))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enumType, eIType.Static))
                             {
                                 i = currentScenario.GetINumber(eIType.Waypoint, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData((int)eITableIndex.Waypoint, (int)i, (int)eWInfo.Latitude, edit.Value.ToString());
@@ -541,7 +562,7 @@ namespace PelsaDex
                                 i = currentScenario.GetINumber(eIType.Dynamic, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData((int)eITableIndex.Dynamic, (int)i, (int)eDInfo.Longitude, edit.Value.ToString());
                             }
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enumType, eIType.Waypoint))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enumType, eIType.Static))
                             {
                                 i = currentScenario.GetINumber(eIType.Waypoint, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData((int)eITableIndex.Waypoint, (int)i, (int)eWInfo.Longitude, edit.Value.ToString());
@@ -957,7 +978,7 @@ namespace PelsaDex
         }
       
         /// <summary>
-        /// Writes the velocity type into the Dynamic or Waypoint table and removes that intruder's
+        /// Writes the velocity type into the Dynamic or Static table and removes that intruder's
         /// waypoints. When the page is not being created, it rebuilds the velocity-type squitter.
         /// inumber changes from the page number to the table number returned by GetINumber.
         /// </summary>
@@ -969,7 +990,7 @@ namespace PelsaDex
                 inumber = currentScenario.GetINumber(eIType.Dynamic, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData((int)eITableIndex.Dynamic, (int)inumber, idfield, value);
             }
-            if (itype == Enum.GetName(enumType, eIType.Waypoint))
+            if (itype == Enum.GetName(enumType, eIType.Static))
             {
                 inumber = currentScenario.GetINumber(eIType.Waypoint, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData((int)eITableIndex.Waypoint, (int)inumber, isfield, value);
@@ -981,7 +1002,7 @@ namespace PelsaDex
             {
                 currentScenario.RemoveWaypoints("INumber = " + inumber.ToString(), eIType.Dynamic);
             }
-            if (itype == Enum.GetName(enumType, eIType.Waypoint))
+            if (itype == Enum.GetName(enumType, eIType.Static))
             {
                 currentScenario.RemoveWaypoints("INumber = " + inumber.ToString(), eIType.Waypoint);
             }
@@ -1055,7 +1076,7 @@ namespace PelsaDex
             }
         }
         /// <summary>
-        /// Writes an identification value into the Dynamic or Waypoint table and, when the page is
+        /// Writes an identification value into the Dynamic or Static table and, when the page is
         /// not being created, rebuilds the identification squitter. iaa is passed through unchanged
         /// to UpdateIdentificationSquitterOfIntruder.
         /// </summary>
@@ -1067,7 +1088,7 @@ namespace PelsaDex
                 inumber = currentScenario.GetINumber(eIType.Dynamic, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData((int)eITableIndex.Dynamic, (int)inumber, idfield, value);
             }
-            if (itype == Enum.GetName(enumType, eIType.Waypoint))
+            if (itype == Enum.GetName(enumType, eIType.Static))
             {
                 inumber = currentScenario.GetINumber(eIType.Waypoint, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData((int)eITableIndex.Waypoint, (int)inumber, isfield, value);

@@ -138,7 +138,7 @@ namespace PelsaDex
                     // therefore yields an offset for position 0,0 at altitude 0 rather than an
                     // exception.
                     double tempvalue = 0;
-                    if (itype == Enum.GetName(etype, eIType.eDynamic))
+                    if (itype == Enum.GetName(etype, eIType.Dynamic))
                     {
                         inumdfref = currentScenario.GetINumber(eIType.eDynamic, inumber, ireference, channel);
                         r = currentScenario.GetIntruderRecord(3, inumdfref);
@@ -153,7 +153,7 @@ namespace PelsaDex
                     }
                     // An itype that is neither dynamic nor static updates nothing here and causes
                     // no error.
-                    if (itype == Enum.GetName(etype, eIType.eStatic))
+                    if (itype == Enum.GetName(etype, eIType.Static))
                     {
                         inumdfref = currentScenario.GetINumber(eIType.eStatic, inumber, ireference, channel);
                         r = currentScenario.GetIntruderRecord(2, inumdfref);
@@ -175,13 +175,13 @@ namespace PelsaDex
             Type etype = typeof(eIType);
 
             //Update ADS-B Mask in TargetMask Database
-            if (itype == Enum.GetName(etype, eIType.eDynamic))
+            if (itype == Enum.GetName(etype, eIType.Dynamic))
                 currentScenario.UpdateUATADSBData(eIType.eDynamic,
                     (int)currentScenario.GetINumber(eIType.eDynamic, inumber, ireference, channel), (int)mnumber, ifield, value);
 
             // The two type checks are independent. An unknown type writes nothing, but the offset
             // step further down can still run.
-            if (itype == Enum.GetName(etype, eIType.eStatic))
+            if (itype == Enum.GetName(etype, eIType.Static))
                 currentScenario.UpdateUATADSBData(eIType.eStatic,
                     (int)currentScenario.GetINumber(eIType.eStatic, inumber, ireference, channel), (int)mnumber, ifield, value);
 
@@ -698,7 +698,7 @@ namespace PelsaDex
             // neither branch, the page number is passed on unchanged.
             Type etype = typeof(eIType);
 
-            if (itype == Enum.GetName(etype, eIType.eDynamic))
+            if (itype == Enum.GetName(etype, eIType.Dynamic))
             {
                 inumber = currentScenario.GetINumber(eIType.eDynamic, inumber, ireference, channel);
                 // idfield is the column used in the dynamic table (3) and isfield the column used
@@ -706,7 +706,7 @@ namespace PelsaDex
                 currentScenario.UpdateIntruderData(3, (int)inumber, idfield, value);
             }
 
-            if (itype == Enum.GetName(etype, eIType.eStatic))
+            if (itype == Enum.GetName(etype, eIType.Static))
             {
                 inumber = currentScenario.GetINumber(eIType.eStatic, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(2, (int)inumber, isfield, value);

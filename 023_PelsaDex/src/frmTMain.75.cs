@@ -108,7 +108,7 @@ namespace PelsaDex
             // with Enum.GetName rather than parsed.
             Type iTypeEnum = typeof( eIType );
 
-            if ( itype == Enum.GetName( iTypeEnum, eIType.Intruder ) )
+            if ( itype == Enum.GetName( iTypeEnum, eIType.Dynamic ) )
             {
                 // inumber is replaced by the scenario's own number for this intruder, reference
                 // and channel. The regeneration below must use that number, not the one shown on
@@ -119,7 +119,7 @@ namespace PelsaDex
             }
             // If itype matches neither name, nothing is stored, but regeneration still runs with
             // the on-screen number.
-            if ( itype == Enum.GetName( iTypeEnum, eIType.Interrogator ) )
+            if ( itype == Enum.GetName( iTypeEnum, eIType.Static ) )
             {
                 inumber = currentScenario.GetINumber( eIType.Interrogator, inumber, ireference, channel );
                 currentScenario.UpdateIntruderData( 2, inumber, isfield,
@@ -344,13 +344,13 @@ namespace PelsaDex
         {
             Type iTypeEnum = typeof( eIType );
 
-            if ( itype == Enum.GetName( iTypeEnum, eIType.Intruder ) )
+            if ( itype == Enum.GetName( iTypeEnum, eIType.Dynamic ) )
             {
                 inumber = currentScenario.GetINumber( eIType.Intruder, inumber, ireference, channel );
                 currentScenario.UpdateIntruderData( 3, inumber, idfield,
                     value ); // for Data.IntruderData Datatable
             }
-            if ( itype == Enum.GetName( iTypeEnum, eIType.Interrogator ) )
+            if ( itype == Enum.GetName( iTypeEnum, eIType.Static ) )
             {
                 inumber = currentScenario.GetINumber( eIType.Interrogator, inumber, ireference, channel );
                 currentScenario.UpdateIntruderData( 2, inumber, isfield,
@@ -660,13 +660,13 @@ namespace PelsaDex
         {
             Type iTypeEnum = typeof( eIType );
 
-            if ( itype == Enum.GetName( iTypeEnum, eIType.Intruder ) )
+            if ( itype == Enum.GetName( iTypeEnum, eIType.Dynamic ) )
             {
                 inumber = currentScenario.GetINumber( eIType.Intruder, inumber, ireference, channel );
                 currentScenario.UpdateIntruderData( 3, inumber, idfield,
                     value ); // for Data.IntruderData Datatable
             }
-            if ( itype == Enum.GetName( iTypeEnum, eIType.Interrogator ) )
+            if ( itype == Enum.GetName( iTypeEnum, eIType.Static ) )
             {
                 inumber = currentScenario.GetINumber( eIType.Interrogator, inumber, ireference, channel );
                 currentScenario.UpdateIntruderData( 2, inumber, isfield,
@@ -972,7 +972,7 @@ namespace PelsaDex
         {
             Type iTypeEnum = typeof( eIType );
 
-            if ( itype == Enum.GetName( iTypeEnum, eIType.Intruder ) )
+            if ( itype == Enum.GetName( iTypeEnum, eIType.Dynamic ) )
             {
                 inumber = currentScenario.GetINumber( eIType.Intruder, inumber, ireference, channel );
 
@@ -981,7 +981,7 @@ namespace PelsaDex
                 currentScenario.UpdateIntruderData( 3, inumber, idfield,
                     value.ToString() ); // for Data.IntruderData Datatable
             }
-            if ( itype == Enum.GetName( iTypeEnum, eIType.Interrogator ) )
+            if ( itype == Enum.GetName( iTypeEnum, eIType.Static ) )
             {
                 inumber = currentScenario.GetINumber( eIType.Interrogator, inumber, ireference, channel );
 

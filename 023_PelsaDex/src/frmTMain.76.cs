@@ -48,7 +48,7 @@ namespace PelsaDex
         private void ChangingIntruderVSpeed(string itype, int imode, short inumber, short ireference, double ivelocity, double itrack, string channel, int iagstate, int ipl, bool iewavailable, bool insavailable, bool ivravailable, bool igndspeednodata, bool igndtrackstatus, bool iasavailable, int idfield, int isfield, double value, bool newpage)
         {
             Type itypes = typeof(eIType);
-            if (itype == Enum.GetName(itypes, (int)eIType.IBEACON))
+            if (itype == Enum.GetName(itypes, (int)eIType.Dynamic))
             {
                 // GetINumber maps the number shown on the page to the scenario's intruder number
                 // for this reference and channel. Every later call must use the mapped number, not
@@ -56,7 +56,7 @@ namespace PelsaDex
                 inumber = currentScenario.GetINumber(eIType.IBEACON, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData((int)eCurrentDataSet.ADSBIntruder, inumber, idfield, value.ToString());
             }
-            if (itype == Enum.GetName(itypes, (int)eIType.IADSB))
+            if (itype == Enum.GetName(itypes, (int)eIType.Static))
             {
                 inumber = currentScenario.GetINumber(eIType.IADSB, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData((int)eCurrentDataSet.fraADSBiTarget, inumber, isfield, value.ToString());
@@ -98,12 +98,12 @@ namespace PelsaDex
         private void ChangingIntruderTrack(string itype, int imode, short inumber, short ireference, double ivelocity, double ivspeed, string channel, int iagstate, int ipl, bool iewavailable, bool insavailable, bool ivravailable, bool igndspeednodata, bool igndtrackstatus, bool iasavailable, int idfield, int isfield, double value, bool newpage)
         {
             Type itypes = typeof(eIType);
-            if (itype == Enum.GetName(itypes, (int)eIType.IBEACON))
+            if (itype == Enum.GetName(itypes, (int)eIType.Dynamic))
             {
                 inumber = currentScenario.GetINumber(eIType.IBEACON, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData((int)eCurrentDataSet.ADSBIntruder, inumber, idfield, value.ToString());
             }
-            if (itype == Enum.GetName(itypes, (int)eIType.IADSB))
+            if (itype == Enum.GetName(itypes, (int)eIType.Static))
             {
                 inumber = currentScenario.GetINumber(eIType.IADSB, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData((int)eCurrentDataSet.fraADSBiTarget, inumber, isfield, value.ToString());
@@ -140,12 +140,12 @@ namespace PelsaDex
         private void ChangingIntruderModeACode(string itype, short inumber, short ireference, string channel, int idfield, int isfield, string value, bool newpage)
         {
             Type itypes = typeof(eIType);
-            if (itype == Enum.GetName(itypes, (int)eIType.IBEACON))
+            if (itype == Enum.GetName(itypes, (int)eIType.Dynamic))
             {
                 inumber = currentScenario.GetINumber(eIType.IBEACON, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData((int)eCurrentDataSet.ADSBIntruder, inumber, idfield, value);
             }
-            if (itype == Enum.GetName(itypes, (int)eIType.IADSB))
+            if (itype == Enum.GetName(itypes, (int)eIType.Static))
             {
                 inumber = currentScenario.GetINumber(eIType.IADSB, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData((int)eCurrentDataSet.fraADSBiTarget, inumber, isfield, value);
@@ -260,21 +260,21 @@ namespace PelsaDex
         private void ChangingIntruderDO260(string itype, int imode, short inumber, short ireference, uint aa, int do260, bool ground, string channel, int idfield, int isfield, string value, bool newpage)
         {
             Type itypes = typeof(eIType);
-            if (itype == Enum.GetName(itypes, (int)eIType.IBEACON))
+            if (itype == Enum.GetName(itypes, (int)eIType.Dynamic))
             {
                 inumber = currentScenario.GetINumber(eIType.IBEACON, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData((int)eCurrentDataSet.ADSBIntruder, inumber, idfield, value);
             }
-            if (itype == Enum.GetName(itypes, (int)eIType.IADSB))
+            if (itype == Enum.GetName(itypes, (int)eIType.Static))
             {
                 inumber = currentScenario.GetINumber(eIType.IADSB, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData((int)eCurrentDataSet.fraADSBiTarget, inumber, isfield, value);
             }
             // The filter string matches rows on the mapped INumber. Using the displayed number
             // here could clear another intruder's waypoints.
-            if (itype == Enum.GetName(itypes, (int)eIType.IBEACON))
+            if (itype == Enum.GetName(itypes, (int)eIType.Dynamic))
                 currentScenario.RemoveWaypoints("INumber = " + inumber.ToString(), eIType.IBEACON);
-            if (itype == Enum.GetName(itypes, (int)eIType.IADSB))
+            if (itype == Enum.GetName(itypes, (int)eIType.Static))
                 currentScenario.RemoveWaypoints("INumber = " + inumber.ToString(), eIType.IADSB);
             // The DO-260 specific squitters are rebuilt first, then the general squitters of this
             // intruder. The false argument is passed unchanged to that rebuild.
@@ -327,12 +327,12 @@ namespace PelsaDex
         private void ChangingIntruderMovement(string itype, int imode, short inumber, short ireference, uint aa, int do260, bool ground, string channel, int idfield, int isfield, string value, bool newpage)
         {
             Type itypes = typeof(eIType);
-            if (itype == Enum.GetName(itypes, (int)eIType.IBEACON))
+            if (itype == Enum.GetName(itypes, (int)eIType.Dynamic))
             {
                 inumber = currentScenario.GetINumber(eIType.IBEACON, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData((int)eCurrentDataSet.ADSBIntruder, inumber, idfield, value);
             }
-            if (itype == Enum.GetName(itypes, (int)eIType.IADSB))
+            if (itype == Enum.GetName(itypes, (int)eIType.Static))
             {
                 inumber = currentScenario.GetINumber(eIType.IADSB, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData((int)eCurrentDataSet.fraADSBiTarget, inumber, isfield, value);
@@ -374,12 +374,12 @@ namespace PelsaDex
         private void ChangingIntruderSpeed(string itype, int imode, short inumber, short ireference, uint aa, int do260, bool ground, string channel, int idfield, int isfield, string value, bool newpage)
         {
             Type itypes = typeof(eIType);
-            if (itype == Enum.GetName(itypes, (int)eIType.IBEACON))
+            if (itype == Enum.GetName(itypes, (int)eIType.Dynamic))
             {
                 inumber = currentScenario.GetINumber(eIType.IBEACON, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData((int)eCurrentDataSet.ADSBIntruder, inumber, idfield, value);
             }
-            if (itype == Enum.GetName(itypes, (int)eIType.IADSB))
+            if (itype == Enum.GetName(itypes, (int)eIType.Static))
             {
                 inumber = currentScenario.GetINumber(eIType.IADSB, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData((int)eCurrentDataSet.fraADSBiTarget, inumber, isfield, value);
@@ -410,12 +410,12 @@ namespace PelsaDex
         private void ChangingIntruderMiscInput(string itype, int imode, short inumber, short ireference, uint aa, int do260, bool ground, string channel, int idfield, int isfield, string value, bool newpage)
         {
             Type itypes = typeof(eIType);
-            if (itype == Enum.GetName(itypes, (int)eIType.IBEACON))
+            if (itype == Enum.GetName(itypes, (int)eIType.Dynamic))
             {
                 inumber = currentScenario.GetINumber(eIType.IBEACON, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData((int)eCurrentDataSet.ADSBIntruder, inumber, idfield, value);
             }
-            if (itype == Enum.GetName(itypes, (int)eIType.IADSB))
+            if (itype == Enum.GetName(itypes, (int)eIType.Static))
             {
                 inumber = currentScenario.GetINumber(eIType.IADSB, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData((int)eCurrentDataSet.fraADSBiTarget, inumber, isfield, value);
@@ -494,9 +494,9 @@ namespace PelsaDex
             // Defaults to ADS-B, so an unrecognised type name is treated as an ADS-B intruder.
             eIType bcntype = eIType.IADSB;
             byte imode = 0;
-            if (itype == Enum.GetName(itypes, (int)eIType.IBEACON))
+            if (itype == Enum.GetName(itypes, (int)eIType.Dynamic))
                 bcntype = eIType.IBEACON;
-            if (itype == Enum.GetName(itypes, (int)eIType.IADSB))
+            if (itype == Enum.GetName(itypes, (int)eIType.Static))
                 bcntype = eIType.IADSB;
             // Each row carries, by column: 1 = payload row number, 5 = binary text of the payload,
             // 6 = the trailing text argument, 7 = payload code text, 8 = mode.

@@ -15,12 +15,12 @@ namespace PelsaDex
             System.Type typex = typeof(AlvaLor.eIType);
             AlvaLor.eIType mode = AlvaLor.eIType.TCP;
             // The type name is matched by exact string against the enum member names; a value
-            // matching neither leaves the TCP default in place.
-            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.TIS))
+            // matching neither Dynamic nor Static leaves the TCP default in place.
+            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.Dynamic))
             {
                 mode = AlvaLor.eIType.TIS;
             }
-            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.TCP))
+            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.Static))
             {
                 mode = AlvaLor.eIType.TCP;
             }
@@ -150,13 +150,13 @@ namespace PelsaDex
             // Each type brings two indexes: the message table the old rows are removed from (49 or
             // 48), and the intruder table index passed to the builders (3 or 2). An unknown type
             // leaves both at 0.
-            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.TIS))
+            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.Dynamic))
             {
                 mode = AlvaLor.eIType.TIS;
                 intrudertableIndex = 49;
                 indextable = 3;
             };
-            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.TCP))
+            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.Static))
             {
                 mode = AlvaLor.eIType.TCP;
                 intrudertableIndex = 48;
@@ -299,14 +299,14 @@ namespace PelsaDex
             AlvaLor.eIType mode = AlvaLor.eIType.TCP;
             string query;
             query = "";
-            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.TIS))
+            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.Dynamic))
             {
                 mode = AlvaLor.eIType.TIS;
                 // TIS messages are identified by intruder and message number together, while TCP
                 // uses the intruder number alone. An unknown type leaves the query empty.
                 query = (("INumber = " + (inumber.ToString() + " AND MNumber = "))+ (mnumber.ToString()));
             };
-            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.TCP))
+            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.Static))
             {
                 mode = AlvaLor.eIType.TCP;
                 query = ("INumber = " + inumber.ToString());
@@ -384,14 +384,14 @@ namespace PelsaDex
         private void ChangingTargetPayload(string itype, int imode, int iagstate, short inumber, short ireference, string channel, int idfield, int isfield, string value, int ivalue, bool newpage, bool populate)
         {
             System.Type typex = typeof(AlvaLor.eIType);
-            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.TIS))
+            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.Dynamic))
             {
                 // The page's intruder number is translated into the scenario number first, so the
                 // update and refresh act on the scenario record.
                 inumber = currentScenario.GetINumber(AlvaLor.eIType.TIS, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(3, inumber, idfield, value);
             };
-            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.TCP))
+            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.Static))
             {
                 inumber = currentScenario.GetINumber(AlvaLor.eIType.TCP, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(2, inumber, isfield, value);
@@ -557,12 +557,12 @@ namespace PelsaDex
         private void ChangingIntruderAGState(string itype, short inumber, short ireference, string channel, int imode, int iagstate, int ipl, int idfield, int isfield, string svalue, bool newpage)
         {
             System.Type typex = typeof(AlvaLor.eIType);
-            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.TIS))
+            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.Dynamic))
             {
                 inumber = currentScenario.GetINumber(AlvaLor.eIType.TIS, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(3, inumber, idfield, svalue);
             };
-            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.TCP))
+            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.Static))
             {
                 inumber = currentScenario.GetINumber(AlvaLor.eIType.TCP, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(2, inumber, isfield, svalue);
@@ -627,12 +627,12 @@ namespace PelsaDex
         private void ChangingIntruderNIC(string itype, short inumber, short ireference, string channel, int imode, int iagstate, int ipl, int idfield, int isfield, string svalue, bool newpage)
         {
             System.Type typex = typeof(AlvaLor.eIType);
-            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.TIS))
+            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.Dynamic))
             {
                 inumber = currentScenario.GetINumber(AlvaLor.eIType.TIS, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(3, inumber, idfield, svalue);
             };
-            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.TCP))
+            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.Static))
             {
                 inumber = currentScenario.GetINumber(AlvaLor.eIType.TCP, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(2, inumber, isfield, svalue);
@@ -678,12 +678,12 @@ namespace PelsaDex
         private void ChangingIntruderUplinkFB(string itype, short inumber, short ireference, string channel, int imode, int iagstate, int ipl, int idfield, int isfield, string svalue, bool newpage)
         {
             System.Type typex = typeof(AlvaLor.eIType);
-            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.TIS))
+            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.Dynamic))
             {
                 inumber = currentScenario.GetINumber(AlvaLor.eIType.TIS, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(3, inumber, idfield, svalue);
             };
-            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.TCP))
+            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.Static))
             {
                 inumber = currentScenario.GetINumber(AlvaLor.eIType.TCP, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(2, inumber, isfield, svalue);
@@ -727,12 +727,12 @@ namespace PelsaDex
         private void ChangingTargetAltitudeType(string itype, int imode, short inumber, short ireference, string channel, int iagstate, int ipl, int idfield, int isfield, string value, bool newpage)
         {
             System.Type typex = typeof(AlvaLor.eIType);
-            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.TIS))
+            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.Dynamic))
             {
                 inumber = currentScenario.GetINumber(AlvaLor.eIType.TIS, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(3, inumber, idfield, value);
             };
-            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.TCP))
+            if (itype == System.Enum.GetName(typex, AlvaLor.eIType.Static))
             {
                 inumber = currentScenario.GetINumber(AlvaLor.eIType.TCP, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(2, inumber, isfield, value);

@@ -106,14 +106,14 @@ namespace PelsaDex
             // The type is matched by enum name, so the combo text must equal the eIType member
             // name exactly; any other text updates nothing and leaves inum as the raw intruder
             // number.
-            if (itype == Enum.GetName(eI, eIType.Aircraft))
+            if (itype == Enum.GetName(eI, eIType.Dynamic))
             {
                 // The on-screen number is mapped to the scenario's internal intruder index for
                 // this reference and channel before the data is updated.
                 inum = currentScenario.GetINumber(eIType.Aircraft, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(3, (int)inum, idfield, value);
             }
-            if (itype == Enum.GetName(eI, eIType.Ground))
+            if (itype == Enum.GetName(eI, eIType.Static))
             {
                 inum = currentScenario.GetINumber(eIType.Ground, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(2, (int)inum, isfield, value);
@@ -167,12 +167,12 @@ namespace PelsaDex
         {
             Int16 inum = inumber;
             Type eI = typeof(eIType);
-            if (itype == Enum.GetName(eI, eIType.Aircraft))
+            if (itype == Enum.GetName(eI, eIType.Dynamic))
             {
                 inum = currentScenario.GetINumber(eIType.Aircraft, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(3, (int)inum, idfield, value);
             }
-            if (itype == Enum.GetName(eI, eIType.Ground))
+            if (itype == Enum.GetName(eI, eIType.Static))
             {
                 inum = currentScenario.GetINumber(eIType.Ground, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(2, (int)inum, isfield, value);
@@ -287,12 +287,12 @@ namespace PelsaDex
         {
             Type eI = typeof(eIType);
             Int16 inum = inumber;
-            if (itype == Enum.GetName(eI, eIType.Aircraft))
+            if (itype == Enum.GetName(eI, eIType.Dynamic))
             {
                 inum = currentScenario.GetINumber(eIType.Aircraft, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(3, (int)inum, idfield, value);
             }
-            if (itype == Enum.GetName(eI, eIType.Ground))
+            if (itype == Enum.GetName(eI, eIType.Static))
             {
                 inum = currentScenario.GetINumber(eIType.Ground, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(2, (int)inum, isfield, value);
@@ -389,12 +389,12 @@ namespace PelsaDex
         {
             Type eI = typeof(eIType);
             Int16 inum = inumber;
-            if (itype == Enum.GetName(eI, eIType.Aircraft))
+            if (itype == Enum.GetName(eI, eIType.Dynamic))
             {
                 inum = currentScenario.GetINumber(eIType.Aircraft, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(3, (int)inum, idfield, value);
             }
-            if (itype == Enum.GetName(eI, eIType.Ground))
+            if (itype == Enum.GetName(eI, eIType.Static))
             {
                 inum = currentScenario.GetINumber(eIType.Ground, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(2, (int)inum, isfield, value);
@@ -438,12 +438,12 @@ namespace PelsaDex
         {
             Type eI = typeof(eIType);
             Int16 inum = inumber;
-            if (itype == Enum.GetName(eI, eIType.Aircraft))
+            if (itype == Enum.GetName(eI, eIType.Dynamic))
             {
                 inum = currentScenario.GetINumber(eIType.Aircraft, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(3, (int)inum, idfield, svalue);
             }
-            if (itype == Enum.GetName(eI, eIType.Ground))
+            if (itype == Enum.GetName(eI, eIType.Static))
             {
                 inum = currentScenario.GetINumber(eIType.Ground, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(2, (int)inum, isfield, svalue);
@@ -489,12 +489,12 @@ namespace PelsaDex
         {
             Type eI = typeof(eIType);
             Int16 inum = inumber;
-            if (itype == Enum.GetName(eI, eIType.Aircraft))
+            if (itype == Enum.GetName(eI, eIType.Dynamic))
             {
                 inum = currentScenario.GetINumber(eIType.Aircraft, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(3, (int)inum, idfield, svalue);
             }
-            if (itype == Enum.GetName(eI, eIType.Ground))
+            if (itype == Enum.GetName(eI, eIType.Static))
             {
                 inum = currentScenario.GetINumber(eIType.Ground, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(2, (int)inum, isfield, svalue);
@@ -537,12 +537,12 @@ namespace PelsaDex
         {
             Type eI = typeof(eIType);
             Int16 inum = inumber;
-            if (itype == Enum.GetName(eI, eIType.Aircraft))
+            if (itype == Enum.GetName(eI, eIType.Dynamic))
             {
                 inum = currentScenario.GetINumber(eIType.Aircraft, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(3, (int)inum, idfield, svalue);
             }
-            if (itype == Enum.GetName(eI, eIType.Ground))
+            if (itype == Enum.GetName(eI, eIType.Static))
             {
                 inum = currentScenario.GetINumber(eIType.Ground, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(2, (int)inum, isfield, svalue);
@@ -589,12 +589,12 @@ namespace PelsaDex
         {
             Type eI = typeof(eIType);
             Int16 inum = inumber;
-            if (itype == Enum.GetName(eI, eIType.Aircraft))
+            if (itype == Enum.GetName(eI, eIType.Dynamic))
             {
                 inum = currentScenario.GetINumber(eIType.Aircraft, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(3, (int)inum, idfield, svalue);
             }
-            if (itype == Enum.GetName(eI, eIType.Ground))
+            if (itype == Enum.GetName(eI, eIType.Static))
             {
                 inum = currentScenario.GetINumber(eIType.Ground, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(2, (int)inum, isfield, svalue);
@@ -655,7 +655,7 @@ namespace PelsaDex
             Type eI = typeof(eIType);
             NationalInstruments.UI.WindowsForms.NumericEdit mynum = (NationalInstruments.UI.WindowsForms.NumericEdit)sender;
             string[] sTag = mynum.Tag.ToString().Split(new Char[] { ',' });
-            // inumber stays 0 when the type matches neither Aircraft nor Ground, so a squitter
+            // inumber stays 0 when the type matches neither Dynamic nor Static, so a squitter
             // update would then target intruder 0.
             Int16 iIndex = Convert.ToInt16(sTag[1]), inumber = 0;
             string sCol = sTag[2];
@@ -672,7 +672,7 @@ namespace PelsaDex
                     }
                     if (tcasIntruder.cboType.SelectedItem != null)
                     {
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eI, eIType.Aircraft))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eI, eIType.Dynamic))
                         {
                             inumber = currentScenario.GetINumber(eIType.Aircraft, (short)tcasIntruder.numIntruder.Value,
                                                                     (short)tcasIntruder.numIReference.Value,
@@ -681,7 +681,7 @@ namespace PelsaDex
                             // differs.
                             currentScenario.UpdateIntruderData(3, (int)inumber, 91, mynum.Value.ToString());
                         }
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eI, eIType.Ground))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eI, eIType.Static))
                         {
                             inumber = currentScenario.GetINumber(eIType.Ground, (short)tcasIntruder.numIntruder.Value,
                                                                     (short)tcasIntruder.numIReference.Value,

@@ -25,7 +25,7 @@ namespace PelsaDex
 
         /// <summary>
         /// Handles an edit of the position time field. It stores the value in the intruder data
-        /// set, copies it to column 93 of the scenario data for ASTERIX or ADSB intruders, and
+        /// set, copies it to column 93 of the scenario data for dynamic or static intruders, and
         /// re-encodes the position squitters at start byte 52, size 1. All the numeric handlers in
         /// this region follow the same steps and differ only in the column index, the scenario
         /// column, and the start and size passed to the squitter update.
@@ -74,7 +74,7 @@ namespace PelsaDex
                     // written above.
                     if (tcasIntruder.cboType.SelectedItem != null)
                     {
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.ASTERIX))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.Dynamic))
                         {
                             // The intruder number is looked up from the type, the intruder and
                             // reference spinners, and the selected channel. The channel combo must
@@ -84,13 +84,13 @@ namespace PelsaDex
                                 currentScenario.GetINumber(eIType.ASTERIX, (short) tcasIntruder.numIntruder.Value,
                                                            (short) tcasIntruder.numIReference.Value,
                                                            currentScenario.cboChannel.SelectedItem.ToString());
-                            // ASTERIX intruders are stored with the first argument 3 and ADSB
+                            // Dynamic intruders are stored with the first argument 3 and static
                             // intruders with 2. The third argument is the scenario column for this
-                            // field, and it must match the column used in the ADSB branch below.
+                            // field, and it must match the column used in the static branch below.
                             currentScenario.UpdateIntruderData(3, iNumber, 93, op.Value.ToString());
                         }
 
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.ADSB))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.Static))
                         {
                             iNumber =
                                 currentScenario.GetINumber(eIType.ADSB, (short) tcasIntruder.numIntruder.Value,
@@ -99,7 +99,7 @@ namespace PelsaDex
                             currentScenario.UpdateIntruderData(2, iNumber, 93, op.Value.ToString());
                         }
                         
-                        // If the type is neither ASTERIX nor ADSB, iNumber stays 0 and that 0 is
+                        // If the type is neither Dynamic nor Static, iNumber stays 0 and that 0 is
                         // passed to the squitter update. No re-encode happens while the intruder
                         // page is being created, or for Surveillance, RadioFrequency or
                         // OnTheLadder scenarios. For those cases only the stored data changes.
@@ -147,7 +147,7 @@ namespace PelsaDex
 
                     if (tcasIntruder.cboType.SelectedItem != null)
                     {
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.ASTERIX))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.Dynamic))
                         {
                             iNumber =
                                 currentScenario.GetINumber(eIType.ASTERIX, (short) tcasIntruder.numIntruder.Value,
@@ -156,7 +156,7 @@ namespace PelsaDex
                             currentScenario.UpdateIntruderData(3, iNumber, 95, op.Value.ToString());
                         }
 
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.ADSB))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.Static))
                         {
                             iNumber =
                                 currentScenario.GetINumber(eIType.ADSB, (short) tcasIntruder.numIntruder.Value,
@@ -207,7 +207,7 @@ namespace PelsaDex
 
                     if (tcasIntruder.cboType.SelectedItem != null)
                     {
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.ASTERIX))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.Dynamic))
                         {
                             iNumber =
                                 currentScenario.GetINumber(eIType.ASTERIX, (short) tcasIntruder.numIntruder.Value,
@@ -216,7 +216,7 @@ namespace PelsaDex
                             currentScenario.UpdateIntruderData(3, iNumber, 92, op.Value.ToString());
                         }
 
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.ADSB))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.Static))
                         {
                             iNumber =
                                 currentScenario.GetINumber(eIType.ADSB, (short) tcasIntruder.numIntruder.Value,
@@ -267,7 +267,7 @@ namespace PelsaDex
 
                     if (tcasIntruder.cboType.SelectedItem != null)
                     {
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.ASTERIX))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.Dynamic))
                         {
                             iNumber =
                                 currentScenario.GetINumber(eIType.ASTERIX, (short) tcasIntruder.numIntruder.Value,
@@ -276,7 +276,7 @@ namespace PelsaDex
                             currentScenario.UpdateIntruderData(3, iNumber, 94, op.Value.ToString());
                         }
 
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.ADSB))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.Static))
                         {
                             iNumber =
                                 currentScenario.GetINumber(eIType.ADSB, (short) tcasIntruder.numIntruder.Value,
@@ -327,7 +327,7 @@ namespace PelsaDex
 
                     if (tcasIntruder.cboType.SelectedItem != null)
                     {
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.ASTERIX))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.Dynamic))
                         {
                             iNumber =
                                 currentScenario.GetINumber(eIType.ASTERIX, (short) tcasIntruder.numIntruder.Value,
@@ -336,7 +336,7 @@ namespace PelsaDex
                             currentScenario.UpdateIntruderData(3, iNumber, 88, op.Value.ToString());
                         }
 
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.ADSB))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.Static))
                         {
                             iNumber =
                                 currentScenario.GetINumber(eIType.ADSB, (short) tcasIntruder.numIntruder.Value,
@@ -387,7 +387,7 @@ namespace PelsaDex
 
                     if (tcasIntruder.cboType.SelectedItem != null)
                     {
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.ASTERIX))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.Dynamic))
                         {
                             iNumber =
                                 currentScenario.GetINumber(eIType.ASTERIX, (short) tcasIntruder.numIntruder.Value,
@@ -396,7 +396,7 @@ namespace PelsaDex
                             currentScenario.UpdateIntruderData(3, iNumber, 89, op.Value.ToString());
                         }
 
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.ADSB))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.Static))
                         {
                             iNumber =
                                 currentScenario.GetINumber(eIType.ADSB, (short) tcasIntruder.numIntruder.Value,
@@ -447,7 +447,7 @@ namespace PelsaDex
 
                     if (tcasIntruder.cboType.SelectedItem != null)
                     {
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.ASTERIX))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.Dynamic))
                         {
                             iNumber =
                                 currentScenario.GetINumber(eIType.ASTERIX, (short) tcasIntruder.numIntruder.Value,
@@ -456,7 +456,7 @@ namespace PelsaDex
                             currentScenario.UpdateIntruderData(3, iNumber, 90, op.Value.ToString());
                         }
 
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.ADSB))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.Static))
                         {
                             iNumber =
                                 currentScenario.GetINumber(eIType.ADSB, (short) tcasIntruder.numIntruder.Value,
@@ -529,7 +529,7 @@ namespace PelsaDex
 
                     if (tcasIntruder.cboType.SelectedItem != null)
                     {
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.ASTERIX))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.Dynamic))
                         {
                             iNumber =
                                 currentScenario.GetINumber(eIType.ASTERIX, (short) tcasIntruder.numIntruder.Value,
@@ -538,7 +538,7 @@ namespace PelsaDex
                             currentScenario.UpdateIntruderData(3, iNumber, 96, op.Value.ToString());
                         }
 
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.ADSB))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.Static))
                         {
                             iNumber =
                                 currentScenario.GetINumber(eIType.ADSB, (short) tcasIntruder.numIntruder.Value,
@@ -589,7 +589,7 @@ namespace PelsaDex
 
                     if (tcasIntruder.cboType.SelectedItem != null)
                     {
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.ASTERIX))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.Dynamic))
                         {
                             iNumber =
                                 currentScenario.GetINumber(eIType.ASTERIX, (short) tcasIntruder.numIntruder.Value,
@@ -598,7 +598,7 @@ namespace PelsaDex
                             currentScenario.UpdateIntruderData(3, iNumber, 97, op.Value.ToString());
                         }
 
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.ADSB))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(typeof (eIType), eIType.Static))
                         {
                             iNumber =
                                 currentScenario.GetINumber(eIType.ADSB, (short) tcasIntruder.numIntruder.Value,

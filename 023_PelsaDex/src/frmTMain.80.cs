@@ -162,7 +162,7 @@ namespace PelsaDex
                     // The selected item is matched against the enum member name, so the combo
                     // items must be spelled exactly like the eIType names. A type that matches
                     // neither name updates no scenario data.
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.temp_air_traffic))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.Dynamic))
                     {
                         // GetINumber turns the type, intruder number, reference number and channel
                         // into the scenario's own intruder number. That number is then used as the
@@ -171,7 +171,7 @@ namespace PelsaDex
                         // 3 picks the airborne record set.
                         currentScenario.UpdateIntruderData(3, intIIntNum, 104, numericEdit.Value.ToString());
                     }
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.temp_gnd_traffic))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.Static))
                     {
                         intIIntNum = currentScenario.GetINumber(eIType.temp_gnd_traffic, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         // 2 picks the ground record set. The field number stays the same for both
@@ -211,12 +211,12 @@ namespace PelsaDex
                 }
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.temp_air_traffic))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.Dynamic))
                     {
                         intIIntNum = currentScenario.GetINumber(eIType.temp_air_traffic, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(3, intIIntNum, 106, numericEdit.Value.ToString());
                     }
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.temp_gnd_traffic))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.Static))
                     {
                         intIIntNum = currentScenario.GetINumber(eIType.temp_gnd_traffic, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(2, intIIntNum, 106, numericEdit.Value.ToString());
@@ -252,12 +252,12 @@ namespace PelsaDex
                 }
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.temp_air_traffic))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.Dynamic))
                     {
                         intIIntNum = currentScenario.GetINumber(eIType.temp_air_traffic, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(3, intIIntNum, 107, numericEdit.Value.ToString());
                     }
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.temp_gnd_traffic))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.Static))
                     {
                         intIIntNum = currentScenario.GetINumber(eIType.temp_gnd_traffic, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(2, intIIntNum, 107, numericEdit.Value.ToString());
@@ -292,12 +292,12 @@ namespace PelsaDex
                 }
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.temp_air_traffic))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.Dynamic))
                     {
                         intIIntNum = currentScenario.GetINumber(eIType.temp_air_traffic, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(3, intIIntNum, 108, numericEdit.Value.ToString());
                     }
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.temp_gnd_traffic))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.Static))
                     {
                         intIIntNum = currentScenario.GetINumber(eIType.temp_gnd_traffic, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(2, intIIntNum, 108, numericEdit.Value.ToString());
@@ -331,12 +331,12 @@ namespace PelsaDex
                 }
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.temp_air_traffic))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.Dynamic))
                     {
                         intIIntNum = currentScenario.GetINumber(eIType.temp_air_traffic, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(3, intIIntNum, 109, numericEdit.Value.ToString());
                     }
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.temp_gnd_traffic))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.Static))
                     {
                         intIIntNum = currentScenario.GetINumber(eIType.temp_gnd_traffic, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(2, intIIntNum, 109, numericEdit.Value.ToString());
@@ -370,12 +370,12 @@ namespace PelsaDex
                 }
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.temp_air_traffic))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.Dynamic))
                     {
                         intIIntNum = currentScenario.GetINumber(eIType.temp_air_traffic, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(3, intIIntNum, 110, numericEdit.Value.ToString());
                     }
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.temp_gnd_traffic))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.Static))
                     {
                         intIIntNum = currentScenario.GetINumber(eIType.temp_gnd_traffic, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(2, intIIntNum, 110, numericEdit.Value.ToString());
@@ -435,12 +435,12 @@ namespace PelsaDex
                 }
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.temp_air_traffic))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.Dynamic))
                     {
                         intIIntNum = currentScenario.GetINumber(eIType.temp_air_traffic, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(3, intIIntNum, 112, numericEdit.Value.ToString());
                     }
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.temp_gnd_traffic))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.Static))
                     {
                         intIIntNum = currentScenario.GetINumber(eIType.temp_gnd_traffic, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(2, intIIntNum, 112, numericEdit.Value.ToString());
@@ -526,12 +526,12 @@ namespace PelsaDex
                 }
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.temp_air_traffic))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.Dynamic))
                     {
                         intIIntNum = currentScenario.GetINumber(eIType.temp_air_traffic, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(3, intIIntNum, 114, numericEdit.Value.ToString());
                     }
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.temp_gnd_traffic))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.Static))
                     {
                         intIIntNum = currentScenario.GetINumber(eIType.temp_gnd_traffic, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(2, intIIntNum, 114, numericEdit.Value.ToString());
@@ -565,12 +565,12 @@ namespace PelsaDex
                 }
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.temp_air_traffic))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.Dynamic))
                     {
                         intIIntNum = currentScenario.GetINumber(eIType.temp_air_traffic, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(3, intIIntNum, 115, numericEdit.Value.ToString());
                     }
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.temp_gnd_traffic))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.Static))
                     {
                         intIIntNum = currentScenario.GetINumber(eIType.temp_gnd_traffic, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(2, intIIntNum, 115, numericEdit.Value.ToString());
@@ -606,12 +606,12 @@ namespace PelsaDex
                 }
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.temp_air_traffic))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.Dynamic))
                     {
                         intIIntNum = currentScenario.GetINumber(eIType.temp_air_traffic, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(3, intIIntNum, 116, numericEdit.Value.ToString());
                     }
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.temp_gnd_traffic))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.Static))
                     {
                         intIIntNum = currentScenario.GetINumber(eIType.temp_gnd_traffic, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(2, intIIntNum, 116, numericEdit.Value.ToString());
@@ -645,12 +645,12 @@ namespace PelsaDex
                 }
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.temp_air_traffic))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.Dynamic))
                     {
                         intIIntNum = currentScenario.GetINumber(eIType.temp_air_traffic, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(3, intIIntNum, 117, numericEdit.Value.ToString());
                     }
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.temp_gnd_traffic))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.Static))
                     {
                         intIIntNum = currentScenario.GetINumber(eIType.temp_gnd_traffic, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(2, intIIntNum, 117, numericEdit.Value.ToString());
@@ -686,12 +686,12 @@ namespace PelsaDex
                 }
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.temp_air_traffic))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.Dynamic))
                     {
                         intIIntNum = currentScenario.GetINumber(eIType.temp_air_traffic, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(3, intIIntNum, 118, numericEdit.Value.ToString());
                     }
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.temp_gnd_traffic))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enum0, eIType.Static))
                     {
                         intIIntNum = currentScenario.GetINumber(eIType.temp_gnd_traffic, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(2, intIIntNum, 118, numericEdit.Value.ToString());

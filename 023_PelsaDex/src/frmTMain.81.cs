@@ -57,31 +57,31 @@ namespace PelsaDex
                 }
 
                 // With no type selected, the value stays saved in the dataset and is not sent to
-                // the scenario. The same happens for a type that is neither TA nor ADSB.
+                // the scenario. The same happens for a type that is neither Dynamic nor Static.
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
                     // This is an exact, case-sensitive compare of the combo item's text with the
                     // enum member name, so the item text must equal that name.
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.TA))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Dynamic))
                     {
                         // The intruder and reference numbers are cast from double to short, which
                         // drops any fraction (3.7 becomes 3). A channel must be selected in the
                         // scenario, because its item is read without a null check.
                         itrackno = currentScenario.GetINumber(eIType.TA, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         
-                        // TA intruders pass 3 as the first argument and ADSB intruders pass 2.
+                        // Dynamic intruders pass 3 as the first argument and static intruders pass 2.
                         // Both kinds use the same field id.
                         currentScenario.UpdateIntruderData(3, (int)itrackno, 119, nedit.Value.ToString());
                     }
 
-                    // The ADSB lookup uses the same intruder, reference and channel inputs as the
-                    // TA branch. Only the type passed to GetINumber differs.
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.ADSB))
+                    // The static lookup uses the same intruder, reference and channel inputs as the
+                    // dynamic branch. Only the type passed to GetINumber differs.
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Static))
                     {
                         itrackno = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
-                        // ADSB intruders pass 2 as the first argument, with the same field id as
-                        // the TA branch.
+                        // Static intruders pass 2 as the first argument, with the same field id as
+                        // the dynamic branch.
                         currentScenario.UpdateIntruderData(2, (int)itrackno, 119, nedit.Value.ToString());
                     }
                 }                    
@@ -120,14 +120,14 @@ namespace PelsaDex
 
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.TA))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Dynamic))
                     {
                         itrackno = currentScenario.GetINumber(eIType.TA, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
                         currentScenario.UpdateIntruderData(3, (int)itrackno, 120, nedit.Value.ToString());
                     }
 
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.ADSB))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Static))
                     {
                         itrackno = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
@@ -166,14 +166,14 @@ namespace PelsaDex
 
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.TA))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Dynamic))
                     {
                         itrackno = currentScenario.GetINumber(eIType.TA, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
                         currentScenario.UpdateIntruderData(3, (int)itrackno, 121, nedit.Value.ToString());
                     }
 
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.ADSB))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Static))
                     {
                         itrackno = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
@@ -213,14 +213,14 @@ namespace PelsaDex
 
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.TA))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Dynamic))
                     {
                         itrackno = currentScenario.GetINumber(eIType.TA, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
                         currentScenario.UpdateIntruderData(3, (int)itrackno, 105, nedit.Value.ToString());
                     }
 
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.ADSB))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Static))
                     {
                         itrackno = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
@@ -259,14 +259,14 @@ namespace PelsaDex
 
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.TA))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Dynamic))
                     {
                         itrackno = currentScenario.GetINumber(eIType.TA, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
                         currentScenario.UpdateIntruderData(3, (int)itrackno, 122, nedit.Value.ToString());
                     }
 
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.ADSB))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Static))
                     {
                         itrackno = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
@@ -305,14 +305,14 @@ namespace PelsaDex
 
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.TA))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Dynamic))
                     {
                         itrackno = currentScenario.GetINumber(eIType.TA, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
                         currentScenario.UpdateIntruderData(3, (int)itrackno, 123, nedit.Value.ToString());
                     }
 
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.ADSB))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Static))
                     {
                         itrackno = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
@@ -351,14 +351,14 @@ namespace PelsaDex
 
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.TA))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Dynamic))
                     {
                         itrackno = currentScenario.GetINumber(eIType.TA, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
                         currentScenario.UpdateIntruderData(3, (int)itrackno, 124, nedit.Value.ToString());
                     }
 
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.ADSB))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Static))
                     {
                         itrackno = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
@@ -397,14 +397,14 @@ namespace PelsaDex
 
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.TA))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Dynamic))
                     {
                         itrackno = currentScenario.GetINumber(eIType.TA, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
                         currentScenario.UpdateIntruderData(3, (int)itrackno, 125, nedit.Value.ToString());
                     }
 
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.ADSB))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Static))
                     {
                         itrackno = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
@@ -443,14 +443,14 @@ namespace PelsaDex
 
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.TA))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Dynamic))
                     {
                         itrackno = currentScenario.GetINumber(eIType.TA, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
                         currentScenario.UpdateIntruderData(3, (int)itrackno, 126, nedit.Value.ToString());
                     }
 
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.ADSB))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Static))
                     {
                         itrackno = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
@@ -489,14 +489,14 @@ namespace PelsaDex
 
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.TA))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Dynamic))
                     {
                         itrackno = currentScenario.GetINumber(eIType.TA, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
                         currentScenario.UpdateIntruderData(3, (int)itrackno, 127, nedit.Value.ToString());
                     }
 
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.ADSB))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Static))
                     {
                         itrackno = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
@@ -535,14 +535,14 @@ namespace PelsaDex
 
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.TA))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Dynamic))
                     {
                         itrackno = currentScenario.GetINumber(eIType.TA, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
                         currentScenario.UpdateIntruderData(3, (int)itrackno, 128, nedit.Value.ToString());
                     }
 
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.ADSB))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Static))
                     {
                         itrackno = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
@@ -581,14 +581,14 @@ namespace PelsaDex
 
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.TA))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Dynamic))
                     {
                         itrackno = currentScenario.GetINumber(eIType.TA, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
                         currentScenario.UpdateIntruderData(3, (int)itrackno, 129, nedit.Value.ToString());
                     }
 
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.ADSB))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Static))
                     {
                         itrackno = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
@@ -628,14 +628,14 @@ namespace PelsaDex
 
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.TA))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Dynamic))
                     {
                         itrackno = currentScenario.GetINumber(eIType.TA, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
                         currentScenario.UpdateIntruderData(3, (int)itrackno, 130, nedit.Value.ToString());
                     }
 
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.ADSB))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Static))
                     {
                         itrackno = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
@@ -648,15 +648,15 @@ namespace PelsaDex
         }
 
         /// <summary>
-        /// Forwards a subtype value to the scenario, then refreshes the intruder's squitter. TA
-        /// intruders are written to idfield and ADSB intruders to isfield, so the two kinds can
+        /// Forwards a subtype value to the scenario, then refreshes the intruder's squitter. Dynamic
+        /// intruders are written to idfield and static intruders to isfield, so the two kinds can
         /// take different field ids. The only caller shown passes 178 for both.
         /// </summary>
         private void ChangingIntruderTargetSubtype(string itype, int imode, short inumber, short ireference, uint aa, int do260, bool ground, string channel, int idfield, int isfield, string value, bool newpage)
         {
             Type intrudertype = typeof(eIType);
             
-            if (itype == Enum.GetName(intrudertype, eIType.TA))
+            if (itype == Enum.GetName(intrudertype, eIType.Dynamic))
             {
                 // inumber is overwritten with the scenario's track number. After this line it no
                 // longer holds the intruder number that was passed in.
@@ -666,7 +666,7 @@ namespace PelsaDex
             }
             // This is not an else branch, so both checks run, but one string can match at most one
             // enum name.
-            if (itype == Enum.GetName(intrudertype, eIType.ADSB))
+            if (itype == Enum.GetName(intrudertype, eIType.Static))
             {
                 inumber = currentScenario.GetINumber(eIType.ADSB, inumber, ireference, channel);
 
@@ -678,7 +678,7 @@ namespace PelsaDex
             if (newpage == false)
             {
                 // The refresh runs after the new subtype has reached the scenario. It also runs
-                // when itype matched neither TA nor ADSB. It is skipped while the page is being
+                // when itype matched neither Dynamic nor Static. It is skipped while the page is being
                 // created (newpage true).
                 UpdateSquitterOfIntruderByTargetSubtype();
             }

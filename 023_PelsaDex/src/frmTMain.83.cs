@@ -99,9 +99,9 @@ namespace PelsaDex
                         {
                             // Compares the item text to the enum member name with an ordinal,
                             // case-sensitive match, so the combo items must carry exactly those
-                            // names. A type that is neither Intruder nor Adsb leaves the scenario
+                            // names. A type that is neither Dynamic nor Static leaves the scenario
                             // unchanged.
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Intruder))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Dynamic))
                             {
                                 // The casts to short truncate toward zero, so 3.7 becomes 3. The
                                 // scenario channel combo must have a selection, or the ToString
@@ -115,7 +115,7 @@ namespace PelsaDex
 
                             // This is a separate if, not an else. Since the item text can equal
                             // only one enum name, at most one of the two updates runs.
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Adsb))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Static))
                             {
                                 intruderNumber = currentScenario.GetINumber(eIType.Adsb, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                                 // The ADS-B record uses the same field index as the intruder
@@ -163,13 +163,13 @@ namespace PelsaDex
                         }
                         if (tcasIntruder.cboType.SelectedItem != null)
                         {
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Intruder))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Dynamic))
                             {
                                 intruderNumber = currentScenario.GetINumber(eIType.Intruder, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData(3, intruderNumber, 144, numEdit.Value.ToString());
                             }
 
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Adsb))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Static))
                             {
                                 intruderNumber = currentScenario.GetINumber(eIType.Adsb, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData(2, intruderNumber, 144, numEdit.Value.ToString());
@@ -213,13 +213,13 @@ namespace PelsaDex
                         }
                         if (tcasIntruder.cboType.SelectedItem != null)
                         {
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Intruder))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Dynamic))
                             {
                                 intruderNumber = currentScenario.GetINumber(eIType.Intruder, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData(3, intruderNumber, 145, numEdit.Value.ToString());
                             }
 
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Adsb))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Static))
                             {
                                 intruderNumber = currentScenario.GetINumber(eIType.Adsb, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData(2, intruderNumber, 145, numEdit.Value.ToString());
@@ -263,13 +263,13 @@ namespace PelsaDex
                         }
                         if (tcasIntruder.cboType.SelectedItem != null)
                         {
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Intruder))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Dynamic))
                             {
                                 intruderNumber = currentScenario.GetINumber(eIType.Intruder, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData(3, intruderNumber, 146, numEdit.Value.ToString());
                             }
 
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Adsb))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Static))
                             {
                                 intruderNumber = currentScenario.GetINumber(eIType.Adsb, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData(2, intruderNumber, 146, numEdit.Value.ToString());
@@ -311,7 +311,7 @@ namespace PelsaDex
                         }
                         if (tcasIntruder.cboType.SelectedItem != null)
                         {
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Intruder))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Dynamic))
                             {
                                 // The target is looked up again on every change, so editing the
                                 // number or reference controls redirects later writes.
@@ -319,7 +319,7 @@ namespace PelsaDex
                                 currentScenario.UpdateIntruderData(3, intruderNumber, 147, numEdit.Value.ToString());
                             }
 
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Adsb))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Static))
                             {
                                 intruderNumber = currentScenario.GetINumber(eIType.Adsb, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData(2, intruderNumber, 147, numEdit.Value.ToString());
@@ -362,13 +362,13 @@ namespace PelsaDex
                         }
                         if (tcasIntruder.cboType.SelectedItem != null)
                         {
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Intruder))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Dynamic))
                             {
                                 intruderNumber = currentScenario.GetINumber(eIType.Intruder, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData(3, intruderNumber, 148, numEdit.Value.ToString());
                             }
 
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Adsb))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Static))
                             {
                                 intruderNumber = currentScenario.GetINumber(eIType.Adsb, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData(2, intruderNumber, 148, numEdit.Value.ToString());
@@ -412,13 +412,13 @@ namespace PelsaDex
                         }
                         if (tcasIntruder.cboType.SelectedItem != null)
                         {
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Intruder))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Dynamic))
                             {
                                 intruderNumber = currentScenario.GetINumber(eIType.Intruder, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData(3, intruderNumber, 149, numEdit.Value.ToString());
                             }
 
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Adsb))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Static))
                             {
                                 intruderNumber = currentScenario.GetINumber(eIType.Adsb, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData(2, intruderNumber, 149, numEdit.Value.ToString());
@@ -461,13 +461,13 @@ namespace PelsaDex
                         }
                         if (tcasIntruder.cboType.SelectedItem != null)
                         {
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Intruder))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Dynamic))
                             {
                                 intruderNumber = currentScenario.GetINumber(eIType.Intruder, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData(3, intruderNumber, 150, numEdit.Value.ToString());
                             }
 
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Adsb))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Static))
                             {
                                 intruderNumber = currentScenario.GetINumber(eIType.Adsb, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData(2, intruderNumber, 150, numEdit.Value.ToString());
@@ -510,13 +510,13 @@ namespace PelsaDex
                         }
                         if (tcasIntruder.cboType.SelectedItem != null)
                         {
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Intruder))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Dynamic))
                             {
                                 intruderNumber = currentScenario.GetINumber(eIType.Intruder, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData(3, intruderNumber, 151, numEdit.Value.ToString());
                             }
 
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Adsb))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Static))
                             {
                                 intruderNumber = currentScenario.GetINumber(eIType.Adsb, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData(2, intruderNumber, 151, numEdit.Value.ToString());
@@ -560,13 +560,13 @@ namespace PelsaDex
                         }
                         if (tcasIntruder.cboType.SelectedItem != null)
                         {
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Intruder))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Dynamic))
                             {
                                 intruderNumber = currentScenario.GetINumber(eIType.Intruder, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData(3, intruderNumber, 152, numEdit.Value.ToString());
                             }
 
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Adsb))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Static))
                             {
                                 intruderNumber = currentScenario.GetINumber(eIType.Adsb, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData(2, intruderNumber, 152, numEdit.Value.ToString());
@@ -609,13 +609,13 @@ namespace PelsaDex
                         }
                         if (tcasIntruder.cboType.SelectedItem != null)
                         {
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Intruder))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Dynamic))
                             {
                                 intruderNumber = currentScenario.GetINumber(eIType.Intruder, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData(3, intruderNumber, 153, numEdit.Value.ToString());
                             }
 
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Adsb))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Static))
                             {
                                 intruderNumber = currentScenario.GetINumber(eIType.Adsb, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData(2, intruderNumber, 153, numEdit.Value.ToString());
@@ -658,13 +658,13 @@ namespace PelsaDex
                         }
                         if (tcasIntruder.cboType.SelectedItem != null)
                         {
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Intruder))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Dynamic))
                             {
                                 intruderNumber = currentScenario.GetINumber(eIType.Intruder, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData(3, intruderNumber, 154, numEdit.Value.ToString());
                             }
 
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Adsb))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Static))
                             {
                                 intruderNumber = currentScenario.GetINumber(eIType.Adsb, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData(2, intruderNumber, 154, numEdit.Value.ToString());
@@ -708,7 +708,7 @@ namespace PelsaDex
                         }
                         if (tcasIntruder.cboType.SelectedItem != null)
                         {
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Intruder))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Dynamic))
                             {
                                 intruderNumber = currentScenario.GetINumber(eIType.Intruder, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                                 // Field 185 lies outside the run of 143 to 155 that the other
@@ -716,7 +716,7 @@ namespace PelsaDex
                                 currentScenario.UpdateIntruderData(3, intruderNumber, 185, numEdit.Value.ToString());
                             }
 
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Adsb))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Static))
                             {
                                 intruderNumber = currentScenario.GetINumber(eIType.Adsb, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData(2, intruderNumber, 185, numEdit.Value.ToString());
@@ -761,13 +761,13 @@ namespace PelsaDex
                         }
                         if (tcasIntruder.cboType.SelectedItem != null)
                         {
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Intruder))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Dynamic))
                             {
                                 intruderNumber = currentScenario.GetINumber(eIType.Intruder, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData(3, intruderNumber, 155, numEdit.Value.ToString());
                             }
 
-                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Adsb))
+                            if (tcasIntruder.cboType.SelectedItem.ToString() == System.Enum.GetName(myIType, eIType.Static))
                             {
                                 intruderNumber = currentScenario.GetINumber(eIType.Adsb, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                                 currentScenario.UpdateIntruderData(2, intruderNumber, 155, numEdit.Value.ToString());

@@ -19,7 +19,7 @@ namespace PelsaDex
     {
         /// <summary>
         /// Saves an edited numeric setting to the intruder's data and forwards it to the active
-        /// scenario when the intruder type is RAD or LOGIC. Dataset position 193 pairs with
+        /// scenario when the intruder type is Dynamic or Static. Dataset position 193 pairs with
         /// scenario field 167. The handlers below repeat these steps, each with its own pair.
         /// </summary>
         private void HandleEventVelNACPOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
@@ -68,27 +68,27 @@ namespace PelsaDex
                     }
 
                     // This step sits outside the compare above, so the scenario receives the value
-                    // even when the dataset already held it. Types other than RAD and LOGIC are
+                    // even when the dataset already held it. Types other than Dynamic and Static are
                     // saved locally but never forwarded.
                     if (tcasIntruder.cboType.SelectedItem != null)
                     {
                         // The type is matched by its enum name as text, so the combo items must
                         // print exactly as the eIType member names. A name can match only one of
                         // the two checks.
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.RAD))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.Dynamic))
                         {
                             // The intruder and reference Values are cast to short, which drops any
                             // fraction (3.7 becomes 3). cboChannel must have a selection, because
                             // only cboType is checked for null.
                             iNumber = currentScenario.GetINumber(eIType.RAD, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
-                            // The first argument is 3 for RAD and 2 for LOGIC. Scenario field
+                            // The first argument is 3 for Dynamic and 2 for Static. Scenario field
                             // numbers cannot be derived from dataset positions by a fixed offset:
                             // 193 maps to 167 here, but 181 maps to 156 elsewhere. Change each
                             // pair together.
                             currentScenario.UpdateIntruderData(3, iNumber, 167, num.Value.ToString());
                         }
 
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.LOGIC))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.Static))
                         {
                             iNumber = currentScenario.GetINumber(eIType.LOGIC, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                             currentScenario.UpdateIntruderData(2, iNumber, 167, num.Value.ToString());
@@ -135,13 +135,13 @@ namespace PelsaDex
 
                     if (tcasIntruder.cboType.SelectedItem != null)
                     {
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.RAD))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.Dynamic))
                         {
                             iNumber = currentScenario.GetINumber(eIType.RAD, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                             currentScenario.UpdateIntruderData(3, iNumber, 174, num.Value.ToString());
                         }
 
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.LOGIC))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.Static))
                         {
                             iNumber = currentScenario.GetINumber(eIType.LOGIC, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                             currentScenario.UpdateIntruderData(2, iNumber, 174, num.Value.ToString());
@@ -184,13 +184,13 @@ namespace PelsaDex
 
                     if (tcasIntruder.cboType.SelectedItem != null)
                     {
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.RAD))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.Dynamic))
                         {
                             iNumber = currentScenario.GetINumber(eIType.RAD, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                             currentScenario.UpdateIntruderData(3, iNumber, 168, num.Value.ToString());
                         }
 
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.LOGIC))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.Static))
                         {
                             iNumber = currentScenario.GetINumber(eIType.LOGIC, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                             currentScenario.UpdateIntruderData(2, iNumber, 168, num.Value.ToString());
@@ -233,13 +233,13 @@ namespace PelsaDex
 
                     if (tcasIntruder.cboType.SelectedItem != null)
                     {
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.RAD))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.Dynamic))
                         {
                             iNumber = currentScenario.GetINumber(eIType.RAD, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                             currentScenario.UpdateIntruderData(3, iNumber, 169, num.Value.ToString());
                         }
 
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.LOGIC))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.Static))
                         {
                             iNumber = currentScenario.GetINumber(eIType.LOGIC, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                             currentScenario.UpdateIntruderData(2, iNumber, 169, num.Value.ToString());
@@ -282,13 +282,13 @@ namespace PelsaDex
 
                     if (tcasIntruder.cboType.SelectedItem != null)
                     {
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.RAD))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.Dynamic))
                         {
                             iNumber = currentScenario.GetINumber(eIType.RAD, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                             currentScenario.UpdateIntruderData(3, iNumber, 170, num.Value.ToString());
                         }
 
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.LOGIC))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.Static))
                         {
                             iNumber = currentScenario.GetINumber(eIType.LOGIC, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                             currentScenario.UpdateIntruderData(2, iNumber, 170, num.Value.ToString());
@@ -331,13 +331,13 @@ namespace PelsaDex
 
                     if (tcasIntruder.cboType.SelectedItem != null)
                     {
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.RAD))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.Dynamic))
                         {
                             iNumber = currentScenario.GetINumber(eIType.RAD, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                             currentScenario.UpdateIntruderData(3, iNumber, 175, num.Value.ToString());
                         }
 
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.LOGIC))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.Static))
                         {
                             iNumber = currentScenario.GetINumber(eIType.LOGIC, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                             currentScenario.UpdateIntruderData(2, iNumber, 175, num.Value.ToString());
@@ -381,13 +381,13 @@ namespace PelsaDex
 
                     if (tcasIntruder.cboType.SelectedItem != null)
                     {
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.RAD))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.Dynamic))
                         {
                             iNumber = currentScenario.GetINumber(eIType.RAD, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                             currentScenario.UpdateIntruderData(3, iNumber, 176, num.Value.ToString());
                         }
 
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.LOGIC))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.Static))
                         {
                             iNumber = currentScenario.GetINumber(eIType.LOGIC, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                             currentScenario.UpdateIntruderData(2, iNumber, 176, num.Value.ToString());
@@ -428,13 +428,13 @@ namespace PelsaDex
 
                     if (tcasIntruder.cboType.SelectedItem != null)
                     {
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.RAD))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.Dynamic))
                         {
                             iNumber = currentScenario.GetINumber(eIType.RAD, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                             currentScenario.UpdateIntruderData(3, iNumber, 177, num.Value.ToString());
                         }
 
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.LOGIC))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.Static))
                         {
                             iNumber = currentScenario.GetINumber(eIType.LOGIC, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                             currentScenario.UpdateIntruderData(2, iNumber, 177, num.Value.ToString());
@@ -477,13 +477,13 @@ namespace PelsaDex
 
                     if (tcasIntruder.cboType.SelectedItem != null)
                     {
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.RAD))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.Dynamic))
                         {
                             iNumber = currentScenario.GetINumber(eIType.RAD, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                             currentScenario.UpdateIntruderData(3, iNumber, 156, num.Value.ToString());
                         }
 
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.LOGIC))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.Static))
                         {
                             iNumber = currentScenario.GetINumber(eIType.LOGIC, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                             currentScenario.UpdateIntruderData(2, iNumber, 156, num.Value.ToString());
@@ -524,13 +524,13 @@ namespace PelsaDex
 
                     if (tcasIntruder.cboType.SelectedItem != null)
                     {
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.RAD))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.Dynamic))
                         {
                             iNumber = currentScenario.GetINumber(eIType.RAD, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                             currentScenario.UpdateIntruderData(3, iNumber, 157, num.Value.ToString());
                         }
 
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.LOGIC))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.Static))
                         {
                             iNumber = currentScenario.GetINumber(eIType.LOGIC, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                             currentScenario.UpdateIntruderData(2, iNumber, 157, num.Value.ToString());
@@ -573,13 +573,13 @@ namespace PelsaDex
 
                     if (tcasIntruder.cboType.SelectedItem != null)
                     {
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.RAD))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.Dynamic))
                         {
                             iNumber = currentScenario.GetINumber(eIType.RAD, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                             currentScenario.UpdateIntruderData(3, iNumber, 158, num.Value.ToString());
                         }
 
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.LOGIC))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.Static))
                         {
                             iNumber = currentScenario.GetINumber(eIType.LOGIC, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                             currentScenario.UpdateIntruderData(2, iNumber, 158, num.Value.ToString());
@@ -622,13 +622,13 @@ namespace PelsaDex
 
                     if (tcasIntruder.cboType.SelectedItem != null)
                     {
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.RAD))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.Dynamic))
                         {
                             iNumber = currentScenario.GetINumber(eIType.RAD, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                             currentScenario.UpdateIntruderData(3, iNumber, 159, num.Value.ToString());
                         }
 
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.LOGIC))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.Static))
                         {
                             iNumber = currentScenario.GetINumber(eIType.LOGIC, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                             currentScenario.UpdateIntruderData(2, iNumber, 159, num.Value.ToString());
@@ -671,13 +671,13 @@ namespace PelsaDex
 
                     if (tcasIntruder.cboType.SelectedItem != null)
                     {
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.RAD))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.Dynamic))
                         {
                             iNumber = currentScenario.GetINumber(eIType.RAD, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                             currentScenario.UpdateIntruderData(3, iNumber, 160, num.Value.ToString());
                         }
 
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.LOGIC))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.Static))
                         {
                             iNumber = currentScenario.GetINumber(eIType.LOGIC, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                             currentScenario.UpdateIntruderData(2, iNumber, 160, num.Value.ToString());
@@ -721,13 +721,13 @@ namespace PelsaDex
 
                     if (tcasIntruder.cboType.SelectedItem != null)
                     {
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.RAD))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.Dynamic))
                         {
                             iNumber = currentScenario.GetINumber(eIType.RAD, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                             currentScenario.UpdateIntruderData(3, iNumber, 161, num.Value.ToString());
                         }
 
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.LOGIC))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(TEState, eIType.Static))
                         {
                             iNumber = currentScenario.GetINumber(eIType.LOGIC, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                             currentScenario.UpdateIntruderData(2, iNumber, 161, num.Value.ToString());

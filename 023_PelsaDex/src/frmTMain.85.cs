@@ -53,7 +53,7 @@ namespace PelsaDex
                 // never reaches the scenario tables.
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.ADSB))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.Dynamic))
                     {
                         // GetINumber maps the page-level intruder number, reference and channel to
                         // the row number the scenario table uses. The same displayed number can
@@ -64,7 +64,7 @@ namespace PelsaDex
                         // pair with their own field numbers.
                         currentScenario.UpdateIntruderData(3, chaddress, 162, nedtsender.Value.ToString());
                     }
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.UAT))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.Static))
                     {
                         chaddress = currentScenario.GetINumber(eIType.UAT, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(2, chaddress, 162, nedtsender.Value.ToString());
@@ -100,12 +100,12 @@ namespace PelsaDex
 
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.ADSB))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.Dynamic))
                     {
                         chaddress = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(3, chaddress, 164, nedtsender.Value.ToString());
                     }
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.UAT))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.Static))
                     {
                         chaddress = currentScenario.GetINumber(eIType.UAT, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(2, chaddress, 164, nedtsender.Value.ToString());
@@ -123,13 +123,13 @@ namespace PelsaDex
         {
             Type IntruderType = typeof(eIType);
 
-            if (itype == Enum.GetName(IntruderType, eIType.ADSB))
+            if (itype == Enum.GetName(IntruderType, eIType.Dynamic))
             {
                 inumber = currentScenario.GetINumber(eIType.ADSB, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(3, inumber, idfield, svalue);
             }
 
-            if (itype == Enum.GetName(IntruderType, eIType.UAT))
+            if (itype == Enum.GetName(IntruderType, eIType.Static))
             {
                 inumber = currentScenario.GetINumber(eIType.UAT, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(2, inumber, isfield, svalue);
@@ -200,13 +200,13 @@ namespace PelsaDex
         {
             Type IntruderType = typeof(eIType);
 
-            if (itype == Enum.GetName(IntruderType, eIType.ADSB))
+            if (itype == Enum.GetName(IntruderType, eIType.Dynamic))
             {
                 inumber = currentScenario.GetINumber(eIType.ADSB, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(3, inumber, idfield, value);
             }
 
-            if (itype == Enum.GetName(IntruderType, eIType.UAT))
+            if (itype == Enum.GetName(IntruderType, eIType.Static))
             {
                 inumber = currentScenario.GetINumber(eIType.UAT, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(2, inumber, isfield, value);
@@ -309,13 +309,13 @@ namespace PelsaDex
                 CreatingIntruderPage = isnewpage;
             }
 
-            if (itype == Enum.GetName(IntruderType, eIType.ADSB))
+            if (itype == Enum.GetName(IntruderType, eIType.Dynamic))
             {
                 inumber = currentScenario.GetINumber(eIType.ADSB, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(3, inumber, idfield, value);
             }
 
-            if (itype == Enum.GetName(IntruderType, eIType.UAT))
+            if (itype == Enum.GetName(IntruderType, eIType.Static))
             {
                 inumber = currentScenario.GetINumber(eIType.UAT, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(2, inumber, isfield, value);
@@ -399,12 +399,12 @@ namespace PelsaDex
 
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.ADSB))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.Dynamic))
                     {
                         chaddress = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(3, chaddress, 187, nedtsender.Value.ToString());
                     }
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.UAT))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.Static))
                     {
                         chaddress = currentScenario.GetINumber(eIType.UAT, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(2, chaddress, 187, nedtsender.Value.ToString());
@@ -439,7 +439,7 @@ namespace PelsaDex
                 if (tcasIntruder.cboMode.SelectedIndex == 0 ||
                     tcasIntruder.cboMode.SelectedIndex == 5 || tcasIntruder.cboMode.SelectedIndex == 1 || tcasIntruder.cboMode.SelectedIndex == 2)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.ADSB))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.Dynamic))
                     {
                         itype = eIType.ADSB;
 
@@ -454,7 +454,7 @@ namespace PelsaDex
                         iroll = 32;
                         iaafield = 33;
                     }
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.UAT))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.Static))
                     {
                         itype = eIType.UAT;
                         //UAT Intruders
@@ -528,13 +528,13 @@ namespace PelsaDex
         {
             Type IntruderType = typeof(eIType);
 
-            if (itype == Enum.GetName(IntruderType, eIType.ADSB))
+            if (itype == Enum.GetName(IntruderType, eIType.Dynamic))
             {
                 inumber = currentScenario.GetINumber(eIType.ADSB, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(3, inumber, idfield, value);
             }
 
-            if (itype == Enum.GetName(IntruderType, eIType.UAT))
+            if (itype == Enum.GetName(IntruderType, eIType.Static))
             {
                 inumber = currentScenario.GetINumber(eIType.UAT, inumber, ireference, channel);
                 currentScenario.UpdateIntruderData(2, inumber, isfield, value);
@@ -603,12 +603,12 @@ namespace PelsaDex
 
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.ADSB))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.Dynamic))
                     {
                         chaddress = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(3, chaddress, 188, nedtsender.Value.ToString());
                     }
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.UAT))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.Static))
                     {
                         chaddress = currentScenario.GetINumber(eIType.UAT, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(2, chaddress, 188, nedtsender.Value.ToString());
@@ -641,12 +641,12 @@ namespace PelsaDex
 
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.ADSB))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.Dynamic))
                     {
                         chaddress = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(3, chaddress, 189, nedtsender.Value.ToString());
                     }
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.UAT))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.Static))
                     {
                         chaddress = currentScenario.GetINumber(eIType.UAT, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(2, chaddress, 189, nedtsender.Value.ToString());
@@ -679,12 +679,12 @@ namespace PelsaDex
 
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.ADSB))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.Dynamic))
                     {
                         chaddress = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(3, chaddress, 190, nedtsender.Value.ToString());
                     }
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.UAT))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.Static))
                     {
                         chaddress = currentScenario.GetINumber(eIType.UAT, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(2, chaddress, 190, nedtsender.Value.ToString());
@@ -717,12 +717,12 @@ namespace PelsaDex
 
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.ADSB))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.Dynamic))
                     {
                         chaddress = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(3, chaddress, 191, nedtsender.Value.ToString());
                     }
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.UAT))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(IntruderType, eIType.Static))
                     {
                         chaddress = currentScenario.GetINumber(eIType.UAT, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                         currentScenario.UpdateIntruderData(2, chaddress, 191, nedtsender.Value.ToString());

@@ -62,16 +62,16 @@ namespace PelsaDex
                     // have changed.
                     if (tcasIntruder.cboType.SelectedItem != null)
                     {
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(myTypeE, eIType.Mode_S))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(myTypeE, eIType.Dynamic))
                         {
                             // GetINumber resolves the intruder number, reference and channel to
-                            // the scenario row number. Mode_S rows live in scenario table 3 and
-                            // Extended rows in table 2, both at column 192.
+                            // the scenario row number. Dynamic rows live in scenario table 3 and
+                            // Static rows in table 2, both at column 192.
                             i = currentScenario.GetINumber(eIType.Mode_S, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                             currentScenario.UpdateIntruderData(3, (int)i, 192, myNumControl.Value.ToString());
                         }
 
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(myTypeE, eIType.Extended))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(myTypeE, eIType.Static))
                         {
                             i = currentScenario.GetINumber(eIType.Extended, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                             currentScenario.UpdateIntruderData(2, (int)i, 192, myNumControl.Value.ToString());
@@ -159,12 +159,12 @@ namespace PelsaDex
                 // shown, and stays 0 when the intruder has no squitters.
                 df = 0;
 
-                // A type name that matches neither Mode_S nor Extended keeps the Extended default.
-                if (stypesquitter == Enum.GetName(myTypeE, eIType.Mode_S))
+                // A type name that matches neither Dynamic nor Static keeps the Extended default.
+                if (stypesquitter == Enum.GetName(myTypeE, eIType.Dynamic))
                 {
                     mySType = eIType.Mode_S;
                 }
-                if (stypesquitter == Enum.GetName(myTypeE, eIType.Extended))
+                if (stypesquitter == Enum.GetName(myTypeE, eIType.Static))
                 {
                     mySType = eIType.Extended;
                 }
@@ -427,7 +427,7 @@ namespace PelsaDex
                     tcasIntruder.cboMode.SelectedIndex == (int)eMode.mode_ac)
                 {
                     // Precondition: a type is selected. SelectedItem being null throws here.
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(myTypeE, eIType.Mode_S))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(myTypeE, eIType.Dynamic))
                     {
                         mySType = eIType.Mode_S;
 
@@ -437,7 +437,7 @@ namespace PelsaDex
                         myIntruderMessageDataSetIndex = TOKEN_ADJUST_PRIVILEGES;
                         myPayloadIndex = 33;
                     }
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(myTypeE, eIType.Extended))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(myTypeE, eIType.Static))
                     {
                         mySType = eIType.Extended;
 
@@ -557,7 +557,7 @@ namespace PelsaDex
                     tcasIntruder.cboMode.SelectedIndex == (int)eMode.mode_c ||
                     tcasIntruder.cboMode.SelectedIndex == (int)eMode.mode_ac)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(myTypeE, eIType.Mode_S))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(myTypeE, eIType.Dynamic))
                     {
                         mySType = eIType.Mode_S;
 
@@ -567,7 +567,7 @@ namespace PelsaDex
                         myIntruderMessageDataSetIndex = 32;
                         myPayloadIndex = 33;
                     }
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(myTypeE, eIType.Extended))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(myTypeE, eIType.Static))
                     {
                         mySType = eIType.Extended;
 
@@ -655,7 +655,7 @@ namespace PelsaDex
                 {
                     if (tcasIntruder.numASSubType.Value == 1)
                     {
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(myTypeE, eIType.Mode_S))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(myTypeE, eIType.Dynamic))
                         {
                             mySType = eIType.Mode_S;
 
@@ -665,7 +665,7 @@ namespace PelsaDex
                             myIntruderMessageDataSetIndex = TOKEN_ADJUST_PRIVILEGES;
                             myPayloadIndex = 33;                         
                         }
-                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(myTypeE, eIType.Extended))
+                        if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(myTypeE, eIType.Static))
                         {
                             mySType = eIType.Extended;
 
@@ -752,7 +752,7 @@ namespace PelsaDex
                     tcasIntruder.cboMode.SelectedIndex == (int)eMode.mode_c ||
                     tcasIntruder.cboMode.SelectedIndex == (int)eMode.mode_ac)
                 {
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(myTypeE, eIType.Mode_S))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(myTypeE, eIType.Dynamic))
                     {
                         mySType = eIType.Mode_S;
 
@@ -763,7 +763,7 @@ namespace PelsaDex
                         myPositionMessageSetIndex = 33;
                         myGroundIndex = 6;
                     }
-                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(myTypeE, eIType.Extended))
+                    if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(myTypeE, eIType.Static))
                     {
                         mySType = eIType.Extended;
 
@@ -868,9 +868,9 @@ namespace PelsaDex
                         return;
                     }
             }
-            // Mode_S reads address column 5, altitude column 8 and sign column 15. Extended reads
+            // Dynamic reads address column 5, altitude column 8 and sign column 15. Static reads
             // address column 3, altitude column 6 and sign column 13.
-            if (intruderType == Enum.GetName(myTypeE, eIType.Mode_S))
+            if (intruderType == Enum.GetName(myTypeE, eIType.Dynamic))
             {
                 mySType = eIType.Mode_S;
 
@@ -880,7 +880,7 @@ namespace PelsaDex
                 myAltitudePositionIndex = 8;
                 myPositiveIndex = 15;
             }
-            if (intruderType == Enum.GetName(myTypeE, eIType.Extended))
+            if (intruderType == Enum.GetName(myTypeE, eIType.Static))
             {
                 mySType = eIType.Extended;
 

@@ -35,9 +35,9 @@ namespace PelsaDex
                 case (int)eIMode.ModeSCATMINIAPP:
                 case (int)eIMode.ModeSPASSIVE:
                     // The type string is compared against the enum names exactly, so a value
-                    // matching neither keeps the Vehicle default set above.
-                    if (intruderType == Enum.GetName(enIType, eIType.Airplane) ) intruderIType = eIType.Airplane;
-                    if (intruderType == Enum.GetName(enIType, eIType.Vehicle)) intruderIType = eIType.Vehicle;
+                    // matching neither Dynamic nor Static keeps the Vehicle default set above.
+                    if (intruderType == Enum.GetName(enIType, eIType.Dynamic) ) intruderIType = eIType.Airplane;
+                    if (intruderType == Enum.GetName(enIType, eIType.Static)) intruderIType = eIType.Vehicle;
                     // Rows come back ordered by MaskID, so squitters are re-encoded in ascending
                     // mask order.
                     DataRow[] adbsSquitterRow = currentScenario.GetSquittersFromIntruder( (int) intruderNum, intruderIType, "MaskID ASC");
@@ -370,8 +370,8 @@ namespace PelsaDex
                 case (int)eIMode.ModeSTCAS:
                 case (int)eIMode.ModeSCATMINIAPP:
                 case (int)eIMode.ModeSPASSIVE:
-                    if (intruderType == Enum.GetName(enIType, eIType.Airplane)) intruderIType = eIType.Airplane;
-                    if (intruderType == Enum.GetName(enIType, eIType.Vehicle)) intruderIType = eIType.Vehicle;
+                    if (intruderType == Enum.GetName(enIType, eIType.Dynamic)) intruderIType = eIType.Airplane;
+                    if (intruderType == Enum.GetName(enIType, eIType.Static)) intruderIType = eIType.Vehicle;
                     DataRow[] adbsSquitterRow = currentScenario.GetSquittersFromIntruder( (int) intruderNum, intruderIType, "MaskID ASC");
                     short maskNo = 0;
                     DataTable maskFields = null;
@@ -538,8 +538,8 @@ namespace PelsaDex
                 case (int)eIMode.ModeSTCAS:
                 case (int)eIMode.ModeSCATMINIAPP:
                 case (int)eIMode.ModeSPASSIVE:
-                    if (intruderType == Enum.GetName(enIType, eIType.Airplane)) intruderIType = eIType.Airplane;
-                    if (intruderType == Enum.GetName(enIType, eIType.Vehicle)) intruderIType = eIType.Vehicle;
+                    if (intruderType == Enum.GetName(enIType, eIType.Dynamic)) intruderIType = eIType.Airplane;
+                    if (intruderType == Enum.GetName(enIType, eIType.Static)) intruderIType = eIType.Vehicle;
                     DataRow[] adbsSquitterRow = currentScenario.GetSquittersFromIntruder( (int) intruderNum, intruderIType, "MaskID ASC");
                     short maskNo = 0;
                     DataTable maskFields = null;
@@ -710,10 +710,10 @@ namespace PelsaDex
                 case (int)eIMode.ModeSTCAS:
                 case (int)eIMode.ModeSCATMINIAPP:
                 case (int)eIMode.ModeSPASSIVE:
-                    // Airplanes live in scenario table 3 with the ICAO address in column 5;
-                    // vehicles in table 2 with it in column 3.
-                    if (intruderType == Enum.GetName(enIType, eIType.Airplane)) { intruderIType = eIType.Airplane; tableNum = 3; icaoFieldcol = 5; }
-                    if (intruderType == Enum.GetName(enIType, eIType.Vehicle)) { intruderIType = eIType.Vehicle; tableNum = 2; icaoFieldcol = 3; }
+                    // Dynamic airplanes live in scenario table 3 with the ICAO address in column 5;
+                    // static vehicles in table 2 with it in column 3.
+                    if (intruderType == Enum.GetName(enIType, eIType.Dynamic)) { intruderIType = eIType.Airplane; tableNum = 3; icaoFieldcol = 5; }
+                    if (intruderType == Enum.GetName(enIType, eIType.Static)) { intruderIType = eIType.Vehicle; tableNum = 2; icaoFieldcol = 3; }
                     // Assumes exactly one target row matches the number; target[0] below throws if
                     // none do.
                     DataRow[] target = currentScenario.dataSetScenario.Tables[tableNum].Select("Number = " + intruderNum.ToString());
@@ -762,8 +762,8 @@ namespace PelsaDex
                 case (int)eIMode.ModeSTCAS:
                 case (int)eIMode.ModeSCATMINIAPP:
                 case (int)eIMode.ModeSPASSIVE:
-                    if (intruderType == Enum.GetName(enIType, eIType.Airplane)) { intruderIType = eIType.Airplane; tableNum = 3; icaoFieldcol = 5; }
-                    if (intruderType == Enum.GetName(enIType, eIType.Vehicle)) { intruderIType = eIType.Vehicle; tableNum = 2; icaoFieldcol = 3; }
+                    if (intruderType == Enum.GetName(enIType, eIType.Dynamic)) { intruderIType = eIType.Airplane; tableNum = 3; icaoFieldcol = 5; }
+                    if (intruderType == Enum.GetName(enIType, eIType.Static)) { intruderIType = eIType.Vehicle; tableNum = 2; icaoFieldcol = 3; }
                     DataRow[] target = currentScenario.dataSetScenario.Tables[tableNum].Select("Number = " + intruderNum.ToString());
                     DataRow[] adbsSquitterRow = currentScenario.GetSquittersFromIntruder( (int) intruderNum, intruderIType, "MaskID ASC");
 
@@ -809,8 +809,8 @@ namespace PelsaDex
                 case (int)eIMode.ModeSTCAS:
                 case (int)eIMode.ModeSCATMINIAPP:
                 case (int)eIMode.ModeSPASSIVE:
-                    if (intruderType == Enum.GetName(enIType, eIType.Airplane)) { intruderIType = eIType.Airplane; tableNum = 3; icaoFieldcol = 5; }
-                    if (intruderType == Enum.GetName(enIType, eIType.Vehicle)) { intruderIType = eIType.Vehicle; tableNum = 2; icaoFieldcol = 3; }
+                    if (intruderType == Enum.GetName(enIType, eIType.Dynamic)) { intruderIType = eIType.Airplane; tableNum = 3; icaoFieldcol = 5; }
+                    if (intruderType == Enum.GetName(enIType, eIType.Static)) { intruderIType = eIType.Vehicle; tableNum = 2; icaoFieldcol = 3; }
                     DataRow[] target = currentScenario.dataSetScenario.Tables[tableNum].Select("Number = " + intruderNum.ToString());
                     DataRow[] adbsSquitterRow = currentScenario.GetSquittersFromIntruder( (int) intruderNum, intruderIType, "MaskID ASC");
 

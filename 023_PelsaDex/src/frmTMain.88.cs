@@ -46,12 +46,12 @@ namespace PelsaDex
 
             // If intruderType matches neither enum name, the defaults stay in force: non-TIS-B and
             // table index 0. Only the surface-position branches read tableIndex.
-            if (intruderType == Enum.GetName(enumType, eIType.TIS_B))
+            if (intruderType == Enum.GetName(enumType, eIType.Dynamic))
             {
                 typeOfIntruder = eIType.TIS_B;
                 tableIndex = 3;
             }
-            if (intruderType == Enum.GetName(enumType, eIType.noTIS_B))
+            if (intruderType == Enum.GetName(enumType, eIType.Static))
             {
                 typeOfIntruder = eIType.noTIS_B;
                 tableIndex = 2;

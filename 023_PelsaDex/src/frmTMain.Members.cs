@@ -74,7 +74,8 @@ namespace PelsaDex
 
         /// <summary>
         /// Writes one intruder field to the current scenario: column dcolumn of the dynamic
-        /// intruders table or wcolumn of the waypoint intruders table, by the intruder's type.
+        /// intruders table or wcolumn of the static ones, by the intruder's type as the intruder
+        /// screen's Type list names it (eIType's 0 and 1, as its callers pass "Dynamic" and "Static").
         /// </summary>
         private void ChangingIntruderField(string type, short intruder, short reference, string channel, int dcolumn, int wcolumn, string value)
         {
@@ -84,9 +85,9 @@ namespace PelsaDex
                 short i = currentScenario.GetINumber(eIType.Dynamic, intruder, reference, channel);
                 currentScenario.UpdateIntruderData((int)eITableIndex.Dynamic, (int)i, dcolumn, value);
             }
-            if (type == Enum.GetName(enumType, eIType.Waypoint))
+            if (type == Enum.GetName(enumType, eIType.Static))
             {
-                short i = currentScenario.GetINumber(eIType.Waypoint, intruder, reference, channel);
+                short i = currentScenario.GetINumber(eIType.Static, intruder, reference, channel);
                 currentScenario.UpdateIntruderData((int)eITableIndex.Waypoint, (int)i, wcolumn, value);
             }
         }
