@@ -233,7 +233,7 @@ namespace Tests
 
         static object Plain(object o)
         {
-            return o == null || o is string || o.GetType().IsPrimitive ? o : o.GetType().Name;
+            return o == null || o is string || o is decimal || o.GetType().IsPrimitive ? o : o.GetType().Name;
         }
 
         public object Get(string path) { return OnForm(() => Plain(Reach(path))); }

@@ -378,5 +378,51 @@ namespace Tests
                 frontEnd.Open("Main Menu");
             }
         }
+
+        /// <summary>
+        /// On the intruder screen, the second dynamic intruder given with the number pad a Velocity of 7 (its handler's field)
+        /// and a Starting At of 8 (a field with no handler of its own) has them in its row and shows them again once chosen
+        /// again, as its Override tapped (tapped again, it is off); an AOS field entered (AOSSLM 3) is its own column and
+        /// leaves its Mode and Enable as they were; a static intruder's Range entered is in its row.
+        /// </summary>
+        [Fact]
+        public void ValuesEnteredOnTheIntruderScreenAreTheDynamicOrStaticIntrudersAndShowAgain()
+        {
+            frontEnd.Open("Scenario Menu");
+            frontEnd.Set("panelMenu.Controls.pnl_Dynamic Intruders.Controls.num_Dynamic_Intruders.Value", 2.0);
+            frontEnd.Set("panelMenu.Controls.pnl_Static Intruders.Controls.num_Static_Intruders.Value", 1.0);
+            try
+            {
+                frontEnd.Press("Intruders");
+                frontEnd.Set("panelMenu.Controls.pnl_Type.Controls.cbo_Type.SelectedItem", "Dynamic");
+                frontEnd.Set("panelMenu.Controls.pnl_Intruder.Controls.num_Intruder.Value", 2.0);
+                string row = "tcasScenario.dataSetScenario.Tables.3.Rows.1.ItemArray.";
+                object[] modeAndEnable = new[] { row + "1", row + "2" }.Select(frontEnd.Get).ToArray();
+                foreach (string tap in new[] { "tcasIntruder.numVelocity", "tpgeNumEntry.bnSeven", "tpgeNumEntry.bnEnter", "tcasIntruder.numStart", "tpgeNumEntry.bnEight", "tpgeNumEntry.bnEnter",
+                    "tcasIntruder.numAOSSLM", "tpgeNumEntry.bnThree", "tpgeNumEntry.bnEnter", "tcasIntruder.chkOverrideRangeCal" })
+                    frontEnd.Tap(tap);
+                // Velocity (column 18), Starting At (3), Override (11) and AOSSLM (132), the Mode (1) and Enable (2) as they were
+                Assert.Equal(new object[] { "7", "8", true, "3" }, new[] { "18", "3", "11", "132" }.Select(column => frontEnd.Get(row + column)));
+                Assert.Equal(modeAndEnable, new[] { row + "1", row + "2" }.Select(frontEnd.Get));
+                frontEnd.Set("panelMenu.Controls.pnl_Intruder.Controls.num_Intruder.Value", 1.0);
+                frontEnd.Set("panelMenu.Controls.pnl_Intruder.Controls.num_Intruder.Value", 2.0);
+                Assert.Equal(new object[] { 7.0, 8.0, true }, new[] { "tcasIntruder.numVelocity.Value", "tcasIntruder.numStart.Value", "tcasIntruder.chkOverrideRangeCal.Checked" }.Select(frontEnd.Get));
+                frontEnd.Tap("tcasIntruder.chkOverrideRangeCal");
+                Assert.Equal(false, frontEnd.Get(row + "11"));
+                // the static intruder's Range (its column 8)
+                frontEnd.Set("panelMenu.Controls.pnl_Type.Controls.cbo_Type.SelectedItem", "Static");
+                frontEnd.Set("panelMenu.Controls.pnl_Intruder.Controls.num_Intruder.Value", 1.0);
+                foreach (string tap in new[] { "tcasIntruder.numRange", "tpgeNumEntry.bnFive", "tpgeNumEntry.bnEnter" })
+                    frontEnd.Tap(tap);
+                Assert.Equal("5", frontEnd.Get("tcasScenario.dataSetScenario.Tables.2.Rows.0.ItemArray.8"));
+            }
+            finally
+            {
+                frontEnd.Open("Scenario Menu");
+                frontEnd.Set("panelMenu.Controls.pnl_Dynamic Intruders.Controls.num_Dynamic_Intruders.Value", 0.0);
+                frontEnd.Set("panelMenu.Controls.pnl_Static Intruders.Controls.num_Static_Intruders.Value", 0.0);
+                frontEnd.Open("Main Menu");
+            }
+        }
     }
 }
