@@ -178,8 +178,11 @@ namespace Tests
         {
             kernel.Close();
             form.Exit();
-            try { AppDomain.Unload(domain); }
-            catch (CannotUnloadAppDomainException) { }
+            // a worker the front end left running (a test it started and was not stopped) may hold up its domain's unload,
+            // which is then not waited for
+            Thread unload = new Thread(() => { try { AppDomain.Unload(domain); } catch (CannotUnloadAppDomainException) { } }) { IsBackground = true };
+            unload.Start();
+            unload.Join(30000);
         }
     }
 
