@@ -304,7 +304,7 @@ namespace CalDbUpdate
                 aux.AppendLine("			End");
                 aux.AppendLine("			update @codes set	coarse = @coarse, fine = @fine,");
                 aux.AppendLine("								fullcode = @coarse*256 + (@fine & 0xFF),");
-                aux.AppendLine("								dB = dB + @ddB - @ddBRound + @ddB ");
+                aux.AppendLine("								dB = dB + @ddB - @ddBRound ");
                 aux.AppendLine("		end");
                 aux.AppendLine("		else");
                 aux.AppendLine("		begin");
