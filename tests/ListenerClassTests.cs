@@ -91,5 +91,20 @@ namespace Tests
             annClient.Close();
             otherClient.Close();
         }
+
+        [Fact]
+        public void DisconnectOfAConnectionThatNeverJoinedRemovesNothing()
+        {
+            UserConnection ann, other;
+            TcpClient annClient = Connect(out ann), otherClient = Connect(out other);
+
+            host.ConnectUser("ann", ann);
+            Assert.Equal("JOIN", ReadLine(annClient));
+            host.DisconnectUser(other);
+            host.ListUsers(other);
+            Assert.Equal("LISTUSERS|ann", ReadLine(otherClient));
+            annClient.Close();
+            otherClient.Close();
+        }
     }
 }

@@ -145,7 +145,8 @@ namespace ListenerClass
         public void DisconnectUser(UserConnection sender)
         {
             // Removal is by name, so a connection that never joined removes nothing.
-            clients.Remove(sender.Name);
+            if (sender.Name != null)
+                clients.Remove(sender.Name);
         }
 
         //Handle a user list demand: reply to sender with list of connected users
