@@ -106,5 +106,15 @@ namespace Tests
             annClient.Close();
             otherClient.Close();
         }
+
+        [Fact]
+        public void PeerThatClosesItsSendingSideIsClosedByTheServer()
+        {
+            UserConnection server;
+            TcpClient client = Connect(out server);
+            client.Client.Shutdown(SocketShutdown.Send);
+            Assert.Null(ReadLine(client));
+            client.Close();
+        }
     }
 }

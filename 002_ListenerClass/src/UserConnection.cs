@@ -119,7 +119,7 @@ namespace ListenerClass
 
                     if (BytesRead == 0)
                     {
-                        client.EndConnect(ar);
+                        client.Close();
                         return;
                     }
 
@@ -135,9 +135,11 @@ namespace ListenerClass
                     LineReceive handler = LineReceived;
                     if (handler != null)
                         handler(this, readBuffer, 0);
+                    client.Close();
                 }
                 catch (Exception e)
                 {
+                    client.Close();
                 }
             }
         }
