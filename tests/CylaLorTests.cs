@@ -62,6 +62,18 @@ namespace Tests
             Assert.False(dec.HeadingValid);
         }
 
+        // Subtype 3 with the heading status bit (0x04 of byte 1) set, raw heading 512 and raw
+        // airspeed 251: heading 180 degrees, 250 kt.
+        [Fact]
+        public void AirspeedSquitterTakesHeadingValidFromItsStatusBit()
+        {
+            EVMENIADecoder dec = new EVMENIADecoder();
+            dec.DecodeVelocitySquitter(Hex("9B06001F600000"));
+            Assert.True(dec.HeadingValid);
+            Assert.Equal(180.0, dec.Heading);
+            Assert.Equal(250.0, dec.Velocity);
+        }
+
         [Fact]
         public void ZeroAltitudeCodeAndShortBuffer()
         {

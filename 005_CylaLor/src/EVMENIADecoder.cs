@@ -293,10 +293,9 @@ namespace CylaLor
                     break;
                 case 3:
                 case 4:
-                    // Bit 0x40 of byte 2 is tested as the heading-valid flag while it also sits
-                    // inside the 10-bit value read below, so a valid heading is always at least 64
-                    // × 90/256 = 22.5.
-                    if ((input[2] & 0x40) == 0x40)
+                    // Bit 0x04 of byte 1 is the heading-valid status flag, separate from the
+                    // 10-bit value read below.
+                    if ((input[1] & 0x04) == 0x04)
                     {
                         temp = (UInt32)(((input[1] & 0x03) << 8) + input[2]);
                         // 90/256 degrees per count, so a raw value of 512 gives 180.
