@@ -45,5 +45,13 @@ namespace Tests
             Assert.Equal("ACKCMDERROR <ATC1400A:P123:WIDTH 2.5> Out of Range", Last(set, "ATC1400A:P123:WIDTH 2.5", out query));
             Assert.Equal("NODECODE", Last(set, "NOSUCH:CMD 1", out query));
         }
+
+        [Fact]
+        public void S1403C_SprWithCal_SendsCal()
+        {
+            S1403DLCommands set = new S1403DLCommands { s1403c_mode = true };
+            eRGSTypeOfQuery query;
+            Assert.Equal("S1403CMDS 30,ON,\"CAL\"", Last(set, "SPR=ON;CAL", out query));
+        }
     }
 }

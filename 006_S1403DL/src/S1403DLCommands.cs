@@ -1293,6 +1293,7 @@ namespace S1403DL
                                 valid_parms.Add("\"USER\"");
                                 valid_parms.Add("\"XPDR\"");
                                 SingleParameterDecoder(command_string, valid_parms, "S1403QUERY ", 55, NoSuffix, cmd_str_orig);
+                                query = eRGSTypeOfQuery.S1403_QUERY;
                                 break;
 
                             case 72:
@@ -1883,7 +1884,7 @@ namespace S1403DL
                                     valid_parms.Add("\"DF17T\"");
                                     valid_parms.Add("\"DF17V\"");
                                     valid_parms.Add("\"MODES\"");
-                                    SingleParameterDecoder(command_string, valid_parms, "S1403CMDS ", 131, NoSuffix, cmd_str_orig);
+                                    SingleParameterDecoder(command_string, valid_parms, "S1403QUERY ", 131, NoSuffix, cmd_str_orig);
                                 }
                                 query = eRGSTypeOfQuery.S1403_QUERY;
                                 break;
@@ -2094,6 +2095,7 @@ namespace S1403DL
 
                             case 174:
                                 command = Encoding.ASCII.GetBytes("S1403QUERYREPLY 1");
+                                query = eRGSTypeOfQuery.S1403_QUERY;
                                 break;
 
                             case 175:
@@ -2104,6 +2106,7 @@ namespace S1403DL
 
                             case 176:
                                 command = Encoding.ASCII.GetBytes("S1403QUERY " + 104);
+                                query = eRGSTypeOfQuery.S1403_QUERY;
                                 break;
 
                             case 187:
@@ -2690,9 +2693,9 @@ namespace S1403DL
                                     response_str = "S1403CMDS " + 30 + "," + parm[0] + ",";
                                     if (parm.Length > 1)
                                     {
-                                        if (String.Compare(parm[1], "\"CAL\"") == 0)
+                                        if (String.Compare(parm[1], "CAL") == 0)
                                         {
-                                            response_str = response_str + parm[1];
+                                            response_str = response_str + "\"CAL\"";
                                             command = Encoding.ASCII.GetBytes(response_str);
                                         }
                                         else
