@@ -198,11 +198,12 @@ namespace TPGEFruitPower
                     else
                         retval = -1;
                     break;
-                // Only equality is tested here, so unequal Visible values return -1 in both
-                // directions and the ordering is not consistent.
+                // Hidden messages order before visible ones.
                 case CompareField.Visible:
                     if (otherblock.Visible == Visible)
                         retval = 0;
+                    else if (Visible)
+                        retval = 1;
                     else
                         retval = -1;
                     break;
