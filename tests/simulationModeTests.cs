@@ -62,6 +62,28 @@ namespace Tests
         }
 
         [Fact]
+        public void TargetWhoseAddressArrivesLaterIsThenSentWhole()
+        {
+            ArrayList report = new ArrayList();
+            parser.updateParmsList(Packet(Target(5, 1, 0, 45.0, "")), report);
+            byte[] second = parser.updateParmsList(Packet(Target(5, 1, 1, 45.0, "ABCDEF")), report);
+            Assert.StartsWith("00-00-00-05-00-0F-00-01-00-02", Hex(second));
+            Assert.Contains("00-0E-CD-EF-00-AB", Hex(second));
+        }
+
+        // The velocity (74) and the one-byte true/magnetic flag (82) change together: both are sent.
+        [Fact]
+        public void OneByteFieldAfterAChangedFieldIsSent()
+        {
+            ArrayList report = new ArrayList();
+            parser.updateParmsList(Packet(Target(5, 1, 0, 45.0, "ABCDEF")), report);
+            byte[] r = Target(5, 1, 1, 45.0, "ABCDEF");
+            BitConverter.GetBytes(100f).CopyTo(r, 74);
+            r[82] = 1;
+            Assert.Contains("00-07-00-01", Hex(parser.updateParmsList(Packet(r), report)));
+        }
+
+        [Fact]
         public void EndParmsListDeactivatesEveryTrackedTarget()
         {
             ArrayList report = new ArrayList();

@@ -293,6 +293,15 @@ namespace simulationMode
             // this cycle therefore cannot expire in the same call.
             stored.hmsf = ownTime;
             bool validAddress = hasValidAddress(stored);
+            if (!validAddress && param.active != 0 && hasValidAddress(param))
+            {
+                // The target was never sent to the DSP, so it is created in full now.
+                stored = param;
+                stored.hmsf = ownTime;
+                intrParmsList[index] = stored;
+                createNewIntruderPackage(ref param);
+                return;
+            }
             // Every known addressed target gets an INTRUDER_ID command each cycle, even when
             // nothing changed. The field commands that follow belong to that id.
             if (validAddress)
@@ -411,7 +420,7 @@ namespace simulationMode
                 {
                     updateField(field, ref param, ref stored);
                     field++;
-                    position = fieldPos[field];
+                    position = fieldPos[field] - 1;
                 }
             }
 
@@ -503,7 +512,6 @@ namespace simulationMode
                     stored.TAS = param.TAS;
                     stored.IAS = param.IAS;
                     stored.TrueTrack = param.TrueTrack;
-                    stored.Mag_Heading = param.Mag_Heading;
                     return;
                 case parserIdx.VERTICAL_RATE:
                     {
