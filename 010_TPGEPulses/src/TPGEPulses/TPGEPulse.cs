@@ -127,17 +127,21 @@ namespace TPGEPulses
             bp2.CopyTo(sp2, bp1norm.Length);
 
             // Normal LE + SP
-            normal = new byte[sp1.Length];
+            byte[] normalOut = new byte[sp1.Length];
             int count = 0;
             foreach (bool b in sp1)
-                normal[count++] = (byte)(b==false?0:1);
+                normalOut[count++] = (byte)(b==false?0:1);
+            if (normal != null)
+                Array.Copy(normalOut, normal, Math.Min(normalOut.Length, normal.Length));
 
             // P1 SLS SP
 
-            sls = new byte[sp2.Length];
+            byte[] slsOut = new byte[sp2.Length];
             count = 0;
             foreach (bool b in sp2)
-                sls[count++] = (byte)(b == false ? 0 : 1);
+                slsOut[count++] = (byte)(b == false ? 0 : 1);
+            if (sls != null)
+                Array.Copy(slsOut, sls, Math.Min(slsOut.Length, sls.Length));
 
 
 
