@@ -552,16 +552,16 @@ namespace TPGEExportData
         cmdtxt += "@pk, @maskid, @startbit, @maxbits, @codingid, @format, @name, @columnnum)";
 
         dbcmd.Parameters.Clear();
-        // All integer columns here are passed as strings and converted on insert. A NULL source
-        // becomes an empty string, which cannot convert to int.
+        // pk is passed as a string and converted on insert. The nullable integer columns are
+        // passed as source values, so a NULL source stays DBNull.
         dbcmd.Parameters.Add("@pk", SqlDbType.Int).Value = dr["pk"].ToString();
-        dbcmd.Parameters.Add("@maskid", SqlDbType.Int).Value = dr["maskid"].ToString();
-        dbcmd.Parameters.Add("@startbit", SqlDbType.Int).Value = dr["startbit"].ToString();
-        dbcmd.Parameters.Add("@maxbits", SqlDbType.Int).Value = dr["maxbits"].ToString();
-        dbcmd.Parameters.Add("@codingid", SqlDbType.Int).Value = dr["codingid"].ToString();
+        dbcmd.Parameters.Add("@maskid", SqlDbType.Int).Value = dr["maskid"];
+        dbcmd.Parameters.Add("@startbit", SqlDbType.Int).Value = dr["startbit"];
+        dbcmd.Parameters.Add("@maxbits", SqlDbType.Int).Value = dr["maxbits"];
+        dbcmd.Parameters.Add("@codingid", SqlDbType.Int).Value = dr["codingid"];
         dbcmd.Parameters.Add("@format", SqlDbType.NVarChar, 100).Value = dr["format"].ToString();
         dbcmd.Parameters.Add("@name", SqlDbType.NVarChar, 100).Value = dr["name"].ToString();
-        dbcmd.Parameters.Add("@columnnum", SqlDbType.Int).Value = dr["columnnum"].ToString();
+        dbcmd.Parameters.Add("@columnnum", SqlDbType.Int).Value = dr["columnnum"];
 
         dbcmd.CommandText = cmdtxt;
 
