@@ -9,7 +9,7 @@ namespace Tests
     public class SYTATIXTests
     {
         // Writes the three VCOM files into "<root>/VCOM XML Files" and returns root.
-        static string WriteVcomFiles(string channel)
+        static string WriteVcomFiles(string channel, string beforeChannels = "")
         {
             string root = Path.Combine(Path.GetTempPath(), "vcom" + Guid.NewGuid().ToString("N"));
             string dir = Path.Combine(root, "VCOM XML Files");
@@ -21,7 +21,7 @@ namespace Tests
                 "<Parameters><Parameter Name=\"lat\" Type=\"double\" Dimension=\"1\"/><Parameter Name=\"lng\" Type=\"double\" Dimension=\"1\"/></Parameters>" +
                 "</Message><Message Comment=\"Own\" Type=\"T2\" CommunicationType=\"TCP\" CommunicationPeriod=\"40\"/></Messages>");
             File.WriteAllText(Path.Combine(dir, "Applications.xml"), "<?xml version=\"1.0\"?><Applications>" +
-                "<Application Name=\"Sim\" MachineName=\"host1\"><Channels>" +
+                "<Application Name=\"Sim\" MachineName=\"host1\">" + beforeChannels + "<Channels>" +
                 "<Channel Name=\"Ch1\" PortNumber=\"5000\" ProtocolType=\"UDP\" ClientServerType=\"Server\"/>" +
                 "</Channels></Application></Applications>");
             File.WriteAllText(Path.Combine(dir, "Machines.xml"), "<?xml version=\"1.0\"?><Machines>" +
@@ -45,6 +45,14 @@ namespace Tests
             Assert.Equal("lng", ((ArrayList)track.Parameters[1])[(int)eVCOMParameters.Name]);
             Assert.Equal((short)40, info.LVMessages[1].CommunicationPeriod);
             Assert.Empty(info.LVMessages[1].Producer);
+        }
+
+        [Fact]
+        public void AnApplicationChildBeforeChannelsStillGivesOneAddressThenThePort()
+        {
+            VCOMInfo info = new VCOMInfo();
+            info.CreateVMessagesList(WriteVcomFiles("ch1", "<Notes/>"));
+            Assert.Equal(new ArrayList { "127.0.0.1", "5000", "UDP", "Server" }, info.LVMessages[0].Producer);
         }
 
         [Fact]

@@ -135,10 +135,11 @@ namespace SYTATIX
                     if (((XmlElement)applications[i]).HasAttributes)
                         if (((XmlElement)applications[i]).Attributes["Name"].Value.ToUpper().CompareTo(applicationname.ToUpper()) == 0)
                         {
-                            // The IP address is added once for every child of the matching
-                            // application that is visited. So the result only has IP at index 0
-                            // followed by port data when Channels is the first child.
-                            result.Add(GetMachineIPAddress(xmlText.Substring(0, xmlText.LastIndexOf('\\') + 1) + "Machines.xml", ((XmlElement)applications[i]).Attributes["MachineName"].Value));
+                            // The IP address is added once, when the first child of the matching
+                            // application is visited, so the result has IP at index 0 followed by
+                            // port data.
+                            if (result.Count == 0)
+                                result.Add(GetMachineIPAddress(xmlText.Substring(0, xmlText.LastIndexOf('\\') + 1) + "Machines.xml", ((XmlElement)applications[i]).Attributes["MachineName"].Value));
                             if ((n.Name.Contains("Channels")))
                                 foreach (XmlElement e in n.ChildNodes)
                                     if ((e.Name.Contains("Channel")) && (e.HasAttributes) && (e.Attributes["Name"].Value.ToUpper().CompareTo(channel.ToUpper()) == 0))
@@ -153,7 +154,7 @@ namespace SYTATIX
 
             }
             // Reached without port data when the channel is not found, so the list may hold only
-            // IP entries or be empty.
+            // the IP entry or be empty.
             return result;
         }
 
