@@ -25,12 +25,12 @@ namespace Tests
         }
 
         [Fact]
-        public void QueueNotEmptyShowsAtTheNextRegisterWriteAndClearsAgain()
+        public void QueueNotEmptyShowsAtOnceAndClearsAgain()
         {
             GPIBESR esr = new GPIBESR();
             esr.EventStatusRegister = 0x01;
             esr.QueueNotEmpty = true;
-            Assert.Equal(0x20, esr.StatusByteRegister);
+            Assert.Equal(0x30, esr.StatusByteRegister);
 
             esr.ServiceRequestEnableRegister = 0;
             Assert.Equal(0x30, esr.StatusByteRegister);

@@ -68,6 +68,7 @@ namespace GPIB_488P2_Status_Reporting
 			set
 			{
 				QueueNotEmptyRegister = value;
+				UpdateStatusByte();
 			}
 		}
 		
