@@ -56,6 +56,24 @@ namespace Tests
         }
 
         [Fact]
+        public void DmeMinusSpacing_KeepsItsSignForANewValue()
+        {
+            ATC1400ACommands atc = new ATC1400ACommands();
+            atc.xpdr_dme = false;
+            Send(atc, "DV2-");
+            Assert.Equal(new[] { "DMEPARAMETERS 32,-3,ATC" }, Send(atc, "DV2=3"));
+        }
+
+        [Fact]
+        public void PulseDeviation_WithBothOffsetsOn_SendsP2AndP3()
+        {
+            ATC1400ACommands atc = new ATC1400ACommands();
+            Send(atc, "XV2+");
+            Send(atc, "XV3+");
+            Assert.Equal(new[] { "XPDRPARAMETERS 6,2.5", "XPDRPARAMETERS 7,8.5" }, Send(atc, "XV=0.5"));
+        }
+
+        [Fact]
         public void CwOutput_TurnsTheTransponderOffAndWaitsFirst()
         {
             ATC1400ACommands atc = new ATC1400ACommands();

@@ -68,6 +68,8 @@ namespace ATC1400A
         /// </summary>
         xmtr_settings xmtr = new xmtr_settings();
 
+        private bool settings_initialized = false;
+
         /// <summary>
         /// The cases compare these values to atcrbs_mode as uints, so the order of the members sets
         /// their numeric codes. The mode-select cases also use interrogation_modes values in the
@@ -209,14 +211,18 @@ namespace ATC1400A
 
             try
             {
-                // Both the lookup table and the simulated settings are set up on the first call
-                // only. Resetting the settings on a later call would discard the state that
-                // earlier commands built up.
+                // The lookup table is set up on the first call only, and the simulated settings on
+                // the first call of each instance. Resetting the settings on a later call would
+                // discard the state that earlier commands built up.
                 if (!dictionary_initialized)
                 {
                     CommandDictionary.InitializeDictionary();
+                }
 
+                if (!settings_initialized)
+                {
                     SettingInitialization();
+                    settings_initialized = true;
                 }
 
                 Encoding encoding = Encoding.ASCII;
@@ -573,8 +579,8 @@ namespace ATC1400A
                                 if (!xpdr_dme)
                                 {
                                     // Turns spacing on and resends the stored magnitude. Case 21
-                                    // sends the negative value but leaves dme_ps_plus_neg true, so
-                                    // a later case 18 sends a positive value.
+                                    // sends the negative value and sets dme_ps_plus_neg false, so
+                                    // a later case 18 sends a negative value.
                                     dme_ps_plus_neg = true;
                                     dme_ps_on_off = true;
                                     scpiCommandValue = dme_pulse_spacing;
@@ -587,7 +593,7 @@ namespace ATC1400A
                             {
                                 if (!xpdr_dme)
                                 {
-                                    dme_ps_plus_neg = true;
+                                    dme_ps_plus_neg = false;
                                     dme_ps_on_off = true;
                                     scpiCommandValue = dme_pulse_spacing * -1;
                                     this.command = encoding.GetBytes("DMEPARAMETERS " + (byte)(uint)scpi_DME_COMMANDS.DME_PS_INTRVL + "," + scpiCommandValue + ATCSuffix);
@@ -1147,7 +1153,14 @@ namespace ATC1400A
                                     {
                                         this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P6_LOCK + ",TRUE");
                                         arrayList.Add(this.command);
-                                        this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_POWER_MODE_A_MODE_C + "," + xmtr.p2.power_t);
+                                        if (xmtr.atcrbs_mode == (uint)atcrbs_modes.ModeAC1 || xmtr.atcrbs_mode == (uint)atcrbs_modes.ModeAC2)
+                                        {
+                                            this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_POWER + "," + xmtr.p2.power_t + "," + xmtr.p2.power_t);
+                                        }
+                                        else
+                                        {
+                                            this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_POWER_MODE_A_MODE_C + "," + xmtr.p2.power_t);
+                                        }
                                     }
                                     else
                                     {
@@ -1772,11 +1785,14 @@ namespace ATC1400A
                                                     break;
                                             }
                                         }
-                                        // When both pulses are offset, the P3 command replaces the
-                                        // P2 command without adding it to the list first, so only
-                                        // the P3 command is returned.
+                                        // When both pulses are offset, the P2 command is added to
+                                        // the list before the P3 command replaces it.
                                         if (xmtr.p3s_var_on_off != 0)
                                         {
+                                            if (xmtr.p2s_var_on_off != (byte)pulse_state.Off)
+                                            {
+                                                arrayList.Add(this.command);
+                                            }
                                             if (xmtr.p3s_var_on_off == (byte)pulse_state.Var)
                                             {
                                                 switch (xmtr.atcrbs_mode)
