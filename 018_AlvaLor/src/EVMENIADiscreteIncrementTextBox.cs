@@ -57,7 +57,6 @@ namespace AlvaLor
 
         private void List_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (ControlListSelectedIndexChanged != null)
             {
                 if (List.SelectedItem != null)
                 {
@@ -88,7 +87,10 @@ namespace AlvaLor
                     ListUp.Enabled = true;
                 }
 
-                ControlListSelectedIndexChanged(sender, e);
+                if (ControlListSelectedIndexChanged != null)
+                {
+                    ControlListSelectedIndexChanged(sender, e);
+                }
             }
         }
 
