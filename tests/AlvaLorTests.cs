@@ -279,6 +279,19 @@ namespace Tests
         }
 
         [Fact]
+        public void DiscreteNumeric_SelectionClearedWithAHost_EmptiesItsText()
+        {
+            using (EVMENIADiscreteNumeric d = new EVMENIADiscreteNumeric())
+            {
+                d.ControlNumListSelectedIndexChanged += (s, e, n) => { };
+                d.List.Items.AddRange(new object[] { "1", "2" });
+                d.List.SelectedIndex = 1;
+                d.List.SelectedIndex = -1;
+                Assert.Equal("", d.ItemText.Text);
+            }
+        }
+
+        [Fact]
         public void IncrementMaxMin_ClampsToTheRange()
         {
             using (EVMENIAIncrementMaxMin m = new EVMENIAIncrementMaxMin())

@@ -502,10 +502,10 @@ namespace AlvaLor
         /// </summary>
         private void List_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // Overwrites anything typed into ItemText, which is editable in this control.
+            ItemText.Text = Convert.ToString(List.SelectedItem);
             if (listSelectedIndexChangedHandlers != null)
             {
-                // Overwrites anything typed into ItemText, which is editable in this control.
-                ItemText.Text = List.SelectedItem.ToString();
                 if (List.SelectedIndex > 0)
                 {
                     ListDown.Enabled = true;
