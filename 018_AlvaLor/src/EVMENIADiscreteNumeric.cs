@@ -432,20 +432,26 @@ namespace AlvaLor
         }
 
         /// <summary>
-        /// Up is disabled at Maximum and Down at Minimum; both are enabled only when the value lies
-        /// strictly between. The comparisons are exact, so a button goes off only when the value
-        /// equals the bound itself. Example: range 0..10, value 10 turns Up off and leaves Down as
-        /// it was. Subscribers are notified after the buttons are updated.
+        /// Up is disabled at Maximum and Down at Minimum, each enabling the other; both are enabled
+        /// when the value lies strictly between. The comparisons are exact, so a button goes off
+        /// only when the value equals the bound itself. Example: range 0..10, value 10 turns Up off
+        /// and Down on. Subscribers are notified after the buttons are updated.
         /// </summary>
         private void num_AfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e)
         {
             if (numAfterChangeValueHandlers != null)
             {
                 if (num.Value == num.Range.Maximum)
+                {
                     Up.Enabled = false;
+                    Down.Enabled = num.Value > num.Range.Minimum;
+                }
 
                 if (num.Value == num.Range.Minimum)
+                {
                     Down.Enabled = false;
+                    Up.Enabled = num.Value < num.Range.Maximum;
+                }
 
                 if ((num.Value > num.Range.Minimum) && (num.Value < num.Range.Maximum))
                 {

@@ -90,16 +90,18 @@ namespace AlvaLor
                 if (num.Value == num.Range.Maximum)
                 {
                     Up.Enabled = false;
+                    Down.Enabled = num.Value > num.Range.Minimum;
                 }
 
                 if (num.Value == num.Range.Minimum)
                 {
                     Down.Enabled = false;
+                    Up.Enabled = num.Value < num.Range.Maximum;
                 }
 
-                // Only a value strictly inside the range re-enables both buttons. At a limit only
-                // that side's button is disabled and the other keeps its state, so with range
-                // 0..10 a value of 10 disables Up and leaves Down alone.
+                // Only a value strictly inside the range re-enables both buttons. At a limit
+                // that side's button is disabled and the other is enabled, so with range
+                // 0..10 a value of 10 disables Up and enables Down.
                 if (num.Value > num.Range.Minimum && num.Value < num.Range.Maximum)
                 {
                     Up.Enabled = true;
