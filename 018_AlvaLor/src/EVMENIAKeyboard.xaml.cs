@@ -128,14 +128,20 @@ namespace AlvaLor
             // VirtualKeyFromKey returns the virtual-key code, which is cast to a char. For letter
             // and digit keys this gives the uppercase letter or the digit, so only those keys get
             // filtered. Backspace, arrows and other non-alphanumeric keys always pass through.
-            if (char.IsLetterOrDigit((char)KeyInterop.VirtualKeyFromKey(e.Key)))
+            // Numeric keypad digits are treated as the matching top-row digit keys.
+            Key key = e.Key;
+            if (key >= Key.NumPad0 && key <= Key.NumPad9)
+            {
+                key = Key.D0 + (key - Key.NumPad0);
+            }
+            if (char.IsLetterOrDigit((char)KeyInterop.VirtualKeyFromKey(key)))
             {
                 // Handled = true swallows the key. A format not listed here accepts any letter or
                 // digit.
                 switch (dformat)
                 {
                     case eDataFormat.eDataFormat_Binary:
-                        if (rbin.Match(((char)KeyInterop.VirtualKeyFromKey(e.Key)).ToString()).Success)
+                        if (rbin.Match(((char)KeyInterop.VirtualKeyFromKey(key)).ToString()).Success)
                         {
                             e.Handled = false;
                         }
@@ -147,7 +153,7 @@ namespace AlvaLor
 
                     case eDataFormat.eDataFormat_Decimal:
 
-                        if (rdec.Match(((char)KeyInterop.VirtualKeyFromKey(e.Key)).ToString()).Success)
+                        if (rdec.Match(((char)KeyInterop.VirtualKeyFromKey(key)).ToString()).Success)
                         {
                             e.Handled = false;
                         }
@@ -159,7 +165,7 @@ namespace AlvaLor
 
                     case eDataFormat.eDataFormat_Hexadecimal:
 
-                        if (rhex.Match(((char)KeyInterop.VirtualKeyFromKey(e.Key)).ToString()).Success)
+                        if (rhex.Match(((char)KeyInterop.VirtualKeyFromKey(key)).ToString()).Success)
                         {
                             e.Handled = false;
                         }
@@ -171,7 +177,7 @@ namespace AlvaLor
 
                     case eDataFormat.eDataFormat_Octal:
 
-                        if (roct.Match(((char)KeyInterop.VirtualKeyFromKey(e.Key)).ToString()).Success)
+                        if (roct.Match(((char)KeyInterop.VirtualKeyFromKey(key)).ToString()).Success)
                         {
                             e.Handled = false;
                         }
