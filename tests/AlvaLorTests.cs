@@ -153,6 +153,22 @@ namespace Tests
         }
 
         [Fact]
+        public void MultiBlock_IntruderSelectionCleared_ReachesTheFrontEnd()
+        {
+            using (TPGEMultiBlock m = new TPGEMultiBlock(new TPGEContainer()))
+            {
+                Rows(m.dataSetMultiBlock);
+                bool raised = false;
+                m.EventMBIntrudersOnSelectedIndexChanged += (s, e) => raised = true;
+                m.cboIntruders.Items.AddRange(new object[] { "1", "2" });
+                m.cboIntruders.SelectedIndex = 1;
+                raised = false;
+                m.cboIntruders.SelectedIndex = -1;
+                Assert.True(raised);
+            }
+        }
+
+        [Fact]
         public void Video_AmplitudeChosenForAllBits_IsEncodedAndDecodedBack()
         {
             using (TPGEVideoAmplitude v = new TPGEVideoAmplitude())

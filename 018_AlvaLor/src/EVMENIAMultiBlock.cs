@@ -1414,7 +1414,7 @@ namespace AlvaLor
                 cboIntruders.DataBindings["SelectedItem"].WriteValue();
                 dataSetMultiBlock.AcceptChanges();
 
-                if (decimal.TryParse(cboIntruders.SelectedItem.ToString(), out result))
+                if (cboIntruders.SelectedItem != null && decimal.TryParse(cboIntruders.SelectedItem.ToString(), out result))
                 {
                     // Setting Value raises numIntruder_ValueChanged only when the number actually
                     // changes. The value must lie in 1–400, or NumericUpDown throws
