@@ -123,8 +123,8 @@ namespace AlvaLor
             // 
             this.dataColumn3.Caption = "Port Number";
             this.dataColumn3.ColumnName = "PortNumber";
-            this.dataColumn3.DataType = typeof(short);
-            this.dataColumn3.DefaultValue = ((short)(904));
+            this.dataColumn3.DataType = typeof(int);
+            this.dataColumn3.DefaultValue = 904;
             // 
             // dataColumn4
             // 
