@@ -77,6 +77,23 @@ namespace Tests
         }
 
         [Fact]
+        public void Xpdr_Transmitter_InterrogationRowSelected_RestoresItsOriginatorAddress()
+        {
+            using (Form f = new Form())
+            using (TPGETransmitter tx = new TPGETransmitter(new TPGEContainer()))
+            {
+                Rows(tx.dataSetTransmitter);
+                f.Controls.Add(tx);
+                f.Show();
+                tx.dgdTransmitter.Rows.Add("1", "Mode S Interrogation", "", "", "000ABC", "000DEF", "", "", "", "0", "-30", "0", "1", "1", "1", "", "", "");
+                tx.dgdTransmitter.CurrentCell = tx.dgdTransmitter.Rows[0].Cells[1];
+                tx.numAAOrig.Value = 5;
+                tx.GetMessageDetail();
+                Assert.Equal(0xABC, tx.numAAOrig.Value);
+            }
+        }
+
+        [Fact]
         public void Dme_GeneratorNamesWithSpaces_SetTheirFrequency_UnlessRfIsOff()
         {
             using (TPGEDME dme = new TPGEDME())

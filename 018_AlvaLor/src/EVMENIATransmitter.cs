@@ -287,6 +287,7 @@ namespace AlvaLor
                             numAAOrig.Value = Int32.TryParse(dgdTransmitter[4, dgdTransmitter.CurrentRow.Index].Value.ToString(), NumberStyles.HexNumber, null, out tmpint) ? tmpint : 0;
                             break;
                         case 0:
+                            numAAOrig.Value = Int32.TryParse(dgdTransmitter[4, dgdTransmitter.CurrentRow.Index].Value.ToString(), NumberStyles.HexNumber, null, out tmpint) ? tmpint : 0;
                             numAAInt.Value = Int32.TryParse(dgdTransmitter[5, dgdTransmitter.CurrentRow.Index].Value.ToString(), NumberStyles.HexNumber, null, out tmpint) ? tmpint : 0;
                             break;
                         case 3:
