@@ -122,6 +122,18 @@ namespace Tests
         }
 
         [Fact]
+        public void Do260_PreambleValidationReply_WithTheEnergyWindowUpToItsLastBit_IsBuilt()
+        {
+            using (TPGETxDO260 t = new TPGETxDO260(new TPGEContainer()))
+            {
+                object[] args = { (byte)56, "FFFFFFFFFFFFFF", eDO260Waveforms.PreambleValidation, new double[] { 0.5, 0.5, 0.5, 0.5 }, new double[] { 0, 1, 3.5, 4.5 },
+                    new bool[4], (byte)1, (byte)56, (byte)0, (byte)0, null, null, false, (byte)0 };
+                byte[] reply = (byte[])typeof(TPGETxDO260).GetMethod("GetMSReplyPulse", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(t, args);
+                Assert.Equal((320 + 56 * 40) / 8, reply.Length);
+            }
+        }
+
+        [Fact]
         public void Do260_SavedTest_LoadsBackItsTimingIntoTheSameColumns()
         {
             string file = Path.Combine(Path.GetTempPath(), "AlvaLorDO260.csv");

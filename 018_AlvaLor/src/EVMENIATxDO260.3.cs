@@ -912,7 +912,7 @@ namespace AlvaLor
                                         }
                                     }
                                     startbit += 20;
-                                    for( int i = startbit; i < startbit + 20 + endbits; i++ )
+                                    for( int i = startbit; i < startbit + 20 + endbits && i < databits.Length; i++ )
                                     {
                                         databits.Set( i, true );
                                     }
@@ -1028,7 +1028,7 @@ namespace AlvaLor
                                         if( includebadchip )
                                         {
                                             startbit += 20;
-                                            for( int i = startbit; i < startbit + 20 + endbits; i++ )
+                                            for( int i = startbit; i < startbit + 20 + endbits && i < databits.Length; i++ )
                                             {
                                                 databits.Set( i, true );
                                             }
