@@ -216,11 +216,15 @@ namespace AlvaLor
         public void UpdateDelayRange(string mode)
         {
 
-            // Only a mode containing "Walk" changes tmode; other strings leave it as it was.
+            // A mode containing "Walk" sets tmode to Walk; other strings set a non-Walk mode.
             // UpdateGeneratorItems reads tmode, so call this first.
             if (mode.Contains("Walk"))
             {
                 tmode = eTxDO260Modes.Walk;
+            }
+            else
+            {
+                tmode = eTxDO260Modes.DelayPlus;
             }
 
 
