@@ -369,6 +369,16 @@ namespace Tests
         }
 
         [Fact]
+        public void OctalFormat_TypedOctalText_IsStoredAsItsOctalValue()
+        {
+            using (NumericEdit n = new NumericEdit { FormatMode = new OctalFormatMode(), Range = new Range(0, 4095) })
+            {
+                Type(n, "17");
+                Assert.Equal(15, n.Value);
+            }
+        }
+
+        [Fact]
         public void Dme_SavedTest_LoadsBackIntoItsDisplayRow()
         {
             string file = Path.Combine(Path.GetTempPath(), "AlvaLorDME.csv");

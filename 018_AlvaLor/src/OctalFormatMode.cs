@@ -5,13 +5,6 @@ using NationalInstruments.UI;
 
 	public class OctalFormatMode: NumericFormatMode
 	{
-		private NumericFormatMode _simpleDoubleFormatMode;
-
-        public OctalFormatMode()
-		{
-			_simpleDoubleFormatMode = NumericFormatMode.CreateSimpleDoubleMode(0);
-		}
-
         public override string FormatValue(object context, NumericFormatModeArgs args)
         {
             string result = string.Empty;
@@ -41,8 +34,16 @@ using NationalInstruments.UI;
 			{
 				s = s.Trim();
 
-                // Parsing reads the trimmed text as decimal, so typing 10 stores ten.
-                result = _simpleDoubleFormatMode.TryParse(s, out value);
+                // Parsing reads the trimmed text as octal, so typing 10 stores eight.
+                try
+                {
+                    value = Convert.ToInt32(s, 8);
+                    result = true;
+                }
+                catch (Exception)
+                {
+                    result = false;
+                }
 			}
 
 			return result;
