@@ -169,6 +169,21 @@ namespace Tests
         }
 
         [Fact]
+        public void IPDialog_PortAbove32767_IsKeptInItsDataSet()
+        {
+            using (Form f = new Form())
+            using (TPGEIPDialog ip = new TPGEIPDialog())
+            {
+                Rows(ip.dataSetIPDialog);
+                f.Controls.Add(ip);
+                f.Show();
+                ip.numTGPort.Value = 40000;
+                ip.numTGPort.DataBindings["Value"].WriteValue();
+                Assert.Equal(40000, Convert.ToInt32(ip.dataSetIPDialog.Tables[0].Rows[0][2]));
+            }
+        }
+
+        [Fact]
         public void Fruit_ResetTable_HasOneZeroRowPerDbmFromMinus20ToMinus89()
         {
             using (TPGESFruits f = new TPGESFruits())

@@ -492,14 +492,14 @@ namespace AlvaLor
             // dataColumn6
             // 
             this.dataColumn6.ColumnName = "TGPort";
-            this.dataColumn6.DataType = typeof(short);
-            this.dataColumn6.DefaultValue = ((short)(2000));
+            this.dataColumn6.DataType = typeof(int);
+            this.dataColumn6.DefaultValue = ((int)(2000));
             // 
             // dataColumn7
             // 
             this.dataColumn7.ColumnName = "TTGPort";
-            this.dataColumn7.DataType = typeof(short);
-            this.dataColumn7.DefaultValue = ((short)(5102));
+            this.dataColumn7.DataType = typeof(int);
+            this.dataColumn7.DefaultValue = ((int)(5102));
             // 
             // dataColumn10
             // 

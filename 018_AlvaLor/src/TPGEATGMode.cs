@@ -139,7 +139,7 @@ namespace AlvaLor
         /// </summary>
         public void InitializeControls(bool logging, bool externalown, string tgip, string ttgip)
         {
-            short templtgport = 0;
+            int templtgport = 0;
 
             dataSetTGMode.Tables[0].Rows[0][2] = logging;
             dataSetTGMode.Tables[1].Rows[0][2] = _availableStart;
@@ -176,9 +176,9 @@ namespace AlvaLor
                 {
                     tempisp = tempips[0].Split(':');
                     dataSetTGMode.Tables[0].Rows[0][3] = tempisp[0];
-                    // A missing port, or one that does not parse as a short (above 32767), falls
-                    // back to 2001. For example "host:3000" gives 3000 and "host" gives 2001.
-                    dataSetTGMode.Tables[0].Rows[0][7] = tempisp.Length > 1 && short.TryParse(tempisp[1], out templtgport) ? templtgport : (short)2001;
+                    // A missing port, or one that does not parse as a number, falls back to 2001.
+                    // For example "host:3000" gives 3000 and "host" gives 2001.
+                    dataSetTGMode.Tables[0].Rows[0][7] = tempisp.Length > 1 && int.TryParse(tempisp[1], out templtgport) ? templtgport : 2001;
                 }
             }            
         }
@@ -237,7 +237,7 @@ namespace AlvaLor
                 tempdsname = GetDefaultConnection();
                 if (!string.IsNullOrEmpty(tempdsname))
                 {
-                    short templport = 0;
+                    int templport = 0;
                     tempdsvalues = tempdsname.Split(':');
                     // The whole "NAME:IP:PORT" string goes into TGDSAttributes (column 26).
                     // Setting txtTGDSName below also writes TGDSName (column 25) through its
@@ -248,8 +248,8 @@ namespace AlvaLor
                     txtTGDSName.Text = tempdsvalues[0].Length > txtTGDSName.MaxLength ?
                         tempdsvalues[0].Substring(0, txtTGDSName.MaxLength) : tempdsvalues[0];
                     txtTGIP.Text = tempdsvalues[1];
-                    // If the port is not a valid short, numTPPort keeps its previous value.
-                    if (short.TryParse(tempdsvalues[2], out templport))
+                    // If the port is not a valid number, numTPPort keeps its previous value.
+                    if (int.TryParse(tempdsvalues[2], out templport))
                     {
                         numTPPort.Value = templport;
                     }
@@ -459,8 +459,8 @@ namespace AlvaLor
         {
             if (EventTPPortOnAfterChangeValue != null)
             {
-                // Copies the port into TGPort (column 7) as a short.
-                dataSetTGMode.Tables[0].Rows[0][7] = (short)numTPPort.Value;
+                // Copies the port into TGPort (column 7).
+                dataSetTGMode.Tables[0].Rows[0][7] = (int)numTPPort.Value;
                 EventTPPortOnAfterChangeValue(sender, e);
             }
         }

@@ -269,8 +269,8 @@ namespace AlvaLor
             // 
             this.dataColumn3.Caption = "Traffic Generator Port Number";
             this.dataColumn3.ColumnName = "TGPort";
-            this.dataColumn3.DataType = typeof(short);
-            this.dataColumn3.DefaultValue = ((short)(2000));
+            this.dataColumn3.DataType = typeof(int);
+            this.dataColumn3.DefaultValue = ((int)(2000));
             // 
             // dataColumn4
             // 
@@ -281,8 +281,8 @@ namespace AlvaLor
             // 
             this.dataColumn6.Caption = "TTG-7000 Port Number";
             this.dataColumn6.ColumnName = "TTGPort";
-            this.dataColumn6.DataType = typeof(short);
-            this.dataColumn6.DefaultValue = ((short)(2001));
+            this.dataColumn6.DataType = typeof(int);
+            this.dataColumn6.DefaultValue = ((int)(2001));
             // 
             // dataColumn5
             // 
@@ -807,7 +807,7 @@ namespace AlvaLor
         {
             // The input must contain at least two colons, since fewer parts make the index access
             // below throw. Row 0 of the Display table must already exist.
-            short port = 0;
+            int port = 0;
 
             string[] sattributes = sconnection.Split(':');
 
@@ -821,9 +821,8 @@ namespace AlvaLor
                                                          sattributes[0];
             this.dataSetIPDialog.Tables[0].Rows[0][1] = sattributes[1];
          
-            // The port column is a short, so text that is not a number or exceeds 32767 leaves the
-            // previous port in place instead of throwing.
-            if (short.TryParse(sattributes[2], out port) == true)
+            // Text that is not a number leaves the previous port in place instead of throwing.
+            if (int.TryParse(sattributes[2], out port) == true)
             {
               this.dataSetIPDialog.Tables[0].Rows[0][2] = port;
             }
@@ -911,7 +910,7 @@ namespace AlvaLor
             // event is raised so handlers read the new name, IP and port.
             if (this.EventTGDSAttributesOnTextChanged != null)
             {
-                short port = 0;
+                int port = 0;
 
                 // Text with fewer than two colons makes the index access below throw.
                 string[] sattributes = this.txtTGDSAttributes.Text.ToString().Split(':');
@@ -923,7 +922,7 @@ namespace AlvaLor
                 // EventTGIPOnTextChanged before EventTGDSAttributesOnTextChanged fires.
                 this.txtTGIP.Text = sattributes[1];
 
-                if (short.TryParse(sattributes[2], out port) == true)
+                if (int.TryParse(sattributes[2], out port) == true)
                 {
                     this.numTGPort.Value = port;
                 }
