@@ -241,6 +241,22 @@ namespace Tests
         }
 
         [Fact]
+        public void MLatSquitters_MaskSelectionCleared_ReachesTheFrontEnd()
+        {
+            using (TPGEMLatMSSquitters m = new TPGEMLatMSSquitters(new TPGEContainer()))
+            {
+                Rows(m.dataSetSelMSSquitter);
+                bool raised = false;
+                m.EventSMSMasksOnSelectedIndexChanged += (s, e) => raised = true;
+                m.cboMasks.Items.AddRange(new object[] { "A", "B" });
+                m.cboMasks.SelectedIndex = 1;
+                raised = false;
+                m.cboMasks.SelectedIndex = -1;
+                Assert.True(raised);
+            }
+        }
+
+        [Fact]
         public void System_ProductKeyTypedInItsBoxes_IsWrittenToTheDataSet_AndIsTheKeyTheScreenGives()
         {
             using (Form f = new Form())

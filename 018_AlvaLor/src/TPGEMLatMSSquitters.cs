@@ -79,11 +79,15 @@ namespace AlvaLor
 
             for (Int16 i = 0; i < rows.Length; i++)
             {
-                // Rows with an empty name are skipped, so this list can be shorter than the Masks
-                // table.
+                // Rows with an empty name are added as empty entries, so this list matches the
+                // Masks table row for row.
                 if (rows[i][1].ToString().Length > 0)
                 {
                     reslista.Add(rows[i][1].ToString());
+                }
+                else
+                {
+                    reslista.Add("");
                 }
             }
 
@@ -260,7 +264,7 @@ namespace AlvaLor
                     if(cboMasks.Items.Count > 0)
                         cboMasks.SelectedItem = dgdSquitter[1, e.RowIndex].Value.ToString();
                     dataSetSelMSSquitter.Tables[0].Rows[0][4] = dgdSquitter[1, e.RowIndex].Value.ToString();
-                    dataSetSelMSSquitter.Tables[0].Rows[0][1] = Convert.ToDouble(dgdSquitter[8, e.RowIndex].Value);
+                    dataSetSelMSSquitter.Tables[0].Rows[0][1] = Convert.ToDouble(dgdSquitter[8, e.RowIndex].Value, CultureInfo.InvariantCulture);
                     dataSetSelMSSquitter.AcceptChanges();
                 }
 
@@ -307,7 +311,7 @@ namespace AlvaLor
                 int bcol = Convert.ToInt16(binId[1]);
                 string bcolname = binId[2];
 
-                if (bcol >= 0 && bcolname.Length > 0)
+                if (bcol >= 0 && bcolname.Length > 0 && cboMasks.SelectedItem != null)
                 {
                     // If Display.SMaskName already equals the selection, the change came from code
                     // such as RowEnter and nothing is written back. A different value is a user
