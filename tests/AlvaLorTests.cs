@@ -154,6 +154,18 @@ namespace Tests
         }
 
         [Fact]
+        public void MR1030_BdsSetWithNoGridRow_ReachesTheFrontEnd()
+        {
+            using (TPGEMR1030 m = new TPGEMR1030(new TPGEContainer()))
+            {
+                bool raised = false;
+                m.EventMR1030BDSOnAfterChangeValue += (s, e) => raised = true;
+                m.numBDS.Value = 3;
+                Assert.True(raised);
+            }
+        }
+
+        [Fact]
         public void MLat_DoubletCountEdit_IsWrittenToTheDataSet_AndRaisedToTheFrontEnd()
         {
             using (TPGESMLat m = new TPGESMLat(new TPGEContainer()))

@@ -431,8 +431,11 @@ namespace AlvaLor
 		{
 			if (EventMR1030BDSOnAfterChangeValue != null)
 			{
-				// This requires a current grid row.
-				dgdInterrogation[2, dgdInterrogation.CurrentRow.Index].Value = myTools.GetHexFormat(GetFrameMessage((uint)numAAInt.Value, (uint)numIIS.Value, (byte)numBDS.Value, false, false));
+				// The frame is rebuilt only when a current grid row exists.
+				if (dgdInterrogation.CurrentRow != null)
+				{
+					dgdInterrogation[2, dgdInterrogation.CurrentRow.Index].Value = myTools.GetHexFormat(GetFrameMessage((uint)numAAInt.Value, (uint)numIIS.Value, (byte)numBDS.Value, false, false));
+				}
 				EventMR1030BDSOnAfterChangeValue(sender, e);
 			}
 		}
@@ -446,7 +449,10 @@ namespace AlvaLor
 		{
 			if (EventMR1030IISOnAfterChangeValue != null)
 			{
-				dgdInterrogation[2, dgdInterrogation.CurrentRow.Index].Value = myTools.GetHexFormat(GetFrameMessage((uint)numAAInt.Value, (uint)numIIS.Value, (byte)numBDS.Value, false, false));
+				if (dgdInterrogation.CurrentRow != null)
+				{
+					dgdInterrogation[2, dgdInterrogation.CurrentRow.Index].Value = myTools.GetHexFormat(GetFrameMessage((uint)numAAInt.Value, (uint)numIIS.Value, (byte)numBDS.Value, false, false));
+				}
 				EventMR1030IISOnAfterChangeValue(sender, e);
 			}
 		}
@@ -463,7 +469,10 @@ namespace AlvaLor
 				// Enabled is set before the frame is rebuilt. Unchecking therefore disables
 				// numBDS, which zeroes BDS first, so the new frame carries BDS 0.
 				numBDS.Enabled = chkElemEnha.Checked;
-				dgdInterrogation[2, dgdInterrogation.CurrentRow.Index].Value = myTools.GetHexFormat(GetFrameMessage((uint)numAAInt.Value, (uint)numIIS.Value, (byte)numBDS.Value, chkElemEnha.Checked, false));
+				if (dgdInterrogation.CurrentRow != null)
+				{
+					dgdInterrogation[2, dgdInterrogation.CurrentRow.Index].Value = myTools.GetHexFormat(GetFrameMessage((uint)numAAInt.Value, (uint)numIIS.Value, (byte)numBDS.Value, chkElemEnha.Checked, false));
+				}
 				EventMR1030ElemEnhaOnCheckedChanged(sender, e);
 			}
 		}
