@@ -164,10 +164,13 @@ namespace AlvaLor
             if (EventExtendedGridOnCellClick != null)
             {
                 // MV is enabled only for registers that are not default ones.
-                if (myTools.IsDefaultBDSRegister(Convert.ToInt16(dgdExtended[0, e.RowIndex].Value.ToString())))
-                    dataSetModeSSquitter.Tables[1].Rows[0][1] = false;
-                else
-                    dataSetModeSSquitter.Tables[1].Rows[0][1] = true;
+                if (e.RowIndex >= 0)
+                {
+                    if (myTools.IsDefaultBDSRegister(Convert.ToInt16(dgdExtended[0, e.RowIndex].Value.ToString())))
+                        dataSetModeSSquitter.Tables[1].Rows[0][1] = false;
+                    else
+                        dataSetModeSSquitter.Tables[1].Rows[0][1] = true;
+                }
                 EventExtendedGridOnCellClick(sender, e);
             }
         }
