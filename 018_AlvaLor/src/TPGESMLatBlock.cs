@@ -397,7 +397,7 @@ namespace AlvaLor
                 var y = Convert.ToInt16(tg[1]);
                 var z = tg[2];
 
-                if (y >= 0 && z.Length > 0)
+                if (y >= 0 && z.Length > 0 && cboMasks.SelectedItem != null)
                 {
                     // The selection is written to the bound Display row and committed only when it
                     // differs. This marks the action as an edit and leaves re-selection of the
