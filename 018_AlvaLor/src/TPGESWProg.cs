@@ -657,8 +657,18 @@ namespace AlvaLor
                         break;
                 }
                 // Row 0 of the Enable table must exist by the time a valid path is entered, or
-                // this indexer throws. A path that does not exist never sets this back to false.
+                // this indexer throws. A path that does not exist sets this back to false.
                 dataSetSWUpdate.Tables["Enable"].Rows[0][(int)eDisplayColumns.Execute] = true; // Execute button is enabled
+            }
+            else
+            {
+                for (eFirmWareRows i = eFirmWareRows.IORX; i <= eFirmWareRows.RxDSP && (int)i < dgdFirmWare.Rows.Count; i++)
+                {
+                    dgdFirmWare.Rows[(int)i].Cells[(int)eFirmWareColumns.Programming].Value = false;
+                    dgdFirmWare.Rows[(int)i].Cells[(int)eFirmWareColumns.NewVersion].Value = "";
+                    dgdFirmWare.Rows[(int)i].Cells[(int)eFirmWareColumns.ImageFile].Value = "";
+                }
+                if (dataSetSWUpdate.Tables["Enable"].Rows.Count > 0) dataSetSWUpdate.Tables["Enable"].Rows[0][(int)eDisplayColumns.Execute] = false; // Execute button is disabled
             }
             // This is raised after the grid is filled and whether or not the file exists, so a
             // subscriber cannot assume the path is valid.
