@@ -327,6 +327,24 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void TGConnections_RowWithAPortAbove32767_IsShownInTheDetails()
+        {
+            using (Form f = new Form())
+            using (TPGETGConnections c = new TPGETGConnections())
+            {
+                Rows(c.dataSetConnections);
+                f.Controls.Add(c);
+                c.dgdConnections.Rows.Add("A", "10.0.0.1", "2000", "True");
+                c.dgdConnections.Rows.Add("B", "10.0.0.2", "40000", "False");
+                c.EventConnectionsGridOnRowEnter += (s, e) => { };
+                f.Show();
+                c.dgdConnections.CurrentCell = c.dgdConnections.Rows[1].Cells[0];
+                Assert.Equal(40000, Convert.ToInt32(c.dataSetConnections.Tables[0].Rows[0][4]));
+                Assert.False(c.ChangingRow);
+            }
+        }
+
         // ---- the controls' rules ----
 
         [Fact]

@@ -209,9 +209,8 @@ namespace AlvaLor
                     // and 1 hold the Add and Remove button captions.
                     dataSetConnections.Tables[0].Rows[0][2] = dgdConnections[0, e.RowIndex].Value.ToString();
                     dataSetConnections.Tables[0].Rows[0][3] = dgdConnections[1, e.RowIndex].Value.ToString();
-                    // Display.CPort is a short, so a grid port above 32767 makes Convert.ToInt16
-                    // throw, although numTGPort accepts 0 to 65535.
-                    dataSetConnections.Tables[0].Rows[0][4] = Convert.ToInt16(dgdConnections[2, e.RowIndex].Value);
+                    // Display.CPort is an int, so it holds the full 0 to 65535 range of numTGPort.
+                    dataSetConnections.Tables[0].Rows[0][4] = Convert.ToInt32(dgdConnections[2, e.RowIndex].Value);
                     dataSetConnections.Tables[0].Rows[0][5] = Convert.ToBoolean(dgdConnections[3, e.RowIndex].Value);
                 }
                 ChangingRow = false;
@@ -484,8 +483,8 @@ namespace AlvaLor
             // 
             this.dataColumn13.Caption = "Port";
             this.dataColumn13.ColumnName = "CPort";
-            this.dataColumn13.DataType = typeof(short);
-            this.dataColumn13.DefaultValue = ((short)(0));
+            this.dataColumn13.DataType = typeof(int);
+            this.dataColumn13.DefaultValue = 0;
             // 
             // dataColumn5
             // 
