@@ -521,14 +521,14 @@ namespace AlvaLor
                                     ownaddress, inputFrame));
                                 break;
 
-                            // In this handler, case 0 passes ownaddress as the second address. The
-                            // interrogator address is applied in numAAInt_AfterChangeValue.
+                            // In this handler, case 0 passes the interrogator address taken from
+                            // numAAInt as the second address, as numAAInt_AfterChangeValue does.
                             case 0:
                                 dgdTransmitter[(int)eDBGridTextTransmitter.AAField, dgdTransmitter.CurrentRow.Index].Value = Convert.ToString((int)numAAOrig.Value, 16).ToUpper().PadLeft(6, '0');
                                 dgdTransmitter[(int)eDBGridTextTransmitter.MFField, dgdTransmitter.CurrentRow.Index].Value =
                                     myTools.GetHexFormat(
                                     GetFrameMessage((uint)numAAOrig.Value,
-                                    ownaddress, inputFrame));
+                                    (uint)numAAInt.Value, inputFrame));
                                 break;
 
                             case 4:
