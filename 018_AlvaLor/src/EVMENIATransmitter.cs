@@ -316,7 +316,7 @@ namespace AlvaLor
                 numPwrLvl.Value = Convert.ToDouble(dgdTransmitter[10, dgdTransmitter.CurrentRow.Index].Value.ToString());
                 numStart.Value = Convert.ToDouble(dgdTransmitter[11, dgdTransmitter.CurrentRow.Index].Value.ToString());
                 numStop.Value = Convert.ToDouble(dgdTransmitter[12, dgdTransmitter.CurrentRow.Index].Value.ToString());
-                numRate.Value = Convert.ToDouble(dgdTransmitter[13, dgdTransmitter.CurrentRow.Index].Value.ToString());
+                numRate.Value = Convert.ToDouble(dgdTransmitter[13, dgdTransmitter.CurrentRow.Index].Value.ToString(), CultureInfo.InvariantCulture);
 
                 changingRow = false;
             }

@@ -119,7 +119,7 @@ namespace AlvaLor
                 chkAC.Checked = bool.TryParse(dgdTransmitter[16, e.RowIndex].Value.ToString(), out blnLoc) ? blnLoc : false;
                 numStart.Value = double.TryParse(dgdTransmitter[11, e.RowIndex].Value.ToString(), out dblLoc) ? dblLoc : 0;
                 numStop.Value = double.TryParse(dgdTransmitter[12, e.RowIndex].Value.ToString(), out dblLoc) ? dblLoc : 0;
-                numRate.Value = double.TryParse(dgdTransmitter[13, e.RowIndex].Value.ToString(), out dblLoc) ? dblLoc : 0;
+                numRate.Value = double.TryParse(dgdTransmitter[13, e.RowIndex].Value.ToString(), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dblLoc) ? dblLoc : 0;
                 cboTxID.SelectedItem = dgdTransmitter[6, e.RowIndex].Value.ToString();
                 numQuantity.Value = double.TryParse(dgdTransmitter[17, e.RowIndex].Value.ToString(), out dblLoc) ? dblLoc : 1;
                 changingRow = false;
@@ -183,6 +183,8 @@ namespace AlvaLor
             }
             dgdTransmitter.Sort(dgdTransmitter.Columns[14], ListSortDirection.Ascending);
             dgdTransmitter.ClearSelection();
+            if (dgdTransmitter.CurrentRow == null)
+                return;
             // After sorting, the current row is selected again and the current cell moves to
             // column 1.
             dgdTransmitter[0, dgdTransmitter.CurrentRow.Index].Selected = true;
