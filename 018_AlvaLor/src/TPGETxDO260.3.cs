@@ -44,6 +44,7 @@ namespace AlvaLor {
       int ModeSGensIndex = 0;
       // ATCRBS Generator Index
       int ATCRBSGensIndex = 2;
+      bool ATCRBSFound = false;
       // Mode S UF
       byte MSUF = 0;
       // Bad Chips Return Index
@@ -124,6 +125,11 @@ namespace AlvaLor {
                   myTestType = eTxDO260GensTestType.ModeAModeC;
                 }
                 short tmpVal = 0;
+                // Each row starts from the default pulse widths and positions.
+                param4 = new double[] { 0.500, 0.500, 0.500, 0.500 };
+                param5 = new double[] { 0.000, 1.000, 3.500, 4.500 };
+                param7 = new double[] { 0.450, 0.450, 0.450, 0.450, 0.450, 0.450, 0.450, 0.450, 0.450, 0.450, 0.450, 0.450, 0.450, 0.450 };
+                param8 = new double[] { 0.000, 1.450, 2.900, 4.350, 5.800, 7.250, 8.700, 11.600, 13.050, 14.500, 15.950, 17.400, 18.850, 20.300 };
                 // None selects the Mode S tables, as ModeS does.
                 var myData = (myTestType == eTxDO260GensTestType.ModeAModeC ? GetATCRBSPulseDeltaWidth(myTools.LowPowerGenerators[ModeSGensIndex]) : GetModeSPulseDeltaWidth(myTools.LowPowerGenerators[ModeSGensIndex]));
                 var myData1 = (myTestType == eTxDO260GensTestType.ModeAModeC ? GetATCRBSPulseDeltaPosition(myTools.LowPowerGenerators[ModeSGensIndex]) : GetModeSPulseDeltaPosition(myTools.LowPowerGenerators[ModeSGensIndex]));
@@ -199,6 +205,7 @@ namespace AlvaLor {
                 switch (myTestType) {
                   case eTxDO260GensTestType.None:
                     GenRandom[ModeSGensIndex] = false;
+                    WaveForm = new byte[626];
                     break;
                   case eTxDO260GensTestType.ModeS:
                     GenRandom[ModeSGensIndex] = Convert.ToBoolean(drow[18].ToString());
@@ -297,12 +304,13 @@ namespace AlvaLor {
                 }
                 else {
                   ATCRBSGensIndex = ChannelIndex;
+                  ATCRBSFound = true;
                   GenPower[ChannelIndex] = Convert.ToInt16(drow[2].ToString());
 
                   // For Preamble Validation Test, the power level of the ATCRBS simulator changes as the Mode S Simulator changes
                   if (myModeSWaveNames == eDO260Waveforms.PreambleValidation) {
-                    // Uses GenPower[0] as it stands at this point, which is either set earlier in
-                    // this loop or left from an earlier call.
+                    // Uses GenPower[0] as it stands at this point; replaced after the loop by the
+                    // value derived from the Mode S generator's power.
                     GenPower[ChannelIndex] = GetEnergyPower(myPowerMode, Convert.ToInt16(datasetTxDO260.Tables[3].Rows[0][28].ToString()), GenPower[0]);
                   }
                   else {
@@ -326,6 +334,10 @@ namespace AlvaLor {
                 GenCoherence[ChannelIndex] = Boolean.TryParse(drow[21].ToString(), out success) ? success : false;
               }
             }
+          }
+          // For Preamble Validation Test, the ATCRBS power follows the Mode S generator's power.
+          if (ATCRBSFound && myModeSWaveNames == eDO260Waveforms.PreambleValidation) {
+            GenPower[ATCRBSGensIndex] = GetEnergyPower(myPowerMode, Convert.ToInt16(datasetTxDO260.Tables[3].Rows[0][28].ToString()), GenPower[ModeSGensIndex]);
           }
           switch (myModeSWaveNames) {
             case eDO260Waveforms.AlteredPreamble:
