@@ -345,6 +345,19 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void UplinkAD_FramesOverThePayloadSize_CutTheLastFrameToWhatIsLeft()
+        {
+            using (TPGEUATGUplinkAD ad = new TPGEUATGUplinkAD())
+            {
+                ad.dgdIFrame.Rows.Add("1", "400", "FIS-B APDU", new string('A', 800));
+                ad.dgdIFrame.Rows.Add("2", "100", "FIS-B APDU", new string('B', 200));
+                string payload = ad.GetAD();
+                Assert.Equal(848, payload.Length);
+                Assert.Equal("0A00" + new string('B', 40), payload.Substring(804));
+            }
+        }
+
         // ---- the controls' rules ----
 
         [Fact]

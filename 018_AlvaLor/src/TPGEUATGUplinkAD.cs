@@ -83,8 +83,9 @@ namespace AlvaLor
                 // data length plus its 2-byte header stay within UATGUplinkADSize.
                 if ((short)(iframestr.ToString().Length / 2) + (iframelength + 2) > myTools.UATGUplinkADSize)
                 {
-                    iframelength = (short)(myTools.UATGUplinkADSize - (iframestr.ToString().Length - 2));
-                    iframedata = iframedata.Remove(iframelength);
+                    iframelength = (short)Math.Max(0, myTools.UATGUplinkADSize - iframestr.ToString().Length / 2 - 2);
+                    if (iframedata.Length > iframelength * 2)
+                        iframedata = iframedata.Remove(iframelength * 2);
                 }
                 // A zero-length frame adds nothing, not even its header.
                 if (iframelength > 0)
