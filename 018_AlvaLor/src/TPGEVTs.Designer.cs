@@ -1018,6 +1018,7 @@ namespace AlvaLor
             this.cboTxID.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboTxID.FormattingEnabled = true;
             this.cboTxID.Items.AddRange(new object[] {
+            "Gen A",
             "Gen B",
             "Gen C",
             "Gen D"});
