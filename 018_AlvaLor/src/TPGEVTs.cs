@@ -185,8 +185,8 @@ namespace AlvaLor
 
         public void UpdateDataBlock(int ifield, string svalue)
         {
-            // ifield is a Display column index; only 1 and 14 are written, and any other value
-            // just commits pending changes.
+            // ifield is a drow field index; 1 is written to Display column 1 and 14 to column 22
+            // (VideoBlock), and any other value just commits pending changes.
             switch (ifield)
             {
                 case 1:
@@ -194,7 +194,7 @@ namespace AlvaLor
                     break;
 
                 case 14:
-                    dataSetVTs.Tables[1].Rows[0][ifield] = svalue;
+                    dataSetVTs.Tables[1].Rows[0][22] = svalue;
                     break;
             }
             dataSetVTs.AcceptChanges();
@@ -297,7 +297,7 @@ namespace AlvaLor
         {
             if (EventVBModeOnSelectedIndexChanged != null)
             {
-                if (dataSetVTs.Tables[1].Rows[0][3].ToString().CompareTo(cboMode.SelectedItem.ToString()) != 0)
+                if (cboMode.SelectedItem != null && dataSetVTs.Tables[1].Rows[0][3].ToString().CompareTo(cboMode.SelectedItem.ToString()) != 0)
                 {
                     // actionEvent is set before the layout switch because forcing swhAC below can
                     // run swhAC_StateChanged, which reads actionEvent to decide whether to commit.
