@@ -358,6 +358,22 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void VideoTemplate_WaveformOfAWidePulse_AndItsHexForm()
+        {
+            using (TPGEVideoTemplate v = new TPGEVideoTemplate())
+            {
+                v.dgdVideoPulse.Rows.Add("P1", "0", "300");
+                v.dgdVideoPulse.Rows.Add("P2", "100", "50");
+                Assert.Equal("111111", v.GetWaveformString(50));
+                v.dgdVideoPulse.Rows.Clear();
+                v.dgdVideoPulse.Rows.Add("P1", "0", "50");
+                v.dgdVideoPulse.Rows.Add("P2", "200", "50");
+                v.chkHexBinFormat.Checked = true;
+                Assert.Equal("88", v.GetWaveformString(50));
+            }
+        }
+
         // ---- the controls' rules ----
 
         [Fact]

@@ -310,9 +310,11 @@ namespace AlvaLor
                     return p1.position.CompareTo(p2.position);
                 });
 
-                // The length comes from the end of the pulse with the largest position. Every
+                // The length comes from the latest end over all pulses. Every
                 // pulse must end within it, or CopyTo throws.
                 dataLength = (int)((pulseList[pulseList.Count - 1].position + pulseList[pulseList.Count - 1].width) / period);
+                foreach (SPulse p in pulseList)
+                    dataLength = Math.Max(dataLength, (int)Math.Round((p.position / period), 0) + (int)Math.Round((p.width / period), 0));
                 bool[] romVideoData = new bool[dataLength];
 
                 for (int j = 0; j < pulseList.Count; j++)
@@ -328,7 +330,7 @@ namespace AlvaLor
                 }
                 if (chkHexBinFormat.Checked)
                 {
-                    data = myTools.GetHexFormat(data.PadRight(((data.Length % 4) > 0) ? data.Length + 1 : data.Length, '0'));
+                    data = myTools.GetHexFormat(data.PadRight(((data.Length % 4) > 0) ? data.Length + 4 - (data.Length % 4) : data.Length, '0'));
                 }
             }
             return data;
