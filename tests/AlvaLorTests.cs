@@ -374,6 +374,30 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void MSSchedule_RowEnteredOnACommaCulture_LoadsItsRateAndPower()
+        {
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                using (TPGEMLatMSSchedule m = new TPGEMLatMSSchedule())
+                {
+                    Rows(m.dataSetMSSchedule);
+                    m.EventMSScheduleOnRowEnter += (s, e) => { };
+                    m.dgdSchedule.Rows.Add("1", "0.0", "10.0", "Yes", "-20.50", "0.5", "Gen A");
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                    m.GetType().GetMethod("dgdSchedule_RowEnter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(m, new object[] { m.dgdSchedule, new DataGridViewCellEventArgs(0, 0) });
+                    Assert.Equal(0.5, m.dataSetMSSchedule.Tables[0].Rows[0][7]);
+                    Assert.Equal(-20.5, m.dataSetMSSchedule.Tables[0].Rows[0][9]);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
         // ---- the controls' rules ----
 
         [Fact]

@@ -216,9 +216,9 @@ namespace AlvaLor {
           // Reads the "Yes"/"No" text written by chkEnable_CheckedChanged. Any text that does not
           // contain YES, in any case, loads as disabled.
           dataSetMSSchedule.Tables[0].Rows[0][2] = (dgdSchedule[3, e.RowIndex].Value.ToString().ToUpper().Contains("YES")) ? true : false; // Enable
-          dataSetMSSchedule.Tables[0].Rows[0][7] = Convert.ToDouble(dgdSchedule[5, e.RowIndex].Value);   // Rate
+          dataSetMSSchedule.Tables[0].Rows[0][7] = Convert.ToDouble(dgdSchedule[5, e.RowIndex].Value, CultureInfo.InvariantCulture);   // Rate
           // A power cell that does not parse as a number loads as -20.0.
-          dataSetMSSchedule.Tables[0].Rows[0][9] = ((double.TryParse(dgdSchedule[4, e.RowIndex].Value.ToString(), out outstart)) ? outstart : -20.0); // Power
+          dataSetMSSchedule.Tables[0].Rows[0][9] = ((double.TryParse(dgdSchedule[4, e.RowIndex].Value.ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out outstart)) ? outstart : -20.0); // Power
           dataSetMSSchedule.AcceptChanges();
         }
         ChangingRow = false;

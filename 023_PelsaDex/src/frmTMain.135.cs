@@ -194,9 +194,9 @@ namespace PelsaDex
                 newRow[4] = (Double.TryParse(tpgeMLatMSSchedule.dgdSchedule[2, i].Value.ToString(),
                                             out double outDouble1)) ? outDouble1 : mytools.ScenarioRunTimeDuration;
                 // Default rate is 0.5 and default power is -50.0 when the cell does not parse.
-                newRow[6] = (Double.TryParse(tpgeMLatMSSchedule.dgdSchedule[5, i].Value.ToString(),
+                newRow[6] = (Double.TryParse(tpgeMLatMSSchedule.dgdSchedule[5, i].Value.ToString(), NumberStyles.Float, CultureInfo.InvariantCulture,
                                               out double outDouble2)) ? outDouble2 : (double)0.5;
-                newRow[7] = (Double.TryParse(tpgeMLatMSSchedule.dgdSchedule[4, i].Value.ToString(),
+                newRow[7] = (Double.TryParse(tpgeMLatMSSchedule.dgdSchedule[4, i].Value.ToString(), NumberStyles.Float, CultureInfo.InvariantCulture,
                                              out double outDouble3)) ? outDouble3 : (double)-50.0;
                 // Column 8 stores the RowID of the schedule, and 0 when it does not parse.
                 newRow[8] = (Int16.TryParse(tpgeMLatMSSchedule.dataSetMSSchedule.Tables[0].Rows[0][12].ToString(),
@@ -222,9 +222,9 @@ namespace PelsaDex
                                                 out double outDouble0)) ? outDouble0 : 0.0;
                     newRow[4] = (Double.TryParse(tpgeMLatMSSchedule.dgdSchedule[2, i].Value.ToString(),
                                                 out double outDouble1)) ? outDouble1 : mytools.ScenarioRunTimeDuration;
-                    newRow[6] = (Double.TryParse(tpgeMLatMSSchedule.dgdSchedule[5, i].Value.ToString(),
+                    newRow[6] = (Double.TryParse(tpgeMLatMSSchedule.dgdSchedule[5, i].Value.ToString(), NumberStyles.Float, CultureInfo.InvariantCulture,
                                                   out double outDouble2)) ? outDouble2 : (double)0.5;
-                    newRow[7] = (Double.TryParse(tpgeMLatMSSchedule.dgdSchedule[4, i].Value.ToString(),
+                    newRow[7] = (Double.TryParse(tpgeMLatMSSchedule.dgdSchedule[4, i].Value.ToString(), NumberStyles.Float, CultureInfo.InvariantCulture,
                                                  out double outDouble3)) ? outDouble3 : (double)-50.0;
                     newRow[8] = (Int16.TryParse(tpgeMLatMSSchedule.dataSetMSSchedule.Tables[0].Rows[0][12].ToString(),
                                                 out Int16 outRowID)) ? outRowID : (Int16)0;
@@ -352,7 +352,7 @@ namespace PelsaDex
             RowDatagrid[2] = Convert.ToDouble(tpgeMLatMSSchedule.dataSetMSSchedule.Tables[0].Rows[0][6].ToString()).ToString("F1", CultureInfo.InvariantCulture);
             RowDatagrid[3] = "Yes";
             RowDatagrid[5] = Convert.ToDouble(rows[0][8].ToString()).ToString("F1", CultureInfo.InvariantCulture);
-            RowDatagrid[4] = power.ToString();
+            RowDatagrid[4] = power.ToString(CultureInfo.InvariantCulture);
             RowDatagrid[6] = currentScenario.cboChannel.SelectedItem.ToString();
             iRow = tpgeMLatMSSchedule.dgdSchedule.Rows.Add(RowDatagrid);
             tpgeMLatMSSchedule.dgdSchedule.ClearSelection();

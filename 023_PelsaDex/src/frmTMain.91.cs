@@ -66,7 +66,7 @@ namespace PelsaDex
             // This needs at least one squitter row for this intruder and mask. Its column 8
             // supplies the rate shown in the grid and in numRate.
             sarrayschedule[5] = Convert.ToDouble(drsquitter[0][8].ToString()).ToString("F1", CultureInfo.InvariantCulture);
-            sarrayschedule[4] = power.ToString();
+            sarrayschedule[4] = power.ToString(CultureInfo.InvariantCulture);
             sarrayschedule[6] = tcasIntruder.cboTxID.SelectedItem.ToString();
 
             // Rows.Add returns the new row's index, and that index is used to select and load the

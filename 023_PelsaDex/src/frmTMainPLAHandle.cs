@@ -402,8 +402,8 @@ namespace PelsaDex
                 // Enable is true only when the grid text contains "YES", ignoring case. Any other
                 // text, including an empty cell, is stored as false.
                 dRow[5] = ((tpgeMLatDUATADSBSchedule.dgdSchedule[3, i].Value.ToString().ToUpper().Contains("YES")) ? true : false);
-                dRow[6] = (Double.TryParse(tpgeMLatDUATADSBSchedule.dgdSchedule[5, i].Value.ToString(), out conversiondbl) ? conversiondbl : 0.5);
-                dRow[7] = (Double.TryParse(tpgeMLatDUATADSBSchedule.dgdSchedule[4, i].Value.ToString(), out conversiondbl) ? conversiondbl : -50.0);
+                dRow[6] = (Double.TryParse(tpgeMLatDUATADSBSchedule.dgdSchedule[5, i].Value.ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out conversiondbl) ? conversiondbl : 0.5);
+                dRow[7] = (Double.TryParse(tpgeMLatDUATADSBSchedule.dgdSchedule[4, i].Value.ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out conversiondbl) ? conversiondbl : -50.0);
                 currentScenario.dataSetScenario.Tables[iTable].Rows.Add(dRow);
             }
             this.Cursor = (ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default);
@@ -510,9 +510,7 @@ namespace PelsaDex
             Row[1] = starttime.ToString("F1", CultureInfo.InvariantCulture);
             Row[2] = Convert.ToDouble(tpgeMLatDUATADSBSchedule.dataSetMSSchedule.Tables[0].Rows[0][6].ToString()).ToString("F1", CultureInfo.InvariantCulture);
             Row[3] = "Yes";
-            // The power is written with the current culture's default formatting, unlike the other
-            // numeric cells, which use invariant "F1".
-            Row[4] = power.ToString();
+            Row[4] = power.ToString(CultureInfo.InvariantCulture);
             index = tpgeMLatDUATADSBSchedule.dgdSchedule.Rows.Add((string[])Row);
             tpgeMLatDUATADSBSchedule.dgdSchedule.ClearSelection();
             if (tpgeMLatDUATADSBSchedule.dgdSchedule.Rows.Count > 0 && index != -1)
@@ -522,7 +520,7 @@ namespace PelsaDex
                 tpgeMLatDUATADSBSchedule.chkEnable.Checked = true;
                 tpgeMLatDUATADSBSchedule.numStart.Value = starttime;
                 tpgeMLatDUATADSBSchedule.numStop.Value = Convert.ToDouble(tpgeMLatDUATADSBSchedule.dataSetMSSchedule.Tables[0].Rows[0][6].ToString());
-                tpgeMLatDUATADSBSchedule.numRate.Value = Convert.ToDouble(tpgeMLatDUATADSBSchedule.dgdSchedule.Rows[index].Cells[5].Value);
+                tpgeMLatDUATADSBSchedule.numRate.Value = Convert.ToDouble(tpgeMLatDUATADSBSchedule.dgdSchedule.Rows[index].Cells[5].Value, CultureInfo.InvariantCulture);
                 tpgeMLatDUATADSBSchedule.numPowerSquitter.Value = power;
             }
         }
