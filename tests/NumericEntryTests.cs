@@ -64,6 +64,23 @@ namespace Tests
         }
 
         [Fact]
+        public void BinaryDigitPastThe32nd_IsDropped()
+        {
+            Open(DataFormat.dBinary, 0, 1000, 0);
+            for (int i = 0; i < 33; i++)
+                Press("One");
+            Assert.Equal(new string('1', 32), entry.tbValue.Text);
+        }
+
+        [Fact]
+        public void HexadecimalWithDecimalPlaces_OffersNoPeriod()
+        {
+            Open(DataFormat.dHexaDecimal, 0, 1000, 2);
+            Press("A", "Period", "Enter");
+            Assert.Equal(10, entered);
+        }
+
+        [Fact]
         public void InvalidCharacter_IsRefused()
         {
             Open(DataFormat.dBinary, 0, 255, 0);

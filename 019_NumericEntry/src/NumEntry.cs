@@ -679,9 +679,9 @@ namespace NumericEntry
                         results = 0;
                     }
                 }
-                // The period key tracks the text. It stays disabled when no decimals are allowed
-                // or when a "." is already present.
-                if (decimal_places == 0)
+                // The period key tracks the text. It stays disabled when no decimals are allowed,
+                // in a format other than float, or when a "." is already present.
+                if (decimal_places == 0 || dformat != (byte)global::NumericEntry.DataFormat.dFloat)
                 {
                     bnPeriod.Enabled = false;
                 }
@@ -696,7 +696,7 @@ namespace NumericEntry
             }
             catch
             {
-                int pos = tbValue.SelectionStart;
+                int pos = tbValue.SelectionStart > 0 ? tbValue.SelectionStart : tbValue.TextLength;
                 tbValue.Text = tbValue.Text.Substring(0, pos - 1) + tbValue.Text.Substring(pos);
                 tbValue.SelectionStart = pos - 1;
             }
