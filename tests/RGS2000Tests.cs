@@ -36,6 +36,25 @@ namespace Tests
         }
 
         [Fact]
+        public void AnIntruderResentWithOneTimeAndNoReplyCriteria_HasNoWaypoints()
+        {
+            RGSCommands set = new RGSCommands();
+            foreach (string line in new[] { "SDB", "A 0B", "B 0001", "C S", "I 0212", "Z 0", "SDB", "B 0001", "D 00C8", "Z 0" })
+                Send(set, line);
+            Assert.Equal(0, set.intruder[0].waypoints);
+        }
+
+        [Fact]
+        public void AWaypointClosedWithoutANewTime_HasNoBearingRateAndStaysStatic()
+        {
+            RGSCommands set = new RGSCommands();
+            foreach (string line in new[] { "SDB", "A 0B", "B 0001", "C S", "D 0064", "E 1388", "F 005A", "I 0212", "I 0212", "Z 0" })
+                Send(set, line);
+            Assert.Equal(0.0, set.intruder[0].bearingrate[0]);
+            Assert.False(set.intruder[0].dyn_static);
+        }
+
+        [Fact]
         public void InterrogationSelect_SendsTheMeasurementAtTheTerminator_AndRejectsBadValues()
         {
             RGSCommands set = new RGSCommands();

@@ -1180,9 +1180,10 @@ namespace RGS2000
                                 CalculateIntruderData();
                         }
                         // waypoints is the slot index minus one and is kept only when the stop
-                        // time is after the start time. Otherwise the intruder is treated as
-                        // having no waypoints and runs for the whole scenario.
-                        if (intruder[current_intruder].stop_time > intruder[current_intruder].start_time)
+                        // time is after the start time and at least one slot was closed. Otherwise
+                        // the intruder is treated as having no waypoints and runs for the whole
+                        // scenario.
+                        if (intruder[current_intruder].stop_time > intruder[current_intruder].start_time && current_intruder_time_slot > 0)
                         {
                             intruder[current_intruder].waypoints = (ushort)(current_intruder_time_slot - 1);
                         }
@@ -1366,8 +1367,8 @@ namespace RGS2000
                     btmp = btmp + 360;
                 }
             }
-            // This division has no zero-time guard, unlike the rates above.
-            intruder[current_intruder].bearingrate[current_intruder_time_slot - 1] = (double)(btmp / deltaTime * 60.0);
+            // Equal times give 0, as for the rates above.
+            intruder[current_intruder].bearingrate[current_intruder_time_slot - 1] = (double)(deltaTime != 0 ? btmp / deltaTime * 60.0 : 0.0);
             intruder[current_intruder].dyn_static = false;
             // The intruder counts as dynamic if any segment so far shows climb, speed, bearing
             // change or range change. Descent alone is not checked here.
