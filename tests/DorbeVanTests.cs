@@ -82,6 +82,21 @@ namespace Tests
             Assert.Empty(Table(c.GetAttCode(-20.25, 0, 2, 1030, 0)));
         }
 
+        // A stored setting packs coarse * 256 + fine; on a DME frequency an in-range power comes
+        // back as the code stored for the nearest standard frequency.
+        [Fact]
+        public void DmeCodeKeepsCoarseHighAndFineLow()
+        {
+            TPGEContainer c = With<ExtPwrRange>("ext_pwr_range", Rows("ExtPwrRng", "ExtendedPowerRange",
+                "<Freq>1030</Freq><port>0</port><gen>1</gen><pwr>-50</pwr><sw>0</sw><setting>2563</setting><Reading>-50</Reading>"));
+            typeof(TPGEContainer).GetField("dme_pwr_range", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(c,
+                new XmlSerializer(typeof(DMEPwrRange)).Deserialize(new StringReader(Rows("DMEPwrRng", "DMEPowerRange",
+                    "<pwrRng>0</pwrRng><Port>256</Port><Gen>1</Gen><Freq>1030</Freq><dB>0</dB>",
+                    "<pwrRng>0</pwrRng><Port>256</Port><Gen>1</Gen><Freq>1050</Freq><dB>0</dB>"))));
+
+            Assert.Equal(new[] { new object[] { 0, 2563 } }, Table(c.GetDMEAttCode(-50, 0, 1, 1050, 0, false)));
+        }
+
         [Fact]
         public void WithoutCalibrationTablesTheDefaultsStand()
         {

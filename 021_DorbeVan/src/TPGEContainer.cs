@@ -58,6 +58,7 @@ namespace DorbeVan
                     XmlSerializer serializer = new XmlSerializer(typeof(RxPortPath));
                     rxportpath = (RxPortPath)serializer.Deserialize(reader);
 
+                    reader.Close();
                     sqlstr = "Select * from Cal_Info  for xml path('CalInfo')";
                     cmd = new SqlCommand(sqlstr, conn);
                     reader = cmd.ExecuteXmlReader();
@@ -65,6 +66,7 @@ namespace DorbeVan
                     calInfo = (CalInfo)serializer.Deserialize(reader);
 
                     // Phase Correction
+                    reader.Close();
                     sqlstr = "Select * from Cal_PhaseCorrection for xml path('Correction'), root('PhaseCorrection')";
                     cmd = new SqlCommand(sqlstr, conn);
                     reader = cmd.ExecuteXmlReader();
@@ -72,6 +74,7 @@ namespace DorbeVan
                     phase_correction = (PhaseCorrection)serializer.Deserialize(reader);
                     
                     // LogAmp
+                    reader.Close();
                     sqlstr = "Select * from Cal_RxLogAmp for xml path('LogAmp'), root('RxLogAmp')";
                     cmd = new SqlCommand(sqlstr, conn);
                     reader = cmd.ExecuteXmlReader();
@@ -86,6 +89,7 @@ namespace DorbeVan
                     }
 
                     // ExtPwrRng
+                    reader.Close();
                     sqlstr = "Select * from Cal_ExtPwrRng for xml path('ExtendedPowerRange'), root('ExtPwrRng')";
                     cmd = new SqlCommand(sqlstr, conn);
                     reader = cmd.ExecuteXmlReader();
@@ -101,6 +105,7 @@ namespace DorbeVan
                     }
 
                     // DMEPwrRng
+                    reader.Close();
                     sqlstr = "Select pwrRng, Port, Gen, Freq, CAST(dB as decimal(15,2)) as dB from Cal_DME for xml path('DMEPowerRange'), root('DMEPwrRng')";
                     cmd = new SqlCommand(sqlstr, conn);
                     reader = cmd.ExecuteXmlReader();
@@ -4835,7 +4840,7 @@ namespace DorbeVan
                             {
                                 // read settings for La = -20dbm, in case they are the same we can adjust the pad
                                 var setting06 = ext_pwr_range.extpwrrng.Where(w => Convert.ToDouble(w.pwr) == hlimit && w.gen == gen.ToString() && w.port == "0" && w.sw == sw.ToString() && w.Freq == f0.ToString()).
-                                    Select(w => new { fine = Convert.ToInt32(w.setting) / 256, coarse = Convert.ToInt32(w.setting) & 0xFF, reading = Convert.ToDouble(w.Reading), sw = Convert.ToInt32(w.sw) }).FirstOrDefault();
+                                    Select(w => new { fine = Convert.ToInt32(w.setting) & 0xFF, coarse = Convert.ToInt32(w.setting) / 256, reading = Convert.ToDouble(w.Reading), sw = Convert.ToInt32(w.sw) }).FirstOrDefault();
 
                                 double iLaDelta = Math.Round((pwr - setting06.reading) / 0.25, 0, MidpointRounding.AwayFromZero) * 0.25;
                                 //final adjustment
@@ -4872,7 +4877,7 @@ namespace DorbeVan
                         if (pwr < llimit)
                         {
                             var setting54 = ext_pwr_range.extpwrrng.Where(w => Convert.ToDouble(w.pwr) == llimit && w.gen == gen.ToString() && w.port == "0" && w.sw == sw.ToString() && w.Freq == f0.ToString()).
-                                    Select(w => new { fine = Convert.ToInt32(w.setting) / 256, coarse = Convert.ToInt32(w.setting) & 0xFF, reading = Convert.ToDouble(w.Reading), sw = Convert.ToInt32(w.sw) }).FirstOrDefault();
+                                    Select(w => new { fine = Convert.ToInt32(w.setting) & 0xFF, coarse = Convert.ToInt32(w.setting) / 256, reading = Convert.ToDouble(w.Reading), sw = Convert.ToInt32(w.sw) }).FirstOrDefault();
 
                             double iLaDelta = Math.Round((llimit - pwr) / 0.25, 0, MidpointRounding.AwayFromZero) * 0.25;
 
@@ -4910,7 +4915,7 @@ namespace DorbeVan
                         else
                         {
                             var fwdSetting = ext_pwr_range.extpwrrng.Where(w => Convert.ToDouble(w.pwr) == pwr && w.gen == gen.ToString() && w.port == "0" && w.sw == sw.ToString() && w.Freq == f0.ToString()).
-                                    Select(w => new { fine = Convert.ToInt32(w.setting) / 256, coarse = Convert.ToInt32(w.setting) & 0xFF, reading = Convert.ToDouble(w.Reading), sw = Convert.ToInt32(w.sw) }).FirstOrDefault();
+                                    Select(w => new { fine = Convert.ToInt32(w.setting) & 0xFF, coarse = Convert.ToInt32(w.setting) / 256, reading = Convert.ToDouble(w.Reading), sw = Convert.ToInt32(w.sw) }).FirstOrDefault();
 
                             int sum = fwdSetting.coarse + ((int)fwdSetting.fine / 4);
                             int passfine = (int)fwdSetting.fine;
