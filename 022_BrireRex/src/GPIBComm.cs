@@ -85,6 +85,9 @@ namespace BrireRex
         private Boolean restartAsyncRead = false;
         private static byte[] ibrdbuffer  =  new byte[1024];
         private static byte[] ibrdbufferSecond = new byte[1024];
+        private static GCHandle ibrdbufferPin;
+        private static GCHandle ibrdbufferSecondPin;
+        private GCHandle ibwrtaPin;
         IOTYpe iotype_rda = IOTYpe.Idle;
         private string gpibReceivedString = "";
         private string onReadRcvString;
@@ -96,11 +99,11 @@ namespace BrireRex
 	    [DllImport("gpib-32.dll")]    
         static extern int ibfind([MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.I1, SizeParamIndex = 0)]char[] udname);
 
-        [DllImport("gpib-32.dll", CallingConvention = CallingConvention.Cdecl)]
-        static extern int ibrda(int ud, [In, Out] ref byte buffer, long cnt);
+        [DllImport("gpib-32.dll")]
+        static extern int ibrda(int ud, [In, Out] ref byte buffer, int cnt);
 
         [DllImport("gpib-32.dll")]
-        static extern int ibrd(int ud, [In, Out, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.I1, SizeParamIndex = 2)]byte[] buf, long cnt);
+        static extern int ibrd(int ud, [In, Out, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.I1, SizeParamIndex = 2)]byte[] buf, int cnt);
 
         [DllImport("gpib-32.dll")]
         static extern int ibpad(int ud, int v);
@@ -118,7 +121,7 @@ namespace BrireRex
         static extern int ibwait(int ud, int mask);
 
         [DllImport("gpib-32.dll")]
-        static extern int ibwrt(int ud, [In, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.I1, SizeParamIndex = 2)]byte[] buf, long cnt);
+        static extern int ibwrt(int ud, [In, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.I1, SizeParamIndex = 2)]byte[] buf, int cnt);
 
         [DllImport("gpib-32.dll")]
         static extern int ibwrtf(int ud, [MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.I1, SizeParamIndex = 1)]char[] filename);
@@ -142,7 +145,7 @@ namespace BrireRex
         static extern int ibconfig(int bdid, int option, int v);
 
         [DllImport("gpib-32.dll")]
-        static extern int ibwrta(int ud, [In, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.I1, SizeParamIndex = 2)]byte[] buf, long cnt);
+        static extern int ibwrta(int ud, [In, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.I1, SizeParamIndex = 2)]byte[] buf, int cnt);
 
         [DllImport("gpib-32.dll")]
         static extern int ThreadIberr();
@@ -265,6 +268,23 @@ namespace BrireRex
             _shouldStop = true;
         }
 
+        /// <summary>
+        /// Pins a buffer that the driver fills or reads asynchronously, and keeps it pinned until
+        /// a different buffer takes its place in the same handle.
+        /// </summary>
+        private static void PinBuffer(ref GCHandle pin, byte[] buffer)
+        {
+            if (pin.IsAllocated && object.ReferenceEquals(pin.Target, buffer))
+            {
+                return;
+            }
+            if (pin.IsAllocated)
+            {
+                pin.Free();
+            }
+            pin = GCHandle.Alloc(buffer, GCHandleType.Pinned);
+        }
+
         private void TestGPIB(object sender, NotifyData data)
         {
             Int32 ThreadIbstaus = (Int32)data.Status;
@@ -307,7 +327,7 @@ namespace BrireRex
                 // The raw handle from ibfind is what the direct gpib-32 and TTGGPIB calls use. The
                 // Board object below is a separate handle on board 0, so boardNumber is not used
                 // here.
-                _ud = ibfind("gpib0".ToCharArray());               
+                _ud = ibfind("gpib0\0".ToCharArray());               
                 
                 gpibBoard = new Board(0);
                 gpibBoard.IOTimeout = TimeoutValue.T1s;
@@ -366,6 +386,7 @@ namespace BrireRex
 			if (gpibBoard != null)
 			{
 				_ibrsv = status;
+				UpdateIBRSV = true;
 			}
 		}
 
@@ -641,8 +662,17 @@ namespace BrireRex
                                     // block when no controller is reading. The timeout then goes
                                     // back to the 1 s set at connect.
                                     gpibBoard.IOTimeout = TimeoutValue.T10ms;
-                                    gpibBoard.Write(outbuffer);
-                                    gpibBoard.IOTimeout = TimeoutValue.T1s;
+                                    try
+                                    {
+                                        gpibBoard.Write(outbuffer);
+                                    }
+                                    catch (Exception)
+                                    {
+                                    }
+                                    finally
+                                    {
+                                        gpibBoard.IOTimeout = TimeoutValue.T1s;
+                                    }
                                     myform.myGPIBESR.QueueNotEmpty = false;
                                     myform.myGPIBESR.EventStatusRegister = 0x01;
                                     CurrentIoType = IOTYpe.Idle;
@@ -828,6 +858,8 @@ namespace BrireRex
 							// is ready to listen again straight away.
 							ibstop(this.ud);
 							
+							PinBuffer(ref ibrdbufferPin, ibrdbuffer);
+							PinBuffer(ref ibrdbufferSecondPin, ibrdbufferSecond);
 							if (bufferInUse)
 								v = ibrda(this.ud, ref ibrdbuffer[0], 1020);
 							else
@@ -974,6 +1006,8 @@ namespace BrireRex
                                     if (iotype_rda != IOTYpe.Read)
                                     {
                                         Thread.Sleep(50);
+                                        PinBuffer(ref ibrdbufferPin, ibrdbuffer);
+                                        PinBuffer(ref ibrdbufferSecondPin, ibrdbufferSecond);
                                         if (bufferInUse)
                                             v = ibrda(this.ud, ref ibrdbuffer[0], 1020);
                                         else
@@ -1093,7 +1127,13 @@ namespace BrireRex
                                 }
 
                                 byte[] outbuffer = Encoding.ASCII.GetBytes(_outbuffer);
-                                gpibBoard.Write(outbuffer, DataTerminationMode.EodThenEoiOnSendOfLastByte);
+                                try
+                                {
+                                    gpibBoard.Write(outbuffer, DataTerminationMode.EodThenEoiOnSendOfLastByte);
+                                }
+                                catch (Exception)
+                                {
+                                }
                                 myform.myGPIBESR.QueueNotEmpty = false;
                                 myform.myGPIBESR.EventStatusRegister = 0x01;
 
@@ -1124,6 +1164,7 @@ namespace BrireRex
                        }
                         else if (UpdateIBRSV)
                         {
+                            gpibBoard.SerialPollResponseByte = _ibrsv;
                             UpdateIBRSV = false;
                             iotype_rda = IOTYpe.Idle;
                             Thread.Sleep(50);
@@ -1233,6 +1274,8 @@ namespace BrireRex
                                 ibstop(_ud);
                             }
                             Thread.Sleep(100);
+                            PinBuffer(ref ibrdbufferPin, ibrdbuffer);
+                            ibrda(_ud, ref ibrdbuffer[0], ibrdbuffer.Length);
 
                             mask2 = GpibStatusFlags.DeviceClear | GpibStatusFlags.Listener | GpibStatusFlags.Talker | GpibStatusFlags.IOComplete;
                             ibnotifycurrentIo = ioState.READING;
@@ -1273,6 +1316,7 @@ namespace BrireRex
                                 }
 
                                 byte[] outbuffer = Encoding.ASCII.GetBytes(_outbuffer);
+                                PinBuffer(ref ibwrtaPin, outbuffer);
                                 ibwrterr = ibwrta(this.ud, outbuffer, outbuffer.Length);
                             }
                             catch (Exception ex)
@@ -1302,6 +1346,7 @@ namespace BrireRex
                             }
 
                             byte[] outbuffer = Encoding.ASCII.GetBytes(_outbuffer);
+                            PinBuffer(ref ibwrtaPin, outbuffer);
                             ibwrterr = ibwrta(this.ud, outbuffer, outbuffer.Length);
                             if (ibwrterr == 0)
                             {
@@ -1364,12 +1409,12 @@ namespace BrireRex
 
             try
             {
-                // LastCount is checked before EndReadByteArray. Bytes received are appended at
-                // _offset in _gpibbuffer, which is never reset here, so repeated reads pile up.
-                _ibreadcount = gpibBoard.LastCount;
+                // EndReadByteArray is called first, and the length it returns is the count. Bytes
+                // received are appended at _offset in _gpibbuffer, which gpibBoardRead resets.
+                byte[] _rdbuffer = gpibBoard.EndReadByteArray(ar);
+                _ibreadcount = _rdbuffer.Length;
                 if (_ibreadcount > 0)
                 {
-                    byte[] _rdbuffer = gpibBoard.EndReadByteArray(ar);
                     Int32 ibrdstate = (Int32)gpibBoard.LastStatus;
 
                     if (_rdbuffer.Length > 0)
@@ -1390,6 +1435,7 @@ namespace BrireRex
         {
             try
             {
+                _offset = 0;
                 gpibBoard.BeginRead(1000, new AsyncCallback(gpibBoardReadCallBack), null);
                 return 1;
             }
@@ -1590,6 +1636,24 @@ namespace BrireRex
                         {
                             // Addressed to talk with nothing to send: nothing is written and the
                             // mask returns to idle.
+                            iotype_rda = IOTYpe.Idle;
+                            myMask = 13;
+                        }
+                    }
+                    else
+                    {
+                        try
+                        {
+                            gpibBoard.WriteFromFile(myform.RFFilePathName);
+                        }
+                        catch (Exception ex)
+                        {
+                            myform.ShowErrorIndicator(myform.cmdTray, "GPIB Sending RF File - GPIB-PC is talker - " + ex.Message, "Commands Failed", true);
+                        }
+                        finally
+                        {
+                            myform.ReadyToSendFile = false;
+                            myform.myGPIBESR.EventStatusRegister = 0x01;
                             iotype_rda = IOTYpe.Idle;
                             myMask = 13;
                         }
