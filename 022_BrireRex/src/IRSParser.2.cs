@@ -717,6 +717,7 @@ namespace BrireRex
                                 myintruder.board = DataPacketMessage[j * 18];
                                 if (myintruder.board != fruitboard)
                                 {
+                                    stat--;
                                     actualcommandtype = Encoding.ASCII.GetString(DataPacketMessage, (j * 18) + 1, 1).ToUpper();
                                     if (actualcommandtype.CompareTo("C") == 0)
                                         myintruder.mode = 0;
@@ -854,7 +855,7 @@ namespace BrireRex
                                             myintruder.startingat = (short)(BitConverter.ToInt16(mysixteenbit, 0) / 10);
                                             System.Buffer.BlockCopy(DataPacketMessage, (j * 18) + 16, mysixteenbit, 0, 2);
                                             myintruder.stoppingat = (short)(BitConverter.ToInt16(mysixteenbit, 0) / 10);
-                                            ssi = (byte)((j + 1) == stat ? 1 : 0);
+                                            ssi = (byte)(stat == 0 ? 1 : 0);
                                             myform.FromKernelToUI_HWEXEC_StaticModeCMessage((short)(j + 1), myintruder.board,
                                                                                         myintruder.modea, myintruder.ws1, myintruder.ws2, myintruder.replyantenna, myintruder.replyquadrant,
                                                                                         myintruder.power, myintruder.range, myintruder.bearing, myintruder.altitude, myintruder.acmode,
@@ -988,7 +989,7 @@ namespace BrireRex
                                             myintruder.startingat = (short)(BitConverter.ToInt16(mysixteenbit, 0) / 10);
                                             System.Buffer.BlockCopy(DataPacketMessage, (j * 18) + 16, mysixteenbit, 0, 2);
                                             myintruder.stoppingat = (short)(BitConverter.ToInt16(mysixteenbit, 0) / 10);
-                                            ssi = (byte)((j + 1) == stat ? 1 : 0);
+                                            ssi = (byte)(stat == 0 ? 1 : 0);
                                             myform.FromKernelToUI_HWEXEC_StaticModeCMessage((short)(j + 1), myintruder.board,
                                                                                         myintruder.modea, myintruder.ws1, myintruder.ws2, myintruder.replyantenna, myintruder.replyquadrant,
                                                                                         myintruder.power, myintruder.range, myintruder.bearing, myintruder.altitude, myintruder.acmode,
@@ -1070,7 +1071,7 @@ namespace BrireRex
                                             System.Buffer.BlockCopy(DataPacketMessage, (j * 18) + 16, mysixteenbit, 0, 2);
                                             timesecond = BitConverter.ToInt16(mysixteenbit, 0);
                                             myintruder.stoppingat = (short)(timesecond / 10);
-                                            ssi = (byte)((j + 1) == stat ? 1 : 0);
+                                            ssi = (byte)(stat == 0 ? 1 : 0);
                                             myform.FromKernelToUI_HWEXEC_StaticModeSMessage((short)(j + 1), myintruder.board,
                                                                                         myintruder.modesaa, myintruder.riaq1, myintruder.riaq0, myintruder.sl, myintruder.ca, myintruder.vs,
                                                                                         myintruder.replyantenna, myintruder.replyquadrant,
@@ -1346,8 +1347,10 @@ namespace BrireRex
                                             {
                                                 decodedaltcode = (uint)myform.mytools.GetModeCAltitudeCode(altcode);
                                                 dblbearing = myform.mytools.DecodedAltitude(decodedaltcode, false);
+                                                LDynamicIntruders[j].verticalspeed = (dblbearing - LDynamicIntruders[j].altitude) * 12;
                                             }
-                                            LDynamicIntruders[j].verticalspeed = (dblbearing - LDynamicIntruders[j].altitude) * 12;
+                                            else
+                                                LDynamicIntruders[j].verticalspeed = 0;
                                         }
                                         else
                                             LDynamicIntruders[j].verticalspeed = 0;
@@ -1441,8 +1444,10 @@ namespace BrireRex
                                             {
                                                 decodedaltcode = (uint)myform.mytools.GetModeCAltitudeCode(altcode);
                                                 dblbearing = myform.mytools.DecodedAltitude(decodedaltcode, false);
+                                                LDynamicIntruders[j].verticalspeed = (dblbearing - LDynamicIntruders[j].altitude) * 12;
                                             }
-                                            LDynamicIntruders[j].verticalspeed = (dblbearing - LDynamicIntruders[j].altitude) * 12;
+                                            else
+                                                LDynamicIntruders[j].verticalspeed = 0;
                                         }
                                         else
                                             LDynamicIntruders[j].verticalspeed = 0;
