@@ -814,7 +814,7 @@ namespace BrireRex
                                     // Bit 9 of the starting waypoint's reply_criteria_1 (not the
                                     // current waypoint's) controls the WS and quadrant entries for
                                     // every waypoint. When that bit is set, they are not sent. The
-                                    // ws1 check at line 702 sends the ws0 value under the "WS"
+                                    // ws1 check sends its own value under the same "WS"
                                     // label.
                                     if ((intruder[index].time[j] > 0) && (intruder[index].time[j] <= intruder[index].stop_time) && (((byte)(intruder[index].reply_criteria_1[time_index] >> 9) & 0x0001) == 0) && (intruder[index].ws0[j] != BIT_ERROR) && (intruder[index].ws0[j] != intruder[index].ws0[j - 1]))
                                     {
@@ -822,7 +822,7 @@ namespace BrireRex
                                     }
                                     if ((intruder[index].time[j] > 0) && (intruder[index].time[j] <= intruder[index].stop_time) && (((byte)(intruder[index].reply_criteria_1[time_index] >> 9) & 0x0001) == 0) && (intruder[index].ws1[j] != BIT_ERROR) && (intruder[index].ws1[j] != intruder[index].ws1[j - 1]))
                                     {
-                                        myform.FromKernelToUI_Scenario_VTWaypoint(num_tar, intruder[index].time[j], 0, 0, System.Convert.ToByte(true), "WS", intruder[index].ws0[j].ToString(), 0, 0, "", 2, 0, 0);
+                                        myform.FromKernelToUI_Scenario_VTWaypoint(num_tar, intruder[index].time[j], 0, 0, System.Convert.ToByte(true), "WS", intruder[index].ws1[j].ToString(), 0, 0, "", 2, 0, 0);
                                     }
                                     if ((intruder[index].time[j] > 0) && (intruder[index].time[j] <= intruder[index].stop_time) && intruder[index].doreply[j] != BIT_ERROR && intruder[index].doreply[j] != intruder[index].doreply[j - 1])
                                     {
