@@ -235,7 +235,7 @@ namespace BrireRex
                                                                 break;
                                                             case 0x00:
                                                                 myform.StopSimDataPacketQueue();
-                                                                myform.IntruderContent = eSimulationIntruderContent.ABTG_SIMULATION_X;
+                                                                myform.IntruderContent = eSimulationIntruderContent.NONE;
                                                                 break;
                                                         }
                                                         break;
