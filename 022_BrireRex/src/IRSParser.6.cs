@@ -36,7 +36,7 @@ namespace BrireRex
             short num2 = 0;
             string[] strArray1 = new string[] { ":" };
             // Splits on ':' and drops empty segments. With "TTG:CAL:SG1:TXFREQ 1030", strArray is
-            // {"TTG","CAL","SG1","TXFREQ 1030"}; strArray[1] ("CAL" here) is the part later parsed
+            // {"TTG","CAL","SG1","TXFREQ 1030"}; strArray[2] ("SG1" here) is the part later parsed
             // as an eSignalGenerators name.
             string[] strArray = cmd.Split(strArray1, StringSplitOptions.RemoveEmptyEntries);
             // The last colon segment carries keyword and arguments separated by single spaces.
@@ -113,10 +113,10 @@ namespace BrireRex
 
                     case eTTG7000Meanings.TTG_CALIBRATION_TXFREQUENCYCAL:
                     {
-                        // The generator name is taken from the second colon segment, not from the
+                        // The generator name is taken from the third colon segment, not from the
                         // argument list. A name that is not an eSignalGenerators member throws
                         // from Enum.Parse.
-                        string str = strArray[1];
+                        string str = strArray[2];
                         // Accepts 0..65535. Negative, fractional or larger values are rejected
                         // with code 6.
                         if (ushort.TryParse(strArray2[1], out num))
@@ -150,7 +150,7 @@ namespace BrireRex
                         // maps to 0.
                         if ((strArray2[1].ToUpper().Contains("CW") || strArray2[1].ToUpper().Contains("PULSE")))
                         {
-                            this.FromExtAPIToDSP_TransmitterSettings_TxCWPulse(sourcechr, (byte) ((eTTG7000Meanings) Enum.Parse(typeof(eSignalGenerators), strArray[1].ToUpper())), (byte) (strArray2[1].ToUpper().Contains("CW") ? 1 : 0));
+                            this.FromExtAPIToDSP_TransmitterSettings_TxCWPulse(sourcechr, (byte) ((eTTG7000Meanings) Enum.Parse(typeof(eSignalGenerators), strArray[2].ToUpper())), (byte) (strArray2[1].ToUpper().Contains("CW") ? 1 : 0));
                         }
                         else
                         {
@@ -221,7 +221,7 @@ namespace BrireRex
                             {
                                 num = 9;
                             }
-                            this.FromExtAPIToDSP_TransmitterSettings_TxPath(sourcechr, (byte) ((eTTG7000Meanings) Enum.Parse(typeof(eSignalGenerators), strArray[1].ToUpper())), (byte) num);
+                            this.FromExtAPIToDSP_TransmitterSettings_TxPath(sourcechr, (byte) ((eTTG7000Meanings) Enum.Parse(typeof(eSignalGenerators), strArray[2].ToUpper())), (byte) num);
                         }
                         else
                         {
@@ -245,7 +245,7 @@ namespace BrireRex
 
                     case eTTG7000Meanings.TTG_CALIBRATION_TXPOWERCAL:
                     {
-                        string str2 = strArray[1];
+                        string str2 = strArray[2];
                         // Accepts a signed 16-bit value, but only its magnitude is sent, truncated
                         // to a byte. -12 becomes 12, and 300 wraps to 44 (300 - 256).
                         // short.MinValue makes Math.Abs throw OverflowException.
@@ -275,7 +275,7 @@ namespace BrireRex
                     }
                     case eTTG7000Meanings.TTG_CALIBRATION_TXPHASECAL:
                     {
-                        string str3 = strArray[1];
+                        string str3 = strArray[2];
                         // The range check is done on a ushort, but the value is then cast to byte.
                         // 370 passes the parse and reaches the DSP as 114.
                         if (ushort.TryParse(strArray2[1], out num))
@@ -307,7 +307,7 @@ namespace BrireRex
                     case eTTG7000Meanings.TTG_CALIBRATION_TXEXTERNALCAL:
                         if ((strArray2[1].ToUpper().Contains("ON") || strArray2[1].ToUpper().Contains("OFF")))
                         {
-                            this.FromExtAPIToDSP_TransmitterSettings_TxExtMod(sourcechr, (byte) ((eTTG7000Meanings) Enum.Parse(typeof(eSignalGenerators), strArray[1].ToUpper())), (byte) (strArray2[1].ToUpper().Contains("ON") ? 1 : 0));
+                            this.FromExtAPIToDSP_TransmitterSettings_TxExtMod(sourcechr, (byte) ((eTTG7000Meanings) Enum.Parse(typeof(eSignalGenerators), strArray[2].ToUpper())), (byte) (strArray2[1].ToUpper().Contains("ON") ? 1 : 0));
                         }
                         else
                         {
@@ -334,7 +334,7 @@ namespace BrireRex
                         // containing "N" maps to 0. So "NS" also yields 1.
                         if (strArray2[1].ToUpper().Contains("S") || strArray2[1].ToUpper().Contains("N"))
                         {
-                            this.FromExtAPIToDSP_TransmitterSettings_TxRiseFall(sourcechr, (byte) ((eTTG7000Meanings) Enum.Parse(typeof(eSignalGenerators), strArray[1].ToUpper())), (byte) (strArray2[1].ToUpper().Contains("S") ? 1 : 0));
+                            this.FromExtAPIToDSP_TransmitterSettings_TxRiseFall(sourcechr, (byte) ((eTTG7000Meanings) Enum.Parse(typeof(eSignalGenerators), strArray[2].ToUpper())), (byte) (strArray2[1].ToUpper().Contains("S") ? 1 : 0));
                         }
                         else
                         {
