@@ -144,6 +144,35 @@ namespace Tests
             Assert.Null(Receive(other, (byte)eMessageID.Acknowledge, (byte)eAcknowledgeMessageSubID.ACK, 2));
         }
 
+        /// <summary>Runs a receive decoder on its own thread: true if it returns within 5 s.</summary>
+        static bool Returns(Action decode)
+        {
+            System.Threading.Thread t = new System.Threading.Thread(() => { try { decode(); } catch (Exception) { } }) { IsBackground = true };
+            t.Start();
+            return t.Join(5000);
+        }
+
+        static frmMain Abtg()
+        {
+            frmMain k = (frmMain)FormatterServices.GetUninitializedObject(typeof(frmMain));
+            GC.SuppressFinalize(k);
+            k.ABTGHeaderID04 = 4;
+            k.ABTGHeaderID05 = 5;
+            return k;
+        }
+
+        [Fact]
+        public void AnAbtgHeaderReadWithoutItsLengthIsKeptForTheNextRead()
+        {
+            TClientClass c = new TClientClass(Abtg());
+            BindingFlags own = BindingFlags.NonPublic | BindingFlags.Instance;
+            byte[] read = (byte[])typeof(TClientClass).GetField("bufferRead", own).GetValue(c);
+            Buffer.BlockCopy(new[] { 4, 40 }, 0, read, 0, 8);
+            MethodInfo analyze = typeof(TClientClass).GetMethod("AnalyzeBufferRead", own);
+            Assert.True(Returns(() => analyze.Invoke(c, new object[] { 8 })));
+            Assert.Equal(8, typeof(TClientClass).GetField("dstOffset", own).GetValue(c));
+        }
+
         // Text commands: every reader (GPIB, USB, external API) stops at the product-key check, which
         // no key passes here, so these enter the kernel just behind it, where AnalyzeGPIBBufferRead
         // hands a command set's result to the kernel's action, and read the GPIB reply from its

@@ -326,9 +326,9 @@ namespace BrireRex
             // nbytestotal.
             while (ptrDecoding < nbytestotal)
             {
-                // Needs more than 4 bytes left. A tail of 4 bytes or fewer is carried to the next
+                // Needs more than 8 bytes left. A tail of 8 bytes or fewer is carried to the next
                 // call.
-                if (ptrDecoding + 4 < nbytestotal)
+                if (ptrDecoding + 8 < nbytestotal)
                 {
                     Buffer.BlockCopy(bufferDecoding, ptrDecoding, arrDwords, 0, 4);
 
@@ -506,6 +506,11 @@ namespace BrireRex
                             }
                         }
                     }
+                    else
+                    {
+                        // Not a known header; step one byte to look for the next one.
+                        ptrDecoding = ptrDecoding + 1;
+                    }
                 }
                 else
                 {
@@ -596,6 +601,12 @@ namespace BrireRex
 
                 GetSocketExceptionError(eMsg.Message, false);
             }
+            catch (System.IO.IOException eMsg)
+            {
+                receiveDone.Set();
+
+                GetSocketExceptionError(eMsg.Message, false);
+            }
         }
 
         /// <summary>
@@ -639,6 +650,12 @@ namespace BrireRex
                 sendDone.Set();
 
                 // Seats off the wait.
+                GetSocketExceptionError(eMsg.Message, true);
+            }
+            catch (System.IO.IOException eMsg)
+            {
+                sendDone.Set();
+
                 GetSocketExceptionError(eMsg.Message, true);
             }
         }
