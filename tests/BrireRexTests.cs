@@ -173,6 +173,16 @@ namespace Tests
             Assert.Equal(8, typeof(TClientClass).GetField("dstOffset", own).GetValue(c));
         }
 
+        [Fact]
+        public void AbtgBytesWithNoKnownHeaderAreSteppedOver()
+        {
+            ClientClass c = new ClientClass(Abtg());
+            byte[] read = (byte[])typeof(ClientClass).GetField("bufferRead", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(c);
+            Buffer.BlockCopy(new[] { 7, 7, 7 }, 0, read, 0, 12);
+            MethodInfo analyze = typeof(ClientClass).GetMethod("AnalyzeBufferRead", BindingFlags.NonPublic | BindingFlags.Static);
+            Assert.True(Returns(() => analyze.Invoke(null, new object[] { c, 12 })));
+        }
+
         // Text commands: every reader (GPIB, USB, external API) stops at the product-key check, which
         // no key passes here, so these enter the kernel just behind it, where AnalyzeGPIBBufferRead
         // hands a command set's result to the kernel's action, and read the GPIB reply from its

@@ -413,7 +413,7 @@ namespace BrireRex
             int indexdecoding = 0;
             while (indexdecoding < nTerminate)
             {
-                if (indexdecoding + 4 < nTerminate)
+                if (indexdecoding + 8 < nTerminate)
                 {
                     System.Buffer.BlockCopy(viPtr.bufferDecoding, indexdecoding, UINT32value, 0, 4);
                     if (BitConverter.ToInt32(UINT32value,0) == frm.ABTGHeaderID04)
@@ -524,6 +524,8 @@ namespace BrireRex
                             }
                         }
                     }
+                    else
+                        indexdecoding++;
                 }
                 else
                 {
@@ -719,11 +721,15 @@ namespace BrireRex
 
         public void Dispose()
         {
-            sClient.Shutdown(SocketShutdown.Both);
-            sClient.Close();
+            if (sClient != null)
+            {
+                if (sClient.Connected)
+                    sClient.Shutdown(SocketShutdown.Both);
+                sClient.Close();
+            }
             _udpconnected = false;
 
-            if (sClient.Connected == false)
+            if (sClient == null || sClient.Connected == false)
             {
                 frm.FromKernelToUI_Instruments_ABTGConnStatus(0);
             }
