@@ -722,9 +722,12 @@ namespace BrireRex
             Array.Reverse(_ba);
             Buffer.BlockCopy(_ba, 0, writeBytes, 0, 2);
 
-            // The count goes out big-endian as two characters. Bytes of 0x80 or above become '?'
-            // in the ASCII conversion.
-            FromKernelToExtAPI_SendMessage(sender, Encoding.ASCII.GetString(writeBytes));
+            // The count goes out big-endian as two raw bytes, followed by CRLF.
+            byte[] byData = new byte[] { writeBytes[0], writeBytes[1], 0x0D, 0x0A };
+            lock (ExtAPILock)
+            {
+                sender.SendDataByte(byData);
+            }
         }
                         
         public void FromKernelToExtAPI_Scenario_Runtime(UserConnection sender, String svalue)
