@@ -95,6 +95,7 @@ namespace BrireRex
             msg.Packet = new byte[] { channel, value }; //[0] Knob index (0 or 1); [1] Output Source (0 thru 10)
 
             msg.Checksum = msg.GetChecksum();
+            FromKernelToDSP_SendMessage(msg);
         }
         
         #endregion
@@ -156,6 +157,7 @@ namespace BrireRex
             msg.MessageSubID = 0;
             msg.Packet = new byte[] { status };
             msg.Checksum = msg.GetChecksum();
+            FromKernelToDSP_SendMessage(msg);
         }
        
         #endregion
@@ -178,6 +180,7 @@ namespace BrireRex
             msg.MessageSubID = 2;
             msg.Packet = new byte[] { status };
             msg.Checksum = msg.GetChecksum();
+            FromKernelToDSP_SendMessage(msg);
         }
         #endregion Receive tuning
 
@@ -197,6 +200,7 @@ namespace BrireRex
             msg.MessageSubID = 9;
             msg.Packet = new byte[] { status };
             msg.Checksum = msg.GetChecksum();
+            FromKernelToDSP_SendMessage(msg);
         }
         #endregion
 
@@ -247,6 +251,7 @@ namespace BrireRex
             System.Buffer.BlockCopy(temp, 0, msg.Packet, 0, temp.Length);
             msg.Length = (UInt16)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
+            FromKernelToDSP_SendMessage(msg);
         }
 
 
@@ -292,6 +297,7 @@ namespace BrireRex
             System.Buffer.BlockCopy(temp, 0, msg.Packet, 0, temp.Length);
             msg.Length = (UInt16)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
+            FromKernelToDSP_SendMessage(msg);
         }
 
 
@@ -336,6 +342,7 @@ namespace BrireRex
             System.Buffer.BlockCopy(temp, 0, msg.Packet, 0, temp.Length);
             msg.Length = (UInt16)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
+            FromKernelToDSP_SendMessage(msg);
         }
 
 
@@ -513,6 +520,7 @@ namespace BrireRex
             msg.Packet = new byte[data.Length];
             System.Buffer.BlockCopy(data, 0, msg.Packet, 0, data.Length);
             msg.Checksum = msg.GetChecksum();
+            FromKernelToDSP_SendMessage(msg);
 
 
         }
@@ -536,6 +544,7 @@ namespace BrireRex
             msg.Packet = new byte[data.Length];
             System.Buffer.BlockCopy(data, 0, msg.Packet, 0, data.Length);
             msg.Checksum = msg.GetChecksum();
+            FromKernelToDSP_SendMessage(msg);
 
         }
         #endregion Transmitter Phase Control
@@ -581,6 +590,7 @@ namespace BrireRex
             msg.Packet = new byte[data.Length];
             System.Buffer.BlockCopy(data, 0, msg.Packet, 0, data.Length);
             msg.Checksum = msg.GetChecksum();
+            FromKernelToDSP_SendMessage(msg);
 
         }
         #endregion Transmitter Path
@@ -602,6 +612,7 @@ namespace BrireRex
             msg.Packet = new byte[data.Length];
             System.Buffer.BlockCopy(data, 0, msg.Packet, 0, data.Length);
             msg.Checksum = msg.GetChecksum();
+            FromKernelToDSP_SendMessage(msg);
         }
 
 
@@ -625,6 +636,7 @@ namespace BrireRex
             msg.Packet = new byte[data.Length];
             System.Buffer.BlockCopy(data, 0, msg.Packet, 0, data.Length);
             msg.Checksum = msg.GetChecksum();
+            FromKernelToDSP_SendMessage(msg);
         }
        
         #endregion
@@ -867,8 +879,7 @@ namespace BrireRex
                         // both this text and the raw fragment bytes.
                         message = Encoding.ASCII.GetString(fragment, 0, (i - offset)).Trim(new char[] { '\n' });
 
-                        i++; // ajustando o 'i' para o novo começo...
-                        offset = (i + 1);
+                        offset = (i + 1); // ajustando o offset para o novo começo...
 
 
                         // This waits until the queue is free before the slot at ptrWrite is
@@ -1051,7 +1062,7 @@ namespace BrireRex
             {
 
                 string ackmsg = "TTG:CAL:ACK:" + msg + " " + ack.ToString();
-                string temp = msg + "\r\n";
+                string temp = ackmsg + "\r\n";
                 byte[] sendBuffer = Encoding.ASCII.GetBytes(temp);
                 sender.Write(sendBuffer, 0, sendBuffer.Length);
 
@@ -1087,7 +1098,14 @@ namespace BrireRex
                 offset += buffer.Length;
             }
 
-            FromKernelToUSB_ACK_Message(sender, (Encoding.ASCII.GetString(data)));
+            if (data.Length > 0)
+            {
+                Byte[] sendBuffer = new byte[data.Length + 2];
+                System.Buffer.BlockCopy(data, 0, sendBuffer, 0, data.Length);
+                sendBuffer[data.Length] = (byte)'\r';
+                sendBuffer[data.Length + 1] = (byte)'\n';
+                FromKernelToUSB_Write(sendBuffer, sendBuffer.Length);
+            }
         }
 
         #endregion
