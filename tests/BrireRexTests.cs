@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -271,6 +272,34 @@ namespace Tests
             Assert.True(Act(k, new ArrayList { Encoding.ASCII.GetBytes("ACKCMDERROR <FOO> Invalid Command") }, query));
             Assert.Equal("<FOO> Invalid Command", k.myGPIBComm.OutBuffer);
             Assert.Equal(0x21, k.myGPIBESR.EventStatusRegister & 0x21);
+        }
+
+        [Fact]
+        public void ADownlinkBufferRequestWithNoInterrogationLoggedIsAnsweredWithHash()
+        {
+            frmMain k = Kernel();
+            k.myGPIBComm.SourceCmd = eTTGScenarioMode.I488_Command;
+            k.myGPIBComm.MessageReference = 1;
+            DoWorkEventArgs work = new DoWorkEventArgs(new ArrayList { null, eSourceChr.GPIB, (byte)1 });
+            typeof(frmMain).GetMethod("backCreateDLBuffer_DoWork", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(k, new object[] { null, work });
+            typeof(frmMain).GetMethod("backCreateDLBuffer_RunWorkerCompleted", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(k, new object[] { null, new RunWorkerCompletedEventArgs(work.Result, null, false) });
+            Assert.Equal("#", k.myGPIBComm.OutBuffer);
+        }
+
+        [Fact]
+        public void ASecondGoActiveWhileTheFirstStillWaitsIsTakenWithoutAThrow()
+        {
+            frmMain k = Kernel();
+            k.DualPort = new uint[8192];
+            k.TARAStandby = new Stopwatch();
+            k.backWaitingACT = new BackgroundWorker();
+            k.backWaitingACT.DoWork += (DoWorkEventHandler)Delegate.CreateDelegate(typeof(DoWorkEventHandler), k,
+                typeof(frmMain).GetMethod("backWaitingACT_DoWork", BindingFlags.NonPublic | BindingFlags.Instance));
+            k.BeginWaitingACT(null, eSourceChr.GPIB);
+            k.BeginWaitingACT(null, eSourceChr.GPIB);
+            Assert.True(k.backWaitingACT.IsBusy);
+            k.DualPort[4] = 1; // the unit is ready: the wait ends
         }
     }
 }

@@ -394,7 +394,18 @@ namespace BrireRex
     private void backCreateDLBuffer_DoWork(object sender, DoWorkEventArgs e)
     {
       BackgroundWorker worker = sender as BackgroundWorker;
-      CreateDLBuffer(worker, e); 
+      try
+      {
+        CreateDLBuffer(worker, e);
+      }
+      catch
+      {
+        // An empty answer makes the completion handler reply "#". The log table may not exist.
+        if (DTInterrDataLog != null) DTInterrDataLog.Clear();
+        ArrayList margs = new ArrayList((ArrayList)e.Argument);
+        margs.Add("");
+        e.Result = margs;
+      }
     }
 
     private void backCreateDLBuffer_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -415,6 +426,9 @@ namespace BrireRex
 
     public void BeginWaitingACT(object sender, eSourceChr source)
     {
+      // A request is dropped without any reply while a previous wait is still running.
+      if (backWaitingACT.IsBusy) { return; }
+
       ArrayList args = new ArrayList();
       args.Add(sender);
       args.Add(source);
