@@ -35,9 +35,12 @@ namespace BrireRex
         {
             // Each element of the parser result must itself be an ArrayList for one intruder, or
             // the cast in foreach throws.
-            foreach (ArrayList intruder in lparserresult)
+            lock (this.QueueIC)
             {
-                this.QueueIC.Enqueue(intruder);
+                foreach (ArrayList intruder in lparserresult)
+                {
+                    this.QueueIC.Enqueue(intruder);
+                }
             }
         }
 
@@ -84,10 +87,19 @@ namespace BrireRex
             while (!e.Cancel)
             {
                 // QueueIC is filled by AddToICQueue on another thread while this loop drains it;
-                // nothing shown here locks around the two.
-                if (this.QueueIC.Count > 0)
+                // both take the queue's lock around their access.
+                ArrayList fetchIntruder = null;
+                bool fetchedIC = false;
+                lock (this.QueueIC)
                 {
-                    ArrayList fetchIntruder = this.QueueIC.Dequeue();
+                    if (this.QueueIC.Count > 0)
+                    {
+                        fetchIntruder = this.QueueIC.Dequeue();
+                        fetchedIC = true;
+                    }
+                }
+                if (fetchedIC)
+                {
                     this.QueueIContent(fetchIntruder);
                 }
 
@@ -170,7 +182,10 @@ namespace BrireRex
 
         public void AddToSimDataPacketQueue(byte[] lbytes)
         {
-            QueueSimDP.Enqueue(lbytes);
+            lock (QueueSimDP)
+            {
+                QueueSimDP.Enqueue(lbytes);
+            }
         }
 
         public void AddToSimIntrudersReportQueue(ArrayList intruderR)
@@ -197,9 +212,18 @@ namespace BrireRex
         {
             while (!e.Cancel)
             {
-                if (QueueSimDP.Count > 0)
+                byte[] fetchintruder = null;
+                bool fetchedDP = false;
+                lock (QueueSimDP)
                 {
-                    byte[] fetchintruder = QueueSimDP.Dequeue();
+                    if (QueueSimDP.Count > 0)
+                    {
+                        fetchintruder = QueueSimDP.Dequeue();
+                        fetchedDP = true;
+                    }
+                }
+                if (fetchedDP)
+                {
                     if (fetchintruder != null && fetchintruder.Length > 0)
                     {
                         // Records which acknowledgement ID the DSP reply must carry, so the
@@ -241,7 +265,10 @@ namespace BrireRex
         {
             // Packets still queued when the worker stops are dropped, so a restart begins with an
             // empty queue.
-            this.QueueSimDP.Clear();
+            lock (this.QueueSimDP)
+            {
+                this.QueueSimDP.Clear();
+            }
         }
 
         private void DoQueueSimIntrudersReport(BackgroundWorker worker, DoWorkEventArgs e)
