@@ -301,5 +301,18 @@ namespace Tests
             Assert.True(k.backWaitingACT.IsBusy);
             k.DualPort[4] = 1; // the unit is ready: the wait ends
         }
+
+        [Fact]
+        public void TrafficArrivingAfterRecordingIsTurnedOffIsNotWritten()
+        {
+            frmMain k = Kernel();
+            k.ABTGRecordingToPathName = Path.GetTempFileName();
+            k.ABTG_TurnOnOffRecordingTo(true);
+            k.ABTG_RecordingTo(new byte[] { 1, 2 });
+            k.ABTG_TurnOnOffRecordingTo(false);
+            k.ABTG_RecordingTo(new byte[] { 3, 4 });
+            Assert.Equal(new byte[] { 2, 0, 1, 2 }, File.ReadAllBytes(k.ABTGRecordingToPathName));
+            File.Delete(k.ABTGRecordingToPathName);
+        }
     }
 }

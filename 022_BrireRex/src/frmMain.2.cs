@@ -585,6 +585,7 @@ namespace BrireRex
       {
         bw_abtgrecord.Close();
         fs_abtgrecord.Close();
+        bw_abtgrecord = null;
       }
 
       ABTGRecordingToPathName = pathname;
@@ -616,6 +617,7 @@ namespace BrireRex
         {
           bw_abtgrecord.Close();
           fs_abtgrecord.Close();
+          bw_abtgrecord = null;
         }
       }
     }
@@ -761,8 +763,17 @@ namespace BrireRex
         ABTG_VCOMConnectOnOff("OFF");
       }
     }
+    private byte[] pendingMelriTixTGPacket = null;
     public void ConnectToMelriTixTG(byte[] msgpacket)
     {
+      // A request arriving while an attempt is still running stops that attempt and is started
+      // once it has finished.
+      if (backMelritixTGConnection.IsBusy)
+      {
+        pendingMelriTixTGPacket = msgpacket;
+        CancelBackMelritixTGConnection = true;
+        return;
+      }
       // Any existing connection is closed before the handle is replaced, so the old socket is not
       // left open.
       if (MelriTixTGConnected())
@@ -845,6 +856,12 @@ namespace BrireRex
       // once.
       CancelBackMelritixTGConnection = false;
       FromKernelToUI_Instruments_ABTGConnStatus(MelriTixTGConnected() ? (byte)1 : (byte)0);   
+      if (pendingMelriTixTGPacket != null)
+      {
+        byte[] packet = pendingMelriTixTGPacket;
+        pendingMelriTixTGPacket = null;
+        ConnectToMelriTixTG(packet);
+      }
     }
     #endregion
     #region "DSP State"
