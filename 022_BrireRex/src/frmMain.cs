@@ -448,6 +448,7 @@ namespace BrireRex
         private object thisLock = new object();
         private object ExtAPILock = new object();
         private object DSPLock = new object();
+        private object AliensFlagLock = new object();
 
         //
         // USB TPGE
@@ -776,8 +777,8 @@ namespace BrireRex
                 // Failures anywhere in this block are swallowed. The USB icon is set only when
                 // every step before it succeeds.
                 serialPortUSB.Open();
-                serialPortUSB.NewLine = "";
                 tbUSBStatus.Image = Resources.usb;
+                serialPortUSB.NewLine = "";
             }
             catch (Exception ex)
             {
@@ -815,8 +816,10 @@ namespace BrireRex
                 }
                 while (!threadGPIBPoll.IsAlive);
             }
-            else
+            else if (!threadGPIBPoll.IsAlive)
             {
+                threadGPIBPoll = new Thread(new ThreadStart(myGPIBComm.DeviceLoop));
+                threadGPIBPoll.Priority = ThreadPriority.Normal;
                 threadGPIBPoll.Start();
                 do
                 {
@@ -856,20 +859,36 @@ namespace BrireRex
         {
             // Polls every 2 ms until the flag clears, then takes it. The holder must set
             // LockedTxBufferAliens back to false to release waiters.
-            while (LockedTxBufferAliens)
+            while (true)
+            {
+                lock (AliensFlagLock)
+                {
+                    if (!LockedTxBufferAliens)
+                    {
+                        LockedTxBufferAliens = true;
+                        break;
+                    }
+                }
                 Thread.Sleep(2);
-
-            LockedTxBufferAliens = true;
+            }
         }
 
         public void WaitForUnLockBufferAliens()
         {
             // Same protocol as the Tx buffer: wait for the flag to clear, then take it. The holder
             // clears LockedBufferAliens to release.
-            while (LockedBufferAliens)
+            while (true)
+            {
+                lock (AliensFlagLock)
+                {
+                    if (!LockedBufferAliens)
+                    {
+                        LockedBufferAliens = true;
+                        break;
+                    }
+                }
                 Thread.Sleep(2);
-
-            LockedBufferAliens = true;
+            }
         }
 
         #region About
