@@ -100,7 +100,7 @@ namespace PelsaDex
             nvideo += 432;   /* For VDB DynamicIntruder */
 
             // For VDB Relative Intruders
-            int intruderIndex = frmTMain.tcasdisplayScreen.trafficDisplay.LIntruders.FindIndex(delegate(TrafficDisplay.IPosition p) { return (p.Address == "VDB" + Convert.ToString(nvideo - 432).PadLeft(3, '0')); });
+            int intruderIndex = frmTMain.tcasdisplayScreen.trafficDisplay.LIntruders.FindIndex(delegate(TrafficDisplay.IPosition p) { return (p.Address == ((relativeType == 1) ? ("VDB" + Convert.ToString(nvideo - 432).PadLeft(3, '0')) : "V" + Convert.ToString((int)replyDataTemp, 16).PadLeft(6, '0').ToUpper())); });
             if (intruderIndex >= 0)
             {
                 frmTMain.tcasdisplayScreen.trafficDisplay.LIntruders[intruderIndex].Altitude = altitude;
