@@ -160,9 +160,8 @@ namespace PelsaDex
 
             byte[] bytes;
             Int16   blockdef = 0;
-            // ETypeNumber is declared outside the loop and is not reset per entry. An entry that
-            // is not DF 17, or whose name matches none of the checks, reuses the value from the
-            // previous entry; it is 0 only until some entry sets it.
+            // ETypeNumber is declared outside the loop and is reset to 0 for each entry. An entry
+            // that is not DF 17, or whose name matches none of the checks, sends 0.
             UInt16  ETypeNumber = 0;
             string  sFrame = "";
             byte    ByteFrame = 0;
@@ -183,6 +182,7 @@ namespace PelsaDex
                 #endregion
 
                 #region Fill ED238 Data
+                ETypeNumber = 0;
                 if (o.DF == 17)
                 {
                     // Get the n-th extended message type included into the frame.
