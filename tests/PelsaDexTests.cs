@@ -121,6 +121,23 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// A squitter capture read that fails (asked before any capture was set up) does not hold up the next one.
+        /// </summary>
+        [Fact]
+        public void ACaptureReadAfterOneThatFailedIsNotHeldUp()
+        {
+            for (int i = 0; i < 2; i++)
+            {
+                Task read = Task.Run(() =>
+                {
+                    try { PelsaDex.S1403Class.SquitterCaptureGet(new[] { "SQCAPT?" }); }
+                    catch (NullReferenceException) { }
+                });
+                Assert.True(read.Wait(10000), "capture read " + (i + 1) + " waits for good");
+            }
+        }
+
         static string Xdotool(string args)
         {
             Process p = Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false, RedirectStandardOutput = true });

@@ -150,11 +150,12 @@ namespace PelsaDex
         {
             string captureBack;
             captureBack = "";
-            // Blocks until another holder of autoEvent signals it, then swaps in a fresh
-            // unsignalled event that line 252 sets before returning. Any code that waits on or
-            // sets the event must run in step with this handoff.
+            // Blocks until another holder of autoEvent signals it. The wait resets the shared
+            // event, and it is set again before returning, even when an error occurs. Any code
+            // that waits on or sets the event must run in step with this handoff.
             autoEvent.WaitOne();
-            autoEvent = new AutoResetEvent(false);
+            try
+            {
             // CaptureTable must be non-null here, so SquitterCaptureClear has to run before the
             // first read. With no rows, a fixed all-zero reply is built further down.
             if (CaptureTable.Rows.Count != 0)
@@ -312,8 +313,12 @@ namespace PelsaDex
                     }
                 }
             }
-            // Signals the event created at line 141, letting the next waiting caller proceed.
-            autoEvent.Set();
+            }
+            finally
+            {
+                // Signals the shared event, letting the next waiting caller proceed.
+                autoEvent.Set();
+            }
             return captureBack;
         }
         /// <summary>
