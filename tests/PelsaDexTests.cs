@@ -138,6 +138,18 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// The USER APXOR set with its selector quoted (as the query that reads it takes it) is the USER's, and the
+        /// transponder's stays as it was.
+        /// </summary>
+        [Fact]
+        public void TheUserAPXOrSetWithItsSelectorQuotedIsTheUsers()
+        {
+            PelsaDex.S1403Class.InterrogationSMenuGlobalAPXOR(new[] { "SMENU:GLOBAL:APXOR", "\"USER\"", "#H00A0B1" });
+            Assert.Equal("00A0B1", PelsaDex.S1403Class.S1403UserAPXOr);
+            Assert.Equal("000000", PelsaDex.S1403Class.S1403XPDRAPXOr);
+        }
+
         static string Xdotool(string args)
         {
             Process p = Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false, RedirectStandardOutput = true });

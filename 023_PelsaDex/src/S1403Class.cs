@@ -276,7 +276,7 @@ namespace PelsaDex
         public static void InterrogationSMenuGlobalAPXOR(string[] ldata)
         {
             //此USER指的是用户自定义模式2，先进行mode2设置后进行此setting
-            if (string.Compare(ldata[1], "USER") == 0)
+            if (string.Compare(ldata[1], "USER") == 0 || string.Compare(ldata[1], "\"USER\"") == 0)
             {
                 if (string.Compare(ldata[2].Substring(0, 2), "#Q") == 0)
                 {
