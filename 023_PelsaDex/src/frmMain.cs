@@ -313,12 +313,12 @@ namespace PelsaDex
                                 string cellNewValue = tpgeswprogScreen.dgdFirmWare.Rows[i].Cells[3].Value.ToString();
                                 short cellValueInt = 0;
                                 short cellNewValueInt = 0;
-                                // This keeps the first (Length - dotIndex - 1) characters. For
-                                // "3.5" that is 3 - 1 - 1 = 1, so "3" parses to 3. When either
+                                // This keeps the characters before the first dot. For "3.5"
+                                // that is "3", which parses to 3. When either
                                 // parse fails, the else branch queues the row's own image only.
-                                if (Int16.TryParse(cellValue.Substring(0, cellValue.Length - cellValue.IndexOf(".") - 1),
+                                if (Int16.TryParse(cellValue.Split('.')[0],
                                                     out cellValueInt) &&
-                                    Int16.TryParse(cellNewValue.Substring(0, cellNewValue.Length - cellNewValue.IndexOf(".") - 1),
+                                    Int16.TryParse(cellNewValue.Split('.')[0],
                                                 out cellNewValueInt))
                                 {
                                     // Worked number: "4.0" has length 3 and its dot at index 1, so
