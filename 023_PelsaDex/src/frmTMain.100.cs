@@ -336,11 +336,11 @@ namespace PelsaDex
                 {
                     if (tcasUF0.dgdUF0.CurrentRow.Index > 0)
                     {
-                        _prevSTOP = Convert.ToDouble(tcasUF0.dgdUF0[1, tcasUF0.dgdUF0.CurrentRow.Index - 1].Value);
-                        _nextSTART = Convert.ToDouble(tcasUF0.dgdUF0[2, tcasUF0.dgdUF0.CurrentRow.Index - 1].Value);
+                        _prevSTOP = Convert.ToDouble(tcasUF0.dgdUF0[1, tcasUF0.dgdUF0.CurrentRow.Index - 1].Value, CultureInfo.InvariantCulture);
+                        _nextSTART = Convert.ToDouble(tcasUF0.dgdUF0[2, tcasUF0.dgdUF0.CurrentRow.Index - 1].Value, CultureInfo.InvariantCulture);
                         if (tcasUF0.dgdUF0.CurrentRow.Index < tcasUF0.dgdUF0.Rows.Count - 1)
                         {
-                            double _nextSTOP = Convert.ToDouble(tcasUF0.dgdUF0[2, tcasUF0.dgdUF0.CurrentRow.Index + 1].Value);
+                            double _nextSTOP = Convert.ToDouble(tcasUF0.dgdUF0[2, tcasUF0.dgdUF0.CurrentRow.Index + 1].Value, CultureInfo.InvariantCulture);
                             // The start must be at or after the previous row's start and stop, and
                             // not later than the next row's stop. The first row is limited only by
                             // its own stop.
@@ -379,9 +379,9 @@ namespace PelsaDex
 
                     // On rejection, both the control and the bound table are put back to the
                     // grid's stored value, which is the last accepted one.
-                    _START.Value = Convert.ToDouble(tcasUF0.dgdUF0[1, tcasUF0.dgdUF0.CurrentRow.Index].Value.ToString());
+                    _START.Value = Convert.ToDouble(tcasUF0.dgdUF0[1, tcasUF0.dgdUF0.CurrentRow.Index].Value.ToString(), CultureInfo.InvariantCulture);
 
-                    tcasUF0.dataSetUF0.Tables[0].Rows[0][4] = Convert.ToDouble(tcasUF0.dgdUF0[1, tcasUF0.dgdUF0.CurrentRow.Index].Value.ToString());
+                    tcasUF0.dataSetUF0.Tables[0].Rows[0][4] = Convert.ToDouble(tcasUF0.dgdUF0[1, tcasUF0.dgdUF0.CurrentRow.Index].Value.ToString(), CultureInfo.InvariantCulture);
 
                     currentDataSet.AcceptChanges();
                 }
