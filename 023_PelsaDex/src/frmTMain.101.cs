@@ -801,7 +801,7 @@ namespace PelsaDex
                         if (tcasWaypoints.dgdWaypoints.CurrentRow != null)
                         {
                             rowselected = WaypointGridRowSelectedIndex();
-                            strBDSFrame = tcasWaypoints.dgdWaypoints[7, rowselected].Value.ToString();
+                            strBDSFrame = tcasWaypoints.dgdWaypoints[7, rowselected].Value != null ? tcasWaypoints.dgdWaypoints[7, rowselected].Value.ToString() : "";
                             strParameterValue = tcasWaypoints.dgdWaypoints[4, rowselected].Value.ToString();
                             wordnumber = tcasWaypoints.dgdWaypoints[5, rowselected].Value.ToString();
                             bitmap = tcasWaypoints.dgdWaypoints[6, rowselected].Value.ToString();
