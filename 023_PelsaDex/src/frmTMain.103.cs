@@ -229,9 +229,9 @@ namespace PelsaDex
             {
                 if (!this.tcasGndStation.ChangingRow)
                 {
-                    // The filter embeds both numbers through default ToString, so its text follows
-                    // the current culture.
-                    string MyFilter = "GNumber = " + this.tcasGndStation.numGndStation.Value.ToString() + " And StartTime < " + nmerico.Value.ToString();
+                    // The filter embeds both numbers in invariant culture, as the filter parser
+                    // expects.
+                    string MyFilter = "GNumber = " + this.tcasGndStation.numGndStation.Value.ToString(CultureInfo.InvariantCulture) + " And StartTime < " + nmerico.Value.ToString(CultureInfo.InvariantCulture);
                     DataRow[] drGndI = currentScenario.SelectGndStationInterrogation(MyFilter, "");
 
                     if (drGndI.Length > 0)
@@ -276,7 +276,7 @@ namespace PelsaDex
             {
                 if (!this.tcasGndStation.ChangingRow)
                 {
-                    string MyFilter = "GNumber = " + this.tcasGndStation.numGndStation.Value.ToString() + " And StopTime > " + nmerico.Value.ToString();
+                    string MyFilter = "GNumber = " + this.tcasGndStation.numGndStation.Value.ToString(CultureInfo.InvariantCulture) + " And StopTime > " + nmerico.Value.ToString(CultureInfo.InvariantCulture);
                     DataRow[] drGndI = currentScenario.SelectGndStationInterrogation(MyFilter, "");
 
                     if (drGndI.Length > 0)
@@ -352,9 +352,9 @@ namespace PelsaDex
                     // edits.
                     this.tcasGndStation.ChangingRow = true;
                     DataRow[] drows = currentScenario.GetGndStationsFromNumber((int)this.tcasGndStation.numGndStation.Value);
-                    // Throws IndexOutOfRangeException when no station has this number. ChangingRow
-                    // would then stay true.
-                    this.tcasGndStation.UpdateGndStation(drows[0].ItemArray);
+                    // Skipped when no station has this number, so ChangingRow is still reset.
+                    if (drows.Length > 0)
+                        this.tcasGndStation.UpdateGndStation(drows[0].ItemArray);
                     this.tcasGndStation.ChangingRow = false;
                 }
             }
@@ -614,12 +614,13 @@ namespace PelsaDex
                         MaskNumber = Convert.ToInt16(arrObject[7].ToString());
                         frmTMain.mytools.SplitFrameMessage((uint)frmTMain.mytools.OwnModeSAA, (uint)frmTMain.mytools.OwnModeSAA, ff, df, arrObject[2].ToString(), ref ti, ref li, ref fs, ref pr, ref Myresult);
 
-                        // Grid columns: 0 interval, 1 start, 2 stop, 3 Yes/No, 5 decoded message,
+                        // Grid columns: 0 interval, 1 start, 2 stop, 3 Yes/No, 4 mask name, 5 decoded message,
                         // 6 ff, 7 df, 8 mask number. Times show with one decimal in invariant
                         // culture.
                         Myrow[1] = ((double)arrObject[8]).ToString("F1", CultureInfo.InvariantCulture);
                         Myrow[2] = ((double)arrObject[9]).ToString("F1", CultureInfo.InvariantCulture);
                         Myrow[3] = (Convert.ToString(arrObject[10]).ToUpper().Contains("TRUE") == true ? "Yes" : "No");
+                        Myrow[4] = MaskName;
                         Myrow[5] = Myresult;
                         Myrow[6] = ff.ToString();
                         Myrow[7] = df.ToString();
