@@ -347,7 +347,7 @@ namespace PelsaDex
                     newRow[0] = (int)tcasSVTVideoBlock.numVBlock.Value;
                     // A cell that fails to parse is stored as zero rather than aborting the save.
                     // Columns 1, 5, 6, 9 and 10 work the same way.
-                    newRow[1] = (Double.TryParse(tcasVTWaypoints.dgdWaypoints[1, i].Value.ToString(), out nd1)) ? nd1 : 0;
+                    newRow[1] = (Double.TryParse(tcasVTWaypoints.dgdWaypoints[1, i].Value.ToString(), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out nd1)) ? nd1 : 0;
                     newRow[2] = tcasVTWaypoints.dgdWaypoints[2, i].Value.ToString().ToUpper().Contains("YES") ? true : false;
                     newRow[3] = tcasVTWaypoints.dgdWaypoints[3, i].Value.ToString();
                     newRow[5] = (Int16.TryParse(tcasVTWaypoints.dgdWaypoints[5, i].Value.ToString(), out ns1)) ? ns1 : (short)0;
@@ -619,7 +619,7 @@ namespace PelsaDex
                         if (tcasVTWaypoints.dgdWaypoints.CurrentRow != null)
                         {
                             index = VTWaypointGridRowSelectedIndex();
-                            bdsframe = tcasVTWaypoints.dgdWaypoints[7, index].Value.ToString();
+                            bdsframe = (tcasVTWaypoints.dgdWaypoints[7, index].Value != null) ? tcasVTWaypoints.dgdWaypoints[7, index].Value.ToString() : "";
                             parametervalue = tcasVTWaypoints.dgdWaypoints[4, index].Value.ToString();
                             wordnumber = tcasVTWaypoints.dgdWaypoints[5, index].Value.ToString();
                             bitmap = tcasVTWaypoints.dgdWaypoints[6, index].Value.ToString();
