@@ -31,9 +31,10 @@ namespace PelsaDex
 				// The bound and unbound paths both store the switch state in column 7 of settings
 				// table generator+1. Bound switches do it through their binding; unbound ones are
 				// written by hand below.
-				if (((Control)tgl).DataBindings["Value"].IsBinding)
+				bool isBound = ((Control)tgl).DataBindings["Value"].IsBinding;
 				{
-					((Control)tgl).DataBindings["Value"].WriteValue();
+					if (isBound)
+						((Control)tgl).DataBindings["Value"].WriteValue();
 					// Parsed only after WriteValue, so the binding has already pushed the new
 					// state. A part 0 above 255 throws OverflowException here; 6..255 matches no
 					// case.
@@ -154,7 +155,7 @@ namespace PelsaDex
 							break;
 					}
 				}
-				else
+				if (!isBound)
 				{
 					// Unbound switch: nothing has stored the value yet, so column 7 is set
 					// directly on the same table the bound path would reach.
@@ -162,8 +163,8 @@ namespace PelsaDex
 					switch (idx)
 					{
 						case 0:
-							// Only the stored state changes here. Unlike the bound path, the
-							// setting controls and the flag table are left as they are.
+							// Only the stored state changes here. The setting controls and the
+							// flag table were already updated above, as for a bound switch.
 							tpgeXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][7] = tgl.Value;
 							break;
 						case 1:
