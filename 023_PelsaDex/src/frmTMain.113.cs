@@ -589,7 +589,8 @@ namespace PelsaDex
                     (tpgeXPDRDBLInterr.dgdTransmitter[4, tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Value != null))
                 {
                     DBLInterr_UpdatePulseSchema(0, eXPDRSDXEditableFields.PowerP2, false);   //SOFTKEY IN ROW 0 HAS PriorityPower
-                    DBLInterr_UpdatePulseSchema(1, eXPDRSDXEditableFields.PowerP2, false);   //SOFTKEY IN ROW 1 HAS PriorityPower  
+                    if (tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count > 1)
+                        DBLInterr_UpdatePulseSchema(1, eXPDRSDXEditableFields.PowerP2, false);   //SOFTKEY IN ROW 1 HAS PriorityPower  
                     if (tpgeXPDRDBLInterr.TopRowChanged)  //IF PRIORITY POWER CHANGES FROM ROW 1 TO ROW 0, ADD INTERFERENCE TRANSMIT CONTROL
                         DBLInterr_UpdatePulseSchema(0, eXPDRSDXEditableFields.InterferenceTransmit, false);  
                     // The current row is redrawn last, with the bitmap flag set, after both rows
