@@ -629,11 +629,11 @@ namespace PelsaDex
 						currentScope.gblPh1[(int)tbl.Rows[i][0]][(int)tbl.Rows[i][1]] = (double)tbl.Rows[i][3];
 					}
 
-					// With exactly 74 rows only tables 0 and 1 are present. Entries 0 to 35 are
+					// With exactly 74 rows only tables 0 and 1 are present. Entries 0 to 36 are
 					// copied into the even tables 2, 4 and 6 and the odd tables 3, 5 and 7.
 					if (row_count < 75)
 					{
-						for (i = 0; i < 36; i++)
+						for (i = 0; i < 37; i++)
 						{
 							currentScope.gblPh0[2][i] =
 							currentScope.gblPh0[4][i] =
@@ -761,9 +761,9 @@ namespace PelsaDex
 				i = j = (int)(double)dsLogDet.Rows[1][1];
 				for (; i >= 0; i--)
 				{
-					// The extrapolation below row 1 starts from column 0 of row 1, not from column
-					// 2.
-					powLUT[i] = ((int)dsLogDet.Rows[1][0] + (i - j) * slopepZpS) - offset;
+					// The extrapolation below row 1 starts from the power value in column 2 of
+					// row 1.
+					powLUT[i] = ((double)dsLogDet.Rows[1][2] + (i - j) * slopepZpS) - offset;
 				}
 
 				for (int k = 1; k < dsLogDet.Rows.Count - 1; k++)
