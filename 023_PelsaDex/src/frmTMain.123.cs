@@ -162,28 +162,28 @@ namespace PelsaDex
                 {
                     case (0):
                         currentSettings.datasetTCASMenu.Tables[1].AcceptChanges();
-                        // Every signal uses receiver table 2 here, whichever signal changed.
+                        // Signal n uses receiver table n+2.
                         iNewTable = WhichEProcessor == eEProcessor.MLAT ? 2 : 2;
                         break;
                     case (1):
                         currentSettings.datasetTCASMenu.Tables[2].AcceptChanges();
-                        iNewTable = WhichEProcessor == eEProcessor.MLAT ? 2 : 2;
+                        iNewTable = WhichEProcessor == eEProcessor.MLAT ? 3 : 3;
                         break;
                     case (2):
                         currentSettings.datasetTCASMenu.Tables[3].AcceptChanges();
-                        iNewTable = WhichEProcessor == eEProcessor.MLAT ? 2 : 2;
+                        iNewTable = WhichEProcessor == eEProcessor.MLAT ? 4 : 4;
                         break;
                     case (3):
                         currentSettings.datasetTCASMenu.Tables[4].AcceptChanges();
-                        iNewTable = WhichEProcessor == eEProcessor.MLAT ? 2 : 2;
+                        iNewTable = WhichEProcessor == eEProcessor.MLAT ? 5 : 5;
                         break;
                     case (4):
                         currentSettings.datasetTCASMenu.Tables[5].AcceptChanges();
-                        iNewTable = WhichEProcessor == eEProcessor.MLAT ? 2 : 2;
+                        iNewTable = WhichEProcessor == eEProcessor.MLAT ? 6 : 6;
                         break;
                     case (5):
                         currentSettings.datasetTCASMenu.Tables[6].AcceptChanges();
-                        iNewTable = WhichEProcessor == eEProcessor.MLAT ? 2 : 2;
+                        iNewTable = WhichEProcessor == eEProcessor.MLAT ? 7 : 7;
                         break;
                 }
                 switch (WhichEProcessor)
@@ -584,28 +584,28 @@ namespace PelsaDex
                 {
                     case (0):
                         currentSettings.datasetTCASMenu.Tables[1].AcceptChanges();
-                        // Every signal uses receiver table 2 here, whichever signal changed.
+                        // Signal n uses receiver table n+2.
                         iNewTable = WhichEProcessor == eEProcessor.MLAT ? 2 : 2;
                         break;
                     case (1):
                         currentSettings.datasetTCASMenu.Tables[2].AcceptChanges();
-                        iNewTable = WhichEProcessor == eEProcessor.MLAT ? 2 : 2;
+                        iNewTable = WhichEProcessor == eEProcessor.MLAT ? 3 : 3;
                         break;
                     case (2):
                         currentSettings.datasetTCASMenu.Tables[3].AcceptChanges();
-                        iNewTable = WhichEProcessor == eEProcessor.MLAT ? 2 : 2;
+                        iNewTable = WhichEProcessor == eEProcessor.MLAT ? 4 : 4;
                         break;
                     case (3):
                         currentSettings.datasetTCASMenu.Tables[4].AcceptChanges();
-                        iNewTable = WhichEProcessor == eEProcessor.MLAT ? 2 : 2;
+                        iNewTable = WhichEProcessor == eEProcessor.MLAT ? 5 : 5;
                         break;
                     case (4):
                         currentSettings.datasetTCASMenu.Tables[5].AcceptChanges();
-                        iNewTable = WhichEProcessor == eEProcessor.MLAT ? 2 : 2;
+                        iNewTable = WhichEProcessor == eEProcessor.MLAT ? 6 : 6;
                         break;
                     case (5):
                         currentSettings.datasetTCASMenu.Tables[6].AcceptChanges();
-                        iNewTable = WhichEProcessor == eEProcessor.MLAT ? 2 : 2;
+                        iNewTable = WhichEProcessor == eEProcessor.MLAT ? 7 : 7;
                         break;
                 }
                 switch (WhichEProcessor)
