@@ -454,18 +454,18 @@ namespace PelsaDex
             }
         }
         /// <summary>
-        /// The on/off state is stored as the text of the switch value under the key EModulation.
+        /// The on/off state is stored as the text of the switch value under the key Active.
         /// </summary>
         void WriteMLatActiveToConfig(string pathname, byte txid, string svalue)
         {
             switch (txid)
             {
-                case 0: ApplicationConfig.SetConfigValueFromPathName(pathname, "ReceivingStationA", "EModulation", svalue); break;
-                case 1: ApplicationConfig.SetConfigValueFromPathName(pathname, "ReceivingStationB", "EModulation", svalue); break;
-                case 2: ApplicationConfig.SetConfigValueFromPathName(pathname, "ReceivingStationC", "EModulation", svalue); break;
-                case 3: ApplicationConfig.SetConfigValueFromPathName(pathname, "ReceivingStationD", "EModulation", svalue); break;
-                case 4: ApplicationConfig.SetConfigValueFromPathName(pathname, "ReceivingStationE", "EModulation", svalue); break;
-                case 5: ApplicationConfig.SetConfigValueFromPathName(pathname, "ReceivingStationF", "EModulation", svalue); break;
+                case 0: ApplicationConfig.SetConfigValueFromPathName(pathname, "ReceivingStationA", "Active", svalue); break;
+                case 1: ApplicationConfig.SetConfigValueFromPathName(pathname, "ReceivingStationB", "Active", svalue); break;
+                case 2: ApplicationConfig.SetConfigValueFromPathName(pathname, "ReceivingStationC", "Active", svalue); break;
+                case 3: ApplicationConfig.SetConfigValueFromPathName(pathname, "ReceivingStationD", "Active", svalue); break;
+                case 4: ApplicationConfig.SetConfigValueFromPathName(pathname, "ReceivingStationE", "Active", svalue); break;
+                case 5: ApplicationConfig.SetConfigValueFromPathName(pathname, "ReceivingStationF", "Active", svalue); break;
             }
         }
         private void MLatLastState()
