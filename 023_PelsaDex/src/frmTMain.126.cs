@@ -510,6 +510,7 @@ namespace PelsaDex
 			catch (Exception ex)
 			{
 				string message = ex.Message;
+				TTGInterface_Messages(DateTime.Now.ToString() + " - " + message, false);
 				button.Text = "Save";
 				currentDataSet.Tables[0].Rows[0][12] = "Save";
 			}
