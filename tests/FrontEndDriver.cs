@@ -168,6 +168,9 @@ namespace Tests
         /// <summary>True when both paths reach the same object (a screen's data set and currentDataSet).</summary>
         public bool Same(string a, string b) { return form.Same(a, b); }
 
+        /// <summary>True when the wait handle reached by the path is set (taken, as a thread waiting on it takes it).</summary>
+        public bool Signalled(string path) { return form.Signalled(path); }
+
         public static void Wait(Func<bool> done, string what, int seconds = 60)
         {
             for (DateTime end = DateTime.Now.AddSeconds(seconds); !done(); Thread.Sleep(200))
@@ -278,6 +281,8 @@ namespace Tests
         }
 
         public bool Same(string a, string b) { return (bool)OnForm(() => ReferenceEquals(Reach(a), Reach(b))); }
+
+        public bool Signalled(string path) { return (bool)OnForm(() => ((WaitHandle)Reach(path)).WaitOne(0)); }
 
         /// <summary>A button pressed, or another control tapped (its Click raised, as a touch raises it).</summary>
         public void Click(string path)

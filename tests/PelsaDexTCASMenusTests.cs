@@ -13,6 +13,19 @@ namespace Tests
         public PelsaDexTCASMenusTests(FrontEnd frontEnd) { this.frontEnd = frontEnd; }
 
         /// <summary>
+        /// The kernel's dynamic waypoint positions whose aircraft number does not parse are reported as the handler's other
+        /// failures are, and release the command queue's wait for the form (doScenarioMember), so the kernel's next messages
+        /// are taken.
+        /// </summary>
+        [Fact]
+        public void DynamicWaypointPositionsWithAnAircraftNumberThatDoesNotParseReleaseTheCommandQueue()
+        {
+            frontEnd.Signalled("doScenarioMember");
+            frontEnd.Call("Scenario_DynamicWptNPositions", System.Text.Encoding.ASCII.GetBytes(",1"));
+            Assert.True(frontEnd.Signalled("doScenarioMember"), "the command queue left waiting");
+        }
+
+        /// <summary>
         /// A tap on each list of a screen (but those shown only, disabled) opens the list picker on the list's item, and
         /// its Cancel closes it.
         /// </summary>

@@ -15,9 +15,6 @@ namespace PelsaDex {
 
 			// break out individual values
 			string[] dataItems = dataStrings.Split(',');
-			// Convert.ToInt16 runs before the try block, so a missing or non-numeric target field
-			// throws out of this method before doScenarioMember is set in the finally block.
-			int intrudNum = System.Convert.ToInt16(dataItems[0]);
 			// The third field is the target interval number. It is also used as the cap on how
 			// many intervals are generated when the schedule is rebuilt or extended.
 			int value = System.Convert.ToInt16(dataItems[2]);
@@ -34,6 +31,7 @@ namespace PelsaDex {
 			string strPELRIZA = "";
 
 			try {
+				int intrudNum = System.Convert.ToInt16(dataItems[0]);
 				if (frmTMain.scenarioTypeSelected == TPGEUtilities.eScenarioType.PELRIZA || frmTMain.scenarioTypeSelected == TPGEUtilities.eScenarioType.PELRIZA_WithDatalinks || frmTMain.scenarioTypeSelected == TPGEUtilities.eScenarioType.VortexX) {
 					// The action event stays isCreating while the channel counters may be raised.
 					// It is switched to isEditing before any schedule rows are read or written.
@@ -302,9 +300,6 @@ namespace PelsaDex {
 			// break out individual values
 			string[] dataItems = dataStrings.Split(',');
 
-			// This parse runs before the try block, so a bad target field skips the finally block
-			// and the event is never set.
-			int intrudNum = System.Convert.ToInt16(dataItems[0]);
 			// Static schedules use a single interval, and every query and insert targets interval
 			// 1.
 			short value = 1;
@@ -317,6 +312,7 @@ namespace PelsaDex {
 			string strPELRIZA = "";
 
             try {
+				int intrudNum = System.Convert.ToInt16(dataItems[0]);
 				if (frmTMain.scenarioTypeSelected == TPGEUtilities.eScenarioType.PELRIZA || frmTMain.scenarioTypeSelected == TPGEUtilities.eScenarioType.PELRIZA_WithDatalinks || frmTMain.scenarioTypeSelected == TPGEUtilities.eScenarioType.VortexX) {
 					frmTMain.currentScenario.actionEvent = TPGEUtilities.eActionEvent.isCreating;
 	
@@ -452,9 +448,6 @@ namespace PelsaDex {
 			// break out individual values
 			string[] dataItems = dataStrings.Split(',');
 
-			// The target field is parsed outside the try block, so a bad value leaves
-			// doScenarioMember unset.
-			int intrudNum = System.Convert.ToInt16(dataItems[0]);
 			short value = 1;
 			short maskID = 0;
 			short maskIDS = 0;
@@ -464,6 +457,7 @@ namespace PelsaDex {
 			string strPELRIZA = "";
 
             try {
+				int intrudNum = System.Convert.ToInt16(dataItems[0]);
 				if (frmTMain.scenarioTypeSelected == TPGEUtilities.eScenarioType.PELRIZA || frmTMain.scenarioTypeSelected == TPGEUtilities.eScenarioType.PELRIZA_WithDatalinks || frmTMain.scenarioTypeSelected == TPGEUtilities.eScenarioType.VortexX) {
 					frmTMain.currentScenario.actionEvent = TPGEUtilities.eActionEvent.isCreating;
 
@@ -593,8 +587,6 @@ namespace PelsaDex {
 			
 			// break out individual values
 			string[] dataItems = dataStrings.Split(',');
-			// A bad target field throws before the try block and leaves the event unset.
-			int intrudNum = System.Convert.ToInt16(dataItems[0]);
 			short maskID = 0;
 			short maskIDS = 0;
 			double dblTry = 0;
@@ -603,6 +595,7 @@ namespace PelsaDex {
 
 
 			try {
+				int intrudNum = System.Convert.ToInt16(dataItems[0]);
 				if (frmTMain.scenarioTypeSelected == TPGEUtilities.eScenarioType.PELRIZA || frmTMain.scenarioTypeSelected == TPGEUtilities.eScenarioType.PELRIZA_WithDatalinks || frmTMain.scenarioTypeSelected == TPGEUtilities.eScenarioType.VortexX) {
 					frmTMain.currentScenario.actionEvent = TPGEUtilities.eActionEvent.isCreating;
 

@@ -24,14 +24,13 @@ namespace PelsaDex
         private void Scenario_DynamicPOSOddNIntervals(byte[] data)
         {
             // The payload is comma-separated ASCII. Field 0 is the target number and field 1 is
-            // the requested interval count. A missing or non-numeric field throws here, before the
-            // try block, so neither the error indicator nor the finally Set below runs.
+            // the requested interval count.
             string[] stringsTempData = System.Text.Encoding.ASCII.GetString(data).Split(',');
-            int intNumber = System.Convert.ToInt16(stringsTempData[0]);
             bool boolState = true;
             string stringRuleGroup = "";
             try
             {
+                int intNumber = System.Convert.ToInt16(stringsTempData[0]);
                 // Only the three scenario types listed here build position squitter schedules. For
                 // any other type the method does nothing except signal doScenarioMember in the
                 // finally block.
@@ -192,7 +191,6 @@ namespace PelsaDex
             // Field 0 is the target number, field 1 selects which column to edit, field 2 is the
             // interval number, and field 3 is the new value.
             string[] stringsTempData = System.Text.Encoding.ASCII.GetString(data).Split(',');
-            int intNumber = System.Convert.ToInt16(stringsTempData[0]);
             short NIntervalID = System.Convert.ToInt16(stringsTempData[2]);
             int iIntervalsCount = 0;
             short iNIntervalCount = 0;
@@ -204,6 +202,7 @@ namespace PelsaDex
             string stringRuleGroup = "";
             try
             {
+                int intNumber = System.Convert.ToInt16(stringsTempData[0]);
                 if (PelsaDex.frmTMain.scenarioTypeSelected == eScenarioType.eScenarioTargetMessage || PelsaDex.frmTMain.scenarioTypeSelected == eScenarioType.eStaticdynamicWithRandomSequence || PelsaDex.frmTMain.scenarioTypeSelected == eScenarioType.PELRIZA)
                 {
                     PelsaDex.frmTMain.currentScenario.actionEvent = eActionEvent.ProgramEvent;

@@ -33,9 +33,6 @@ namespace PelsaDex
 			// The packet is ASCII text split on commas; here it is "INumber,N". A missing field
 			// raises IndexOutOfRangeException, which the catch below reports to the operator.
 			string[] dp = System.Text.Encoding.ASCII.GetString(data).Split(',');
-			// Convert.ToInt16 throws for non-numeric text or values outside -32768..32767, so an
-			// oversized INumber fails here rather than wrapping.
-			int inum = System.Convert.ToInt16(dp[0]);
 			uint address = 0;
 			double dblBeginRange = 0;
 			
@@ -43,6 +40,9 @@ namespace PelsaDex
 
 			try 
 			{
+				// Convert.ToInt16 throws for non-numeric text or values outside -32768..32767, so an
+				// oversized INumber fails here rather than wrapping.
+				int inum = System.Convert.ToInt16(dp[0]);
 				// Make sure the member counter is at least INumber. For example, a counter of 3
 				// with INumber 5 becomes 3 + |3 - 5| = 5. A counter already at or above INumber is
 				// left alone.
@@ -123,7 +123,6 @@ namespace PelsaDex
 		{
 			// Same "INumber,N" layout as the static version.
 			string[] dp = System.Text.Encoding.ASCII.GetString(data).Split(',');
-			int inum = System.Convert.ToInt16(dp[0]);
 			uint address = 0;
 			double dblBeginRange = 0;
 			
@@ -131,6 +130,7 @@ namespace PelsaDex
 			
 			try 
 			{
+				int inum = System.Convert.ToInt16(dp[0]);
 				// Dynamic members are counted separately from static ones, so only the dynamic
 				// counter is raised here.
 				switch ((TPGEUtilities.eScenarioType)scenarioTypeSelected) 
@@ -593,7 +593,6 @@ namespace PelsaDex
 		{
 			// DF16 reply intervals use the same "INumber,N" layout and slicing as broadcasts.
 			string[] dp = System.Text.Encoding.ASCII.GetString(data).Split(',');
-			int inum = System.Convert.ToInt16(dp[0]);
 			uint address = 0;
 			double dblBeginRange = 0;
 
@@ -601,6 +600,7 @@ namespace PelsaDex
 			
 			try 
 			{
+				int inum = System.Convert.ToInt16(dp[0]);
 				switch ((TPGEUtilities.eScenarioType)scenarioTypeSelected) 
 				{
 					case eScenarioType.Q1090_RX23:
@@ -661,7 +661,6 @@ namespace PelsaDex
 		private void Scenario_DynamicDF16NIntervals(byte[] data)
 		{
 			string[] dp = System.Text.Encoding.ASCII.GetString(data).Split(',');
-			int inum = System.Convert.ToInt16(dp[0]);
 			uint address = 0;
 			double dblBeginRange = 0;
 			
@@ -669,6 +668,7 @@ namespace PelsaDex
 			
 			try 
 			{
+				int inum = System.Convert.ToInt16(dp[0]);
 				switch ((TPGEUtilities.eScenarioType)scenarioTypeSelected) 
 				{
 					case eScenarioType.Q1090_RX23:

@@ -998,12 +998,12 @@ namespace PelsaDex
         {
             string[] split = Encoding.ASCII.GetString(data).Split(',');
 
-            int intruderNumber = Convert.ToInt16(split[0]);
 
             bool nonMode = false;
 
             try
             {
+                int intruderNumber = Convert.ToInt16(split[0]);
                 if (currentScenario.cboWaypoints.SelectedIndex == 0)
                 {
                     switch (scenarioTypeSelected)

@@ -20,13 +20,11 @@ namespace PelsaDex
         private void Scenario_DynamicWptNPositions(byte[] data)
         {
             string[] dataSplit = System.Text.Encoding.ASCII.GetString(data).Split(',');
-            // Parsed outside the try, so a bad or missing first field throws to the caller and the
-            // error indicator is not shown.
-            int iNumber = Convert.ToInt16(dataSplit[0]);
             double temp = 0;
             bool chkList = false;
             try
             {
+                int iNumber = Convert.ToInt16(dataSplit[0]);
                 // Only waypoint selections 1 and 2 are acted on; any other selection leaves the
                 // scenario unchanged.
                 if (currentScenario.cboWaypoints.SelectedIndex == 1 || currentScenario.cboWaypoints.SelectedIndex == 2)

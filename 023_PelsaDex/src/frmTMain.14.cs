@@ -57,7 +57,6 @@ namespace PelsaDex
         {
             string tmpString = Encoding.ASCII.GetString(data);
             string[] nargs = tmpString.Split(new char[] { ',' });
-            int INumber = Convert.ToInt16(nargs[0]);
             short MaxMNumber = Convert.ToInt16(nargs[1]);
             short MNumber = Convert.ToInt16(nargs[3]);
             int AddRecs = 0;
@@ -69,6 +68,7 @@ namespace PelsaDex
 
             try
             {
+                int INumber = Convert.ToInt16(nargs[0]);
                 switch (scenarioTypeSelected)
                 {
                     case eScenarioType.DynamicAircraft:

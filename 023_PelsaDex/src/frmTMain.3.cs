@@ -468,7 +468,6 @@ namespace PelsaDex
         {
             string[] _SplitData = Encoding.ASCII.GetString(data).Split(',');
 
-            int _NBlock = Convert.ToInt16(_SplitData[0]);
 
             short _Interval = Convert.ToInt16(_SplitData[2]);
             int limit = 0;
@@ -477,6 +476,7 @@ namespace PelsaDex
             bool bIsBlockAdded = false;
             try
             {
+                int _NBlock = Convert.ToInt16(_SplitData[0]);
 
                 if (frmTMain.currentScenario.ScenarioType != eScenarioType.ATCRBS_MLAT
                     && frmTMain.currentScenario.ScenarioType != eScenarioType.MLAT_UAT

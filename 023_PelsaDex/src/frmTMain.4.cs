@@ -87,9 +87,6 @@ namespace PelsaDex
         private void Scenario_SIMessageUpdateFields(byte[] data)
         {
             string[] sData = Encoding.ASCII.GetString(data).Split(',');
-            // Fewer than three comma fields, or a non-numeric interval, throws here, outside the
-            // try block. In that case doScenarioMember is never set by this call.
-            Int16 nInterval = Convert.ToInt16(sData[0]);
 
             short sMSize = 0;
             int index = 0;
@@ -102,6 +99,7 @@ namespace PelsaDex
 
             try
             {
+                Int16 nInterval = Convert.ToInt16(sData[0]);
                 if (frmTMain.scenarioTypeSelected == eScenarioType.SSR)
                 {
 
@@ -607,7 +605,6 @@ namespace PelsaDex
         private void Scenario_DynamicDFMsgsNMessages(byte[] data)
         {
             string[] sData = Encoding.ASCII.GetString(data).Split(',');
-            int iNumber = Convert.ToInt16(sData[0]);
 
             UInt32 myVar = 0;
             double myVarD = 0;
@@ -615,6 +612,7 @@ namespace PelsaDex
 
             try
             {
+                int iNumber = Convert.ToInt16(sData[0]);
                 if (frmTMain.scenarioTypeSelected == eScenarioType.SSR || frmTMain.scenarioTypeSelected == eScenarioType.TPGD)
                 {
                     // The LoadingScenario flag is kept raised while the count control changes.
@@ -701,7 +699,6 @@ namespace PelsaDex
         private void Scenario_DynamicDFMsgsUpdateFields(byte[] data)
         {
             string[] sData = Encoding.ASCII.GetString(data).Split(',');
-            int iNumber = Convert.ToInt16(sData[0]);
             Int16 iMNumber = Convert.ToInt16(sData[2]);
 
             byte mySelect = 0;
@@ -713,6 +710,7 @@ namespace PelsaDex
 
             try
             {
+                int iNumber = Convert.ToInt16(sData[0]);
                 if (frmTMain.scenarioTypeSelected == eScenarioType.SSR || frmTMain.scenarioTypeSelected == eScenarioType.TPGD)
                 {
                     currentScenario.actionEvent = eActionEvent.LoadingScenario;
@@ -910,7 +908,6 @@ namespace PelsaDex
         private void Scenario_DynamicDFMsgNIntervals(byte[] data)
         {
             string[] sData = Encoding.ASCII.GetString(data).Split(',');
-            int iNumber = Convert.ToInt16(sData[0]);
             Int16 iMNumber = Convert.ToInt16(sData[1]);
 
             UInt32 myVar = 0;
@@ -920,6 +917,7 @@ namespace PelsaDex
 
             try
             {
+                int iNumber = Convert.ToInt16(sData[0]);
                 if (frmTMain.scenarioTypeSelected == eScenarioType.SSR || frmTMain.scenarioTypeSelected == eScenarioType.TPGD)
                 {
                     currentScenario.actionEvent = eActionEvent.LoadingScenario;

@@ -44,7 +44,6 @@ namespace PelsaDex
             // Command fields: [0] target number, [1] DF message number, [2] field selector, [3]
             // interval number, [4] new value.
             string[] myParams = Encoding.ASCII.GetString(data).Split(',');
-            int INumber = Convert.ToInt16(myParams[0]);
             short MNumber = Convert.ToInt16(myParams[1]);
 
             short NIntervalInstances = Convert.ToInt16(myParams[3]);
@@ -57,6 +56,7 @@ namespace PelsaDex
 
             try
             {
+                int INumber = Convert.ToInt16(myParams[0]);
                 // Message schedule windows are maintained only for StaticVsDynamic and
                 // TransponderVsADSB; for other types, the only effect is the completion signal.
                 if ((scenarioTypeSelected == eScenarioType.StaticVsDynamic) || (scenarioTypeSelected == eScenarioType.TransponderVsADSB))
@@ -338,7 +338,6 @@ namespace PelsaDex
             // Command fields: [0] static target number, [1] number of 0.1-wide coordination
             // windows requested.
             string[] myParams = Encoding.ASCII.GetString(data).Split(',');
-            int INumber = Convert.ToInt16(myParams[0]);
             uint UintValue = 0;
             double dblValue = 0;
             string strINumbers = "";
@@ -346,6 +345,7 @@ namespace PelsaDex
 
             try
             {
+                int INumber = Convert.ToInt16(myParams[0]);
                 switch (scenarioTypeSelected)
                 {
                     case eScenarioType.StaticVsDynamic:
@@ -437,7 +437,6 @@ namespace PelsaDex
             // Command fields: [0] dynamic target number, [1] number of 0.1-wide coordination
             // windows requested.
             string[] myParams = Encoding.ASCII.GetString(data).Split(',');
-            int INumber = Convert.ToInt16(myParams[0]);
             uint UintValue = 0;
             double dblValue = 0;
             string strINumbers = "";
@@ -445,6 +444,7 @@ namespace PelsaDex
 
             try
             {
+                int INumber = Convert.ToInt16(myParams[0]);
                 switch (scenarioTypeSelected)
                 {
                     case eScenarioType.StaticVsDynamic:
@@ -526,13 +526,13 @@ namespace PelsaDex
             // Command fields: [0] target number, [1] number of squitter windows requested. All
             // existing DF11 windows for the target are replaced.
             string[] myParams = Encoding.ASCII.GetString(data).Split(',');
-            int INumber = Convert.ToInt16(myParams[0]);
             double dblMValue = 0, dblNMaxValue = 0;
             string strINumbers = "";
             bool result = true;
 
             try
             {
+                int INumber = Convert.ToInt16(myParams[0]);
                 //Create the Intruder DF11 Squitter Schedule
                 if ((scenarioTypeSelected == eScenarioType.StaticVsDynamic) || (scenarioTypeSelected == eScenarioType.TransponderVsADSB)
                     || (scenarioTypeSelected == eScenarioType.Standard))
@@ -662,7 +662,6 @@ namespace PelsaDex
             // Command fields differ from the DF message variant: [0] target number, [1] field
             // selector, [2] interval number, [3] new value.
             string[] myParams = Encoding.ASCII.GetString(data).Split(',');
-            int INumber = Convert.ToInt16(myParams[0]);
             short NIntervalInstances = Convert.ToInt16(myParams[2]);
             int NWindowDefinition = 0, NDefINumber = 0;
             double dblMValue = 0;
@@ -671,6 +670,7 @@ namespace PelsaDex
 
             try
             {
+                int INumber = Convert.ToInt16(myParams[0]);
                 //Create the Intruder DF11 Squitter Schedule
                 if ((scenarioTypeSelected == eScenarioType.StaticVsDynamic) || (scenarioTypeSelected == eScenarioType.TransponderVsADSB)
                     || (scenarioTypeSelected == eScenarioType.Standard))

@@ -35,7 +35,6 @@ namespace PelsaDex
             // field 1 picks which schedule field to change and field 2 holds the new value.
             // Convert.ToInt16 limits the target number to the Int16 range.
             string[] dataString = (System.Text.Encoding.ASCII.GetString(data).Split(new Char[] { ',' }));
-            int targetNumber = Convert.ToInt16(dataString[0]);
             // The DF11 schedule keeps a single interval per static target, so every lookup and
             // insert below uses interval number 1.
             Int16 nInterval = 1;
@@ -46,6 +45,7 @@ namespace PelsaDex
 
             try
             {
+                int targetNumber = Convert.ToInt16(dataString[0]);
                 // Only FIXED, EFTC and ACAI scenarios carry Mode S squitter schedules. For any
                 // other type the request does nothing except signal doScenarioMember in the
                 // finally block.
@@ -237,7 +237,6 @@ namespace PelsaDex
         private void Scenario_StaticPosOddUpdateFields(byte[] data)
         {
             string[] dataString = (System.Text.Encoding.ASCII.GetString(data).Split(new Char[] { ',' }));
-            int targetNumber = Convert.ToInt16(dataString[0]);
             Int16 nInterval = 1;
             Int16 maskID = 0;
             Int16 maskIDResult = 0;
@@ -248,6 +247,7 @@ namespace PelsaDex
 
             try
             {
+                int targetNumber = Convert.ToInt16(dataString[0]);
                 if (scenarioTypeSelected == eScenarioType.FIXED ||
                     scenarioTypeSelected == eScenarioType.EFTC ||
                     scenarioTypeSelected == eScenarioType.ACAI)
@@ -422,7 +422,6 @@ namespace PelsaDex
         private void Scenario_DynamicPOSNIntervals(byte[] data)
         {
             string[] dataString = (System.Text.Encoding.ASCII.GetString(data).Split(new Char[] { ',' }));
-            int targetNumber = Convert.ToInt16(dataString[0]);
             Int16 maskID = 0;
             Int16 maskIDResult = 0;
             int nInterval = 0;
@@ -432,6 +431,7 @@ namespace PelsaDex
 
             try
             {
+                int targetNumber = Convert.ToInt16(dataString[0]);
                 if (scenarioTypeSelected == eScenarioType.FIXED ||
                     scenarioTypeSelected == eScenarioType.EFTC ||
                     scenarioTypeSelected == eScenarioType.ACAI)
@@ -579,7 +579,6 @@ namespace PelsaDex
         private void Scenario_DynamicPOSUpdateFields(byte[] data)
         {
             string[] dataString = (System.Text.Encoding.ASCII.GetString(data).Split(new Char[] { ',' }));
-            int targetNumber = Convert.ToInt16(dataString[0]);
             Int16 nInterval = Convert.ToInt16(dataString[2]);
             int maxInterval = 0;
             Int16 maskID = 0;
@@ -592,6 +591,7 @@ namespace PelsaDex
 
             try
             {
+                int targetNumber = Convert.ToInt16(dataString[0]);
                 if (scenarioTypeSelected == eScenarioType.FIXED ||
                     scenarioTypeSelected == eScenarioType.EFTC ||
                     scenarioTypeSelected == eScenarioType.ACAI)

@@ -29,7 +29,6 @@ namespace PelsaDex {
             string[] dataACP = Encoding.ASCII.GetString(data).Split(',');
             // Every field is read by index without a length check, so a short message throws and
             // is reported through the catch below.
-            Int32 ivINumber = Convert.ToInt16(dataACP[0]);
             
             short ivNInterval = Convert.ToInt16(1);
             
@@ -40,6 +39,7 @@ namespace PelsaDex {
 
             try
             {
+                Int32 ivINumber = Convert.ToInt16(dataACP[0]);
                 
                  if (scenarioTypeSelected == eScenarioType.Scenario || scenarioTypeSelected == eScenarioType.Multi || scenarioTypeSelected == eScenarioType.P97)
                 {
@@ -216,9 +216,6 @@ namespace PelsaDex {
         private void Scenario_DynamicVelNIntervals(byte[] data)
         {
             string[] dataACP = Encoding.ASCII.GetString(data).Split(',');
-            // The number is parsed as Int16, so anything beyond short range throws, and the catch
-            // reports it.
-            Int32 ivINumber = Convert.ToInt16(dataACP[0]);
             short maskID = 0;
             short ivMaskID = 0;
             double numVal = 0;
@@ -227,6 +224,9 @@ namespace PelsaDex {
 
             try
             {
+                // The number is parsed as Int16, so anything beyond short range throws, and the catch
+                // reports it.
+                Int32 ivINumber = Convert.ToInt16(dataACP[0]);
                 
                  if (scenarioTypeSelected == eScenarioType.Scenario || scenarioTypeSelected == eScenarioType.Multi || scenarioTypeSelected == eScenarioType.P97)
                 {
@@ -358,7 +358,6 @@ namespace PelsaDex {
             // 3 = Boolean or Double
             
             string[] dataACP = Encoding.ASCII.GetString(data).Split(',');
-            Int32 ivINumber = Convert.ToInt16(dataACP[0]);
             short ivNInterval = Convert.ToInt16(dataACP[2]);
             short maskID = 0;
             short ivMaskID = 0;
@@ -370,6 +369,7 @@ namespace PelsaDex {
 
             try
             {
+                Int32 ivINumber = Convert.ToInt16(dataACP[0]);
                 
                 if (scenarioTypeSelected == eScenarioType.Scenario || scenarioTypeSelected == eScenarioType.Multi || scenarioTypeSelected == eScenarioType.P97)
                 {
@@ -628,7 +628,6 @@ namespace PelsaDex {
             // 2 = Boolean or Double
             
             string[] dataACP = Encoding.ASCII.GetString(data).Split(',');
-            Int32 ivINumber = Convert.ToInt16(dataACP[0]);
             // Static targets use a single fixed interval, number 1, whatever the command carries.
             short ivNInterval = Convert.ToInt16(1);
 
@@ -639,6 +638,7 @@ namespace PelsaDex {
 
             try
             {
+                Int32 ivINumber = Convert.ToInt16(dataACP[0]);
                 
                 
                 if (scenarioTypeSelected == eScenarioType.Scenario || scenarioTypeSelected == eScenarioType.Multi || scenarioTypeSelected == eScenarioType.P97)

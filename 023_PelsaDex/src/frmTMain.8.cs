@@ -18,7 +18,6 @@ namespace PelsaDex
         {
             string[] instSplit = System.Text.Encoding.ASCII.GetString(data).Split(',');
 
-            int caINum = System.Convert.ToInt16(instSplit[0]);
 
             short caMaskID = 0;
             short caMaskIDTemp = 0;
@@ -31,6 +30,7 @@ namespace PelsaDex
 
             try
             {
+                int caINum = System.Convert.ToInt16(instSplit[0]);
                 if (scenarioTypeSelected == eScenarioType.Channels12And34 ||
                     scenarioTypeSelected == eScenarioType.Channels123And4 || scenarioTypeSelected == eScenarioType.CustomNonsynchronous)
                 {
@@ -760,7 +760,6 @@ namespace PelsaDex
         {
             string[] instSplit = System.Text.Encoding.ASCII.GetString(data).Split(',');
 
-            int caINum = System.Convert.ToInt16(instSplit[0]);
 
             short caMaskID = 0, caMaskIDTemp = 0;
             double tempdouble = 0;
@@ -771,6 +770,7 @@ namespace PelsaDex
 
             try
             {
+                int caINum = System.Convert.ToInt16(instSplit[0]);
                 if (scenarioTypeSelected == eScenarioType.Channels12And34 ||
                     scenarioTypeSelected == eScenarioType.Channels123And4 || scenarioTypeSelected == eScenarioType.CustomNonsynchronous)
                 {

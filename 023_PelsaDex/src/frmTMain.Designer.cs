@@ -159,7 +159,6 @@ namespace PelsaDex
         private void Scenario_StaticUF0NIntervals(byte[] data)
         {
             string[] msgs = System.Text.Encoding.ASCII.GetString(data).Split(',');
-            int INumber = System.Convert.ToInt16(msgs[0]);
             uint FixedITF = 0;
 
             double position = 0;
@@ -167,6 +166,7 @@ namespace PelsaDex
 
             try
             {
+                int INumber = System.Convert.ToInt16(msgs[0]);
                 switch (scenarioTypeSelected)
                 {
                     case TPGEUtilities.eScenarioType.Q1090:
@@ -225,13 +225,13 @@ namespace PelsaDex
         private void Scenario_DynamicUF0NIntervals(byte[] data)
         {
             string[] msgs = System.Text.Encoding.ASCII.GetString(data).Split(',');
-            int INumber = System.Convert.ToInt16(msgs[0]);
             uint FixedITF = 0;
             double position = 0;
             bool isQ1090 = false;
 
             try
             {
+                int INumber = System.Convert.ToInt16(msgs[0]);
                 switch (scenarioTypeSelected)
                 {
                     case TPGEUtilities.eScenarioType.Q1090:
@@ -685,7 +685,6 @@ namespace PelsaDex
         private void Scenario_StaticOSNShots(byte[] data)
         {
             string[] msgs = System.Text.Encoding.ASCII.GetString(data).Split(',');
-            int INumber = System.Convert.ToInt16(msgs[0]);
             uint FixedITF = 0;
 
             double position = 0;
@@ -693,6 +692,7 @@ namespace PelsaDex
 
             try
             {
+                int INumber = System.Convert.ToInt16(msgs[0]);
                 switch (scenarioTypeSelected)
                 {
                     case TPGEUtilities.eScenarioType.Q1090:
@@ -751,7 +751,6 @@ namespace PelsaDex
         private void Scenario_DynamicOSNShots(byte[] data)
         {
             string[] msgs = System.Text.Encoding.ASCII.GetString(data).Split(',');
-            int INumber = System.Convert.ToInt16(msgs[0]);
             uint FixedITF = 0;
 
             double position = 0;
@@ -759,6 +758,7 @@ namespace PelsaDex
 
             try
             {
+                int INumber = System.Convert.ToInt16(msgs[0]);
                 switch (scenarioTypeSelected)
                 {
                     case TPGEUtilities.eScenarioType.Q1090:

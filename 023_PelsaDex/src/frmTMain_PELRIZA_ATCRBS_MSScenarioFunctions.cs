@@ -15,7 +15,6 @@ namespace PelsaDex
             // The payload is comma-separated ASCII: field 0 is the target number, field 1 selects
             // which column to edit, field 2 is the interval number and field 3 is the new value.
             string[] sTgtInfo = System.Text.Encoding.ASCII.GetString(data).Split(new char[] { ',' });
-            int iTarget = Convert.ToInt16(sTgtInfo[0]);
             short iInterval = Convert.ToInt16(sTgtInfo[2]);
             int value = 0;
             short imask = 0;
@@ -28,6 +27,7 @@ namespace PelsaDex
             // Every conversion and table call below is inside this try, so malformed fields end up
             // in the operator error indicator instead of escaping.
             try {
+                int iTarget = Convert.ToInt16(sTgtInfo[0]);
                 // Other scenario types are ignored, but the finally block still signals
                 // doScenarioMember.
                 if((scenarioTypeSelected == eScenarioType.SSXMPXPlusClassAttack) || (scenarioTypeSelected == eScenarioType.ClassAttack) || (scenarioTypeSelected == eScenarioType.MPXClassAttack)) {
@@ -263,7 +263,6 @@ namespace PelsaDex
         /// </summary>
         private void Scenario_StaticTargetUpdateFields(byte[] data) {
             string[] sTgtInfo = System.Text.Encoding.ASCII.GetString(data).Split(new char[] { ',' });
-            int iTarget = Convert.ToInt16(sTgtInfo[0]);
             // The interval number is fixed at 1 because a static target's schedule is never split.
             short iInterval = 1;
             short imask = 0;
@@ -274,6 +273,7 @@ namespace PelsaDex
             string strSelChannel = "";
 
             try {
+                int iTarget = Convert.ToInt16(sTgtInfo[0]);
                 if((scenarioTypeSelected == eScenarioType.SSXMPXPlusClassAttack) || (scenarioTypeSelected == eScenarioType.ClassAttack) || (scenarioTypeSelected == eScenarioType.MPXClassAttack)) {
                     currentScenario.actionEvent = eActionEvent.DB_Update;
                     switch(scenarioTypeSelected) {
@@ -391,7 +391,6 @@ namespace PelsaDex
         /// </summary>
         private void Scenario_DynamicAOSNIntervals(byte[] data) {
             string[] sAOSInfo = System.Text.Encoding.ASCII.GetString(data).Split(new char[] { ',' });
-            int iTarget = Convert.ToInt16(sAOSInfo[0]);
             short imask = 0;
             short result = 0;
             double result2 = 0;
@@ -399,6 +398,7 @@ namespace PelsaDex
             bool bCanStart = true;
 
             try {
+                int iTarget = Convert.ToInt16(sAOSInfo[0]);
                 if((scenarioTypeSelected == eScenarioType.SSXMPXPlusClassAttack) || (scenarioTypeSelected == eScenarioType.ClassAttack) || (scenarioTypeSelected == eScenarioType.MPXClassAttack)) {
                     currentScenario.actionEvent = eActionEvent.DB_Update;
                     switch(scenarioTypeSelected) {
