@@ -41,8 +41,8 @@ namespace PelsaDex
                     tpgeMLatSConfigs.cbo1090RX1Path.SelectedItem = ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "RX11090 Path");
                     tpgeMLatSConfigs.cbo1090RX1Gen.SelectedItem = ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname, "RX11090 Generator");
                     // This line throws if the configured generator name is not one of the combo's
-                    // items, because SelectedItem then stays null. The catch below swallows the
-                    // exception, and the remaining ports are not loaded.
+                    // items, because SelectedItem then stays null. The catch below shows the
+                    // error, and the remaining ports are not loaded.
                     tpgeMLatSConfigs.txt1090RX1Gen.Text = tpgeMLatSConfigs.cbo1090RX1Gen.SelectedItem.ToString();
                     tpgeMLatSConfigs.txt1090RX1Path.Text = tpgeMLatSConfigs.cbo1090RX1Path.SelectedItem.ToString();
                         if (!IsScenarioRunning)
@@ -257,8 +257,9 @@ namespace PelsaDex
             }
             catch (Exception e)
             {
-                // The error is only captured here. It is not shown to the user and not rethrown.
+                // The error is shown to the user here and not rethrown.
                 string s = e.Message;
+                MessageBox.Show(this, s, configname, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             finally
             {
