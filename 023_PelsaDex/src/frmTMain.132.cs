@@ -472,7 +472,7 @@ namespace PelsaDex
                     rows[0].BeginEdit();
                     // Only the rate from column 8 and the message from column 2 are written back
                     // to the stored squitter.
-                    rows[0][8] = System.Convert.ToDouble(tpgeMLatSquitters.dgdSquitter[8, lindex].Value.ToString());
+                    rows[0][8] = System.Convert.ToDouble(tpgeMLatSquitters.dgdSquitter[8, lindex].Value.ToString(), CultureInfo.InvariantCulture);
                     rows[0][2] = tpgeMLatSquitters.dgdSquitter[2, lindex].Value.ToString();
                     rows[0].EndEdit();
                 }
