@@ -421,7 +421,7 @@ namespace PelsaDex
 								{
 									// Speed attributes use list variant 3 when the DO-260 combo is
 									// at index 2, and 0 otherwise.
-									iPolSpl = (tcasIntruder.cboDO260.SelectedIndex == 2) ? 3 : 0;
+									iPolSpl = (tcasIntruder != null && tcasIntruder.cboDO260.SelectedIndex == 2) ? 3 : 0;
 								}
 								else if (pSoftKey.Control.CodingID == 117) //DO-260(A) Algorithm Behavior
 								{

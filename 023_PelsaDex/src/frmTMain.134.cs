@@ -331,7 +331,7 @@ namespace PelsaDex
                                 {
                                     // For the GSAirborne field, the attribute list starts at 3
                                     // when the DO260 combo is on index 2, and at 0 otherwise.
-                                    initialValue = this.tcasIntruder.cboDO260.SelectedIndex == 2 ? 3 : 0;
+                                    initialValue = this.tcasIntruder != null && this.tcasIntruder.cboDO260.SelectedIndex == 2 ? 3 : 0;
                                 }
                                 else
                                 {

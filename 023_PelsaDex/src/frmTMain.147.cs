@@ -492,7 +492,7 @@ namespace PelsaDex
                                 // is at index 2.
                                 if (currSK.Control.CodingID == 0x18)
                                 {
-                                    off = tcasIntruder.cboDO260.SelectedIndex == 2 ? 3 : 0;
+                                    off = tcasIntruder != null && tcasIntruder.cboDO260.SelectedIndex == 2 ? 3 : 0;
                                 }
                                 else if (currSK.Control.CodingID == 0x75)
                                 {

@@ -293,9 +293,8 @@ namespace PelsaDex
                                 if (CurrentSoftKeyMask.Control.CodingID == 24)
                                 {
                                     // For this coding, attribute list 3 is used only when the
-                                    // DO-260 combo is at index 2; otherwise list 0 is used. This
-                                    // reads tcasIntruder without a null test.
-                                    item = (this.tcasIntruder.cboDO260.SelectedIndex == 2) ? 3 : 0;
+                                    // DO-260 combo is at index 2; otherwise list 0 is used.
+                                    item = (this.tcasIntruder != null && this.tcasIntruder.cboDO260.SelectedIndex == 2) ? 3 : 0;
                                 }
                                 else if (CurrentSoftKeyMask.Control.CodingID == 117)
                                 {
