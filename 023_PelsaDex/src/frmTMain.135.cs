@@ -79,8 +79,8 @@ namespace PelsaDex
             newRow[2] = ninterval;
             // Start and stop times are formatted with one decimal before storing, so 12.34 is
             // written as "12.3", matching the grid's F1 display.
-            newRow[3] = Convert.ToDouble(starttime.ToString("F1", CultureInfo.InvariantCulture));
-            newRow[4] = Convert.ToDouble(stoptime.ToString("F1", CultureInfo.InvariantCulture));
+            newRow[3] = Convert.ToDouble(starttime.ToString("F1", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
+            newRow[4] = Convert.ToDouble(stoptime.ToString("F1", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
             newRow[5] = enable;
             newRow[6] = rate;
             newRow[7] = power;
@@ -321,9 +321,9 @@ namespace PelsaDex
             // limit in schedule column 6.
             if (tpgeMLatMSSchedule.dgdSchedule.Rows.Count > 0)
             {
-                if (Convert.ToDouble(tpgeMLatMSSchedule.dgdSchedule.Rows[tpgeMLatMSSchedule.dgdSchedule.Rows.Count - 1].Cells[2].Value.ToString()) <
+                if (Convert.ToDouble(tpgeMLatMSSchedule.dgdSchedule.Rows[tpgeMLatMSSchedule.dgdSchedule.Rows.Count - 1].Cells[2].Value.ToString(), CultureInfo.InvariantCulture) <
                     Convert.ToDouble(tpgeMLatMSSchedule.dataSetMSSchedule.Tables[0].Rows[0][6].ToString()))
-                    startTimeValue = Convert.ToDouble(tpgeMLatMSSchedule.dgdSchedule.Rows[tpgeMLatMSSchedule.dgdSchedule.Rows.Count - 1].Cells[2].Value.ToString()) + (double)0.1;
+                    startTimeValue = Convert.ToDouble(tpgeMLatMSSchedule.dgdSchedule.Rows[tpgeMLatMSSchedule.dgdSchedule.Rows.Count - 1].Cells[2].Value.ToString(), CultureInfo.InvariantCulture) + (double)0.1;
                 else
                 {
                     MessageBox.Show("Invalid Operation.\nReview the Stop Time field for the last schedule added.", AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Stop);
@@ -545,11 +545,11 @@ namespace PelsaDex
                             // next row's start. The first row only needs to be below its stop.
                             if (tpgeMLatMSSchedule.dgdSchedule.CurrentRow.Index > 0)
                             {
-                                startPrevTime = Convert.ToDouble(tpgeMLatMSSchedule.dgdSchedule[1, tpgeMLatMSSchedule.dgdSchedule.CurrentRow.Index - 1].Value);
-                                stopPrevTime = Convert.ToDouble(tpgeMLatMSSchedule.dgdSchedule[2, tpgeMLatMSSchedule.dgdSchedule.CurrentRow.Index - 1].Value);
+                                startPrevTime = Convert.ToDouble(tpgeMLatMSSchedule.dgdSchedule[1, tpgeMLatMSSchedule.dgdSchedule.CurrentRow.Index - 1].Value, CultureInfo.InvariantCulture);
+                                stopPrevTime = Convert.ToDouble(tpgeMLatMSSchedule.dgdSchedule[2, tpgeMLatMSSchedule.dgdSchedule.CurrentRow.Index - 1].Value, CultureInfo.InvariantCulture);
                                 if (tpgeMLatMSSchedule.dgdSchedule.CurrentRow.Index < (tpgeMLatMSSchedule.dgdSchedule.Rows.Count - 1))
                                 {
-                                    stopNextTime = Convert.ToDouble(tpgeMLatMSSchedule.dgdSchedule[1, tpgeMLatMSSchedule.dgdSchedule.CurrentRow.Index + 1].Value);
+                                    stopNextTime = Convert.ToDouble(tpgeMLatMSSchedule.dgdSchedule[1, tpgeMLatMSSchedule.dgdSchedule.CurrentRow.Index + 1].Value, CultureInfo.InvariantCulture);
                                     if ((neSend.Value > stopPrevTime) && (neSend.Value > startPrevTime) && (neSend.Value < stopNextTime))
                                         bEnable = true;
                                 }
@@ -574,9 +574,9 @@ namespace PelsaDex
                             MessageBox.Show("Invalid Value.", AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                             // On rejection the editor and schedule column 3 are restored from the
                             // grid, which still holds the last accepted start.
-                            neSend.Value = Convert.ToDouble(tpgeMLatMSSchedule.dgdSchedule[1, tpgeMLatMSSchedule.dgdSchedule.CurrentRow.Index].Value.ToString());
+                            neSend.Value = Convert.ToDouble(tpgeMLatMSSchedule.dgdSchedule[1, tpgeMLatMSSchedule.dgdSchedule.CurrentRow.Index].Value.ToString(), CultureInfo.InvariantCulture);
                             tpgeMLatMSSchedule.dataSetMSSchedule.Tables[0].Rows[0][3] =
-                                Convert.ToDouble(tpgeMLatMSSchedule.dgdSchedule[1, tpgeMLatMSSchedule.dgdSchedule.CurrentRow.Index].Value.ToString());
+                                Convert.ToDouble(tpgeMLatMSSchedule.dgdSchedule[1, tpgeMLatMSSchedule.dgdSchedule.CurrentRow.Index].Value.ToString(), CultureInfo.InvariantCulture);
                             currentDataSet.AcceptChanges();
                         }
                     }
@@ -610,12 +610,12 @@ namespace PelsaDex
                             // above the previous start.
                             if (tpgeMLatMSSchedule.dgdSchedule.CurrentRow.Index > 0)
                             {
-                                stopPrevTime = Convert.ToDouble(tpgeMLatMSSchedule.dgdSchedule[2, tpgeMLatMSSchedule.dgdSchedule.CurrentRow.Index - 1].Value);
-                                startPrevTime = Convert.ToDouble(tpgeMLatMSSchedule.dgdSchedule[1, tpgeMLatMSSchedule.dgdSchedule.CurrentRow.Index - 1].Value);
+                                stopPrevTime = Convert.ToDouble(tpgeMLatMSSchedule.dgdSchedule[2, tpgeMLatMSSchedule.dgdSchedule.CurrentRow.Index - 1].Value, CultureInfo.InvariantCulture);
+                                startPrevTime = Convert.ToDouble(tpgeMLatMSSchedule.dgdSchedule[1, tpgeMLatMSSchedule.dgdSchedule.CurrentRow.Index - 1].Value, CultureInfo.InvariantCulture);
                                 if (tpgeMLatMSSchedule.dgdSchedule.CurrentRow.Index < (tpgeMLatMSSchedule.dgdSchedule.Rows.Count - 1))
                                 {
-                                    stopNextTime = Convert.ToDouble(tpgeMLatMSSchedule.dgdSchedule[2, tpgeMLatMSSchedule.dgdSchedule.CurrentRow.Index + 1].Value);
-                                    startNextTime = Convert.ToDouble(tpgeMLatMSSchedule.dgdSchedule[1, tpgeMLatMSSchedule.dgdSchedule.CurrentRow.Index + 1].Value);
+                                    stopNextTime = Convert.ToDouble(tpgeMLatMSSchedule.dgdSchedule[2, tpgeMLatMSSchedule.dgdSchedule.CurrentRow.Index + 1].Value, CultureInfo.InvariantCulture);
+                                    startNextTime = Convert.ToDouble(tpgeMLatMSSchedule.dgdSchedule[1, tpgeMLatMSSchedule.dgdSchedule.CurrentRow.Index + 1].Value, CultureInfo.InvariantCulture);
                                     if ((neSend.Value < startNextTime) && (neSend.Value > stopPrevTime) && (neSend.Value < stopNextTime))
                                         bEnable = true;
                                 }
@@ -626,7 +626,7 @@ namespace PelsaDex
                             else
                                 if (tpgeMLatMSSchedule.dgdSchedule.Rows.Count > 1)
                             {
-                                double nextStart = Convert.ToDouble(tpgeMLatMSSchedule.dgdSchedule[1, tpgeMLatMSSchedule.dgdSchedule.CurrentRow.Index + 1].Value);
+                                double nextStart = Convert.ToDouble(tpgeMLatMSSchedule.dgdSchedule[1, tpgeMLatMSSchedule.dgdSchedule.CurrentRow.Index + 1].Value, CultureInfo.InvariantCulture);
                                 if (neSend.Value < nextStart)
                                     bEnable = true;
                             }
@@ -645,9 +645,9 @@ namespace PelsaDex
                             MessageBox.Show("Invalid Value.", AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                             // On rejection the editor and schedule column 4 are restored from the
                             // grid's stop cell.
-                            neSend.Value = Convert.ToDouble(tpgeMLatMSSchedule.dgdSchedule[2, tpgeMLatMSSchedule.dgdSchedule.CurrentRow.Index].Value.ToString());
+                            neSend.Value = Convert.ToDouble(tpgeMLatMSSchedule.dgdSchedule[2, tpgeMLatMSSchedule.dgdSchedule.CurrentRow.Index].Value.ToString(), CultureInfo.InvariantCulture);
                             tpgeMLatMSSchedule.dataSetMSSchedule.Tables[0].Rows[0][4] =
-                                Convert.ToDouble(tpgeMLatMSSchedule.dgdSchedule[2, tpgeMLatMSSchedule.dgdSchedule.CurrentRow.Index].Value.ToString());
+                                Convert.ToDouble(tpgeMLatMSSchedule.dgdSchedule[2, tpgeMLatMSSchedule.dgdSchedule.CurrentRow.Index].Value.ToString(), CultureInfo.InvariantCulture);
                             currentDataSet.AcceptChanges();
                         }
                     }
