@@ -55,11 +55,13 @@ namespace PelsaDex {
 					out drShorts) ? drShorts : (short)0);
 				drMeasures[3] = (double.TryParse(
 					tpgeMLatOtherMSSchedule.dgdSchedule[1, c].Value.ToString(),
+					NumberStyles.Float, CultureInfo.InvariantCulture,
 					out drDoubles) ? drDoubles : 0);
 				// An unparsable stop time falls back to the full scenario run time. The interval
 				// then runs to the end of the scenario.
 				drMeasures[4] = (double.TryParse(
 					tpgeMLatOtherMSSchedule.dgdSchedule[2, c].Value.ToString(),
+					NumberStyles.Float, CultureInfo.InvariantCulture,
 					out drDoubles) ? drDoubles : mytools.ScenarioRunTimeDuration);
 				// Any cell text containing "YES" in any case counts as enabled. Anything else,
 				// including "No", is stored as false.
@@ -69,9 +71,11 @@ namespace PelsaDex {
 				// (default -50).
 				drMeasures[6] = (double.TryParse(
 					tpgeMLatOtherMSSchedule.dgdSchedule[5, c].Value.ToString(),
+					NumberStyles.Float, CultureInfo.InvariantCulture,
 					out drDoubles) ? drDoubles : 0.5);
 				drMeasures[7] = (double.TryParse(
 					tpgeMLatOtherMSSchedule.dgdSchedule[4, c].Value.ToString(),
+					NumberStyles.Float, CultureInfo.InvariantCulture,
 					out drDoubles) ? drDoubles : -50d);
 
 				currentScenario.dataSetScenario.Tables[measures].Rows.Add(drMeasures);
@@ -173,11 +177,11 @@ namespace PelsaDex {
 			{
 				// A new interval is possible only if the last stop is below the schedule stop. If
 				// they are equal or the last is later, there is no room left and nothing is added.
-				if (Convert.ToDouble(tpgeMLatOtherMSSchedule.dgdSchedule.Rows[tpgeMLatOtherMSSchedule.dgdSchedule.Rows.Count - 1].Cells[2].Value.ToString()) <
+				if (Convert.ToDouble(tpgeMLatOtherMSSchedule.dgdSchedule.Rows[tpgeMLatOtherMSSchedule.dgdSchedule.Rows.Count - 1].Cells[2].Value.ToString(), CultureInfo.InvariantCulture) <
 					Convert.ToDouble(tpgeMLatOtherMSSchedule.dataSetMSSchedule.Tables[0].Rows[0][6].ToString())) {
 					// The new start is 0.1 after the last stop. For example, a last stop of 20.0
 					// gives 20.1, so windows never overlap.
-					starttime = Convert.ToDouble(tpgeMLatOtherMSSchedule.dgdSchedule.Rows[tpgeMLatOtherMSSchedule.dgdSchedule.Rows.Count - 1].Cells[2].Value.ToString()) + 0.1;
+					starttime = Convert.ToDouble(tpgeMLatOtherMSSchedule.dgdSchedule.Rows[tpgeMLatOtherMSSchedule.dgdSchedule.Rows.Count - 1].Cells[2].Value.ToString(), CultureInfo.InvariantCulture) + 0.1;
                 }
 				else
 				{
@@ -370,12 +374,12 @@ namespace PelsaDex {
                 {
                     if (tpgeMLatOtherMSSchedule.dgdSchedule.CurrentRow.Index > 0)
                     {
-                        computedValue = Convert.ToDouble(tpgeMLatOtherMSSchedule.dgdSchedule[1, tpgeMLatOtherMSSchedule.dgdSchedule.CurrentRow.Index - 1].Value);
-                        prevValue = Convert.ToDouble(tpgeMLatOtherMSSchedule.dgdSchedule[2, tpgeMLatOtherMSSchedule.dgdSchedule.CurrentRow.Index - 1].Value);
+                        computedValue = Convert.ToDouble(tpgeMLatOtherMSSchedule.dgdSchedule[1, tpgeMLatOtherMSSchedule.dgdSchedule.CurrentRow.Index - 1].Value, CultureInfo.InvariantCulture);
+                        prevValue = Convert.ToDouble(tpgeMLatOtherMSSchedule.dgdSchedule[2, tpgeMLatOtherMSSchedule.dgdSchedule.CurrentRow.Index - 1].Value, CultureInfo.InvariantCulture);
                         if (tpgeMLatOtherMSSchedule.dgdSchedule.CurrentRow.Index < tpgeMLatOtherMSSchedule.dgdSchedule.Rows.Count - 1)
                         {
                             // Current Row we are changing, next row is indexed + 1, unless this is a last item listed;
-                            double nextStopValue = Convert.ToDouble(tpgeMLatOtherMSSchedule.dgdSchedule[1, tpgeMLatOtherMSSchedule.dgdSchedule.CurrentRow.Index + 1].Value);
+                            double nextStopValue = Convert.ToDouble(tpgeMLatOtherMSSchedule.dgdSchedule[1, tpgeMLatOtherMSSchedule.dgdSchedule.CurrentRow.Index + 1].Value, CultureInfo.InvariantCulture);
                             if ((numEntry.Value > prevValue) && (numEntry.Value > computedValue) && (numEntry.Value < nextStopValue))
                             {
                                 flagUpdate = true;
@@ -405,8 +409,8 @@ namespace PelsaDex {
                     MessageBox.Show("Invalid Value.", AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     // A rejected value is rolled back to the grid value in both the control and
                     // column 3 of the settings table, so the two stay consistent.
-                    numEntry.Value = Convert.ToDouble(tpgeMLatOtherMSSchedule.dgdSchedule[1, tpgeMLatOtherMSSchedule.dgdSchedule.CurrentRow.Index].Value.ToString());
-                    tpgeMLatOtherMSSchedule.dataSetMSSchedule.Tables[0].Rows[0][3] = Convert.ToDouble(tpgeMLatOtherMSSchedule.dgdSchedule[1, tpgeMLatOtherMSSchedule.dgdSchedule.CurrentRow.Index].Value.ToString());
+                    numEntry.Value = Convert.ToDouble(tpgeMLatOtherMSSchedule.dgdSchedule[1, tpgeMLatOtherMSSchedule.dgdSchedule.CurrentRow.Index].Value.ToString(), CultureInfo.InvariantCulture);
+                    tpgeMLatOtherMSSchedule.dataSetMSSchedule.Tables[0].Rows[0][3] = Convert.ToDouble(tpgeMLatOtherMSSchedule.dgdSchedule[1, tpgeMLatOtherMSSchedule.dgdSchedule.CurrentRow.Index].Value.ToString(), CultureInfo.InvariantCulture);
                     currentDataSet.AcceptChanges();
                 }
             }
@@ -432,12 +436,12 @@ namespace PelsaDex {
                 {
                     if (tpgeMLatOtherMSSchedule.dgdSchedule.CurrentRow.Index > 0)
                     {
-                        computedValue = Convert.ToDouble(tpgeMLatOtherMSSchedule.dgdSchedule[2, tpgeMLatOtherMSSchedule.dgdSchedule.CurrentRow.Index - 1].Value);
-                        prevValue = Convert.ToDouble(tpgeMLatOtherMSSchedule.dgdSchedule[1, tpgeMLatOtherMSSchedule.dgdSchedule.CurrentRow.Index - 1].Value);
+                        computedValue = Convert.ToDouble(tpgeMLatOtherMSSchedule.dgdSchedule[2, tpgeMLatOtherMSSchedule.dgdSchedule.CurrentRow.Index - 1].Value, CultureInfo.InvariantCulture);
+                        prevValue = Convert.ToDouble(tpgeMLatOtherMSSchedule.dgdSchedule[1, tpgeMLatOtherMSSchedule.dgdSchedule.CurrentRow.Index - 1].Value, CultureInfo.InvariantCulture);
                         if (tpgeMLatOtherMSSchedule.dgdSchedule.CurrentRow.Index < tpgeMLatOtherMSSchedule.dgdSchedule.Rows.Count - 1)
                         {
-                            double nextStartValue = Convert.ToDouble(tpgeMLatOtherMSSchedule.dgdSchedule[2, tpgeMLatOtherMSSchedule.dgdSchedule.CurrentRow.Index + 1].Value);
-                            double nextIndexValue = Convert.ToDouble(tpgeMLatOtherMSSchedule.dgdSchedule[1, tpgeMLatOtherMSSchedule.dgdSchedule.CurrentRow.Index + 1].Value);
+                            double nextStartValue = Convert.ToDouble(tpgeMLatOtherMSSchedule.dgdSchedule[2, tpgeMLatOtherMSSchedule.dgdSchedule.CurrentRow.Index + 1].Value, CultureInfo.InvariantCulture);
+                            double nextIndexValue = Convert.ToDouble(tpgeMLatOtherMSSchedule.dgdSchedule[1, tpgeMLatOtherMSSchedule.dgdSchedule.CurrentRow.Index + 1].Value, CultureInfo.InvariantCulture);
                             // Value must, be also less than the quantities of the next index;
                             if ((numEntry.Value < nextIndexValue) && (numEntry.Value > computedValue) && (numEntry.Value < nextStartValue))
                             {
@@ -454,7 +458,7 @@ namespace PelsaDex {
                         // If only 1 item is listed, we let it raise up; when more items exist, schedule stopping time must observe next interval StartTime;
                         if (tpgeMLatOtherMSSchedule.dgdSchedule.Rows.Count > 1)
                         {
-                            double nextStartValue = Convert.ToDouble(tpgeMLatOtherMSSchedule.dgdSchedule[1, tpgeMLatOtherMSSchedule.dgdSchedule.CurrentRow.Index + 1].Value);
+                            double nextStartValue = Convert.ToDouble(tpgeMLatOtherMSSchedule.dgdSchedule[1, tpgeMLatOtherMSSchedule.dgdSchedule.CurrentRow.Index + 1].Value, CultureInfo.InvariantCulture);
                             if (numEntry.Value < nextStartValue)
                             {
                                 flagUpdate = true;
@@ -475,10 +479,10 @@ namespace PelsaDex {
                 else
                 {
                     MessageBox.Show("Invalid Value.", AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    numEntry.Value = Convert.ToDouble(tpgeMLatOtherMSSchedule.dgdSchedule[2, tpgeMLatOtherMSSchedule.dgdSchedule.CurrentRow.Index].Value.ToString());
+                    numEntry.Value = Convert.ToDouble(tpgeMLatOtherMSSchedule.dgdSchedule[2, tpgeMLatOtherMSSchedule.dgdSchedule.CurrentRow.Index].Value.ToString(), CultureInfo.InvariantCulture);
                     // On rejection, the control and column 4 are reset from the grid's stop
                     // column.
-                    tpgeMLatOtherMSSchedule.dataSetMSSchedule.Tables[0].Rows[0][4] = Convert.ToDouble(tpgeMLatOtherMSSchedule.dgdSchedule[2, tpgeMLatOtherMSSchedule.dgdSchedule.CurrentRow.Index].Value.ToString());
+                    tpgeMLatOtherMSSchedule.dataSetMSSchedule.Tables[0].Rows[0][4] = Convert.ToDouble(tpgeMLatOtherMSSchedule.dgdSchedule[2, tpgeMLatOtherMSSchedule.dgdSchedule.CurrentRow.Index].Value.ToString(), CultureInfo.InvariantCulture);
                     currentDataSet.AcceptChanges();
                 }
             }
