@@ -519,7 +519,8 @@ namespace PelsaDex
                     }
 
                     //if MTGCOUNTER and MTGPARAM1 producers are consistants
-                    if ((m_MTGCOUNTER_producerUrl == m_MTGPARAM1_producerUrl) &&
+                    if ((i >= 0 || myVCOMInfo.LVMessages.FindIndex(vm => vm.Name == "MTGCOUNTER") >= 0) &&
+                        (m_MTGCOUNTER_producerUrl == m_MTGPARAM1_producerUrl) &&
                         (m_MTGCOUNTER_producerPort == m_MTGPARAM1_producerPort) &&
                         (m_MTGCOUNTER_UDP == m_MTGPARAM1_UDP) &&
                         (m_MTGCOUNTER_Client == m_MTGPARAM1_Client))
