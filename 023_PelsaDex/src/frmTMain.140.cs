@@ -671,10 +671,10 @@ namespace PelsaDex
             }
 
             //Set TCAS Own aircraft Mode, Altitude and Heading to TGEngine
-            FromUIToKernel.Scenario_OwnReport(Convert.ToDouble(tcasATGMode.dgdIntruders[(int)eTPGEATGModeIntruderGrid.ADSBEntry, ownRowNumber].Value.ToString()),
-                                              Convert.ToDouble(tcasATGMode.dgdIntruders[(int)eTPGEATGModeIntruderGrid.ADSBEntry + 1, ownRowNumber].Value.ToString()),
-                                              Convert.ToDouble(tcasATGMode.dgdIntruders[(int)eTPGEATGModeIntruderGrid.ADSBEntry - 1, ownRowNumber].Value.ToString()),
-                                              Convert.ToDouble(tcasATGMode.dgdIntruders[(int)eTPGEATGModeIntruderGrid.ADSBEntry + 2, ownRowNumber].Value.ToString()));
+            FromUIToKernel.Scenario_OwnReport(Convert.ToDouble(tcasATGMode.dgdIntruders[(int)eTPGEATGModeIntruderGrid.ADSBEntry, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture),
+                                              Convert.ToDouble(tcasATGMode.dgdIntruders[(int)eTPGEATGModeIntruderGrid.ADSBEntry + 1, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture),
+                                              Convert.ToDouble(tcasATGMode.dgdIntruders[(int)eTPGEATGModeIntruderGrid.ADSBEntry - 1, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture),
+                                              Convert.ToDouble(tcasATGMode.dgdIntruders[(int)eTPGEATGModeIntruderGrid.ADSBEntry + 2, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture));
 
         }
 

@@ -117,14 +117,14 @@ namespace PelsaDex
 						// The kernel takes latitude and longitude together. The other coordinate
 						// is read back from the grid cell, so that cell must hold a parseable
 						// number.
-						FromUIToKernel.MelriTixTrafficGenerator_OwnAircraftPosition((double)value, Convert.ToDouble(tcasATGMode.dgdIntruders[9, ownRowNumber].Value.ToString()));
+						FromUIToKernel.MelriTixTrafficGenerator_OwnAircraftPosition((double)value, Convert.ToDouble(tcasATGMode.dgdIntruders[9, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture));
 					}
 					tcasATGMode.dgdIntruders[8, ownRowNumber].Value = ((double)value).ToString("F6", CultureInfo.InvariantCulture).PadLeft(11);
 					break;
 				case AlvaLor.eTPGEATGModeIntruderGrid.Longitude:
 					if (tcasATGMode.numOwnSource.Value != (double)TPGEUtilities.eOwnSource.Intruder) // 4 is autosource where the last intruder becomes own
 					{
-						FromUIToKernel.MelriTixTrafficGenerator_OwnAircraftPosition(Convert.ToDouble(tcasATGMode.dgdIntruders[8, ownRowNumber].Value.ToString()), (double)value);
+						FromUIToKernel.MelriTixTrafficGenerator_OwnAircraftPosition(Convert.ToDouble(tcasATGMode.dgdIntruders[8, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture), (double)value);
 					}
 					tcasATGMode.dgdIntruders[9, ownRowNumber].Value = ((double)value).ToString("F6", CultureInfo.InvariantCulture).PadLeft(11);
 					break;
@@ -151,7 +151,7 @@ namespace PelsaDex
 			// Manual. While a scenario is running, ABTG_StartScenario has already sent the report.
 			if ((!tcasATGMode.chkStartStop.Checked) && (tcasATGMode.numOwnSource.Value == (double)TPGEUtilities.eOwnSource.Manual))
 			{
-				FromUIToKernel.Scenario_OwnReport(Convert.ToDouble(tcasATGMode.dgdIntruders[8, ownRowNumber].Value.ToString()), Convert.ToDouble(tcasATGMode.dgdIntruders[9, ownRowNumber].Value.ToString()), Convert.ToDouble(tcasATGMode.dgdIntruders[7, ownRowNumber].Value.ToString()), Convert.ToDouble(tcasATGMode.dgdIntruders[10, ownRowNumber].Value.ToString()));
+				FromUIToKernel.Scenario_OwnReport(Convert.ToDouble(tcasATGMode.dgdIntruders[8, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture), Convert.ToDouble(tcasATGMode.dgdIntruders[9, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture), Convert.ToDouble(tcasATGMode.dgdIntruders[7, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture), Convert.ToDouble(tcasATGMode.dgdIntruders[10, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture));
 			}
 		}
 		#endregion
@@ -219,7 +219,7 @@ namespace PelsaDex
 			FromUIToKernel.Scenario_SimulationModeEnableDisable(1, 0);
 			mytools.ElapsedTime(200);
 
-			FromUIToKernel.Scenario_OwnReport(Convert.ToDouble(tcasATGMode.dgdIntruders[8, ownRowNumber].Value.ToString()), Convert.ToDouble(tcasATGMode.dgdIntruders[9, ownRowNumber].Value.ToString()), Convert.ToDouble(tcasATGMode.dgdIntruders[7, ownRowNumber].Value.ToString()), Convert.ToDouble(tcasATGMode.dgdIntruders[10, ownRowNumber].Value.ToString()));
+			FromUIToKernel.Scenario_OwnReport(Convert.ToDouble(tcasATGMode.dgdIntruders[8, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture), Convert.ToDouble(tcasATGMode.dgdIntruders[9, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture), Convert.ToDouble(tcasATGMode.dgdIntruders[7, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture), Convert.ToDouble(tcasATGMode.dgdIntruders[10, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture));
 			mytools.ElapsedTime(50);
 
 			FromUIToKernel.Scenario_SimulationScenarioStartStop(1);
@@ -288,15 +288,13 @@ namespace PelsaDex
 				bool isLongTimeNoSee = false;
 				if (tcasATGMode.ConnectionStatusPrevious == 2d)
 				{
-					// TimeSpan.Seconds is only the 0–59 seconds component, not the total seconds.
-					// For example, a gap of 65 s gives Seconds = 5.
 					TimeSpan ts = DateTime.Now - lastSimData;
-					if (ts.Seconds > tcasATGMode.numLongTimeNoSee.Value)
+					if (ts.TotalSeconds > tcasATGMode.numLongTimeNoSee.Value)
 					{
 						isLongTimeNoSee = true;
 					}
 				}
-				if (!isLongTimeNoSee && (VCOMStatus != TPGEUtilities.eRealSimStatus.kMonitor) && (VCOMStatus != TPGEUtilities.eRealSimStatus.kSimulation || ((DateTime.Now - lastSimData).Seconds <= tcasATGMode.numLongTimeNoSee.Value)))
+				if (!isLongTimeNoSee && (VCOMStatus != TPGEUtilities.eRealSimStatus.kMonitor) && (VCOMStatus != TPGEUtilities.eRealSimStatus.kSimulation || ((DateTime.Now - lastSimData).TotalSeconds <= tcasATGMode.numLongTimeNoSee.Value)))
 				{
 					isRemovingIntruders = false;
 				}
@@ -365,7 +363,7 @@ namespace PelsaDex
 						ABTG_UpdateOwnRow(AlvaLor.eTPGEATGModeIntruderGrid.IntruderID, "OWN");
 						if (myControl.Value == (double)TPGEUtilities.eOwnSource.Manual)
 						{
-							FromUIToKernel.Scenario_OwnReport(Convert.ToDouble(tcasATGMode.dgdIntruders[8, ownRowNumber].Value.ToString()), Convert.ToDouble(tcasATGMode.dgdIntruders[9, ownRowNumber].Value.ToString()), Convert.ToDouble(tcasATGMode.dgdIntruders[7, ownRowNumber].Value.ToString()), Convert.ToDouble(tcasATGMode.dgdIntruders[10, ownRowNumber].Value.ToString()));
+							FromUIToKernel.Scenario_OwnReport(Convert.ToDouble(tcasATGMode.dgdIntruders[8, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture), Convert.ToDouble(tcasATGMode.dgdIntruders[9, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture), Convert.ToDouble(tcasATGMode.dgdIntruders[7, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture), Convert.ToDouble(tcasATGMode.dgdIntruders[10, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture));
 						}
 					}
 					else
