@@ -519,10 +519,10 @@ namespace PelsaDex
 			if (index >= 0 && variablename.Length > 0 && !tpgeTGConnections.ChangingRow &&
 			    tpgeTGConnections.dgdConnections.CurrentRow != null)
 			{
-				// The port is cast to short, so values above 32767 wrap around to negative
-				// numbers.
+				// The port is cast to ushort, so the full range of valid port numbers is
+				// kept.
 				tpgeTGConnections.dgdConnections[2, tpgeTGConnections.dgdConnections.CurrentRow.Index].Value =
-					(short)nem.Value;
+					(ushort)nem.Value;
 				if (nem.DataBindings["Value"]!.IsBinding)
 				{
 					nem.DataBindings["Value"].WriteValue();
