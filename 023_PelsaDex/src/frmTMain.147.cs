@@ -755,15 +755,15 @@ namespace PelsaDex
                 for (int i = 0; i < tpgeUATGUpLink.dgdSquitter.Rows.Count; i++)
                 {
                     DataRow[] drs = currentScenario.GetUATADSBFromIntruder("INumber = " + inumber.ToString(),typeCall);
-                    if (drs.Length > 0)
+                    if (drs.Length > i)
                     {
-                        drs[0].BeginEdit();
+                        drs[i].BeginEdit();
                         // Column 5 stores hex text, column 4 the bytes decoded from that same
                         // text, and column 6 the grid's column 5 text.
-                        drs[0][5] = tpgeUATGUpLink.dgdSquitter[2, i].Value.ToString();
-                        drs[0][4] = mytools.GetBytes(mytools.GetBinFormat(tpgeUATGUpLink.dgdSquitter[2, i].Value.ToString(), tpgeUATGUpLink.dgdSquitter[2, i].Value.ToString().Length));
-                        drs[0][6] = tpgeUATGUpLink.dgdSquitter[5, i].Value.ToString();
-                        drs[0].EndEdit();
+                        drs[i][5] = tpgeUATGUpLink.dgdSquitter[2, i].Value.ToString();
+                        drs[i][4] = mytools.GetBytes(mytools.GetBinFormat(tpgeUATGUpLink.dgdSquitter[2, i].Value.ToString(), tpgeUATGUpLink.dgdSquitter[2, i].Value.ToString().Length));
+                        drs[i][6] = tpgeUATGUpLink.dgdSquitter[5, i].Value.ToString();
+                        drs[i].EndEdit();
                     }
                 }
             }
