@@ -676,10 +676,10 @@ namespace PelsaDex
             //*****************************
             // Update own aircraft reports
             //*****************************
-            FromUIToKernel.Scenario_OwnReport(Convert.ToDouble(tcasRTCAMode.dgdIntruders[8, ownRowNumber].Value.ToString()),
-                                              Convert.ToDouble(tcasRTCAMode.dgdIntruders[9, ownRowNumber].Value.ToString()),
-                                              Convert.ToDouble(tcasRTCAMode.dgdIntruders[7, ownRowNumber].Value.ToString()),
-                                              Convert.ToDouble(tcasRTCAMode.dgdIntruders[10, ownRowNumber].Value.ToString()));
+            FromUIToKernel.Scenario_OwnReport(Convert.ToDouble(tcasRTCAMode.dgdIntruders[8, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture),
+                                              Convert.ToDouble(tcasRTCAMode.dgdIntruders[9, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture),
+                                              Convert.ToDouble(tcasRTCAMode.dgdIntruders[7, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture),
+                                              Convert.ToDouble(tcasRTCAMode.dgdIntruders[10, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture));
         }
 
 

@@ -127,7 +127,7 @@ namespace PelsaDex
 					// text.
 					if (tcasRTCAMode.numOwnSource.Value != 4)
 					{
-						FromUIToKernel.MelriTixTrafficGenerator_OwnAircraftPosition((double)value, Convert.ToDouble(tcasRTCAMode.dgdIntruders[(int)eTPGERTCAModeIntruderGrid.Longitude, ownRowNumber].Value.ToString()));
+						FromUIToKernel.MelriTixTrafficGenerator_OwnAircraftPosition((double)value, Convert.ToDouble(tcasRTCAMode.dgdIntruders[(int)eTPGERTCAModeIntruderGrid.Longitude, ownRowNumber].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture));
 					}
 
 					// The cell is updated after the kernel call, so a throw in the call leaves the
@@ -140,7 +140,7 @@ namespace PelsaDex
 
 					if (tcasRTCAMode.numOwnSource.Value != 4)
 					{
-						FromUIToKernel.MelriTixTrafficGenerator_OwnAircraftPosition(Convert.ToDouble(tcasRTCAMode.dgdIntruders[(int)eTPGERTCAModeIntruderGrid.Latitude, ownRowNumber].Value.ToString()), (double)value);
+						FromUIToKernel.MelriTixTrafficGenerator_OwnAircraftPosition(Convert.ToDouble(tcasRTCAMode.dgdIntruders[(int)eTPGERTCAModeIntruderGrid.Latitude, ownRowNumber].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture), (double)value);
 					}
 
 					tcasRTCAMode.dgdIntruders[(int)eTPGERTCAModeIntruderGrid.Longitude, ownRowNumber].Value = ((double)value).ToString("F6", System.Globalization.CultureInfo.InvariantCulture).PadLeft(11);
@@ -190,10 +190,10 @@ namespace PelsaDex
 			// as a report. The values are parsed back from the grid cells just written.
 			if (!tcasRTCAMode.chkStartStop.Checked && tcasRTCAMode.numOwnSource.Value == 0)
 			{
-				FromUIToKernel.Scenario_OwnReport(Convert.ToDouble(tcasRTCAMode.dgdIntruders[(int)eTPGERTCAModeIntruderGrid.Latitude, ownRowNumber].Value.ToString()), 
-												  Convert.ToDouble(tcasRTCAMode.dgdIntruders[(int)eTPGERTCAModeIntruderGrid.Longitude, ownRowNumber].Value.ToString()), 
-												  Convert.ToDouble(tcasRTCAMode.dgdIntruders[(int)eTPGERTCAModeIntruderGrid.Altitude, ownRowNumber].Value.ToString()), 
-												  Convert.ToDouble(tcasRTCAMode.dgdIntruders[(int)eTPGERTCAModeIntruderGrid.Heading, ownRowNumber].Value.ToString()));
+				FromUIToKernel.Scenario_OwnReport(Convert.ToDouble(tcasRTCAMode.dgdIntruders[(int)eTPGERTCAModeIntruderGrid.Latitude, ownRowNumber].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture), 
+												  Convert.ToDouble(tcasRTCAMode.dgdIntruders[(int)eTPGERTCAModeIntruderGrid.Longitude, ownRowNumber].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture), 
+												  Convert.ToDouble(tcasRTCAMode.dgdIntruders[(int)eTPGERTCAModeIntruderGrid.Altitude, ownRowNumber].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture), 
+												  Convert.ToDouble(tcasRTCAMode.dgdIntruders[(int)eTPGERTCAModeIntruderGrid.Heading, ownRowNumber].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture));
 			}
 		}
 
@@ -348,10 +348,10 @@ namespace PelsaDex
 
 						if (ctrlSender.Value == 0)
 						{
-							FromUIToKernel.Scenario_OwnReport(Convert.ToDouble(tcasRTCAMode.dgdIntruders[(int)eTPGERTCAModeIntruderGrid.Latitude, ownRowNumber].Value.ToString()), 
-															  Convert.ToDouble(tcasRTCAMode.dgdIntruders[(int)eTPGERTCAModeIntruderGrid.Longitude, ownRowNumber].Value.ToString()), 
-															  Convert.ToDouble(tcasRTCAMode.dgdIntruders[(int)eTPGERTCAModeIntruderGrid.Altitude, ownRowNumber].Value.ToString()), 
-															  Convert.ToDouble(tcasRTCAMode.dgdIntruders[(int)eTPGERTCAModeIntruderGrid.Heading, ownRowNumber].Value.ToString()));
+							FromUIToKernel.Scenario_OwnReport(Convert.ToDouble(tcasRTCAMode.dgdIntruders[(int)eTPGERTCAModeIntruderGrid.Latitude, ownRowNumber].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture), 
+															  Convert.ToDouble(tcasRTCAMode.dgdIntruders[(int)eTPGERTCAModeIntruderGrid.Longitude, ownRowNumber].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture), 
+															  Convert.ToDouble(tcasRTCAMode.dgdIntruders[(int)eTPGERTCAModeIntruderGrid.Altitude, ownRowNumber].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture), 
+															  Convert.ToDouble(tcasRTCAMode.dgdIntruders[(int)eTPGERTCAModeIntruderGrid.Heading, ownRowNumber].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture));
 						}
 					}
 					else
