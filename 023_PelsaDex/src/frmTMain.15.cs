@@ -900,11 +900,11 @@ namespace PelsaDex
 						break;
 
 					case 80:
-						result = result && (myVersions.TxMod1FPGA == GarneVik.ApplicationConfig.GetConfigValueFromPathName(TTG7000ConfigFile, "TransmitterModule2", "Version07"));
+						result = result && (myVersions.TxMod2FPGA == GarneVik.ApplicationConfig.GetConfigValueFromPathName(TTG7000ConfigFile, "TransmitterModule2", "Version07"));
 						break;
 
 					case 85:
-						result = result && (myVersions.TxMod1FPGA == GarneVik.ApplicationConfig.GetConfigValueFromPathName(TTG7000ConfigFile, "TransmitterModule2", "Version08"));
+						result = result && (myVersions.TxMod2FPGA == GarneVik.ApplicationConfig.GetConfigValueFromPathName(TTG7000ConfigFile, "TransmitterModule2", "Version08"));
 						break;
 				}
 			}
@@ -988,11 +988,11 @@ namespace PelsaDex
 						break;
 					
 					case 80:
-						result = result && (myVersions.TxMod1FPGA == GarneVik.ApplicationConfig.GetConfigValueFromPathName(TTG7000ConfigFile, "TransmitterModule3", "Version07"));
+						result = result && (myVersions.TxMod3FPGA == GarneVik.ApplicationConfig.GetConfigValueFromPathName(TTG7000ConfigFile, "TransmitterModule3", "Version07"));
 						break;
 
 					case 85:
-						result = result && (myVersions.TxMod1FPGA == GarneVik.ApplicationConfig.GetConfigValueFromPathName(TTG7000ConfigFile, "TransmitterModule3", "Version08"));
+						result = result && (myVersions.TxMod3FPGA == GarneVik.ApplicationConfig.GetConfigValueFromPathName(TTG7000ConfigFile, "TransmitterModule3", "Version08"));
 						break;
 				}
 			}
