@@ -52,10 +52,10 @@ namespace PelsaDex
                 Simula_AddOwnRow();
             }
 
-            FromUIToKernel.Scenario_OwnReport(Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeLat, ownRowNumber].Value.ToString()),
-                                                            Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeLon, ownRowNumber].Value.ToString()),
-                                                            Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeAlt, ownRowNumber].Value.ToString()),
-                                                            Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeHdg, ownRowNumber].Value.ToString()));
+            FromUIToKernel.Scenario_OwnReport(Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeLat, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture),
+                                                            Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeLon, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture),
+                                                            Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeAlt, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture),
+                                                            Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeHdg, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture));
 
         }
 
@@ -207,14 +207,14 @@ namespace PelsaDex
 				        // Only non-AIRSPEED sources send a position to the kernel, and the other
 				        // coordinate is read back from the own row's text cell.
 				        if (tpgeSimMode.numOwnSource.Value != (byte)eOwnAircraftPositionSource.AIRSPEED)
-					        FromUIToKernel.Simula_OwnAircraftPosition((double)value, Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeLon, ownRowNumber].Value.ToString()));
+					        FromUIToKernel.Simula_OwnAircraftPosition((double)value, Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeLon, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture));
 
 				        tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeLat, ownRowNumber].Value = ((double)value).ToString("F6", CultureInfo.InvariantCulture).PadLeft(11);
 				        break;
 
 			        case eTPGESIMModeIntruderGrid.eTPGESimModeLon:
 				        if (tpgeSimMode.numOwnSource.Value != (byte)eOwnAircraftPositionSource.AIRSPEED)
-					        FromUIToKernel.Simula_OwnAircraftPosition(Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeLat, ownRowNumber].Value.ToString()), (double)value);
+					        FromUIToKernel.Simula_OwnAircraftPosition(Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeLat, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture), (double)value);
 
 				        tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeLon, ownRowNumber].Value = ((double)value).ToString("F6", CultureInfo.InvariantCulture).PadLeft(11);
 				        break;
@@ -253,10 +253,10 @@ namespace PelsaDex
             // INTERNAL.
             if (!tpgeSimMode.chkStartStop.Checked && (tpgeSimMode.numOwnSource.Value == (byte)eOwnAircraftPositionSource.INTERNAL))
             {
-                FromUIToKernel.Scenario_OwnReport(Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeLat, ownRowNumber].Value.ToString()),
-                                                            Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeLon, ownRowNumber].Value.ToString()),
-                                                            Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeAlt, ownRowNumber].Value.ToString()),
-                                                            Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeHdg, ownRowNumber].Value.ToString()));
+                FromUIToKernel.Scenario_OwnReport(Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeLat, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture),
+                                                            Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeLon, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture),
+                                                            Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeAlt, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture),
+                                                            Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeHdg, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture));
             }
         }
 
@@ -321,10 +321,10 @@ namespace PelsaDex
 
 	        // The own position is sent right after the start command so the scenario begins from
 	        // the own row values.
-	        FromUIToKernel.Scenario_OwnReport(Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeLat, ownRowNumber].Value.ToString()),
-                                            Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeLon, ownRowNumber].Value.ToString()),
-                                            Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeAlt, ownRowNumber].Value.ToString()),
-                                            Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeHdg, ownRowNumber].Value.ToString()));
+	        FromUIToKernel.Scenario_OwnReport(Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeLat, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture),
+                                            Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeLon, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture),
+                                            Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeAlt, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture),
+                                            Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeHdg, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture));
 	mytools.ElapsedTime(50);
 
 
@@ -361,7 +361,7 @@ namespace PelsaDex
             // setting.
             if (((isReplaying == false) && (ReplayJustCompleted == true)) ||
                     (simStatus == eRealSimStatus.STAT_EXTERNAL_INACTIVE) ||
-                    ((simStatus == eRealSimStatus.STAT_EXTERNAL_ACTIVE) && ((DateTime.Now - lastSimData).Seconds > tpgeSimMode.numLongTimeNoSee.Value)))
+                    ((simStatus == eRealSimStatus.STAT_EXTERNAL_ACTIVE) && ((DateTime.Now - lastSimData).TotalSeconds > tpgeSimMode.numLongTimeNoSee.Value)))
             {
                     ReplayJustCompleted = false;
                     // With AIRSPEED the own row holds an intruder's data, so the loop starts at
@@ -399,17 +399,21 @@ namespace PelsaDex
         }
 
         /// <summary>
-        /// Cell text is parsed as decimal, so only cells holding pure digits are reformatted; hex
-        /// text with letters fails TryParse and is left as it is.
+        /// Cell text is parsed in the format not currently selected (octal when hex is selected,
+        /// hex otherwise); text that does not parse is left as it is.
         /// </summary>
         private void Simula_AllMSAddressFormattedIntruders()
         {
             int newMSAddress = 0;
             for (int row = 0; row < tpgeSimMode.dgdIntruders.Rows.Count; row++)
             {
-                if (Int32.TryParse(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeModeS, row].Value.ToString(), out newMSAddress))
+                try
                 {
+                    newMSAddress = Convert.ToInt32(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeModeS, row].Value.ToString(), MSAddressHexFormat ? 8 : 16);
                     tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeModeS, row].Value = MSAddressHexFormat ? newMSAddress.ToString("X").PadLeft(6, '0') : Convert.ToString(newMSAddress, 8).PadLeft(8, '0');
+                }
+                catch (Exception)
+                {
                 }
             }
         }
@@ -455,10 +459,10 @@ namespace PelsaDex
 
                         if (numeric.Value == (byte)eOwnAircraftPositionSource.INTERNAL)
                         {
-                            FromUIToKernel.Scenario_OwnReport(Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeLat, ownRowNumber].Value.ToString()),
-                                                            Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeLon, ownRowNumber].Value.ToString()),
-                                                            Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeAlt, ownRowNumber].Value.ToString()),
-                                                            Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeHdg, ownRowNumber].Value.ToString())); 
+                            FromUIToKernel.Scenario_OwnReport(Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeLat, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture),
+                                                            Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeLon, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture),
+                                                            Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeAlt, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture),
+                                                            Convert.ToDouble(tpgeSimMode.dgdIntruders[(byte)eTPGESIMModeIntruderGrid.eTPGESimModeHdg, ownRowNumber].Value.ToString(), CultureInfo.InvariantCulture)); 
                         }
 				    }
 				    else
