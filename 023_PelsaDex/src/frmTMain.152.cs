@@ -117,6 +117,7 @@ namespace PelsaDex
             catch (Exception ex)
             {
                 string sumary = ex.Message;
+                TTGInterface_Messages(DateTime.Now.ToString() + " - Save Scenario - " + sumary, false);
                 tmpCtrl.Text = "Save";
                 currentDataSet.Tables[0].Rows[0][8] = "Save";
             }
