@@ -268,6 +268,7 @@ namespace PelsaDex
                 string sErr = err.Message;
                 btnSave.Text = "Save";
                 currentDataSet.Tables[0].Rows[0][11] = "Save"; //columns haveto be changed anytime datatable schema changed
+                TTGInterface_Messages(DateTime.Now.ToString() + " - Save DME Test - " + sErr, false);
             }
             this.Cursor = (ActivatedTouchCtrls) ? Cursors.Hand : Cursors.Default;
         }
