@@ -183,7 +183,7 @@ namespace PelsaDex
                         wpltemp = WPL;
                         // Looks for header waypoints of this intruder inside the window. Each one
                         // gets its own schedule entry so its squitter bit is recomputed there too.
-                        Predicate<Waypoint> matchfg = (w1) => w1.Type == wptypetemp && w1.IntruderNumber == nintruder && w1.Time >= wpstarttime && w1.Time <= wpstoptime && w1.FrameArray.Contains(myTTG7000Dictionary.TTG7000WPW_GetKey(0));
+                        Predicate<Waypoint> matchfg = (w1) => w1.Type == wptypetemp && w1.IntruderNumber == intruderid && w1.Time >= wpstarttime && w1.Time <= wpstoptime && w1.FrameArray.Contains(myTTG7000Dictionary.TTG7000WPW_GetKey(0));
                         var foundfg = wpltemp.FindAll(matchfg);
                         foreach (Waypoint c in foundfg)
                         {
@@ -452,7 +452,7 @@ namespace PelsaDex
                                                 break;
                                         }
                                         //Find UF0 
-                                        up2drs = currentScenario.SelectUF0s("INumber = " + nintruder.ToString() + " And StartTime  = 0 And Enable = True", "StartTime ASC", AlvaLor.eIType.CIType_Target);
+                                        up2drs = currentScenario.SelectUF0s("INumber = " + nintruder.ToString() + " And StartTime  = 0 And Enable = True", "StartTime ASC", itype);
                                         // A UF0 enabled at time zero sets bit 3 and copies its
                                         // columns 11 and 12 into bits 9 and 10. Without one, all
                                         // three bits are cleared.
@@ -531,7 +531,7 @@ namespace PelsaDex
                                             intvalue =(ushort)( intvalue & ~inttmp);
                                         }
                                         //Check UF0 Position
-                                        if (currentScenario.SelectCoodinations("INumber = " + nintruder.ToString() + " And StartTime  = 0 And Enable = True And INI = True", "StartTime ASC", AlvaLor.eIType.CIType_Target).Length > 0)
+                                        if (currentScenario.SelectCoodinations("INumber = " + nintruder.ToString() + " And StartTime  = 0 And Enable = True And INI = True", "StartTime ASC", itype).Length > 0)
                                         {
                                             inttmp = 0x40;
                                             intvalue =(ushort)( (intvalue & ~inttmp) | inttmp);
@@ -541,7 +541,7 @@ namespace PelsaDex
                                             inttmp = 0x40;
                                             intvalue =(ushort)( intvalue & ~inttmp);
                                         }
-                                        if (currentScenario.SelectCoodinations("INumber = " + nintruder.ToString() + " And StartTime  = 0 And Enable = True And INI = False", "StartTime ASC", AlvaLor.eIType.CIType_Target).Length > 0)
+                                        if (currentScenario.SelectCoodinations("INumber = " + nintruder.ToString() + " And StartTime  = 0 And Enable = True And INI = False", "StartTime ASC", itype).Length > 0)
                                         {
                                             inttmp = 0x800;
                                             intvalue = (ushort)((intvalue & ~inttmp) | inttmp);
@@ -552,7 +552,7 @@ namespace PelsaDex
                                             intvalue =(ushort)( (intvalue & ~inttmp));
                                         }
                                         //Check DF16
-                                        if (intrudercheups0 && currentScenario.SelectDF16Replies("INumber = " + nintruder.ToString() + " And StartTime  = 0 And Enable = True", "StartTime ASC", AlvaLor.eIType.CIType_Target).Length > 0)
+                                        if (intrudercheups0 && currentScenario.SelectDF16Replies("INumber = " + nintruder.ToString() + " And StartTime  = 0 And Enable = True", "StartTime ASC", itype).Length > 0)
                                         {
                                             inttmp = 0x80;
                                             intvalue = (ushort)((intvalue & ~inttmp) | inttmp);
@@ -563,7 +563,7 @@ namespace PelsaDex
                                             intvalue =(ushort)( (intvalue & ~inttmp));
                                         }
                                         //Check Broadcast
-                                        if (currentScenario.SelectBroadcasts("INumber = " + nintruder.ToString() + " And StartTime  = 0 And Enable = True", "StartTime ASC", AlvaLor.eIType.CIType_Target).Length > 0)
+                                        if (currentScenario.SelectBroadcasts("INumber = " + nintruder.ToString() + " And StartTime  = 0 And Enable = True", "StartTime ASC", itype).Length > 0)
                                         {
                                             inttmp = 0x100;
                                             intvalue =(ushort)( (intvalue & ~inttmp) | inttmp);
