@@ -449,6 +449,8 @@ namespace PelsaDex
             // The exact-name checks in the GoTo methods do not.
             if (currentMenu >= 0 && collectionMenus[currentMenu].ToString().Contains("Own Aircraft Menu"))
             {
+                if (tcasOwnAirPosScreen != null)
+                {
                 tcasOwnAirPosScreen.numLatitude.Value = ownLatitude429;
                 tcasOwnAirPosScreen.numLongitude.Value =  ownLongitude429;
                 tcasOwnAirPosScreen.numAltitude.Value = ownAltitude429;
@@ -457,6 +459,7 @@ namespace PelsaDex
                 tcasOwnAirPosScreen.numHeading.Value = mytools.AdjustTrackTo180Interval(ownHeading429);
                 if (data.Length >= 20)
                     tcasOwnAirPosScreen.numModeSAA.Value =(double)modeSAA;
+                }
 
                 ThruOwnAircraftControlsCollectionPanelMenu_UpdateValues();
             }
