@@ -231,6 +231,21 @@ namespace Tests
         }
 
         /// <summary>
+        /// A receiver mask set by the kernel (52 07) with bit 10 (TX UAT ADS-B) shows in the receiver's FIFO mask in its
+        /// UATADSBTX column (9).
+        /// </summary>
+        [Fact]
+        public void AReceiverMaskWithBit10SetShowsInTheUATADSBTXColumn()
+        {
+            frontEnd.Open("Capture Menu");
+            frontEnd.Send(0x52, 0x07, new byte[] { 0x04, 0x00 });
+            FrontEnd.Wait(() => true.Equals(frontEnd.Get("tcasrcvrScreen.dataSetTCASRcvd.Tables.2.Rows.0.ItemArray.9")), "bit 10 not in column 9", 20);
+            frontEnd.Send(0x52, 0x07, new byte[] { 0x00, 0x00 });
+            FrontEnd.Wait(() => false.Equals(frontEnd.Get("tcasrcvrScreen.dataSetTCASRcvd.Tables.2.Rows.0.ItemArray.9")), "mask 0 not shown", 20);
+            frontEnd.Open("Main Menu");
+        }
+
+        /// <summary>
         /// The DO-260 test reset on its Tests menu, Gen A enabled with a Mode A/Mode C reply on its Gen Definition menu, and
         /// started with the screen's Start/Stop check box, sends Gen A's frame with its reply's waveform (60 80), the test's
         /// features and its start (60 86, 60 87) and gives the check box back once sent; unchecked, the test stops (60 88).

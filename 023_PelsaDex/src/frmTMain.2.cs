@@ -630,11 +630,10 @@ namespace PelsaDex
                     }
                     previousmask = vmask;
 
-                    // Bit 11 goes to column 11, bit 9 to column 10, and bits 10 and 8 both go to
-                    // column 8, so bit 10's value is overwritten by bit 8's a few lines down.
-                    // Example: mask 0x400 leaves column 8 false.
+                    // Bit 11 goes to column 11, bit 10 to column 9, bit 9 to column 10, and bit 8
+                    // to column 8.
                     tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][11] = Convert.ToBoolean((vmask & (Int16)0x800) >> 11);
-                    tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][8] = Convert.ToBoolean((vmask & (Int16)0x400) >> 10);
+                    tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][9] = Convert.ToBoolean((vmask & (Int16)0x400) >> 10);
                     tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][10] = Convert.ToBoolean((vmask & (Int16)0x200) >> 9);
                     tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][8] = Convert.ToBoolean((vmask & (Int16)0x0100) >> 8);
                     tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][7] = Convert.ToBoolean((vmask & (Int16)0x0080) >> 7);
