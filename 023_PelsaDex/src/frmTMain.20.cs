@@ -318,10 +318,9 @@ namespace PelsaDex
                                             {
                                                 temp2 = currentScope.emaPhArray[1];
                                                 if (temp2 >= 360) temp2 = 0;
-                                                // Only the last of the three phases is formatted
-                                                // with F1 and the invariant culture. The first two
-                                                // use the default ToString.
-                                                state = temp2.ToString() + ",";
+                                                // Each of the three phases is formatted with F1
+                                                // and the invariant culture.
+                                                state = temp2.ToString("F1", System.Globalization.CultureInfo.InvariantCulture) + ",";
                                             }
                                             else
                                             {
@@ -332,7 +331,7 @@ namespace PelsaDex
                                             {
                                                 temp2 = currentScope.emaPhArray[2];
                                                 if (temp2 >= 360) temp2 = 0;
-                                                state = state + temp2.ToString() + ",";
+                                                state = state + temp2.ToString("F1", System.Globalization.CultureInfo.InvariantCulture) + ",";
                                             }
                                             else
                                             {
@@ -411,11 +410,11 @@ namespace PelsaDex
                                         case 2:
                                             temp2 = currentScope.emaPhArray[1];
                                             if (temp2 >= 360) temp2 = 0;
-                                            state = temp2.ToString() + ",";
+                                            state = temp2.ToString("F1", System.Globalization.CultureInfo.InvariantCulture) + ",";
 
                                             temp2 = currentScope.emaPhArray[2];
                                             if (temp2 >= 360) temp2 = 0;
-                                            state = state + temp2.ToString() + ",";
+                                            state = state + temp2.ToString("F1", System.Globalization.CultureInfo.InvariantCulture) + ",";
 
                                             temp2 = currentScope.emaPhArray[3];
                                             if (temp2 >= 360) temp2 = 0;
