@@ -1,3 +1,5 @@
+using System;
+using System.Text;
 using System.Threading;
 using Xunit;
 
@@ -217,7 +219,8 @@ namespace Tests
         /// <summary>
         /// The DME menus show their screens with their data sets and Return walks back up; on the DME test screen a
         /// channel chosen with its soft key is sent to the kernel (the Tx frequency asked for channel 20X), once the
-        /// kernel has answered the unit's versions and the DSP the Tx frequency asked before it, which the screen shows.
+        /// kernel has answered the unit's versions and the DSP the Tx frequency asked before it, which the screen shows; the
+        /// screen's SDX queries are answered and start nothing.
         /// </summary>
         [Fact]
         public void TheDMEMenusShowTheirScreensAndAChannelChosenIsSentToTheKernel()
@@ -246,6 +249,17 @@ namespace Tests
             frontEnd.WaitFrame(mark, "59 03 13 00");
             frontEnd.Send(0x59, 0x03, new byte[] { 0x27, 0xA0 });
             FrontEnd.Wait(() => !(bool)frontEnd.Get("backDMETxFreq.IsBusy"), "the Tx frequency's answer not taken");
+
+            // SDX queries on the DME test screen: the acceleration query sent as the other SDX queries are, its number (33)
+            // and "SDX" only, is answered (C3 01 "ACCELERATION="); the X/Y toggle query (50) is answered and, a query
+            // only, leaves the DME stopped.
+            Assert.False((bool)frontEnd.Get("tpgeDMETx.chkStartStop.Checked"));
+            mark = frontEnd.Sent;
+            frontEnd.Call("DME_SetControls", (byte)6, Encoding.ASCII.GetBytes("33,SDX"));
+            frontEnd.WaitFrame(mark, "C3 01 " + BitConverter.ToString(Encoding.ASCII.GetBytes("ACCELERATION=")).Replace('-', ' '));
+            frontEnd.Call("DME_SetControls", (byte)6, Encoding.ASCII.GetBytes("50"));
+            frontEnd.WaitFrame(mark, "C3 01 " + BitConverter.ToString(Encoding.ASCII.GetBytes("MODE=")).Replace('-', ' '));
+            Assert.False((bool)frontEnd.Get("tpgeDMETx.chkStartStop.Checked"));
             Return();
             frontEnd.Shows("DME MAIN", "TPGEDME", "tpgeDME.datasetDME");
         }

@@ -506,7 +506,7 @@ namespace PelsaDex
                         case (byte)FromKernelCommandSet.DME_ACCELERATION_Query: //Query Acceleration
                             if (toks.Length > 1) 
                             {
-                                if (String.Compare(toks[2], SDXCommand) == 0)
+                                if (String.Compare(toks[toks.Length - 1], SDXCommand) == 0)
                                 {
                                     outputCommand = "ACCELERATION=" + tpgeDMETx.GetAcceleration().ToString(constants.Strings.Format.NO_DECIMAL);
                                     FromUIToKernel.SDX2000_Instrument(source, outputCommand);
@@ -924,7 +924,7 @@ namespace PelsaDex
 
                                     case 2: //5VOR
                                         //Retrieve the ILS frequency for the corresponding 5VOR
-                                        frequency = myContainer.GetDMEVOR(channel + constants.CommString.Name.X);
+                                        frequency = myContainer.GetDMEVOR(channel + "Y");
                                         //Update UI with Ilsfreq value
                                         tpgeDMETx.numChannel.Value = frequency;
                                         break;
@@ -932,7 +932,7 @@ namespace PelsaDex
                                     case 3: //0VOR
                                         tpgeDMETx.cboChannel.SelectedIndex = 2; // switch to 5VOR
                                         //Retrieve the ILS frequency for the corresponding 5VOR
-                                        frequency = myContainer.GetDMEVOR(channel + constants.CommString.Name.X);
+                                        frequency = myContainer.GetDMEVOR(channel + "Y");
                                         //Update UI with Ilsfreq value
                                         tpgeDMETx.numChannel.Value = frequency;
                                         break;
@@ -1082,6 +1082,7 @@ namespace PelsaDex
                         (byte)FromKernelCommandSet.DME_PULSE_Query,(byte)FromKernelCommandSet.SDX_RANGE,(byte)FromKernelCommandSet.SDX_NORM_Query,(byte)FromKernelCommandSet.SDX_SQUITTER_Query,
                         (byte)FromKernelCommandSet.DME_SUPPRESSION_Query,(byte)FromKernelCommandSet.DME_SUPPRESSION_PERCENTAGE_Query,(byte)FromKernelCommandSet.SDX_VELOCITY_DIRECTION_Query,
                         (byte)FromKernelCommandSet.DME_PULSE_WIDTH_Query,(byte)FromKernelCommandSet.SDX_EQ_Query,
+                        (byte)FromKernelCommandSet.DME_TOGGLE_Query,(byte)FromKernelCommandSet.DME_PATT_CHANNEL_X_COUNT_Query,(byte)FromKernelCommandSet.DME_PATT_CHANNEL_Y_COUNT_Query,(byte)FromKernelCommandSet.SDX_IDENT,
                         (byte)FromKernelCommandSet.DME_PATT_SYNC_Query,(byte)FromKernelCommandSet.DME_SELFINTERROG_Query}).Contains(cmd))))
                         tpgeDMETx.chkStartStop.Checked = true;
                 }
