@@ -248,7 +248,7 @@ namespace PelsaDex
 
                                     case 0x04:
                                         if (argmgs > tpgeSMLat.MLatMap[4]) break;
-                                        index = tpgeSMLat.MLatList.FindIndex(X => X.MsgNumber == argmgs && X.MsgType == Convert.ToByte(MTimeMsgTypes.ModeS));
+                                        index = tpgeSMLat.MLatList.FindIndex(X => X.MsgNumber == argmgs && X.MsgType == Convert.ToByte(MTimeMsgTypes.ADSB));
                                         if (index >= 0)
                                         {
                                             if (short.TryParse(mydata[3], out pVal))
