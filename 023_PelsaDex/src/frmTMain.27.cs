@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using System.Diagnostics;
+using System.IO;
 using AlvaLor;
 using TPGEUtilities;
 
@@ -430,7 +431,7 @@ namespace PelsaDex
             if (tpgeSFruitTable != null)
                 {
                     string ext = ".CSV";
-                    string SFruitTableName = Encoding.ASCII.GetString(data);
+                    string SFruitTableName = Path.GetFileName(Encoding.ASCII.GetString(data));
 
                     if (!SFruitTableName.Contains("."))
                     {
