@@ -672,7 +672,7 @@ namespace PelsaDex
                     objctrl.DataBindings["Checked"].WriteValue();
                     currentDataSet.AcceptChanges();
 
-                    tcasVideoTemplate.txtVideo.Text = objctrl.Checked == true ? mytools.GetHexFormat(tcasVideoTemplate.txtVideo.Text.PadRight((tcasVideoTemplate.txtVideo.Text.Length % 4) > 0 ? tcasVideoTemplate.txtVideo.Text.Length + 1 : tcasVideoTemplate.txtVideo.Text.Length, '0')) : mytools.GetBinFormat(tcasVideoTemplate.txtVideo.Text, tcasVideoTemplate.txtVideo.Text.Length);
+                    tcasVideoTemplate.txtVideo.Text = objctrl.Checked == true ? mytools.GetHexFormat(tcasVideoTemplate.txtVideo.Text.PadRight((tcasVideoTemplate.txtVideo.Text.Length % 4) > 0 ? tcasVideoTemplate.txtVideo.Text.Length + 4 - (tcasVideoTemplate.txtVideo.Text.Length % 4) : tcasVideoTemplate.txtVideo.Text.Length, '0')) : mytools.GetBinFormat(tcasVideoTemplate.txtVideo.Text, tcasVideoTemplate.txtVideo.Text.Length);
                 }
             }
         }
