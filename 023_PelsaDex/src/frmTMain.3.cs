@@ -526,12 +526,12 @@ namespace PelsaDex
                         DataRow[] _GreatestIntervalOSRow = frmTMain.currentScenario.SelectVDBOSs("NBlock = " + _NBlock.ToString(), "NInterval DESC");
                         if (_GreatestIntervalOSRow.Length > 0)
                         {
-                            // Extension continues from the highest existing interval index and its
-                            // start value (column 2), and runs up to the requested interval
-                            // without the min/max cap. The row at that index is added again, so it
-                            // is duplicated.
+                            // Extension continues after the highest existing interval (column 1,
+                            // counted from 1, so it is the next loop index) one step after its start
+                            // value (column 2), and runs up to the requested interval without the
+                            // min/max cap.
                             _index = Convert.ToInt16(_GreatestIntervalOSRow[0][1].ToString());
-                            _curSO = Convert.ToDouble(_GreatestIntervalOSRow[0][2].ToString());
+                            _curSO = Convert.ToDouble(_GreatestIntervalOSRow[0][2].ToString()) + .1;
                             limit = _Interval;
                         }
                         else
