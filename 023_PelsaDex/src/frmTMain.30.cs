@@ -440,9 +440,9 @@ namespace PelsaDex
                                             // The altitude is first encoded into a transmission
                                             // code, then reordered into ABCD order and written in
                                             // octal. For example, 585 would be written as "1111".
-                                            // Convert.ToInt16 throws on an altitude outside the
-                                            // Int16 range.
-                                            getInt16 = (Int16)myContainer.GetEncodeAltitude((int)Convert.ToInt16(strCode), 1);
+                                            // The altitude text is read as a number and rounded
+                                            // to whole feet.
+                                            getInt16 = (Int16)myContainer.GetEncodeAltitude((int)Math.Round(Convert.ToDouble(strCode)), 1);
                                             getInt16 = (Int16)mytools.TransmissionCodetoABCD((UInt16)getInt16);
                                             strCode = Convert.ToString(getInt16, 8);
                                         }
@@ -455,7 +455,7 @@ namespace PelsaDex
                                     strCode = tpgeXPDRSDX.GetAltitudeReply();
                                     if (!strCode.Contains("#"))
                                     {
-                                        getInt16 = (Int16)myContainer.GetEncodeAltitude((int)Convert.ToInt16(strCode), 1);
+                                        getInt16 = (Int16)myContainer.GetEncodeAltitude((int)Math.Round(Convert.ToDouble(strCode)), 1);
                                         getInt16 = (Int16)mytools.TransmissionCodetoABCD((UInt16)getInt16);
                                         // The fixed-width form puts " 00" before the octal code
                                         // and uses the same " CCCCCC" placeholder as commands 19
@@ -1607,7 +1607,7 @@ namespace PelsaDex
             {
                 // The menu is checked again here, so the flag is cleared only when the transponder
                 // screen is the one showing.
-                if (collectionMenus[(int)currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
+                if (collectionMenus[(int)currentMenu].ToString().CompareTo("Transponder Test Menu") == 0 && tpgeXPDRSDX != null)
                 {
                     tpgeXPDRSDX.DefineTestModeBySDXCmd = false;
                 }
