@@ -642,6 +642,7 @@ namespace PelsaDex
 
 							// update these values down into the softkey object
 							if (softkeyObject.Control.Sender != null &&
+								myControl.SelectedItem != null &&
 								softkeyObject.Control.Sender.GetType().Name == "DataGridViewRow")
 							{
                                 DataGridViewRow dataGridViewSender = (DataGridViewRow)softkeyObject.Control.Sender;
