@@ -377,7 +377,7 @@ namespace PelsaDex
                                     }
                                     // The preselected entry is the ToString of the selected item.
                                     // It is compared as text with the list items built above.
-                                    tpgeListEntry.InitialItem = ((System.Windows.Forms.ComboBox)cbx_sender).SelectedItem.ToString();
+                                    tpgeListEntry.InitialItem = Convert.ToString(((System.Windows.Forms.ComboBox)cbx_sender).SelectedItem);
                                     tpgeListEntry.RefreshValues();
                                     if (!panelDisplay.Controls.Contains(elemHostLBox))
                                     {
@@ -460,7 +460,7 @@ namespace PelsaDex
                                     {
                                         tpgeListEntry.LItems.Add(o.ToString());
                                     }
-                                    tpgeListEntry.InitialItem = ((System.Windows.Forms.ComboBox)bcbx_sender).SelectedItem.ToString();
+                                    tpgeListEntry.InitialItem = Convert.ToString(((System.Windows.Forms.ComboBox)bcbx_sender).SelectedItem);
                                     tpgeListEntry.RefreshValues();
                                     if (!panelDisplay.Controls.Contains(elemHostLBox))
                                     {
