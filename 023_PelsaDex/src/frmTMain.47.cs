@@ -668,7 +668,7 @@ namespace PelsaDex
                                                         }
                                                         else
                                                         {
-                                                            if (columnFormatName.Contains("binay"))
+                                                            if (columnFormatName.Contains("binary"))
                                                             {
                                                                 tpgeKB.Format = eDataFormat.BINARY;
                                                             }
@@ -800,7 +800,7 @@ namespace PelsaDex
                                                     }
                                                     else
                                                     {
-                                                        if (columnFormatName.Contains("binay"))
+                                                        if (columnFormatName.Contains("binary"))
                                                         {
                                                             tpgeKB.Format = eDataFormat.BINARY;
                                                         }

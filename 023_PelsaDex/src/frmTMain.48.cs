@@ -349,7 +349,7 @@ namespace PelsaDex
                                     tpgeListEntry.LItems.Add(cmbox_item.ToString());
                                 // The initial item is matched by text against the entries just
                                 // added.
-                                tpgeListEntry.InitialItem = combo.SelectedItem.ToString();
+                                tpgeListEntry.InitialItem = combo.SelectedItem != null ? combo.SelectedItem.ToString() : "";
 
                                 tpgeListEntry.RefreshValues();
 
@@ -431,7 +431,7 @@ namespace PelsaDex
                                 tpgeListEntry.LItems.Clear();
                                 foreach (Object cmbox_item in combo2.Items)
                                     tpgeListEntry.LItems.Add(cmbox_item.ToString());
-                                tpgeListEntry.InitialItem = combo2.SelectedItem.ToString();
+                                tpgeListEntry.InitialItem = combo2.SelectedItem != null ? combo2.SelectedItem.ToString() : "";
 
                                 tpgeListEntry.RefreshValues();
 
@@ -529,7 +529,7 @@ namespace PelsaDex
                                     tpgeKB.Format = eDataFormat.IPAddress;
                                 else if (Format.Contains("decimal"))
                                     tpgeKB.Format = eDataFormat.Decimal;
-                                else if (Format.Contains("binay"))
+                                else if (Format.Contains("binary"))
                                     tpgeKB.Format = eDataFormat.Binary;
                                 else
                                     tpgeKB.Format = eDataFormat.Alfanumeric;
@@ -624,7 +624,7 @@ namespace PelsaDex
                                     tpgeKB.Format = eDataFormat.IPAddress;
                                 else if (Format.Contains("decimal"))
                                     tpgeKB.Format = eDataFormat.Decimal;
-                                else if (Format.Contains("binay"))
+                                else if (Format.Contains("binary"))
                                     tpgeKB.Format = eDataFormat.Binary;
                                 else
                                     tpgeKB.Format = eDataFormat.Alfanumeric;
