@@ -417,8 +417,7 @@ namespace PelsaDex
         /// <summary>
         /// Checks the address, builds the netsh command and starts backRefreshIP with [process, id,
         /// ip, derived address or gateway]; when validation fails it puts the Set button text back
-        /// to "Set" instead. ips is indexed before its length is checked, so an address with fewer
-        /// than four parts throws.
+        /// to "Set" instead. An address with fewer than four parts is reported as invalid.
         /// </summary>
         private void BeginSetAdpaterSettings(string id, string ip, string subnet, string gateway)
         {
@@ -428,7 +427,8 @@ namespace PelsaDex
             bool BSuccess = true;
 
             string[] ips = ip.Split('.');
-            if (byte.TryParse(ips[(int)eDotIP.DotIPQuadrant1], out testByte) &&
+            if (ips.Length >= (int)eDotIP.DotIPNumberQuadrant &&
+                byte.TryParse(ips[(int)eDotIP.DotIPQuadrant1], out testByte) &&
                 byte.TryParse(ips[(int)eDotIP.DotIPQuadrant2], out testByte) &&
                 byte.TryParse(ips[(int)eDotIP.DotIPQuadrant3], out testByte) &&
                 byte.TryParse(ips[(int)eDotIP.DotIPQuadrant4], out testByte))
@@ -689,9 +689,8 @@ namespace PelsaDex
                             swatch.Reset();
                             RefreshControls(tpgeSysNetworks, ((short)eObjectIndexNetworkSys.Principal).ToString(), "", "False", null);
                             // HasExited is read again because the block above is also entered on
-                            // timeout; the exit code is not checked, so any exit counts as
-                            // success.
-                            if (((Process)((ArrayList)e.Argument)[0]).HasExited)
+                            // timeout; only an exit code of 0 counts as success.
+                            if (((Process)((ArrayList)e.Argument)[0]).HasExited && ((Process)((ArrayList)e.Argument)[0]).ExitCode == 0)
                                 tpgeSysNetworks.primaryState = tpgeSysNetworks.secondaryState;
                             else
                                 tpgeSysNetworks.primaryState = eSetIPAddressStates.failedConnectionToNewIP;
