@@ -754,9 +754,9 @@ namespace PelsaDex
 
                     #region TPGETCAS
 
-                    // This check dereferences the settings screen without a null check, unlike the
+                    // This check skips the settings screen when it has not been created, like the
                     // other setters.
-                    if (tcasSettingScreen.FactorySetting)
+                    if (tcasSettingScreen != null && tcasSettingScreen.FactorySetting)
                         return;
 
                     FromUIToKernel.TransmitterSettings_TxExtMod(txnum, Convert.ToByte(value));
@@ -789,7 +789,7 @@ namespace PelsaDex
 
                     #region TPGEXPDR
 
-                    if (tpgeXPDRSettings.FactorySetting)
+                    if (tpgeXPDRSettings != null && tpgeXPDRSettings.FactorySetting)
                         return;
 
                     // XPDR has no paired generator, so only txnum is set.
@@ -803,7 +803,7 @@ namespace PelsaDex
 
                     #region TPGECPDLC
 
-                    if (currentSettings.FactorySetting)
+                    if (currentSettings != null && currentSettings.FactorySetting)
                         return;
 
                     FromUIToKernel.TransmitterSettings_TxExtMod(txnum, Convert.ToByte(value));
@@ -834,7 +834,7 @@ namespace PelsaDex
 
                     #region TPGEFISA
 
-                    if (currentSettings.FactorySetting)
+                    if (currentSettings != null && currentSettings.FactorySetting)
                         return;
 
                     FromUIToKernel.TransmitterSettings_TxExtMod(txnum, Convert.ToByte(value));
@@ -865,7 +865,7 @@ namespace PelsaDex
 
                     #region TPGEUAT
 
-                    if (uatSettingScreen.FactorySetting)
+                    if (uatSettingScreen != null && uatSettingScreen.FactorySetting)
                         return;
 
                     FromUIToKernel.TransmitterSettings_TxExtMod(txnum, Convert.ToByte(value));
