@@ -49,12 +49,15 @@ namespace PelsaDex
                             // The chips handled below that set no timeout of their own
                             // (FirmWareId_8, _2, _3 and _7) keep this value.
                             waitnumberOfMilliseconds = 70000;
-                            tpgeswprogScreen.dgdFirmWare.ClearSelection();
                             actualfirmware = Convert.ToByte(tpgeswprogScreen.LFirmwareIndex[(int)tpgeswprogScreen.posLImageFiles].ToString());
                             // The transitional transmitter image (FirmWareId_11) has no grid row
                             // of its own. It is shown on row 9, the same row as FirmWareId_9, and
                             // every column update in this method applies the same mapping.
-                            tpgeswprogScreen.dgdFirmWare.Rows[((actualfirmware == (byte)eFirmwareId.FirmWareId_11) ? 9 : actualfirmware)].Selected = true;
+                            tpgeswprogScreen.dgdFirmWare.Invoke((MethodInvoker)delegate
+                            {
+                                tpgeswprogScreen.dgdFirmWare.ClearSelection();
+                                tpgeswprogScreen.dgdFirmWare.Rows[((actualfirmware == (byte)eFirmwareId.FirmWareId_11) ? 9 : actualfirmware)].Selected = true;
+                            });
                             RefreshControls(tpgeswprogScreen, ((short)eRefreshControls.HighlightActualRow).ToString(), "false");
                             RefreshControls(tpgeswprogScreen, ((short)eRefreshControls.HighlightSuccessfulRow).ToString(), "false");
                             RefreshControls(tpgeswprogScreen, ((short)eRefreshControls.SetProgressBarMaximum).ToString());
@@ -587,6 +590,9 @@ namespace PelsaDex
                         // 500 ms; FirmWareId_1, _4, _5 and _6 use 70000 ms; the rest keep this 800
                         // ms.
                         waitnumberOfMilliseconds = 800;
+                        // The acknowledgement is cleared before the page is handed to the
+                        // kernel, so only a reply to this page counts for it.
+                        DSPIDAcknowledgement = (byte)eDSPTrans.DspNoResponse;
                         actualfirmware = Convert.ToByte(tpgeswprogScreen.LFirmwareIndex[(int)tpgeswprogScreen.posLImageFiles].ToString());
                         switch (actualfirmware)
                         {
@@ -641,10 +647,6 @@ namespace PelsaDex
                                 FromUIToKernel.Programming_WritePageEPLD(pageRead, bytesPageRead);
                                 break;
                         }
-                        // The acknowledgement is cleared after the page has been handed to the
-                        // kernel, so only a reply that arrives after this point counts for this
-                        // page.
-                        DSPIDAcknowledgement = (byte)eDSPTrans.DspNoResponse;
                         tpgeswprogScreen.currentPage++;
                         k = tpgeswprogScreen.currentPage;
                         RefreshControls(tpgeswprogScreen, ((short)eRefreshControls.UpdateProgressBarValue).ToString(), k.ToString());
@@ -915,7 +917,7 @@ namespace PelsaDex
                     break;
 
                 case AlvaLor.eProgrammingStates.FinishTotalProgramming:                    
-                    tpgeswprogScreen.dgdFirmWare.ClearSelection();
+                    tpgeswprogScreen.dgdFirmWare.Invoke((MethodInvoker)delegate { tpgeswprogScreen.dgdFirmWare.ClearSelection(); });
                     tpgeswprogScreen.actionName = "End Programming";
                     tpgeswprogScreen.actionResult = "";                    
                     RefreshControls(tpgeswprogScreen, ((short)eRefreshControls.SetProgressBarCurrentValue).ToString(), "0");
