@@ -318,8 +318,8 @@ namespace PelsaDex
 			if(tpgemultiSettingScreen != null) tpgemultiSettingScreen.cboOEM.Enabled = true;
 
 			if(currentMenu >= 0)
-				if(collectionMenus[currentMenu].ToString().CompareTo("Main Menu") != 0 ||
-					collectionMenus[currentMenu].ToString().CompareTo("Settings Menu") != 0 ||
+				if(collectionMenus[currentMenu].ToString().CompareTo("Main Menu") != 0 &&
+					collectionMenus[currentMenu].ToString().CompareTo("Settings Menu") != 0 &&
 					collectionMenus[currentMenu].ToString().CompareTo("PELRIZA Settings Menu") != 0)
 					ThruCollectionForEnablingSoftKeys();
 			
