@@ -220,7 +220,7 @@ namespace PelsaDex
                 }
                 else
                 {
-                    uatSettingScreen.datasetTCASMenu.Tables[0].Rows[0][12] = myComboBox.SelectedItem.ToString();
+                    uatSettingScreen.datasetTCASMenu.Tables[0].Rows[0][13] = myComboBox.SelectedItem.ToString();
                 }
                 uatSettingScreen.datasetTCASMenu.AcceptChanges();
                 FromUIToKernel.Debugging_PowerRangePath((byte)myComboBox.SelectedIndex);

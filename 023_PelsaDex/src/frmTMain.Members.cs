@@ -144,7 +144,7 @@ namespace PelsaDex
         private void HandleEventSAntennaPathOnSelectedIndexChanged(object sender, System.EventArgs e)
         {
             ComboBox cb = (ComboBox)sender;
-            if (SettingsSelectionWritten(cb, 12, true))
+            if (SettingsSelectionWritten(cb, 13, true))
                 FromUIToKernel.Debugging_PowerRangePath((byte)cb.SelectedIndex);
         }
 
