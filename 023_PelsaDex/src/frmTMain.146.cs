@@ -214,7 +214,7 @@ namespace PelsaDex
             // page population too.
             if (index >= 0 && field.Length > 0)
             {
-                if (myComboBox.DataBindings["SelectedItem"].IsBinding)
+                if (myComboBox.DataBindings["SelectedItem"] != null && myComboBox.DataBindings["SelectedItem"].IsBinding)
                 {
                     myComboBox.DataBindings["SelectedItem"].WriteValue();
                 }

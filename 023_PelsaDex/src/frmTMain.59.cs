@@ -512,7 +512,7 @@ namespace PelsaDex
             if (payloadSpecificOffset >= 0 && fieldname.Length > 0)
             {
                 // this forces an edit if not done already
-                if (cb.DataBindings["SelectedItem"].IsBinding)
+                if (cb.DataBindings["SelectedItem"] != null && cb.DataBindings["SelectedItem"].IsBinding)
                     cb.DataBindings["SelectedItem"].WriteValue();
                 else
                     this.tcasSettingScreen.datasetTCASMenu.Tables[0].Rows[0][13] = cb.SelectedItem.ToString();

@@ -48,7 +48,7 @@ namespace PelsaDex
             if (indx >= 0 && dbcol.Length > 0 && !tcasSettingScreen.LoadingPage)
             {
                 // update unbound table rows
-                if (st.DataBindings["Value"].IsBinding)
+                if (st.DataBindings["Value"] != null && st.DataBindings["Value"].IsBinding)
                 {
                     // A bound control pushes its value to the bound source, so only unbound
                     // controls need the row written by hand below.
@@ -151,7 +151,7 @@ namespace PelsaDex
             if (indx >= 0 && dbcol.Length > 0 && !tcasSettingScreen.LoadingPage)
             {
                 // update unbound table rows
-                if (st.DataBindings["Value"].IsBinding)
+                if (st.DataBindings["Value"] != null && st.DataBindings["Value"].IsBinding)
                 {
                     st.DataBindings["Value"].WriteValue();
                 }
@@ -242,7 +242,7 @@ namespace PelsaDex
             if (indx >= 0 && dbcol.Length > 0 && !tcasSettingScreen.LoadingPage)
             {
                 // update unbound table rows
-                if (st.DataBindings["SelectedItem"].IsBinding)
+                if (st.DataBindings["SelectedItem"] != null && st.DataBindings["SelectedItem"].IsBinding)
                 {
                     st.DataBindings["SelectedItem"].WriteValue();
                 }
@@ -335,7 +335,7 @@ namespace PelsaDex
             if (indx >= 0 && dbcol.Length > 0 && !tcasSettingScreen.LoadingPage)
             {
                 // update unbound table rows
-                if (st.DataBindings["Value"].IsBinding)
+                if (st.DataBindings["Value"] != null && st.DataBindings["Value"].IsBinding)
                 {
                     st.DataBindings["Value"].WriteValue();
                 }
@@ -425,7 +425,7 @@ namespace PelsaDex
             if (indx >= 0 && dbcol.Length > 0 && !tcasSettingScreen.LoadingPage)
             {
                 // update unbound table rows
-                if (st.DataBindings["Value"].IsBinding)
+                if (st.DataBindings["Value"] != null && st.DataBindings["Value"].IsBinding)
                 {
                     st.DataBindings["Value"].WriteValue();
                 }
@@ -541,7 +541,7 @@ namespace PelsaDex
             if (indx >= 0 && dbcol.Length > 0 && !tcasSettingScreen.LoadingPage)
             {
                 // update unbound table rows
-                if (st.DataBindings["SelectedItem"].IsBinding)
+                if (st.DataBindings["SelectedItem"] != null && st.DataBindings["SelectedItem"].IsBinding)
                 {
                     st.DataBindings["SelectedItem"].WriteValue();
                 }

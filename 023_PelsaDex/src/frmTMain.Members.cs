@@ -101,7 +101,7 @@ namespace PelsaDex
             string fieldname = fields[2];
             if (payloadSpecificOffset < 0 || fieldname.Length <= 0 || (!whileLoading && currentSettings.LoadingPage))
                 return false;
-            if (cb.DataBindings["SelectedItem"].IsBinding)
+            if (cb.DataBindings["SelectedItem"] != null && cb.DataBindings["SelectedItem"].IsBinding)
                 cb.DataBindings["SelectedItem"].WriteValue();
             else
                 currentSettings.datasetTCASMenu.Tables[0].Rows[0][column] = cb.SelectedItem.ToString();
