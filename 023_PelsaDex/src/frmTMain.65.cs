@@ -816,10 +816,10 @@ namespace PelsaDex
                                     sfield.Name = selFields.Rows[i][(int)eFieldTXDetail.valueFieldName].ToString();
                                     sfield.Control.StartBit = Convert.ToInt16(selFields.Rows[i][(int)eFieldTXDetail.valueStartBit].ToString());
                                     sfield.Control.MaxBits = Convert.ToInt16(selFields.Rows[i][(int)eFieldTXDetail.valueMaxBits].ToString());
-                                    // The display format is forced to "O". GetValueFormatted
-                                    // therefore parses the max and min values as octal, while
+                                    // The display format is forced to "H". GetValueFormatted
+                                    // therefore parses the max and min values as hexadecimal, while
                                     // FieldValue still receives the table's own format.
-                                    sfield.Control.DisplayFormat = "O";
+                                    sfield.Control.DisplayFormat = "H";
                                     sfield.Control.LSB = Convert.ToDouble(selFields.Rows[i][(int)eFieldTXDetail.valueLSB].ToString());
                                     ddval = mytools.FieldValue(selFields.Rows[i][(int)eFieldTXDetail.valueInitialValue].ToString(), selFields.Rows[i][(int)eFieldTXDetail.valueFieldFormat].ToString());
                                     sfield.Control.InitialValue = mytools.FieldFormat(ddval, selFields.Rows[i][(int)eFieldTXDetail.valueFieldFormat].ToString(), selFields.Rows[i][(int)eFieldTXDetail.valuePrecision].ToString());
