@@ -352,8 +352,9 @@ namespace PelsaDex
 
 			switch (PowerMode)
 			{
-				// MULTISITE MODE
+				// RESTRICTED and MULTISITE MODES
 				case eScenarioMode.eMode_Multisite:
+				case eScenarioMode.eMode_Restricted:
 					if (tpgeTxDO260.txtSpecialTest.Text.Contains("Normal"))
 					{
 						for (int i = 0; i <= 5; i++)
