@@ -561,9 +561,9 @@ namespace PelsaDex
             int indexTable = Convert.ToInt16(controlTag[1]);              // table
             string columnName = controlTag[2].ToString();                 // column in data adapter
 
-            // Unlike the other generator handlers, this one does not test LoadingPage, so it also
-            // runs while the page is being filled.
-            if (indexTable >= 0 && columnName.Length > 0)
+            // Like the other generator handlers, this one does nothing while LoadingPage is
+            // raised, so it is skipped while the page is being filled.
+            if (indexTable >= 0 && columnName.Length > 0 && !tpgeTxDO260Gens.LoadingPage)
             {
                 // Generator field 3 holds the test type text exactly as shown in the combo.
                 tpgeTxDO260.UpdateGeneratorField(tpgeTxDO260Gens.cboGenerators.SelectedItem.ToString(), 3, currentControl.SelectedItem.ToString());
