@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 using TPGEUtilities;
@@ -239,15 +240,15 @@ namespace PelsaDex
             // becomes "000ABC". Longer values are not cut.
             sb.Append(mytools.OwnModeSAA.ToString("X").PadLeft(6, '0'));
             sb.Append(',');
-            // Doubles are formatted with the current culture. Under a culture that uses a comma as
-            // the decimal mark, the field separators become ambiguous.
-            sb.Append(mytools.OwnLatitude);
+            // Doubles are formatted with the invariant culture, so the decimal mark is always a
+            // dot and never clashes with the comma field separators.
+            sb.Append(mytools.OwnLatitude.ToString(CultureInfo.InvariantCulture));
             sb.Append(',');
-            sb.Append(mytools.OwnLongitude);
+            sb.Append(mytools.OwnLongitude.ToString(CultureInfo.InvariantCulture));
             sb.Append(',');
-            sb.Append(mytools.OwnAltitude);
+            sb.Append(mytools.OwnAltitude.ToString(CultureInfo.InvariantCulture));
             sb.Append(',');
-            sb.Append(mytools.OwnHeading);
+            sb.Append(mytools.OwnHeading.ToString(CultureInfo.InvariantCulture));
             byte[] arraydata = System.Text.Encoding.ASCII.GetBytes(sb.ToString());
             FromUIToKernel.Instrument_SetOwnPosBroadcastingData(arraydata);
         }
