@@ -577,5 +577,32 @@ namespace Tests
                 frontEnd.Open("Main Menu");
             }
         }
+
+        /// <summary>
+        /// The FEC Calculator run on an intruder's ADS-B message typed with a character that is not hex ends in its own
+        /// catch with the button reading FEC Calculator again and the intruder page no longer being built, so the
+        /// intruder's later field edits regenerate its messages.
+        /// </summary>
+        [Fact]
+        public void AFECCalculatedOnAMessageThatIsNotHexLeavesTheIntruderPageEditable()
+        {
+            frontEnd.Open("Scenario Menu");
+            frontEnd.Set("panelMenu.Controls.pnl_Dynamic Intruders.Controls.num_Dynamic_Intruders.Value", 1.0);
+            try
+            {
+                frontEnd.Press("Intruders");
+                Assert.Equal(false, frontEnd.Get("CreatingIntruderPage"));
+                frontEnd.Set("tcasIntruder.txtADSBMsg.Text", "8D4840D6202CC371C32CE057G0");
+                frontEnd.Set("tcasIntruder.cmdFECCalculate.Text", "Calculating");
+                Assert.Equal("FEC Calculator", frontEnd.Get("tcasIntruder.cmdFECCalculate.Text"));
+                Assert.Equal(false, frontEnd.Get("CreatingIntruderPage"));
+            }
+            finally
+            {
+                frontEnd.Open("Scenario Menu");
+                frontEnd.Set("panelMenu.Controls.pnl_Dynamic Intruders.Controls.num_Dynamic_Intruders.Value", 0.0);
+                frontEnd.Open("Main Menu");
+            }
+        }
     }
 }

@@ -260,8 +260,8 @@ namespace PelsaDex
                     else
                         tcasIntruder.txtFECParity.Text = mytools.GetString(myReedS.CalculateLongADSBFEC(
                                             mytools.GetBytes(mytools.GetBinFormat(tcasIntruder.txtADSBMsg.Text, tcasIntruder.txtADSBMsg.Text.Length))), "X2", true);
-                    // If the FEC calculation throws, the catch does not reach this line, so
-                    // CreatingIntruderPage and the wait cursor stay set.
+                    // If the FEC calculation throws, the catch clears CreatingIntruderPage and
+                    // restores the cursor instead.
                     CreatingIntruderPage = false;
                     Cursor = (ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default);
                     mycbx.Text = "FEC Calculator";
@@ -272,7 +272,9 @@ namespace PelsaDex
             }
             catch (Exception)
             {
-                // On failure, only the button text and its stored copy are restored.
+                // On failure, the page flag, the cursor, the button text and its stored copy are restored.
+                CreatingIntruderPage = false;
+                Cursor = (ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default);
                 mycbx.Text = "FEC Calculator";
                 currentDataSet.Tables[0].Rows[0][95] = "FEC Calculator"; //Restore Button Text...
             }
