@@ -503,7 +503,7 @@ namespace PelsaDex
         }
 
         /// <summary>
-        /// Same steps for column 119 and scenario column 96. The position squitter field is at
+        /// Same steps for column 119 and scenario column 96. The velocity squitter field is at
         /// start 56, size 1.
         /// </summary>
         private void HandleEventVelATOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
@@ -551,7 +551,7 @@ namespace PelsaDex
                                                      currentScenario.ScenarioType != eScenarioType.RadioFrequency && 
                                                      currentScenario.ScenarioType != eScenarioType.OnTheLadder)
 
-                        UpdatePositionSquittersOfIntruderByPosField(iNumber
+                        UpdateVelocitySquittersOfIntruderByVelField(iNumber
                                                    , tcasIntruder.cboMode.SelectedIndex
                                                    , tcasIntruder.cboType.SelectedItem.ToString()
                                                    ,  (int) op.Value, 56, 1);
@@ -563,8 +563,8 @@ namespace PelsaDex
         }
 
         /// <summary>
-        /// Same steps for column 120 and scenario column 97. The value goes into the position
-        /// squitters at start 45, size 1, even though the handler name refers to velocity.
+        /// Same steps for column 120 and scenario column 97. The value goes into the velocity
+        /// squitters at start 45, size 1.
         /// </summary>
         private void HandleEventVelHSOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
@@ -611,7 +611,7 @@ namespace PelsaDex
                                                      currentScenario.ScenarioType != eScenarioType.RadioFrequency && 
                                                      currentScenario.ScenarioType != eScenarioType.OnTheLadder)
 
-                        UpdatePositionSquittersOfIntruderByPosField(iNumber
+                        UpdateVelocitySquittersOfIntruderByVelField(iNumber
                                                    , tcasIntruder.cboMode.SelectedIndex
                                                    , tcasIntruder.cboType.SelectedItem.ToString()
                                                    , (int) op.Value, 45, 1);
