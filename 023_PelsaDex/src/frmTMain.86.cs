@@ -512,7 +512,7 @@ namespace PelsaDex
                         //create default squitters
                         currentScenario.CreateDefaultSquitters(myIntruderNumber, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, myMessageMask,
                                                                Convert.ToInt16(myIntruderSet[i].ItemArray[myPayloadIndex].ToString()), myIntruderSet[i].ItemArray,
-                                                               myDefaultSquitterSet, mySType, (int)eTypeSquitters.AirGround, false);
+                                                               myDefaultSquitterSet, mySType, Convert.ToBoolean(myIntruderSet[i].ItemArray[mySType == eIType.Mode_S ? 6 : 4].ToString()) ? (byte)eTypeSquitters.Surface : (byte)eTypeSquitters.AirGround, false);
                         // Level and RA status BDS registers are created only for DO-260A and
                         // DO-260B. The emergency register below is created for every version.
                         if (myIntruderSet[i].ItemArray[50].ToString().CompareTo("DO-260A") == 0 ||
