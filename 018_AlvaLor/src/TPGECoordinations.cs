@@ -93,8 +93,8 @@ namespace AlvaLor
             if (e.RowIndex >= 0 && e.RowIndex < dgdCoordinations.Rows.Count && display.Rows.Count > 0)
             {
                 DataGridViewRow row = dgdCoordinations.Rows[e.RowIndex];
-                display.Rows[0][(int)eCoordinationsDisplayTableCols.StartTime] = Convert.ToDouble(row.Cells[(int)eCoordinationsDataGrid.StartTime].Value);
-                display.Rows[0][(int)eCoordinationsDisplayTableCols.StopTime] = Convert.ToDouble(row.Cells[(int)eCoordinationsDataGrid.StopTime].Value);
+                display.Rows[0][(int)eCoordinationsDisplayTableCols.StartTime] = Convert.ToDouble(row.Cells[(int)eCoordinationsDataGrid.StartTime].Value, System.Globalization.CultureInfo.InvariantCulture);
+                display.Rows[0][(int)eCoordinationsDisplayTableCols.StopTime] = Convert.ToDouble(row.Cells[(int)eCoordinationsDataGrid.StopTime].Value, System.Globalization.CultureInfo.InvariantCulture);
                 display.Rows[0][(int)eCoordinationsDisplayTableCols.Enable] = Convert.ToString(row.Cells[(int)eCoordinationsDataGrid.Enable].Value).ToUpper().Contains("YES");
                 display.Rows[0][(int)eCoordinationsDisplayTableCols.INI] = Convert.ToString(row.Cells[(int)eCoordinationsDataGrid.INI].Value).ToUpper().Contains("YES");
                 display.Rows[0][(int)eCoordinationsDisplayTableCols.RL] = Convert.ToInt16(row.Cells[(int)eCoordinationsDataGrid.RL].Value);

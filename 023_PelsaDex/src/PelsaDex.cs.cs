@@ -94,14 +94,14 @@ namespace PelsaDex
                         if (tpgeMLatDUATADSBSchedule.dgdSchedule.CurrentRow.Index > 0)
                         {
                             // start value for prev row
-                            dPrevRowEnd = Convert.ToDouble(tpgeMLatDUATADSBSchedule.dgdSchedule[1, tpgeMLatDUATADSBSchedule.dgdSchedule.CurrentRow.Index - 1].Value);
+                            dPrevRowEnd = Convert.ToDouble(tpgeMLatDUATADSBSchedule.dgdSchedule[1, tpgeMLatDUATADSBSchedule.dgdSchedule.CurrentRow.Index - 1].Value, System.Globalization.CultureInfo.InvariantCulture);
                             // end value for prev row
-                            dCurRowEnd = Convert.ToDouble(tpgeMLatDUATADSBSchedule.dgdSchedule[2, tpgeMLatDUATADSBSchedule.dgdSchedule.CurrentRow.Index - 1].Value);
+                            dCurRowEnd = Convert.ToDouble(tpgeMLatDUATADSBSchedule.dgdSchedule[2, tpgeMLatDUATADSBSchedule.dgdSchedule.CurrentRow.Index - 1].Value, System.Globalization.CultureInfo.InvariantCulture);
                             
                             // if there is already a row after new row then start must be between last rows start/end
                             if (tpgeMLatDUATADSBSchedule.dgdSchedule.CurrentRow.Index < tpgeMLatDUATADSBSchedule.dgdSchedule.Rows.Count - 1)
                             {
-                                double dNextRowStart = Convert.ToDouble(tpgeMLatDUATADSBSchedule.dgdSchedule[1, tpgeMLatDUATADSBSchedule.dgdSchedule.CurrentRow.Index + 1].Value);
+                                double dNextRowStart = Convert.ToDouble(tpgeMLatDUATADSBSchedule.dgdSchedule[1, tpgeMLatDUATADSBSchedule.dgdSchedule.CurrentRow.Index + 1].Value, System.Globalization.CultureInfo.InvariantCulture);
 
                                 // The value must be above both the previous row's start and end
                                 // and below the next row's start. For example, with the previous
@@ -140,11 +140,11 @@ namespace PelsaDex
                         MessageBox.Show("Invalid Value.", AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                         // revert back to what it was before
-                        ctrl.Value = Convert.ToDouble(tpgeMLatDUATADSBSchedule.dgdSchedule[1, tpgeMLatDUATADSBSchedule.dgdSchedule.CurrentRow.Index].Value.ToString());
+                        ctrl.Value = Convert.ToDouble(tpgeMLatDUATADSBSchedule.dgdSchedule[1, tpgeMLatDUATADSBSchedule.dgdSchedule.CurrentRow.Index].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
                         
                         // revert back in the dataset as well
                         tpgeMLatDUATADSBSchedule.dataSetMSSchedule.Tables[0].Rows[0][3] =
-                                Convert.ToDouble(tpgeMLatDUATADSBSchedule.dgdSchedule[1, tpgeMLatDUATADSBSchedule.dgdSchedule.CurrentRow.Index].Value.ToString());
+                                Convert.ToDouble(tpgeMLatDUATADSBSchedule.dgdSchedule[1, tpgeMLatDUATADSBSchedule.dgdSchedule.CurrentRow.Index].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
                         currentDataSet.AcceptChanges();
                     }
                 }
@@ -179,15 +179,15 @@ namespace PelsaDex
                         if (tpgeMLatDUATADSBSchedule.dgdSchedule.CurrentRow.Index > 0)
                         {
                             // end value for prev row
-                            dPrevRowEnd = Convert.ToDouble(tpgeMLatDUATADSBSchedule.dgdSchedule[2, tpgeMLatDUATADSBSchedule.dgdSchedule.CurrentRow.Index - 1].Value);
+                            dPrevRowEnd = Convert.ToDouble(tpgeMLatDUATADSBSchedule.dgdSchedule[2, tpgeMLatDUATADSBSchedule.dgdSchedule.CurrentRow.Index - 1].Value, System.Globalization.CultureInfo.InvariantCulture);
                             // start value for prev row
-                            dCurRowStart = Convert.ToDouble(tpgeMLatDUATADSBSchedule.dgdSchedule[1, tpgeMLatDUATADSBSchedule.dgdSchedule.CurrentRow.Index - 1].Value);
+                            dCurRowStart = Convert.ToDouble(tpgeMLatDUATADSBSchedule.dgdSchedule[1, tpgeMLatDUATADSBSchedule.dgdSchedule.CurrentRow.Index - 1].Value, System.Globalization.CultureInfo.InvariantCulture);
 
                             // if there is already a row after new row then stop must be between new rows start/end
                             if (tpgeMLatDUATADSBSchedule.dgdSchedule.CurrentRow.Index < tpgeMLatDUATADSBSchedule.dgdSchedule.Rows.Count - 1)
                             {
-                                double dNextRowStart = Convert.ToDouble(tpgeMLatDUATADSBSchedule.dgdSchedule[1, tpgeMLatDUATADSBSchedule.dgdSchedule.CurrentRow.Index + 1].Value);
-                                double dNextRowEnd = Convert.ToDouble(tpgeMLatDUATADSBSchedule.dgdSchedule[2, tpgeMLatDUATADSBSchedule.dgdSchedule.CurrentRow.Index + 1].Value);
+                                double dNextRowStart = Convert.ToDouble(tpgeMLatDUATADSBSchedule.dgdSchedule[1, tpgeMLatDUATADSBSchedule.dgdSchedule.CurrentRow.Index + 1].Value, System.Globalization.CultureInfo.InvariantCulture);
+                                double dNextRowEnd = Convert.ToDouble(tpgeMLatDUATADSBSchedule.dgdSchedule[2, tpgeMLatDUATADSBSchedule.dgdSchedule.CurrentRow.Index + 1].Value, System.Globalization.CultureInfo.InvariantCulture);
 
                                 // With the previous row ending at 20.0 and the next row at
                                 // 30.0-40.0, a stop of 25.0 passes; 20.0 or 30.0 fail.
@@ -209,7 +209,7 @@ namespace PelsaDex
                             {
                                 // For the first row with rows after it, the stop only has to come
                                 // before the next row's start.
-                                double dNextRowStart = Convert.ToDouble(tpgeMLatDUATADSBSchedule.dgdSchedule[1, tpgeMLatDUATADSBSchedule.dgdSchedule.CurrentRow.Index + 1].Value);
+                                double dNextRowStart = Convert.ToDouble(tpgeMLatDUATADSBSchedule.dgdSchedule[1, tpgeMLatDUATADSBSchedule.dgdSchedule.CurrentRow.Index + 1].Value, System.Globalization.CultureInfo.InvariantCulture);
 
                                 if (ctrl.Value < dNextRowStart)
                                     fPassValidation = true;
@@ -231,11 +231,11 @@ namespace PelsaDex
                         MessageBox.Show("Invalid Value.", AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                         // revert back to what it was before
-                        ctrl.Value = Convert.ToDouble(tpgeMLatDUATADSBSchedule.dgdSchedule[2, tpgeMLatDUATADSBSchedule.dgdSchedule.CurrentRow.Index].Value.ToString());
+                        ctrl.Value = Convert.ToDouble(tpgeMLatDUATADSBSchedule.dgdSchedule[2, tpgeMLatDUATADSBSchedule.dgdSchedule.CurrentRow.Index].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
 
                         // revert back in the dataset as well
                         tpgeMLatDUATADSBSchedule.dataSetMSSchedule.Tables[0].Rows[0][4] =
-                                Convert.ToDouble(tpgeMLatDUATADSBSchedule.dgdSchedule[2, tpgeMLatDUATADSBSchedule.dgdSchedule.CurrentRow.Index].Value.ToString());
+                                Convert.ToDouble(tpgeMLatDUATADSBSchedule.dgdSchedule[2, tpgeMLatDUATADSBSchedule.dgdSchedule.CurrentRow.Index].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
                         currentDataSet.AcceptChanges();
                     }
                 }

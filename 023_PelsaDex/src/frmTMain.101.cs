@@ -417,7 +417,7 @@ namespace PelsaDex
                             // A time that cannot be parsed is stored as 0. Word number, bitmap,
                             // precision and padding below also default to 0 when they cannot be
                             // parsed.
-                            dtrWPTNew[1] = Double.TryParse(tcasWaypoints.dgdWaypoints[1, i].Value.ToString(), out dbValue) ? dbValue : 0;
+                            dtrWPTNew[1] = Double.TryParse(tcasWaypoints.dgdWaypoints[1, i].Value.ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dbValue) ? dbValue : 0;
                             // Only cell text containing "YES", in any letter case, counts as
                             // enabled.
                             dtrWPTNew[2] = ((tcasWaypoints.dgdWaypoints[2, i].Value.ToString().ToUpper().Contains("YES")) ? true : false);
@@ -444,7 +444,7 @@ namespace PelsaDex
                         case eIType.MODES_SITE:
                             dtrWPTNew = currentScenario.dataSetScenario.Tables[29].NewRow();
                             dtrWPTNew[0] = (int)tcasIntruder.numIntruder.Value;
-                            dtrWPTNew[1] = Double.TryParse(tcasWaypoints.dgdWaypoints[1, i].Value.ToString(), out dbValue) ? dbValue : 0;
+                            dtrWPTNew[1] = Double.TryParse(tcasWaypoints.dgdWaypoints[1, i].Value.ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dbValue) ? dbValue : 0;
                             dtrWPTNew[2] = ((tcasWaypoints.dgdWaypoints[2, i].Value.ToString().ToUpper().Contains("YES")) ? true : false);
                             dtrWPTNew[3] = tcasWaypoints.dgdWaypoints[3, i].Value.ToString();
                             dtrWPTNew[5] = Int16.TryParse(tcasWaypoints.dgdWaypoints[5, i].Value.ToString(), out shIValue) ? shIValue : (short)0;

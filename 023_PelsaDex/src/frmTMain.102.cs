@@ -256,7 +256,7 @@ namespace PelsaDex
                     // Row 0 of the editor data set is the single record behind the edit controls.
                     // Column 6 is the time, column 5 the enable flag and column 2 the parameter
                     // name.
-                    tcasWaypoints.dataSetWaypoints.Tables[0].Rows[0][6] = Convert.ToDouble(tcasWaypoints.dgdWaypoints[1, e.RowIndex].Value);
+                    tcasWaypoints.dataSetWaypoints.Tables[0].Rows[0][6] = Convert.ToDouble(tcasWaypoints.dgdWaypoints[1, e.RowIndex].Value, CultureInfo.InvariantCulture);
                     tcasWaypoints.dataSetWaypoints.Tables[0].Rows[0][5] = (tcasWaypoints.dgdWaypoints[2, e.RowIndex].Value.ToString().ToUpper().Contains("YES") ? true : false);
                     // The value in grid column 4 goes to a different editor column depending on
                     // the control type. Numeric values go to 13, discrete text goes to 3 and

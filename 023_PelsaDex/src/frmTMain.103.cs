@@ -678,8 +678,8 @@ namespace PelsaDex
                 drowgndi[4] = Convert.ToInt16(this.tcasGndInterrogation.dgdGndInterrogation[6, i].Value.ToString());
                 drowgndi[5] = Convert.ToInt16(this.tcasGndInterrogation.dgdGndInterrogation[7, i].Value.ToString());
                 drowgndi[7] = Convert.ToInt32(this.tcasGndInterrogation.dgdGndInterrogation[8, i].Value.ToString());
-                drowgndi[8] = Convert.ToDouble(this.tcasGndInterrogation.dgdGndInterrogation[1, i].Value.ToString());
-                drowgndi[9] = Convert.ToDouble(this.tcasGndInterrogation.dgdGndInterrogation[2, i].Value.ToString());
+                drowgndi[8] = Convert.ToDouble(this.tcasGndInterrogation.dgdGndInterrogation[1, i].Value.ToString(), CultureInfo.InvariantCulture);
+                drowgndi[9] = Convert.ToDouble(this.tcasGndInterrogation.dgdGndInterrogation[2, i].Value.ToString(), CultureInfo.InvariantCulture);
                 // Enable is read back from the "Yes"/"No" text in grid column 3.
                 drowgndi[10] = (this.tcasGndInterrogation.dgdGndInterrogation[3, i].Value.ToString().ToUpper().Contains("YES") == true);
                 drowgndi[17] = this.tcasGndInterrogation.dgdGndInterrogation[0, i].Value.ToString();
@@ -796,7 +796,7 @@ namespace PelsaDex
                         (Convert.ToInt16(this.tcasGndInterrogation.dgdGndInterrogation[8, this.tcasGndInterrogation.dgdGndInterrogation.CurrentRow.Index].Value.ToString()),
                         Convert.ToInt16(this.tcasGndInterrogation.dgdGndInterrogation[9, this.tcasGndInterrogation.dgdGndInterrogation.CurrentRow.Index].Value.ToString()),
                         nmerico.Value,
-                        Convert.ToDouble(this.tcasGndInterrogation.dgdGndInterrogation[2, this.tcasGndInterrogation.dgdGndInterrogation.CurrentRow.Index].Value.ToString()));
+                        Convert.ToDouble(this.tcasGndInterrogation.dgdGndInterrogation[2, this.tcasGndInterrogation.dgdGndInterrogation.CurrentRow.Index].Value.ToString(), CultureInfo.InvariantCulture));
 
                     if (result)
                     {
@@ -811,8 +811,8 @@ namespace PelsaDex
                         MessageBox.Show("Invalid Value.", this.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         // On failure the control and edit table field 4 go back to the grid's
                         // stored start.
-                        nmerico.Value = Convert.ToDouble(this.tcasGndInterrogation.dgdGndInterrogation[1, this.tcasGndInterrogation.dgdGndInterrogation.CurrentRow.Index].Value.ToString());
-                        this.tcasGndInterrogation.dataSetGndIntrr.Tables[0].Rows[0][4] = Convert.ToDouble(this.tcasGndInterrogation.dgdGndInterrogation[1, this.tcasGndInterrogation.dgdGndInterrogation.CurrentRow.Index].Value.ToString());
+                        nmerico.Value = Convert.ToDouble(this.tcasGndInterrogation.dgdGndInterrogation[1, this.tcasGndInterrogation.dgdGndInterrogation.CurrentRow.Index].Value.ToString(), CultureInfo.InvariantCulture);
+                        this.tcasGndInterrogation.dataSetGndIntrr.Tables[0].Rows[0][4] = Convert.ToDouble(this.tcasGndInterrogation.dgdGndInterrogation[1, this.tcasGndInterrogation.dgdGndInterrogation.CurrentRow.Index].Value.ToString(), CultureInfo.InvariantCulture);
                         frmTMain.currentDataSet.AcceptChanges();
                     }
                 }
@@ -843,7 +843,7 @@ namespace PelsaDex
                     result = this.tcasGndInterrogation.IsValidStopTime
                         (Convert.ToInt16(this.tcasGndInterrogation.dgdGndInterrogation[8, this.tcasGndInterrogation.dgdGndInterrogation.CurrentRow.Index].Value.ToString()),
                         Convert.ToInt16(this.tcasGndInterrogation.dgdGndInterrogation[9, this.tcasGndInterrogation.dgdGndInterrogation.CurrentRow.Index].Value.ToString()),
-                        Convert.ToDouble(this.tcasGndInterrogation.dgdGndInterrogation[1, this.tcasGndInterrogation.dgdGndInterrogation.CurrentRow.Index].Value.ToString()),
+                        Convert.ToDouble(this.tcasGndInterrogation.dgdGndInterrogation[1, this.tcasGndInterrogation.dgdGndInterrogation.CurrentRow.Index].Value.ToString(), CultureInfo.InvariantCulture),
                              nmerico.Value);
 
                     if (result)
@@ -855,8 +855,8 @@ namespace PelsaDex
                     else
                     {
                         MessageBox.Show("Invalid Value.", this.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        nmerico.Value = Convert.ToDouble(this.tcasGndInterrogation.dgdGndInterrogation[2, this.tcasGndInterrogation.dgdGndInterrogation.CurrentRow.Index].Value.ToString());
-                        this.tcasGndInterrogation.dataSetGndIntrr.Tables[0].Rows[0][5] = Convert.ToDouble(this.tcasGndInterrogation.dgdGndInterrogation[2, this.tcasGndInterrogation.dgdGndInterrogation.CurrentRow.Index].Value.ToString());
+                        nmerico.Value = Convert.ToDouble(this.tcasGndInterrogation.dgdGndInterrogation[2, this.tcasGndInterrogation.dgdGndInterrogation.CurrentRow.Index].Value.ToString(), CultureInfo.InvariantCulture);
+                        this.tcasGndInterrogation.dataSetGndIntrr.Tables[0].Rows[0][5] = Convert.ToDouble(this.tcasGndInterrogation.dgdGndInterrogation[2, this.tcasGndInterrogation.dgdGndInterrogation.CurrentRow.Index].Value.ToString(), CultureInfo.InvariantCulture);
                         frmTMain.currentDataSet.AcceptChanges();
                     }
 

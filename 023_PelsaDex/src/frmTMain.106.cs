@@ -160,7 +160,7 @@ namespace PelsaDex {
                 if (sk.Name != null && sk.Name.Length > 0) {
                     this.tcasVTWaypoints.txtParameterName.Text = this.tcasVTWaypoints.dgdWaypoints[3, e.RowIndex].Value.ToString();
                     ///// Update dataset for Words and Bit mapping fields
-                    this.tcasVTWaypoints.dataSetWaypoints.Tables[0].Rows[0][6] = Convert.ToDouble(this.tcasVTWaypoints.dgdWaypoints[1, e.RowIndex].Value);
+                    this.tcasVTWaypoints.dataSetWaypoints.Tables[0].Rows[0][6] = Convert.ToDouble(this.tcasVTWaypoints.dgdWaypoints[1, e.RowIndex].Value, System.Globalization.CultureInfo.InvariantCulture);
                     this.tcasVTWaypoints.dataSetWaypoints.Tables[0].Rows[0][5] = this.tcasVTWaypoints.dgdWaypoints[2, e.RowIndex].Value.ToString().ToUpper().Contains("YES") ? true : false;
                     switch (sk.Control.Name.ToUpper()) {
                         case "UCTRLNUMERICEDITMINMAX":

@@ -41,8 +41,8 @@ namespace PelsaDex
                 // display precision. For example, a last stop of 12.3 gives a start of 12.4. A row
                 // can be added only while that last stop is below the editor's column 6 value,
                 // which also becomes the new row's stop.
-                if (Convert.ToDouble(tpgeMSSchedule.dgdSchedule.Rows[tpgeMSSchedule.dgdSchedule.Rows.Count - 1].Cells[2].Value.ToString()) < Convert.ToDouble(tpgeMSSchedule.dataSetMSSchedule.Tables[0].Rows[0][6].ToString()))
-                    dbstartnext = Convert.ToDouble(tpgeMSSchedule.dgdSchedule.Rows[tpgeMSSchedule.dgdSchedule.Rows.Count - 1].Cells[2].Value.ToString()) + 0.1;
+                if (Convert.ToDouble(tpgeMSSchedule.dgdSchedule.Rows[tpgeMSSchedule.dgdSchedule.Rows.Count - 1].Cells[2].Value.ToString(), CultureInfo.InvariantCulture) < Convert.ToDouble(tpgeMSSchedule.dataSetMSSchedule.Tables[0].Rows[0][6].ToString()))
+                    dbstartnext = Convert.ToDouble(tpgeMSSchedule.dgdSchedule.Rows[tpgeMSSchedule.dgdSchedule.Rows.Count - 1].Cells[2].Value.ToString(), CultureInfo.InvariantCulture) + 0.1;
                 else
                 {
                     MessageBox.Show("Invalid Operation.\nReview the Stop Time field for the last schedule added.", AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -262,11 +262,11 @@ namespace PelsaDex
                 {
                     if (tpgeMSSchedule.dgdSchedule.CurrentRow.Index > 0)
                     {
-                        dbstart = Convert.ToDouble(tpgeMSSchedule.dgdSchedule[1, tpgeMSSchedule.dgdSchedule.CurrentRow.Index - 1].Value);
-                        dbstoptime = Convert.ToDouble(tpgeMSSchedule.dgdSchedule[2, tpgeMSSchedule.dgdSchedule.CurrentRow.Index - 1].Value);
+                        dbstart = Convert.ToDouble(tpgeMSSchedule.dgdSchedule[1, tpgeMSSchedule.dgdSchedule.CurrentRow.Index - 1].Value, CultureInfo.InvariantCulture);
+                        dbstoptime = Convert.ToDouble(tpgeMSSchedule.dgdSchedule[2, tpgeMSSchedule.dgdSchedule.CurrentRow.Index - 1].Value, CultureInfo.InvariantCulture);
                         if (tpgeMSSchedule.dgdSchedule.CurrentRow.Index < tpgeMSSchedule.dgdSchedule.Rows.Count - 1)
                         {
-                            double dbstartxt = Convert.ToDouble(tpgeMSSchedule.dgdSchedule[1, tpgeMSSchedule.dgdSchedule.CurrentRow.Index + 1].Value);
+                            double dbstartxt = Convert.ToDouble(tpgeMSSchedule.dgdSchedule[1, tpgeMSSchedule.dgdSchedule.CurrentRow.Index + 1].Value, CultureInfo.InvariantCulture);
                             if (numeric.Value > dbstoptime && numeric.Value > dbstart && numeric.Value < dbstartxt)
                             {
                                 bvalid = true;
@@ -294,8 +294,8 @@ namespace PelsaDex
                     // A rejected value is undone in both places: the control and the editor's
                     // column 3 are restored from the grid cell, so the three stay consistent.
                     MessageBox.Show("Invalid Value.", AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    numeric.Value = Convert.ToDouble(tpgeMSSchedule.dgdSchedule[1, tpgeMSSchedule.dgdSchedule.CurrentRow.Index].Value.ToString());
-                    tpgeMSSchedule.dataSetMSSchedule.Tables[0].Rows[0][3] = Convert.ToDouble(tpgeMSSchedule.dgdSchedule[1, tpgeMSSchedule.dgdSchedule.CurrentRow.Index].Value.ToString());
+                    numeric.Value = Convert.ToDouble(tpgeMSSchedule.dgdSchedule[1, tpgeMSSchedule.dgdSchedule.CurrentRow.Index].Value.ToString(), CultureInfo.InvariantCulture);
+                    tpgeMSSchedule.dataSetMSSchedule.Tables[0].Rows[0][3] = Convert.ToDouble(tpgeMSSchedule.dgdSchedule[1, tpgeMSSchedule.dgdSchedule.CurrentRow.Index].Value.ToString(), CultureInfo.InvariantCulture);
                     currentDataSet.AcceptChanges();
                 }
             }
@@ -326,12 +326,12 @@ namespace PelsaDex
                 {
                     if (tpgeMSSchedule.dgdSchedule.CurrentRow.Index > 0)
                     {
-                        dbstart = Convert.ToDouble(tpgeMSSchedule.dgdSchedule[2, tpgeMSSchedule.dgdSchedule.CurrentRow.Index - 1].Value);
-                        dbstoptime = Convert.ToDouble(tpgeMSSchedule.dgdSchedule[1, tpgeMSSchedule.dgdSchedule.CurrentRow.Index - 1].Value);
+                        dbstart = Convert.ToDouble(tpgeMSSchedule.dgdSchedule[2, tpgeMSSchedule.dgdSchedule.CurrentRow.Index - 1].Value, CultureInfo.InvariantCulture);
+                        dbstoptime = Convert.ToDouble(tpgeMSSchedule.dgdSchedule[1, tpgeMSSchedule.dgdSchedule.CurrentRow.Index - 1].Value, CultureInfo.InvariantCulture);
                         if (tpgeMSSchedule.dgdSchedule.CurrentRow.Index < tpgeMSSchedule.dgdSchedule.Rows.Count - 1)
                         {
-                            double dbstop = Convert.ToDouble(tpgeMSSchedule.dgdSchedule[2, tpgeMSSchedule.dgdSchedule.CurrentRow.Index + 1].Value);
-                            double dbstartxt = Convert.ToDouble(tpgeMSSchedule.dgdSchedule[1, tpgeMSSchedule.dgdSchedule.CurrentRow.Index + 1].Value);
+                            double dbstop = Convert.ToDouble(tpgeMSSchedule.dgdSchedule[2, tpgeMSSchedule.dgdSchedule.CurrentRow.Index + 1].Value, CultureInfo.InvariantCulture);
+                            double dbstartxt = Convert.ToDouble(tpgeMSSchedule.dgdSchedule[1, tpgeMSSchedule.dgdSchedule.CurrentRow.Index + 1].Value, CultureInfo.InvariantCulture);
                             if (numeric.Value < dbstartxt && numeric.Value > dbstart && numeric.Value < dbstop)
                             {
                                 bvalid = true;
@@ -344,7 +344,7 @@ namespace PelsaDex
                     }
                     else if (tpgeMSSchedule.dgdSchedule.Rows.Count > 1)
                     {
-                        double dbstartxt = Convert.ToDouble(tpgeMSSchedule.dgdSchedule[1, tpgeMSSchedule.dgdSchedule.CurrentRow.Index + 1].Value);
+                        double dbstartxt = Convert.ToDouble(tpgeMSSchedule.dgdSchedule[1, tpgeMSSchedule.dgdSchedule.CurrentRow.Index + 1].Value, CultureInfo.InvariantCulture);
                         if (numeric.Value < dbstartxt)
                         {
                             bvalid = true;
@@ -366,8 +366,8 @@ namespace PelsaDex
                 {
                     // Same restore as for start, but from grid column 2 into editor column 4.
                     MessageBox.Show("Invalid Value.", AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    numeric.Value = Convert.ToDouble(tpgeMSSchedule.dgdSchedule[2, tpgeMSSchedule.dgdSchedule.CurrentRow.Index].Value.ToString());
-                    tpgeMSSchedule.dataSetMSSchedule.Tables[0].Rows[0][4] = Convert.ToDouble(tpgeMSSchedule.dgdSchedule[2, tpgeMSSchedule.dgdSchedule.CurrentRow.Index].Value.ToString());
+                    numeric.Value = Convert.ToDouble(tpgeMSSchedule.dgdSchedule[2, tpgeMSSchedule.dgdSchedule.CurrentRow.Index].Value.ToString(), CultureInfo.InvariantCulture);
+                    tpgeMSSchedule.dataSetMSSchedule.Tables[0].Rows[0][4] = Convert.ToDouble(tpgeMSSchedule.dgdSchedule[2, tpgeMSSchedule.dgdSchedule.CurrentRow.Index].Value.ToString(), CultureInfo.InvariantCulture);
                     currentDataSet.AcceptChanges();
                 }
             }
@@ -492,6 +492,8 @@ namespace PelsaDex
                 tcasBDSRegisters.dgdExtended.ClearSelection();
                 if (tcasBDSRegisters.dgdExtended.Rows.Count > 0)
                 {
+                    if (irowselected >= tcasBDSRegisters.dgdExtended.Rows.Count)
+                        irowselected = tcasBDSRegisters.dgdExtended.Rows.Count - 1;
                     // Once the grid is refilled, the mask combo and the editor table follow the
                     // restored row so that all three agree.
                     tcasBDSRegisters.cboMasks.SelectedItem = tcasBDSRegisters.dgdExtended[1, irowselected].Value.ToString();

@@ -87,8 +87,8 @@ namespace PelsaDex
                             nRow[4] = Convert.ToInt16(tcasCoordinations.dgdCoordinations[11, x].Value.ToString());
                             nRow[5] = iinterval;
                             nRow[7] = Convert.ToInt32     (tcasCoordinations.dgdCoordinations[13, x].Value.ToString());
-                            nRow[8] = Convert.ToDouble    (tcasCoordinations.dgdCoordinations[1, x].Value.ToString());
-                            nRow[9] = Convert.ToDouble    (tcasCoordinations.dgdCoordinations[2, x].Value.ToString());
+                            nRow[8] = Convert.ToDouble    (tcasCoordinations.dgdCoordinations[1, x].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                            nRow[9] = Convert.ToDouble    (tcasCoordinations.dgdCoordinations[2, x].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
                             // Any text containing "YES", in any letter case, counts as true;
                             // anything else counts as false.
                             nRow[10] = tcasCoordinations.dgdCoordinations[3, x].Value.ToString().ToUpper().Contains("YES") ? true : false;
@@ -111,8 +111,8 @@ namespace PelsaDex
                             nRow[4] = Convert.ToInt16(tcasCoordinations.dgdCoordinations[11, x].Value.ToString());
                             nRow[5] = iinterval;
                             nRow[7] = Convert.ToInt32(tcasCoordinations.dgdCoordinations[13, x].Value.ToString());
-                            nRow[8] = Convert.ToDouble(tcasCoordinations.dgdCoordinations[1, x].Value.ToString());
-                            nRow[9] = Convert.ToDouble(tcasCoordinations.dgdCoordinations[2, x].Value.ToString());
+                            nRow[8] = Convert.ToDouble(tcasCoordinations.dgdCoordinations[1, x].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                            nRow[9] = Convert.ToDouble(tcasCoordinations.dgdCoordinations[2, x].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
                             nRow[10] = tcasCoordinations.dgdCoordinations[3, x].Value.ToString().ToUpper().Contains("YES") ? true : false;
                             nRow[11] = Convert.ToInt16(tcasCoordinations.dgdCoordinations[5, x].Value.ToString());
                             nRow[12] = Convert.ToInt16(tcasCoordinations.dgdCoordinations[6, x].Value.ToString());
@@ -319,12 +319,12 @@ namespace PelsaDex
                     // The first row is bounded only by its own stop.
                     if (tcasCoordinations.dgdCoordinations.CurrentRow.Index > 0)
                     {
-                        imin = Convert.ToDouble(tcasCoordinations.dgdCoordinations[1, tcasCoordinations.dgdCoordinations.CurrentRow.Index - 1].Value);
-                        imax = Convert.ToDouble(tcasCoordinations.dgdCoordinations[2, tcasCoordinations.dgdCoordinations.CurrentRow.Index - 1].Value);
+                        imin = Convert.ToDouble(tcasCoordinations.dgdCoordinations[1, tcasCoordinations.dgdCoordinations.CurrentRow.Index - 1].Value, System.Globalization.CultureInfo.InvariantCulture);
+                        imax = Convert.ToDouble(tcasCoordinations.dgdCoordinations[2, tcasCoordinations.dgdCoordinations.CurrentRow.Index - 1].Value, System.Globalization.CultureInfo.InvariantCulture);
 
                         if (tcasCoordinations.dgdCoordinations.CurrentRow.Index < tcasCoordinations.dgdCoordinations.Rows.Count - 1)
                         {
-                            double isig = Convert.ToDouble(tcasCoordinations.dgdCoordinations[1, tcasCoordinations.dgdCoordinations.CurrentRow.Index + 1].Value);
+                            double isig = Convert.ToDouble(tcasCoordinations.dgdCoordinations[1, tcasCoordinations.dgdCoordinations.CurrentRow.Index + 1].Value, System.Globalization.CultureInfo.InvariantCulture);
 
                             // The start must be at or after both the previous row's start and
                             // stop, and at or before the next row's start.
@@ -352,8 +352,8 @@ namespace PelsaDex
                     MessageBox.Show("Invalid Value.", AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     // Puts the grid's value back in the control and in the bound start cell (table
                     // 0, column 4).
-                    ncs.Value = Convert.ToDouble(this.tcasCoordinations.dgdCoordinations[1, tcasCoordinations.dgdCoordinations.CurrentRow.Index].Value.ToString());
-                    this.tcasCoordinations.dataSetCoordination.Tables[0].Rows[0][4] = Convert.ToDouble(this.tcasCoordinations.dgdCoordinations[1, this.tcasCoordinations.dgdCoordinations.CurrentRow.Index].Value.ToString());
+                    ncs.Value = Convert.ToDouble(this.tcasCoordinations.dgdCoordinations[1, tcasCoordinations.dgdCoordinations.CurrentRow.Index].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                    this.tcasCoordinations.dataSetCoordination.Tables[0].Rows[0][4] = Convert.ToDouble(this.tcasCoordinations.dgdCoordinations[1, this.tcasCoordinations.dgdCoordinations.CurrentRow.Index].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
                     currentDataSet.AcceptChanges();
                 }
             }
@@ -384,13 +384,13 @@ namespace PelsaDex
                 {
                     if (tcasCoordinations.dgdCoordinations.CurrentRow.Index > 0)
                     {
-                        imax = Convert.ToDouble(tcasCoordinations.dgdCoordinations[2, tcasCoordinations.dgdCoordinations.CurrentRow.Index - 1].Value);
-                        imin = Convert.ToDouble(tcasCoordinations.dgdCoordinations[1, tcasCoordinations.dgdCoordinations.CurrentRow.Index - 1].Value);
+                        imax = Convert.ToDouble(tcasCoordinations.dgdCoordinations[2, tcasCoordinations.dgdCoordinations.CurrentRow.Index - 1].Value, System.Globalization.CultureInfo.InvariantCulture);
+                        imin = Convert.ToDouble(tcasCoordinations.dgdCoordinations[1, tcasCoordinations.dgdCoordinations.CurrentRow.Index - 1].Value, System.Globalization.CultureInfo.InvariantCulture);
 
                         if (tcasCoordinations.dgdCoordinations.CurrentRow.Index < tcasCoordinations.dgdCoordinations.Rows.Count - 1)
                         {
-                            double isig  = Convert.ToDouble(tcasCoordinations.dgdCoordinations[2, tcasCoordinations.dgdCoordinations.CurrentRow.Index + 1].Value);
-                            double isigd = Convert.ToDouble(tcasCoordinations.dgdCoordinations[1, tcasCoordinations.dgdCoordinations.CurrentRow.Index + 1].Value);
+                            double isig  = Convert.ToDouble(tcasCoordinations.dgdCoordinations[2, tcasCoordinations.dgdCoordinations.CurrentRow.Index + 1].Value, System.Globalization.CultureInfo.InvariantCulture);
+                            double isigd = Convert.ToDouble(tcasCoordinations.dgdCoordinations[1, tcasCoordinations.dgdCoordinations.CurrentRow.Index + 1].Value, System.Globalization.CultureInfo.InvariantCulture);
 
                             // The stop must lie between the previous row's stop and the next row's
                             // start.
@@ -407,7 +407,7 @@ namespace PelsaDex
                         // is a next row.
                         if (tcasCoordinations.dgdCoordinations.Rows.Count > 1)
                         {
-                            double isigd = Convert.ToDouble(tcasCoordinations.dgdCoordinations[1, tcasCoordinations.dgdCoordinations.CurrentRow.Index + 1].Value);
+                            double isigd = Convert.ToDouble(tcasCoordinations.dgdCoordinations[1, tcasCoordinations.dgdCoordinations.CurrentRow.Index + 1].Value, System.Globalization.CultureInfo.InvariantCulture);
 
                             if(nce.Value <= isigd)
                                 fchange = true;
@@ -426,9 +426,9 @@ namespace PelsaDex
                 else
                 {
                     MessageBox.Show("Invalid Value.", AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    nce.Value = Convert.ToDouble(this.tcasCoordinations.dgdCoordinations[2, tcasCoordinations.dgdCoordinations.CurrentRow.Index].Value.ToString());
+                    nce.Value = Convert.ToDouble(this.tcasCoordinations.dgdCoordinations[2, tcasCoordinations.dgdCoordinations.CurrentRow.Index].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
                     // Restores the bound stop cell (table 0, column 5) from the grid.
-                    this.tcasCoordinations.dataSetCoordination.Tables[0].Rows[0][5] = Convert.ToDouble(this.tcasCoordinations.dgdCoordinations[2, this.tcasCoordinations.dgdCoordinations.CurrentRow.Index].Value.ToString());
+                    this.tcasCoordinations.dataSetCoordination.Tables[0].Rows[0][5] = Convert.ToDouble(this.tcasCoordinations.dgdCoordinations[2, this.tcasCoordinations.dgdCoordinations.CurrentRow.Index].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
                     currentDataSet.AcceptChanges();
                 }
             }

@@ -481,9 +481,9 @@ namespace PelsaDex
                 // A new schedule can only be added when the last row's stop time is earlier than
                 // the overall stop time in column 6. It then starts 0.1 after that stop, so a last
                 // stop of 12.3 gives a start of 12.4.
-                if (Convert.ToDouble(tpgeMLatDUATADSBSchedule.dgdSchedule.Rows[tpgeMLatDUATADSBSchedule.dgdSchedule.Rows.Count - 1].Cells[2].Value.ToString()) < Convert.ToDouble(tpgeMLatDUATADSBSchedule.dataSetMSSchedule.Tables[0].Rows[0][6].ToString()))
+                if (Convert.ToDouble(tpgeMLatDUATADSBSchedule.dgdSchedule.Rows[tpgeMLatDUATADSBSchedule.dgdSchedule.Rows.Count - 1].Cells[2].Value.ToString(), CultureInfo.InvariantCulture) < Convert.ToDouble(tpgeMLatDUATADSBSchedule.dataSetMSSchedule.Tables[0].Rows[0][6].ToString()))
                 {
-                    starttime = Convert.ToDouble(tpgeMLatDUATADSBSchedule.dgdSchedule.Rows[tpgeMLatDUATADSBSchedule.dgdSchedule.Rows.Count - 1].Cells[2].Value.ToString()) + 0.1;
+                    starttime = Convert.ToDouble(tpgeMLatDUATADSBSchedule.dgdSchedule.Rows[tpgeMLatDUATADSBSchedule.dgdSchedule.Rows.Count - 1].Cells[2].Value.ToString(), CultureInfo.InvariantCulture) + 0.1;
                 }
                 else
                 {
