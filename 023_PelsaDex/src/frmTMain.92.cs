@@ -385,9 +385,15 @@ namespace PelsaDex
                         // PopulateBDSTable is held across both calls so that the selection and row
                         // events they cause do not change the scenario.
                         this.PopulateBDSTable = true;
-                        SetBDSRegisterNumber((short)this.tcasIntruder.numIntruder.Value, this.tcasIntruder.cboType.SelectedItem.ToString());
-                        AddBDSRegisterTable((short)this.tcasIntruder.numIntruder.Value, (uint)this.tcasIntruder.numAA.Value, this.tcasIntruder.cboType.SelectedItem.ToString());
-                        this.PopulateBDSTable = false;
+                        try
+                        {
+                            SetBDSRegisterNumber((short)this.tcasIntruder.numIntruder.Value, this.tcasIntruder.cboType.SelectedItem.ToString());
+                            AddBDSRegisterTable((short)this.tcasIntruder.numIntruder.Value, (uint)this.tcasIntruder.numAA.Value, this.tcasIntruder.cboType.SelectedItem.ToString());
+                        }
+                        finally
+                        {
+                            this.PopulateBDSTable = false;
+                        }
                     }
                     else
                     {
@@ -401,8 +407,11 @@ namespace PelsaDex
             }
             catch (Exception ex)
             {
-                // Any error in the add is caught here and discarded, and the operator is not told.
+                // Any error in the add is caught here and discarded, and the operator is not told;
+                // the caption goes back to "Add" so that the next add still fires.
                 string strMessage = ex.Message;
+                cmdBDSAdd.Text = "Add";
+                currentDataSet.Tables[1].Rows[0][1] = "Add";
             }
 
         }
