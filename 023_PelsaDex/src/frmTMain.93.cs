@@ -108,14 +108,15 @@ namespace PelsaDex
 
                 int iBDSMask = Convert.ToInt16(tcasBDSRegisters.dgdExtended[8, tcasBDSRegisters.dgdExtended.CurrentRow.Index].Value.ToString());
 
-                // tcasIntruder is dereferenced here with no null test, even though the DO-260 line
-                // above allows for a null intruder.
-                GetBDSLatLongPartner(tcasBDSRegisters.dgdExtended[1, tcasBDSRegisters.dgdExtended.CurrentRow.Index].Value.ToString(),
-                                     sMBData,
-                                     tcasIntruder.cboMode.SelectedIndex,
-                                     tcasIntruder.cboPosType.SelectedIndex,
-                                     ref nMin,
-                                     ref nMax);
+                // tcasIntruder is tested for null here, as the DO-260 line above allows for a null
+                // intruder.
+                if (tcasIntruder != null)
+                    GetBDSLatLongPartner(tcasBDSRegisters.dgdExtended[1, tcasBDSRegisters.dgdExtended.CurrentRow.Index].Value.ToString(),
+                                         sMBData,
+                                         tcasIntruder.cboMode.SelectedIndex,
+                                         tcasIntruder.cboPosType.SelectedIndex,
+                                         ref nMin,
+                                         ref nMax);
 
                 // Field extraction works on bits 33 to 88 (33 + 55) of the frame. nMin and nMax
                 // come from GetBDSLatLongPartner just above, so that call must run first.
@@ -317,9 +318,9 @@ namespace PelsaDex
                                 // Horizontal velocity uses 3 only when selector index 2 is chosen,
                                 // lat/long pairs use index + 1, and every other list uses 0.
                                 if (softkey.Control.CodingID == (int)eListIDs.HorizontalVelocity)
-                                    nDO260 = (tcasIntruder.cboDO260.SelectedIndex == 2) ? 3 : 0;
+                                    nDO260 = (tcasIntruder != null && tcasIntruder.cboDO260.SelectedIndex == 2) ? 3 : 0;
                                 else if (softkey.Control.CodingID == (int)eListIDs.eLatLongPair)
-                                    nDO260 = tcasIntruder.cboDO260.SelectedIndex + 1;
+                                    nDO260 = (tcasIntruder != null) ? tcasIntruder.cboDO260.SelectedIndex + 1 : 0x01;
                                 else
                                     nDO260 = 0;
 
