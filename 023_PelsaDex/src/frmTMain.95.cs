@@ -569,8 +569,8 @@ namespace PelsaDex
                         // unchanged.
                         tcasBroadcasts.ChangingRow = true;
                         tcasBroadcasts.dataSetBroadcast.Tables[0].Rows[0][4] = Convert.ToDouble(newinfodataTable[8].ToString());
-                        // Both column 4 and column 5 receive element 8 of the new broadcast.
-                        tcasBroadcasts.dataSetBroadcast.Tables[0].Rows[0][5] = Convert.ToDouble(newinfodataTable[8].ToString());
+                        // Column 4 receives element 8 and column 5 element 9 of the new broadcast.
+                        tcasBroadcasts.dataSetBroadcast.Tables[0].Rows[0][5] = Convert.ToDouble(newinfodataTable[9].ToString());
                         tcasBroadcasts.dataSetBroadcast.Tables[0].Rows[0][2] = Convert.ToBoolean(newinfodataTable[10]);
                         tcasBroadcasts.dataSetBroadcast.Tables[0].Rows[0][3] = Convert.ToInt16(newinfodataTable[11].ToString());
                         tcasBroadcasts.dataSetBroadcast.Tables[0].Rows[0][6] = Convert.ToInt16(newinfodataTable[12].ToString());
