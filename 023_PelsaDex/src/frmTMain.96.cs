@@ -238,6 +238,8 @@ namespace PelsaDex {
 				}
 			} catch (Exception exCatch) {
 				string sFind = exCatch.Message;
+				myButton.Text = "Remove";
+				currentDataSet.Tables[0].Rows[0][1] = "Remove";
 			}
 		}
 		/// <summary>
