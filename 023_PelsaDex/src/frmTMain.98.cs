@@ -69,8 +69,8 @@ namespace PelsaDex
 							dr[4] = Convert.ToInt16(tcasDF16Replies.dgdDF16Replies[8, j].Value.ToString());
 							dr[5] = i;
 							dr[7] = Convert.ToInt32(tcasDF16Replies.dgdDF16Replies[10, j].Value.ToString());
-							dr[8] = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[1, j].Value.ToString());
-							dr[9] = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[2, j].Value.ToString());
+							dr[8] = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[1, j].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
+							dr[9] = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[2, j].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
 							// Stored as true when column 3 contains "YES" in any letter case, and
 							// false for anything else, including an empty cell.
 							dr[10] = tcasDF16Replies.dgdDF16Replies[3, j].Value.ToString().ToUpper().Contains("YES")?true:false;
@@ -86,8 +86,8 @@ namespace PelsaDex
 							dr[4] = Convert.ToInt16(tcasDF16Replies.dgdDF16Replies[8, j].Value.ToString());
 							dr[5] = i;
 							dr[7] = Convert.ToInt32(tcasDF16Replies.dgdDF16Replies[10, j].Value.ToString());
-							dr[8] = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[1, j].Value.ToString());
-							dr[9] = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[2, j].Value.ToString());
+							dr[8] = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[1, j].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
+							dr[9] = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[2, j].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
 							dr[10] = tcasDF16Replies.dgdDF16Replies[3, j].Value.ToString().ToUpper().Contains("YES")?true:false;
 							dr[12] = Convert.ToInt16(tcasDF16Replies.dgdDF16Replies[0, j].Value.ToString());
 							currentScenario.dataSetScenario.Tables[14].Rows.Add(dr);
@@ -177,6 +177,7 @@ namespace PelsaDex
 					if (dt.Rows.Count > 0)
 					{
 						Int16 iNInterval = 0;
+						aircraftDF16Replies = currentScenario.SelectDF16Replies("INumber = " + inumber.ToString(), "NInterval DESC", IType);
 						// The selection is sorted by NInterval DESC, so element 0 carries the
 						// highest interval number and the new number is one past it. With no
 						// replies left, the number stays 0.
@@ -334,11 +335,11 @@ namespace PelsaDex
 					{
 						if (tcasDF16Replies.dgdDF16Replies.CurrentRow.Index > 0)
 						{
-							A = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[1, tcasDF16Replies.dgdDF16Replies.CurrentRow.Index - 1].Value);
-							B = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[2, tcasDF16Replies.dgdDF16Replies.CurrentRow.Index - 1].Value);
+							A = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[1, tcasDF16Replies.dgdDF16Replies.CurrentRow.Index - 1].Value, System.Globalization.CultureInfo.InvariantCulture);
+							B = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[2, tcasDF16Replies.dgdDF16Replies.CurrentRow.Index - 1].Value, System.Globalization.CultureInfo.InvariantCulture);
 							if (tcasDF16Replies.dgdDF16Replies.CurrentRow.Index < tcasDF16Replies.dgdDF16Replies.Rows.Count -1)
 							{
-								double D = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[2, tcasDF16Replies.dgdDF16Replies.CurrentRow.Index + 1].Value);
+								double D = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[2, tcasDF16Replies.dgdDF16Replies.CurrentRow.Index + 1].Value, System.Globalization.CultureInfo.InvariantCulture);
 								if (startIntr.Value >= B && startIntr.Value >= A && startIntr.Value <= D)
 									updated = true;
 							}
@@ -366,8 +367,8 @@ namespace PelsaDex
 						MessageBox.Show("Invalid Value.", AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						// On rejection, the editor and its bound table value are both reset from
 						// the grid, so the grid keeps the last accepted start.
-						startIntr.Value = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[1, tcasDF16Replies.dgdDF16Replies.CurrentRow.Index].Value.ToString());
-						tcasDF16Replies.dataSetDF16Replies.Tables[0].Rows[0][3] = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[1, tcasDF16Replies.dgdDF16Replies.CurrentRow.Index].Value.ToString());
+						startIntr.Value = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[1, tcasDF16Replies.dgdDF16Replies.CurrentRow.Index].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
+						tcasDF16Replies.dataSetDF16Replies.Tables[0].Rows[0][3] = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[1, tcasDF16Replies.dgdDF16Replies.CurrentRow.Index].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
 						currentDataSet.AcceptChanges();
 					}
 				}
@@ -397,12 +398,12 @@ namespace PelsaDex
 					{
 						if (tcasDF16Replies.dgdDF16Replies.CurrentRow.Index > 0)
 						{
-							A = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[2, tcasDF16Replies.dgdDF16Replies.CurrentRow.Index - 1].Value);
-							StartInterval = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[1, tcasDF16Replies.dgdDF16Replies.CurrentRow.Index - 1].Value);
+							A = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[2, tcasDF16Replies.dgdDF16Replies.CurrentRow.Index - 1].Value, System.Globalization.CultureInfo.InvariantCulture);
+							StartInterval = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[1, tcasDF16Replies.dgdDF16Replies.CurrentRow.Index - 1].Value, System.Globalization.CultureInfo.InvariantCulture);
 							if (tcasDF16Replies.dgdDF16Replies.CurrentRow.Index < tcasDF16Replies.dgdDF16Replies.Rows.Count -1)
 							{
-								double B = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[2, tcasDF16Replies.dgdDF16Replies.CurrentRow.Index + 1].Value);
-								double NextStart = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[1, tcasDF16Replies.dgdDF16Replies.CurrentRow.Index + 1].Value);
+								double B = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[2, tcasDF16Replies.dgdDF16Replies.CurrentRow.Index + 1].Value, System.Globalization.CultureInfo.InvariantCulture);
+								double NextStart = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[1, tcasDF16Replies.dgdDF16Replies.CurrentRow.Index + 1].Value, System.Globalization.CultureInfo.InvariantCulture);
 								if (stopIntr.Value < NextStart && stopIntr.Value > A && stopIntr.Value < B)
 									updated = true;
 							}
@@ -414,7 +415,7 @@ namespace PelsaDex
 						}
 						else if (tcasDF16Replies.dgdDF16Replies.Rows.Count > 1)
 						{
-							double NextStart = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[1, tcasDF16Replies.dgdDF16Replies.CurrentRow.Index + 1].Value);
+							double NextStart = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[1, tcasDF16Replies.dgdDF16Replies.CurrentRow.Index + 1].Value, System.Globalization.CultureInfo.InvariantCulture);
 							if (stopIntr.Value<=NextStart)
 								updated = true;
 						}
@@ -436,8 +437,8 @@ namespace PelsaDex
 						MessageBox.Show("Invalid Value.", AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						// On rejection, the stop editor and its bound table value are restored
 						// from the grid.
-						stopIntr.Value = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[2, tcasDF16Replies.dgdDF16Replies.CurrentRow.Index].Value.ToString());
-						tcasDF16Replies.dataSetDF16Replies.Tables[0].Rows[0][4] = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[2, tcasDF16Replies.dgdDF16Replies.CurrentRow.Index].Value.ToString());
+						stopIntr.Value = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[2, tcasDF16Replies.dgdDF16Replies.CurrentRow.Index].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
+						tcasDF16Replies.dataSetDF16Replies.Tables[0].Rows[0][4] = Convert.ToDouble(tcasDF16Replies.dgdDF16Replies[2, tcasDF16Replies.dgdDF16Replies.CurrentRow.Index].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
 						currentDataSet.AcceptChanges();
 					}
 				}
