@@ -60,7 +60,7 @@ namespace PelsaDex
                 // Update the display With Weather Video Block OS grid data
                 // 
                 tpgeVTBOS.chkEnable.Checked = tpgeVTBOS.dgdOSFrame.Rows[index].Cells[2].Value.ToString().ToUpper().Contains("YES") ? true : false;
-                tpgeVTBOS.numAtTime.Value = Convert.ToDouble(tpgeVTBOS.dgdOSFrame.Rows[index].Cells[1].Value.ToString());
+                tpgeVTBOS.numAtTime.Value = Convert.ToDouble(tpgeVTBOS.dgdOSFrame.Rows[index].Cells[1].Value.ToString(), CultureInfo.InvariantCulture);
                 tpgeVTBOS.SetEnableControls(true);
             }
 

@@ -752,7 +752,7 @@ namespace PelsaDex
                 NewRow = currentScenario.dataSetScenario.Tables[47].NewRow();
                 NewRow[0] = (Int32)tcasSVTVideoBlock.numVBlock.Value;
                 NewRow[1] = (Int16)(Convert.ToInt16(tpgeVTBOS.dgdOSFrame[0, j].Value.ToString()));
-                NewRow[2] = Convert.ToDouble(tpgeVTBOS.dgdOSFrame[1, j].Value.ToString());
+                NewRow[2] = Convert.ToDouble(tpgeVTBOS.dgdOSFrame[1, j].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
                 NewRow[3] = tpgeVTBOS.dgdOSFrame[2, j].Value.ToString().ToUpper().Contains("YES") == true ? true : false;
                 currentScenario.dataSetScenario.Tables[47].Rows.Add(NewRow);
                 NewRow = null;

@@ -112,7 +112,7 @@ namespace PelsaDex
                             drow[5] = tcasOSs.dgdOSFrame[4, i].Value.ToString();
                             drow[4] = tcasOSs.dgdOSFrame[3, i].Value.ToString();
                             drow[3] = tcasOSs.dgdOSFrame[5, i].Value.ToString();
-                            drow[1] = Convert.ToDouble(tcasOSs.dgdOSFrame[1, i].Value.ToString());
+                            drow[1] = Convert.ToDouble(tcasOSs.dgdOSFrame[1, i].Value.ToString(), CultureInfo.InvariantCulture);
                             // Any text containing "YES", in any case, counts as true.
                             drow[2] = tcasOSs.dgdOSFrame[2, i].Value.ToString().ToUpper().Contains("YES") ? true : false;
                             drow[7] = tcasOSs.dgdOSFrame[6, i].Value.ToString().ToUpper().Contains("YES") ? true : false;
@@ -127,7 +127,7 @@ namespace PelsaDex
                             drow[5] = tcasOSs.dgdOSFrame[4, i].Value.ToString();
                             drow[4] = tcasOSs.dgdOSFrame[3, i].Value.ToString();
                             drow[3] = tcasOSs.dgdOSFrame[5, i].Value.ToString();
-                            drow[1] = Convert.ToDouble(tcasOSs.dgdOSFrame[1, i].Value.ToString());
+                            drow[1] = Convert.ToDouble(tcasOSs.dgdOSFrame[1, i].Value.ToString(), CultureInfo.InvariantCulture);
                             drow[2] = tcasOSs.dgdOSFrame[2, i].Value.ToString().ToUpper().Contains("YES") ? true : false;
                             drow[7] = tcasOSs.dgdOSFrame[6, i].Value.ToString().ToUpper().Contains("YES") ? true : false;
                             drow[8] = Convert.ToInt32(tcasOSs.dgdOSFrame[7, i].Value.ToString());
@@ -188,7 +188,7 @@ namespace PelsaDex
                 tcasOSs.dgdOSFrame.Rows[selitem].Selected = true;
                 tcasOSs.dgdOSFrame.CurrentCell = tcasOSs.dgdOSFrame.Rows[selitem].Cells[2];
                 tcasOSs.chkEnable.Checked = tcasOSs.dgdOSFrame.Rows[selitem].Cells[2].Value.ToString().ToUpper().Contains("YES") ? true : false;
-                tcasOSs.numAtTime.Value = Convert.ToDouble(tcasOSs.dgdOSFrame.Rows[selitem].Cells[1].Value.ToString());
+                tcasOSs.numAtTime.Value = Convert.ToDouble(tcasOSs.dgdOSFrame.Rows[selitem].Cells[1].Value.ToString(), CultureInfo.InvariantCulture);
                 tcasOSs.cboMode.SelectedItem = tcasOSs.dgdOSFrame.Rows[selitem].Cells[5].Value.ToString();
                 tcasOSs.cboMasks.SelectedItem = tcasOSs.dgdOSFrame.Rows[selitem].Cells[3].Value.ToString();
                 tcasOSs.chkINI.Checked = tcasOSs.dgdOSFrame.Rows[selitem].Cells[6].Value.ToString().ToUpper().Contains("YES") ? true : false;
