@@ -397,8 +397,8 @@ namespace PelsaDex
                 // from the grid, so every rebuilt row belongs to one message.
                 dRow[1] = (Int16.TryParse(tpgeMLatDUATADSBSchedule.dataSetMSSchedule.Tables[0].Rows[0][12].ToString(), out conversion) ? conversion : (Int16)0);
                 dRow[2] = (Int16.TryParse(tpgeMLatDUATADSBSchedule.dgdSchedule[0, i].Value.ToString(), out conversion) ? conversion : (Int16)0);
-                dRow[3] = (Double.TryParse(tpgeMLatDUATADSBSchedule.dgdSchedule[1, i].Value.ToString(), out conversiondbl) ? conversiondbl : 0.0);
-                dRow[4] = (Double.TryParse(tpgeMLatDUATADSBSchedule.dgdSchedule[2, i].Value.ToString(), out conversiondbl) ? conversiondbl : mytools.ScenarioRunTimeDuration);
+                dRow[3] = (Double.TryParse(tpgeMLatDUATADSBSchedule.dgdSchedule[1, i].Value.ToString(), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out conversiondbl) ? conversiondbl : 0.0);
+                dRow[4] = (Double.TryParse(tpgeMLatDUATADSBSchedule.dgdSchedule[2, i].Value.ToString(), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out conversiondbl) ? conversiondbl : mytools.ScenarioRunTimeDuration);
                 // Enable is true only when the grid text contains "YES", ignoring case. Any other
                 // text, including an empty cell, is stored as false.
                 dRow[5] = ((tpgeMLatDUATADSBSchedule.dgdSchedule[3, i].Value.ToString().ToUpper().Contains("YES")) ? true : false);
@@ -442,8 +442,8 @@ namespace PelsaDex
                 Row[4] = mytools.GetCorrectPower(Convert.ToDouble(tpgeMLatDUATADSBSchedule.dataSetMSSchedule.Tables[0].Rows[0][11]), Convert.ToDouble(tpgeMLatDUATADSBSchedule.dataSetMSSchedule.Tables[0].Rows[0][10]), (double.TryParse(drows[j][7].ToString(), out power) ? power : -20.0)).ToString(Ready25ByEProcessor[(int)WhichEProcessor] ? "F2" : "F0", CultureInfo.InvariantCulture);
 
 
-                // Column 5 of each row shows the message number, e.g. message 2 appears as "2.0".
-                Row[5] = ((Double)mnumber).ToString("F1", CultureInfo.InvariantCulture);
+                // Column 5 of each row shows the stored rate, e.g. a rate of 2 appears as "2.0".
+                Row[5] = Convert.ToDouble(drows[j][6]).ToString("F1", CultureInfo.InvariantCulture);
                 tpgeMLatDUATADSBSchedule.dgdSchedule.Rows.Add((string[])Row);
             }
             if (drows.Length > 0)
