@@ -481,9 +481,8 @@ namespace PelsaDex
                             break;
                         case 4:
                             // Text that does not parse sets the loss to 0.0, not an error. Parsing
-                            // uses the current culture, while the replies use invariant
-                            // formatting.
-                            tpgeXPDRSDX.numCabLoss.Value = double.TryParse(slist[1], out dValue) ? dValue : 0.0;
+                            // and the replies both use invariant formatting.
+                            tpgeXPDRSDX.numCabLoss.Value = double.TryParse(slist[1], System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out dValue) ? dValue : 0.0;
                             // The stored value is read back from the control, so it holds whatever
                             // the control kept of the request.
                             AntennaTopCableLoss = tpgeXPDRSDX.numCabLoss.Value;
@@ -496,7 +495,7 @@ namespace PelsaDex
                             FromUIToKernel.SDX2000_Instrument(source, "CABLOS=" + tpgeXPDRSDX.numCabLoss.Value.ToString("F1", System.Globalization.CultureInfo.InvariantCulture));
                             break;
                         case 6:
-                            tpgeXPDRSDX.numCabLossBot.Value = double.TryParse(slist[1], out dValue) ? dValue : 0.0;
+                            tpgeXPDRSDX.numCabLossBot.Value = double.TryParse(slist[1], System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out dValue) ? dValue : 0.0;
                             AntennaBottomCableLoss = tpgeXPDRSDX.numCabLossBot.Value;
                             FromUIToKernel.SDX2000_Instrument(source, "OK");
                             break;
@@ -592,7 +591,7 @@ namespace PelsaDex
                             #endregion LOADTEST=
                             break;
                         case 4:
-                            tpgeDMETx.numCabLoss.Value = double.TryParse(slist[1], out dValue) ? dValue : 0.0;
+                            tpgeDMETx.numCabLoss.Value = double.TryParse(slist[1], System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out dValue) ? dValue : 0.0;
                             AntennaTopCableLoss = tpgeDMETx.numCabLoss.Value;
                             FromUIToKernel.SDX2000_Instrument(source, "OK");
                             break;
@@ -600,7 +599,7 @@ namespace PelsaDex
                             FromUIToKernel.SDX2000_Instrument(source, "CABLOS=" + tpgeDMETx.numCabLoss.Value.ToString("F1", System.Globalization.CultureInfo.InvariantCulture));
                             break;
                         case 6:
-                            tpgeDMETx.numCabLossBot.Value = double.TryParse(slist[1], out dValue) ? dValue : 0.0;
+                            tpgeDMETx.numCabLossBot.Value = double.TryParse(slist[1], System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out dValue) ? dValue : 0.0;
                             AntennaBottomCableLoss = tpgeDMETx.numCabLossBot.Value;
                             FromUIToKernel.SDX2000_Instrument(source, "OK");
                             break;
@@ -782,9 +781,9 @@ namespace PelsaDex
                                             tpgeXPDRSDX.cboInterrType.SelectedIndex = (int)eATCRBSInterrType.atcAIMS;
                                             break;
                                         case eSDXATCRBSModes.TEST:
-                                            // Unlike the other two modes this test is inverted, so
-                                            // sending stays on when the type is not yet TEST.
-                                            tpgeXPDRSDX.AllowSendITableToDSP = tpgeXPDRSDX.cboInterrType.SelectedIndex != (int)eATCRBSInterrType.atcTEST;
+                                            // As in the other two modes, sending stays on when the
+                                            // type is already TEST.
+                                            tpgeXPDRSDX.AllowSendITableToDSP = tpgeXPDRSDX.cboInterrType.SelectedIndex == (int)eATCRBSInterrType.atcTEST;
                                             tpgeXPDRSDX.cboTestMode.SelectedIndex = 0;
                                             tpgeXPDRSDX.AllowSendITableToDSP = true;
                                             tpgeXPDRSDX.cboInterrType.SelectedIndex = (int)eATCRBSInterrType.atcTEST;
@@ -799,7 +798,7 @@ namespace PelsaDex
                             break;
                         case 3: // SPACING=xx.xx
                             // Spacing text that does not parse falls back to 10.0.
-                            tpgeXPDRSDX.SetDoubleP1ToP1Spacing(double.TryParse(slist[1], out dValue) ? dValue : 10.0);
+                            tpgeXPDRSDX.SetDoubleP1ToP1Spacing(double.TryParse(slist[1], System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out dValue) ? dValue : 10.0);
                             if (string.Compare(slist[2], SDXCommand) == 0)
                                 FromUIToKernel.SDX2000_Instrument(source, "OK");
                             break;
