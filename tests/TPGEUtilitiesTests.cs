@@ -47,6 +47,18 @@ namespace Tests
         }
 
         [Fact]
+        public void LatLong_SouthPolarPlane_KeepsOwnLongitudeAndBearing()
+        {
+            // 50 NM due east of 85 S 90 E lies east of own longitude, and maps back to the same range and bearing.
+            double lat = 0, lng = 0, range = 0, brg = 0;
+            tools.CalculateLatitudeLongitude(false, 50, 90, 0, 0, -85, 90, ref lat, ref lng);
+            Assert.InRange(lng, 99, 100);
+            tools.CalculateRangeBrgPosition(0, lat, lng, 0, 0, -85, 90, ref range, ref brg);
+            Assert.Equal(50, range, 6);
+            Assert.Equal(90, brg, 6);
+        }
+
+        [Fact]
         public void ChamberPower_TakesTheLossOfTheBearingSector()
         {
             foreach (string loss in new[] { "5", "1", "3", "1", "15", "1", "0", "1" })

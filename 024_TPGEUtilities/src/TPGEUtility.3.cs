@@ -79,7 +79,9 @@ namespace TPGEUtilities
 
                         c = Math.Sqrt(ltg2 * ltg2 + Eph * Eph);
                         vlat = -90.0 + (c / 3455.504118 / 0.0174532925199433);
-                        vlng = own_lon + Math.Atan2(Eph, ltg2) / 0.0174532925199433;
+                        // The target's angle on this plane, taken from own angle (-own_lon), is its
+                        // longitude east of own_lon.
+                        vlng = own_lon + (Math.Atan2(Eph, ltg2) / 0.0174532925199433 + own_lon);
                     }
                     else
                     {
@@ -805,7 +807,7 @@ namespace TPGEUtilities
         }
 
         /// <summary>
-        /// Only 0, 1 and 2 are named; any other value gives "Bottom Only".
+        /// Only 0, 1, 2 and 4 are named; any other value gives "Bottom Only".
         /// </summary>
         public string GetWSReplyLocationName(byte bvalue)
         {
@@ -819,6 +821,7 @@ namespace TPGEUtilities
                     svalue = "Top Only";
                     break;
                 case 2:
+                case 4:
                     svalue = "By Altitude";
                     break;
             }
