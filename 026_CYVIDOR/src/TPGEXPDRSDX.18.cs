@@ -174,11 +174,11 @@ namespace CYVIDOR
                     syncSlot = 0;
                     break;
                 case 1: // Interlaced
-                    // FirstOrDefault on an int gives 0 when nothing matches, never null. So with
-                    // no match, row 0 becomes the trigger unless syncSlot is already 0.
+                    // The index is selected as a nullable int, so FirstOrDefault gives null when
+                    // nothing matches and no row becomes the trigger.
                     trigger = (from r in dataSetSDX.Tables[13].AsEnumerable().Select((row, index) => new { row, index })
                                where linterr.Contains(r.row.Field<string>(0))
-                               select r.index).FirstOrDefault();
+                               select (int?)r.index).FirstOrDefault();
                     if (trigger != null)
                         if ((short)trigger != syncSlot)
                         {
@@ -206,12 +206,12 @@ namespace CYVIDOR
                     if (interrogationtype != 0)
                         trigger = (from r in dataSetSDX.Tables[17].AsEnumerable().Select((row, index) => new { row, index })
                                    where linterr.Contains(r.row.Field<string>(2))
-                                   select r.index).FirstOrDefault();
+                                   select (int?)r.index).FirstOrDefault();
                     else
                         trigger = (from r in dataSetSDX.Tables[17].AsEnumerable().Select((row, index) => new { row, index })
                                    where r.row.Field<string>(1) == mytools.XPDR1030BMessageModes[interrogationtype] ||
                                    linterr.Contains(r.row.Field<string>(1))
-                                   select r.index).FirstOrDefault();
+                                   select (int?)r.index).FirstOrDefault();
                     if (trigger != null)
                         if ((short)trigger != syncSlot)
                         {
