@@ -32,9 +32,9 @@ namespace CYVIDOR
             }
             else if (PulseVariable == 0)
             {
-                // With PulseVariable 0 no pulse field is selected, so the stored offset is cleared
-                // rather than kept at a stale value.
-                pulseposoffset = 0.0;
+                // With PulseVariable 0 no pulse field is selected, but the offset is still stored
+                // for later schedule rebuilds.
+                pulseposoffset = value;
             }
             else
             {
