@@ -277,6 +277,29 @@ namespace Tests
         }
 
         [Fact]
+        public void ModeSSubMode_RollCall_DoubleInterrogation_ResetsBothRows()
+        {
+            using (Form form = new Form())
+            {
+                TPGEXPDRSDX sdx = Screen(form);
+                SetDefaultDeviations(sdx);
+                Select(sdx, "Double Interrogation", "Mode S");
+                sdx.Instrument = TPGEUtilities.eSDXInstruments.MODES;
+                DataTable dbl = sdx.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.DBLInterr];
+                Assert.Equal(2, dbl.Rows.Count);
+
+                sdx.SetSDXDefaultSubMode(1);
+
+                foreach (DataRow row in dbl.Rows)
+                {
+                    Assert.True((bool)row["SLS"]);
+                    Assert.Equal("OFF", row["PLP1Level"]);
+                    Assert.Equal(3.6, row["PLP2PwrDev"]);
+                }
+            }
+        }
+
+        [Fact]
         public void ReceiverSummary_ShowsEachRateRow_AndTheOwnPositionItWasTakenAt()
         {
             using (Form form = new Form())

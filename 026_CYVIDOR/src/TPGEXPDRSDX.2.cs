@@ -135,11 +135,11 @@ namespace CYVIDOR
                             break;
 
                         case 1: //DLS
-                            // Only rows with topbot 0 are reset here. In every other sub-mode's
-                            // DLS branch all rows of table 13 are reset. totaltopinterr stays 0 on
-                            // this path, so the interference flag is not gated by the last-row
-                            // check.
-                            DataRow[] toprows = dataSetSDX.Tables[13].Select("topbot = " + 0); //0 = topbottom
+                            // All rows of table 13 are reset here, top and bottom, as in every
+                            // other sub-mode's DLS branch. totaltopinterr holds their count, so
+                            // only the last row can carry the interference flag.
+                            totaltopinterr = dataSetSDX.Tables[13].Rows.Count;
+                            DataRow[] toprows = dataSetSDX.Tables[13].Rows.Cast<DataRow>().ToArray();
                             foreach (DataRow dr in toprows)
                             {
                                 // Column 12 holds this row's index. It is the RowIndex key into
@@ -181,7 +181,7 @@ namespace CYVIDOR
                                         if (ITable.Count > 0)
                                         {
                                             UpdateITable(ITable.FindIndex((ISchema it) => { return it.RowIndex == thiscount && it.Mode == 0; }), eXPDRSDXEditableFields.ALL, false, GetSingleDoubleInterrSchema(dr, 0));
-                                            UpdateITable(ITable.FindIndex((ISchema it) => { return it.RowIndex == thiscount && it.Mode == 1; }), eXPDRSDXEditableFields.ALL, !chkInterference.Checked, GetSingleDoubleInterrSchema(dr, 1));
+                                            UpdateITable(ITable.FindIndex((ISchema it) => { return it.RowIndex == thiscount && it.Mode == 1; }), eXPDRSDXEditableFields.ALL, (topinterrcount == totaltopinterr) ? !chkInterference.Checked : false, GetSingleDoubleInterrSchema(dr, 1));
                                         }
                                         break;
 
@@ -210,7 +210,7 @@ namespace CYVIDOR
                                             // A plain row is queued at its own RowIndex
                                             // (thiscount) and not looked up. So the queue order is
                                             // expected to line up with column 12.
-                                            UpdateITable(thiscount, eXPDRSDXEditableFields.ALL, !chkInterference.Checked, GetSingleDoubleInterrSchema(dr));
+                                            UpdateITable(thiscount, eXPDRSDXEditableFields.ALL, (topinterrcount == totaltopinterr) ? !chkInterference.Checked : false, GetSingleDoubleInterrSchema(dr));
                                         }
                                         break;
                                 }
