@@ -277,6 +277,20 @@ namespace Tests
         }
 
         [Fact]
+        public void DoubleInterrogation_PrfIsReportedFromItsTopRow()
+        {
+            using (Form form = new Form())
+            {
+                TPGEXPDRSDX sdx = Screen(form);
+                Select(sdx, "Double Interrogation", "Mode A");
+                sdx.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.DBLInterr].Rows[0]["PRF"] = (short)250;
+
+                Assert.Equal("250 Hz", sdx.GetPRF(1));
+                Assert.Equal("0.0040sec", sdx.GetPRF(0));
+            }
+        }
+
+        [Fact]
         public void ModeSSubMode_RollCall_DoubleInterrogation_ResetsBothRows()
         {
             using (Form form = new Form())

@@ -350,14 +350,13 @@ namespace CYVIDOR
                     prfstring = style == 1 ? numPRF.Value.ToString("0") + " Hz" : (numPRF.Value != 0) ? ((double)(1.0 / numPRF.Value)).ToString("0.0000") + " sec" : numPRF.Value.ToString("0") + " Hz";
                     break;
                 case 1:
-                    // Only row 0 of table 13 is read, and the unboxing cast needs column 3 to hold
-                    // a Double.
-                    _interrprf = (Double)dataSetSDX.Tables[13].Rows[0][3];
+                    // Only row 0 of table 13 is read, and column 3 is converted to a Double.
+                    _interrprf = Convert.ToDouble(dataSetSDX.Tables[13].Rows[0][3]);
                     // Unlike the other cases, this period string has no space before "sec".
                     prfstring = style == 1 ? ((Int16)_interrprf).ToString() + " Hz" : (_interrprf != 0) ? ((double)(1.0 / _interrprf)).ToString("0.0000") + "sec" : ((Int16)_interrprf).ToString() + " Hz";
                     break;
                 case 2:
-                    _interrprf = (Double)dataSetSDX.Tables[17].Rows[0][9];
+                    _interrprf = Convert.ToDouble(dataSetSDX.Tables[17].Rows[0][9]);
                     prfstring = style == 1 ? ((Int16)_interrprf).ToString() + " Hz" : (_interrprf != 0) ? ((double)(1.0 / _interrprf)).ToString("0.0000") + " sec" : ((Int16)_interrprf).ToString() + " Hz";
                     break;
             }
