@@ -242,9 +242,9 @@ namespace CYVIDOR
                                                 (rowindex != 0), GetSingleDoubleInterrSchema(DBLInterr[0]));
                                     if (rowindex == 0)
                                     {
-                                        // Here the ResultPower update uses reference itself as the
-                                        // position in ITable, not a FindIndex lookup.
-                                        UpdateITable(reference, eXPDRSDXEditableFields.ResultPower, true, GetSingleDoubleInterrSchema(DBLInterr[0]));
+                                        // The ResultPower update finds its ITable entry the same
+                                        // way as the RawPower update above.
+                                        UpdateITable(ITable.FindIndex(it => it.RowIndex == reference && it.Mode == mode), eXPDRSDXEditableFields.ResultPower, true, GetSingleDoubleInterrSchema(DBLInterr[0]));
                                     }
                                 }
                                 break;
@@ -293,7 +293,7 @@ namespace CYVIDOR
                                                 (rowindex != 0), GetSingleDoubleInterrSchema(DBLInterr[0]));
                                     if (rowindex == 0)
                                     {
-                                        UpdateITable(reference, eXPDRSDXEditableFields.ResultPower, true, GetSingleDoubleInterrSchema(DBLInterr[0]));
+                                        UpdateITable(ITable.FindIndex(it => it.RowIndex == reference && it.Mode == mode), eXPDRSDXEditableFields.ResultPower, true, GetSingleDoubleInterrSchema(DBLInterr[0]));
                                     }
                                 }
                                 break;
