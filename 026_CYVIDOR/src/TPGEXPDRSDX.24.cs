@@ -591,7 +591,7 @@ namespace CYVIDOR
         drow[22] = row[20];
         drow[23] = row[21];
         drow[24] = row[22];
-        drow[25] = row[31]; // spacing is always available
+        drow[25] = row[23];
         drow[26] = row[24]; // Type
         drow[27] = row[25]; // AP
         drow[28] = row[26]; // DF
