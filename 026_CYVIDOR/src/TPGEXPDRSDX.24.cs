@@ -319,7 +319,7 @@ namespace CYVIDOR
       drow[35] = GetPowerDevMaxRange(result);
       // give tb their own
       drow[42] = GetTBPowerDevMinRange(result);
-      drow[43] = GetTBPowerDevMinRange(result);
+      drow[43] = GetTBPowerDevMaxRange(result);
       drow[3] = dataSetSDX.Tables[1].Rows[0][0];
       drow[41] = numFreq.Value;
       drow[40] = (index == 0);
@@ -708,7 +708,7 @@ namespace CYVIDOR
         row1[35] = GetPowerDevMaxRange(maxpwr, result);
         // give tb their own
         row1[42] = GetTBPowerDevMinRange(minpwr, result);
-        row1[43] = GetTBPowerDevMinRange(minpwr, result);
+        row1[43] = GetTBPowerDevMaxRange(maxpwr, result);
         row1.EndEdit();
       }
     }

@@ -134,8 +134,8 @@ namespace CYVIDOR
             _dr[33] = GetPowerDevMinRange(coercetopmin, powerlevel);                      // BB_370  PeriodicPowerDevMin (TransmitInterPulseList)
             _dr[32] = GetPowerDevMaxRange(coercetopmax, powerlevel);                      // BB_370  PeriodicPowerDevMax (TransmitInterPulseList)
             _dr[40] = GetTBPowerDevMinRange(coercetopmin, powerlevel);                    // BB_370  PeriodicTBPowerDevMin (TransmitInterPulseList)
-            // Column 41 is filled with the Min helper, which is the same value as column 40.
-            _dr[41] = GetTBPowerDevMinRange(coercetopmin, powerlevel);                    // BB_370  PeriodicTBPowerDevMax (TransmitInterPulseList)
+            // Column 41 is filled with the Max helper, taken from the upper bound.
+            _dr[41] = GetTBPowerDevMaxRange(coercetopmax, powerlevel);                    // BB_370  PeriodicTBPowerDevMax (TransmitInterPulseList)
             _dr[9] = numPRF.Value;
             dataSetSDX.Tables[17].Rows.Add(_dr);
             ModeSTableEntry = 1;
@@ -233,7 +233,7 @@ namespace CYVIDOR
                 mdr[33] = GetPowerDevMinRange(coercetopmin, powerlevel);                       // BB_370  PeriodicPowerDevMin (TransmitInterPulseList)
                 mdr[32] = GetPowerDevMaxRange(coercetopmax, powerlevel);                       // BB_370  PeriodicPowerDevMax (TransmitInterPulseList)
                 mdr[40] = GetTBPowerDevMinRange(coercetopmin, powerlevel);                     // BB_370  PeriodicTBPowerDevMin (TransmitInterPulseList)
-                mdr[41] = GetTBPowerDevMinRange(coercetopmin, powerlevel);                     // BB_370  PeriodicTBPowerDevMax (TransmitInterPulseList)
+                mdr[41] = GetTBPowerDevMaxRange(coercetopmax, powerlevel);                     // BB_370  PeriodicTBPowerDevMax (TransmitInterPulseList)
                 mdr.EndEdit();
             }
         }
