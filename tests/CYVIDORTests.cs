@@ -314,6 +314,26 @@ namespace Tests
         }
 
         [Fact]
+        public void DoubleInterrogation_BlockDefinition_KeepsTheBottomRowInItsHalf_WhenTheTopRowIsDisabled()
+        {
+            using (Form form = new Form())
+            {
+                TPGEXPDRSDX sdx = Screen(form);
+                Select(sdx, "Double Interrogation", "Mode A");
+                sdx.CreateITable(1);
+                TalsaVex.ISchema bottom = sdx.ITable.Find(it => it.RowIndex == 1);
+                sdx.ITable.FindAll(it => it.RowIndex == 0).ForEach(it => it.Enable = false);
+
+                byte[] table = sdx.GetITable();
+
+                int half = table.Length / 2;
+                Assert.All(new ArraySegment<byte>(table, 0, half), b => Assert.Equal(0, b));
+                Assert.Contains(table, b => b != 0);
+                Assert.Equal(bottom.GetPulseBitmap(1, sdx.minpwr, sdx.maxpwr), new ArraySegment<byte>(table, half, half));
+            }
+        }
+
+        [Fact]
         public void ReceiverSummary_ShowsEachRateRow_AndTheOwnPositionItWasTakenAt()
         {
             using (Form form = new Form())

@@ -93,8 +93,12 @@ namespace CYVIDOR
                         // of one.
                         if (mind == 11)//Hybrid
                         {
-                            ITable.Add(GetSingleInterrSchema(0, 0));
-                            ITable.Add(GetSingleInterrSchema(0, 1));
+                            ISchema hybrid = GetSingleInterrSchema(0, 0);
+                            if (hybrid != null)
+                                ITable.Add(hybrid);
+                            hybrid = GetSingleInterrSchema(0, 1);
+                            if (hybrid != null)
+                                ITable.Add(hybrid);
                         }
                         else
                             ITable.Add(GetSingleInterrSchema());
@@ -115,11 +119,15 @@ namespace CYVIDOR
 
                             // A hybrid row produces two schemes, built from Table 18 subrows 0 and
                             // 1. The overload that takes an index returns null when no subrow
-                            // matches, and that null is still added to the table.
+                            // matches, and that null is not added to the table.
                             if (type == 11)//hybrid(revA)
                             {
-                                ITable.Add(GetSingleDoubleInterrSchema(drow, 0));
-                                ITable.Add(GetSingleDoubleInterrSchema(drow, 1));
+                                ISchema hybrid = GetSingleDoubleInterrSchema(drow, 0);
+                                if (hybrid != null)
+                                    ITable.Add(hybrid);
+                                hybrid = GetSingleDoubleInterrSchema(drow, 1);
+                                if (hybrid != null)
+                                    ITable.Add(hybrid);
                             }
                             else
                                 ITable.Add(GetSingleDoubleInterrSchema(drow));
@@ -557,13 +565,14 @@ namespace CYVIDOR
                         Buffer.BlockCopy(tempList[1].GetPulseBitmap(0, tempList[0].GetPulseBitmap(0, minpwr, maxpwr), minpwr, maxpwr), 0, ArrayByte, position, tempList[0].BitMapSize);
                         position += tempList[0].BitMapSize;
                     }
-                    else
+                    else if (tempList.Count == 1)
                     {
-                        // With no enabled scheme on this row, tempList[0] throws, so at least one
-                        // enabled scheme per row index is required.
+                        // With no enabled scheme on this row, its half of the buffer stays
+                        // zero.
                         Buffer.BlockCopy(tempList[0].GetPulseBitmap(0, minpwr, maxpwr), 0, ArrayByte, position, tempList[0].BitMapSize);
                         position += tempList[0].BitMapSize;
                     }
+                    position = bufferSize / 2;
                     // Row 1 goes into the second half and uses bitmap index 1, matching the
                     // two-slot layout sized above.
                     tempList = rtITable.FindAll(it => it.Enable && it.RowIndex == 1);
@@ -572,7 +581,7 @@ namespace CYVIDOR
                         Buffer.BlockCopy(tempList[1].GetPulseBitmap(1, tempList[0].GetPulseBitmap(1, minpwr, maxpwr), minpwr, maxpwr), 0, ArrayByte, position, tempList[0].BitMapSize);
                         position += tempList[0].BitMapSize;
                     }
-                    else
+                    else if (tempList.Count == 1)
                     {
                         Buffer.BlockCopy(tempList[0].GetPulseBitmap(1, minpwr, maxpwr), 0, ArrayByte, position, tempList[0].BitMapSize);
                         position += tempList[0].BitMapSize;
