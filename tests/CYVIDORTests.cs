@@ -334,6 +334,35 @@ namespace Tests
         }
 
         [Fact]
+        public void AlternateModeTest_LoadedWithoutInterference_ClearsTheInterferencePulse()
+        {
+            string path = System.IO.Path.GetTempFileName();
+            try
+            {
+                using (Form form = new Form())
+                {
+                    TPGEXPDRSDX sdx = Screen(form);
+                    string error = "";
+                    Assert.True(sdx.SaveXPDRSDXTest(path, ref error), error);
+                    // A single interrogation test of type 11 (its phases in the alternate table), no interference section.
+                    System.IO.File.WriteAllLines(path, new[] { System.IO.File.ReadAllLines(path)[0], "Test Mode", "Single Interrogation",
+                        "Mode Definition", "Mode, PRF, Power", "RTCA_DO260A_Reply,100,-20,False,False,False,0.8,0,0,1030,0,0,100",
+                        "Alternate Mode A/Mode C Definition", "Mode, PSP1, PSP2", "P1,2,8,0.8,0.8,0.8,False,False,0,0,OFF,0,OFF,0,OFF,0",
+                        "Measured Pulse", "Pulse, Antenna, Trigger", "P1,Top,400" });
+                    sdx.dataSetSDX.Tables[0].Rows[0]["InterfPulse"] = true;   // on in the test loaded before
+
+                    Assert.True(sdx.LoadXPDRSDXTest(path, ref error), error);
+
+                    Assert.False((bool)sdx.dataSetSDX.Tables[0].Rows[0]["InterfPulse"]);
+                }
+            }
+            finally
+            {
+                System.IO.File.Delete(path);
+            }
+        }
+
+        [Fact]
         public void ReceiverSummary_ShowsEachRateRow_AndTheOwnPositionItWasTakenAt()
         {
             using (Form form = new Form())

@@ -233,8 +233,8 @@ namespace CYVIDOR
                                                 line = sr.ReadLine(); // Blank line
 
                                                 // A file that ends here has no interference section.
-                                                // Unlike the other branches, column 70 is not reset
-                                                // here, so it keeps its earlier value.
+                                                // As in the other branches, column 70 is then
+                                                // cleared.
                                                 if (line != null)
                                                 {
                                                     if (line.ToUpper().Contains("Interference Pulse".ToUpper()))
@@ -272,11 +272,13 @@ namespace CYVIDOR
                                                     }
                                                     else
                                                     {
+                                                        drXpdrRow[70] = false;
                                                         drXpdrRow.EndEdit();
                                                     }
                                                 }
                                                 else
                                                 {
+                                                    drXpdrRow[70] = false;
                                                     drXpdrRow.EndEdit();
                                                 }
 
@@ -1518,8 +1520,9 @@ namespace CYVIDOR
                                                 drXpdrRow[49] = dataArray[1].ToUpper().Contains("Top".ToUpper());
                                                 drXpdrRow[50] = double.TryParse(dataArray[2], out d) ? d : 400;
 
-                                                // For type 11 in CW mode, column 70 is not cleared
-                                                // on this path, unlike the other CW types.
+                                                // For type 11 in CW mode, column 70 is cleared
+                                                // on this path, as for the other CW types.
+                                                drXpdrRow[70] = false;
                                                 drXpdrRow.EndEdit();
                                             }
                                             else
