@@ -257,6 +257,54 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void DoubleInterrogation_AlternateRow_SavedAndLoaded_KeepsItsPrfPowerSyncAndFrequency()
+        {
+            string path = System.IO.Path.GetTempFileName();
+            try
+            {
+                using (Form form = new Form())
+                {
+                    TPGEXPDRSDX sdx = Screen(form);
+                    sdx.dataSetSDX.Tables[0].Rows[0]["TestMode"] = "Double Interrogation";
+                    DataRow entry = sdx.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.DBLInterr].Rows[0];
+                    entry["Mode"] = "RTCA_DO260A_Reply";   // interrogation type 11: its phases follow in the alternate table
+                    entry["PRF"] = (short)150;
+                    entry["Power"] = -30d;
+                    entry["Synchronized"] = true;
+                    entry["Frequency"] = 1031d;
+                    DataTable phases = sdx.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.Alternate];
+                    phases.Rows.Clear();
+                    foreach (string phase in new[] { "P1", "P2" })
+                    {
+                        DataRow row = phases.NewRow();
+                        row["Mode"] = phase;
+                        row["TopBot"] = 0;
+                        phases.Rows.Add(row);
+                    }
+                    string error = "";
+                    Assert.True(sdx.SaveXPDRSDXTest(path, ref error), error);
+
+                    entry["PRF"] = (short)100;
+                    entry["Power"] = -20d;
+                    entry["Synchronized"] = false;
+                    entry["Frequency"] = 1030d;
+                    Assert.True(sdx.LoadXPDRSDXTest(path, ref error), error);
+
+                    entry = sdx.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.DBLInterr].Rows[0];
+                    Assert.Equal("RTCA_DO260A_Reply", entry["Mode"]);
+                    Assert.Equal(150, Convert.ToInt32(entry["PRF"]));
+                    Assert.Equal(-30d, Convert.ToDouble(entry["Power"]));
+                    Assert.True((bool)entry["Synchronized"]);
+                    Assert.Equal(1031d, Convert.ToDouble(entry["Frequency"]));
+                }
+            }
+            finally
+            {
+                System.IO.File.Delete(path);
+            }
+        }
+
         [Theory]
         [InlineData(0xA00001u, 0, "United States", "N1")]
         [InlineData(0xA00003u, 0, "United States", "N1AA")]

@@ -649,9 +649,6 @@ namespace CYVIDOR
                                     //Dwell Time
                                     build_string.Append(foundRows[i][7].ToString());//Dwell
                                     build_string.Append(',');
-                                    //Delay
-                                    build_string.Append("");//out
-                                    build_string.Append(',');
                                     //Enhanced
                                     build_string.Append("");//out
                                     build_string.Append(',');
@@ -939,13 +936,13 @@ namespace CYVIDOR
                             build_string.Append(',');
 
                             bool fault;
-                            // If the Bad Parity cell does not parse as a boolean, it counts as
+                            // If the Mode cell does not parse as a boolean, it counts as
                             // true. bool.TryParse accepts only "True" or "False", with any casing
                             // and surrounding white space. An empty cell, which is what
                             // DBNull.ToString() gives, therefore produces "Continuous". This
                             // mapping writes a word rather than the raw value into the Mode
                             // column.
-                            if (bool.TryParse(dataSetSDX.Tables[15].Rows[0][1].ToString(), out fault) == false)
+                            if (bool.TryParse(dataSetSDX.Tables[15].Rows[0][2].ToString(), out fault) == false)
                                 fault = true;
 
                             if (fault)
