@@ -37,7 +37,7 @@ namespace CYVIDOR
             // Determine table entry.
             var mode5SUF = Convert.ToByte(buf.Substring(0, 5), 2);
             // The first five bits are the uplink format. Every value from 0 to 23 maps to the
-            // single type 7; only 24 to 31 are split further into Comm-C types.
+            // type uplink format plus 7; only 24 to 31 are split further into Comm-C types.
             switch (mode5SUF)
             {
                 case 0:
@@ -64,7 +64,7 @@ namespace CYVIDOR
                 case 21:
                 case 22:
                 case 23:
-                    ModeSTableType = 7;
+                    ModeSTableType = (byte)(mode5SUF + 7);
                     break;
                 default:
                     // Values of 24 and above always start with the bits "11", so bits 2-3 carry
