@@ -305,6 +305,26 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void ModeSTableType_DoubleInterrogationWithoutTheSecondInterrogator_DoesNotThrow()
+        {
+            using (Form form = new Form())
+            {
+                TPGEXPDRSDX sdx = Screen(form);
+                sdx.dataSetSDX.Tables[0].Rows[0]["TestMode"] = "Double Interrogation";
+                DataTable dbl = sdx.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.DBLInterr];
+                dbl.Rows[1].Delete();
+                dbl.AcceptChanges();
+                sdx.CreateITable(1);
+                Assert.NotEmpty(sdx.ITable);
+                sdx.ModeSTableEntry = 2;
+
+                sdx.SetModeSTableType(20);
+
+                Assert.Equal(1, dbl.Rows.Count);
+            }
+        }
+
         [Theory]
         [InlineData(0xA00001u, 0, "United States", "N1")]
         [InlineData(0xA00003u, 0, "United States", "N1AA")]

@@ -547,7 +547,7 @@ public void SetModeSTableType(byte type)
         // The double-interrogation grid is rebuilt whether or not a matching row was found.
         PopulateDBLInterrGrid();
 
-        if (this.ITable.Count > 0)
+        if (this.ITable.Count > 0 && tmpRow.Length > 0)
         {
             // Here the table number read from column 12 is passed directly as the list index.
             // There is no lookup by RowIndex as in the single-table path.
