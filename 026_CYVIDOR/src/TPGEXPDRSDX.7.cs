@@ -333,7 +333,7 @@ namespace CYVIDOR
                                     // on the last table row, whatever its type.
                                     row++;
                                     if (ITable.Count > 0)
-                                        UpdateITable(z, eXPDRSDXEditableFields.Mode, 
+                                        UpdateITable(ITable.FindIndex(m => m.RowIndex == z), eXPDRSDXEditableFields.Mode, 
                                             row == j ? chkInterference.Checked == false : false, GetSingleDoubleInterrSchema(r));
                                     break;
                             }
