@@ -67,10 +67,10 @@ namespace CYVIDOR
 				{
 					string filter = rowindex == AllTableEntry ? "" : "topbot = " + rowindex.ToString();
 					DataRow[] rows = dataSetSDX.Tables[13].Select(filter);
-					int interrType = mytools.GetXPDRInterrogationType(rows[rowindex][0].ToString());
+					int interrType = mytools.GetXPDRInterrogationType(rows[0][0].ToString());
 					int column = interrType == 11 ? -1 : pulseModeColumn(interrType);
 					if (column >= 0)
-						mode = (string)rows[rowindex][column];
+						mode = (string)rows[0][column];
 					break;
 				}
 				case 2:
