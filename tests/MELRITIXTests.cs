@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using MELRITIX;
@@ -80,6 +81,22 @@ namespace Tests
         {
             eRGSTypeOfQuery query;
             Assert.Equal(expected, Decode(id, isquery, arg == null ? new string[0] : new[] { arg }, out query));
+        }
+
+        [Fact]
+        public void OnACommaDecimalMachineAPointValueIsReadAndSentWithAPoint()
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            try
+            {
+                CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+                eRGSTypeOfQuery query;
+                Assert.Equal("OWNLATSET 45.5", Decode(70, false, new[] { "45.5" }, out query));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]

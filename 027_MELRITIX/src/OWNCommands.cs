@@ -21,15 +21,15 @@ namespace MELRITIX
 			case 70:
 				if (unchecked(((ArrayList)((object[])lparsed[checked(command_no)])[1]).Count == 1))
 				{
-					// double.TryParse without a format provider follows the current culture, so
-					// the decimal separator depends on the machine's regional settings.
-					if (double.TryParse(((ArrayList)((object[])lparsed[checked(command_no)])[1])[0].ToString(), out number))
+					// The value is parsed with the invariant culture, so the decimal separator
+					// is always a point whatever the machine's regional settings.
+					if (double.TryParse(((ArrayList)((object[])lparsed[checked(command_no)])[1])[0].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out number))
 					{
 						if (unchecked(number >= -90.0 && number <= 90.0))
 						{
-							// number is turned into text with the current culture, so the device
-							// text may contain a comma as decimal separator on some systems.
-							MELRITIXCommand.command = System.Text.Encoding.ASCII.GetBytes("OWNLATSET " + number);
+							// number is turned into text with the invariant culture, so the device
+							// text always uses a point as decimal separator.
+							MELRITIXCommand.command = System.Text.Encoding.ASCII.GetBytes("OWNLATSET " + number.ToString(CultureInfo.InvariantCulture));
 						}
 						else
 						{
@@ -53,11 +53,11 @@ namespace MELRITIX
 			case 71:
 				if (unchecked(((ArrayList)((object[])lparsed[checked(command_no)])[1]).Count == 1))
 				{
-					if (double.TryParse(((ArrayList)((object[])lparsed[checked(command_no)])[1])[0].ToString(), out number))
+					if (double.TryParse(((ArrayList)((object[])lparsed[checked(command_no)])[1])[0].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out number))
 					{
 						if (unchecked(number >= -180.0 && number <= 180.0))
 						{
-							MELRITIXCommand.command = System.Text.Encoding.ASCII.GetBytes("OWNLONGSET " + number);
+							MELRITIXCommand.command = System.Text.Encoding.ASCII.GetBytes("OWNLONGSET " + number.ToString(CultureInfo.InvariantCulture));
 						}
 						else
 						{
@@ -81,13 +81,13 @@ namespace MELRITIX
 			case 77:
 				if (unchecked(((ArrayList)((object[])lparsed[checked(command_no)])[1]).Count == 1))
 				{
-					if (double.TryParse(((ArrayList)((object[])lparsed[checked(command_no)])[1])[0].ToString(), out number))
+					if (double.TryParse(((ArrayList)((object[])lparsed[checked(command_no)])[1])[0].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out number))
 					{
 						// Input from -180 to 360 is accepted and then mapped by
 						// AdjustTrackTo180Interval before being sent.
 						if (unchecked(number >= -180.0 && number <= 360.0))
 						{
-							MELRITIXCommand.command = System.Text.Encoding.ASCII.GetBytes("OWNVRSET " + MELRITIXCommand.mytools.AdjustTrackTo180Interval(number));
+							MELRITIXCommand.command = System.Text.Encoding.ASCII.GetBytes("OWNVRSET " + MELRITIXCommand.mytools.AdjustTrackTo180Interval(number).ToString(CultureInfo.InvariantCulture));
 						}
 						else
 						{
@@ -112,12 +112,12 @@ namespace MELRITIX
 			case 74:
 				if (unchecked(((ArrayList)((object[])lparsed[checked(command_no)])[1]).Count == 1))
 				{
-					if (double.TryParse(((ArrayList)((object[])lparsed[checked(command_no)])[1])[0].ToString(), out number))
+					if (double.TryParse(((ArrayList)((object[])lparsed[checked(command_no)])[1])[0].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out number))
 					{
 						// Accepted altitude runs from -1000 to 126700 inclusive.
 						if (unchecked(number >= -1000.0 && number <= 126700.0))
 						{
-							MELRITIXCommand.command = System.Text.Encoding.ASCII.GetBytes("OWNALTITUDESET " + number);
+							MELRITIXCommand.command = System.Text.Encoding.ASCII.GetBytes("OWNALTITUDESET " + number.ToString(CultureInfo.InvariantCulture));
 						}
 						else
 						{
@@ -184,7 +184,7 @@ namespace MELRITIX
 					});
 					if (unchecked(fields.Length == 4))
 					{
-						if (double.TryParse(fields[0].ToString(), out number))
+						if (double.TryParse(fields[0].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out number))
 						{
 							if (unchecked(number >= -90.0 && number <= 90.0))
 							{
@@ -192,17 +192,17 @@ namespace MELRITIX
 								// later fields are checked. If a later field fails, the earlier
 								// ones stay updated even though an error reply is sent.
 								MELRITIXCommand.own_aircraft.latitude = number;
-								if (double.TryParse(fields[1].ToString(), out number))
+								if (double.TryParse(fields[1].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out number))
 								{
 									if (unchecked(number >= -180.0 && number <= 180.0))
 									{
 										MELRITIXCommand.own_aircraft.longitude = number;
-										if (double.TryParse(fields[2].ToString(), out number))
+										if (double.TryParse(fields[2].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out number))
 										{
 											if (unchecked(number >= -1000.0 && number <= 126700.0))
 											{
 												MELRITIXCommand.own_aircraft.altitude = number;
-												if (double.TryParse(fields[3].ToString(), out number))
+												if (double.TryParse(fields[3].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out number))
 												{
 													// The heading upper bound is 359.999, not 360 as in
 													// the OWNVRSET check. The value is stored after
