@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using System.Text;
 using TPGEUtilities;
 
@@ -223,13 +224,12 @@ namespace MELRITIX
                         if(parts.Length==1)
                         {
                             // No range is checked here, only that the text parses as a double
-                            // under the current culture.
-                            if (double.TryParse(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString(), out dValue))
+                            // under the invariant culture.
+                            if (double.TryParse(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString(), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dValue))
                             {
-                                // dValue is concatenated with the current culture, so on a culture
-                                // with a decimal comma a value such as 1.5 would be written as
-                                // "1,5" and split the message fields.
-                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("DMEPARAMETERS " + (byte)73 + "," + dValue + ",TTG");
+                                // dValue is written with the invariant culture, so 1.5 goes out as
+                                // "1.5" whatever the machine's decimal separator.
+                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("DMEPARAMETERS " + (byte)73 + "," + dValue.ToString(CultureInfo.InvariantCulture) + ",TTG");
                             }
                             else
                             {
@@ -248,11 +248,11 @@ namespace MELRITIX
                             
                             // The mode is upper-cased before the lookup, so "dmex,2" is accepted
                             // and sent as DMEX.
-                            if ((lvalid.Contains(parts[0].ToUpper())) && (double.TryParse(parts[1].ToString(), out dValue)))
+                            if ((lvalid.Contains(parts[0].ToUpper())) && (double.TryParse(parts[1].ToString(), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dValue)))
                             {
                                 // Example: argument "dmex,12.5" gives "DMEPARAMETERS
-                                // 80,DMEX,12.5,TTG" on an invariant-style culture.
-                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("DMEPARAMETERS " + (byte)80 + "," + parts[0].ToUpper() + "," + dValue + ",TTG");
+                                // 80,DMEX,12.5,TTG".
+                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("DMEPARAMETERS " + (byte)80 + "," + parts[0].ToUpper() + "," + dValue.ToString(CultureInfo.InvariantCulture) + ",TTG");
                             }
                             else
                             {
@@ -276,9 +276,9 @@ namespace MELRITIX
                     {
                         // Like the one-part form of 1041: any parseable double is sent unchecked
                         // under parameter 69.
-                        if (double.TryParse(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString(), out dValue))
+                        if (double.TryParse(((ArrayList)((object[])lparsed[command_no])[1])[0].ToString(), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dValue))
                         {
-                            MELRITIXCommand.command = Encoding.ASCII.GetBytes("DMEPARAMETERS " + (byte)69 + "," + dValue + ",TTG");
+                            MELRITIXCommand.command = Encoding.ASCII.GetBytes("DMEPARAMETERS " + (byte)69 + "," + dValue.ToString(CultureInfo.InvariantCulture) + ",TTG");
                         }
                         else
                         {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using System.Text;
 using TPGEUtilities;
 
@@ -145,7 +146,7 @@ namespace MELRITIX
         public static void DoubleSingleParameterDecoder(object[] parsed, double minimum, double maximum, string prefix, byte id, string suffix, short queryvalue = -1)
         {
             double value;
-            NumberDecoder(parsed, minimum, maximum, prefix, id, suffix, queryvalue, s => double.TryParse(s, out value) ? (double?)value : null);
+            NumberDecoder(parsed, minimum, maximum, prefix, id, suffix, queryvalue, s => double.TryParse(s, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value) ? (double?)value : null);
         }
 
         /// <summary>
@@ -164,7 +165,7 @@ namespace MELRITIX
                 else if (value < minimum || value > maximum)
                     SendError(parsed, "Out of Range");
                 else
-                    command = Encoding.ASCII.GetBytes(prefix + id + "," + value + suffix);
+                    command = Encoding.ASCII.GetBytes(prefix + id + "," + value.Value.ToString(CultureInfo.InvariantCulture) + suffix);
             }
             else if ((bool)parsed[4] && queryvalue >= 0)
                 command = Encoding.ASCII.GetBytes(prefix + id + "," + queryvalue + suffix);

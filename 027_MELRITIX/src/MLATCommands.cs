@@ -225,12 +225,12 @@ namespace MELRITIX
                     index = (int)(nid_message - 0x0587);
                     if (TryGetSSR(lcommandparts, larguments, out nSSR))
                     {
-                        if (double.TryParse(larguments[1].ToString(), out lfloat))
+                        if (double.TryParse(larguments[1].ToString(), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out lfloat))
                         {
                             // The bounds are inclusive: both 0 and 8.999988e+07 are accepted.
                             if (lfloat >= 0d && lfloat <= 8.999988e+07)
                             {
-                                SendCommand("MLATTXBLOCK 6," + index + "," + nSSR + "," + lfloat.ToString());
+                                SendCommand("MLATTXBLOCK 6," + index + "," + nSSR + "," + lfloat.ToString(CultureInfo.InvariantCulture));
                             }
                             else
                             {
@@ -414,13 +414,13 @@ namespace MELRITIX
                 return;
             }
             // A numeric value is tried first, so NOLIMIT is only considered when the text is not a
-            // number. Both parsing and the text sent use the current culture's number format.
-            if (double.TryParse(larguments[0].ToString(), out lfloat))
+            // number. Both parsing and the text sent use the invariant culture's number format.
+            if (double.TryParse(larguments[0].ToString(), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out lfloat))
             {
                 // Both limits are inclusive.
                 if (lfloat >= min && lfloat <= max)
                 {
-                    SendCommand(prefix + lfloat);
+                    SendCommand(prefix + lfloat.ToString(CultureInfo.InvariantCulture));
                 }
                 else
                 {

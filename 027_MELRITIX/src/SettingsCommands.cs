@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text;
 using TPGEUtilities;
 using System.Collections;
+using System.Globalization;
 
 
 
@@ -411,7 +412,7 @@ namespace MELRITIX
                         {
                             // Text that is not a number, such as "1090MHz", gets Invalid Argument.
                             // A number outside the band gets Out of Range.
-                            if (double.TryParse(((ArrayList)((Object[])lparsed[command_no])[1])[0].ToString(), out dfreq))
+                            if (double.TryParse(((ArrayList)((Object[])lparsed[command_no])[1])[0].ToString(), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dfreq))
                             {
                                 // Both ends are inclusive. A parsed NaN fails both comparisons and
                                 // lands in Out of Range, and so do the infinities.
@@ -419,9 +420,9 @@ namespace MELRITIX
                                 {
                                     // double.ToString drops trailing zeros, so "1090.000" goes out
                                     // as "CHA_FREQ 1090" and "1030.50" as "CHA_FREQ 1030.5". Both
-                                    // the parse above and this formatting follow the thread's
-                                    // current culture, including its decimal separator.
-                                    MELRITIXCommand.command = Encoding.ASCII.GetBytes("CHA_FREQ " + dfreq.ToString()); //should work hopefully
+                                    // the parse above and this formatting use the invariant
+                                    // culture, so the decimal separator is always a dot.
+                                    MELRITIXCommand.command = Encoding.ASCII.GetBytes("CHA_FREQ " + dfreq.ToString(CultureInfo.InvariantCulture)); //should work hopefully
                                 }
                                 else
                                 {
@@ -455,11 +456,11 @@ namespace MELRITIX
                         //CHB_FREQ [XYZ]
                         if (((ArrayList)((Object[])lparsed[command_no])[1]).Count == 1)
                         {
-                            if (double.TryParse(((ArrayList)((Object[])lparsed[command_no])[1])[0].ToString(), out dfreq))
+                            if (double.TryParse(((ArrayList)((Object[])lparsed[command_no])[1])[0].ToString(), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dfreq))
                             {
                                 if (dfreq >= 952.000 && dfreq <= 1223.000) //952.000..1223.000
                                 {
-                                    MELRITIXCommand.command = Encoding.ASCII.GetBytes("CHB_FREQ " + dfreq.ToString()); //will work hopefully
+                                    MELRITIXCommand.command = Encoding.ASCII.GetBytes("CHB_FREQ " + dfreq.ToString(CultureInfo.InvariantCulture)); //will work hopefully
                                 }
                                 else
                                 {
@@ -490,11 +491,11 @@ namespace MELRITIX
                     {//CHC_FREQ [XYZ]
                         if (((ArrayList)((Object[])lparsed[command_no])[1]).Count == 1)
                         {
-                            if (double.TryParse(((ArrayList)((Object[])lparsed[command_no])[1])[0].ToString(), out dfreq))
+                            if (double.TryParse(((ArrayList)((Object[])lparsed[command_no])[1])[0].ToString(), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dfreq))
                             {
                                 if (dfreq >= 952.000 && dfreq <= 1223.000) //952.000..1223.000
                                 {
-                                    MELRITIXCommand.command = Encoding.ASCII.GetBytes("CHC_FREQ " + dfreq.ToString()); //hopefully this will work
+                                    MELRITIXCommand.command = Encoding.ASCII.GetBytes("CHC_FREQ " + dfreq.ToString(CultureInfo.InvariantCulture)); //hopefully this will work
                                 }
                                 else
                                 {
@@ -526,11 +527,11 @@ namespace MELRITIX
                         //CHD_FREQ [XYZ]
                         if (((ArrayList)((Object[])lparsed[command_no])[1]).Count == 1)
                         {
-                            if (double.TryParse(((ArrayList)((Object[])lparsed[command_no])[1])[0].ToString(), out dfreq))
+                            if (double.TryParse(((ArrayList)((Object[])lparsed[command_no])[1])[0].ToString(), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dfreq))
                             {
                                 if (dfreq >= 952.000 && dfreq <= 1223.000) //952.000..1223.000
                                 {
-                                    MELRITIXCommand.command = Encoding.ASCII.GetBytes("CHD_FREQ " + dfreq.ToString()); //hopefully this should work
+                                    MELRITIXCommand.command = Encoding.ASCII.GetBytes("CHD_FREQ " + dfreq.ToString(CultureInfo.InvariantCulture)); //hopefully this should work
                                 }
                                 else
                                 {
@@ -563,11 +564,11 @@ namespace MELRITIX
                         if (((ArrayList)((Object[])lparsed[command_no])[1]).Count == 1)
                         {
 
-                            if (double.TryParse(((ArrayList)((Object[])lparsed[command_no])[1])[0].ToString(), out dfreq))
+                            if (double.TryParse(((ArrayList)((Object[])lparsed[command_no])[1])[0].ToString(), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dfreq))
                             {
                                 if (dfreq >= 952.000 && dfreq <= 1223.000) //952.000..1223.000
                                 {
-                                    MELRITIXCommand.command = Encoding.ASCII.GetBytes("CHE_FREQ " + dfreq.ToString()); //hopefully this should work
+                                    MELRITIXCommand.command = Encoding.ASCII.GetBytes("CHE_FREQ " + dfreq.ToString(CultureInfo.InvariantCulture)); //hopefully this should work
                                 }
                                 else
                                 {
@@ -598,11 +599,11 @@ namespace MELRITIX
                     {//CHF_FREQ [XYZ]
                         if (((ArrayList)((Object[])lparsed[command_no])[1]).Count == 1)
                         {
-                            if (double.TryParse(((ArrayList)((Object[])lparsed[command_no])[1])[0].ToString(), out dfreq))
+                            if (double.TryParse(((ArrayList)((Object[])lparsed[command_no])[1])[0].ToString(), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dfreq))
                             {
                                 if (dfreq >= 952.000 && dfreq <= 1223.000) //952.000..1223.000
                                 {
-                                    MELRITIXCommand.command = Encoding.ASCII.GetBytes("CHF_FREQ " + dfreq.ToString()); //hopefully this should work
+                                    MELRITIXCommand.command = Encoding.ASCII.GetBytes("CHF_FREQ " + dfreq.ToString(CultureInfo.InvariantCulture)); //hopefully this should work
                                 }
                                 else
                                 {
@@ -633,13 +634,13 @@ namespace MELRITIX
                     {//CHALL_FREQ [XYZ]
                         if (((ArrayList)((Object[])lparsed[command_no])[1]).Count == 1)
                         {
-                            if (double.TryParse(((ArrayList)((Object[])lparsed[command_no])[1])[0].ToString(), out dfreq))
+                            if (double.TryParse(((ArrayList)((Object[])lparsed[command_no])[1])[0].ToString(), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dfreq))
                             {
                                 if (dfreq >= 952.000 && dfreq <= 1223.000) //952.000..1223.000
                                 {
                                     // Same inclusive 952 to 1223 band and same number formatting
                                     // as CHA_FREQ.
-                                    MELRITIXCommand.command = Encoding.ASCII.GetBytes("CHALL_FREQ " + dfreq.ToString()); //hopefully this should work
+                                    MELRITIXCommand.command = Encoding.ASCII.GetBytes("CHALL_FREQ " + dfreq.ToString(CultureInfo.InvariantCulture)); //hopefully this should work
                                 }
                                 else
                                 {
@@ -838,14 +839,14 @@ namespace MELRITIX
                         //CHA_PWR [XYZ]
                         if (((ArrayList)((Object[])lparsed[command_no])[1]).Count == 1)
                         {
-                            if (double.TryParse(((ArrayList)((Object[])lparsed[command_no])[1])[0].ToString(), out dfreq))
+                            if (double.TryParse(((ArrayList)((Object[])lparsed[command_no])[1])[0].ToString(), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dfreq))
                             {
                                 // Power is parsed as a double into dfreq and accepted from -110 to
                                 // 5 inclusive. "-3.25" goes out as "CHA_PWR -3.25", while "-110.5"
                                 // and "5.1" are Out of Range.
                                 if (dfreq >= -110 && dfreq <= 5)
                                 {
-                                    MELRITIXCommand.command = Encoding.ASCII.GetBytes("CHA_PWR " + dfreq.ToString());
+                                    MELRITIXCommand.command = Encoding.ASCII.GetBytes("CHA_PWR " + dfreq.ToString(CultureInfo.InvariantCulture));
                                 }
                                 else
                                 {
@@ -876,11 +877,11 @@ namespace MELRITIX
                     {//CHB_PWR [XYZ]
                         if (((ArrayList)((Object[])lparsed[command_no])[1]).Count == 1)
                         {
-                            if (double.TryParse(((ArrayList)((Object[])lparsed[command_no])[1])[0].ToString(), out dfreq))
+                            if (double.TryParse(((ArrayList)((Object[])lparsed[command_no])[1])[0].ToString(), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dfreq))
                             {
                                 if (dfreq >= -110 && dfreq <= 5)
                                 {
-                                    MELRITIXCommand.command = Encoding.ASCII.GetBytes("CHB_PWR " + dfreq.ToString());
+                                    MELRITIXCommand.command = Encoding.ASCII.GetBytes("CHB_PWR " + dfreq.ToString(CultureInfo.InvariantCulture));
                                 }
                                 else
                                 {
@@ -913,11 +914,11 @@ namespace MELRITIX
                         //CHC_PWR [XYZ]
                         if (((ArrayList)((Object[])lparsed[command_no])[1]).Count == 1)
                         {
-                            if (double.TryParse(((ArrayList)((Object[])lparsed[command_no])[1])[0].ToString(), out dfreq))
+                            if (double.TryParse(((ArrayList)((Object[])lparsed[command_no])[1])[0].ToString(), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dfreq))
                             {
                                 if (dfreq >= -110 && dfreq <= 5)
                                 {
-                                    MELRITIXCommand.command = Encoding.ASCII.GetBytes("CHC_PWR " + dfreq.ToString());
+                                    MELRITIXCommand.command = Encoding.ASCII.GetBytes("CHC_PWR " + dfreq.ToString(CultureInfo.InvariantCulture));
                                 }
                                 else
                                 {
@@ -949,11 +950,11 @@ namespace MELRITIX
                     {//CHD_PWR [XYZ]
                         if (((ArrayList)((Object[])lparsed[command_no])[1]).Count == 1)
                         {
-                            if (double.TryParse(((ArrayList)((Object[])lparsed[command_no])[1])[0].ToString(), out dfreq))
+                            if (double.TryParse(((ArrayList)((Object[])lparsed[command_no])[1])[0].ToString(), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dfreq))
                             {
                                 if (dfreq >= -110 && dfreq <= 5)
                                 {
-                                    MELRITIXCommand.command = Encoding.ASCII.GetBytes("CHD_PWR " + dfreq.ToString());
+                                    MELRITIXCommand.command = Encoding.ASCII.GetBytes("CHD_PWR " + dfreq.ToString(CultureInfo.InvariantCulture));
                                 }
                                 else
                                 {
@@ -986,11 +987,11 @@ namespace MELRITIX
                         // CHE_PWR [XYZ]
                         if (((ArrayList)((Object[])lparsed[command_no])[1]).Count == 1)
                         {
-                            if (double.TryParse(((ArrayList)((Object[])lparsed[command_no])[1])[0].ToString(), out dfreq))
+                            if (double.TryParse(((ArrayList)((Object[])lparsed[command_no])[1])[0].ToString(), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dfreq))
                             {
                                 if (dfreq >= -110 && dfreq <= 5)
                                 {
-                                    MELRITIXCommand.command = Encoding.ASCII.GetBytes("CHE_PWR " + dfreq.ToString());
+                                    MELRITIXCommand.command = Encoding.ASCII.GetBytes("CHE_PWR " + dfreq.ToString(CultureInfo.InvariantCulture));
                                 }
                                 else
                                 {
@@ -1023,11 +1024,11 @@ namespace MELRITIX
                     {//CHF_PWR [XYZ]
                         if (((ArrayList)((Object[])lparsed[command_no])[1]).Count == 1)
                         {
-                            if (double.TryParse(((ArrayList)((Object[])lparsed[command_no])[1])[0].ToString(), out dfreq))
+                            if (double.TryParse(((ArrayList)((Object[])lparsed[command_no])[1])[0].ToString(), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dfreq))
                             {
                                 if (dfreq >= -110 && dfreq <= 5)
                                 {
-                                    MELRITIXCommand.command = Encoding.ASCII.GetBytes("CHF_PWR " + dfreq.ToString());
+                                    MELRITIXCommand.command = Encoding.ASCII.GetBytes("CHF_PWR " + dfreq.ToString(CultureInfo.InvariantCulture));
                                 }
                                 else
                                 {
