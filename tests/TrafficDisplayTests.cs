@@ -127,6 +127,25 @@ namespace Tests
         }
 
         [Fact]
+        public void Removing_AnIntruderWithAPassiveMark_LeavesTheOthersMarks()
+        {
+            using (TD td = new TD())
+            {
+                td.chkPassive.Checked = true;
+                Add(td, 1, 1, 0, 0, mode: "Mode S Extended", ovr: true, lat: 1.0 / 60);
+                Add(td, 2, 1, 90, 0, mode: "Mode S Extended", ovr: true, lng: 1.0 / 60);
+                td.DisplayTargets();
+                Assert.Equal(4, td.Traffic_Display.Annotations.Count);
+
+                td.RemoveIntruder(1);
+                td.DisplayTargets();
+                Assert.Equal(2, td.Traffic_Display.Annotations.Count);
+                Assert.Equal(Color.Yellow, Mark(td, td.LIntruders[0].XYAnnotationIndex).ShapeFillColor);
+                Assert.Equal(Color.Red, Mark(td, td.LIntruders[0].PXYAnnotationIndex).ShapeFillColor);
+            }
+        }
+
+        [Fact]
         public void ModeSExtendedOverride_AddsMissValues_AndPlotsThePassiveMarkFromLatLong()
         {
             using (TD td = new TD())

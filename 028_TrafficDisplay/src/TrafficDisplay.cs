@@ -377,7 +377,7 @@ namespace TrafficDisplay
                             Traffic_Display.Annotations.RemoveAt(LRemoves[i].XYAnnotationIndex);
                             Thread.Sleep(100);
                             // RemoveAt shifts every later annotation down by one, so each stored
-                            // active index above the removed one is decremented to keep pointing
+                            // active or passive index above the removed one is decremented to keep pointing
                             // at the same annotation. This must run before the next intruder in
                             // LRemoves is handled, because its own index may be among those
                             // shifted.
@@ -386,17 +386,27 @@ namespace TrafficDisplay
                             {
                                 UpdateRemoves[j].XYAnnotationIndex--;
                             }
+                            var PUpdateRemoves = LIntruders.FindAll(m => m.PXYAnnotationIndex > LRemoves[i].XYAnnotationIndex);
+                            for (int j = 0; j < PUpdateRemoves.Count; j++)
+                            {
+                                PUpdateRemoves[j].PXYAnnotationIndex--;
+                            }
                         }
                         if (LRemoves[i].PXYAnnotationIndex != -1)
                         {
                             Traffic_Display.Annotations.RemoveAt(LRemoves[i].PXYAnnotationIndex);
                             Thread.Sleep(100);
-                            // Same shift for passive indices after the passive annotation is
+                            // Same shift for active and passive indices after the passive annotation is
                             // removed.
                             var UpdateRemoves = LIntruders.FindAll(m => m.PXYAnnotationIndex > LRemoves[i].PXYAnnotationIndex);
                             for (int j = 0; j < UpdateRemoves.Count; j++)
                             {
                                 UpdateRemoves[j].PXYAnnotationIndex--;
+                            }
+                            var AUpdateRemoves = LIntruders.FindAll(m => m.XYAnnotationIndex > LRemoves[i].PXYAnnotationIndex);
+                            for (int j = 0; j < AUpdateRemoves.Count; j++)
+                            {
+                                AUpdateRemoves[j].XYAnnotationIndex--;
                             }
                         }
                         if (LRemoves[i].RemovePending)
@@ -460,6 +470,8 @@ namespace TrafficDisplay
             for (int i = 0; i < LIntruders.Count; i++)
             {
                 range = 1;
+                LIntruders[i].XYAnnotationIndex = -1;
+                LIntruders[i].PXYAnnotationIndex = -1;
 
                 if (chkActive.Checked)
                 {
@@ -558,7 +570,7 @@ namespace TrafficDisplay
                             {
                                 Intr.Caption = "";
                             }
-                            LIntruders[i].XYAnnotationIndex = Traffic_Display.Annotations.Add(Intr);
+                            LIntruders[i].PXYAnnotationIndex = Traffic_Display.Annotations.Add(Intr);
                         }
                     }
                 }
