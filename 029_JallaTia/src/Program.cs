@@ -32,7 +32,7 @@ namespace JallaTia
             srv.ConnectionContext.ConnectionString = getConnectionString("master");
             srv.ConnectionContext.Connect();
             srv.Settings.LoginMode = ServerLoginMode.Mixed;
-            Login login = new Login(srv, "sa");
+            Login login = srv.Logins["sa"];
             login.LoginType = LoginType.SqlLogin;
             login.PasswordExpirationEnabled = false;
             login.PasswordPolicyEnforced = false;
@@ -72,13 +72,13 @@ namespace JallaTia
             if (sqlService.ServiceState == ServiceState.Running)
             {
                 sqlService.Stop();
-                while (sqlService.ServiceState == ServiceState.Running)
+                while (sqlService.ServiceState != ServiceState.Stopped)
                 {
                     // Refresh reloads the service state; without it the loop would keep reading
                     // the same value.
                     sqlService.Refresh();
                 }
-                // Starting is attempted only after the state has stopped reading as Running.
+                // Starting is attempted only after the state reads as Stopped.
                 sqlService.Start();
                 while (sqlService.ServiceState ==  ServiceState.Stopped)
                 {
@@ -96,6 +96,7 @@ namespace JallaTia
         }
             catch (Exception ex)
             {
+                throw;
             }
         }
     }
