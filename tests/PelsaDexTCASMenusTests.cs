@@ -13,9 +13,9 @@ namespace Tests
         public PelsaDexTCASMenusTests(FrontEnd frontEnd) { this.frontEnd = frontEnd; }
 
         /// <summary>
-        /// The kernel's dynamic waypoint positions whose aircraft number does not parse are reported as the handler's other
-        /// failures are, and release the command queue's wait for the form (doScenarioMember), so the kernel's next messages
-        /// are taken.
+        /// The kernel's dynamic waypoint positions whose aircraft number does not parse, and a DF message interval update
+        /// that lacks its interval number, are reported as the handlers' other failures are, and release the command
+        /// queue's wait for the form (doScenarioMember), so the kernel's next messages are taken.
         /// </summary>
         [Fact]
         public void DynamicWaypointPositionsWithAnAircraftNumberThatDoesNotParseReleaseTheCommandQueue()
@@ -23,6 +23,8 @@ namespace Tests
             frontEnd.Signalled("doScenarioMember");
             frontEnd.Call("Scenario_DynamicWptNPositions", System.Text.Encoding.ASCII.GetBytes(",1"));
             Assert.True(frontEnd.Signalled("doScenarioMember"), "the command queue left waiting");
+            frontEnd.Call("Scenario_DynamicDFMsgIntervalUpdateFields", System.Text.Encoding.ASCII.GetBytes("1,1"));
+            Assert.True(frontEnd.Signalled("doScenarioMember"), "the command queue left waiting after a short DF message update");
         }
 
         /// <summary>

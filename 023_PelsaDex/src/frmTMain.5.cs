@@ -44,9 +44,7 @@ namespace PelsaDex
             // Command fields: [0] target number, [1] DF message number, [2] field selector, [3]
             // interval number, [4] new value.
             string[] myParams = Encoding.ASCII.GetString(data).Split(',');
-            short MNumber = Convert.ToInt16(myParams[1]);
 
-            short NIntervalInstances = Convert.ToInt16(myParams[3]);
             int NWindowDefinition = 0;
             int NDefINumber = 0;
             uint MaskID = 0;
@@ -57,6 +55,8 @@ namespace PelsaDex
             try
             {
                 int INumber = Convert.ToInt16(myParams[0]);
+                short MNumber = Convert.ToInt16(myParams[1]);
+                short NIntervalInstances = Convert.ToInt16(myParams[3]);
                 // Message schedule windows are maintained only for StaticVsDynamic and
                 // TransponderVsADSB; for other types, the only effect is the completion signal.
                 if ((scenarioTypeSelected == eScenarioType.StaticVsDynamic) || (scenarioTypeSelected == eScenarioType.TransponderVsADSB))
@@ -662,7 +662,6 @@ namespace PelsaDex
             // Command fields differ from the DF message variant: [0] target number, [1] field
             // selector, [2] interval number, [3] new value.
             string[] myParams = Encoding.ASCII.GetString(data).Split(',');
-            short NIntervalInstances = Convert.ToInt16(myParams[2]);
             int NWindowDefinition = 0, NDefINumber = 0;
             double dblMValue = 0;
             bool bNewINumber = false, result = true;
@@ -671,6 +670,7 @@ namespace PelsaDex
             try
             {
                 int INumber = Convert.ToInt16(myParams[0]);
+                short NIntervalInstances = Convert.ToInt16(myParams[2]);
                 //Create the Intruder DF11 Squitter Schedule
                 if ((scenarioTypeSelected == eScenarioType.StaticVsDynamic) || (scenarioTypeSelected == eScenarioType.TransponderVsADSB)
                     || (scenarioTypeSelected == eScenarioType.Standard))
