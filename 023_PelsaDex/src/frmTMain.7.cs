@@ -358,7 +358,6 @@ namespace PelsaDex {
             // 3 = Boolean or Double
             
             string[] dataACP = Encoding.ASCII.GetString(data).Split(',');
-            short ivNInterval = Convert.ToInt16(dataACP[2]);
             short maskID = 0;
             short ivMaskID = 0;
             int ivTmpMaskID = 0;
@@ -370,6 +369,7 @@ namespace PelsaDex {
             try
             {
                 Int32 ivINumber = Convert.ToInt16(dataACP[0]);
+                short ivNInterval = Convert.ToInt16(dataACP[2]);
                 
                 if (scenarioTypeSelected == eScenarioType.Scenario || scenarioTypeSelected == eScenarioType.Multi || scenarioTypeSelected == eScenarioType.P97)
                 {
