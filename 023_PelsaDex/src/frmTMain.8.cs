@@ -217,11 +217,6 @@ namespace PelsaDex
         {
             string[] instSplit = System.Text.Encoding.ASCII.GetString(data).Split(',');
 
-            int caINum = System.Convert.ToInt16(instSplit[0]);
-            // The interval number is also used as the requested count when the schedule is rebuilt
-            // below.
-            short caNInterval = System.Convert.ToInt16(instSplit[2]);
-
             #region VariableDeclaration
 
             int tempint = 0;
@@ -238,6 +233,10 @@ namespace PelsaDex
             string caChan = "";
             try
             {
+                int caINum = System.Convert.ToInt16(instSplit[0]);
+                // The interval number is also used as the requested count when the schedule is rebuilt
+                // below.
+                short caNInterval = System.Convert.ToInt16(instSplit[2]);
                 if (scenarioTypeSelected == eScenarioType.Channels12And34 ||
                     scenarioTypeSelected == eScenarioType.Channels123And4 || scenarioTypeSelected == eScenarioType.CustomNonsynchronous)
                 {
