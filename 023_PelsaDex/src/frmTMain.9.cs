@@ -31,9 +31,6 @@ namespace PelsaDex
             // The payload is ASCII text split on commas. Fields are the target number, the field
             // selector, the interval number and the new value, in that order.
             String[] dynamicBuild = asciiEncoding.GetString(data).Split(",".ToCharArray());
-            // This is the interval number the edit targets. It also caps how many intervals are
-            // built when the schedule is rebuilt.
-            short dynamicSkew = Convert.ToInt16(dynamicBuild[2]);
             int NoInterval = 0;
 
             short tmpMaskID = 0;
@@ -51,6 +48,9 @@ namespace PelsaDex
                 // Parsed as a 16-bit value. Text outside the short range throws, and the catch below
                 // reports it as a failed update.
                 int dynamicIndex = Convert.ToInt16(dynamicBuild[0]);
+                // This is the interval number the edit targets. It also caps how many intervals are
+                // built when the schedule is rebuilt.
+                short dynamicSkew = Convert.ToInt16(dynamicBuild[2]);
                 // Only these three scenario types have a dynamic schedule. Any other type returns
                 // straight through the finally, which still releases the waiting member.
                 if (scenarioTypeSelected == eScenarioType.FighterSweepScenario || scenarioTypeSelected == eScenarioType.FruitScenario || scenarioTypeSelected == eScenarioType.Record)
@@ -502,7 +502,6 @@ namespace PelsaDex
             // Same payload layout as the status update: target, selector, interval number and new
             // value.
             String[] dynamicBuild = asciiEncoding.GetString(data).Split(",".ToCharArray());
-            short dynamicSkew = Convert.ToInt16(dynamicBuild[2]);
             int NoInterval = 0;
 
             short tmpMaskID = 0;
@@ -516,6 +515,7 @@ namespace PelsaDex
             try             // Dynamic Intruder Work
             {
                 int dynamicIndex = Convert.ToInt16(dynamicBuild[0]);
+                short dynamicSkew = Convert.ToInt16(dynamicBuild[2]);
                 if (scenarioTypeSelected == eScenarioType.FruitScenario || scenarioTypeSelected == eScenarioType.FighterSweepScenario || scenarioTypeSelected == eScenarioType.Record)
                 {
                     currentScenario.actionEvent = eActionEvent.UpdateFields;
