@@ -15,7 +15,6 @@ namespace PelsaDex
             // The payload is comma-separated ASCII: field 0 is the target number, field 1 selects
             // which column to edit, field 2 is the interval number and field 3 is the new value.
             string[] sTgtInfo = System.Text.Encoding.ASCII.GetString(data).Split(new char[] { ',' });
-            short iInterval = Convert.ToInt16(sTgtInfo[2]);
             int value = 0;
             short imask = 0;
             short result = 0;
@@ -28,6 +27,7 @@ namespace PelsaDex
             // in the operator error indicator instead of escaping.
             try {
                 int iTarget = Convert.ToInt16(sTgtInfo[0]);
+                short iInterval = Convert.ToInt16(sTgtInfo[2]);
                 // Other scenario types are ignored, but the finally block still signals
                 // doScenarioMember.
                 if((scenarioTypeSelected == eScenarioType.SSXMPXPlusClassAttack) || (scenarioTypeSelected == eScenarioType.ClassAttack) || (scenarioTypeSelected == eScenarioType.MPXClassAttack)) {
