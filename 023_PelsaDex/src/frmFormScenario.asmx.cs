@@ -15,9 +15,6 @@ namespace PelsaDex {
 
 			// break out individual values
 			string[] dataItems = dataStrings.Split(',');
-			// The third field is the target interval number. It is also used as the cap on how
-			// many intervals are generated when the schedule is rebuilt or extended.
-			int value = System.Convert.ToInt16(dataItems[2]);
 			int iMin = 0;
 			short maskID = 0;
 			short maskIDS = 0;
@@ -31,6 +28,9 @@ namespace PelsaDex {
 			string strPELRIZA = "";
 
 			try {
+				// The third field is the target interval number. It is also used as the cap on how
+				// many intervals are generated when the schedule is rebuilt or extended.
+				int value = System.Convert.ToInt16(dataItems[2]);
 				int intrudNum = System.Convert.ToInt16(dataItems[0]);
 				if (frmTMain.scenarioTypeSelected == TPGEUtilities.eScenarioType.PELRIZA || frmTMain.scenarioTypeSelected == TPGEUtilities.eScenarioType.PELRIZA_WithDatalinks || frmTMain.scenarioTypeSelected == TPGEUtilities.eScenarioType.VortexX) {
 					// The action event stays isCreating while the channel counters may be raised.

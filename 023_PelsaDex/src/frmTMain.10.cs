@@ -191,7 +191,6 @@ namespace PelsaDex
             // Field 0 is the target number, field 1 selects which column to edit, field 2 is the
             // interval number, and field 3 is the new value.
             string[] stringsTempData = System.Text.Encoding.ASCII.GetString(data).Split(',');
-            short NIntervalID = System.Convert.ToInt16(stringsTempData[2]);
             int iIntervalsCount = 0;
             short iNIntervalCount = 0;
             short MaskIdValue = 0;
@@ -202,6 +201,7 @@ namespace PelsaDex
             string stringRuleGroup = "";
             try
             {
+                short NIntervalID = System.Convert.ToInt16(stringsTempData[2]);
                 int intNumber = System.Convert.ToInt16(stringsTempData[0]);
                 if (PelsaDex.frmTMain.scenarioTypeSelected == eScenarioType.eScenarioTargetMessage || PelsaDex.frmTMain.scenarioTypeSelected == eScenarioType.eStaticdynamicWithRandomSequence || PelsaDex.frmTMain.scenarioTypeSelected == eScenarioType.PELRIZA)
                 {
@@ -432,8 +432,6 @@ namespace PelsaDex
         private void Scenario_StaticCoordinationUpdateFields(byte[] data)
         {
             string[] stringsTempData = System.Text.Encoding.ASCII.GetString(data).Split(',');
-            int intNumber = System.Convert.ToInt16(stringsTempData[0]);
-            short NIntervalID = System.Convert.ToInt16(stringsTempData[2]);
             int iIntervalsCount = 0;
             byte TypeValue = 0;
             byte FormatValue = 0;
@@ -448,6 +446,8 @@ namespace PelsaDex
             bool bState = true;
             try
             {
+                int intNumber = System.Convert.ToInt16(stringsTempData[0]);
+                short NIntervalID = System.Convert.ToInt16(stringsTempData[2]);
                 // PELRIZA grows the first static channel count and the default case grows
                 // numStatic. ModeSAA and the random-sequence type are not handled at all. Growth
                 // marks the target as new, and only then is the schedule rebuilt.
@@ -631,8 +631,6 @@ namespace PelsaDex
         private void Scenario_DynamicCoordinationUpdateFields(byte[] data)
         {
             string[] stringsTempData = System.Text.Encoding.ASCII.GetString(data).Split(',');
-            int intNumber = System.Convert.ToInt16(stringsTempData[0]);
-            short NIntervalID = System.Convert.ToInt16(stringsTempData[2]);
             int iIntervalsCount = 0;
             byte TypeValue = 0;
             byte FormatValue = 0;
@@ -647,6 +645,8 @@ namespace PelsaDex
             bool bState = true;
             try
             {
+                int intNumber = System.Convert.ToInt16(stringsTempData[0]);
+                short NIntervalID = System.Convert.ToInt16(stringsTempData[2]);
                 switch (PelsaDex.frmTMain.scenarioTypeSelected)
                 {
                     // PELRIZA always grows the channel 1 dynamic count, whatever ChannelGrouping

@@ -200,10 +200,6 @@ namespace PelsaDex
 			// The packet layout is "INumber,Field,N,Value". Field selects which column or message
 			// bits to change, N is the interval number and Value is the new content.
 			string[] dp = System.Text.Encoding.ASCII.GetString(data).Split(',');
-			int inum = System.Convert.ToInt16(dp[0]);
-			// The interval number must fit in a short, otherwise Convert.ToInt16 throws into the
-			// catch below.
-			short n = System.Convert.ToInt16(dp[2]);
 			int CountMax = 0;
 			byte uf = 0;
 			byte cc = 0;
@@ -222,6 +218,10 @@ namespace PelsaDex
 
 			try 
 			{
+				int inum = System.Convert.ToInt16(dp[0]);
+				// The interval number must fit in a short, otherwise Convert.ToInt16 throws into the
+				// catch below.
+				short n = System.Convert.ToInt16(dp[2]);
 				switch ((TPGEUtilities.eScenarioType)scenarioTypeSelected) 
 				{
 					case eScenarioType.Q1090_RX23:
@@ -410,8 +410,6 @@ namespace PelsaDex
 		{
 			// Dynamic counterpart. The layout is "INumber,Field,N,Value".
 			string[] dp = System.Text.Encoding.ASCII.GetString(data).Split(',');
-			int inum = System.Convert.ToInt16(dp[0]);
-			short n = System.Convert.ToInt16(dp[2]);
 			int CountMax = 0;
 			byte uf = 0;
 			byte cc = 0;
@@ -428,6 +426,8 @@ namespace PelsaDex
 			
 			try 
 			{
+				int inum = System.Convert.ToInt16(dp[0]);
+				short n = System.Convert.ToInt16(dp[2]);
 				switch ((TPGEUtilities.eScenarioType)scenarioTypeSelected) 
 				{
 					case eScenarioType.Q1090_RX23:
@@ -729,8 +729,6 @@ namespace PelsaDex
 		{
 			// Reply edit with the layout "INumber,Field,N,Value".
 			string[] dp = System.Text.Encoding.ASCII.GetString(data).Split(',');
-			int inum = System.Convert.ToInt16(dp[0]);
-			short n = System.Convert.ToInt16(dp[2]);
 			int CountMax = 0;
 			byte uf = 0;
 			byte cc = 0;
@@ -747,6 +745,8 @@ namespace PelsaDex
 
 			try 
 			{
+				int inum = System.Convert.ToInt16(dp[0]);
+				short n = System.Convert.ToInt16(dp[2]);
 				switch ((TPGEUtilities.eScenarioType)scenarioTypeSelected) 
 				{
 					case eScenarioType.Q1090_RX23:

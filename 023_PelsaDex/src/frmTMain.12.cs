@@ -22,10 +22,6 @@ namespace PelsaDex
         {
             string[] split = Encoding.ASCII.GetString(data).Split(',');
 
-            int intruderNumber = Convert.ToInt16(split[0]);
-
-            Int16 segment = Convert.ToInt16(split[2]);
-
             int numSegments = 0;
             byte bDF = 0;
             uint stateVector = 0;
@@ -36,6 +32,8 @@ namespace PelsaDex
 
             try
             {
+                int intruderNumber = Convert.ToInt16(split[0]);
+                Int16 segment = Convert.ToInt16(split[2]);
                 switch (scenarioTypeSelected)
                 {
                     case TPGEUtilities.eScenarioType.Quantum1090XPDR:
@@ -428,10 +426,6 @@ namespace PelsaDex
         {
             string[] split = Encoding.ASCII.GetString(data).Split(',');
 
-            int intruderNumber = Convert.ToInt16(split[0]);
-
-            Int16 segment = Convert.ToInt16(split[2]);
-
             int numSegments = 0;
             byte bDF = 0;
             uint stateVector = 0;
@@ -442,6 +436,8 @@ namespace PelsaDex
 
             try
             {
+                int intruderNumber = Convert.ToInt16(split[0]);
+                Int16 segment = Convert.ToInt16(split[2]);
                 switch (scenarioTypeSelected)
                 {
                     case TPGEUtilities.eScenarioType.Quantum1090XPDR:
@@ -761,10 +757,6 @@ namespace PelsaDex
         {
             string[] split = Encoding.ASCII.GetString(data).Split(',');
 
-            int intruderNumber = Convert.ToInt16(split[0]);
-
-            byte registerNumber = Convert.ToByte(split[1]);
-
             byte bDS1 = 0;
             byte bDS2 = 0;
             string squitterTimeStamp = "";
@@ -776,6 +768,8 @@ namespace PelsaDex
 
             try
             {
+                int intruderNumber = Convert.ToInt16(split[0]);
+                byte registerNumber = Convert.ToByte(split[1]);
                 switch (scenarioTypeSelected)
                 {
                     case TPGEUtilities.eScenarioType.Quantum1090XPDR:
@@ -885,10 +879,6 @@ namespace PelsaDex
         {
             string[] split = Encoding.ASCII.GetString(data).Split(',');
 
-            int intruderNumber = Convert.ToInt16(split[0]);
-
-            byte registerNumber = Convert.ToByte(split[1]);
-
             byte bDS1 = 0;
             byte bDS2 = 0;
             string squitterTimeStamp = "";
@@ -900,6 +890,8 @@ namespace PelsaDex
 
             try
             {
+                int intruderNumber = Convert.ToInt16(split[0]);
+                byte registerNumber = Convert.ToByte(split[1]);
                 switch (scenarioTypeSelected)
                 {
                     case TPGEUtilities.eScenarioType.Quantum1090XPDR:

@@ -57,8 +57,6 @@ namespace PelsaDex
         {
             string tmpString = Encoding.ASCII.GetString(data);
             string[] nargs = tmpString.Split(new char[] { ',' });
-            short MaxMNumber = Convert.ToInt16(nargs[1]);
-            short MNumber = Convert.ToInt16(nargs[3]);
             int AddRecs = 0;
             int index = 0;
             uint uint_tmp = 0;
@@ -68,6 +66,8 @@ namespace PelsaDex
 
             try
             {
+                short MaxMNumber = Convert.ToInt16(nargs[1]);
+                short MNumber = Convert.ToInt16(nargs[3]);
                 int INumber = Convert.ToInt16(nargs[0]);
                 switch (scenarioTypeSelected)
                 {

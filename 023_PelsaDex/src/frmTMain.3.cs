@@ -469,13 +469,13 @@ namespace PelsaDex
             string[] _SplitData = Encoding.ASCII.GetString(data).Split(',');
 
 
-            short _Interval = Convert.ToInt16(_SplitData[2]);
             int limit = 0;
 
             double _so = 0;
             bool bIsBlockAdded = false;
             try
             {
+                short _Interval = Convert.ToInt16(_SplitData[2]);
                 int _NBlock = Convert.ToInt16(_SplitData[0]);
 
                 if (frmTMain.currentScenario.ScenarioType != eScenarioType.ATCRBS_MLAT

@@ -382,7 +382,6 @@ namespace PelsaDex
         private void Scenario_1030BUpdateFields(byte[] data)
         {
             string[] sData = Encoding.ASCII.GetString(data).Split(',');
-            Int16 nInterval = Convert.ToInt16(sData[0]);
 
             short sMSize = 0;
             int index = 0;
@@ -396,6 +395,7 @@ namespace PelsaDex
 
             try
             {
+                Int16 nInterval = Convert.ToInt16(sData[0]);
                 if (frmTMain.scenarioTypeSelected == eScenarioType.SSR || frmTMain.scenarioTypeSelected == eScenarioType.TPGD)
                 {
 
@@ -699,7 +699,6 @@ namespace PelsaDex
         private void Scenario_DynamicDFMsgsUpdateFields(byte[] data)
         {
             string[] sData = Encoding.ASCII.GetString(data).Split(',');
-            Int16 iMNumber = Convert.ToInt16(sData[2]);
 
             byte mySelect = 0;
 
@@ -710,6 +709,7 @@ namespace PelsaDex
 
             try
             {
+                Int16 iMNumber = Convert.ToInt16(sData[2]);
                 int iNumber = Convert.ToInt16(sData[0]);
                 if (frmTMain.scenarioTypeSelected == eScenarioType.SSR || frmTMain.scenarioTypeSelected == eScenarioType.TPGD)
                 {
@@ -908,7 +908,6 @@ namespace PelsaDex
         private void Scenario_DynamicDFMsgNIntervals(byte[] data)
         {
             string[] sData = Encoding.ASCII.GetString(data).Split(',');
-            Int16 iMNumber = Convert.ToInt16(sData[1]);
 
             UInt32 myVar = 0;
             double myVarD = 0;
@@ -917,6 +916,7 @@ namespace PelsaDex
 
             try
             {
+                Int16 iMNumber = Convert.ToInt16(sData[1]);
                 int iNumber = Convert.ToInt16(sData[0]);
                 if (frmTMain.scenarioTypeSelected == eScenarioType.SSR || frmTMain.scenarioTypeSelected == eScenarioType.TPGD)
                 {

@@ -579,7 +579,6 @@ namespace PelsaDex
         private void Scenario_DynamicPOSUpdateFields(byte[] data)
         {
             string[] dataString = (System.Text.Encoding.ASCII.GetString(data).Split(new Char[] { ',' }));
-            Int16 nInterval = Convert.ToInt16(dataString[2]);
             int maxInterval = 0;
             Int16 maskID = 0;
             Int16 maskIDResult = 0;
@@ -591,6 +590,7 @@ namespace PelsaDex
 
             try
             {
+                Int16 nInterval = Convert.ToInt16(dataString[2]);
                 int targetNumber = Convert.ToInt16(dataString[0]);
                 if (scenarioTypeSelected == eScenarioType.FIXED ||
                     scenarioTypeSelected == eScenarioType.EFTC ||

@@ -554,8 +554,6 @@ namespace PelsaDex
         {
             string[] instSplit = System.Text.Encoding.ASCII.GetString(data).Split(',');
 
-            int caINum = System.Convert.ToInt16(instSplit[0]);
-
             #region VariableDeclaration
 
             short caNInterval = 1;
@@ -575,6 +573,7 @@ namespace PelsaDex
 
             try
             {
+                int caINum = System.Convert.ToInt16(instSplit[0]);
                 if (scenarioTypeSelected == eScenarioType.Channels12And34 ||
                     scenarioTypeSelected == eScenarioType.Channels123And4 || scenarioTypeSelected == eScenarioType.CustomNonsynchronous)
                 {

@@ -10,8 +10,6 @@ namespace PelsaDex
         private void Scenario_DynamicDF16UpdateFields(byte[] data)
         {
             string[] msgs = System.Text.Encoding.ASCII.GetString(data).Split(',');
-            int INumber = System.Convert.ToInt16(msgs[0]);
-            Int16 NInterval = System.Convert.ToInt16(msgs[2]);
             int highestReading = 0;
             byte REPLYDF = 0;
             byte ResponderID = 0;
@@ -28,6 +26,8 @@ namespace PelsaDex
 
             try
             {
+                int INumber = System.Convert.ToInt16(msgs[0]);
+                Int16 NInterval = System.Convert.ToInt16(msgs[2]);
                 switch (scenarioTypeSelected)
                 {
                     case TPGEUtilities.eScenarioType.Q1090:
@@ -291,8 +291,6 @@ namespace PelsaDex
         private void Scenario_StaticUF0UpdateFields(byte[] data)
         {
             string[] msgs = System.Text.Encoding.ASCII.GetString(data).Split(',');
-            int INumber = System.Convert.ToInt16(msgs[0]);
-            Int16 NInterval = System.Convert.ToInt16(msgs[2]);
             int highestReading = 0;
             byte REPLYDF = 0;
             byte ResponderID = 0;
@@ -309,6 +307,8 @@ namespace PelsaDex
 
             try
             {
+                int INumber = System.Convert.ToInt16(msgs[0]);
+                Int16 NInterval = System.Convert.ToInt16(msgs[2]);
                 switch (scenarioTypeSelected)
                 {
                     case TPGEUtilities.eScenarioType.Q1090:
@@ -487,8 +487,6 @@ namespace PelsaDex
         private void Scenario_DynamicUF0UpdateFields(byte[] data)
         {
             string[] msgs = System.Text.Encoding.ASCII.GetString(data).Split(',');
-            int INumber = System.Convert.ToInt16(msgs[0]);
-            Int16 NInterval = System.Convert.ToInt16(msgs[2]);
             int highestReading = 0;
             byte REPLYDF = 0;
             byte ResponderID = 0;
@@ -505,6 +503,8 @@ namespace PelsaDex
 
             try
             {
+                int INumber = System.Convert.ToInt16(msgs[0]);
+                Int16 NInterval = System.Convert.ToInt16(msgs[2]);
                 switch (scenarioTypeSelected)
                 {
                     case TPGEUtilities.eScenarioType.Q1090:
