@@ -268,7 +268,7 @@ namespace CylaLor
                     {
                         if (EWVelValid)
                         {
-                            velocity = (double)Math.Sqrt(Math.Pow(EWVel, 2) + Math.Pow(NSVel, 2));
+                            velocity = Math.Sqrt(Math.Pow(EWVel, 2) + Math.Pow(NSVel, 2));
                             // The angle comes from Atan2(NS, EW), measured from the east axis, and
                             // runs from -180 to 180. A pure north component gives 90.
                             heading = (double)Math.Atan2(NSVel, EWVel) * 180.0 / Math.PI;
@@ -484,8 +484,8 @@ namespace CylaLor
                             (Math.Pow(2, 17)) + 0.5));
             // C# % keeps the sign of Ni, so a negative index gives a negative longitude. The wrap
             // below moves it into −180 to 180.
-            rloni = Dloni * ((long)(Ni % (int)(NLio)) + (rlon1 / Math.Pow(2, 17)));
-            rloni1 = Dlonj * ((long)(Nj % (int)(NLi1o)) + (rlon0 / Math.Pow(2, 17)));
+            rloni = Dloni * (Ni % (int)(NLio) + (rlon1 / Math.Pow(2, 17)));
+            rloni1 = Dlonj * (Nj % (int)(NLi1o) + (rlon0 / Math.Pow(2, 17)));
             if ((rloni >= (double)180.0))
             {
                 rloni -= 360.0;
@@ -554,7 +554,7 @@ namespace CylaLor
             {
                 // Pairs older than 10 seconds are not combined. Latitude and longitude then keep
                 // their last values.
-                if (Math.Abs((long)odd_time - (long)even_time) < 10000)
+                if (Math.Abs(odd_time - (long)even_time) < 10000)
                 {
                     decode_result = DecodeAirborneLatLong();
                     if (decode_result)
@@ -597,9 +597,9 @@ namespace CylaLor
             dlatj = 360.0 / ((4.0 * Nz) - 1) / 4.0;
 
             rlat1 = even_latitude_code;
-            rlat0 = (UInt32)odd_latitude_code;
-            rlon1 = (UInt32)even_longitude_code;
-            rlon0 = (UInt32)odd_longitude_code;
+            rlat0 = odd_latitude_code;
+            rlon1 = even_longitude_code;
+            rlon0 = odd_longitude_code;
             Zj = (long)Math.Floor((((59.0 * rlat1) - (60.0 * rlat0)) / Math.Pow(2, 17)) + 0.5);
             rlati = (dlati * ((Zj % 60) + (rlat1 / Math.Pow(2.0, 17))));
             rlatj = (dlatj * ((Zj % 59) + (rlat0 / Math.Pow(2.0, 17))));
@@ -643,8 +643,8 @@ namespace CylaLor
                             (1.0 - Math.Cos((Math.PI / (2.0 * Nz)))) /
                             Math.Pow(Math.Cos((Math.PI * rlatj / 180.0)), 2.0)));
 
-            if (((Int32)NLi < 1)) { NLio = 1; } else { NLio = (UInt32)NLi; }
-            if (((Int32)(NLi1 - 1) < 1)) { NLi1o = 1; } else { NLi1o = (UInt32)(NLi1 - 1); }
+            if (((Int32)NLi < 1)) { NLio = 1; } else { NLio = NLi; }
+            if (((Int32)(NLi1 - 1) < 1)) { NLi1o = 1; } else { NLi1o = NLi1 - 1; }
 
             Nj = (Int32)Math.Floor((((rlon1 * (NLi1 - 1.0)) - (rlon0 * NLi1)) /
                             (Math.Pow(2, 17)) + 0.5));
