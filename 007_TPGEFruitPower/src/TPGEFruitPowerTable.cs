@@ -196,7 +196,7 @@ namespace TPGEFruitPower
                 }
                 // Integer division comes before the multiply, e.g. 80000 replies with 2 generators
                 // gives 1000000/80000=12, times 2 minus 1 = 23.
-                ATCRBS_Period = (uint)((1000000 / ATCRBScount * NumATCRBSGen) - 1);
+                ATCRBS_Period = (1000000 / ATCRBScount * NumATCRBSGen) - 1;
             }
         }
 
@@ -322,7 +322,7 @@ namespace TPGEFruitPower
                     bool not_done = true; //Just stop it from loop forever after it is written
                     while (not_done)
                     {
-                        r = r_power.Next(0, (int)ModeSCount);
+                        r = r_power.Next(0, ModeSCount);
                         for (tp = 0; tp < 70; tp++) // check that the power level is still under the table boundary
                         {
                             if (r - ModeSPowerTableQty[tp]<0)
@@ -386,7 +386,7 @@ namespace TPGEFruitPower
                 {
                     ModeSData[x * 16 + 0] = 0;
                     ModeSData[x * 16 + 1] = (byte)ModeSMemory[x];
-                    ModeSData[x * 16 + 2] = (byte)ModeSDF[x];
+                    ModeSData[x * 16 + 2] = ModeSDF[x];
                     ModeSData[x * 16 + 3] = (byte)((ModeSCode[tp] & 0xFF00) >> 8);
                     ModeSData[x * 16 + 4] = (byte)(ModeSCode[tp++] & 0x00FF);
                     ModeSData[x * 16 + 5] = (byte)((ModeSCode[tp] & 0xFF00) >> 8);
