@@ -153,16 +153,16 @@ namespace TPGEMessage
             // BitConverter uses the machine's byte order, little-endian on usual .NET hosts (low
             // byte first). Because this is a plain sum, byte order does not change the result.
             byte[] msgLen = BitConverter.GetBytes(Length);
-            sum += (uint)SyncChr;
-            sum += (uint)SourceChr;
-            sum += (uint)MessageID;
-            sum += (uint)MessageSubID;
+            sum += SyncChr;
+            sum += SourceChr;
+            sum += MessageID;
+            sum += MessageSubID;
             for (int i = 0; i < msgLen.Length; i++)
-                sum += (uint)msgLen[i];
+                sum += msgLen[i];
             // Throws NullReferenceException if Packet was never assigned. An empty array adds
             // nothing.
             for (int i = 0; i < Packet.Length; i++)
-                sum += (uint)Packet[i];
+                sum += Packet[i];
             return ((byte)(sum & 0x00ff));
         }
 
