@@ -68,7 +68,7 @@ namespace simulationMode
 
             MTGCOUNTER counter = (MTGCOUNTER)Marshal.PtrToStructure(handle.AddrOfPinnedObject(), typeof(MTGCOUNTER));
             // Example: 3 targets need 15 + 3 * 277 = 846 bytes.
-            if ((long)SizeOfMTCOUNTER + (long)counter.targetCounter * SizeOfMTGPARAM > rcvdBuffer.Length)
+            if (SizeOfMTCOUNTER + (long)counter.targetCounter * SizeOfMTGPARAM > rcvdBuffer.Length)
             {
                 handle.Free();
                 return null;
@@ -218,7 +218,7 @@ namespace simulationMode
             report.Add(param.VertSt);
             report.Add((float)param.lat);
             report.Add((float)param.lng);
-            report.Add((float)param.BaroAltitude);
+            report.Add(param.BaroAltitude);
             report.Add(param.wev);
             report.Add(param.snv);
             report.Add(param.VertRate);
@@ -364,7 +364,7 @@ namespace simulationMode
             ushort digit;
             // Each octal digit lands in its own 3-bit group, with the first digit at bits 9 to 11.
             // Example: 4032 (octal 7700) gives 0xFC0.
-            string octal = Convert.ToString((int)value, 8).PadLeft(4, '0');
+            string octal = Convert.ToString(value, 8).PadLeft(4, '0');
             ushort code = 0;
 
             code = (ushort)((code & 0xF1FF) | ((ushort.TryParse(octal[0].ToString(), out digit) ? digit : 0) << 9));
@@ -372,7 +372,7 @@ namespace simulationMode
             code = (ushort)((code & 0xFFC7) | ((ushort.TryParse(octal[2].ToString(), out digit) ? digit : 0) << 3));
             code = (ushort)((code & 0xFFF8) | (ushort.TryParse(octal[3].ToString(), out digit) ? digit : 0));
 
-            return (ushort)myContainer.SetModeACode((int)code, 13);
+            return (ushort)myContainer.SetModeACode(code, 13);
         }
 
         private void createIntruderPackage(ref MTGPARAM param, ref MTGPARAM stored)
