@@ -80,11 +80,11 @@ namespace GPIB_488P2_Status_Reporting
 			else StatusByte &= 0xef;
 			// Event status bit 1 maps to status bit 0x20, 16 to 0x02 and 32 to 0x01; for example,
 			// EventStatus 0x21 sets 0x21 in the status byte.
-			if((EventStatus & ((byte)1)) == 1) StatusByte |= 0x20;
+			if((EventStatus & 1) == 1) StatusByte |= 0x20;
 			else StatusByte &= 0xdf;
-			if((EventStatus & ((byte)16)) == 16) StatusByte |=  0x02;
+			if((EventStatus & 16) == 16) StatusByte |=  0x02;
 			else StatusByte &= 0xfd;
-			if((EventStatus & ((byte)32)) == 32) StatusByte |=  0x01;
+			if((EventStatus & 32) == 32) StatusByte |=  0x01;
 			else StatusByte &= 0xfe;
 			// Listeners get the byte after every register write, even when it is unchanged.
 			if(Event_Status_Byte != null) Event_Status_Byte(StatusByte);
