@@ -1356,11 +1356,11 @@ namespace ATC1400A
                                         // so changes made in another mode are applied. For
                                         // example, a deviation of 0.5 gives 2.5 with plus and 1.5
                                         // with minus.
-                                        xmtr.p2.position = (decimal)2 + (decimal)pulse_pos_deviation;
+                                        xmtr.p2.position = 2 + (decimal)pulse_pos_deviation;
                                     }
                                     else
                                     {
-                                        xmtr.p2.position = (decimal)2 - (decimal)pulse_pos_deviation;
+                                        xmtr.p2.position = 2 - (decimal)pulse_pos_deviation;
                                     }
                                     arrayList.Add(this.command);
                                     this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P2_TIME + "," + xmtr.p2.position);
@@ -1372,12 +1372,12 @@ namespace ATC1400A
                                         arrayList.Add(this.command);
                                         // The Mode A P3 nominal is 8. For example, 8 + 0.5 gives
                                         // 8.5. p3.position is not updated here.
-                                        this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + ((decimal)8 + (decimal)pulse_pos_deviation));
+                                        this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + (8 + (decimal)pulse_pos_deviation));
                                     }
                                     else
                                     {
                                         arrayList.Add(this.command);
-                                        this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + ((decimal)8 - (decimal)pulse_pos_deviation));
+                                        this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + (8 - (decimal)pulse_pos_deviation));
                                     }
                                 }
 
@@ -1433,11 +1433,11 @@ namespace ATC1400A
                                 {
                                     if (xmtr.p2s_var_on_off == 1)
                                     {
-                                        xmtr.p2.position = (decimal)2 + (decimal)pulse_pos_deviation;
+                                        xmtr.p2.position = 2 + (decimal)pulse_pos_deviation;
                                     }
                                     else
                                     {
-                                        xmtr.p2.position = (decimal)2 - (decimal)pulse_pos_deviation;
+                                        xmtr.p2.position = 2 - (decimal)pulse_pos_deviation;
                                     }
                                     arrayList.Add(this.command);
                                     this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P2_TIME + "," + xmtr.p2.position);
@@ -1447,12 +1447,12 @@ namespace ATC1400A
                                     if (xmtr.p3s_var_on_off == 1)
                                     {
                                         arrayList.Add(this.command);
-                                        this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + ((decimal)21 + (decimal)pulse_pos_deviation));
+                                        this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + (21 + (decimal)pulse_pos_deviation));
                                     }
                                     else
                                     {
                                         arrayList.Add(this.command);
-                                        this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + ((decimal)21 - (decimal)pulse_pos_deviation));
+                                        this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + (21 - (decimal)pulse_pos_deviation));
                                     }
                                 }
                                 if (xmtr.p2.state == (uint)pulse_state.Var)
@@ -1506,11 +1506,11 @@ namespace ATC1400A
                                 {
                                     if (xmtr.p2s_var_on_off == 1)
                                     {
-                                        xmtr.p2.position = (decimal)2 + (decimal)pulse_pos_deviation;
+                                        xmtr.p2.position = 2 + (decimal)pulse_pos_deviation;
                                     }
                                     else
                                     {
-                                        xmtr.p2.position = (decimal)2 - (decimal)pulse_pos_deviation;
+                                        xmtr.p2.position = 2 - (decimal)pulse_pos_deviation;
                                     }
                                     arrayList.Add(this.command);
                                     this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P2_TIME + "," + xmtr.p2.position + "," + xmtr.p2.position);
@@ -1520,12 +1520,12 @@ namespace ATC1400A
                                     if (xmtr.p3s_var_on_off == 1)                                    {
                                         arrayList.Add(this.command);
                                         // Example: a deviation of 0.5 with plus gives "8.5,21.5".
-                                        this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + ((decimal)8 + (decimal)pulse_pos_deviation) + "," + ((decimal)21 + (decimal)pulse_pos_deviation));
+                                        this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + (8 + (decimal)pulse_pos_deviation) + "," + (21 + (decimal)pulse_pos_deviation));
                                     }
                                     else
                                     {
                                         arrayList.Add(this.command);
-                                        this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + ((decimal)8 - (decimal)pulse_pos_deviation) + "," + ((decimal)21 - (decimal)pulse_pos_deviation));
+                                        this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + (8 - (decimal)pulse_pos_deviation) + "," + (21 - (decimal)pulse_pos_deviation));
                                     }
                                 }
                                 if (xmtr.p2.state == (uint)pulse_state.Var)
@@ -1578,11 +1578,11 @@ namespace ATC1400A
                                 {
                                     if (xmtr.p2s_var_on_off == 1)
                                     {
-                                        xmtr.p2.position = (decimal)2 + (decimal)pulse_pos_deviation;
+                                        xmtr.p2.position = 2 + (decimal)pulse_pos_deviation;
                                     }
                                     else
                                     {
-                                        xmtr.p2.position = (decimal)2 - (decimal)pulse_pos_deviation;
+                                        xmtr.p2.position = 2 - (decimal)pulse_pos_deviation;
                                     }
                                     arrayList.Add(this.command);
                                     this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P2_TIME + "," + xmtr.p2.position + "," + xmtr.p2.position);
@@ -1592,12 +1592,12 @@ namespace ATC1400A
                                     if (xmtr.p3s_var_on_off == 1)
                                     {
                                         arrayList.Add(this.command);
-                                        this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + ((decimal)8 + (decimal)pulse_pos_deviation) + "," + ((decimal)21 + (decimal)pulse_pos_deviation));
+                                        this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + (8 + (decimal)pulse_pos_deviation) + "," + (21 + (decimal)pulse_pos_deviation));
                                     }
                                     else
                                     {
                                         arrayList.Add(this.command);
-                                        this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + ((decimal)8 - (decimal)pulse_pos_deviation) + "," + ((decimal)21 - (decimal)pulse_pos_deviation));
+                                        this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + (8 - (decimal)pulse_pos_deviation) + "," + (21 - (decimal)pulse_pos_deviation));
                                     }
                                 }
                                 if (xmtr.p2.state == (uint)pulse_state.Var)
@@ -1767,11 +1767,11 @@ namespace ATC1400A
                                             // minus.
                                             if (xmtr.p2s_var_on_off == (byte)pulse_state.Var)
                                             {
-                                                xmtr.p2.position = (decimal)2 + (decimal)pulse_pos_deviation;
+                                                xmtr.p2.position = 2 + (decimal)pulse_pos_deviation;
                                             }
                                             else
                                             {
-                                                xmtr.p2.position = (decimal)2 - (decimal)pulse_pos_deviation;
+                                                xmtr.p2.position = 2 - (decimal)pulse_pos_deviation;
                                             }
                                             switch (xmtr.atcrbs_mode)
                                             {
@@ -1799,18 +1799,18 @@ namespace ATC1400A
                                                 {
                                                     case (uint)atcrbs_modes.ModeAC1:
                                                     case (uint)atcrbs_modes.ModeAC2:
-                                                        this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + ((decimal)8 + (decimal)pulse_pos_deviation) + "," + ((decimal)21 + (decimal)pulse_pos_deviation));
+                                                        this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + (8 + (decimal)pulse_pos_deviation) + "," + (21 + (decimal)pulse_pos_deviation));
                                                         break;
 
                                                     // The P3 nominal is 8 for Mode A and 21 for Mode C
                                                     // (the default branch). Only the Mode C branch
                                                     // stores p3.position.
                                                     case (uint)atcrbs_modes.ModeA:
-                                                        this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + ((decimal)8 + (decimal)pulse_pos_deviation));
+                                                        this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + (8 + (decimal)pulse_pos_deviation));
                                                         break;
 
                                                     default:
-                                                        this.xmtr.p3.position = (decimal)21 + (decimal)pulse_pos_deviation;
+                                                        this.xmtr.p3.position = 21 + (decimal)pulse_pos_deviation;
                                                         this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + this.xmtr.p3.position);
                                                         break;
                                                 }
@@ -1821,15 +1821,15 @@ namespace ATC1400A
                                                 {
                                                     case (uint)atcrbs_modes.ModeAC1:
                                                     case (uint)atcrbs_modes.ModeAC2:
-                                                        this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + ((decimal)8 - (decimal)pulse_pos_deviation) + "," + ((decimal)21 - (decimal)pulse_pos_deviation));
+                                                        this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + (8 - (decimal)pulse_pos_deviation) + "," + (21 - (decimal)pulse_pos_deviation));
                                                         break;
 
                                                     case (uint)atcrbs_modes.ModeA:
-                                                        this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + ((decimal)8 - (decimal)pulse_pos_deviation));
+                                                        this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + (8 - (decimal)pulse_pos_deviation));
                                                         break;
 
                                                     default:
-                                                        this.xmtr.p3.position = (decimal)21 - (decimal)pulse_pos_deviation;
+                                                        this.xmtr.p3.position = 21 - (decimal)pulse_pos_deviation;
                                                         this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + this.xmtr.p3.position);
                                                         break;
                                                 }
@@ -1877,7 +1877,7 @@ namespace ATC1400A
                                     this.xmtr.p2s_var_on_off = (byte)pulse_state.Var;
                                     // For example, with a deviation of 0.3 the P2 position becomes
                                     // 2.3.
-                                    xmtr.p2.position = (decimal)2 + (decimal)pulse_pos_deviation;
+                                    xmtr.p2.position = 2 + (decimal)pulse_pos_deviation;
                                     switch (xmtr.atcrbs_mode)
                                     {
                                         case (uint)atcrbs_modes.ModeAC1:
@@ -1898,7 +1898,7 @@ namespace ATC1400A
                                 if (xpdr_dme)
                                 {
                                     this.xmtr.p2s_var_on_off = (byte)pulse_state.Cal;
-                                    xmtr.p2.position = (decimal)2 - (decimal)pulse_pos_deviation;
+                                    xmtr.p2.position = 2 - (decimal)pulse_pos_deviation;
                                     switch (xmtr.atcrbs_mode)
                                     {
                                         case (uint)atcrbs_modes.ModeAC1:
@@ -1950,15 +1950,15 @@ namespace ATC1400A
                                     {
                                         case (uint)atcrbs_modes.ModeAC1:
                                         case (uint)atcrbs_modes.ModeAC2:
-                                            this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + ((decimal)8 + (decimal)pulse_pos_deviation) + "," + ((decimal)21 + (decimal)pulse_pos_deviation));
+                                            this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + (8 + (decimal)pulse_pos_deviation) + "," + (21 + (decimal)pulse_pos_deviation));
                                             break;
 
                                         case (uint)atcrbs_modes.ModeA:
-                                            this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + ((decimal)8 + (decimal)pulse_pos_deviation));
+                                            this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + (8 + (decimal)pulse_pos_deviation));
                                             break;
 
                                         default:
-                                            this.xmtr.p3.position = (decimal)21 + (decimal)pulse_pos_deviation;
+                                            this.xmtr.p3.position = 21 + (decimal)pulse_pos_deviation;
                                             this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + this.xmtr.p3.position);
                                             break;
                                     }
@@ -1975,15 +1975,15 @@ namespace ATC1400A
                                     {
                                         case (uint)atcrbs_modes.ModeAC1:
                                         case (uint)atcrbs_modes.ModeAC2:
-                                            this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + ((decimal)8 - (decimal)pulse_pos_deviation) + "," + ((decimal)21 - (decimal)pulse_pos_deviation));
+                                            this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + (8 - (decimal)pulse_pos_deviation) + "," + (21 - (decimal)pulse_pos_deviation));
                                             break;
 
                                         case (uint)atcrbs_modes.ModeA:
-                                            this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + ((decimal)8 - (decimal)pulse_pos_deviation));
+                                            this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + (8 - (decimal)pulse_pos_deviation));
                                             break;
 
                                         default:
-                                            this.xmtr.p3.position = (decimal)21 - (decimal)pulse_pos_deviation;
+                                            this.xmtr.p3.position = 21 - (decimal)pulse_pos_deviation;
                                             this.command = encoding.GetBytes("XPDRPARAMETERS " + (byte)(uint)xpdr_PARAMS_COMMANDS.XPDR_P3_TIME + "," + this.xmtr.p3.position);
                                             break;
                                     }
@@ -2029,37 +2029,37 @@ namespace ATC1400A
             xmtr.p1.power_b = 0;
             xmtr.p1.state = (uint)pulse_state.Cal;  //2
             xmtr.p1.width = (decimal)0.8;
-            xmtr.p1.position = (decimal)(0);
+            xmtr.p1.position = 0;
 
             xmtr.p2.state = (uint)pulse_state.Off;
             xmtr.p2.power_t = 0;
             xmtr.p2.power_b = 0;
             xmtr.p2.width = (decimal)0.8;
-            xmtr.p2.position = (decimal)2;
+            xmtr.p2.position = 2;
 
             xmtr.p3.state = (uint)pulse_state.Cal;
             xmtr.p3.power_t = 0;
             xmtr.p3.power_b = 0;
             xmtr.p3.width = (decimal)0.8;
-            xmtr.p3.position = (decimal)8;
+            xmtr.p3.position = 8;
 
             xmtr.p4.state = (uint)pulse_state.Off;
             xmtr.p4.power_t = 0;
             xmtr.p4.power_b = 0;
             xmtr.p4.width = (decimal)0.8;
-            xmtr.p4.position = (decimal)0;
+            xmtr.p4.position = 0;
 
             xmtr.p6.state = (uint)pulse_state.Off;
             xmtr.p6.power_t = 0;
             xmtr.p6.power_b = 0;
             xmtr.p6.width = (decimal)16.25;
-            xmtr.p6.position = (decimal)0;
+            xmtr.p6.position = 0;
 
             xmtr.spr.state = (uint)pulse_state.Off;
             xmtr.spr.power_t = 0;
             xmtr.spr.power_b = 0;
-            xmtr.spr.width = (decimal)0;
-            xmtr.spr.position = (decimal)0;
+            xmtr.spr.width = 0;
+            xmtr.spr.position = 0;
 
             xmtr.xmtr_mode = 0;
 
@@ -2071,7 +2071,7 @@ namespace ATC1400A
 
             xmtr.bottom = true; //ON
 
-            xmtr.time = (decimal)0;
+            xmtr.time = 0;
 
             xmtr.burst_mode = 0;
 
@@ -2098,9 +2098,9 @@ namespace ATC1400A
 
             // Both offset flags start Off, so the mode replays send no P2 or P3 time until an
             // offset is enabled.
-            xmtr.p2s_var_on_off = (byte)0;
+            xmtr.p2s_var_on_off = 0;
 
-            xmtr.p3s_var_on_off = (byte)0;
+            xmtr.p3s_var_on_off = 0;
 
         }
     }
