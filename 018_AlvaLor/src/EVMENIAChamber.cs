@@ -249,7 +249,7 @@ namespace AlvaLor
 			// numLoss0
 			// 
 			this.numLoss0.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.datasetChamberMode, "Display.Loss0", true));
-			this.numLoss0.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.numLoss0.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.numLoss0.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
 			this.numLoss0.Location = new System.Drawing.Point(84, 32);
 			this.numLoss0.Name = "numLoss0";
@@ -264,7 +264,7 @@ namespace AlvaLor
 			// lblLoss0
 			// 
 			this.lblLoss0.AutoSize = true;
-			this.lblLoss0.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.lblLoss0.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.lblLoss0.Location = new System.Drawing.Point(39, 35);
 			this.lblLoss0.Name = "lblLoss0";
 			this.lblLoss0.Size = new System.Drawing.Size(28, 14);
@@ -274,7 +274,7 @@ namespace AlvaLor
 			// numLoss45
 			// 
 			this.numLoss45.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.datasetChamberMode, "Display.Loss45", true));
-			this.numLoss45.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.numLoss45.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.numLoss45.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
 			this.numLoss45.Location = new System.Drawing.Point(84, 69);
 			this.numLoss45.Name = "numLoss45";
@@ -289,7 +289,7 @@ namespace AlvaLor
 			// lblLoss45
 			// 
 			this.lblLoss45.AutoSize = true;
-			this.lblLoss45.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.lblLoss45.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.lblLoss45.Location = new System.Drawing.Point(39, 72);
 			this.lblLoss45.Name = "lblLoss45";
 			this.lblLoss45.Size = new System.Drawing.Size(35, 14);
@@ -299,7 +299,7 @@ namespace AlvaLor
 			// numLoss90
 			// 
 			this.numLoss90.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.datasetChamberMode, "Display.Loss90", true));
-			this.numLoss90.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.numLoss90.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.numLoss90.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
 			this.numLoss90.Location = new System.Drawing.Point(84, 106);
 			this.numLoss90.Name = "numLoss90";
@@ -314,7 +314,7 @@ namespace AlvaLor
 			// lblLoss90
 			// 
 			this.lblLoss90.AutoSize = true;
-			this.lblLoss90.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.lblLoss90.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.lblLoss90.Location = new System.Drawing.Point(39, 109);
 			this.lblLoss90.Name = "lblLoss90";
 			this.lblLoss90.Size = new System.Drawing.Size(35, 14);
@@ -324,7 +324,7 @@ namespace AlvaLor
 			// numLoss135
 			// 
 			this.numLoss135.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.datasetChamberMode, "Display.Loss135", true));
-			this.numLoss135.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.numLoss135.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.numLoss135.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
 			this.numLoss135.Location = new System.Drawing.Point(84, 143);
 			this.numLoss135.Name = "numLoss135";
@@ -339,7 +339,7 @@ namespace AlvaLor
 			// lblLoss135
 			// 
 			this.lblLoss135.AutoSize = true;
-			this.lblLoss135.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.lblLoss135.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.lblLoss135.Location = new System.Drawing.Point(39, 146);
 			this.lblLoss135.Name = "lblLoss135";
 			this.lblLoss135.Size = new System.Drawing.Size(42, 14);
@@ -349,7 +349,7 @@ namespace AlvaLor
 			// numLoss180
 			// 
 			this.numLoss180.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.datasetChamberMode, "Display.Loss180", true));
-			this.numLoss180.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.numLoss180.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.numLoss180.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
 			this.numLoss180.Location = new System.Drawing.Point(84, 180);
 			this.numLoss180.Name = "numLoss180";
@@ -364,7 +364,7 @@ namespace AlvaLor
 			// lblLoss180
 			// 
 			this.lblLoss180.AutoSize = true;
-			this.lblLoss180.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.lblLoss180.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.lblLoss180.Location = new System.Drawing.Point(39, 183);
 			this.lblLoss180.Name = "lblLoss180";
 			this.lblLoss180.Size = new System.Drawing.Size(42, 14);
@@ -374,7 +374,7 @@ namespace AlvaLor
 			// numLoss225
 			// 
 			this.numLoss225.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.datasetChamberMode, "Display.Loss225", true));
-			this.numLoss225.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.numLoss225.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.numLoss225.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
 			this.numLoss225.Location = new System.Drawing.Point(84, 217);
 			this.numLoss225.Name = "numLoss225";
@@ -389,7 +389,7 @@ namespace AlvaLor
 			// lblLoss225
 			// 
 			this.lblLoss225.AutoSize = true;
-			this.lblLoss225.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.lblLoss225.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.lblLoss225.Location = new System.Drawing.Point(39, 220);
 			this.lblLoss225.Name = "lblLoss225";
 			this.lblLoss225.Size = new System.Drawing.Size(42, 14);
@@ -399,7 +399,7 @@ namespace AlvaLor
 			// numLoss270
 			// 
 			this.numLoss270.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.datasetChamberMode, "Display.Loss270", true));
-			this.numLoss270.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.numLoss270.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.numLoss270.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
 			this.numLoss270.Location = new System.Drawing.Point(84, 254);
 			this.numLoss270.Name = "numLoss270";
@@ -414,7 +414,7 @@ namespace AlvaLor
 			// lblLoss270
 			// 
 			this.lblLoss270.AutoSize = true;
-			this.lblLoss270.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.lblLoss270.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.lblLoss270.Location = new System.Drawing.Point(39, 257);
 			this.lblLoss270.Name = "lblLoss270";
 			this.lblLoss270.Size = new System.Drawing.Size(42, 14);
@@ -424,7 +424,7 @@ namespace AlvaLor
 			// numLoss315
 			// 
 			this.numLoss315.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.datasetChamberMode, "Display.Loss315", true));
-			this.numLoss315.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.numLoss315.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.numLoss315.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
 			this.numLoss315.Location = new System.Drawing.Point(84, 291);
 			this.numLoss315.Name = "numLoss315";
@@ -439,7 +439,7 @@ namespace AlvaLor
 			// lblLoss315
 			// 
 			this.lblLoss315.AutoSize = true;
-			this.lblLoss315.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.lblLoss315.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.lblLoss315.Location = new System.Drawing.Point(39, 294);
 			this.lblLoss315.Name = "lblLoss315";
 			this.lblLoss315.Size = new System.Drawing.Size(42, 14);
@@ -464,7 +464,7 @@ namespace AlvaLor
 			this.grpPathLoss.Controls.Add(this.lblLoss45);
 			this.grpPathLoss.Controls.Add(this.numLoss0);
 			this.grpPathLoss.Controls.Add(this.lblLoss0);
-			this.grpPathLoss.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.grpPathLoss.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.grpPathLoss.Location = new System.Drawing.Point(46, 34);
 			this.grpPathLoss.Name = "grpPathLoss";
 			this.grpPathLoss.Size = new System.Drawing.Size(209, 328);
@@ -480,7 +480,7 @@ namespace AlvaLor
 			this.grpFruit.Controls.Add(this.lblFruitMedPwr);
 			this.grpFruit.Controls.Add(this.numFruitHiPwr);
 			this.grpFruit.Controls.Add(this.label8);
-			this.grpFruit.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.grpFruit.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.grpFruit.Location = new System.Drawing.Point(300, 34);
 			this.grpFruit.Name = "grpFruit";
 			this.grpFruit.Size = new System.Drawing.Size(209, 151);
@@ -491,7 +491,7 @@ namespace AlvaLor
 			// numFruitLowPwr
 			// 
 			this.numFruitLowPwr.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.datasetChamberMode, "Display.FruitLPower", true));
-			this.numFruitLowPwr.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.numFruitLowPwr.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.numFruitLowPwr.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
 			this.numFruitLowPwr.Location = new System.Drawing.Point(97, 106);
 			this.numFruitLowPwr.Name = "numFruitLowPwr";
@@ -507,7 +507,7 @@ namespace AlvaLor
 			// lblFruitLowPwr
 			// 
 			this.lblFruitLowPwr.AutoSize = true;
-			this.lblFruitLowPwr.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.lblFruitLowPwr.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.lblFruitLowPwr.Location = new System.Drawing.Point(20, 109);
 			this.lblFruitLowPwr.Name = "lblFruitLowPwr";
 			this.lblFruitLowPwr.Size = new System.Drawing.Size(77, 14);
@@ -517,7 +517,7 @@ namespace AlvaLor
 			// numFruitMedPwr
 			// 
 			this.numFruitMedPwr.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.datasetChamberMode, "Display.FruitMPower", true));
-			this.numFruitMedPwr.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.numFruitMedPwr.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.numFruitMedPwr.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
 			this.numFruitMedPwr.Location = new System.Drawing.Point(97, 69);
 			this.numFruitMedPwr.Name = "numFruitMedPwr";
@@ -533,7 +533,7 @@ namespace AlvaLor
 			// lblFruitMedPwr
 			// 
 			this.lblFruitMedPwr.AutoSize = true;
-			this.lblFruitMedPwr.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.lblFruitMedPwr.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.lblFruitMedPwr.Location = new System.Drawing.Point(20, 72);
 			this.lblFruitMedPwr.Name = "lblFruitMedPwr";
 			this.lblFruitMedPwr.Size = new System.Drawing.Size(77, 14);
@@ -543,7 +543,7 @@ namespace AlvaLor
 			// numFruitHiPwr
 			// 
 			this.numFruitHiPwr.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.datasetChamberMode, "Display.FruitHPower", true));
-			this.numFruitHiPwr.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.numFruitHiPwr.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.numFruitHiPwr.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
 			this.numFruitHiPwr.Location = new System.Drawing.Point(97, 32);
 			this.numFruitHiPwr.Name = "numFruitHiPwr";
@@ -559,7 +559,7 @@ namespace AlvaLor
 			// label8
 			// 
 			this.label8.AutoSize = true;
-			this.label8.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.label8.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.label8.Location = new System.Drawing.Point(20, 35);
 			this.label8.Name = "label8";
 			this.label8.Size = new System.Drawing.Size(64, 14);
@@ -573,7 +573,7 @@ namespace AlvaLor
 			this.BackColor = System.Drawing.Color.WhiteSmoke;
 			this.Controls.Add(this.grpFruit);
 			this.Controls.Add(this.grpPathLoss);
-			this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.Name = "EVMENIAChamber";
 			this.Size = new System.Drawing.Size(627, 798);
 			((System.ComponentModel.ISupportInitialize)(this.datasetChamberMode)).EndInit();

@@ -115,7 +115,7 @@ namespace AlvaLor
             // ControlName
             // 
             this.ControlName.AutoSize = true;
-            this.ControlName.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ControlName.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.ControlName.Location = new System.Drawing.Point(5, 5);
             this.ControlName.Name = "ControlName";
             this.ControlName.Size = new System.Drawing.Size(81, 14);
@@ -164,7 +164,7 @@ namespace AlvaLor
             this.Controls.Add(this.ControlName);
             this.Controls.Add(this.Down);
             this.Controls.Add(this.Up);
-            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.Name = "EVMENIAIncrementMaxMin";
             this.Size = new System.Drawing.Size(150, 95);
             ((System.ComponentModel.ISupportInitialize)(this.num)).EndInit();

@@ -44,7 +44,7 @@ namespace AlvaLor
 				// An empty box leaves num unchanged. Otherwise the first character's code becomes
 				// the value, so typing "A" gives 65, inside the designer range of 32 to 125.
 				if (txtchar.Text.Length > 0)
-					num.Value = (Int32)(txtchar.Text[0]);
+					num.Value = txtchar.Text[0];
 				ControlITxtCharTextChanged(sender, e);
 			}
 		}

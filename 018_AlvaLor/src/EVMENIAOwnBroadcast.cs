@@ -161,7 +161,7 @@ namespace AlvaLor
             // lblStart
             // 
             this.lblStart.AutoSize = true;
-            this.lblStart.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblStart.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblStart.Location = new System.Drawing.Point(39, 29);
             this.lblStart.Name = "lblStart";
             this.lblStart.Size = new System.Drawing.Size(34, 14);
@@ -171,7 +171,7 @@ namespace AlvaLor
             // lblStop
             // 
             this.lblStop.AutoSize = true;
-            this.lblStop.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblStop.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblStop.Location = new System.Drawing.Point(134, 29);
             this.lblStop.Name = "lblStop";
             this.lblStop.Size = new System.Drawing.Size(33, 14);
@@ -183,7 +183,7 @@ namespace AlvaLor
             this.grpBroadcasting.Controls.Add(this.lblStop);
             this.grpBroadcasting.Controls.Add(this.lblStart);
             this.grpBroadcasting.Controls.Add(this.swhBroadcasting);
-            this.grpBroadcasting.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.grpBroadcasting.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.grpBroadcasting.Location = new System.Drawing.Point(34, 217);
             this.grpBroadcasting.Name = "grpBroadcasting";
             this.grpBroadcasting.Size = new System.Drawing.Size(208, 66);
@@ -196,7 +196,7 @@ namespace AlvaLor
             this.grpSettings.Controls.Add(this.grpIPBroadcastAddress);
             this.grpSettings.Controls.Add(this.numPort);
             this.grpSettings.Controls.Add(this.lblPortNumber);
-            this.grpSettings.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.grpSettings.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.grpSettings.Location = new System.Drawing.Point(34, 56);
             this.grpSettings.Name = "grpSettings";
             this.grpSettings.Size = new System.Drawing.Size(453, 144);
@@ -221,7 +221,7 @@ namespace AlvaLor
             // lblBroadcast
             // 
             this.lblBroadcast.AutoSize = true;
-            this.lblBroadcast.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblBroadcast.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblBroadcast.Location = new System.Drawing.Point(118, 28);
             this.lblBroadcast.Name = "lblBroadcast";
             this.lblBroadcast.Size = new System.Drawing.Size(60, 14);
@@ -231,7 +231,7 @@ namespace AlvaLor
             // lblAny
             // 
             this.lblAny.AutoSize = true;
-            this.lblAny.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblAny.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblAny.Location = new System.Drawing.Point(28, 28);
             this.lblAny.Name = "lblAny";
             this.lblAny.Size = new System.Drawing.Size(28, 14);
@@ -287,7 +287,7 @@ namespace AlvaLor
             // lblPortNumber
             // 
             this.lblPortNumber.AutoSize = true;
-            this.lblPortNumber.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPortNumber.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblPortNumber.Location = new System.Drawing.Point(15, 30);
             this.lblPortNumber.Name = "lblPortNumber";
             this.lblPortNumber.Size = new System.Drawing.Size(85, 14);
@@ -302,7 +302,7 @@ namespace AlvaLor
             this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Controls.Add(this.grpSettings);
             this.Controls.Add(this.grpBroadcasting);
-            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.Name = "EVMENIAOwnBroadcast";
             this.Size = new System.Drawing.Size(631, 800);
             ((System.ComponentModel.ISupportInitialize)(this.swhBroadcasting)).EndInit();

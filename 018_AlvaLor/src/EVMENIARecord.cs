@@ -93,7 +93,7 @@ namespace AlvaLor
 			this . toolTipRecord . SetToolTip ( this . cmdRecord , "Record" );
 			this . cmdRecord . Click += new System . EventHandler ( this . cmdRecord_Click );
 			this . ControlName . AutoSize = true;
-			this . ControlName . Font = new System . Drawing . Font ( "Tahoma" , 9F , System . Drawing . FontStyle . Regular , System . Drawing . GraphicsUnit . Point , ( ( byte ) ( 0 ) ) );
+			this . ControlName . Font = new System . Drawing . Font ( "Tahoma" , 9F , System . Drawing . FontStyle . Regular , System . Drawing . GraphicsUnit . Point , 0);
 			this . ControlName . Location = new System . Drawing . Point ( 14 , 10 );
 			this . ControlName . Name = "ControlName";
 			this . ControlName . Size = new System . Drawing . Size ( 81 , 14 );
@@ -118,7 +118,7 @@ namespace AlvaLor
 			this . Controls . Add ( this . ControlName );
 			this . Controls . Add ( this . cmdRecord );
 			this . Controls . Add ( this . cmdStop );
-			this . Font = new System . Drawing . Font ( "Tahoma" , 9F , System . Drawing . FontStyle . Regular , System . Drawing . GraphicsUnit . Point , ( ( byte ) ( 0 ) ) );
+			this . Font = new System . Drawing . Font ( "Tahoma" , 9F , System . Drawing . FontStyle . Regular , System . Drawing . GraphicsUnit . Point , 0);
 			this . Name = "EVMENIARecord";
 			this . Size = new System . Drawing . Size ( 148 , 113 );
 			( ( System . ComponentModel . ISupportInitialize ) ( this . cmdStop ) ) . EndInit ( );

@@ -129,10 +129,10 @@ namespace AlvaLor
                 numSignalPower.CoercionInterval = myTools.PowerResolutionDotOne;
                 numSignalPower.FormatMode = NumericFormatMode.CreateSimpleDoubleMode(myTools.PowerPrecisionDotOne);
                 numSignalPower.Range = myTools.Is7000(txreleasenumber) ?
-                                    new NationalInstruments.UI.Range((double)myTools.TTG7000PwrRanges[0][3, 0],
-                                                                     (double)myTools.TTG7000PwrRanges[0][3, 1]) :
-                                    new NationalInstruments.UI.Range((double)myTools.TTG5000PwrRanges[0][3, 0],
-                                                                     (double)myTools.TTG5000PwrRanges[0][3, 1]);
+                                    new NationalInstruments.UI.Range(myTools.TTG7000PwrRanges[0][3, 0],
+                                                                     myTools.TTG7000PwrRanges[0][3, 1]) :
+                                    new NationalInstruments.UI.Range(myTools.TTG5000PwrRanges[0][3, 0],
+                                                                     myTools.TTG5000PwrRanges[0][3, 1]);
 
                 datasetTxDO260Gens.Tables["Display"].Rows[0]["PowerPrecision"] = myTools.PowerPrecisionDotOne;
                 datasetTxDO260Gens.Tables["Display"].Rows[0]["PowerStep"] = myTools.PowerResolutionDotOne;
@@ -146,8 +146,8 @@ namespace AlvaLor
             else
             {
                 // Otherwise the caller's limits are used as given.
-                numSignalPower.Range = new NationalInstruments.UI.Range((double)minpwr, (double)maxpwr);
-                numSignalPower.Range = new NationalInstruments.UI.Range((double)minpwr, (double)maxpwr);
+                numSignalPower.Range = new NationalInstruments.UI.Range(minpwr, maxpwr);
+                numSignalPower.Range = new NationalInstruments.UI.Range(minpwr, maxpwr);
                 datasetTxDO260Gens.Tables["Display"].Rows[0]["PowerMax"] = maxpwr;
                 datasetTxDO260Gens.Tables["Display"].Rows[0]["PowerMin"] = minpwr;
             }
@@ -491,7 +491,7 @@ namespace AlvaLor
                             // hex without leading zeros: 0x00A1B2 gives "a1b2", which GetBinFormat
                             // widens to 24 characters. The frame must be at least 32 characters
                             // long for Remove.
-                            modes_data = modes_data.Remove(8, 24).Insert(8, myTools.GetBinFormat(Convert.ToString((long)iaddress, 16), 24));
+                            modes_data = modes_data.Remove(8, 24).Insert(8, myTools.GetBinFormat(Convert.ToString(iaddress, 16), 24));
                         }
 
                         break;
@@ -533,7 +533,7 @@ namespace AlvaLor
                         int loktestdata = cboTestType.SelectedIndex;
                         if (loktestdata == 1)
                         {
-                            modes_data = modes_data.Remove(8, 24).Insert(8, myTools.GetBinFormat(Convert.ToString((long)iaddress, 16), 24));
+                            modes_data = modes_data.Remove(8, 24).Insert(8, myTools.GetBinFormat(Convert.ToString(iaddress, 16), 24));
                         }
 
                         break;

@@ -164,7 +164,7 @@ namespace AlvaLor
             dataColumn10.DataType = typeof(bool);
             dataColumn10.DefaultValue = false;
             cboNTransmissions.DataBindings.Add(new Binding("SelectedItem", datasetTxDO260Timing, "Timing.NTransmissions", true));
-            cboNTransmissions.Font = new Font("Tahoma", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            cboNTransmissions.Font = new Font("Tahoma", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
             cboNTransmissions.FormattingEnabled = true;
             cboNTransmissions.Items.AddRange(new object[] {
             "No Limit",
@@ -193,7 +193,7 @@ namespace AlvaLor
             // 
             numPeriod.CoercionInterval = 10D;
             numPeriod.DataBindings.Add(new Binding("Value", datasetTxDO260Timing, "Timing.Period", true));
-            numPeriod.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            numPeriod.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             numPeriod.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             numPeriod.Location = new Point(181, 124);
             numPeriod.Name = "numPeriod";
@@ -212,7 +212,7 @@ namespace AlvaLor
             lblNumTx.TabIndex = 40;
             lblNumTx.Text = "No. Transmissions :";
             lblPeriod.AutoSize = true;
-            lblPeriod.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            lblPeriod.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             lblPeriod.Location = new System.Drawing.Point(41, 124);
             lblPeriod.Name = "lblPeriod";
             lblPeriod.Size = new System.Drawing.Size(96, 14);
@@ -225,7 +225,7 @@ namespace AlvaLor
             lblMode.TabIndex = 43;
             lblMode.Text = "Trigger Mode :";
             cboMode.DataBindings.Add(new Binding("SelectedItem", datasetTxDO260Timing, "Timing.Mode", true));
-            cboMode.Font = new Font("Tahoma", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            cboMode.Font = new Font("Tahoma", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
             cboMode.FormattingEnabled = true;
             cboMode.Items.AddRange(new object[] {
             "Delay +",
@@ -258,7 +258,7 @@ namespace AlvaLor
             cboGenerators.SelectedIndexChanged += new System.EventHandler(cboGenerators_SelectedIndexChanged);
             cboGenerators.KeyPress += new KeyPressEventHandler(cbo_KeyPress);
             lblTrigger.AutoSize = true;
-            lblTrigger.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            lblTrigger.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             lblTrigger.Location = new System.Drawing.Point(40, 50);
             lblTrigger.Name = "lblTrigger";
             lblTrigger.Size = new System.Drawing.Size(96, 14);
@@ -269,7 +269,7 @@ namespace AlvaLor
             // 
             numRandomStart.CoercionInterval = 1000D;
             numRandomStart.DataBindings.Add(new Binding("Value", datasetTxDO260Timing, "Timing.RandomStart", true));
-            numRandomStart.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            numRandomStart.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             numRandomStart.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             numRandomStart.Location = new Point(181, 197);
             numRandomStart.Name = "numRandomStart";
@@ -282,7 +282,7 @@ namespace AlvaLor
             numRandomStart.AfterChangeValue += new NationalInstruments.UI.AfterChangeNumericValueEventHandler(numRandomStart_AfterChangeValue);
             numRandomStart.VisibleChanged += new System.EventHandler(numRandomStart_VisibleChanged);
             lblRandomStart.AutoSize = true;
-            lblRandomStart.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            lblRandomStart.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             lblRandomStart.Location = new System.Drawing.Point(41, 200);
             lblRandomStart.Name = "lblRandomStart";
             lblRandomStart.Size = new System.Drawing.Size(130, 14);
@@ -293,7 +293,7 @@ namespace AlvaLor
             // 
             numRandomWidth.CoercionInterval = 1000D;
             numRandomWidth.DataBindings.Add(new Binding("Value", datasetTxDO260Timing, "Timing.RandomWidth", true));
-            numRandomWidth.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            numRandomWidth.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             numRandomWidth.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             numRandomWidth.Location = new Point(181, 233);
             numRandomWidth.Name = "numRandomWidth";
@@ -307,7 +307,7 @@ namespace AlvaLor
             numRandomWidth.AfterChangeValue += new NationalInstruments.UI.AfterChangeNumericValueEventHandler(numRandomWidth_AfterChangeValue);
             numRandomWidth.VisibleChanged += new System.EventHandler(numRandomWidth_VisibleChanged);
             lblRandomWidth.AutoSize = true;
-            lblRandomWidth.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            lblRandomWidth.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             lblRandomWidth.Location = new System.Drawing.Point(41, 236);
             lblRandomWidth.Name = "lblRandomWidth";
             lblRandomWidth.Size = new System.Drawing.Size(136, 14);
@@ -340,7 +340,7 @@ namespace AlvaLor
             Controls.Add(lblPeriod);
             Controls.Add(lblMode);
             Controls.Add(cboMode);
-            Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
             Name = "EVMENIATxDO260Timing";
             Size = new Size(631, 686);
             ((System.ComponentModel.ISupportInitialize)(datasetTxDO260Timing)).EndInit();
@@ -371,7 +371,7 @@ namespace AlvaLor
             switch (TypeSpecialTest)
             {
                 case eTxDO260GensSpecialTest.Normal:
-                    switch ((eScenarioMode)smode)
+                    switch (smode)
                     {
                         case eScenarioMode.HighPower:
                             foreach (string s in myTools.HighPowerGenerators)
@@ -436,7 +436,7 @@ namespace AlvaLor
             if (st.Contains("Normal"))  // Normal
             {
                 TypeSpecialTest = eTxDO260GensSpecialTest.Normal;
-                switch ((eScenarioMode)smode)
+                switch (smode)
                 {
                     case eScenarioMode.LowPower:
                     case eScenarioMode.MixedPower:

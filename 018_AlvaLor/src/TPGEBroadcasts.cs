@@ -331,7 +331,7 @@ namespace AlvaLor
             this.dgdBroadcasts.BackgroundColor = System.Drawing.Color.WhiteSmoke;
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
-            dataGridViewCellStyle1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.WindowText;
             dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -354,7 +354,7 @@ namespace AlvaLor
             this.CMaskID});
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;
-            dataGridViewCellStyle2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.ControlText;
             dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -483,7 +483,7 @@ namespace AlvaLor
             // numAQ
             // 
             this.numAQ.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetBroadcast, "Display.AQ", true));
-            this.numAQ.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.numAQ.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numAQ.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numAQ.Location = new System.Drawing.Point(377, 772);
             this.numAQ.Name = "numAQ";
@@ -682,7 +682,7 @@ namespace AlvaLor
             // numRL
             // 
             this.numRL.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetBroadcast, "Display.RL", true));
-            this.numRL.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.numRL.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numRL.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numRL.Location = new System.Drawing.Point(334, 772);
             this.numRL.Name = "numRL";
@@ -714,7 +714,7 @@ namespace AlvaLor
             this.numStop.CoercionIntervalBase = 0.1D;
             this.numStop.CoercionMode = NationalInstruments.UI.NumericCoercionMode.ToInterval;
             this.numStop.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetBroadcast, "Display.StopTime", true));
-            this.numStop.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.numStop.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numStop.Location = new System.Drawing.Point(267, 772);
             this.numStop.Name = "numStop";
             this.numStop.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.Coerce;
@@ -731,7 +731,7 @@ namespace AlvaLor
             this.numStart.CoercionIntervalBase = 0.1D;
             this.numStart.CoercionMode = NationalInstruments.UI.NumericCoercionMode.ToInterval;
             this.numStart.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetBroadcast, "Display.StartTime", true));
-            this.numStart.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.numStart.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numStart.Location = new System.Drawing.Point(224, 772);
             this.numStart.Name = "numStart";
             this.numStart.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.Coerce;
@@ -788,7 +788,7 @@ namespace AlvaLor
             this.Controls.Add(this.cmdRemove);
             this.Controls.Add(this.cmdAdd);
             this.Controls.Add(this.dgdBroadcasts);
-            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.Name = "TPGEBroadcasts";
             this.Size = new System.Drawing.Size(627, 798);
             ((System.ComponentModel.ISupportInitialize)(this.dgdBroadcasts)).EndInit();

@@ -1027,7 +1027,7 @@ namespace AlvaLor
             this.CName});
             gridCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             gridCellStyle.BackColor = Color.WhiteSmoke;
-            gridCellStyle.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            gridCellStyle.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
             gridCellStyle.ForeColor = SystemColors.ControlText;
             gridCellStyle.SelectionBackColor = Color.WhiteSmoke;
             gridCellStyle.SelectionForeColor = SystemColors.ControlText;
@@ -1049,7 +1049,7 @@ namespace AlvaLor
             // 
             nameCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             nameCellStyle.BackColor = Color.WhiteSmoke;
-            nameCellStyle.Font = new Font("Tahoma", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            nameCellStyle.Font = new Font("Tahoma", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
             nameCellStyle.ForeColor = Color.Black;
             nameCellStyle.SelectionBackColor = Color.WhiteSmoke;
             nameCellStyle.SelectionForeColor = Color.Black;
@@ -1066,7 +1066,7 @@ namespace AlvaLor
             this.BackColor = Color.WhiteSmoke;
             this.Controls.Add(this.dgdAddIns);
             this.Controls.Add(this.picDMEMain);
-            this.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.Name = "TPGEDME";
             this.Size = new Size(633, 594);
             ((ISupportInitialize)(this.picDMEMain)).EndInit();

@@ -186,7 +186,7 @@ namespace AlvaLor
             this.grpProtocolType.Controls.Add(this.lblProtocolTCP);
             this.grpProtocolType.Controls.Add(this.lblProtocolUDP);
             this.grpProtocolType.Controls.Add(this.swhProtocolType);
-            this.grpProtocolType.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.grpProtocolType.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.grpProtocolType.Location = new System.Drawing.Point(28, 216);
             this.grpProtocolType.Name = "grpProtocolType";
             this.grpProtocolType.Size = new System.Drawing.Size(189, 90);
@@ -197,7 +197,7 @@ namespace AlvaLor
             // lblProtocolTCP
             // 
             this.lblProtocolTCP.AutoSize = true;
-            this.lblProtocolTCP.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblProtocolTCP.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblProtocolTCP.Location = new System.Drawing.Point(135, 39);
             this.lblProtocolTCP.Name = "lblProtocolTCP";
             this.lblProtocolTCP.Size = new System.Drawing.Size(50, 14);
@@ -207,7 +207,7 @@ namespace AlvaLor
             // lblProtocolUDP
             // 
             this.lblProtocolUDP.AutoSize = true;
-            this.lblProtocolUDP.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblProtocolUDP.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblProtocolUDP.Location = new System.Drawing.Point(17, 39);
             this.lblProtocolUDP.Name = "lblProtocolUDP";
             this.lblProtocolUDP.Size = new System.Drawing.Size(32, 14);
@@ -270,7 +270,7 @@ namespace AlvaLor
             this.dataColumn3.Caption = "Traffic Generator Port Number";
             this.dataColumn3.ColumnName = "TGPort";
             this.dataColumn3.DataType = typeof(int);
-            this.dataColumn3.DefaultValue = ((int)(2000));
+            this.dataColumn3.DefaultValue = 2000;
             // 
             // dataColumn4
             // 
@@ -282,7 +282,7 @@ namespace AlvaLor
             this.dataColumn6.Caption = "TTG-7000 Port Number";
             this.dataColumn6.ColumnName = "TTGPort";
             this.dataColumn6.DataType = typeof(int);
-            this.dataColumn6.DefaultValue = ((int)(2001));
+            this.dataColumn6.DefaultValue = 2001;
             // 
             // dataColumn5
             // 
@@ -359,7 +359,7 @@ namespace AlvaLor
             // lblTPXPortNumber
             // 
             this.lblTPXPortNumber.AutoSize = true;
-            this.lblTPXPortNumber.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTPXPortNumber.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblTPXPortNumber.Location = new System.Drawing.Point(319, 54);
             this.lblTPXPortNumber.Name = "lblTPXPortNumber";
             this.lblTPXPortNumber.Size = new System.Drawing.Size(85, 14);
@@ -369,7 +369,7 @@ namespace AlvaLor
             // lblServerIP
             // 
             this.lblServerIP.AutoSize = true;
-            this.lblServerIP.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblServerIP.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblServerIP.Location = new System.Drawing.Point(53, 54);
             this.lblServerIP.Name = "lblServerIP";
             this.lblServerIP.Size = new System.Drawing.Size(73, 14);
@@ -380,7 +380,7 @@ namespace AlvaLor
             // 
             this.txtTGIP.BackColor = System.Drawing.SystemColors.Window;
             this.txtTGIP.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetIPDialog, "Display.TGIP", true));
-            this.txtTGIP.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTGIP.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.txtTGIP.Location = new System.Drawing.Point(132, 51);
             this.txtTGIP.Name = "txtTGIP";
             this.txtTGIP.ReadOnly = true;
@@ -397,7 +397,7 @@ namespace AlvaLor
             this.grpTGIP.Controls.Add(this.lblTPXPortNumber);
             this.grpTGIP.Controls.Add(this.lblServerIP);
             this.grpTGIP.Controls.Add(this.txtTGIP);
-            this.grpTGIP.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.grpTGIP.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.grpTGIP.Location = new System.Drawing.Point(28, 20);
             this.grpTGIP.Name = "grpTGIP";
             this.grpTGIP.Size = new System.Drawing.Size(569, 85);
@@ -408,7 +408,7 @@ namespace AlvaLor
             // label3
             // 
             this.label3.AutoSize = true;
-            this.label3.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label3.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label3.Location = new System.Drawing.Point(9, 24);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(117, 14);
@@ -419,7 +419,7 @@ namespace AlvaLor
             // 
             this.txtTGDSName.BackColor = System.Drawing.SystemColors.Window;
             this.txtTGDSName.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetIPDialog, "Display.TGDSName", true));
-            this.txtTGDSName.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTGDSName.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.txtTGDSName.Location = new System.Drawing.Point(132, 21);
             this.txtTGDSName.MaxLength = 30;
             this.txtTGDSName.Name = "txtTGDSName";
@@ -451,7 +451,7 @@ namespace AlvaLor
             this.grpTTGIP.Controls.Add(this.label1);
             this.grpTTGIP.Controls.Add(this.label2);
             this.grpTTGIP.Controls.Add(this.txtTTGIP);
-            this.grpTTGIP.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.grpTTGIP.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.grpTTGIP.Location = new System.Drawing.Point(28, 120);
             this.grpTTGIP.Name = "grpTTGIP";
             this.grpTTGIP.Size = new System.Drawing.Size(569, 85);
@@ -478,7 +478,7 @@ namespace AlvaLor
             // 
             this.chkBind.AutoSize = true;
             this.chkBind.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.dataSetIPDialog, "Display.Bind", true));
-            this.chkBind.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkBind.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.chkBind.Location = new System.Drawing.Point(56, 58);
             this.chkBind.Name = "chkBind";
             this.chkBind.Size = new System.Drawing.Size(180, 18);
@@ -491,7 +491,7 @@ namespace AlvaLor
             // label1
             // 
             this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label1.Location = new System.Drawing.Point(319, 32);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(85, 14);
@@ -501,7 +501,7 @@ namespace AlvaLor
             // label2
             // 
             this.label2.AutoSize = true;
-            this.label2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label2.Location = new System.Drawing.Point(53, 31);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(73, 14);
@@ -512,7 +512,7 @@ namespace AlvaLor
             // 
             this.txtTTGIP.BackColor = System.Drawing.SystemColors.Window;
             this.txtTTGIP.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetIPDialog, "Display.TTGIP", true));
-            this.txtTTGIP.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTTGIP.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.txtTTGIP.Location = new System.Drawing.Point(132, 28);
             this.txtTTGIP.Name = "txtTTGIP";
             this.txtTTGIP.ReadOnly = true;
@@ -563,7 +563,7 @@ namespace AlvaLor
             this.grpMTGCounter.Controls.Add(this.lblMTGCounterLen);
             this.grpMTGCounter.Controls.Add(this.numMTGCounterID);
             this.grpMTGCounter.Controls.Add(this.lblMTGCounterId);
-            this.grpMTGCounter.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.grpMTGCounter.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.grpMTGCounter.Location = new System.Drawing.Point(249, 216);
             this.grpMTGCounter.Name = "grpMTGCounter";
             this.grpMTGCounter.Size = new System.Drawing.Size(160, 90);
@@ -590,7 +590,7 @@ namespace AlvaLor
             // lblMTGCounterLen
             // 
             this.lblMTGCounterLen.AutoSize = true;
-            this.lblMTGCounterLen.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblMTGCounterLen.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblMTGCounterLen.Location = new System.Drawing.Point(21, 57);
             this.lblMTGCounterLen.Name = "lblMTGCounterLen";
             this.lblMTGCounterLen.Size = new System.Drawing.Size(54, 14);
@@ -615,7 +615,7 @@ namespace AlvaLor
             // lblMTGCounterId
             // 
             this.lblMTGCounterId.AutoSize = true;
-            this.lblMTGCounterId.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblMTGCounterId.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblMTGCounterId.Location = new System.Drawing.Point(21, 26);
             this.lblMTGCounterId.Name = "lblMTGCounterId";
             this.lblMTGCounterId.Size = new System.Drawing.Size(64, 14);
@@ -628,7 +628,7 @@ namespace AlvaLor
             this.grpMTGPARAM1.Controls.Add(this.lblMTGPARAM1Len);
             this.grpMTGPARAM1.Controls.Add(this.numMTGPATRAM1Id);
             this.grpMTGPARAM1.Controls.Add(this.lblMTGPARAM1ID);
-            this.grpMTGPARAM1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.grpMTGPARAM1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.grpMTGPARAM1.Location = new System.Drawing.Point(437, 216);
             this.grpMTGPARAM1.Name = "grpMTGPARAM1";
             this.grpMTGPARAM1.Size = new System.Drawing.Size(160, 90);
@@ -655,7 +655,7 @@ namespace AlvaLor
             // lblMTGPARAM1Len
             // 
             this.lblMTGPARAM1Len.AutoSize = true;
-            this.lblMTGPARAM1Len.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblMTGPARAM1Len.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblMTGPARAM1Len.Location = new System.Drawing.Point(17, 57);
             this.lblMTGPARAM1Len.Name = "lblMTGPARAM1Len";
             this.lblMTGPARAM1Len.Size = new System.Drawing.Size(54, 14);
@@ -680,7 +680,7 @@ namespace AlvaLor
             // lblMTGPARAM1ID
             // 
             this.lblMTGPARAM1ID.AutoSize = true;
-            this.lblMTGPARAM1ID.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblMTGPARAM1ID.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblMTGPARAM1ID.Location = new System.Drawing.Point(17, 26);
             this.lblMTGPARAM1ID.Name = "lblMTGPARAM1ID";
             this.lblMTGPARAM1ID.Size = new System.Drawing.Size(64, 14);
@@ -691,7 +691,7 @@ namespace AlvaLor
             // 
             this.txtTGDSAttributes.BackColor = System.Drawing.SystemColors.Window;
             this.txtTGDSAttributes.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dataSetIPDialog, "Display.TGDSAttributes", true));
-            this.txtTGDSAttributes.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTGDSAttributes.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.txtTGDSAttributes.Location = new System.Drawing.Point(279, 769);
             this.txtTGDSAttributes.Name = "txtTGDSAttributes";
             this.txtTGDSAttributes.ReadOnly = true;
@@ -715,7 +715,7 @@ namespace AlvaLor
             this.Controls.Add(this.grpTTGIP);
             this.Controls.Add(this.grpTGIP);
             this.Controls.Add(this.grpProtocolType);
-            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.Name = "TPGEIPDialog";
             this.Size = new System.Drawing.Size(629, 798);
             this.grpProtocolType.ResumeLayout(false);

@@ -301,7 +301,7 @@ namespace AlvaLor
 				}
 				// The address is shown as 6 uppercase hex digits: 1 gives "000001". numAAInt
 				// limits it to 24 bits (0 to 16777215).
-				item[3] = Convert.ToString((long)aa, 16).ToUpper().PadLeft(6, '0');
+				item[3] = Convert.ToString(aa, 16).ToUpper().PadLeft(6, '0');
 				item[2] = myTools.GetHexFormat(GetFrameMessage(aa, (uint)numIIS.Value, (byte)numBDS.Value, false, true));
 				dgdInterrogation.Rows.Add(item);
 				dgdInterrogation.ClearSelection();
@@ -657,7 +657,7 @@ namespace AlvaLor
 			// lbldbm
 			//
 			lbldbm.AutoSize = true;
-			lbldbm.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+			lbldbm.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
 			lbldbm.Location = new Point(261, 134);
 			lbldbm.Name = "lbldbm";
 			lbldbm.Size = new Size(31, 14);
@@ -667,7 +667,7 @@ namespace AlvaLor
 			// numPRF
 			//
 			numPRF.DataBindings.Add(new Binding("Value", dataset1030, "Display.PRF", true));
-			numPRF.Font = new Font("Tahoma", 8.25F, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+			numPRF.Font = new Font("Tahoma", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
 			numPRF.FormatMode = NumericFormatMode.CreateSimpleDoubleMode(0);
 			numPRF.Location = new Point(171, 91);
 			numPRF.Name = "numPRF";
@@ -829,7 +829,7 @@ namespace AlvaLor
 			// lblPRF
 			//
 			lblPRF.AutoSize = true;
-			lblPRF.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+			lblPRF.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
 			lblPRF.Location = new Point(46, 93);
 			lblPRF.Name = "lblPRF";
 			lblPRF.Size = new Size(35, 14);
@@ -839,7 +839,7 @@ namespace AlvaLor
 			// numPower
 			//
 			numPower.DataBindings.Add(new Binding("Value", dataset1030, "Display.Power", true));
-			numPower.Font = new Font("Tahoma", 8.25F, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+			numPower.Font = new Font("Tahoma", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
 			numPower.FormatMode = NumericFormatMode.CreateSimpleDoubleMode(0);
 			numPower.Location = new Point(171, 131);
 			numPower.Name = "numPower";
@@ -855,7 +855,7 @@ namespace AlvaLor
 			// lblPower
 			//
 			lblPower.AutoSize = true;
-			lblPower.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+			lblPower.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
 			lblPower.Location = new Point(46, 134);
 			lblPower.Name = "lblPower";
 			lblPower.Size = new Size(50, 14);
@@ -865,7 +865,7 @@ namespace AlvaLor
 			// cboMode
 			//
 			cboMode.DataBindings.Add(new Binding("SelectedItem", dataset1030, "Display.Mode", true));
-			cboMode.Font = new Font("Tahoma", 9F, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+			cboMode.Font = new Font("Tahoma", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
 			cboMode.FormattingEnabled = true;
 			cboMode.Items.AddRange(new object[] { "Mode A", "Mode C", "Mode A Only All Call", "Mode C Only All Call", "Mode A/Mode S All Call", "Mode C/Mode S All Call", "Mode S" });
 			cboMode.Location = new Point(171, 50);
@@ -888,7 +888,7 @@ namespace AlvaLor
 			// grpInterrogation
 			//
 			grpInterrogation.Controls.Add(dgdInterrogation);
-			grpInterrogation.Font = new Font("Tahoma", 9F, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+			grpInterrogation.Font = new Font("Tahoma", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
 			grpInterrogation.Location = new Point(3, 236);
 			grpInterrogation.Name = "grpInterrogation";
 			grpInterrogation.Size = new Size(626, 86);
@@ -908,7 +908,7 @@ namespace AlvaLor
 			dgdInterrogation.BorderStyle = BorderStyle.None;
 			dataGridViewCellStyle1.Alignment = DataGridViewContentAlignment.MiddleCenter;
 			dataGridViewCellStyle1.BackColor = SystemColors.Control;
-			dataGridViewCellStyle1.Font = new Font("Tahoma", 9F, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+			dataGridViewCellStyle1.Font = new Font("Tahoma", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
 			dataGridViewCellStyle1.ForeColor = SystemColors.WindowText;
 			dataGridViewCellStyle1.SelectionBackColor = SystemColors.Highlight;
 			dataGridViewCellStyle1.SelectionForeColor = SystemColors.HighlightText;
@@ -918,7 +918,7 @@ namespace AlvaLor
 			dgdInterrogation.Columns.AddRange(new DataGridViewColumn[] { Mode, NameFrame, Frame, AAInt });
 			dataGridViewCellStyle2.Alignment = DataGridViewContentAlignment.MiddleCenter;
 			dataGridViewCellStyle2.BackColor = Color.WhiteSmoke;
-			dataGridViewCellStyle2.Font = new Font("Tahoma", 9F, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+			dataGridViewCellStyle2.Font = new Font("Tahoma", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
 			dataGridViewCellStyle2.ForeColor = SystemColors.ControlText;
 			dataGridViewCellStyle2.SelectionBackColor = Color.WhiteSmoke;
 			dataGridViewCellStyle2.SelectionForeColor = SystemColors.ControlText;
@@ -1009,7 +1009,7 @@ namespace AlvaLor
 			// cboMasks
 			//
 			cboMasks.DataBindings.Add(new Binding("SelectedItem", dataset1030, "Display.MaskName", true));
-			cboMasks.Font = new Font("Tahoma", 9F, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+			cboMasks.Font = new Font("Tahoma", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
 			cboMasks.FormattingEnabled = true;
 			cboMasks.ItemHeight = 14;
 			cboMasks.Location = new Point(8, 760);
@@ -1054,7 +1054,7 @@ namespace AlvaLor
 			// lblAntennaTop
 			//
 			lblAntennaTop.AutoSize = true;
-			lblAntennaTop.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+			lblAntennaTop.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
 			lblAntennaTop.Location = new Point(171, 178);
 			lblAntennaTop.Name = "lblAntennaTop";
 			lblAntennaTop.Size = new Size(29, 14);
@@ -1064,7 +1064,7 @@ namespace AlvaLor
 			// lblAntennaBottom
 			//
 			lblAntennaBottom.AutoSize = true;
-			lblAntennaBottom.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+			lblAntennaBottom.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
 			lblAntennaBottom.Location = new Point(268, 178);
 			lblAntennaBottom.Name = "lblAntennaBottom";
 			lblAntennaBottom.Size = new Size(48, 14);
@@ -1074,7 +1074,7 @@ namespace AlvaLor
 			// lblAntenna
 			//
 			lblAntenna.AutoSize = true;
-			lblAntenna.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+			lblAntenna.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
 			lblAntenna.Location = new Point(46, 178);
 			lblAntenna.Name = "lblAntenna";
 			lblAntenna.Size = new Size(62, 14);
@@ -1132,7 +1132,7 @@ namespace AlvaLor
 			Controls.Add(numPower);
 			Controls.Add(lblPower);
 			Controls.Add(cboMode);
-			Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+			Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
 			Name = "TPGEMR1030";
 			Size = new Size(631, 798);
 			((System.ComponentModel.ISupportInitialize)numPRF).EndInit();

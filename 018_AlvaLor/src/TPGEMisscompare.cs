@@ -63,7 +63,7 @@ namespace AlvaLor
             // lblPDeg
             // 
             this.lblPDeg.AutoSize = true;
-            this.lblPDeg.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPDeg.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblPDeg.Location = new System.Drawing.Point(286, 94);
             this.lblPDeg.Name = "lblPDeg";
             this.lblPDeg.Size = new System.Drawing.Size(25, 13);
@@ -73,7 +73,7 @@ namespace AlvaLor
             // lblPhase
             // 
             this.lblPhase.AutoSize = true;
-            this.lblPhase.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPhase.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblPhase.Location = new System.Drawing.Point(83, 92);
             this.lblPhase.Name = "lblPhase";
             this.lblPhase.Size = new System.Drawing.Size(55, 14);
@@ -84,7 +84,7 @@ namespace AlvaLor
             // 
             this.numPhase.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetMissCompare, "Display.Phase", true));
             this.numPhase.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
-            this.numPhase.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.numPhase.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numPhase.Location = new System.Drawing.Point(144, 89);
             this.numPhase.Name = "numPhase";
             this.numPhase.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToClosestEdge;
@@ -133,7 +133,7 @@ namespace AlvaLor
             // lblnmi
             // 
             this.lblnmi.AutoSize = true;
-            this.lblnmi.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblnmi.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblnmi.Location = new System.Drawing.Point(286, 127);
             this.lblnmi.Name = "lblnmi";
             this.lblnmi.Size = new System.Drawing.Size(15, 13);
@@ -143,7 +143,7 @@ namespace AlvaLor
             // lblRange
             // 
             this.lblRange.AutoSize = true;
-            this.lblRange.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblRange.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblRange.Location = new System.Drawing.Point(83, 126);
             this.lblRange.Name = "lblRange";
             this.lblRange.Size = new System.Drawing.Size(49, 14);
@@ -155,7 +155,7 @@ namespace AlvaLor
             this.numRange.CoercionMode = NationalInstruments.UI.NumericCoercionMode.ToInterval;
             this.numRange.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetMissCompare, "Display.Range", true));
             this.numRange.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
-            this.numRange.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.numRange.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numRange.Location = new System.Drawing.Point(144, 122);
             this.numRange.Name = "numRange";
             this.numRange.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToClosestEdge;
@@ -169,7 +169,7 @@ namespace AlvaLor
             // lblAfeet
             // 
             this.lblAfeet.AutoSize = true;
-            this.lblAfeet.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblAfeet.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblAfeet.Location = new System.Drawing.Point(286, 61);
             this.lblAfeet.Name = "lblAfeet";
             this.lblAfeet.Size = new System.Drawing.Size(15, 13);
@@ -179,7 +179,7 @@ namespace AlvaLor
             // lblAltitude
             // 
             this.lblAltitude.AutoSize = true;
-            this.lblAltitude.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblAltitude.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblAltitude.Location = new System.Drawing.Point(83, 59);
             this.lblAltitude.Name = "lblAltitude";
             this.lblAltitude.Size = new System.Drawing.Size(58, 14);
@@ -190,7 +190,7 @@ namespace AlvaLor
             // 
             this.numAltitude.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetMissCompare, "Display.Altitude", true));
             this.numAltitude.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
-            this.numAltitude.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.numAltitude.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numAltitude.Location = new System.Drawing.Point(144, 56);
             this.numAltitude.Name = "numAltitude";
             this.numAltitude.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToClosestEdge;
@@ -226,7 +226,7 @@ namespace AlvaLor
             this.Controls.Add(this.lblAfeet);
             this.Controls.Add(this.lblAltitude);
             this.Controls.Add(this.numAltitude);
-            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.Name = "TPGEMisscompare";
             this.Size = new System.Drawing.Size(629, 798);
             ((System.ComponentModel.ISupportInitialize)(this.numPhase)).EndInit();

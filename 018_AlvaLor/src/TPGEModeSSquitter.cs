@@ -74,7 +74,7 @@ namespace AlvaLor
                     myTools.SplitFrameMessage(addrsqt, ownaddress, aa, aftype, Src[1].ToString(), ref MsgType, ref NumBlks, ref mvstr, ref addr, ref reg);
                     dgdSquitter[4, dgdSquitter.CurrentRow.Index].Value = mvstr.ToUpper();
                     // Address is zero-padded to six hex digits, so 0xABC shows as "000ABC".
-                    dgdSquitter[5, dgdSquitter.CurrentRow.Index].Value = Convert.ToString((long)addr, 16).PadLeft(6, '0').ToUpper();
+                    dgdSquitter[5, dgdSquitter.CurrentRow.Index].Value = Convert.ToString(addr, 16).PadLeft(6, '0').ToUpper();
                     dgdSquitter[6, dgdSquitter.CurrentRow.Index].Value = reg;
                     if (MsgType == myTools.ExtendedDF)
                     {
@@ -122,7 +122,7 @@ namespace AlvaLor
                                         // row's MV, address and frame columns.
                                         myTools.SplitFrameMessage(addrsqt, ownaddress, aa, aftype, myTools.GetHexFormat(reg), ref MsgType, ref NumBlks, ref mvstr, ref addr, ref reg);
                                         dgdExtended[2, idx].Value = mvstr.ToUpper();
-                                        dgdExtended[3, idx].Value = Convert.ToString((long)addr, 16).PadLeft(6, '0').ToUpper();
+                                        dgdExtended[3, idx].Value = Convert.ToString(addr, 16).PadLeft(6, '0').ToUpper();
                                         dgdExtended[4, idx].Value = reg;
                                         // Ends the loop after the first register matching mvtype.
                                         idx = dgdExtended.Rows.Count;

@@ -291,7 +291,7 @@ namespace AlvaLor
             this.dgdIntruders.BackgroundColor = System.Drawing.Color.WhiteSmoke;
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
-            dataGridViewCellStyle1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.WindowText;
             dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -321,14 +321,14 @@ namespace AlvaLor
             this.dgdIntruders.Name = "dgdIntruders";
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Control;
-            dataGridViewCellStyle2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.WindowText;
             dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.dgdIntruders.RowHeadersDefaultCellStyle = dataGridViewCellStyle2;
             this.dgdIntruders.RowHeadersVisible = false;
-            this.dgdIntruders.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.dgdIntruders.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.dgdIntruders.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.dgdIntruders.Size = new System.Drawing.Size(627, 588);
             this.dgdIntruders.TabIndex = 0;
@@ -775,7 +775,7 @@ namespace AlvaLor
             // chkCapture
             // 
             this.chkCapture.AutoSize = true;
-            this.chkCapture.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkCapture.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.chkCapture.Location = new System.Drawing.Point(217, 189);
             this.chkCapture.Name = "chkCapture";
             this.chkCapture.Size = new System.Drawing.Size(222, 18);
@@ -788,7 +788,7 @@ namespace AlvaLor
             // lblOwnID
             // 
             this.lblOwnID.AutoSize = true;
-            this.lblOwnID.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblOwnID.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblOwnID.Location = new System.Drawing.Point(445, 193);
             this.lblOwnID.Name = "lblOwnID";
             this.lblOwnID.Size = new System.Drawing.Size(100, 14);
@@ -798,7 +798,7 @@ namespace AlvaLor
             // 
             // cboOwnID
             // 
-            this.cboOwnID.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboOwnID.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.cboOwnID.FormattingEnabled = true;
             this.cboOwnID.Items.AddRange(new object[] {
             "OWN"});
@@ -888,7 +888,7 @@ namespace AlvaLor
             this.numRunTime.CoercionInterval = 0.1D;
             this.numRunTime.CoercionIntervalBase = 0.1D;
             this.numRunTime.CoercionMode = NationalInstruments.UI.NumericCoercionMode.ToInterval;
-            this.numRunTime.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.numRunTime.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numRunTime.InteractionMode = 0;
             this.numRunTime.Location = new System.Drawing.Point(78, 17);
             this.numRunTime.Name = "numRunTime";
@@ -902,7 +902,7 @@ namespace AlvaLor
             // lblRunTime
             // 
             this.lblRunTime.AutoSize = true;
-            this.lblRunTime.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblRunTime.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblRunTime.Location = new System.Drawing.Point(7, 21);
             this.lblRunTime.Name = "lblRunTime";
             this.lblRunTime.Size = new System.Drawing.Size(67, 14);
@@ -924,7 +924,7 @@ namespace AlvaLor
             // lblRunTimeSecs
             // 
             this.lblRunTimeSecs.AutoSize = true;
-            this.lblRunTimeSecs.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblRunTimeSecs.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblRunTimeSecs.Location = new System.Drawing.Point(177, 21);
             this.lblRunTimeSecs.Name = "lblRunTimeSecs";
             this.lblRunTimeSecs.Size = new System.Drawing.Size(30, 14);
@@ -959,7 +959,7 @@ namespace AlvaLor
             this.TotalsValue});
             dataGridViewCellStyle17.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle17.BackColor = System.Drawing.Color.WhiteSmoke;
-            dataGridViewCellStyle17.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle17.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             dataGridViewCellStyle17.ForeColor = System.Drawing.SystemColors.ControlText;
             dataGridViewCellStyle17.SelectionBackColor = System.Drawing.Color.WhiteSmoke;
             dataGridViewCellStyle17.SelectionForeColor = System.Drawing.SystemColors.ControlText;
@@ -972,7 +972,7 @@ namespace AlvaLor
             this.dgdISummary.ReadOnly = true;
             this.dgdISummary.RowHeadersVisible = false;
             this.dgdISummary.RowTemplate.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
-            this.dgdISummary.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.dgdISummary.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.dgdISummary.RowTemplate.Height = 20;
             this.dgdISummary.RowTemplate.ReadOnly = true;
             this.dgdISummary.ScrollBars = System.Windows.Forms.ScrollBars.None;
@@ -997,20 +997,20 @@ namespace AlvaLor
             // 
             this.knobOwnSource.AutoDivisionSpacing = false;
             this.knobOwnSource.CaptionBackColor = System.Drawing.Color.WhiteSmoke;
-            this.knobOwnSource.CaptionFont = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.knobOwnSource.CaptionFont = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.knobOwnSource.CaptionForeColor = System.Drawing.SystemColors.ControlText;
             this.knobOwnSource.CaptionVisible = false;
             this.knobOwnSource.CoercionMode = NationalInstruments.UI.NumericCoercionMode.ToDivisions;
-            scaleCustomDivision1.LabelFont = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            scaleCustomDivision1.LabelFont = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             scaleCustomDivision1.LineWidth = 3F;
             scaleCustomDivision1.Text = "Manual";
             scaleCustomDivision1.TickColor = System.Drawing.Color.Black;
-            scaleCustomDivision2.LabelFont = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            scaleCustomDivision2.LabelFont = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             scaleCustomDivision2.LineWidth = 3F;
             scaleCustomDivision2.Text = "Arinc 429";
             scaleCustomDivision2.TickColor = System.Drawing.Color.Black;
             scaleCustomDivision2.Value = 1D;
-            scaleCustomDivision3.LabelFont = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            scaleCustomDivision3.LabelFont = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             scaleCustomDivision3.LineWidth = 3F;
             scaleCustomDivision3.Text = "VCOM";
             scaleCustomDivision3.TickColor = System.Drawing.Color.Black;
@@ -1024,7 +1024,7 @@ namespace AlvaLor
             this.knobOwnSource.KnobStyle = NationalInstruments.UI.KnobStyle.FlatWithThinNeedle;
             this.knobOwnSource.Location = new System.Drawing.Point(96, 122);
             this.knobOwnSource.MajorDivisions.Interval = 1D;
-            this.knobOwnSource.MajorDivisions.LabelFont = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.knobOwnSource.MajorDivisions.LabelFont = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.knobOwnSource.MajorDivisions.LineWidth = 10F;
             this.knobOwnSource.MajorDivisions.TickVisible = false;
             this.knobOwnSource.Name = "knobOwnSource";
@@ -1043,7 +1043,7 @@ namespace AlvaLor
             this.BackColor = System.Drawing.Color.WhiteSmoke;
             this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Controls.Add(this.splitMain);
-            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.Name = "TPGERTCAScenario";
             this.Size = new System.Drawing.Size(629, 798);
             this.splitMain.Panel1.ResumeLayout(false);

@@ -1413,7 +1413,7 @@ namespace AlvaLor {
             this.grpGens.Controls.Add(this.numATCRBSGens);
             this.grpGens.Controls.Add(this.numModeSGens);
             this.grpGens.Controls.Add(this.lblNATCRBS);
-            this.grpGens.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+            this.grpGens.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.grpGens.Location = new System.Drawing.Point(14, 7);
             this.grpGens.Name = "grpGens";
             this.grpGens.Size = new System.Drawing.Size(601, 60);
@@ -1424,7 +1424,7 @@ namespace AlvaLor {
             // lblNModeS
             // 
             this.lblNModeS.AutoSize = true;
-            this.lblNModeS.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+            this.lblNModeS.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblNModeS.Location = new System.Drawing.Point(302, 28);
             this.lblNModeS.Name = "lblNModeS";
             this.lblNModeS.Size = new System.Drawing.Size(200, 14);
@@ -1434,7 +1434,7 @@ namespace AlvaLor {
             // numATCRBSGens
             // 
             this.numATCRBSGens.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetSFruits, "Display.NATCRBSGens", true));
-            this.numATCRBSGens.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+            this.numATCRBSGens.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numATCRBSGens.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numATCRBSGens.Location = new System.Drawing.Point(233, 24);
             this.numATCRBSGens.Name = "numATCRBSGens";
@@ -1451,7 +1451,7 @@ namespace AlvaLor {
             // numModeSGens
             // 
             this.numModeSGens.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetSFruits, "Display.NModeSGens", true));
-            this.numModeSGens.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+            this.numModeSGens.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numModeSGens.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numModeSGens.Location = new System.Drawing.Point(507, 24);
             this.numModeSGens.Name = "numModeSGens";
@@ -1466,7 +1466,7 @@ namespace AlvaLor {
             // lblNATCRBS
             // 
             this.lblNATCRBS.AutoSize = true;
-            this.lblNATCRBS.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+            this.lblNATCRBS.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblNATCRBS.Location = new System.Drawing.Point(26, 28);
             this.lblNATCRBS.Name = "lblNATCRBS";
             this.lblNATCRBS.Size = new System.Drawing.Size(203, 14);
@@ -1478,7 +1478,7 @@ namespace AlvaLor {
             this.grpFruitTable.BackColor = System.Drawing.Color.WhiteSmoke;
             this.grpFruitTable.Controls.Add(this.lblFruiTable);
             this.grpFruitTable.Controls.Add(this.dgdFruitTable);
-            this.grpFruitTable.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+            this.grpFruitTable.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.grpFruitTable.Location = new System.Drawing.Point(14, 71);
             this.grpFruitTable.Name = "grpFruitTable";
             this.grpFruitTable.Size = new System.Drawing.Size(601, 398);
@@ -1502,7 +1502,7 @@ namespace AlvaLor {
             this.dgdFruitTable.BackgroundColor = System.Drawing.Color.WhiteSmoke;
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
-            dataGridViewCellStyle1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.WindowText;
             dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -1592,7 +1592,7 @@ namespace AlvaLor {
             this.grpMSReplyMix.Controls.Add(this.numDF4);
             this.grpMSReplyMix.Controls.Add(this.numDF21);
             this.grpMSReplyMix.Controls.Add(this.lblDF4);
-            this.grpMSReplyMix.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+            this.grpMSReplyMix.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.grpMSReplyMix.Location = new System.Drawing.Point(14, 472);
             this.grpMSReplyMix.Name = "grpMSReplyMix";
             this.grpMSReplyMix.Size = new System.Drawing.Size(601, 70);
@@ -1603,7 +1603,7 @@ namespace AlvaLor {
             // lblMix
             // 
             this.lblMix.AutoSize = true;
-            this.lblMix.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+            this.lblMix.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblMix.Location = new System.Drawing.Point(472, 21);
             this.lblMix.Name = "lblMix";
             this.lblMix.Size = new System.Drawing.Size(46, 14);
@@ -1613,7 +1613,7 @@ namespace AlvaLor {
             // numMix
             // 
             this.numMix.BackColor = System.Drawing.SystemColors.Control;
-            this.numMix.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+            this.numMix.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numMix.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numMix.InteractionMode = default(NationalInstruments.UI.NumericEditInteractionModes);
             this.numMix.Location = new System.Drawing.Point(472, 38);
@@ -1631,7 +1631,7 @@ namespace AlvaLor {
             // lblDF4P
             // 
             this.lblDF4P.AutoSize = true;
-            this.lblDF4P.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+            this.lblDF4P.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblDF4P.Location = new System.Drawing.Point(85, 42);
             this.lblDF4P.Name = "lblDF4P";
             this.lblDF4P.Size = new System.Drawing.Size(21, 14);
@@ -1641,7 +1641,7 @@ namespace AlvaLor {
             // lblDF5P
             // 
             this.lblDF5P.AutoSize = true;
-            this.lblDF5P.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+            this.lblDF5P.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblDF5P.Location = new System.Drawing.Point(173, 42);
             this.lblDF5P.Name = "lblDF5P";
             this.lblDF5P.Size = new System.Drawing.Size(21, 14);
@@ -1651,7 +1651,7 @@ namespace AlvaLor {
             // lblDF17P
             // 
             this.lblDF17P.AutoSize = true;
-            this.lblDF17P.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+            this.lblDF17P.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblDF17P.Location = new System.Drawing.Point(260, 42);
             this.lblDF17P.Name = "lblDF17P";
             this.lblDF17P.Size = new System.Drawing.Size(21, 14);
@@ -1661,7 +1661,7 @@ namespace AlvaLor {
             // lblDF20P
             // 
             this.lblDF20P.AutoSize = true;
-            this.lblDF20P.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+            this.lblDF20P.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblDF20P.Location = new System.Drawing.Point(347, 42);
             this.lblDF20P.Name = "lblDF20P";
             this.lblDF20P.Size = new System.Drawing.Size(21, 14);
@@ -1671,7 +1671,7 @@ namespace AlvaLor {
             // lblDF21P
             // 
             this.lblDF21P.AutoSize = true;
-            this.lblDF21P.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+            this.lblDF21P.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblDF21P.Location = new System.Drawing.Point(429, 42);
             this.lblDF21P.Name = "lblDF21P";
             this.lblDF21P.Size = new System.Drawing.Size(21, 14);
@@ -1681,7 +1681,7 @@ namespace AlvaLor {
             // numDF20
             // 
             this.numDF20.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetSFruits, "Display.DF20", true));
-            this.numDF20.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+            this.numDF20.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numDF20.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numDF20.Location = new System.Drawing.Point(292, 38);
             this.numDF20.Name = "numDF20";
@@ -1700,7 +1700,7 @@ namespace AlvaLor {
             // lblDF20
             // 
             this.lblDF20.AutoSize = true;
-            this.lblDF20.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+            this.lblDF20.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblDF20.Location = new System.Drawing.Point(295, 20);
             this.lblDF20.Name = "lblDF20";
             this.lblDF20.Size = new System.Drawing.Size(42, 14);
@@ -1710,7 +1710,7 @@ namespace AlvaLor {
             // numDF17
             // 
             this.numDF17.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetSFruits, "Display.DF17", true));
-            this.numDF17.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+            this.numDF17.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numDF17.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numDF17.Location = new System.Drawing.Point(205, 38);
             this.numDF17.Name = "numDF17";
@@ -1727,7 +1727,7 @@ namespace AlvaLor {
             // lblDF17
             // 
             this.lblDF17.AutoSize = true;
-            this.lblDF17.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+            this.lblDF17.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblDF17.Location = new System.Drawing.Point(208, 20);
             this.lblDF17.Name = "lblDF17";
             this.lblDF17.Size = new System.Drawing.Size(42, 14);
@@ -1737,7 +1737,7 @@ namespace AlvaLor {
             // numDF5
             // 
             this.numDF5.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetSFruits, "Display.DF5", true));
-            this.numDF5.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+            this.numDF5.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numDF5.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numDF5.Location = new System.Drawing.Point(118, 38);
             this.numDF5.Name = "numDF5";
@@ -1754,7 +1754,7 @@ namespace AlvaLor {
             // lblDF5
             // 
             this.lblDF5.AutoSize = true;
-            this.lblDF5.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+            this.lblDF5.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblDF5.Location = new System.Drawing.Point(121, 20);
             this.lblDF5.Name = "lblDF5";
             this.lblDF5.Size = new System.Drawing.Size(34, 14);
@@ -1764,7 +1764,7 @@ namespace AlvaLor {
             // label1
             // 
             this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+            this.label1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.label1.Location = new System.Drawing.Point(382, 20);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(42, 14);
@@ -1774,7 +1774,7 @@ namespace AlvaLor {
             // numDF4
             // 
             this.numDF4.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetSFruits, "Display.DF4", true));
-            this.numDF4.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+            this.numDF4.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numDF4.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numDF4.Location = new System.Drawing.Point(31, 38);
             this.numDF4.Name = "numDF4";
@@ -1791,7 +1791,7 @@ namespace AlvaLor {
             // numDF21
             // 
             this.numDF21.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetSFruits, "Display.DF21", true));
-            this.numDF21.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+            this.numDF21.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numDF21.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numDF21.Location = new System.Drawing.Point(379, 38);
             this.numDF21.Name = "numDF21";
@@ -1808,7 +1808,7 @@ namespace AlvaLor {
             // lblDF4
             // 
             this.lblDF4.AutoSize = true;
-            this.lblDF4.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+            this.lblDF4.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblDF4.Location = new System.Drawing.Point(35, 20);
             this.lblDF4.Name = "lblDF4";
             this.lblDF4.Size = new System.Drawing.Size(34, 14);
@@ -1838,7 +1838,7 @@ namespace AlvaLor {
             this.Controls.Add(this.cmdSave);
             this.Controls.Add(this.cmdLoad);
             this.Controls.Add(this.chkStartStop);
-            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.Name = "TPGESFruits";
             this.Size = new System.Drawing.Size(631, 800);
             ((System.ComponentModel.ISupportInitialize) (this.dataSetSFruits)).EndInit();

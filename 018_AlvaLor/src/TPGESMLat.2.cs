@@ -74,8 +74,8 @@ namespace AlvaLor {
                         // ParentIdent and Ident are both used as indexes into
                         // myTools.MLatMessages, giving the Mode and Type columns. Each value must
                         // be a valid index into that collection.
-                        message.Append(myTools.MLatMessages[(int)mlm.ParentIdent]); message.Append(',');
-                        message.Append(myTools.MLatMessages[(int)mlm.Ident]); message.Append(',');
+                        message.Append(myTools.MLatMessages[mlm.ParentIdent]); message.Append(',');
+                        message.Append(myTools.MLatMessages[mlm.Ident]); message.Append(',');
                         message.Append(mlm.ChildIndex); message.Append(',');
                         message.Append(mlm.Name); message.Append(',');
                         // The apostrophe is written as the first character of the Data field. A

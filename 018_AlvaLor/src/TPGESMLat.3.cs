@@ -476,7 +476,7 @@ namespace AlvaLor
                     // Field 1 is stored as a 16-bit integer. Non-numeric text throws
                     // FormatException, a value outside -32768 to 32767 throws OverflowException,
                     // and null text becomes 0.
-                    dataSetSMLat.Tables[table].Rows[row][ifield] = (Int16)Convert.ToInt16(svalue);
+                    dataSetSMLat.Tables[table].Rows[row][ifield] = Convert.ToInt16(svalue);
                     break;
                 case 2:
                     // Field 2 is stored as the raw text.
@@ -491,24 +491,24 @@ namespace AlvaLor
         /// </summary>
         public void UpdatePulseWidthData(int table, int row, int ifield, string svalue)
         {
-            dataSetSMLat.Tables[table].Rows[row][ifield] = (Int16)Convert.ToInt16(svalue);
+            dataSetSMLat.Tables[table].Rows[row][ifield] = Convert.ToInt16(svalue);
         }
 
         public void UpdatePulsePosData(int table, int row, int ifield, string svalue)
         {
-            dataSetSMLat.Tables[table].Rows[row][ifield] = (Int16)Convert.ToInt16(svalue);
+            dataSetSMLat.Tables[table].Rows[row][ifield] = Convert.ToInt16(svalue);
         }
 
         public void UpdatePulsePwrData(int table, int row, int ifield, string svalue)
         {
-            dataSetSMLat.Tables[table].Rows[row][ifield] = (Int16)Convert.ToInt16(svalue);
+            dataSetSMLat.Tables[table].Rows[row][ifield] = Convert.ToInt16(svalue);
         }
 
         public void UpdatePulseEnableData(int table, int row, int ifield, string svalue)
         {
             // Convert.ToBoolean accepts "True" or "False" in any letter case, with surrounding
             // white space allowed. Other text throws FormatException, and null gives false.
-            dataSetSMLat.Tables[table].Rows[row][ifield] = (Boolean)Convert.ToBoolean(svalue);
+            dataSetSMLat.Tables[table].Rows[row][ifield] = Convert.ToBoolean(svalue);
         }
 
         /// <summary>

@@ -1709,7 +1709,7 @@ namespace AlvaLor
             this.grpSummary.Controls.Add(this.grp1090RX2);
             this.grpSummary.Controls.Add(this.grp1090RX3);
             this.grpSummary.Controls.Add(this.grp1090RX4);
-            this.grpSummary.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.grpSummary.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.grpSummary.Location = new System.Drawing.Point(19, 35);
             this.grpSummary.Name = "grpSummary";
             this.grpSummary.Size = new System.Drawing.Size(587, 269);
@@ -1731,7 +1731,7 @@ namespace AlvaLor
             // lblSpacingusecs
             // 
             this.lblSpacingusecs.AutoSize = true;
-            this.lblSpacingusecs.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSpacingusecs.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblSpacingusecs.ForeColor = System.Drawing.SystemColors.ActiveCaption;
             this.lblSpacingusecs.Location = new System.Drawing.Point(285, 11);
             this.lblSpacingusecs.Name = "lblSpacingusecs";
@@ -1742,7 +1742,7 @@ namespace AlvaLor
             // lblHDynQty
             // 
             this.lblHDynQty.AutoSize = true;
-            this.lblHDynQty.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblHDynQty.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblHDynQty.ForeColor = System.Drawing.SystemColors.ActiveCaption;
             this.lblHDynQty.Location = new System.Drawing.Point(125, 11);
             this.lblHDynQty.Name = "lblHDynQty";
@@ -1753,7 +1753,7 @@ namespace AlvaLor
             // lblMessages
             // 
             this.lblMessages.AutoSize = true;
-            this.lblMessages.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblMessages.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblMessages.ForeColor = System.Drawing.SystemColors.ActiveCaption;
             this.lblMessages.Location = new System.Drawing.Point(13, 11);
             this.lblMessages.Name = "lblMessages";
@@ -1775,7 +1775,7 @@ namespace AlvaLor
             // numDoubletsAA
             // 
             this.numDoubletsAA.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetSMLat, "Display.DoubletsAA", true));
-            this.numDoubletsAA.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.numDoubletsAA.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numDoubletsAA.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numDoubletsAA.Location = new System.Drawing.Point(133, 15);
             this.numDoubletsAA.Name = "numDoubletsAA";
@@ -1795,7 +1795,7 @@ namespace AlvaLor
             this.numDoubletsAASp.CoercionIntervalBase = 0.025D;
             this.numDoubletsAASp.CoercionMode = NationalInstruments.UI.NumericCoercionMode.ToInterval;
             this.numDoubletsAASp.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetSMLat, "Display.DoubletsAASp", true));
-            this.numDoubletsAASp.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.numDoubletsAASp.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numDoubletsAASp.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(3);
             this.numDoubletsAASp.Location = new System.Drawing.Point(280, 15);
             this.numDoubletsAASp.Name = "numDoubletsAASp";
@@ -1811,7 +1811,7 @@ namespace AlvaLor
             // lblDoubletsAA
             // 
             this.lblDoubletsAA.AutoSize = true;
-            this.lblDoubletsAA.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblDoubletsAA.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblDoubletsAA.Location = new System.Drawing.Point(11, 18);
             this.lblDoubletsAA.Name = "lblDoubletsAA";
             this.lblDoubletsAA.Size = new System.Drawing.Size(91, 14);
@@ -1835,7 +1835,7 @@ namespace AlvaLor
             this.numDoubletsACSp.CoercionIntervalBase = 0.025D;
             this.numDoubletsACSp.CoercionMode = NationalInstruments.UI.NumericCoercionMode.ToInterval;
             this.numDoubletsACSp.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetSMLat, "Display.DoubletsACSp", true));
-            this.numDoubletsACSp.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.numDoubletsACSp.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numDoubletsACSp.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(3);
             this.numDoubletsACSp.Location = new System.Drawing.Point(280, 15);
             this.numDoubletsACSp.Name = "numDoubletsACSp";
@@ -1851,7 +1851,7 @@ namespace AlvaLor
             // lblDoubletsAC
             // 
             this.lblDoubletsAC.AutoSize = true;
-            this.lblDoubletsAC.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblDoubletsAC.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblDoubletsAC.Location = new System.Drawing.Point(13, 18);
             this.lblDoubletsAC.Name = "lblDoubletsAC";
             this.lblDoubletsAC.Size = new System.Drawing.Size(90, 14);
@@ -1861,7 +1861,7 @@ namespace AlvaLor
             // numDoubletsAC
             // 
             this.numDoubletsAC.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetSMLat, "Display.DoubletsAC", true));
-            this.numDoubletsAC.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.numDoubletsAC.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numDoubletsAC.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numDoubletsAC.Location = new System.Drawing.Point(131, 15);
             this.numDoubletsAC.Name = "numDoubletsAC";
@@ -1888,7 +1888,7 @@ namespace AlvaLor
             // lblModeA
             // 
             this.lblModeA.AutoSize = true;
-            this.lblModeA.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblModeA.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblModeA.Location = new System.Drawing.Point(13, 18);
             this.lblModeA.Name = "lblModeA";
             this.lblModeA.Size = new System.Drawing.Size(54, 14);
@@ -1898,7 +1898,7 @@ namespace AlvaLor
             // numModeA
             // 
             this.numModeA.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetSMLat, "Display.ModeA", true));
-            this.numModeA.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.numModeA.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numModeA.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numModeA.Location = new System.Drawing.Point(131, 15);
             this.numModeA.Name = "numModeA";
@@ -1925,7 +1925,7 @@ namespace AlvaLor
             // lblModeC
             // 
             this.lblModeC.AutoSize = true;
-            this.lblModeC.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblModeC.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblModeC.Location = new System.Drawing.Point(13, 18);
             this.lblModeC.Name = "lblModeC";
             this.lblModeC.Size = new System.Drawing.Size(53, 14);
@@ -1935,7 +1935,7 @@ namespace AlvaLor
             // numModeC
             // 
             this.numModeC.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetSMLat, "Display.ModeC", true));
-            this.numModeC.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.numModeC.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numModeC.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numModeC.Location = new System.Drawing.Point(131, 15);
             this.numModeC.Name = "numModeC";
@@ -1962,7 +1962,7 @@ namespace AlvaLor
             // lbl1090RX4
             // 
             this.lbl1090RX4.AutoSize = true;
-            this.lbl1090RX4.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lbl1090RX4.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lbl1090RX4.Location = new System.Drawing.Point(11, 18);
             this.lbl1090RX4.Name = "lbl1090RX4";
             this.lbl1090RX4.Size = new System.Drawing.Size(46, 14);
@@ -1972,7 +1972,7 @@ namespace AlvaLor
             // numModeS
             // 
             this.numModeS.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetSMLat, "Display.ModeS", true));
-            this.numModeS.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.numModeS.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numModeS.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numModeS.Location = new System.Drawing.Point(131, 15);
             this.numModeS.Name = "numModeS";
@@ -2005,7 +2005,7 @@ namespace AlvaLor
             this.grpScenarioSettings.Controls.Add(this.chkAutoMix);
             this.grpScenarioSettings.Controls.Add(this.chkNoLimit);
             this.grpScenarioSettings.Controls.Add(this.numMiss);
-            this.grpScenarioSettings.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.grpScenarioSettings.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.grpScenarioSettings.Location = new System.Drawing.Point(19, 310);
             this.grpScenarioSettings.Name = "grpScenarioSettings";
             this.grpScenarioSettings.Size = new System.Drawing.Size(589, 144);
@@ -2016,7 +2016,7 @@ namespace AlvaLor
             // lblContinuous
             // 
             this.lblContinuous.AutoSize = true;
-            this.lblContinuous.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblContinuous.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContinuous.Location = new System.Drawing.Point(126, 70);
             this.lblContinuous.Name = "lblContinuous";
             this.lblContinuous.Size = new System.Drawing.Size(68, 14);
@@ -2026,7 +2026,7 @@ namespace AlvaLor
             // lblInterrupt
             // 
             this.lblInterrupt.AutoSize = true;
-            this.lblInterrupt.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblInterrupt.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblInterrupt.Location = new System.Drawing.Point(13, 70);
             this.lblInterrupt.Name = "lblInterrupt";
             this.lblInterrupt.Size = new System.Drawing.Size(57, 14);
@@ -2042,7 +2042,7 @@ namespace AlvaLor
             this.swhContInterrupt.SwitchStyle = NationalInstruments.UI.SwitchStyle.HorizontalToggle3D;
             this.swhContInterrupt.TabIndex = 78;
             this.swhContInterrupt.Tag = "Continuous,0,Continuous";
-            ((NationalInstruments.UI.WindowsForms.Boolean)(this.swhContInterrupt)).Value = true;
+            this.swhContInterrupt.Value = true;
             this.swhContInterrupt.StateChanged += new NationalInstruments.UI.ActionEventHandler(this.swhContInterrupt_StateChanged);
             this.swhContInterrupt.EnabledChanged += new System.EventHandler(this.swhContInterrupt_EnabledChanged);
             this.swhContInterrupt.VisibleChanged += new System.EventHandler(this.swhContInterrupt_VisibleChanged);
@@ -2050,7 +2050,7 @@ namespace AlvaLor
             // numNTx
             // 
             this.numNTx.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetSMLat, "Display.NTransmissions", true));
-            this.numNTx.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.numNTx.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numNTx.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numNTx.Location = new System.Drawing.Point(467, 99);
             this.numNTx.Name = "numNTx";
@@ -2068,7 +2068,7 @@ namespace AlvaLor
             // lblNumTx
             // 
             this.lblNumTx.AutoSize = true;
-            this.lblNumTx.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblNumTx.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblNumTx.Location = new System.Drawing.Point(352, 103);
             this.lblNumTx.Name = "lblNumTx";
             this.lblNumTx.Size = new System.Drawing.Size(111, 14);
@@ -2079,7 +2079,7 @@ namespace AlvaLor
             // lblHit
             // 
             this.lblHit.AutoSize = true;
-            this.lblHit.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblHit.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblHit.Location = new System.Drawing.Point(433, 69);
             this.lblHit.Name = "lblHit";
             this.lblHit.Size = new System.Drawing.Size(30, 14);
@@ -2090,7 +2090,7 @@ namespace AlvaLor
             // lblMiss
             // 
             this.lblMiss.AutoSize = true;
-            this.lblMiss.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblMiss.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblMiss.Location = new System.Drawing.Point(217, 69);
             this.lblMiss.Name = "lblMiss";
             this.lblMiss.Size = new System.Drawing.Size(36, 14);
@@ -2101,7 +2101,7 @@ namespace AlvaLor
             // numHit
             // 
             this.numHit.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetSMLat, "Display.Hit", true));
-            this.numHit.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.numHit.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numHit.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numHit.Location = new System.Drawing.Point(467, 65);
             this.numHit.Name = "numHit";
@@ -2118,7 +2118,7 @@ namespace AlvaLor
             // lblmsecs
             // 
             this.lblmsecs.AutoSize = true;
-            this.lblmsecs.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblmsecs.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblmsecs.Location = new System.Drawing.Point(538, 33);
             this.lblmsecs.Name = "lblmsecs";
             this.lblmsecs.Size = new System.Drawing.Size(40, 14);
@@ -2128,7 +2128,7 @@ namespace AlvaLor
             // lblFramePeriod
             // 
             this.lblFramePeriod.AutoSize = true;
-            this.lblFramePeriod.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblFramePeriod.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblFramePeriod.Location = new System.Drawing.Point(377, 33);
             this.lblFramePeriod.Name = "lblFramePeriod";
             this.lblFramePeriod.Size = new System.Drawing.Size(86, 14);
@@ -2138,7 +2138,7 @@ namespace AlvaLor
             // numFramePeriod
             // 
             this.numFramePeriod.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetSMLat, "Display.FramePeriod", true));
-            this.numFramePeriod.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.numFramePeriod.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numFramePeriod.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numFramePeriod.Location = new System.Drawing.Point(465, 29);
             this.numFramePeriod.Name = "numFramePeriod";
@@ -2155,7 +2155,7 @@ namespace AlvaLor
             // lblSSpacingusecs
             // 
             this.lblSSpacingusecs.AutoSize = true;
-            this.lblSSpacingusecs.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSSpacingusecs.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblSSpacingusecs.Location = new System.Drawing.Point(331, 33);
             this.lblSSpacingusecs.Name = "lblSSpacingusecs";
             this.lblSSpacingusecs.Size = new System.Drawing.Size(19, 14);
@@ -2165,7 +2165,7 @@ namespace AlvaLor
             // numMsgsSpacing
             // 
             this.numMsgsSpacing.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetSMLat, "Display.Spacing", true));
-            this.numMsgsSpacing.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.numMsgsSpacing.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numMsgsSpacing.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numMsgsSpacing.Location = new System.Drawing.Point(257, 29);
             this.numMsgsSpacing.Name = "numMsgsSpacing";
@@ -2181,7 +2181,7 @@ namespace AlvaLor
             // lblSquittersSpacing
             // 
             this.lblSquittersSpacing.AutoSize = true;
-            this.lblSquittersSpacing.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSquittersSpacing.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblSquittersSpacing.Location = new System.Drawing.Point(142, 33);
             this.lblSquittersSpacing.Name = "lblSquittersSpacing";
             this.lblSquittersSpacing.Size = new System.Drawing.Size(112, 14);
@@ -2194,7 +2194,7 @@ namespace AlvaLor
             this.chkAutoMix.Checked = true;
             this.chkAutoMix.CheckState = System.Windows.Forms.CheckState.Checked;
             this.chkAutoMix.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.dataSetSMLat, "Display.AutoMix", true));
-            this.chkAutoMix.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkAutoMix.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.chkAutoMix.Location = new System.Drawing.Point(10, 33);
             this.chkAutoMix.Name = "chkAutoMix";
             this.chkAutoMix.Size = new System.Drawing.Size(103, 18);
@@ -2210,7 +2210,7 @@ namespace AlvaLor
             this.chkNoLimit.Checked = true;
             this.chkNoLimit.CheckState = System.Windows.Forms.CheckState.Checked;
             this.chkNoLimit.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.dataSetSMLat, "Display.NoLimit", true));
-            this.chkNoLimit.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkNoLimit.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.chkNoLimit.Location = new System.Drawing.Point(10, 101);
             this.chkNoLimit.Name = "chkNoLimit";
             this.chkNoLimit.Size = new System.Drawing.Size(147, 18);
@@ -2226,7 +2226,7 @@ namespace AlvaLor
             // numMiss
             // 
             this.numMiss.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetSMLat, "Display.Miss", true));
-            this.numMiss.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.numMiss.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numMiss.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numMiss.Location = new System.Drawing.Point(259, 65);
             this.numMiss.Name = "numMiss";
@@ -2246,7 +2246,7 @@ namespace AlvaLor
             this.chkReplyIntFruits.AutoSize = true;
             this.chkReplyIntFruits.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.dataSetSMLat, "Display.Fruit", true));
             this.chkReplyIntFruits.Enabled = false;
-            this.chkReplyIntFruits.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkReplyIntFruits.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.chkReplyIntFruits.Location = new System.Drawing.Point(426, 566);
             this.chkReplyIntFruits.Name = "chkReplyIntFruits";
             this.chkReplyIntFruits.Size = new System.Drawing.Size(113, 18);
@@ -2335,7 +2335,7 @@ namespace AlvaLor
             this.Controls.Add(this.grpScenarioSettings);
             this.Controls.Add(this.grpSummary);
             this.Controls.Add(this.chkReplyIntFruits);
-            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.Name = "TPGESMLat";
             this.Size = new System.Drawing.Size(631, 592);
             ((System.ComponentModel.ISupportInitialize)(this.dataSetSMLat)).EndInit();

@@ -319,10 +319,10 @@ namespace AlvaLor
 								// and child 1 reuses it, so DblAC child 0, child 1, child 0, child
 								// 1 get groups 1, 1, 2, 2. A child 1 that comes before any child 0
 								// gets 0, and other child indexes keep their old value.
-								MLatList[i].ReferenceGroup = (ushort)(++counts[0]);
+								MLatList[i].ReferenceGroup = ++counts[0];
 								break;
 							case 1:
-								MLatList[i].ReferenceGroup = (ushort)(counts[0]);
+								MLatList[i].ReferenceGroup = counts[0];
 								break;
 							default:
 								break;
@@ -332,10 +332,10 @@ namespace AlvaLor
 						switch (MLatList[i].ChildIndex)
 						{
 							case 0:
-								MLatList[i].ReferenceGroup = (ushort)(++counts[1]);
+								MLatList[i].ReferenceGroup = ++counts[1];
 								break;
 							case 1:
-								MLatList[i].ReferenceGroup = (ushort)(counts[1]);
+								MLatList[i].ReferenceGroup = counts[1];
 								break;
 							default:
 								break;
@@ -343,13 +343,13 @@ namespace AlvaLor
 						break;
 					case (int)eTLAType.eSMLatModeA:
 						// Single-message types get a new group number for every entry.
-						MLatList[i].ReferenceGroup = (ushort)(++counts[2]);
+						MLatList[i].ReferenceGroup = ++counts[2];
 						break;
 					case (int)eTLAType.eSMLatModeC:
-						MLatList[i].ReferenceGroup = (ushort)(++counts[3]);
+						MLatList[i].ReferenceGroup = ++counts[3];
 						break;
 					case (int)eTLAType.eSMLatModeS:
-						MLatList[i].ReferenceGroup = (ushort)(++counts[4]);
+						MLatList[i].ReferenceGroup = ++counts[4];
 						break;
 
 					default:

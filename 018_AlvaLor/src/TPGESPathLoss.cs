@@ -145,7 +145,7 @@ namespace AlvaLor
             this.grpPathLoss.Controls.Add(this.lblLossT2);
             this.grpPathLoss.Controls.Add(this.numLossT1);
             this.grpPathLoss.Controls.Add(this.lblLossT1);
-            this.grpPathLoss.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.grpPathLoss.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.grpPathLoss.Location = new System.Drawing.Point(182, 63);
             this.grpPathLoss.Name = "grpPathLoss";
             this.grpPathLoss.Size = new System.Drawing.Size(234, 328);
@@ -156,7 +156,7 @@ namespace AlvaLor
             // lblLossB4db
             // 
             this.lblLossB4db.AutoSize = true;
-            this.lblLossB4db.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblLossB4db.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblLossB4db.Location = new System.Drawing.Point(184, 294);
             this.lblLossB4db.Name = "lblLossB4db";
             this.lblLossB4db.Size = new System.Drawing.Size(21, 14);
@@ -166,7 +166,7 @@ namespace AlvaLor
             // lblLossB3db
             // 
             this.lblLossB3db.AutoSize = true;
-            this.lblLossB3db.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblLossB3db.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblLossB3db.Location = new System.Drawing.Point(184, 257);
             this.lblLossB3db.Name = "lblLossB3db";
             this.lblLossB3db.Size = new System.Drawing.Size(21, 14);
@@ -176,7 +176,7 @@ namespace AlvaLor
             // lblLossB2db
             // 
             this.lblLossB2db.AutoSize = true;
-            this.lblLossB2db.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblLossB2db.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblLossB2db.Location = new System.Drawing.Point(184, 220);
             this.lblLossB2db.Name = "lblLossB2db";
             this.lblLossB2db.Size = new System.Drawing.Size(21, 14);
@@ -186,7 +186,7 @@ namespace AlvaLor
             // lblLossB1db
             // 
             this.lblLossB1db.AutoSize = true;
-            this.lblLossB1db.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblLossB1db.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblLossB1db.Location = new System.Drawing.Point(184, 183);
             this.lblLossB1db.Name = "lblLossB1db";
             this.lblLossB1db.Size = new System.Drawing.Size(21, 14);
@@ -196,7 +196,7 @@ namespace AlvaLor
             // lblLossT4db
             // 
             this.lblLossT4db.AutoSize = true;
-            this.lblLossT4db.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblLossT4db.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblLossT4db.Location = new System.Drawing.Point(184, 146);
             this.lblLossT4db.Name = "lblLossT4db";
             this.lblLossT4db.Size = new System.Drawing.Size(21, 14);
@@ -206,7 +206,7 @@ namespace AlvaLor
             // lblLossT3db
             // 
             this.lblLossT3db.AutoSize = true;
-            this.lblLossT3db.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblLossT3db.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblLossT3db.Location = new System.Drawing.Point(184, 109);
             this.lblLossT3db.Name = "lblLossT3db";
             this.lblLossT3db.Size = new System.Drawing.Size(21, 14);
@@ -216,7 +216,7 @@ namespace AlvaLor
             // lblLossT2db
             // 
             this.lblLossT2db.AutoSize = true;
-            this.lblLossT2db.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblLossT2db.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblLossT2db.Location = new System.Drawing.Point(184, 72);
             this.lblLossT2db.Name = "lblLossT2db";
             this.lblLossT2db.Size = new System.Drawing.Size(21, 14);
@@ -226,7 +226,7 @@ namespace AlvaLor
             // lblLossT1db
             // 
             this.lblLossT1db.AutoSize = true;
-            this.lblLossT1db.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblLossT1db.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblLossT1db.Location = new System.Drawing.Point(184, 35);
             this.lblLossT1db.Name = "lblLossT1db";
             this.lblLossT1db.Size = new System.Drawing.Size(21, 14);
@@ -236,7 +236,7 @@ namespace AlvaLor
             // numLossB4
             // 
             this.numLossB4.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.datasetSPathLoss, "Display.LossB4", true));
-            this.numLossB4.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.numLossB4.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numLossB4.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numLossB4.Location = new System.Drawing.Point(75, 290);
             this.numLossB4.Name = "numLossB4";
@@ -326,7 +326,7 @@ namespace AlvaLor
             // lblLossB4
             // 
             this.lblLossB4.AutoSize = true;
-            this.lblLossB4.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblLossB4.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblLossB4.Location = new System.Drawing.Point(39, 294);
             this.lblLossB4.Name = "lblLossB4";
             this.lblLossB4.Size = new System.Drawing.Size(29, 14);
@@ -336,7 +336,7 @@ namespace AlvaLor
             // numLossB3
             // 
             this.numLossB3.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.datasetSPathLoss, "Display.LossB3", true));
-            this.numLossB3.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.numLossB3.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numLossB3.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numLossB3.Location = new System.Drawing.Point(75, 253);
             this.numLossB3.Name = "numLossB3";
@@ -351,7 +351,7 @@ namespace AlvaLor
             // lblLossB3
             // 
             this.lblLossB3.AutoSize = true;
-            this.lblLossB3.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblLossB3.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblLossB3.Location = new System.Drawing.Point(39, 257);
             this.lblLossB3.Name = "lblLossB3";
             this.lblLossB3.Size = new System.Drawing.Size(29, 14);
@@ -361,7 +361,7 @@ namespace AlvaLor
             // numLossB2
             // 
             this.numLossB2.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.datasetSPathLoss, "Display.LossB2", true));
-            this.numLossB2.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.numLossB2.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numLossB2.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numLossB2.Location = new System.Drawing.Point(75, 216);
             this.numLossB2.Name = "numLossB2";
@@ -376,7 +376,7 @@ namespace AlvaLor
             // lblLossB2
             // 
             this.lblLossB2.AutoSize = true;
-            this.lblLossB2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblLossB2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblLossB2.Location = new System.Drawing.Point(39, 220);
             this.lblLossB2.Name = "lblLossB2";
             this.lblLossB2.Size = new System.Drawing.Size(29, 14);
@@ -386,7 +386,7 @@ namespace AlvaLor
             // numLossB1
             // 
             this.numLossB1.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.datasetSPathLoss, "Display.LossB1", true));
-            this.numLossB1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.numLossB1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numLossB1.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numLossB1.Location = new System.Drawing.Point(75, 179);
             this.numLossB1.Name = "numLossB1";
@@ -401,7 +401,7 @@ namespace AlvaLor
             // lblLossB1
             // 
             this.lblLossB1.AutoSize = true;
-            this.lblLossB1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblLossB1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblLossB1.Location = new System.Drawing.Point(39, 183);
             this.lblLossB1.Name = "lblLossB1";
             this.lblLossB1.Size = new System.Drawing.Size(29, 14);
@@ -411,7 +411,7 @@ namespace AlvaLor
             // numLossT4
             // 
             this.numLossT4.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.datasetSPathLoss, "Display.LossT4", true));
-            this.numLossT4.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.numLossT4.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numLossT4.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numLossT4.Location = new System.Drawing.Point(75, 142);
             this.numLossT4.Name = "numLossT4";
@@ -426,7 +426,7 @@ namespace AlvaLor
             // lblLossT4
             // 
             this.lblLossT4.AutoSize = true;
-            this.lblLossT4.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblLossT4.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblLossT4.Location = new System.Drawing.Point(39, 146);
             this.lblLossT4.Name = "lblLossT4";
             this.lblLossT4.Size = new System.Drawing.Size(30, 14);
@@ -436,7 +436,7 @@ namespace AlvaLor
             // numLossT3
             // 
             this.numLossT3.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.datasetSPathLoss, "Display.LossT3", true));
-            this.numLossT3.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.numLossT3.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numLossT3.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numLossT3.Location = new System.Drawing.Point(75, 105);
             this.numLossT3.Name = "numLossT3";
@@ -451,7 +451,7 @@ namespace AlvaLor
             // lblLossT3
             // 
             this.lblLossT3.AutoSize = true;
-            this.lblLossT3.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblLossT3.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblLossT3.Location = new System.Drawing.Point(39, 109);
             this.lblLossT3.Name = "lblLossT3";
             this.lblLossT3.Size = new System.Drawing.Size(30, 14);
@@ -461,7 +461,7 @@ namespace AlvaLor
             // numLossT2
             // 
             this.numLossT2.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.datasetSPathLoss, "Display.LossT2", true));
-            this.numLossT2.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.numLossT2.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numLossT2.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numLossT2.Location = new System.Drawing.Point(75, 68);
             this.numLossT2.Name = "numLossT2";
@@ -476,7 +476,7 @@ namespace AlvaLor
             // lblLossT2
             // 
             this.lblLossT2.AutoSize = true;
-            this.lblLossT2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblLossT2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblLossT2.Location = new System.Drawing.Point(39, 72);
             this.lblLossT2.Name = "lblLossT2";
             this.lblLossT2.Size = new System.Drawing.Size(30, 14);
@@ -486,7 +486,7 @@ namespace AlvaLor
             // numLossT1
             // 
             this.numLossT1.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.datasetSPathLoss, "Display.LossT1", true));
-            this.numLossT1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.numLossT1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.numLossT1.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.numLossT1.Location = new System.Drawing.Point(75, 31);
             this.numLossT1.Name = "numLossT1";
@@ -501,7 +501,7 @@ namespace AlvaLor
             // lblLossT1
             // 
             this.lblLossT1.AutoSize = true;
-            this.lblLossT1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblLossT1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblLossT1.Location = new System.Drawing.Point(39, 35);
             this.lblLossT1.Name = "lblLossT1";
             this.lblLossT1.Size = new System.Drawing.Size(30, 14);
@@ -525,7 +525,7 @@ namespace AlvaLor
             this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Controls.Add(this.cmdPath);
             this.Controls.Add(this.grpPathLoss);
-            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.Name = "TPGESPathLoss";
             this.Size = new System.Drawing.Size(627, 798);
             this.grpPathLoss.ResumeLayout(false);

@@ -188,7 +188,7 @@ namespace AlvaLor
             // the path names an existing file, one pass for release 2 makes 33 config lookups: 6
             // each for the DSP, IO and receiver module groups, 9 for the transmitter modules, and
             // 3 each for the switch and the chamber.
-            if (File.Exists((string)txtScriptFile.Text))
+            if (File.Exists(txtScriptFile.Text))
             {
                 // A release that matches no case in a switch leaves that group's cells as they
                 // were. Values from a previously selected script, or the blanks from Load, stay in

@@ -965,7 +965,7 @@ namespace AlvaLor
         {
             DataRow row = GetIntruderRecord(table, inumber);
             if (row != null)
-                row[column] = bool.TryParse(value, out bool flag) ? (object)flag : value;
+                row[column] = bool.TryParse(value, out bool flag) ? flag : value;
         }
 
         public int StaticIntrudersEnable() { return EnabledCount(Table(eTPGEScenarioDataset.Statics)); }
@@ -1270,7 +1270,7 @@ namespace AlvaLor
                 DataRow row = Cell(Table(table), generator);
                 row[0] = mytools.LowPowerGenerators[generator];
                 for (int i = 1; i < row.Table.Columns.Count; i++)
-                    row[i] = table == onOff ? (object)true : (short)0;
+                    row[i] = table == onOff ? true : (short)0;
             }
         }
         #endregion

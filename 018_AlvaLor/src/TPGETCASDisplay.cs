@@ -25,7 +25,7 @@ namespace AlvaLor
             DataRow[] dr = new DataRow[Enum.GetNames(tableEnum).Length];
             // Every table needs at least one row, or Rows[0] throws, and its name must match an
             // enum member, or Enum.Parse throws.
-            foreach (DataTable dt in dataSetTCASDisplay.Tables) { dr[(Int32)Convert.ToByte(Enum.Parse(tableEnum, dt.TableName))] = dt.Rows[0]; }
+            foreach (DataTable dt in dataSetTCASDisplay.Tables) { dr[Convert.ToByte(Enum.Parse(tableEnum, dt.TableName))] = dt.Rows[0]; }
             // Reloads each control from the current row.
             trafficDisplay.cbonMi.DataBindings["SelectedItem"].ReadValue();
             trafficDisplay.chkCaption.DataBindings["Checked"].ReadValue();

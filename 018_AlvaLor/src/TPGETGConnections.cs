@@ -519,7 +519,7 @@ namespace AlvaLor
             // 
             this.txtTGDSName.BackColor = SystemColors.Window;
             this.txtTGDSName.DataBindings.Add(new Binding("Text", this.dataSetConnections, "Display.CName", true));
-            this.txtTGDSName.Font = new Font("Tahoma", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.txtTGDSName.Font = new Font("Tahoma", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.txtTGDSName.Location = new Point(143, 771);
             this.txtTGDSName.MaxLength = 30;
             this.txtTGDSName.Name = "txtTGDSName";
@@ -548,7 +548,7 @@ namespace AlvaLor
             // 
             this.txtTGIP.BackColor = SystemColors.Window;
             this.txtTGIP.DataBindings.Add(new Binding("Text", this.dataSetConnections, "Display.CIPAddress", true));
-            this.txtTGIP.Font = new Font("Tahoma", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.txtTGIP.Font = new Font("Tahoma", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.txtTGIP.Location = new Point(234, 771);
             this.txtTGIP.Name = "txtTGIP";
             this.txtTGIP.ReadOnly = true;

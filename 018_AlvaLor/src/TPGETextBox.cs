@@ -110,7 +110,7 @@ namespace AlvaLor
             // ControlName
             // 
             this.ControlName.AutoSize = true;
-            this.ControlName.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ControlName.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.ControlName.Location = new System.Drawing.Point(6, 5);
             this.ControlName.Name = "ControlName";
             this.ControlName.Size = new System.Drawing.Size(81, 14);
@@ -174,7 +174,7 @@ namespace AlvaLor
             this.Controls.Add(this.picOSK);
             this.Controls.Add(this.txtbox);
             this.Controls.Add(this.ControlName);
-            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.Name = "TPGETextBox";
             this.Size = new System.Drawing.Size(150, 95);
             ((System.ComponentModel.ISupportInitialize)(this.picOSK)).EndInit();

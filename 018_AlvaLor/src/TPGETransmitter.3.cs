@@ -261,7 +261,7 @@ namespace AlvaLor
                 int sw = myTools.GetAntennaPwrSwitch(releasenumber, ready25, pow, 0);
                 // If the transmit frequency does not parse as Int16, 1030 is used to choose the
                 // frequency group.
-                power = (ushort)GetCorrectPower(sw, pow, 0, 0.0, 0, myTools.GetFrequencyGroup((Int16.TryParse(dataSetTransmitter.Tables[0].Rows[0][(int)TransmitterDataIndex.TransmitFrequency].ToString(), out frequency) ? (int)frequency : 1030)), interrogation);
+                power = (ushort)GetCorrectPower(sw, pow, 0, 0.0, 0, myTools.GetFrequencyGroup((Int16.TryParse(dataSetTransmitter.Tables[0].Rows[0][(int)TransmitterDataIndex.TransmitFrequency].ToString(), out frequency) ? frequency : 1030)), interrogation);
             }
             else
             {
@@ -302,7 +302,7 @@ namespace AlvaLor
                     // Both addresses are read as hex with the invariant culture, and text that
                     // does not parse becomes 0. Cases 0 and 2 differ only in the first argument, 1
                     // versus 0.
-                    myTools.AddressedSquittersParity(1, UInt32.TryParse(row.Cells[(int)MessageControlIndex.OGAddress].Value.ToString(), NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out add) ? (uint)add : 0x000000, (UInt32.TryParse(row.Cells[(int)MessageControlIndex.Interrogator].Value.ToString(), NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out par) ? (uint)par : 0), ref payload);
+                    myTools.AddressedSquittersParity(1, UInt32.TryParse(row.Cells[(int)MessageControlIndex.OGAddress].Value.ToString(), NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out add) ? add : 0x000000, (UInt32.TryParse(row.Cells[(int)MessageControlIndex.Interrogator].Value.ToString(), NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out par) ? par : 0), ref payload);
                     tempMessage = myTools.GetBytes(payload);
                     // BlockCopy throws if the encoded payload is longer than the 14 bytes left in
                     // the buffer.
@@ -312,7 +312,7 @@ namespace AlvaLor
 
                 case 2:
                     payload = myTools.GetBinFormat(row.Cells[(int)MessageControlIndex.Data].Value.ToString(), (row.Cells[(int)MessageControlIndex.Data].Value.ToString().Length / 2) * 8);
-                    myTools.AddressedSquittersParity(0, (UInt32.TryParse(row.Cells[(int)MessageControlIndex.OGAddress].Value.ToString(), NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out add) ? (uint)add : 0x000000), (UInt32.TryParse(row.Cells[(int)MessageControlIndex.Interrogator].Value.ToString(), NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out par) ? (uint)par : 0), ref payload);
+                    myTools.AddressedSquittersParity(0, (UInt32.TryParse(row.Cells[(int)MessageControlIndex.OGAddress].Value.ToString(), NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out add) ? add : 0x000000), (UInt32.TryParse(row.Cells[(int)MessageControlIndex.Interrogator].Value.ToString(), NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out par) ? par : 0), ref payload);
                     tempMessage = myTools.GetBytes(payload);
                     Buffer.BlockCopy(tempMessage, 0, buff, l, tempMessage.Length);
                     l += 14;
@@ -362,7 +362,7 @@ namespace AlvaLor
             {
                 numPwrLvl.CoercionInterval = myTools.PowerResolutionDotOne;
                 numPwrLvl.FormatMode = NumericFormatMode.CreateSimpleDoubleMode(myTools.PowerPrecisionDotOne);
-                numPwrLvl.Range = myTools.Is7000(txreleasenumber) ? new NationalInstruments.UI.Range((double)myTools.TTG7000PwrRanges[0][(int)Transmit7000Index.TransmitPath, (int)Transmit7000Values.PowerMin], (double)myTools.TTG7000PwrRanges[0][(int)Transmit7000Index.TransmitPath, (int)Transmit7000Values.PowerMax]) : new NationalInstruments.UI.Range((double)myTools.TTG5000PwrRanges[0][(int)Transmit7000Index.TransmitPath, (int)Transmit7000Values.PowerMin], (double)myTools.TTG5000PwrRanges[0][(int)Transmit7000Index.TransmitPath, (int)Transmit7000Values.PowerMax]);
+                numPwrLvl.Range = myTools.Is7000(txreleasenumber) ? new NationalInstruments.UI.Range(myTools.TTG7000PwrRanges[0][(int)Transmit7000Index.TransmitPath, (int)Transmit7000Values.PowerMin], myTools.TTG7000PwrRanges[0][(int)Transmit7000Index.TransmitPath, (int)Transmit7000Values.PowerMax]) : new NationalInstruments.UI.Range(myTools.TTG5000PwrRanges[0][(int)Transmit7000Index.TransmitPath, (int)Transmit7000Values.PowerMin], myTools.TTG5000PwrRanges[0][(int)Transmit7000Index.TransmitPath, (int)Transmit7000Values.PowerMax]);
 
                 dataSetTransmitter.Tables[(int)DataSetsControlTransmitter.TPGETransmitter].Rows[0][14] = myTools.PowerPrecisionDotOne;
                 dataSetTransmitter.Tables[(int)DataSetsControlTransmitter.TPGETransmitter].Rows[0][15] = myTools.PowerResolutionDotOne;
@@ -476,7 +476,7 @@ namespace AlvaLor
                                 // first 64 bits are kept. The address is appended at bits 64..87,
                                 // and the rest is zero-filled up to the frame length.
                                 if (df == 16 && Convert.ToInt16(tlist.Substring(32, 8), 2) == myTools.UDSCoordination && numAAOrig.Visible)
-                                    tlist = (tlist.Substring(0, 64) + (Convert.ToString(iaddress, 2).PadLeft(24, '0'))).PadRight((int)bframelength, '0');
+                                    tlist = (tlist.Substring(0, 64) + (Convert.ToString(iaddress, 2).PadLeft(24, '0'))).PadRight(bframelength, '0');
                                 break;
                         }
                     }

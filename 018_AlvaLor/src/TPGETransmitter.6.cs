@@ -360,7 +360,7 @@ namespace AlvaLor
 			this.dgdTransmitter.BackgroundColor = System.Drawing.Color.WhiteSmoke;
 			dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
 			dataGridViewCellStyle1.BackColor = System.Drawing.Color.WhiteSmoke;
-			dataGridViewCellStyle1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			dataGridViewCellStyle1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.WindowText;
 			dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
 			dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -393,7 +393,7 @@ namespace AlvaLor
 			this.dgdTransmitter.ReadOnly = true;
 			dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
 			dataGridViewCellStyle2.BackColor = System.Drawing.Color.WhiteSmoke;
-			dataGridViewCellStyle2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			dataGridViewCellStyle2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.WindowText;
 			dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
 			dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -1131,7 +1131,7 @@ namespace AlvaLor
 			// cboMode
 			// 
 			this.cboMode.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.dataSetTransmitter, "Display.Mode", true));
-			this.cboMode.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.cboMode.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.cboMode.FormattingEnabled = true;
 			this.cboMode.Items.AddRange(new object[] {
             "Mode S Interrogation",
@@ -1148,7 +1148,7 @@ namespace AlvaLor
 			// cboMasks
 			// 
 			this.cboMasks.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.dataSetTransmitter, "Display.MaskName", true));
-			this.cboMasks.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.cboMasks.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.cboMasks.FormattingEnabled = true;
 			this.cboMasks.ItemHeight = 14;
 			this.cboMasks.Location = new System.Drawing.Point(50, 675);
@@ -1162,7 +1162,7 @@ namespace AlvaLor
 			// numAAOrig
 			// 
 			this.numAAOrig.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetTransmitter, "Display.AAOrig", true));
-			this.numAAOrig.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateHexadecimalMode(((short)(6)), true);
+			this.numAAOrig.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateHexadecimalMode(6, true);
 			this.numAAOrig.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.ArrowKeys;
 			this.numAAOrig.Location = new System.Drawing.Point(90, 675);
 			this.numAAOrig.Name = "numAAOrig";
@@ -1178,7 +1178,7 @@ namespace AlvaLor
 			// numAAInt
 			// 
 			this.numAAInt.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetTransmitter, "Display.AAInt", true));
-			this.numAAInt.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateHexadecimalMode(((short)(6)), true);
+			this.numAAInt.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateHexadecimalMode(6, true);
 			this.numAAInt.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.ArrowKeys;
 			this.numAAInt.Location = new System.Drawing.Point(153, 675);
 			this.numAAInt.Name = "numAAInt";
@@ -1194,7 +1194,7 @@ namespace AlvaLor
 			// numWS1
 			// 
 			this.numWS1.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetTransmitter, "Display.WS1", true));
-			this.numWS1.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(((short)(0)));
+			this.numWS1.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
 			this.numWS1.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.ArrowKeys;
 			this.numWS1.Location = new System.Drawing.Point(216, 675);
 			this.numWS1.Name = "numWS1";
@@ -1210,7 +1210,7 @@ namespace AlvaLor
 			// numWS2
 			// 
 			this.numWS2.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetTransmitter, "Display.WS2", true));
-			this.numWS2.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(((short)(0)));
+			this.numWS2.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
 			this.numWS2.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.ArrowKeys;
 			this.numWS2.Location = new System.Drawing.Point(263, 675);
 			this.numWS2.Name = "numWS2";
@@ -1226,7 +1226,7 @@ namespace AlvaLor
 			// numTime
 			// 
 			this.numTime.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetTransmitter, "Display.Time", true));
-			this.numTime.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(((short)(0)));
+			this.numTime.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
 			this.numTime.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.ArrowKeys;
 			this.numTime.Location = new System.Drawing.Point(310, 675);
 			this.numTime.Name = "numTime";
@@ -1241,7 +1241,7 @@ namespace AlvaLor
 			// cboRFSwitch
 			// 
 			this.cboRFSwitch.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.dataSetTransmitter, "Display.RFSwitch", true));
-			this.cboRFSwitch.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.cboRFSwitch.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.cboRFSwitch.FormattingEnabled = true;
 			this.cboRFSwitch.Items.AddRange(new object[] {
             "T1",
@@ -1264,7 +1264,7 @@ namespace AlvaLor
 			// numPhase
 			// 
 			this.numPhase.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetTransmitter, "Display.Phase", true));
-			this.numPhase.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(((short)(0)));
+			this.numPhase.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
 			this.numPhase.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.ArrowKeys;
 			this.numPhase.Location = new System.Drawing.Point(402, 675);
 			this.numPhase.Name = "numPhase";
@@ -1279,7 +1279,7 @@ namespace AlvaLor
 			// numPwrLvl
 			// 
 			this.numPwrLvl.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetTransmitter, "Display.PwrLvl", true));
-			this.numPwrLvl.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(((short)(0)));
+			this.numPwrLvl.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
 			this.numPwrLvl.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.ArrowKeys;
 			this.numPwrLvl.Location = new System.Drawing.Point(449, 675);
 			this.numPwrLvl.Name = "numPwrLvl";
@@ -1295,7 +1295,7 @@ namespace AlvaLor
 			// numFramePeriod
 			// 
 			this.numFramePeriod.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetTransmitter, "Block.FramePeriod", true));
-			this.numFramePeriod.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(((short)(0)));
+			this.numFramePeriod.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
 			this.numFramePeriod.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.ArrowKeys;
 			this.numFramePeriod.Location = new System.Drawing.Point(3, 703);
 			this.numFramePeriod.Name = "numFramePeriod";
@@ -1415,7 +1415,7 @@ namespace AlvaLor
 			// numSending
 			// 
 			this.numSending.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetTransmitter, "Block.SendingNumber", true));
-			this.numSending.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(((short)(0)));
+			this.numSending.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
 			this.numSending.Location = new System.Drawing.Point(250, 730);
 			this.numSending.Name = "numSending";
 			this.numSending.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
@@ -1430,7 +1430,7 @@ namespace AlvaLor
 			// numMissing
 			// 
 			this.numMissing.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetTransmitter, "Block.MissingNumber", true));
-			this.numMissing.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(((short)(0)));
+			this.numMissing.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
 			this.numMissing.Location = new System.Drawing.Point(297, 731);
 			this.numMissing.Name = "numMissing";
 			this.numMissing.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
@@ -1447,7 +1447,7 @@ namespace AlvaLor
 			this.numStop.CoercionIntervalBase = 0.1D;
 			this.numStop.CoercionMode = NationalInstruments.UI.NumericCoercionMode.ToInterval;
 			this.numStop.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetTransmitter, "Display.StoppingAt", true));
-			this.numStop.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.numStop.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.numStop.Location = new System.Drawing.Point(421, 734);
 			this.numStop.Name = "numStop";
 			this.numStop.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
@@ -1464,7 +1464,7 @@ namespace AlvaLor
 			this.numStart.CoercionIntervalBase = 0.1D;
 			this.numStart.CoercionMode = NationalInstruments.UI.NumericCoercionMode.ToInterval;
 			this.numStart.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetTransmitter, "Display.StartingAt", true));
-			this.numStart.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.numStart.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.numStart.Location = new System.Drawing.Point(363, 734);
 			this.numStart.Name = "numStart";
 			this.numStart.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
@@ -1481,7 +1481,7 @@ namespace AlvaLor
 			this.numRate.CoercionIntervalBase = 0.5D;
 			this.numRate.CoercionMode = NationalInstruments.UI.NumericCoercionMode.ToInterval;
 			this.numRate.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetTransmitter, "Display.Rate", true));
-			this.numRate.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.numRate.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.numRate.Location = new System.Drawing.Point(479, 734);
 			this.numRate.Name = "numRate";
 			this.numRate.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
@@ -1495,7 +1495,7 @@ namespace AlvaLor
 			// cboTxID
 			// 
 			this.cboTxID.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.dataSetTransmitter, "Display.TxChannel", true));
-			this.cboTxID.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.cboTxID.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.cboTxID.FormattingEnabled = true;
 			this.cboTxID.Items.AddRange(new object[] {
             "Gen B",
@@ -1511,7 +1511,7 @@ namespace AlvaLor
 			// numQuantity
 			// 
 			this.numQuantity.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetTransmitter, "Display.Quantity", true));
-			this.numQuantity.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(((short)(0)));
+			this.numQuantity.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
 			this.numQuantity.Location = new System.Drawing.Point(537, 734);
 			this.numQuantity.Name = "numQuantity";
 			this.numQuantity.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
@@ -1537,8 +1537,8 @@ namespace AlvaLor
 			// numNTx
 			// 
 			this.numNTx.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetTransmitter, "Block.NTransmissions", true));
-			this.numNTx.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.numNTx.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(((short)(0)));
+			this.numNTx.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+			this.numNTx.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
 			this.numNTx.Location = new System.Drawing.Point(420, 760);
 			this.numNTx.Name = "numNTx";
 			this.numNTx.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
@@ -1556,7 +1556,7 @@ namespace AlvaLor
 			this.chkNoLimit.Checked = true;
 			this.chkNoLimit.CheckState = System.Windows.Forms.CheckState.Checked;
 			this.chkNoLimit.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.dataSetTransmitter, "Block.NoLimit", true));
-			this.chkNoLimit.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.chkNoLimit.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.chkNoLimit.Location = new System.Drawing.Point(144, 763);
 			this.chkNoLimit.Name = "chkNoLimit";
 			this.chkNoLimit.Size = new System.Drawing.Size(147, 18);
@@ -1570,7 +1570,7 @@ namespace AlvaLor
 			// numCabLossBot
 			// 
 			this.numCabLossBot.CoercionInterval = 0.1D;
-			this.numCabLossBot.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.numCabLossBot.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.numCabLossBot.Location = new System.Drawing.Point(561, 762);
 			this.numCabLossBot.Name = "numCabLossBot";
 			this.numCabLossBot.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
@@ -1583,7 +1583,7 @@ namespace AlvaLor
 			// numCabLoss
 			// 
 			this.numCabLoss.CoercionInterval = 0.1D;
-			this.numCabLoss.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.numCabLoss.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.numCabLoss.Location = new System.Drawing.Point(478, 762);
 			this.numCabLoss.Name = "numCabLoss";
 			this.numCabLoss.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
@@ -1629,7 +1629,7 @@ namespace AlvaLor
 			this.Controls.Add(this.cboMasks);
 			this.Controls.Add(this.cboMode);
 			this.Controls.Add(this.dgdTransmitter);
-			this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.Name = "TPGETransmitter";
 			this.Size = new System.Drawing.Size(631, 798);
 			((System.ComponentModel.ISupportInitialize)(this.dgdTransmitter)).EndInit();

@@ -222,7 +222,7 @@ namespace AlvaLor {
                     MC = (ushort)((ushort)(MC & 0xF1FF) | (ushort)(Convert.ToUInt16(drow[10].ToString()) << 9));
                     MC = (ushort)((ushort)(MC & 0xFE3F) | (ushort)(Convert.ToUInt16(drow[11].ToString()) << 6));
                     MC = (ushort)((ushort)(MC & 0xFFC7) | (ushort)(Convert.ToUInt16(drow[12].ToString()) << 3));
-                    MC = (ushort)((ushort)(MC & 0xFFF8) | (ushort)(Convert.ToUInt16(drow[13].ToString())));
+                    MC = (ushort)((ushort)(MC & 0xFFF8) | Convert.ToUInt16(drow[13].ToString()));
                     WaveForm = GetModeCReplyPulse(MC, Convert.ToByte(drow[14]), param7, param8, param9);
                     break;
                 }

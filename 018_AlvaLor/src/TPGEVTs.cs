@@ -56,7 +56,7 @@ namespace AlvaLor
             {
                 numPowerReply.CoercionInterval = myTools.PowerResolutionDotOne;
                 numPowerReply.FormatMode = NumericFormatMode.CreateSimpleDoubleMode(myTools.PowerPrecisionDotOne);
-                numPowerReply.Range = (myTools.Is7000(txreleasenumber) ? new Range((double)myTools.TTG7000PwrRanges[0][3, 0], (double)myTools.TTG7000PwrRanges[0][3, 1]) : new Range((double)myTools.TTG5000PwrRanges[0][3, 0], (double)myTools.TTG5000PwrRanges[0][3, 1]));
+                numPowerReply.Range = (myTools.Is7000(txreleasenumber) ? new Range(myTools.TTG7000PwrRanges[0][3, 0], myTools.TTG7000PwrRanges[0][3, 1]) : new Range(myTools.TTG5000PwrRanges[0][3, 0], myTools.TTG5000PwrRanges[0][3, 1]));
 
                 // Display columns 30 and 31 are PowerPrecision and PowerStep.
                 dataSetVTs.Tables[1].Rows[0][30] = myTools.PowerPrecisionDotOne;

@@ -85,7 +85,7 @@ namespace AlvaLor {
         dataSetMSSchedule.Tables[0].Rows[0][11] = myTools.Is7000(txreleasenumber) ? myTools.TTG7000PwrRanges[0][((scetype == eScenarioType.MLatMSS) && (testmode == (int)eTestMode.SensitivityTest)) ? 2 : 3, 0] : myTools.TTG5000PwrRanges[0][((scetype == eScenarioType.MLatMSS) && (testmode == (int)eTestMode.SensitivityTest)) ? 2 : 3, 0];
         dataSetMSSchedule.Tables[0].Rows[0][10] = myTools.Is7000(txreleasenumber) ? myTools.TTG7000PwrRanges[0][((scetype == eScenarioType.MLatMSS) && (testmode == (int)eTestMode.SensitivityTest)) ? 2 : 3, 1] : myTools.TTG5000PwrRanges[0][((scetype == eScenarioType.MLatMSS) && (testmode == (int)eTestMode.SensitivityTest)) ? 2 : 3, 1];
       } else {
-        numPowerSquitter.Range = new NationalInstruments.UI.Range((double)pwrmin, (double)pwrmax);
+        numPowerSquitter.Range = new NationalInstruments.UI.Range(pwrmin, pwrmax);
         dataSetMSSchedule.Tables[0].Rows[0][10] = pwrmax;
         dataSetMSSchedule.Tables[0].Rows[0][11] = pwrmin;
       }
@@ -390,7 +390,7 @@ namespace AlvaLor {
       this.dgdSchedule.BackgroundColor = System.Drawing.Color.WhiteSmoke;
       dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
       dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
-      dataGridViewCellStyle1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      dataGridViewCellStyle1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
       dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.WindowText;
       dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
       dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -407,7 +407,7 @@ namespace AlvaLor {
             this.TxID});
       dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
       dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;
-      dataGridViewCellStyle2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      dataGridViewCellStyle2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
       dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.ControlText;
       dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
       dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -688,7 +688,7 @@ namespace AlvaLor {
       this.numRate.CoercionIntervalBase = 0.5D;
       this.numRate.CoercionMode = NationalInstruments.UI.NumericCoercionMode.ToInterval;
       this.numRate.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetMSSchedule, "Display.Rate", true));
-      this.numRate.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.numRate.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
       this.numRate.Location = new System.Drawing.Point(3, 773);
       this.numRate.Name = "numRate";
       this.numRate.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValueToRange;
@@ -707,7 +707,7 @@ namespace AlvaLor {
       this.numStop.CoercionIntervalBase = 0.1D;
       this.numStop.CoercionMode = NationalInstruments.UI.NumericCoercionMode.ToInterval;
       this.numStop.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetMSSchedule, "Display.StopTime", true));
-      this.numStop.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.numStop.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
       this.numStop.Location = new System.Drawing.Point(112, 773);
       this.numStop.Name = "numStop";
       this.numStop.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValueToRange;
@@ -724,7 +724,7 @@ namespace AlvaLor {
       this.numStart.CoercionIntervalBase = 0.1D;
       this.numStart.CoercionMode = NationalInstruments.UI.NumericCoercionMode.ToInterval;
       this.numStart.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetMSSchedule, "Display.StartTime", true));
-      this.numStart.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.numStart.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
       this.numStart.Location = new System.Drawing.Point(69, 773);
       this.numStart.Name = "numStart";
       this.numStart.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValueToRange;
@@ -760,7 +760,7 @@ namespace AlvaLor {
       // numPowerSquitter
       // 
       this.numPowerSquitter.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dataSetMSSchedule, "Display.Power", true));
-      this.numPowerSquitter.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.numPowerSquitter.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
       this.numPowerSquitter.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
       this.numPowerSquitter.Location = new System.Drawing.Point(299, 771);
       this.numPowerSquitter.Name = "numPowerSquitter";
@@ -787,7 +787,7 @@ namespace AlvaLor {
       this.Controls.Add(this.chkEnable);
       this.Controls.Add(this.numRate);
       this.Controls.Add(this.dgdSchedule);
-      this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
       this.Name = "TPGEMLatMSSchedule";
       this.Size = new System.Drawing.Size(627, 798);
       ((System.ComponentModel.ISupportInitialize)(this.dgdSchedule)).EndInit();
