@@ -383,7 +383,7 @@ namespace NumericEntry
                     com = v; 
                     bnEnter_OnClick n = (bnEnter_OnClick)System.Delegate.Combine(com, value); 
                     v = System.Threading.Interlocked.CompareExchange(ref enterClick, n, com); 
-                } while ((object)v != (object)com); 
+                } while (v != (object)com); 
             }
             remove
             {
@@ -394,7 +394,7 @@ namespace NumericEntry
                     com = v;
                     bnEnter_OnClick n = (bnEnter_OnClick)System.Delegate.Remove(com, value);
                     v = System.Threading.Interlocked.CompareExchange(ref enterClick, n, com);
-                } while ((object)v != (object)com);
+                } while (v != (object)com);
             }
         }
         /// <summary>
@@ -606,7 +606,7 @@ namespace NumericEntry
                     com = v;
                     bnCancel_OnClick n = (bnCancel_OnClick)System.Delegate.Combine(com, value);
                     v = System.Threading.Interlocked.CompareExchange(ref cancelClick, n, com);
-                } while ((object)v != (object)com);
+                } while (v != (object)com);
             }
             remove
             {
@@ -617,7 +617,7 @@ namespace NumericEntry
                     com = v;
                     bnCancel_OnClick n = (bnCancel_OnClick)System.Delegate.Remove(com, value);
                     v = System.Threading.Interlocked.CompareExchange(ref cancelClick, n, com);
-                } while ((object)v != (object)com);
+                } while (v != (object)com);
             }
         }
 
@@ -731,13 +731,13 @@ namespace NumericEntry
             if (b.Enabled)
             {
                 b.FlatStyle = FlatStyle.Standard;
-                b.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                b.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
                 b.FlatAppearance.BorderSize = 1;
             }
             else
             {
                 b.FlatStyle = FlatStyle.Flat;
-                b.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                b.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
                 b.FlatAppearance.BorderSize = 0;
             }
         }
@@ -747,13 +747,13 @@ namespace NumericEntry
             if (bnPeriod.Enabled)
             {
                 bnPeriod.FlatStyle = FlatStyle.Standard;
-                bnPeriod.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                bnPeriod.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
                 bnPeriod.FlatAppearance.BorderSize = 1;
             }
             else
             {
                 bnPeriod.FlatStyle = FlatStyle.Flat;
-                bnPeriod.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                bnPeriod.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
                 bnPeriod.FlatAppearance.BorderSize = 0;
             }
         }
@@ -763,13 +763,13 @@ namespace NumericEntry
             if (bnSign.Enabled)
             {
                 bnSign.FlatStyle = FlatStyle.Standard;
-                bnSign.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                bnSign.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
                 bnSign.FlatAppearance.BorderSize = 1;
             }
             else
             {
                 bnSign.FlatStyle = FlatStyle.Flat;
-                bnSign.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                bnSign.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
                 bnSign.FlatAppearance.BorderSize = 0;
             }
         }
@@ -853,7 +853,7 @@ namespace NumericEntry
                     com = v;
                     bnPlusMinus_OnClick n = (bnPlusMinus_OnClick)System.Delegate.Combine(com, value);
                     v = System.Threading.Interlocked.CompareExchange(ref plusMinusClick, n, com);
-                } while ((object)v != (object)com);
+                } while (v != (object)com);
             }
             remove
             {
@@ -864,7 +864,7 @@ namespace NumericEntry
                     com = v;
                     bnPlusMinus_OnClick n = (bnPlusMinus_OnClick)System.Delegate.Remove(com, value);
                     v = System.Threading.Interlocked.CompareExchange(ref plusMinusClick, n, com);
-                } while ((object)v != (object)com);
+                } while (v != (object)com);
             }
         }
 
