@@ -1352,7 +1352,7 @@ namespace RGS2000
                 rtmp = intruder[current_intruder].range[current_intruder_time_slot - 1] < 0 ? intruder[current_intruder].range[current_intruder_time_slot - 1] * -1 : intruder[current_intruder].range[current_intruder_time_slot - 1];
             }
             // Units per hour. For example 0.5 over 10 s gives 180.
-            intruder[current_intruder].radialrate[current_intruder_time_slot - 1] = (double)(deltaTime != 0 ? deltaRange / deltaTime * 3600.0 : 0.0);
+            intruder[current_intruder].radialrate[current_intruder_time_slot - 1] = deltaTime != 0 ? deltaRange / deltaTime * 3600.0 : 0.0;
             // The bearing change is wrapped into -180 to +180, so moving from 350 to 10 gives +20
             // rather than -340.
             btmp = intruder[current_intruder].bearing[current_intruder_time_slot] - intruder[current_intruder].bearing[current_intruder_time_slot - 1];
@@ -1368,7 +1368,7 @@ namespace RGS2000
                 }
             }
             // Equal times give 0, as for the rates above.
-            intruder[current_intruder].bearingrate[current_intruder_time_slot - 1] = (double)(deltaTime != 0 ? btmp / deltaTime * 60.0 : 0.0);
+            intruder[current_intruder].bearingrate[current_intruder_time_slot - 1] = deltaTime != 0 ? btmp / deltaTime * 60.0 : 0.0;
             intruder[current_intruder].dyn_static = false;
             // The intruder counts as dynamic if any segment so far shows climb, speed, bearing
             // change or range change. Descent alone is not checked here.
