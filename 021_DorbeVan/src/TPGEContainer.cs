@@ -3325,7 +3325,7 @@ namespace DorbeVan
                     int dsum = 0;
                     foreach (byte dataB in Data)
                     {
-                        dsum += (int)dataB;
+                        dsum += dataB;
                     }
                     if (AA == 0 && dsum == 0)
                     {
@@ -3377,7 +3377,7 @@ namespace DorbeVan
                     int dsum = 0;
                     foreach (byte dataB in Data)
                     {
-                        dsum += (int)dataB;
+                        dsum += dataB;
                     }
                     if (AA == 0 && dsum == 0)
                     {
@@ -3433,7 +3433,7 @@ namespace DorbeVan
                     int dsum = 0;
                     foreach (byte dataB in Data)
                     {
-                        dsum += (int)dataB;
+                        dsum += dataB;
                     }
                     if (AA == 0 && dsum == 0)
                     {
@@ -4917,9 +4917,9 @@ namespace DorbeVan
                             var fwdSetting = ext_pwr_range.extpwrrng.Where(w => Convert.ToDouble(w.pwr) == pwr && w.gen == gen.ToString() && w.port == "0" && w.sw == sw.ToString() && w.Freq == f0.ToString()).
                                     Select(w => new { fine = Convert.ToInt32(w.setting) & 0xFF, coarse = Convert.ToInt32(w.setting) / 256, reading = Convert.ToDouble(w.Reading), sw = Convert.ToInt32(w.sw) }).FirstOrDefault();
 
-                            int sum = fwdSetting.coarse + ((int)fwdSetting.fine / 4);
-                            int passfine = (int)fwdSetting.fine;
-                            int passcoarse = (int)fwdSetting.coarse;
+                            int sum = fwdSetting.coarse + (fwdSetting.fine / 4);
+                            int passfine = fwdSetting.fine;
+                            int passcoarse = fwdSetting.coarse;
                             int setbits = passcoarse * 256 + (passfine & 0xff);
 
                             if (sum > 62 && frq > 1090) 
