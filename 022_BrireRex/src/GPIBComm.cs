@@ -335,7 +335,7 @@ namespace BrireRex
                 // split a command.
                 gpibBoard.SetEndOnEndOfString = false;
                 gpibBoard.SetEndOnWrite = true;
-                gpibBoard.EndOfStringCharacter = (byte)0x0a;
+                gpibBoard.EndOfStringCharacter = 0x0a;
                 gpibBoard.IsSystemController = false;
                 gpibBoard.PrimaryAddress = primaryAddress;
                 gpibBoard.SerialPollResponseByte = GPIB_Ready;

@@ -748,7 +748,7 @@ namespace BrireRex
                                             myintruder.altitude = 0;
                                             if ((altcode & 0x8000) >= 1)
                                             {
-                                                decodedaltcode = (uint)myform.mytools.GetModeCAltitudeCode(altcode);
+                                                decodedaltcode = myform.mytools.GetModeCAltitudeCode(altcode);
                                                 myintruder.acmode = ((decodedaltcode & 0x10) >> 4) != 0 ? (byte)0 : (byte)1;
                                                 myintruder.altitude = myform.mytools.DecodedAltitude(decodedaltcode, false);
                                             }
@@ -882,7 +882,7 @@ namespace BrireRex
                                             myintruder.altitude = 0;
                                             if ((altcode & 0x8000) >= 1)
                                             {
-                                                decodedaltcode = (uint)myform.mytools.GetModeCAltitudeCode(altcode);
+                                                decodedaltcode = myform.mytools.GetModeCAltitudeCode(altcode);
                                                 myintruder.acmode = ((decodedaltcode & 0x10) >> 4) != 0 ? (byte)0 : (byte)1;
                                                 myintruder.altitude = myform.mytools.DecodedAltitude(decodedaltcode, false);
                                             }
@@ -1011,7 +1011,7 @@ namespace BrireRex
                                             myintruder.range = BitConverter.ToInt16(mysixteenbit, 0) / (double)494.4381;
                                             System.Buffer.BlockCopy(DataPacketMessage, (j * 18) + 10, mysixteenbit, 0, 2);
                                             altcode = BitConverter.ToUInt16(mysixteenbit, 0);
-                                            decodedaltcode = (uint)myform.mytools.GetModeSAltitudeCode(altcode);
+                                            decodedaltcode = myform.mytools.GetModeSAltitudeCode(altcode);
                                             myintruder.acmode = ((decodedaltcode & 0x10) >> 4) != 0 ? (byte)0 : (byte)1;
                                             myintruder.altitude = myform.mytools.DecodedAltitude(decodedaltcode, false);
                                             dblbearing = (double)(DataPacketMessage[(j * 18) + 12] * 1.40625);
@@ -1264,7 +1264,7 @@ namespace BrireRex
                                         break;
                                 }
                                 LDynamicIntruders[j].startingat = 0;
-                                LDynamicIntruders[j].stoppingat = (short)scenariotime;
+                                LDynamicIntruders[j].stoppingat = scenariotime;
                                 switch (LDynamicIntruders[j].mode)
                                 {
                                     case 0: //MODO C
@@ -1324,7 +1324,7 @@ namespace BrireRex
                                         LDynamicIntruders[j].altitude = 0;
                                         if ((altcode & 0x8000) >= 1)
                                         {
-                                            decodedaltcode = (uint)myform.mytools.GetModeCAltitudeCode(altcode);
+                                            decodedaltcode = myform.mytools.GetModeCAltitudeCode(altcode);
                                             LDynamicIntruders[j].acmode = ((decodedaltcode & 0x10) >> 4) != 0 ? (byte)0 : (byte)1;
                                             LDynamicIntruders[j].altitude = myform.mytools.DecodedAltitude(decodedaltcode, false);
                                         }
@@ -1345,7 +1345,7 @@ namespace BrireRex
                                             altcode = BitConverter.ToUInt16(mysixteenbit, 0);
                                             if ((altcode & 0x8000) >= 1)
                                             {
-                                                decodedaltcode = (uint)myform.mytools.GetModeCAltitudeCode(altcode);
+                                                decodedaltcode = myform.mytools.GetModeCAltitudeCode(altcode);
                                                 dblbearing = myform.mytools.DecodedAltitude(decodedaltcode, false);
                                                 LDynamicIntruders[j].verticalspeed = (dblbearing - LDynamicIntruders[j].altitude) * 12;
                                             }
@@ -1421,7 +1421,7 @@ namespace BrireRex
                                         LDynamicIntruders[j].altitude = 0;
                                         if ((altcode & 0x8000) >= 1)
                                         {
-                                            decodedaltcode = (uint)myform.mytools.GetModeCAltitudeCode(altcode);
+                                            decodedaltcode = myform.mytools.GetModeCAltitudeCode(altcode);
                                             LDynamicIntruders[j].acmode = ((decodedaltcode & 0x10) >> 4) != 0 ? (byte)0 : (byte)1;
                                             LDynamicIntruders[j].altitude = myform.mytools.DecodedAltitude(decodedaltcode, false);
                                         }
@@ -1442,7 +1442,7 @@ namespace BrireRex
                                             altcode = BitConverter.ToUInt16(mysixteenbit, 0);
                                             if ((altcode & 0x8000) >= 1)
                                             {
-                                                decodedaltcode = (uint)myform.mytools.GetModeCAltitudeCode(altcode);
+                                                decodedaltcode = myform.mytools.GetModeCAltitudeCode(altcode);
                                                 dblbearing = myform.mytools.DecodedAltitude(decodedaltcode, false);
                                                 LDynamicIntruders[j].verticalspeed = (dblbearing - LDynamicIntruders[j].altitude) * 12;
                                             }
@@ -1467,7 +1467,7 @@ namespace BrireRex
                                         System.Buffer.BlockCopy(DataPacketMessage, (j * 7) + 3, mysixteenbit, 0, 2);
                                         altcode = BitConverter.ToUInt16(mysixteenbit, 0);
                                         LDynamicIntruders[j].altitude = 0;
-                                        decodedaltcode = (uint)myform.mytools.GetModeSAltitudeCode(altcode);
+                                        decodedaltcode = myform.mytools.GetModeSAltitudeCode(altcode);
                                         LDynamicIntruders[j].acmode = ((decodedaltcode & 0x10) >> 4) != 0 ? (byte)0 : (byte)1;
                                         LDynamicIntruders[j].altitude = myform.mytools.DecodedAltitude(decodedaltcode, false);
                                         if (scenariotime > 5)

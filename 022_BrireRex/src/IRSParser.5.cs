@@ -771,8 +771,8 @@ namespace BrireRex
                                                         // DualPort[3] comes from byte 0 and DualPort[2] from
                                                         // byte 1. Storing happens only when DualPort[3] is
                                                         // nonzero and FIFOMask is set.
-                                                        myform.DualPort[3] = (uint)msg.Packet[0];
-                                                        myform.DualPort[2] = (uint)msg.Packet[1];
+                                                        myform.DualPort[3] = msg.Packet[0];
+                                                        myform.DualPort[2] = msg.Packet[1];
 
                                                         if (myform.DualPort[3] > 0 && myform.FIFOMask != 0)
                                                         {
@@ -812,7 +812,7 @@ namespace BrireRex
                                                         // 150 gives 300 and 15.0.
                                                         var intermediario = BitConverter.ToInt32(myform.mytools.SwapFourBytes(arrBytes), 0);
                                                         myform.DualPort[4] = (uint)((intermediario) * 2d);
-                                                        myform.scenarioruntime = (double)((intermediario) / 10d);
+                                                        myform.scenarioruntime = (intermediario) / 10d;
 
                                                         // The touch screen receives the message whether or
                                                         // not the runtime was decoded.
@@ -823,7 +823,7 @@ namespace BrireRex
                                                         // Same decode as sub-ID 0x93.
                                                         var intermediario2 = BitConverter.ToInt32(myform.mytools.SwapFourBytes(arrBytes), 0);
                                                         myform.DualPort[4] = (uint)((intermediario2) * 2d);
-                                                        myform.scenarioruntime = (double)((intermediario2) / 10d);
+                                                        myform.scenarioruntime = (intermediario2) / 10d;
 
                                                         myform.BroadcastTouchScreen(msg);
                                                         break;

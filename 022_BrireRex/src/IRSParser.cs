@@ -95,7 +95,7 @@ namespace BrireRex
             TMessage msg = new TMessage();
             String[] args = value.Split(',');
 
-            msg.SyncChr = (byte) 0xCC;
+            msg.SyncChr = 0xCC;
             msg.SourceChr = source;
 
             Int16 length =
@@ -132,9 +132,9 @@ namespace BrireRex
         {
             TMessage msg = new TMessage();
 
-            msg.SyncChr = (byte) 0xCC;
+            msg.SyncChr = 0xCC;
             msg.SourceChr = source;
-            msg.Length = (ushort) 0x7;
+            msg.Length = 0x7;
             msg.MessageID = (byte) eMessageIDAddress.TRANSMITTERSETTING;
             msg.MessageSubID = (byte) eTransmitterSettingsAddress.TxFrequency;
             msg.Packet = new byte[4];
@@ -158,9 +158,9 @@ namespace BrireRex
         {
             TMessage msg = new TMessage();
 
-            msg.SyncChr = (byte) 0xCC;
+            msg.SyncChr = 0xCC;
             msg.SourceChr = source;
-            msg.Length = (ushort) 0x4;
+            msg.Length = 0x4;
             msg.MessageID = (byte) eMessageIDAddress.SYSTEMSETTINGS;
             msg.MessageSubID = (byte) eSystemSettingsAddress.FilterSelfSuppressionEnable;
             msg.Packet = new byte[1];
@@ -176,9 +176,9 @@ namespace BrireRex
         {
             TMessage msg = new TMessage();
 
-            msg.SyncChr = (byte) 0xCC;
+            msg.SyncChr = 0xCC;
             msg.SourceChr = source;
-            msg.Length = (ushort) 0x5;
+            msg.Length = 0x5;
             msg.MessageID = (byte) eMessageIDAddress.TRANSMITTERSETTING;
             msg.MessageSubID = (byte) eTransmitterSettingsAddress.TxCWPulse;
             msg.Packet = new byte[2];
@@ -195,9 +195,9 @@ namespace BrireRex
         {
             TMessage msg = new TMessage();
 
-            msg.SyncChr = (byte) 0xCC;
+            msg.SyncChr = 0xCC;
             msg.SourceChr = source;
-            msg.Length = (ushort) 0x5;
+            msg.Length = 0x5;
             msg.MessageID = (byte) eMessageIDAddress.TRANSMITTERSETTING;
             msg.MessageSubID = (byte) eTransmitterSettingsAddress.TxPower;
             msg.Packet = new byte[2];
@@ -214,9 +214,9 @@ namespace BrireRex
         {
             TMessage msg = new TMessage();
 
-            msg.SyncChr = (byte) 0xCC;
+            msg.SyncChr = 0xCC;
             msg.SourceChr = source;
-            msg.Length = (ushort) 0x07;
+            msg.Length = 0x07;
             msg.MessageID = (byte) eMessageIDAddress.TRANSMITTERSETTING;
             msg.MessageSubID = (byte) eTransmitterSettingsAddress.TxPhase;
             msg.Packet = new byte[4];
@@ -240,9 +240,9 @@ namespace BrireRex
         {
             TMessage msg = new TMessage();
 
-            msg.SyncChr = (byte) 0xCC;
+            msg.SyncChr = 0xCC;
             msg.SourceChr = source;
-            msg.Length = (ushort) 0x5;
+            msg.Length = 0x5;
             msg.MessageID = (byte) eMessageIDAddress.TRANSMITTERSETTING;
             msg.MessageSubID = (byte) eTransmitterSettingsAddress.TxRiseFall;
             msg.Packet = new byte[2];
@@ -259,9 +259,9 @@ namespace BrireRex
         {
             TMessage msg = new TMessage();
 
-            msg.SyncChr = (byte) 0xCC;
+            msg.SyncChr = 0xCC;
             msg.SourceChr = source;
-            msg.Length = (ushort) 0x5;
+            msg.Length = 0x5;
             msg.MessageID = (byte) eMessageIDAddress.TRANSMITTERSETTING;
             msg.MessageSubID = (byte) eTransmitterSettingsAddress.TxPath;
             msg.Packet = new byte[2];
@@ -276,9 +276,9 @@ namespace BrireRex
         {
             TMessage msg = new TMessage();
 
-            msg.SyncChr = (byte) 0xCC;
+            msg.SyncChr = 0xCC;
             msg.SourceChr = source;
-            msg.Length = (ushort) 0x5;
+            msg.Length = 0x5;
             msg.MessageID = (byte) eMessageIDAddress.TRANSMITTERSETTING;
             msg.MessageSubID = (byte) eTransmitterSettingsAddress.TxExtMod;
             msg.Packet = new byte[2];
@@ -298,9 +298,9 @@ namespace BrireRex
 
             TMessage msg = new TMessage();
 
-            msg.SyncChr = (byte) 0xCC;
+            msg.SyncChr = 0xCC;
             msg.SourceChr = (byte) eSources.CM;
-            msg.Length = (ushort) 0xB;
+            msg.Length = 0xB;
             msg.MessageID = (byte) eMessageIDAddress.HWEXEC;
             msg.MessageSubID = (byte) eDatasetStreamingAddress.DataSetPacket;
 

@@ -210,7 +210,7 @@ namespace BrireRex
                     {
                          if (ClientInstancePtr.bufferDecoding[indexdecoding] == (0xCC))
                         {
-                            if ((indexdecoding+5 < nTerminate) && (msgValue.ValidMessageId((int)ClientInstancePtr.bufferDecoding[indexdecoding + 4], (int)ClientInstancePtr.bufferDecoding[indexdecoding + 5])))
+                            if ((indexdecoding+5 < nTerminate) && (msgValue.ValidMessageId(ClientInstancePtr.bufferDecoding[indexdecoding + 4], ClientInstancePtr.bufferDecoding[indexdecoding + 5])))
                             {
                                 messagelengthA = (ushort)((ClientInstancePtr.bufferDecoding[indexdecoding + 2] << 8) | (ClientInstancePtr.bufferDecoding[indexdecoding + 3]));
 
@@ -237,9 +237,9 @@ namespace BrireRex
                                         msgValue.Packet = new byte[nBlockLen];
                                         System.Buffer.BlockCopy(ClientInstancePtr.bufferDecoding, indexdecoding + 6, msgValue.Packet, 0, nBlockLen);
 
-                                        if (msgValue.GetChecksum() == ClientInstancePtr.bufferDecoding[indexdecoding + (int)msgValue.Length + 3])
+                                        if (msgValue.GetChecksum() == ClientInstancePtr.bufferDecoding[indexdecoding + msgValue.Length + 3])
                                         {
-                                            msgValue.Checksum = ClientInstancePtr.bufferDecoding[indexdecoding + (int)msgValue.Length + 3];
+                                            msgValue.Checksum = ClientInstancePtr.bufferDecoding[indexdecoding + msgValue.Length + 3];
                                             
                                             if ((msgValue.MessageID == 0x52) && ((msgValue.MessageSubID == 4) || (msgValue.MessageSubID == 5)))
                                             {

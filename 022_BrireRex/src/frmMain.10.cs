@@ -19,10 +19,10 @@ namespace BrireRex
             // DME parameters travel as an ASCII text payload under message 89, subtype 150. The
             // caller chooses the source byte.
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)source;
-            msg.MessageID = (byte)89;
-            msg.MessageSubID = (byte)150;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = source;
+            msg.MessageID = 89;
+            msg.MessageSubID = 150;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             // Every frame sets Length to the payload byte count plus 3. An empty payload gives 3,
             // and "12.5" gives 7. ASCII encoding maps any character outside 0-127 to '?', one byte
@@ -40,10 +40,10 @@ namespace BrireRex
             // Transponder query messages use message 12, subtype 7. The source byte comes from the
             // caller, unlike most message-12 senders, which send a fixed source of 6.
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)source;
-            msg.MessageID = (byte)12;
-            msg.MessageSubID = (byte)7;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = source;
+            msg.MessageID = 12;
+            msg.MessageSubID = 7;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -53,10 +53,10 @@ namespace BrireRex
         {
             // The transponder type is sent as ASCII text with the source fixed at 6.
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)6;
-            msg.MessageID = (byte)12;
-            msg.MessageSubID = (byte)14;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = 6;
+            msg.MessageID = 12;
+            msg.MessageSubID = 14;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -68,10 +68,10 @@ namespace BrireRex
             // interference and TX-block group. Each subtype number has to stay unique within
             // message 12.
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)6;
-            msg.MessageID = (byte)12;
-            msg.MessageSubID = (byte)8;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = 6;
+            msg.MessageID = 12;
+            msg.MessageSubID = 8;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -80,10 +80,10 @@ namespace BrireRex
         public void FromKernelToUI_XPDR_SetSyncTo(byte value)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)6;
-            msg.MessageID = (byte)12;
-            msg.MessageSubID = (byte)20;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = 6;
+            msg.MessageID = 12;
+            msg.MessageSubID = 20;
             // Carries a single raw byte rather than ASCII text, so the frame Length is 4.
             msg.Packet = new byte[] { value };
             msg.Length = (ushort)(msg.Packet.Length + 3);
@@ -93,10 +93,10 @@ namespace BrireRex
         public void FromKernelToUI_XPDR_RestoreSyncTo()
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)6;
-            msg.MessageID = (byte)12;
-            msg.MessageSubID = (byte)21;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = 6;
+            msg.MessageID = 12;
+            msg.MessageSubID = 21;
             // Restore carries an empty packet, so Length is 3. Together with SetSyncTo it makes a
             // set/restore pair under message 12, subtypes 20 and 21.
             msg.Packet = new byte[] { };
@@ -107,10 +107,10 @@ namespace BrireRex
         public void FromKernelToUI_XPDRDBL_Load(byte source, string svalue)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)source;
-            msg.MessageID = (byte)12;
-            msg.MessageSubID = (byte)9;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = source;
+            msg.MessageID = 12;
+            msg.MessageSubID = 9;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -119,10 +119,10 @@ namespace BrireRex
         public void FromKernelToUI_XPDRDBL_Save(string svalue)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)6;
-            msg.MessageID = (byte)12;
-            msg.MessageSubID = (byte)10;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = 6;
+            msg.MessageID = 12;
+            msg.MessageSubID = 10;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -132,13 +132,13 @@ namespace BrireRex
         {
             // Start and stop transmit differ only by subtype, 11 versus 12. Neither carries data.
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)6;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = 6;
             // Commands with no payload set Length to 3 directly. This equals the empty packet plus
             // 3, the same result as the computed form used elsewhere.
-            msg.Length = (ushort)3;
-            msg.MessageID = (byte)12;
-            msg.MessageSubID = (byte)11;
+            msg.Length = 3;
+            msg.MessageID = 12;
+            msg.MessageSubID = 11;
             msg.Packet = new byte[] { };
             msg.Checksum = msg.GetChecksum();
             BroadcastTouchScreen(msg);
@@ -146,11 +146,11 @@ namespace BrireRex
         public void FromKernelToUI_XPDRDBL_StopTx()
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)6;
-            msg.Length = (ushort)3;
-            msg.MessageID = (byte)12;
-            msg.MessageSubID = (byte)12;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = 6;
+            msg.Length = 3;
+            msg.MessageID = 12;
+            msg.MessageSubID = 12;
             msg.Packet = new byte[] { };
             msg.Checksum = msg.GetChecksum();
             BroadcastTouchScreen(msg);
@@ -158,10 +158,10 @@ namespace BrireRex
         public void FromKernelToUI_XPDRDBL_Settings(string svalue)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)6;
-            msg.MessageID = (byte)12;
-            msg.MessageSubID = (byte)13;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = 6;
+            msg.MessageID = 12;
+            msg.MessageSubID = 13;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -170,10 +170,10 @@ namespace BrireRex
         public void FromKernelToUI_XPDRITable_Parameters(string svalue)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)6;
-            msg.MessageID = (byte)12;
-            msg.MessageSubID = (byte)15;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = 6;
+            msg.MessageID = 12;
+            msg.MessageSubID = 15;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -182,10 +182,10 @@ namespace BrireRex
         public void FromKernelToUI_XPDRInterf_Parameters(string svalue)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)6;
-            msg.MessageID = (byte)12;
-            msg.MessageSubID = (byte)16;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = 6;
+            msg.MessageID = 12;
+            msg.MessageSubID = 16;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -196,10 +196,10 @@ namespace BrireRex
             // TX block field updates under message 12 use subtypes 17 to 19. These are separate
             // from the message-88 TX block senders, which use subtypes 1 to 5.
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)6;
-            msg.MessageID = (byte)12;
-            msg.MessageSubID = (byte)17;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = 6;
+            msg.MessageID = 12;
+            msg.MessageSubID = 17;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -208,10 +208,10 @@ namespace BrireRex
         public void FromKernelToUI_XPDRTXBlock_NMessages(string svalue)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)6;
-            msg.MessageID = (byte)12;
-            msg.MessageSubID = (byte)18;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = 6;
+            msg.MessageID = 12;
+            msg.MessageSubID = 18;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -220,10 +220,10 @@ namespace BrireRex
         public void FromKernelToUI_XPDRTXBlock_MsgUpdateField(string svalue)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)6;
-            msg.MessageID = (byte)12;
-            msg.MessageSubID = (byte)19;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = 6;
+            msg.MessageID = 12;
+            msg.MessageSubID = 19;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -236,10 +236,10 @@ namespace BrireRex
             // Intruder content is message 176, subtype 2. Unlike the other senders in this file,
             // its payload is binary rather than ASCII text.
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)6;
-            msg.MessageID = (byte)176;
-            msg.MessageSubID = (byte)2;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = 6;
+            msg.MessageID = 176;
+            msg.MessageSubID = 2;
             // Leg 1 comes from entry 0 and leg 2 from entry 6. Each is encoded before the buffer
             // is sized, because its byte count fixes both the packet length and where leg 2
             // starts. The length goes out in a single byte, so each leg has to stay at 255 ASCII
@@ -313,13 +313,13 @@ namespace BrireRex
         {
             // Connect on/off is message 176, subtype 9, with the single value byte as its payload.
             TPGEMessage.TMessage msg = new TPGEMessage.TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)6;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = 6;
             // This is a fixed Length of 4, which matches the one-byte packet plus 3. It has to
             // change if the packet ever grows.
-            msg.Length = (ushort)(4);
-            msg.MessageID = (byte)176;
-            msg.MessageSubID = (byte)9;
+            msg.Length = 4;
+            msg.MessageID = 176;
+            msg.MessageSubID = 9;
             //WI-1217 START
             // Set the Scenario Mode to run
             ScenarioMode = TPGEUtilities.eTTGScenarioMode.RUN;
@@ -335,11 +335,11 @@ namespace BrireRex
             // Identity and error queries under message 67 carry an empty packet. The reply content
             // is left to the receiving side.
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)source;
-            msg.Length = (ushort)3;
-            msg.MessageID = (byte)67;
-            msg.MessageSubID = (byte)11;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = source;
+            msg.Length = 3;
+            msg.MessageID = 67;
+            msg.MessageSubID = 11;
             msg.Packet = new byte[] { };
             msg.Checksum = msg.GetChecksum();
             BroadcastTouchScreen(msg);
@@ -347,11 +347,11 @@ namespace BrireRex
         public void FromKernelToUI_System_SN(byte source)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)source;
-            msg.Length = (ushort)3;
-            msg.MessageID = (byte)67;
-            msg.MessageSubID = (byte)20;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = source;
+            msg.Length = 3;
+            msg.MessageID = 67;
+            msg.MessageSubID = 20;
             msg.Packet = new byte[] { };
             msg.Checksum = msg.GetChecksum();
             BroadcastTouchScreen(msg);
@@ -359,11 +359,11 @@ namespace BrireRex
         public void FromKernelToUI_System_HW(byte source)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)source;
-            msg.Length = (ushort)3;
-            msg.MessageID = (byte)67;
-            msg.MessageSubID = (byte)21;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = source;
+            msg.Length = 3;
+            msg.MessageID = 67;
+            msg.MessageSubID = 21;
             msg.Packet = new byte[] { };
             msg.Checksum = msg.GetChecksum();
             BroadcastTouchScreen(msg);
@@ -371,11 +371,11 @@ namespace BrireRex
         public void FromKernelToUI_System_SW(byte source)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)source;
-            msg.Length = (ushort)3;
-            msg.MessageID = (byte)67;
-            msg.MessageSubID = (byte)22;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = source;
+            msg.Length = 3;
+            msg.MessageID = 67;
+            msg.MessageSubID = 22;
             msg.Packet = new byte[] { };
             msg.Checksum = msg.GetChecksum();
             BroadcastTouchScreen(msg);
@@ -383,11 +383,11 @@ namespace BrireRex
         public void FromKernelToUI_System_Features(byte source)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)source;
-            msg.Length = (ushort)3;
-            msg.MessageID = (byte)67;
-            msg.MessageSubID = (byte)32;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = source;
+            msg.Length = 3;
+            msg.MessageID = 67;
+            msg.MessageSubID = 32;
             msg.Packet = new byte[] { };
             msg.Checksum = msg.GetChecksum();
             BroadcastTouchScreen(msg);
@@ -395,11 +395,11 @@ namespace BrireRex
         public void FromKernelToUI_System_RequestRGSEmulatorVersion(byte source)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)source;
-            msg.Length = (ushort)3;
-            msg.MessageID = (byte)67;
-            msg.MessageSubID = (byte)33;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = source;
+            msg.Length = 3;
+            msg.MessageID = 67;
+            msg.MessageSubID = 33;
             msg.Packet = new byte[] { };
             msg.Checksum = msg.GetChecksum();
             BroadcastTouchScreen(msg);
@@ -409,10 +409,10 @@ namespace BrireRex
             // Settings sent under message 67 go out as ASCII text with the source fixed at 6.
             // Their subtypes are 34, 37 and 12.
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)6;
-            msg.MessageID = (byte)67;
-            msg.MessageSubID = (byte)34;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = 6;
+            msg.MessageID = 67;
+            msg.MessageSubID = 34;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -421,11 +421,11 @@ namespace BrireRex
         public void FromKernelToUI_System_RequestMSAddressFormat(byte source)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)source;
-            msg.Length = (ushort)3;
-            msg.MessageID = (byte)67;
-            msg.MessageSubID = (byte)36;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = source;
+            msg.Length = 3;
+            msg.MessageID = 67;
+            msg.MessageSubID = 36;
             msg.Packet = new byte[] { };
             msg.Checksum = msg.GetChecksum();
             BroadcastTouchScreen(msg);
@@ -433,10 +433,10 @@ namespace BrireRex
         public void FromKernelToUI_System_SetMSAddressFormat(string svalue)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)6;
-            msg.MessageID = (byte)67;
-            msg.MessageSubID = (byte)37;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = 6;
+            msg.MessageID = 67;
+            msg.MessageSubID = 37;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -446,11 +446,11 @@ namespace BrireRex
         public void FromKernelToUI_System_MadeIn(byte source)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)source;
-            msg.Length = (ushort)3;
-            msg.MessageID = (byte)67;
-            msg.MessageSubID = (byte)23;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = source;
+            msg.Length = 3;
+            msg.MessageID = 67;
+            msg.MessageSubID = 23;
             msg.Packet = new byte[] { };
             msg.Checksum = msg.GetChecksum();
             BroadcastTouchScreen(msg);
@@ -460,10 +460,10 @@ namespace BrireRex
             // The set-identity senders under message 67 (subtypes 24 to 28) pass the caller's
             // source byte and ASCII text.
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)source;
-            msg.MessageID = (byte)67;
-            msg.MessageSubID = (byte)24;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = source;
+            msg.MessageID = 67;
+            msg.MessageSubID = 24;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -472,10 +472,10 @@ namespace BrireRex
         public void FromKernelToUI_System_SetSN(byte source, string svalue)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)source;
-            msg.MessageID = (byte)67;
-            msg.MessageSubID = (byte)25;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = source;
+            msg.MessageID = 67;
+            msg.MessageSubID = 25;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -484,10 +484,10 @@ namespace BrireRex
         public void FromKernelToUI_System_SetPKey(byte source, string svalue) // WI-1217
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)source;
-            msg.MessageID = (byte)67;
-            msg.MessageSubID = (byte)26;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = source;
+            msg.MessageID = 67;
+            msg.MessageSubID = 26;
             // The key text goes out as plain ASCII in the packet, and the checksum covers it only
             // as part of the frame.
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
@@ -498,10 +498,10 @@ namespace BrireRex
         public void FromKernelToUI_System_SetPassword(byte source, string svalue)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)source;
-            msg.MessageID = (byte)67;
-            msg.MessageSubID = (byte)27;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = source;
+            msg.MessageID = 67;
+            msg.MessageSubID = 27;
             // The password text goes out as plain ASCII in the packet.
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
@@ -512,10 +512,10 @@ namespace BrireRex
         public void FromKernelToUI_System_SetServiceEndPoint(byte source, string svalue)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)source;
-            msg.MessageID = (byte)67;
-            msg.MessageSubID = (byte)28;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = source;
+            msg.MessageID = 67;
+            msg.MessageSubID = 28;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -526,11 +526,11 @@ namespace BrireRex
             // Calibration date, versions, error query, error clear and option query all use empty
             // packets and differ only by subtype.
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)source;
-            msg.Length = (ushort)3;
-            msg.MessageID = (byte)67;
-            msg.MessageSubID = (byte)5;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = source;
+            msg.Length = 3;
+            msg.MessageID = 67;
+            msg.MessageSubID = 5;
             msg.Packet = new byte[] { };
             msg.Checksum = msg.GetChecksum();
             BroadcastTouchScreen(msg);
@@ -538,11 +538,11 @@ namespace BrireRex
         public void FromKernelToUI_System_Versions(byte source)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)source;
-            msg.Length = (ushort)3;
-            msg.MessageID = (byte)67;
-            msg.MessageSubID = (byte)13;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = source;
+            msg.Length = 3;
+            msg.MessageID = 67;
+            msg.MessageSubID = 13;
             msg.Packet = new byte[] { };
             msg.Checksum = msg.GetChecksum();
             BroadcastTouchScreen(msg);
@@ -550,11 +550,11 @@ namespace BrireRex
         public void FromKernelToUI_System_Error_Query(byte source)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)source;
-            msg.Length = (ushort)3;
-            msg.MessageID = (byte)67;
-            msg.MessageSubID = (byte)29;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = source;
+            msg.Length = 3;
+            msg.MessageID = 67;
+            msg.MessageSubID = 29;
             msg.Packet = new byte[] { };
             msg.Checksum = msg.GetChecksum();
             BroadcastTouchScreen(msg);
@@ -562,11 +562,11 @@ namespace BrireRex
         public void FromKernelToUI_Clear_System_Error(byte source)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)source;
-            msg.Length = (ushort)3;
-            msg.MessageID = (byte)67;
-            msg.MessageSubID = (byte)30;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = source;
+            msg.Length = 3;
+            msg.MessageID = 67;
+            msg.MessageSubID = 30;
             msg.Packet = new byte[] { };
             msg.Checksum = msg.GetChecksum();
             BroadcastTouchScreen(msg);
@@ -574,11 +574,11 @@ namespace BrireRex
         public void FromKernelToUI_OPT_Query(byte source)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)source;
-            msg.Length = (ushort)3;
-            msg.MessageID = (byte)67;
-            msg.MessageSubID = (byte)31;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = source;
+            msg.Length = 3;
+            msg.MessageID = 67;
+            msg.MessageSubID = 31;
             msg.Packet = new byte[] { };
             msg.Checksum = msg.GetChecksum();
             BroadcastTouchScreen(msg);
@@ -587,10 +587,10 @@ namespace BrireRex
         public void FromKernelToUI_Settings_PathLoss(string svalue)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)6;
-            msg.MessageID = (byte)67;
-            msg.MessageSubID = (byte)12;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = 6;
+            msg.MessageID = 67;
+            msg.MessageSubID = 12;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -603,10 +603,10 @@ namespace BrireRex
             // 6 to 11 and 13. The two groups share message 88, so new subtypes must avoid both
             // ranges.
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)source;
-            msg.MessageID = (byte)88;
-            msg.MessageSubID = (byte)1;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = source;
+            msg.MessageID = 88;
+            msg.MessageSubID = 1;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -615,10 +615,10 @@ namespace BrireRex
         public void FromKernelToUI_TXBlock_NMessages(string svalue)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)6;
-            msg.MessageID = (byte)88;
-            msg.MessageSubID = (byte)2;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = 6;
+            msg.MessageID = 88;
+            msg.MessageSubID = 2;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -627,10 +627,10 @@ namespace BrireRex
         public void FromKernelToUI_TXBlock_MsgUpdateField(string svalue)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)6;
-            msg.MessageID = (byte)88;
-            msg.MessageSubID = (byte)3;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = 6;
+            msg.MessageID = 88;
+            msg.MessageSubID = 3;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -639,10 +639,10 @@ namespace BrireRex
         public void FromKernelToUI_TXBlock_Load(byte source, string svalue)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)source;
-            msg.MessageID = (byte)88;
-            msg.MessageSubID = (byte)4;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = source;
+            msg.MessageID = 88;
+            msg.MessageSubID = 4;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -651,10 +651,10 @@ namespace BrireRex
         public void FromKernelToUI_TXBlock_Save(string svalue)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)6;
-            msg.MessageID = (byte)88;
-            msg.MessageSubID = (byte)5;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = 6;
+            msg.MessageID = 88;
+            msg.MessageSubID = 5;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -665,11 +665,11 @@ namespace BrireRex
             // Starting the TX block test sends an empty frame with the source chosen by the
             // caller.
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)source;
-            msg.Length = (ushort)3;
-            msg.MessageID = (byte)88;
-            msg.MessageSubID = (byte)12;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = source;
+            msg.Length = 3;
+            msg.MessageID = 88;
+            msg.MessageSubID = 12;
             msg.Packet = new byte[] { };
             msg.Checksum = msg.GetChecksum();
             BroadcastTouchScreen(msg);
@@ -682,10 +682,10 @@ namespace BrireRex
             // Loading multilateration settings sends ASCII text under message 88, subtype 6, with
             // the caller's source byte.
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)source;
-            msg.MessageID = (byte)88;
-            msg.MessageSubID = (byte)6;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = source;
+            msg.MessageID = 88;
+            msg.MessageSubID = 6;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -694,10 +694,10 @@ namespace BrireRex
         public void FromKernelToUI_MLat_Save(string svalue)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)6;
-            msg.MessageID = (byte)88;
-            msg.MessageSubID = (byte)7;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = 6;
+            msg.MessageID = 88;
+            msg.MessageSubID = 7;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -706,10 +706,10 @@ namespace BrireRex
         public void FromKernelToUI_MLat_UpdateFields(String svalue)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)6;
-            msg.MessageID = (byte)88;
-            msg.MessageSubID = (byte)8;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = 6;
+            msg.MessageID = 88;
+            msg.MessageSubID = 8;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -718,10 +718,10 @@ namespace BrireRex
         public void FromKernelToUI_MLat_NMessages(string svalue)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)6;
-            msg.MessageID = (byte)88;
-            msg.MessageSubID = (byte)9;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = 6;
+            msg.MessageID = 88;
+            msg.MessageSubID = 9;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -732,10 +732,10 @@ namespace BrireRex
             // ATCRBS pulses and Mode S pulses differ only by subtype, 10 versus 11. Both are ASCII
             // text.
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)6;
-            msg.MessageID = (byte)88;
-            msg.MessageSubID = (byte)10;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = 6;
+            msg.MessageID = 88;
+            msg.MessageSubID = 10;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -744,10 +744,10 @@ namespace BrireRex
         public void FromKernelToUI_MLat_ModeSPulses(string svalue)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)6;
-            msg.MessageID = (byte)88;
-            msg.MessageSubID = (byte)11;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = 6;
+            msg.MessageID = 88;
+            msg.MessageSubID = 11;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -757,11 +757,11 @@ namespace BrireRex
         {
             // The multilateration start uses subtype 13, next to the TX block start at subtype 12.
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)source;
-            msg.Length = (ushort)3;
-            msg.MessageID = (byte)88;
-            msg.MessageSubID = (byte)13;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = source;
+            msg.Length = 3;
+            msg.MessageID = 88;
+            msg.MessageSubID = 13;
             msg.Packet = new byte[] { };
             msg.Checksum = msg.GetChecksum();
             BroadcastTouchScreen(msg);
@@ -775,11 +775,11 @@ namespace BrireRex
             // Fruit table messages use message 192. Subtypes 0 to 2 carry text, and 3 starts the
             // test with no data.
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)source;
-            msg.Length = (ushort)3;
-            msg.MessageID = (byte)192;
-            msg.MessageSubID = (byte)3;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = source;
+            msg.Length = 3;
+            msg.MessageID = 192;
+            msg.MessageSubID = 3;
             msg.Packet = new byte[] { };
             msg.Checksum = msg.GetChecksum();
             BroadcastTouchScreen(msg);
@@ -788,10 +788,10 @@ namespace BrireRex
         {
             // The fruit table update always uses source 6 and an ASCII payload.
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)6;
-            msg.MessageID = (byte)192;
-            msg.MessageSubID = (byte)0;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = 6;
+            msg.MessageID = 192;
+            msg.MessageSubID = 0;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -800,10 +800,10 @@ namespace BrireRex
         public void FromKernelToUI_SFruitTable_Load(byte source, string svalue)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)source;
-            msg.MessageID = (byte)192;
-            msg.MessageSubID = (byte)1;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = source;
+            msg.MessageID = 192;
+            msg.MessageSubID = 1;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -812,10 +812,10 @@ namespace BrireRex
         public void FromKernelToUI_SFruitTable_Save(string svalue)
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)6;
-            msg.MessageID = (byte)192;
-            msg.MessageSubID = (byte)2;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = 6;
+            msg.MessageID = 192;
+            msg.MessageSubID = 2;
             msg.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
             msg.Length = (ushort)(msg.Packet.Length + 3);
             msg.Checksum = msg.GetChecksum();
@@ -830,11 +830,11 @@ namespace BrireRex
             // Scenario start and stop share message 193 and send no data. Start takes the source
             // from the caller, while stop always uses source 6.
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)source;
-            msg.Length = (ushort)3;
-            msg.MessageID = (byte)193;
-            msg.MessageSubID = (byte)1;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = source;
+            msg.Length = 3;
+            msg.MessageID = 193;
+            msg.MessageSubID = 1;
             msg.Packet = new byte[] { };
             msg.Checksum = msg.GetChecksum();
             BroadcastTouchScreen(msg);
@@ -843,11 +843,11 @@ namespace BrireRex
         public void FromKernelToUI_RTCA317_StopScenario()
         {
             TMessage msg = new TMessage();
-            msg.SyncChr = (byte)0xCC;
-            msg.SourceChr = (byte)6;
-            msg.Length = (ushort)3;
-            msg.MessageID = (byte)193;
-            msg.MessageSubID = (byte)2;
+            msg.SyncChr = 0xCC;
+            msg.SourceChr = 6;
+            msg.Length = 3;
+            msg.MessageID = 193;
+            msg.MessageSubID = 2;
             // ScenarioMode is set to RUN here too. The frame itself carries no payload.
             ScenarioMode = TPGEUtilities.eTTGScenarioMode.RUN; // Set the scenario mode to run - WI 1217
             msg.Packet = new byte[] { };

@@ -37,7 +37,7 @@ namespace BrireRex
             TempText.SourceChr = (byte)eSourceChr.TTG;
 
             // Length 3 + 1 is the 3 fixed bytes plus the one-byte source value.
-            TempText.Length = (UInt16)(3 + 1);
+            TempText.Length = 3 + 1;
             TempText.MessageID = (byte)eUICom.RTCA317;
             TempText.MessageSubID = (byte)eRTCA317.SetSource;
 
@@ -126,7 +126,7 @@ namespace BrireRex
             TempText.SyncChr = (byte)eSyncChr.SYNC;
             TempText.SourceChr = (byte)eSourceChr.TTG;
 
-            TempText.Length = (UInt16)3;
+            TempText.Length = 3;
             TempText.MessageID = (byte)eUICom.Receiver;
             TempText.MessageSubID = (byte)eReceiver.EndOfHWReport;
 
@@ -144,7 +144,7 @@ namespace BrireRex
             TempText.SyncChr = (byte)eSyncChr.SYNC;
             TempText.SourceChr = source;
 
-            TempText.Length = (UInt16)3;
+            TempText.Length = 3;
             TempText.MessageID = (byte)eUICom.Simula;
             TempText.MessageSubID = (byte)eSimula.StartScenario;
 
@@ -160,7 +160,7 @@ namespace BrireRex
             TempText.SyncChr = (byte)eSyncChr.SYNC;
             TempText.SourceChr = (byte)eSourceChr.TTG;
 
-            TempText.Length = (UInt16)3;
+            TempText.Length = 3;
             TempText.MessageID = (byte)eUICom.Simula;
             TempText.MessageSubID = (byte)eSimula.StopScenario;
             // Stopping the scenario switches the kernel back to SIMULA mode before the UI is told.
@@ -178,7 +178,7 @@ namespace BrireRex
             TempText.SyncChr = (byte)eSyncChr.SYNC;
             TempText.SourceChr = (byte)eSourceChr.TTG;
 
-            TempText.Length = (UInt16)(3 + 1);
+            TempText.Length = 3 + 1;
             TempText.MessageID = (byte)eUICom.Simula;
             TempText.MessageSubID = (byte)eSimula.SetSource;
 
@@ -195,7 +195,7 @@ namespace BrireRex
             TempText.SyncChr = (byte)eSyncChr.SYNC;
             TempText.SourceChr = source;
 
-            TempText.Length = (UInt16)(3 + 1);
+            TempText.Length = 3 + 1;
             TempText.MessageID = (byte)eUICom.Simula;
             TempText.MessageSubID = (byte)eSimula.GoToSimula;
             ScenarioMode = eTTGScenarioMode.SIMULA;
@@ -263,7 +263,7 @@ namespace BrireRex
             TempText.SyncChr = (byte)eSyncChr.SYNC;
             TempText.SourceChr = source;
            
-            TempText.Length = (UInt16)3;
+            TempText.Length = 3;
             TempText.MessageID = (byte)eUICom.Simula;
             TempText.MessageSubID = (byte)eSimula.Status;
             ScenarioMode = eTTGScenarioMode.SIMULA;
@@ -417,7 +417,7 @@ namespace BrireRex
 
             // Length 8 is 3 for the header fields plus 5 packet bytes: the tx number and a 4-byte
             // float.
-            TempText.Length = (UInt16)8;
+            TempText.Length = 8;
             TempText.MessageID = (byte)eUICom.Scenario;
             TempText.MessageSubID = (byte)eScenario.UpdateBearing;
 
@@ -809,7 +809,7 @@ namespace BrireRex
             TempText.SyncChr = (byte)eSyncChr.SYNC;
             TempText.SourceChr = (byte)source;
 
-            TempText.Length = (UInt16)(3 + 16);
+            TempText.Length = 3 + 16;
             TempText.MessageID = (byte)eDSPCom.Scenario;
             TempText.MessageSubID = (byte)eScenario.OwnReport;
             TempText.Packet = new byte[16];
@@ -829,7 +829,7 @@ namespace BrireRex
             TempText.SyncChr = (byte)eSyncChr.SYNC;
             TempText.SourceChr = source;
 
-            TempText.Length = (UInt16)(3 + 1);
+            TempText.Length = 3 + 1;
             TempText.MessageID = (byte)eDSPCom.Scenario;
             TempText.MessageSubID = (byte)eScenario.SimulationModeEnableDisable;
 
@@ -848,7 +848,7 @@ namespace BrireRex
             TempText.SyncChr = (byte)eSyncChr.SYNC;
             TempText.SourceChr = source;
 
-            TempText.Length = (UInt16)3;
+            TempText.Length = 3;
             TempText.MessageID = (byte)eDSPCom.Test;
             TempText.MessageSubID = (byte)eTest.TxRFRcvd_Activity;
 

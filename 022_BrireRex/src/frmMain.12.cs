@@ -36,7 +36,7 @@ namespace BrireRex
             msg.SourceChr = (byte)source;
             msg.Length = 5;
             msg.MessageID = (byte)'T';
-            msg.MessageSubID = (byte)0;
+            msg.MessageSubID = 0;
             msg.Packet = new byte[2];
             // BitConverter gives little-endian bytes on this platform, and the reverse puts the
             // high byte first. For example, txnum 0x1234 goes out as 0x12, 0x34.
@@ -66,7 +66,7 @@ namespace BrireRex
             msg.SourceChr = (byte)source;
             msg.Length = 4;
             msg.MessageID = (byte)'T';
-            msg.MessageSubID = (byte)3;
+            msg.MessageSubID = 3;
             msg.Packet = new byte[] { txnum };
             msg.Checksum = msg.GetChecksum();
             FromKernelToDSP_SendMessage(msg);
@@ -91,7 +91,7 @@ namespace BrireRex
             msg.SourceChr = (byte)source;
             msg.Length = 5;
             msg.MessageID = (byte)'C';
-            msg.MessageSubID = (byte)1;
+            msg.MessageSubID = 1;
             msg.Packet = new byte[] { channel, value }; //[0] Knob index (0 or 1); [1] Output Source (0 thru 10)
 
             msg.Checksum = msg.GetChecksum();
@@ -113,7 +113,7 @@ namespace BrireRex
             msg.SourceChr = (byte)source;
             msg.Length = 4;
             msg.MessageID = (byte)'C';
-            msg.MessageSubID = (byte)2;
+            msg.MessageSubID = 2;
             msg.Packet = new byte[] { path };
             msg.Checksum = msg.GetChecksum();
             FromKernelToDSP_SendMessage(msg);
@@ -895,8 +895,8 @@ namespace BrireRex
 
                         bufferAliens[ptrWrite].Source = source;
                         bufferAliens[ptrWrite].Action = TPGEAliens.eAliensActions.DECODE_DATA;
-                        bufferAliens[ptrWrite].Sender = (Object)sender;
-                        bufferAliens[ptrWrite].Object = (Object)new Object[] { message, fragment };
+                        bufferAliens[ptrWrite].Sender = sender;
+                        bufferAliens[ptrWrite].Object = (new Object[] { message, fragment });
 
 
                         // The ring holds 16384 entries (0 to 16383). ptrCircular is set on the

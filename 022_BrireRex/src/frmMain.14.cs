@@ -68,7 +68,7 @@ namespace BrireRex
 							// BitStartPosition follows it, so all field offsets below are either
 							// absolute or shifted by 56 bits. For example, the offset 6 used for
 							// VS becomes bit 62 when DF is 56.
-							short DF = (Convert.ToInt16(AllFrames.Rows[i][9]) != 56) ? (short)0 : (short)Convert.ToInt16(AllFrames.Rows[i][9]);
+							short DF = (Convert.ToInt16(AllFrames.Rows[i][9]) != 56) ? (short)0 : Convert.ToInt16(AllFrames.Rows[i][9]);
 							byte BitStartPosition = (byte)((DF != 56) ? 0 : DF);
 							
 							// Get the Filter Group

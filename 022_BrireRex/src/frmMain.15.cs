@@ -211,7 +211,7 @@ namespace BrireRex
         short tmp;
         // Only channel 56 is kept as the offset added to the field indexes below; any other
         // channel gives 0.
-        if (RGSChannel != (short)56) { tmp = 0; } else { tmp = RGSChannel; }
+        if (RGSChannel != 56) { tmp = 0; } else { tmp = RGSChannel; }
         byte ch = (byte)tmp;
 
         int dataid = Convert.ToInt32(DTData.Rows[row][3]);
@@ -247,7 +247,7 @@ namespace BrireRex
           case (byte)TPGEDictionary.RegisterK4.RFTransponderMode.ModeS: { result &= (byte)~mask; break; }
         }
         mask = 0b00100000;
-        if (RGSChannel == (short)56) { result &= (byte)~mask; } else { result &= (byte)~mask; result |= mask; }
+        if (RGSChannel == 56) { result &= (byte)~mask; } else { result &= (byte)~mask; result |= mask; }
         mask = 0b00010000;
         result &= (byte)~mask; result |= mask;
         mask = 0b00001000;
@@ -255,7 +255,7 @@ namespace BrireRex
         mask = 0b00000100;
         if (mytools.IsModeAType(transpondermode)) { result &= (byte)~mask; result |= mask; } else { result &= (byte)~mask; }
         mask = 0b00000010;
-        if (antena == (byte)1) { result &= (byte)~mask; result |= mask; } else { result &= (byte)~mask; }
+        if (antena == 1) { result &= (byte)~mask; result |= mask; } else { result &= (byte)~mask; }
         mask = 0b00000001;
         result &= (byte)~mask; result |= 0b00000001;
 
@@ -306,9 +306,9 @@ namespace BrireRex
             { result &= (byte)~mask; result |= mask; break; }
         }
         mask = 0b01000000;
-        if (antena == (byte)1) { result &= (byte)~mask; result |= mask; } else { result &= (byte)~mask; }
+        if (antena == 1) { result &= (byte)~mask; result |= mask; } else { result &= (byte)~mask; }
         mask = 0b00100000;
-        if (quadrant == (byte)4) { result &= (byte)~mask; } else { result &= (byte)~mask; result |= mask; }
+        if (quadrant == 4) { result &= (byte)~mask; } else { result &= (byte)~mask; result |= mask; }
         mask = 0b00011000;
         // The quadrant goes into bits 4-3: 0 gives 00, 3 gives 01, 1 gives 10, 2 gives 11. Other
         // values leave both bits cleared.
@@ -322,7 +322,7 @@ namespace BrireRex
         mask = 0b00000110;
         // The format type is ORed in after bits 2-1 are cleared, and bit 0 is cleared afterwards,
         // so 7 gives 0b110, 5 gives 0b100, 3 gives 0b010 and 1 gives 0b000.
-        byte formattype = (byte)7;           
+        byte formattype = 7;           
         byte df = Convert.ToByte(DTData.Rows[row][6]);
         switch (transpondermode)
         {
@@ -336,27 +336,27 @@ namespace BrireRex
                   asframe = new byte[14];
                   System.Buffer.BlockCopy(AircraftAddress, 0, asframe, 7, 7);
                   if (myContainer.GetDecodeFieldValue(dataid, 14 + ch, asframe) == 0)
-                    { formattype = (byte)3; } 
+                    { formattype = 3; } 
                   else
-                    { formattype = (byte)1; }
+                    { formattype = 1; }
                   break;
                 case (byte)RGS2000.SSRModeS.DF16:
                   short ecinfo = (short)myContainer.GetDecodeFieldValue(dataid, 33 + ch, AircraftAddress);
                   switch (ecinfo)
                   {
-                    case (short)48: { formattype = (byte)5; break; }
-                    case (short)49: { formattype = (byte)3; break; }
-                    case (short)50: { formattype = (byte)3; break; }  
+                    case 48: { formattype = 5; break; }
+                    case 49: { formattype = 3; break; }
+                    case 50: { formattype = 3; break; }  
                   }
                   break;
                 case (byte)RGS2000.SSRModeS.DF20:
-                  formattype = (byte)3;
+                  formattype = 3;
                   break;
               }
             }
             break;
           case (byte)TPGEDictionary.RegisterK4.RFTransponderMode.ModeS:
-            { formattype = (byte)7; break; }
+            { formattype = 7; break; }
         }
         result &= (byte)~mask; result |= formattype;
         mask = 0b00000001;
@@ -412,7 +412,7 @@ namespace BrireRex
     {     
       string answer = "#";
 
-      if (((string)((ArrayList)e.Result)[3]).Length > (byte)0) 
+      if (((string)((ArrayList)e.Result)[3]).Length > 0) 
       { answer = (string)((ArrayList)e.Result)[3]; }
 
       switch ((eSourceChr)(((ArrayList)e.Result)[1]))
@@ -452,8 +452,8 @@ namespace BrireRex
 
       while (waitingforACT)
       {
-        if (TARAStandby.ElapsedMilliseconds > (long)13000) { waitingforACT = false; }
-        if (DualPort[4] > (uint)0) { waitingforACT = false; }        
+        if (TARAStandby.ElapsedMilliseconds > 13000) { waitingforACT = false; }
+        if (DualPort[4] > 0) { waitingforACT = false; }        
         Thread.Sleep(10);
       }
 
@@ -683,7 +683,7 @@ namespace BrireRex
 
 
           // The first three bitstream bytes form a 24-bit value, e.g. 12 34 56 gives 0x123456.
-          int icaoaddress = mytools.GetInt32Value(new byte[] { (byte)0, bitstream[0], bitstream[1], bitstream[2] }); 
+          int icaoaddress = mytools.GetInt32Value(new byte[] { 0, bitstream[0], bitstream[1], bitstream[2] }); 
 
           switch (frame2[0])
           {
@@ -719,18 +719,18 @@ namespace BrireRex
           {
             case (byte)DataGramType.EXTENDED: 
               {
-                frame2[15] = (byte)(Convert.ToByte(((byte[])DTData.Rows[row][4])[0]) & (byte)0x70);
+                frame2[15] = (byte)(Convert.ToByte(((byte[])DTData.Rows[row][4])[0]) & 0x70);
                 break;
               }
             case (byte)DataGramType.SSR_Long:
               {
-                frame2[15] = (byte)((Convert.ToByte(((byte[])DTData.Rows[row][4])[0]) << 4) & (byte)0x70);
+                frame2[15] = (byte)((Convert.ToByte(((byte[])DTData.Rows[row][4])[0]) << 4) & 0x70);
                 break;
               }
             case (byte)DataGramType.SSR_Short:
             case (byte)DataGramType.MULTIPLE_ATES:
               {
-                frame2[15] = (byte)(Convert.ToByte(((byte[])DTData.Rows[row][4])[0]) & (byte)0x80);
+                frame2[15] = (byte)(Convert.ToByte(((byte[])DTData.Rows[row][4])[0]) & 0x80);
                 break;
               }
             case (byte)DataGramType.SSR_Long_UPL:
@@ -740,7 +740,7 @@ namespace BrireRex
               }
             case (byte)DataGramType.SQUITTER:
               {
-                frame2[15] = (byte)((icaoaddress >> 16) & (byte)0x80);
+                frame2[15] = (byte)((icaoaddress >> 16) & 0x80);
                 break;
               }
             case (byte)DataGramType.SSR_Long_UPL_SUPl:
@@ -806,7 +806,7 @@ namespace BrireRex
     {
       string answer = "#";
 
-      if (((string)((ArrayList)e.Result)[3]).Length > (byte)0) 
+      if (((string)((ArrayList)e.Result)[3]).Length > 0) 
       { answer = (string)((ArrayList)e.Result)[3]; }
 
       switch ((eSourceChr)(((ArrayList)e.Result)[1]))

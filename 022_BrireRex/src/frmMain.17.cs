@@ -134,7 +134,7 @@ namespace BrireRex
             // mnuMain
             // 
             this.mnuMain.BackColor = System.Drawing.SystemColors.Control;
-            this.mnuMain.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.mnuMain.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.mnuMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuMainFile,
             this.mnuMainOptions,
@@ -237,8 +237,8 @@ namespace BrireRex
             // 
             // cmdTray
             // 
-            this.cmdTray.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.cmdTray.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.cmdTray.Location = new System.Drawing.Point(9, 3);
             this.cmdTray.Name = "cmdTray";
             this.cmdTray.Size = new System.Drawing.Size(111, 23);
@@ -269,7 +269,7 @@ namespace BrireRex
             // tbTPGEStatus
             // 
             this.tbTPGEStatus.BackColor = System.Drawing.Color.Transparent;
-            this.tbTPGEStatus.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.tbTPGEStatus.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.tbTPGEStatus.ForeColor = System.Drawing.SystemColors.AppWorkspace;
             this.tbTPGEStatus.Image = global::BrireRex.Properties.Resources.lan_disconnect;
             this.tbTPGEStatus.Name = "tbTPGEStatus";
@@ -305,7 +305,7 @@ namespace BrireRex
             // tbUIStatus
             // 
             this.tbUIStatus.BackColor = System.Drawing.Color.Transparent;
-            this.tbUIStatus.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.tbUIStatus.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.tbUIStatus.ForeColor = System.Drawing.SystemColors.AppWorkspace;
             this.tbUIStatus.Image = global::BrireRex.Properties.Resources.lan_disconnect;
             this.tbUIStatus.Name = "tbUIStatus";
@@ -316,7 +316,7 @@ namespace BrireRex
             // tbDictionaryStatus
             // 
             this.tbDictionaryStatus.BackColor = System.Drawing.Color.Transparent;
-            this.tbDictionaryStatus.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.tbDictionaryStatus.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.tbDictionaryStatus.ForeColor = System.Drawing.SystemColors.AppWorkspace;
             this.tbDictionaryStatus.Image = global::BrireRex.Properties.Resources.nopass;
             this.tbDictionaryStatus.Name = "tbDictionaryStatus";
@@ -327,7 +327,7 @@ namespace BrireRex
             // tbGPIBStatus
             // 
             this.tbGPIBStatus.BackColor = System.Drawing.Color.Transparent;
-            this.tbGPIBStatus.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.tbGPIBStatus.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.tbGPIBStatus.ForeColor = System.Drawing.SystemColors.AppWorkspace;
             this.tbGPIBStatus.Image = global::BrireRex.Properties.Resources.gpib_fail;
             this.tbGPIBStatus.Name = "tbGPIBStatus";
@@ -338,7 +338,7 @@ namespace BrireRex
             // tbUSBStatus
             // 
             this.tbUSBStatus.BackColor = System.Drawing.Color.Transparent;
-            this.tbUSBStatus.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.tbUSBStatus.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.tbUSBStatus.ForeColor = System.Drawing.SystemColors.AppWorkspace;
             this.tbUSBStatus.Image = global::BrireRex.Properties.Resources.USB_32x32_Disconnect;
             this.tbUSBStatus.Name = "tbUSBStatus";
@@ -367,7 +367,7 @@ namespace BrireRex
             // 
             // splitMain.Panel2
             // 
-            this.splitMain.Panel2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
+            this.splitMain.Panel2.BackColor = System.Drawing.Color.FromArgb(((byte)(224)), ((byte)(224)), ((byte)(224)));
             this.splitMain.Panel2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.splitMain.Panel2.Controls.Add(this.lblUSBInst);
             this.splitMain.Panel2.Controls.Add(this.lblGPIBInst);
@@ -408,7 +408,7 @@ namespace BrireRex
             this.grpTCPIP.Controls.Add(this.dgdTCPActivity);
             this.grpTCPIP.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grpTCPIP.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.grpTCPIP.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.grpTCPIP.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.grpTCPIP.Location = new System.Drawing.Point(0, 0);
             this.grpTCPIP.Name = "grpTCPIP";
             this.grpTCPIP.Size = new System.Drawing.Size(667, 182);
@@ -494,7 +494,7 @@ namespace BrireRex
             this.grpGPIB.Controls.Add(this.dgdGPIBActivity);
             this.grpGPIB.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grpGPIB.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.grpGPIB.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.grpGPIB.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.grpGPIB.Location = new System.Drawing.Point(0, 0);
             this.grpGPIB.Name = "grpGPIB";
             this.grpGPIB.Size = new System.Drawing.Size(667, 154);
@@ -532,7 +532,7 @@ namespace BrireRex
             this.grpUSB.Controls.Add(this.dgdUSBActivity);
             this.grpUSB.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grpUSB.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.grpUSB.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.grpUSB.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.grpUSB.Location = new System.Drawing.Point(0, 0);
             this.grpUSB.Name = "grpUSB";
             this.grpUSB.Size = new System.Drawing.Size(667, 113);
@@ -567,7 +567,7 @@ namespace BrireRex
             // lblUSBInst
             // 
             this.lblUSBInst.AutoSize = true;
-            this.lblUSBInst.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblUSBInst.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblUSBInst.Location = new System.Drawing.Point(2, 323);
             this.lblUSBInst.Name = "lblUSBInst";
             this.lblUSBInst.Size = new System.Drawing.Size(109, 13);
@@ -577,7 +577,7 @@ namespace BrireRex
             // lblGPIBInst
             // 
             this.lblGPIBInst.AutoSize = true;
-            this.lblGPIBInst.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblGPIBInst.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblGPIBInst.Location = new System.Drawing.Point(2, 178);
             this.lblGPIBInst.Name = "lblGPIBInst";
             this.lblGPIBInst.Size = new System.Drawing.Size(114, 13);
@@ -587,7 +587,7 @@ namespace BrireRex
             // lblTCPClients
             // 
             this.lblTCPClients.AutoSize = true;
-            this.lblTCPClients.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTCPClients.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblTCPClients.Location = new System.Drawing.Point(2, 33);
             this.lblTCPClients.Name = "lblTCPClients";
             this.lblTCPClients.Size = new System.Drawing.Size(93, 13);
@@ -596,7 +596,7 @@ namespace BrireRex
             // 
             // lstUSBInst
             // 
-            this.lstUSBInst.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.lstUSBInst.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             this.lstUSBInst.FormattingEnabled = true;
             this.lstUSBInst.ItemHeight = 14;
             this.lstUSBInst.Location = new System.Drawing.Point(3, 340);
@@ -606,8 +606,8 @@ namespace BrireRex
             // 
             // lstGPIBInst
             // 
-            this.lstGPIBInst.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            this.lstGPIBInst.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lstGPIBInst.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
+            this.lstGPIBInst.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lstGPIBInst.FormattingEnabled = true;
             this.lstGPIBInst.Location = new System.Drawing.Point(3, 194);
             this.lstGPIBInst.Name = "lstGPIBInst";
@@ -616,8 +616,8 @@ namespace BrireRex
             // 
             // lstTCPClients
             // 
-            this.lstTCPClients.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            this.lstTCPClients.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lstTCPClients.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
+            this.lstTCPClients.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lstTCPClients.FormattingEnabled = true;
             this.lstTCPClients.Location = new System.Drawing.Point(3, 49);
             this.lstTCPClients.Name = "lstTCPClients";
@@ -766,12 +766,12 @@ namespace BrireRex
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(153)))), ((int)(((byte)(204)))), ((int)(((byte)(255)))));
+            this.BackColor = System.Drawing.Color.FromArgb(((byte)(153)), ((byte)(204)), ((byte)(255)));
             this.ClientSize = new System.Drawing.Size(804, 533);
             this.Controls.Add(this.splitMain);
             this.Controls.Add(this.tbKernel);
             this.Controls.Add(this.mnuMain);
-            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MainMenuStrip = this.mnuMain;
             this.Name = "frmMain";

@@ -92,7 +92,7 @@ namespace BrireRex
 		/// The unchecked cast is needed because 0x7000 would otherwise be read as an int literal.
 		/// It fits in a short, so the value stays positive.
 		/// </summary>
-		public const short RGS2000MemSeg = unchecked((short)0x7000);
+		public const short RGS2000MemSeg = unchecked(0x7000);
 		public const short RGS2000QuadMemOffset = 0x03E9;
 		public const short RGS2000WSMemOffset = 0x0087;
 		//
@@ -181,7 +181,7 @@ namespace BrireRex
 			// Both intruder_no values are compared as ushort, so an ArrayList sorted with this
 			// comparer is in ascending intruder number order. Any element that is not an
 			// RGS2000.intruder_settings makes the cast throw InvalidCastException.
-			return ((ushort)((RGS2000.intruder_settings)x).intruder_no).CompareTo(((RGS2000.intruder_settings)y).intruder_no);
+			return ((RGS2000.intruder_settings)x).intruder_no.CompareTo(((RGS2000.intruder_settings)y).intruder_no);
     } // IComparer.Compare()
 	} // myCompareClass Comparer Class.
 	#endregion TPGEDataTable Comparer Class

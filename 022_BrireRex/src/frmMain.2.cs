@@ -88,7 +88,7 @@ namespace BrireRex
       // identical.
       IsValidKey = (mytools.IsTTGDemo(GlobalConst.TTG7000ProductKey) ? true : (GlobalConst.TTG7000ProductKey.Length > 0 ? mytools.ValidateHD(GlobalConst.TTG7000ProductKey, mytools.GetVolumeSerial(Application.StartupPath.Substring(0, 1))) : false));
       // The parser may not exist yet when this is called, so it is refreshed only if present.
-      if ((object)myTTG7000Parser != null)
+      if (myTTG7000Parser != null)
         myTTG7000Parser.ProductKey = GlobalConst.TTG7000ProductKey;
     }
     #endregion
@@ -278,12 +278,12 @@ namespace BrireRex
       }
       // This sets Command Error (0x20) together with Operation Complete (0x01), so a controller
       // polling *ESR sees both that the command failed and that it has finished.
-      myGPIBESR.EventStatusRegister |= (byte)(0x20 | 0x01);
+      myGPIBESR.EventStatusRegister |= 0x20 | 0x01;
       myGPIBComm.RGSQuery = eRGSTypeOfQuery.Query;
     }
     public void SetStatusRegisterBySyntax(string sanswer, eRGSTypeOfQuery isquery, ArrayList lparserresult)
     {
-      if ((object)lparserresult != null && lparserresult.Count > 0)
+      if (lparserresult != null && lparserresult.Count > 0)
       {
         string[] items = Encoding.ASCII.GetString((byte[])lparserresult[0]).Split(' ');
         // Bits 0x20 and 0x01 are cleared before every parsed command so that each command sets
@@ -300,15 +300,15 @@ namespace BrireRex
             switch (isquery)
             {
               case eRGSTypeOfQuery.Cmd:
-                myGPIBESR.EventStatusRegister |= (byte)(0x01);
+                myGPIBESR.EventStatusRegister |= 0x01;
                 myGPIBComm.RGSQuery = eRGSTypeOfQuery.Query;
                 break;
               case eRGSTypeOfQuery.Query:
-                myGPIBESR.EventStatusRegister |= (byte)(0x01);
+                myGPIBESR.EventStatusRegister |= 0x01;
                 myGPIBComm.RGSQuery = eRGSTypeOfQuery.Query;
                 break;
               case eRGSTypeOfQuery.OPC:
-                myGPIBESR.EventStatusRegister |= (byte)(0x01);
+                myGPIBESR.EventStatusRegister |= 0x01;
                 myGPIBComm.RGSQuery = eRGSTypeOfQuery.Query;
                 break;
             }
@@ -321,7 +321,7 @@ namespace BrireRex
             }
             // Commands for the kernel end here with Command Error and Operation Complete both set,
             // the same as in SetStatusRegisterCmdError. A non-empty answer is queued first.
-            myGPIBESR.EventStatusRegister |= (byte)(0x20 | 0x01);
+            myGPIBESR.EventStatusRegister |= 0x20 | 0x01;
             myGPIBComm.RGSQuery = eRGSTypeOfQuery.Query;
             break;
           // Task commands leave the status register with both dynamic bits cleared. No answer is
@@ -344,36 +344,36 @@ namespace BrireRex
             {
               myGPIBESR.QueueNotEmpty = true;
               myGPIBComm.OutBuffer = sanswer;
-              myGPIBESR.EventStatusRegister |= (byte)(0x01);
+              myGPIBESR.EventStatusRegister |= 0x01;
             }
             else if (sanswer.CompareTo("#") == 0)
             {
               myGPIBESR.QueueNotEmpty = true;
               myGPIBComm.OutBuffer = sanswer;
-              myGPIBESR.EventStatusRegister |= (byte)(0x01);
+              myGPIBESR.EventStatusRegister |= 0x01;
             }
             else if (sanswer.CompareTo("*") == 0)
             {
               myGPIBESR.QueueNotEmpty = true;
               myGPIBComm.OutBuffer = sanswer;
-              myGPIBESR.EventStatusRegister |= (byte)(0x01);
+              myGPIBESR.EventStatusRegister |= 0x01;
             }
             else if (sanswer.CompareTo("?") == 0 || sanswer.CompareTo("!") == 0)
             {
               myGPIBESR.QueueNotEmpty = true;
               myGPIBComm.OutBuffer = sanswer;
-              myGPIBESR.EventStatusRegister |= (byte)(0x10 | 0x01);
+              myGPIBESR.EventStatusRegister |= 0x10 | 0x01;
             }
             else if (sanswer.Length == 1)
             {
               myGPIBESR.QueueNotEmpty = true;
               myGPIBComm.OutBuffer = sanswer;
-              myGPIBESR.EventStatusRegister |= (byte)(0x01);
+              myGPIBESR.EventStatusRegister |= 0x01;
             }
             else
             {
               myGPIBESR.QueueNotEmpty = false;
-              myGPIBESR.EventStatusRegister |= (byte)(0x01);
+              myGPIBESR.EventStatusRegister |= 0x01;
             }
           }
           break;
@@ -402,36 +402,36 @@ namespace BrireRex
               {
                 myGPIBESR.QueueNotEmpty = true;
                 myGPIBComm.OutBuffer = sanswer;
-                myGPIBESR.EventStatusRegister |= (byte)(0x01);
+                myGPIBESR.EventStatusRegister |= 0x01;
               }
               else if (sanswer.CompareTo("#") == 0)
               {
                 myGPIBESR.QueueNotEmpty = true;
                 myGPIBComm.OutBuffer = sanswer;
-                myGPIBESR.EventStatusRegister |= (byte)(0x01);
+                myGPIBESR.EventStatusRegister |= 0x01;
               }
               else if (sanswer.CompareTo("*") == 0)
               {
                 myGPIBESR.QueueNotEmpty = true;
                 myGPIBComm.OutBuffer = sanswer;
-                myGPIBESR.EventStatusRegister |= (byte)(0x01);
+                myGPIBESR.EventStatusRegister |= 0x01;
               }
               else if (sanswer.CompareTo("?") == 0 || sanswer.CompareTo("!") == 0)
               {
                 myGPIBESR.QueueNotEmpty = true;
                 myGPIBComm.OutBuffer = sanswer;
-                myGPIBESR.EventStatusRegister |= (byte)(0x10 | 0x01);
+                myGPIBESR.EventStatusRegister |= 0x10 | 0x01;
               }
               else if (sanswer.Length == 1)
               {
                 myGPIBESR.QueueNotEmpty = true;
                 myGPIBComm.OutBuffer = sanswer;
-                myGPIBESR.EventStatusRegister |= (byte)(0x01);
+                myGPIBESR.EventStatusRegister |= 0x01;
               }
               else
               {
                 myGPIBESR.QueueNotEmpty = false;
-                myGPIBESR.EventStatusRegister |= (byte)(0x01);
+                myGPIBESR.EventStatusRegister |= 0x01;
               }
             }
             break;
@@ -596,7 +596,7 @@ namespace BrireRex
           fs_abtgrecord = new FileStream(ABTGRecordingToPathName, FileMode.CreateNew);
         else
           fs_abtgrecord = new FileStream(ABTGRecordingToPathName, FileMode.Create);
-        bw_abtgrecord = new BinaryWriter((Stream)fs_abtgrecord);
+        bw_abtgrecord = new BinaryWriter(fs_abtgrecord);
       }
     }
     public void ABTG_TurnOnOffRecordingTo(bool state)
@@ -609,7 +609,7 @@ namespace BrireRex
           fs_abtgrecord = new FileStream(ABTGRecordingToPathName, FileMode.CreateNew);
         else
           fs_abtgrecord = new FileStream(ABTGRecordingToPathName, FileMode.Create);
-        bw_abtgrecord = new BinaryWriter((Stream)fs_abtgrecord);
+        bw_abtgrecord = new BinaryWriter(fs_abtgrecord);
       }
       else
       {
@@ -654,8 +654,8 @@ namespace BrireRex
     private void ABTG_DoKillNonActiveIntruders()
     {
       TMessage myReceivedMessage = new TMessage();
-      myReceivedMessage.SyncChr = (byte)0xCC;
-      myReceivedMessage.SourceChr = (byte)0x06;
+      myReceivedMessage.SyncChr = 0xCC;
+      myReceivedMessage.SourceChr = 0x06;
       myReceivedMessage.Length = 0x03;
       myReceivedMessage.MessageID = 0xB0;
       myReceivedMessage.MessageSubID = 0x0B;
@@ -704,8 +704,8 @@ namespace BrireRex
     private void Simula_DoKillNonActiveIntruders()
     {
       TMessage myReceivedMessage = new TMessage();
-      myReceivedMessage.SyncChr = (byte)0xCC;
-      myReceivedMessage.SourceChr = (byte)0x06;
+      myReceivedMessage.SyncChr = 0xCC;
+      myReceivedMessage.SourceChr = 0x06;
       myReceivedMessage.Length = 0x03;
       myReceivedMessage.MessageID = 0xC2;
       myReceivedMessage.MessageSubID = 0x0D;

@@ -556,7 +556,7 @@ namespace BrireRex
             if (msgpacket[0] == 0x01)//Enabling it on
             {
                 int portPos = msgpacket[2] * 256 + msgpacket[3];
-                string addr = Encoding.ASCII.GetString(msgpacket, 5, (int)msgpacket[4]);
+                string addr = Encoding.ASCII.GetString(msgpacket, 5, msgpacket[4]);
 
                 if (msgpacket[1] == 0x01)//Broadcast
                 {

@@ -39,7 +39,7 @@ namespace BrireRex
             // Every fixed-size sender sets Length to the minimum message length plus its own
             // payload size. This value has to match the Packet array assigned below, or the
             // receiver will frame the message wrongly.
-            m1.Length = (ushort)(Constants.TTGMESSAGE_MIN_LENGTH + 1);  //Value length = 1
+            m1.Length = Constants.TTGMESSAGE_MIN_LENGTH + 1;  //Value length = 1
             m1.MessageID = (byte)ETTGMessageID.TSMessage;
             m1.MessageSubID = (byte)ETTGTISMSubID_FromKKClone_ToUI.Scenario_TISI;
 
@@ -67,7 +67,7 @@ namespace BrireRex
             TMessage m1 = new TMessage();
             m1.SyncChr = (byte)ETTGMessage.SYNC_CHARACTER;
             m1.SourceChr = (byte)ETTGPU.TouchScreen;
-            m1.Length = (ushort)(Constants.TTGMESSAGE_MIN_LENGTH + 1);  //Value length = 1
+            m1.Length = Constants.TTGMESSAGE_MIN_LENGTH + 1;  //Value length = 1
             m1.MessageID = (byte)ETTGMessageID.TSMessage;
             m1.MessageSubID = (byte)ETTGTISMSubID_FromKKClone_ToUI.ScenarioGPS;
 
@@ -90,7 +90,7 @@ namespace BrireRex
             TMessage m1 = new TMessage();
             m1.SyncChr = (byte)ETTGMessage.SYNC_CHARACTER;
             m1.SourceChr = (byte)ETTGPU.TouchScreen;
-            m1.Length = (ushort)(Constants.TTGMESSAGE_MIN_LENGTH + 1);  //Value length = 1
+            m1.Length = Constants.TTGMESSAGE_MIN_LENGTH + 1;  //Value length = 1
             m1.MessageID = (byte)ETTGMessageID.TSMessage;
             m1.MessageSubID = (byte)ETTGTISMSubID_FromKKClone_ToUI.Scenario_GarminTISI;
 
@@ -114,7 +114,7 @@ namespace BrireRex
             TMessage m1 = new TMessage();
             m1.SyncChr = (byte)ETTGMessage.SYNC_CHARACTER;
             m1.SourceChr = (byte)ETTGPU.TouchScreen;
-            m1.Length = (ushort)(Constants.TTGMESSAGE_MIN_LENGTH + 1);  //Value length = 1
+            m1.Length = Constants.TTGMESSAGE_MIN_LENGTH + 1;  //Value length = 1
             m1.MessageID = (byte)ETTGMessageID.TSMessage;
             m1.MessageSubID = (byte)ETTGTISMSubID_FromKKClone_ToUI.Scenario_AntennaConfiguration;
 
@@ -134,7 +134,7 @@ namespace BrireRex
             TMessage m1 = new TMessage();
             m1.SyncChr = (byte)ETTGMessage.SYNC_CHARACTER;
             m1.SourceChr = (byte)ETTGPU.TouchScreen;
-            m1.Length = (ushort)(Constants.TTGMESSAGE_MIN_LENGTH + 1);  //Value length = 1
+            m1.Length = Constants.TTGMESSAGE_MIN_LENGTH + 1;  //Value length = 1
             m1.MessageID = (byte)ETTGMessageID.TSMessage;
             m1.MessageSubID = (byte)ETTGTISMSubID_FromKKClone_ToUI.Scenario_WaypointsMode;
 
@@ -157,7 +157,7 @@ namespace BrireRex
             m1.SyncChr = (byte)ETTGMessage.SYNC_CHARACTER;
             m1.SourceChr = source;
             // Length is the minimum length plus zero, because the payload array below is empty.
-            m1.Length = (ushort)(Constants.TTGMESSAGE_MIN_LENGTH + 0);  //Value length = 0
+            m1.Length = Constants.TTGMESSAGE_MIN_LENGTH + 0;  //Value length = 0
             m1.MessageID = (byte)ETTGMessageID.TSMessage;
             m1.MessageSubID = (byte)ETTGTISMSubID_FromKKClone_ToUI.Scenario_SendDataToDSP;
 
@@ -182,7 +182,7 @@ namespace BrireRex
             TMessage m1 = new TMessage();
             m1.SyncChr = (byte)ETTGMessage.SYNC_CHARACTER;
             m1.SourceChr = (byte)ETTGPU.TouchScreen;
-            m1.Length = (ushort)(Constants.TTGMESSAGE_MIN_LENGTH + 1);  //Value length = 1
+            m1.Length = Constants.TTGMESSAGE_MIN_LENGTH + 1;  //Value length = 1
             m1.MessageID = (byte)ETTGMessageID.TSMessage;
             m1.MessageSubID = (byte)ETTGTISMSubID_FromKKClone_ToUI.Scenario_TYPE;
 
@@ -205,7 +205,7 @@ namespace BrireRex
             m1.SourceChr = source;
             // Length is written as a literal here instead of being derived from
             // Constants.TTGMESSAGE_MIN_LENGTH. Changing the constant will not update this line.
-            m1.Length = (ushort)3;  //Value length = 0	
+            m1.Length = 3;  //Value length = 0	
             m1.MessageID = (byte)ETTGMessageID.TSMessage;
             m1.MessageSubID = (byte)ETTGTISMSubID_FromKKClone_ToUI.Scenario_TYPE_Query;
 
@@ -227,7 +227,7 @@ namespace BrireRex
             TMessage m1 = new TMessage();
             m1.SyncChr = (byte)ETTGMessage.SYNC_CHARACTER;
             m1.SourceChr = source;
-            m1.Length = (ushort)(Constants.TTGMESSAGE_MIN_LENGTH + 0);  //Value length = 0	
+            m1.Length = Constants.TTGMESSAGE_MIN_LENGTH + 0;  //Value length = 0	
             m1.MessageID = (byte)ETTGMessageID.TSMessage;
             m1.MessageSubID = (byte)ETTGTISMSubID_FromKKClone_ToUI.Scenario_ACT;
 
@@ -250,7 +250,7 @@ namespace BrireRex
             m1.SourceChr = source;
             // This is a literal length rather than the derived constant, the same as in the type
             // query.
-            m1.Length = (ushort)3;  //Value length = 0	
+            m1.Length = 3;  //Value length = 0	
             m1.MessageID = (byte)ETTGMessageID.TSMessage;
             m1.MessageSubID = (byte)ETTGTISMSubID_FromKKClone_ToUI.Scenario_StartScenario;
 
@@ -272,7 +272,7 @@ namespace BrireRex
             TMessage m1 = new TMessage();
             m1.SyncChr = (byte)ETTGMessage.SYNC_CHARACTER;
             m1.SourceChr = (byte)ETTGPU.TouchScreen;
-            m1.Length = (ushort)3;  //Value length = 0	
+            m1.Length = 3;  //Value length = 0	
             m1.MessageID = (byte)ETTGMessageID.TSMessage;
             m1.MessageSubID = (byte)ETTGTISMSubID_FromKKClone_ToUI.Scenario_StopScenario;
             // MODEMAX is used as a "no mode" marker. It is assigned before the broadcast, so the
@@ -296,7 +296,7 @@ namespace BrireRex
             TMessage m1 = new TMessage();
             m1.SyncChr = (byte)ETTGMessage.SYNC_CHARACTER;
             m1.SourceChr = (byte)ETTGPU.TouchScreen;
-            m1.Length = (ushort)3;  //Value length = 0	
+            m1.Length = 3;  //Value length = 0	
             m1.MessageID = (byte)ETTGMessageID.TSMessage;
             m1.MessageSubID = (byte)ETTGTISMSubID_FromKKClone_ToUI.Scenario_Initialization;
 
@@ -318,7 +318,7 @@ namespace BrireRex
             TMessage m1 = new TMessage();
             m1.SyncChr = (byte)ETTGMessage.SYNC_CHARACTER;
             m1.SourceChr = (byte)ETTGPU.TouchScreen;
-            m1.Length = (ushort)3;  //Value length = 0	
+            m1.Length = 3;  //Value length = 0	
             m1.MessageID = (byte)ETTGMessageID.TSMessage;
             m1.MessageSubID = (byte)ETTGTISMSubID_FromKKClone_ToUI.Scenario_MoveTo_ScenarioPage;
 
@@ -339,7 +339,7 @@ namespace BrireRex
             TMessage m1 = new TMessage();
             m1.SyncChr = (byte)ETTGMessage.SYNC_CHARACTER;
             m1.SourceChr = (byte)ETTGPU.TouchScreen;
-            m1.Length = (ushort)3;  //Value length = 0	
+            m1.Length = 3;  //Value length = 0	
             m1.MessageID = (byte)ETTGMessageID.TSMessage;
             m1.MessageSubID = (byte)ETTGTISMSubID_FromKKClone_ToUI.Scenario_RGS2000;
             // The kernel's ScenarioMode is updated before sending, so any code that runs during or
@@ -365,7 +365,7 @@ namespace BrireRex
             TMessage m1 = new TMessage();
             m1.SyncChr = (byte)ETTGMessage.SYNC_CHARACTER;
             m1.SourceChr = (byte)ETTGPU.TouchScreen;
-            m1.Length = (ushort)(Constants.TTGMESSAGE_MIN_LENGTH + 2);  //Value length = 2
+            m1.Length = Constants.TTGMESSAGE_MIN_LENGTH + 2;  //Value length = 2
             m1.MessageID = (byte)ETTGMessageID.TSMessage;
             m1.MessageSubID = (byte)ETTGTISMSubID_FromKKClone_ToUI.Scenario_REPETITIONINTERVAL;
 
@@ -396,7 +396,7 @@ namespace BrireRex
             TMessage m1 = new TMessage();
             m1.SyncChr = (byte)ETTGMessage.SYNC_CHARACTER;
             m1.SourceChr = (byte)ETTGPU.TouchScreen;
-            m1.Length = (ushort)(Constants.TTGMESSAGE_MIN_LENGTH + 4);  //Value length = 4
+            m1.Length = Constants.TTGMESSAGE_MIN_LENGTH + 4;  //Value length = 4
             m1.MessageID = (byte)ETTGMessageID.TSMessage;
             m1.MessageSubID = (byte)ETTGTISMSubID_FromKKClone_ToUI.Scenario_ScenarioTime;
 
@@ -429,7 +429,7 @@ namespace BrireRex
             TMessage m1 = new TMessage();
             m1.SyncChr = (byte)ETTGMessage.SYNC_CHARACTER;
             m1.SourceChr = (byte)ETTGPU.TouchScreen;
-            m1.Length = (ushort)(Constants.TTGMESSAGE_MIN_LENGTH + 2);  //Value length = 2
+            m1.Length = Constants.TTGMESSAGE_MIN_LENGTH + 2;  //Value length = 2
             m1.MessageID = (byte)ETTGMessageID.TSMessage;
             m1.MessageSubID = (byte)ETTGTISMSubID_FromKKClone_ToUI.Scenario_NUMBERSTATICS;
 
@@ -528,7 +528,7 @@ namespace BrireRex
             TMessage m1 = new TMessage();
             m1.SyncChr = (byte)ETTGMessage.SYNC_CHARACTER;
             m1.SourceChr = (byte)ETTGPU.TouchScreen;
-            m1.Length = (ushort)(Constants.TTGMESSAGE_MIN_LENGTH + 2);  //Value length = 2
+            m1.Length = Constants.TTGMESSAGE_MIN_LENGTH + 2;  //Value length = 2
             m1.MessageID = (byte)ETTGMessageID.TSMessage;
             m1.MessageSubID = (byte)ETTGTISMSubID_FromKKClone_ToUI.Scenario_NUMBERDYNAMICS;
 
@@ -577,7 +577,7 @@ namespace BrireRex
             TMessage m1 = new TMessage();
             m1.SyncChr = (byte)ETTGMessage.SYNC_CHARACTER;
             m1.SourceChr = (byte)ETTGPU.TouchScreen;
-            m1.Length = (ushort)(Constants.TTGMESSAGE_MIN_LENGTH + 2);  //Value length = 2
+            m1.Length = Constants.TTGMESSAGE_MIN_LENGTH + 2;  //Value length = 2
             m1.MessageID = (byte)ETTGMessageID.TSMessage;
             m1.MessageSubID = (byte)ETTGTISMSubID_FromKKClone_ToUI.Scenario_NUMBERVIDEOTEMPLATE;
 
@@ -604,7 +604,7 @@ namespace BrireRex
             TMessage m1 = new TMessage();
             m1.SyncChr = (byte)ETTGMessage.SYNC_CHARACTER;
             m1.SourceChr = (byte)ETTGPU.TouchScreen;
-            m1.Length = (ushort)(Constants.TTGMESSAGE_MIN_LENGTH + 2);  //Value length = 2
+            m1.Length = Constants.TTGMESSAGE_MIN_LENGTH + 2;  //Value length = 2
             m1.MessageID = (byte)ETTGMessageID.TSMessage;
             m1.MessageSubID = (byte)ETTGTISMSubID_FromKKClone_ToUI.Scenario_NUMBERGNDSTATIONS;
 
@@ -632,7 +632,7 @@ namespace BrireRex
             TMessage m1 = new TMessage();
             m1.SyncChr = (byte)ETTGMessage.SYNC_CHARACTER;
             m1.SourceChr = (byte)ETTGPU.TouchScreen;
-            m1.Length = (ushort)(Constants.TTGMESSAGE_MIN_LENGTH + 1);  //Value length = 1
+            m1.Length = Constants.TTGMESSAGE_MIN_LENGTH + 1;  //Value length = 1
             m1.MessageID = (byte)ETTGMessageID.TSMessage;
             m1.MessageSubID = (byte)ETTGTISMSubID_FromKKClone_ToUI.Scenario_VIDEORESOLUTION;
 
@@ -1357,7 +1357,7 @@ namespace BrireRex
             TMessage m1 = new TMessage();
             m1.SyncChr = (byte)ETTGMessage.SYNC_CHARACTER;
             m1.SourceChr = (byte)ETTGPU.TouchScreen;
-            m1.Length = (ushort)(Constants.TTGMESSAGE_MIN_LENGTH + 2);  //Value length = 2
+            m1.Length = Constants.TTGMESSAGE_MIN_LENGTH + 2;  //Value length = 2
             m1.MessageID = (byte)ETTGMessageID.TSMessage;
             m1.MessageSubID = (byte)ETTGTISMSubID_FromKKClone_ToUI.Scenario_I_1030_NIntervals;
 
@@ -1410,7 +1410,7 @@ namespace BrireRex
             TMessage m1 = new TMessage();
             m1.SyncChr = (byte)ETTGMessage.SYNC_CHARACTER;
             m1.SourceChr = (byte)ETTGPU.TouchScreen;
-            m1.Length = (ushort)(Constants.TTGMESSAGE_MIN_LENGTH + 4);  //Value length = 4
+            m1.Length = Constants.TTGMESSAGE_MIN_LENGTH + 4;  //Value length = 4
             m1.MessageID = (byte)ETTGMessageID.TSMessage;
             m1.MessageSubID = (byte)ETTGTISMSubID_FromKKClone_ToUI.Scenario_I_1030_Rate;
 

@@ -29,7 +29,7 @@ namespace BrireRex
 			// An empty svalue gives a payload of 0 bytes and a Length of 3. A 10-character svalue
 			// gives 10 bytes and a Length of 13.
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisIDynamicDFNMsgs;
@@ -51,7 +51,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_IDynamicDFMsgsUpdateFields(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisIDynamicDFMsgsUpdateFields;
@@ -65,7 +65,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_IDynamicDFMsgsNIntervals(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisIDynamicDFMsgsNIntervals;
@@ -79,7 +79,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_IDynamicDFMsgsIntervalUpdateFields(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisIDynamicDFMsgsIntervalUpdateFields;
@@ -93,7 +93,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_IStaticCoordinationUpdateFields(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisIStaticCoordinationUpdateFields;
@@ -107,7 +107,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_IDynamicCoordinationUpdateFields(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisIDynamicCoordinationUpdateFields;
@@ -121,7 +121,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_IStaticBroadcastNIntervals(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisIStaticBroadcastNIntervals;
@@ -135,7 +135,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_IDynamicBroadcastNIntervals(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisIDynamicBroadcastNIntervals;
@@ -149,7 +149,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_IStaticBroadcastUpdateFields(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisIStaticBroadcastUpdateFields;
@@ -163,7 +163,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_IDynamicBroadcastUpdateFields(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisIDynamicBroadcastUpdateFields;
@@ -177,7 +177,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_IStaticDF16NIntervals(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisIStaticDF16NIntervals;
@@ -191,7 +191,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_IDynamicDF16NIntervals(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisIDynamicDF16NIntervals;
@@ -205,7 +205,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_IStaticDF16UpdateFields(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisIStaticDF16UpdateFields;
@@ -219,7 +219,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_IDynamicDF16UpdateFields(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisIDynamicDF16UpdateFields;
@@ -233,7 +233,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_IStaticUF0NIntervals(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisIStaticUF0NIntervals;
@@ -247,7 +247,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_IDynamicUF0NIntervals(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisIDynamicUF0NIntervals;
@@ -261,7 +261,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_IStaticUF0UpdateFields(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisIStaticUF0UpdateFields;
@@ -275,7 +275,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_IDynamicUF0UpdateFields(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisIDynamicUF0UpdateFields;
@@ -289,7 +289,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_IStaticBDSMessage(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisIStaticBDSMessage;
@@ -303,7 +303,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_IDynamicBDSMessage(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisIDynamicBDSMessage;
@@ -317,7 +317,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_IDynamicWptNTimes(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisIDynamicWptNTimes;
@@ -331,7 +331,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_IDynamicWptUpdateFields(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisIDynamicWptUpdateFields;
@@ -345,7 +345,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_IDynamicWptNPositions(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisIDynamicWptNPositions;
@@ -359,7 +359,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_IDynamicWptPosUpdateFields(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisIDynamicWptPosUpdateFields;
@@ -373,7 +373,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_InterrogatorUpdateFields(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisInterrogatorUpdateFields;
@@ -388,7 +388,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_InterrogatorNIntervals(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisInterrogatorNIntervals;
@@ -403,7 +403,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_InterrogatorInterUpdateFields(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisInterrogatorInterUpdateFields;
@@ -417,7 +417,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_IStaticOSNShots(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisIStaticOSNShots;
@@ -431,7 +431,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_IDynamicOSNShots(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisIDynamicOSNShots;
@@ -445,7 +445,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_IStaticOSUpdateFields(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisIStaticOSUpdateFields;
@@ -459,7 +459,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_IDynamicOSUpdateFields(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisIDynamicOSUpdateFields;
@@ -476,7 +476,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_ATCRBSPulses(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisATCRBSPulses;
@@ -490,7 +490,7 @@ namespace BrireRex
         public void FromKernelToUI_Scenario_ModeSPulses(String svalue)
         {
             TMessage tempadapter = new TMessage();
-            tempadapter.SyncChr = (byte)0xCC;
+            tempadapter.SyncChr = 0xCC;
             tempadapter.SourceChr = (byte)TSystemAddress.enumisIo2;
             tempadapter.MessageID = (byte)TMessageTable.enisScenario;
             tempadapter.MessageSubID = (byte)TMessageTable.subisModeSPulses;
@@ -506,11 +506,11 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_SquitterSpacing(ushort value)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			// Length is fixed because the payload size never changes. If the payload size changes,
 			// this must change with it.
-			tempadapter.Length    = (ushort) 0x0005;
+			tempadapter.Length    = 0x0005;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisSquitterSpacing;
             tempadapter.Packet = new byte[2];
@@ -518,7 +518,7 @@ namespace BrireRex
 			// BitConverter gives bytes in host order, which is little-endian on Windows x86/x64.
 			// The reverse makes the pair high byte first. For example, 300 (0x012C) is sent as 01
 			// 2C.
-			byte [] tmpbytes = (byte[]) BitConverter.GetBytes(value);
+			byte [] tmpbytes = BitConverter.GetBytes(value);
 			Array.Reverse(tmpbytes);
 			// Exactly 2 bytes fill the 2-byte payload. A ushort always gives 2 bytes, so the copy
 			// never overruns.
@@ -531,7 +531,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_LSquitterSpacing(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisLSquitterSpacing;
@@ -544,7 +544,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_LUATSweep(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisLUATSweep;
@@ -560,9 +560,9 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_PelrizaConfig(byte value)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
-			tempadapter.Length    = (ushort) 0x0004;
+			tempadapter.Length    = 0x0004;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisPelrizaConfig;
             // The byte goes out unchanged, and any value 0-255 is accepted.
@@ -581,9 +581,9 @@ namespace BrireRex
             // payload.
             TMessage tempadapter = new TMessage
             {
-                SyncChr = (byte)0xCC,
+                SyncChr = 0xCC,
                 SourceChr = source,
-                Length = (ushort)0x0003,
+                Length = 0x0003,
                 MessageID = (byte)TMessageTable.enisScenario,
                 MessageSubID = (byte)TMessageTable.subisCompile,
                 Packet = new byte[0]
@@ -598,9 +598,9 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_PelrizaChannelGrouping(byte value)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
-			tempadapter.Length    = (ushort) 0x0004;
+			tempadapter.Length    = 0x0004;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisPelrizaChannelGrouping;
             tempadapter.Packet = new byte[1] { value }; //Value
@@ -611,7 +611,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_SetMSOStep(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisSetMSOStep;
@@ -627,9 +627,9 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_PelrizaTOMR(byte value)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
-			tempadapter.Length    = (ushort) 0x0004;
+			tempadapter.Length    = 0x0004;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisPelrizaTOMR;
             tempadapter.Packet = new byte[1] { value};
@@ -640,7 +640,7 @@ namespace BrireRex
 		public void FromKernelToUI_Scenario_UATTestMode(String svalue)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisUATTestMode;
@@ -681,10 +681,10 @@ namespace BrireRex
 			)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			// Length must stay equal to the Packet size plus 3. Resize both together.
-			tempadapter.Length    = (ushort) 44;
+			tempadapter.Length    = 44;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisStaticModeCMessage;
 
@@ -694,7 +694,7 @@ namespace BrireRex
 			tempadapter.Packet = new Byte[41];
 
 			// For example, nintruder 3 is sent as 00 03, high byte first after the reverse.
-			byte [] tmpbytes = (byte[]) BitConverter.GetBytes(nintruder);
+			byte [] tmpbytes = BitConverter.GetBytes(nintruder);
 			Array.Reverse(tmpbytes);
 			Buffer.BlockCopy(tmpbytes, 0 , tempadapter.Packet, 0, 2); // nintruder
 
@@ -705,7 +705,7 @@ namespace BrireRex
 			tempadapter.Packet[3] = board;
 			
 			// mode_a
-			Buffer.BlockCopy((byte[]) BitConverter.GetBytes(modea), 0 , tempadapter.Packet, 4, 4);
+			Buffer.BlockCopy(BitConverter.GetBytes(modea), 0 , tempadapter.Packet, 4, 4);
 
 			// ws0
 			// ws0reply_antenna
@@ -728,7 +728,7 @@ namespace BrireRex
 
 
 			// power
-			tmpbytes = (byte[]) BitConverter.GetBytes(power);
+			tmpbytes = BitConverter.GetBytes(power);
 			// Power is reversed like nintruder. For example, 258 is sent as 01 02.
 			Array.Reverse(tmpbytes);
 			// Power fills offsets 14-15. Range follows at 16.
@@ -801,10 +801,10 @@ namespace BrireRex
 			)
 		{
 			TMessage tempadapter = new TMessage();
-			tempadapter.SyncChr   = (byte) 0xCC;
+			tempadapter.SyncChr   = 0xCC;
 			tempadapter.SourceChr = (byte) TSystemAddress.enumisIo2;
 			// Length must track the 53-byte Packet plus 3. Adding a field means updating both.
-			tempadapter.Length    = (ushort) 56;
+			tempadapter.Length    = 56;
 			tempadapter.MessageID = (byte) TMessageTable.enisScenario;
 			tempadapter.MessageSubID = (byte) TMessageTable.subisDynamicModeCMessage;
 
@@ -813,7 +813,7 @@ namespace BrireRex
 			tempadapter.Packet = new Byte[53];
 
 			// For nintruder, the short goes high byte first, as in the static message.
-			byte [] tmpbytes = (byte[]) BitConverter.GetBytes(nintruder);
+			byte [] tmpbytes = BitConverter.GetBytes(nintruder);
 			Array.Reverse(tmpbytes);
 			Buffer.BlockCopy(tmpbytes, 0 , tempadapter.Packet, 0, 2); // nintruder
 
@@ -824,7 +824,7 @@ namespace BrireRex
 			tempadapter.Packet[3] = board;
 			
 			// mode_a
-			Buffer.BlockCopy((byte[]) BitConverter.GetBytes(modea), 0 , tempadapter.Packet, 4, 4);
+			Buffer.BlockCopy(BitConverter.GetBytes(modea), 0 , tempadapter.Packet, 4, 4);
 
 			// ws0
 			// ws0reply_antenna
@@ -847,7 +847,7 @@ namespace BrireRex
 
 
 			// power
-			tmpbytes = (byte[]) BitConverter.GetBytes(power);
+			tmpbytes = BitConverter.GetBytes(power);
 			// Power is reversed to high byte first and fills offsets 14-15.
 			Array.Reverse(tmpbytes);
 			Buffer.BlockCopy(tmpbytes, 0 , tempadapter.Packet, 14, 2); // power

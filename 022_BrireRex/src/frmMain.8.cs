@@ -29,10 +29,10 @@ namespace BrireRex
 public void FromKernelToUI_Scenario_IDynamicUATNADSB(string svalue) 
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage();
-	message.SyncChr = (byte) 204; 
-	message.SourceChr = (byte) 6; 
-	message.MessageID = (byte) 83; 
-	message.MessageSubID = (byte) 170; 
+	message.SyncChr = 204; 
+	message.SourceChr = 6; 
+	message.MessageID = 83; 
+	message.MessageSubID = 170; 
 	message.Packet = System.Text.Encoding.ASCII.GetBytes(svalue); 
     message.Length = (ushort)(message.Packet.Length + 3); 
     message.Checksum = message.GetChecksum(); 
@@ -43,10 +43,10 @@ public void FromKernelToUI_Scenario_IDynamicUATNADSB(string svalue)
 public void FromKernelToUI_Scenario_IDynamicUATADSBUpdateFields(string svalue) 
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage();
-	message.SyncChr = (byte) 204; 
-	message.SourceChr = (byte) 6; 
-	message.MessageID = (byte) 83; 
-	message.MessageSubID = (byte) 171; 
+	message.SyncChr = 204; 
+	message.SourceChr = 6; 
+	message.MessageID = 83; 
+	message.MessageSubID = 171; 
 	message.Packet = System.Text.Encoding.ASCII.GetBytes(svalue); 
         message.Length = (ushort)(message.Packet.Length + 3); 
     message.Checksum = message.GetChecksum(); 
@@ -57,10 +57,10 @@ public void FromKernelToUI_Scenario_IDynamicUATADSBUpdateFields(string svalue)
 public void FromKernelToUI_Scenario_IDynamicUATADSBNIntervals(string svalue) 
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage();
-	message.SyncChr = (byte) 204; 
-	message.SourceChr = (byte) 6; 
-	message.MessageID = (byte) 83; 
-	message.MessageSubID = (byte) 172; 
+	message.SyncChr = 204; 
+	message.SourceChr = 6; 
+	message.MessageID = 83; 
+	message.MessageSubID = 172; 
 	message.Packet = System.Text.Encoding.ASCII.GetBytes(svalue); 
     message.Length = (ushort)(message.Packet.Length + 3); 
     message.Checksum = message.GetChecksum(); 
@@ -71,10 +71,10 @@ public void FromKernelToUI_Scenario_IDynamicUATADSBNIntervals(string svalue)
 public void FromKernelToUI_Scenario_IDynamicUATADSBIntervalUpdateFields(string svalue) 
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage();
-	message.SyncChr = (byte) 204; 
-	message.SourceChr = (byte) 6; 
-	message.MessageID = (byte) 83; 
-	message.MessageSubID = (byte) 173; 
+	message.SyncChr = 204; 
+	message.SourceChr = 6; 
+	message.MessageID = 83; 
+	message.MessageSubID = 173; 
 	message.Packet = System.Text.Encoding.ASCII.GetBytes(svalue); 
         message.Length = (ushort)(message.Packet.Length + 3); 
     message.Checksum = message.GetChecksum(); 
@@ -85,11 +85,11 @@ public void FromKernelToUI_Scenario_IDynamicUATADSBIntervalUpdateFields(string s
 public void FromKernelToUI_Scenario_GetScenarioPoints(byte source) 
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage();
-	message.SyncChr = (byte) 204; 
+	message.SyncChr = 204; 
         message.SourceChr = source ; 
-        message.Length = (ushort)3 ; 
-        message.MessageID = (byte) 83; 
-        message.MessageSubID = (byte) 187 ; // GetScenarioPoints
+        message.Length = 3; 
+        message.MessageID = 83; 
+        message.MessageSubID = 187; // GetScenarioPoints
         message.Packet = new Byte[]{} ; 
     message.Checksum = message.GetChecksum(); 
 	BroadcastTouchScreen(message); 
@@ -99,11 +99,11 @@ public void FromKernelToUI_Scenario_GetScenarioPoints(byte source)
 public void FromKernelToUI_OwnAircraft_SetLatitude(byte source, double value) 
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage();
-	message.SyncChr = (byte) 204; 
+	message.SyncChr = 204; 
         message.SourceChr = source ; 
-        message.Length = (ushort)11 ; 
-        message.MessageID = (byte) 160; 
-        message.MessageSubID = (byte) 1 ; // SetLatitude
+        message.Length = 11; 
+        message.MessageID = 160; 
+        message.MessageSubID = 1; // SetLatitude
         message.Packet = new Byte[8] ; 
 	byte[] tmp = BitConverter.GetBytes(value);
 	System.Buffer.BlockCopy(tmp, 0, message.Packet, 0, 8);
@@ -115,11 +115,11 @@ public void FromKernelToUI_OwnAircraft_SetLatitude(byte source, double value)
 public void FromKernelToUI_OwnAircraft_SetLongitude(byte source, double value) 
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage();
-	message.SyncChr = (byte) 204; 
+	message.SyncChr = 204; 
         message.SourceChr = source ; 
-        message.Length = (ushort)11 ; 
-        message.MessageID = (byte) 160; 
-        message.MessageSubID = (byte) 2 ; // SetLongitude
+        message.Length = 11; 
+        message.MessageID = 160; 
+        message.MessageSubID = 2; // SetLongitude
         message.Packet = new Byte[8] ; 
 	byte[] tmp = BitConverter.GetBytes(value);
 	System.Buffer.BlockCopy(tmp, 0, message.Packet, 0, 8);
@@ -131,11 +131,11 @@ public void FromKernelToUI_OwnAircraft_SetLongitude(byte source, double value)
 public void FromKernelToUI_OwnAircraft_SetHeading(byte source, double value) 
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage();
-	message.SyncChr = (byte) 204; 
+	message.SyncChr = 204; 
         message.SourceChr = source ; 
-        message.Length = (ushort)11 ; 
-        message.MessageID = (byte) 160; 
-        message.MessageSubID = (byte) 3 ; // SetHeading
+        message.Length = 11; 
+        message.MessageID = 160; 
+        message.MessageSubID = 3; // SetHeading
         message.Packet = new Byte[8] ; 
 	byte[] tmp = BitConverter.GetBytes(value);
 	System.Buffer.BlockCopy(tmp, 0, message.Packet, 0, 8);
@@ -147,11 +147,11 @@ public void FromKernelToUI_OwnAircraft_SetHeading(byte source, double value)
 public void FromKernelToUI_OwnAircraft_SetAltitude(byte source, double value) 
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage();
-	message.SyncChr = (byte) 204; 
+	message.SyncChr = 204; 
         message.SourceChr = source ; 
-        message.Length = (ushort)11 ; 
-        message.MessageID = (byte) 160; 
-        message.MessageSubID = (byte) 4 ; // SetAltitude
+        message.Length = 11; 
+        message.MessageID = 160; 
+        message.MessageSubID = 4; // SetAltitude
         message.Packet = new Byte[8] ; 
 	byte[] tmp = BitConverter.GetBytes(value);
 	System.Buffer.BlockCopy(tmp, 0, message.Packet, 0, 8);
@@ -163,11 +163,11 @@ public void FromKernelToUI_OwnAircraft_SetAltitude(byte source, double value)
 public void FromKernelToUI_OwnAircraft_SetMSAddress(byte source, int value) 
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage();
-	message.SyncChr = (byte) 204; 
+	message.SyncChr = 204; 
         message.SourceChr = source ; 
-        message.Length = (ushort)7 ; 
-        message.MessageID = (byte) 160; 
-        message.MessageSubID = (byte) 5 ; // SetMSAddress
+        message.Length = 7; 
+        message.MessageID = 160; 
+        message.MessageSubID = 5; // SetMSAddress
         message.Packet = new Byte[4] ; 
 	byte[] tmp = BitConverter.GetBytes(value);
 	System.Buffer.BlockCopy(tmp, 0, message.Packet, 0, 4);
@@ -179,11 +179,11 @@ public void FromKernelToUI_OwnAircraft_SetMSAddress(byte source, int value)
 public void FromKernelToUI_OwnAircraft_GetOwnReport(byte source) 
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage();
-	message.SyncChr = (byte) 204; 
+	message.SyncChr = 204; 
         message.SourceChr = source ; 
-        message.Length = (ushort)3 ; 
-        message.MessageID = (byte) 160; 
-        message.MessageSubID = (byte) 8 ; // GetOwnReport
+        message.Length = 3; 
+        message.MessageID = 160; 
+        message.MessageSubID = 8; // GetOwnReport
         message.Packet = new Byte[]{} ; 
     message.Checksum = message.GetChecksum(); 
 	BroadcastTouchScreen(message); 
@@ -193,10 +193,10 @@ public void FromKernelToUI_OwnAircraft_GetOwnReport(byte source)
 public void FromKernelToUI_XPDR_Load(byte source,string svalue) 
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage();
-	message.SyncChr = (byte) 204; 
+	message.SyncChr = 204; 
     message.SourceChr = source ; 
-        message.MessageID = (byte) 12; 
-        message.MessageSubID = (byte) 1 ;
+        message.MessageID = 12; 
+        message.MessageSubID = 1;
         message.Packet = System.Text.Encoding.ASCII.GetBytes(svalue); 
         message.Length = (ushort)(message.Packet.Length + 3); 
     message.Checksum = message.GetChecksum(); 
@@ -207,10 +207,10 @@ public void FromKernelToUI_XPDR_Load(byte source,string svalue)
 public void FromKernelToUI_XPDR_Save(string svalue) 
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage();
-	message.SyncChr = (byte) 204; 
-        message.SourceChr = (byte) 6 ;  //Scenario 
-        message.MessageID = (byte) 12; 
-        message.MessageSubID = (byte) 2 ; 
+	message.SyncChr = 204; 
+        message.SourceChr = 6;  //Scenario 
+        message.MessageID = 12; 
+        message.MessageSubID = 2; 
         message.Packet =  System.Text.Encoding.ASCII.GetBytes(svalue);
         message.Length = (ushort)(message.Packet.Length + 3); 
     message.Checksum = message.GetChecksum(); 
@@ -221,11 +221,11 @@ public void FromKernelToUI_XPDR_Save(string svalue)
 public void FromKernelToUI_XPDR_StartTx(byte source) 
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage();
-	message.SyncChr = (byte) 204; 
+	message.SyncChr = 204; 
     message.SourceChr = source ; 
-    message.Length = (ushort)3 ; 
-        message.MessageID = (byte) 12; 
-        message.MessageSubID = (byte) 3 ; 
+    message.Length = 3; 
+        message.MessageID = 12; 
+        message.MessageSubID = 3; 
         message.Packet = new Byte[]{} ; 
     message.Checksum = message.GetChecksum(); 
 	BroadcastTouchScreen(message); 
@@ -235,11 +235,11 @@ public void FromKernelToUI_XPDR_StartTx(byte source)
 public void FromKernelToUI_XPDR_StopTx() 
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage();
-	message.SyncChr = (byte) 204; 
-        message.SourceChr = (byte) 6 ;  //Scenario
-        message.Length = (ushort)3 ; 
-        message.MessageID = (byte) 12; 
-        message.MessageSubID = (byte) 4 ; 
+	message.SyncChr = 204; 
+        message.SourceChr = 6;  //Scenario
+        message.Length = 3; 
+        message.MessageID = 12; 
+        message.MessageSubID = 4; 
         message.Packet = new Byte[]{} ; 
     message.Checksum = message.GetChecksum(); 
 	BroadcastTouchScreen(message); 
@@ -249,11 +249,11 @@ public void FromKernelToUI_XPDR_StopTx()
 public void FromKernelToUI_XPDR_Reset() 
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage();
-	message.SyncChr = (byte) 204; 
-        message.SourceChr = (byte) 6 ;  //Scenario
-        message.Length = (ushort)3 ; 
-        message.MessageID = (byte) 12; 
-        message.MessageSubID = (byte) 5 ; 
+	message.SyncChr = 204; 
+        message.SourceChr = 6;  //Scenario
+        message.Length = 3; 
+        message.MessageID = 12; 
+        message.MessageSubID = 5; 
         message.Packet = new Byte[]{} ; 
     message.Checksum = message.GetChecksum(); 
 	BroadcastTouchScreen(message); 
@@ -375,10 +375,10 @@ public void FromKernelTOUI_HWEXEC_PulseInfo(byte nboard, short reply,
 		byte[] onoff)
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage ( ) ;
-	message.SyncChr = (byte) 0xCC ;
-	message.SourceChr = (byte) 1 ;
-	message.MessageID = (byte) 112 ;
-	message.MessageSubID = (byte) (int) MessageClassInput.SubScenarioQPulseInfo ;
+	message.SyncChr = 0xCC;
+	message.SourceChr = 1;
+	message.MessageID = 112;
+	message.MessageSubID = (int)MessageClassInput.SubScenarioQPulseInfo;
 
 	message.Packet = new byte[deltawidth.Length*2 + deltapos.Length*2 + deltaatn.Length*2 + onoff.Length + 7] ;
 	message.Packet[0] = nboard ;
@@ -405,11 +405,11 @@ public void FromKernelTOUI_HWEXEC_PulseInfo(byte nboard, short reply,
 public void FromKernelToUI_HWEXEC_RepetitionInterval(ushort value)
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage ( ) ;
-	message.SyncChr = (byte) 0xCC ;
-	message.SourceChr = (byte) 1 ;
-	message.Length = (ushort) 5 ;
-	message.MessageID = (byte) 112 ;
-	message.MessageSubID = (byte) (int) MessageClassInput.SubScenarioQDisplayRepetitionInterval;
+	message.SyncChr = 0xCC;
+	message.SourceChr = 1;
+	message.Length = 5;
+	message.MessageID = 112;
+	message.MessageSubID = (int)MessageClassInput.SubScenarioQDisplayRepetitionInterval;
 	message.Packet = new Byte[2];
 	byte[] converter = BitConverter.GetBytes(value) ;
 	Array.Reverse( converter) ;
@@ -421,11 +421,11 @@ public void FromKernelToUI_HWEXEC_RepetitionInterval(ushort value)
 public void FromKernelToUI_HWEXEC_SpecialTest(ushort value)
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage ( ) ;
-	message.SyncChr = (byte) 0xCC ;
-	message.SourceChr = (byte) 1 ;
-	message.Length = (ushort) 5 ;
-	message.MessageID = (byte) 112 ;
-	message.MessageSubID = (byte) (int) MessageClassInput.SubScenarioQSpecialTest;
+	message.SyncChr = 0xCC;
+	message.SourceChr = 1;
+	message.Length = 5;
+	message.MessageID = 112;
+	message.MessageSubID = (int)MessageClassInput.SubScenarioQSpecialTest;
 
 	message.Packet = new Byte[2];
 	byte[] converter = BitConverter.GetBytes(value) ;
@@ -442,11 +442,11 @@ public void FromKernelToUI_HWEXEC_DynamicCoordination(short nintruder,
 		byte mtb, byte cvc, byte vrc, byte vsb)
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage ( ) ;
-	message.SyncChr = (byte) 0xCC ;
-	message.SourceChr = (byte) 1 ;
-	message.Length = (ushort) 14 ;
-	message.MessageID = (byte) 112 ;
-	message.MessageSubID = (byte) (int) MessageClassInput.SubScenarioQDynamicCoordination;
+	message.SyncChr = 0xCC;
+	message.SourceChr = 1;
+	message.Length = 14;
+	message.MessageID = 112;
+	message.MessageSubID = (int)MessageClassInput.SubScenarioQDynamicCoordination;
 	message.Packet = new Byte[11];
 	
 	byte[] converter = BitConverter.GetBytes(nintruder) ;
@@ -475,11 +475,11 @@ public void FromKernelToUI_HWEXEC_DynamicCoordinationOneShot(short nintruder,
 		byte mtb, byte cvc, byte vrc, byte vsb)
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage ( ) ;
-	message.SyncChr = (byte) 0xCC ;
-	message.SourceChr = (byte) 1 ;
-	message.Length = (ushort) 14 ;
-	message.MessageID = (byte) 112 ;
-	message.MessageSubID = (byte) (int) MessageClassInput.SubScenarioQDynamicCoordinationOneShot;
+	message.SyncChr = 0xCC;
+	message.SourceChr = 1;
+	message.Length = 14;
+	message.MessageID = 112;
+	message.MessageSubID = (int)MessageClassInput.SubScenarioQDynamicCoordinationOneShot;
 	message.Packet = new Byte[11];
 	
 	byte[] converter = BitConverter.GetBytes(nintruder) ;
@@ -506,11 +506,11 @@ public void FromKernelToUI_HWEXEC_StaticCoordination(short t1,
 		byte mtb, byte cvc, byte vrc, byte vsb)
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage ( ) ;
-	message.SyncChr = (byte) 0xCC ;
-	message.SourceChr = (byte) 1 ;
-	message.Length = (ushort) 9 ;
-	message.MessageID = (byte) 112 ;
-	message.MessageSubID = (byte) (int) MessageClassInput.SubScenarioQStaticCoordination;
+	message.SyncChr = 0xCC;
+	message.SourceChr = 1;
+	message.Length = 9;
+	message.MessageID = 112;
+	message.MessageSubID = (int)MessageClassInput.SubScenarioQStaticCoordination;
 	message.Packet = new Byte[6];
 	
 	byte[] converter = BitConverter.GetBytes(t1) ;
@@ -530,11 +530,11 @@ public void FromKernelToUI_HWEXEC_DynamicDF16Reply(short nintruder,
 		short t1, short t2, short ara, byte rac)
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage ( ) ;
-	message.SyncChr = (byte) 0xCC ;
-	message.SourceChr = (byte) 1 ;
-	message.Length = (ushort) 12 ;
-	message.MessageID = (byte) 112 ;
-	message.MessageSubID = (byte) (int) MessageClassInput.SubScenarioQDynamicDF16Reply;
+	message.SyncChr = 0xCC;
+	message.SourceChr = 1;
+	message.Length = 12;
+	message.MessageID = 112;
+	message.MessageSubID = (int)MessageClassInput.SubScenarioQDynamicDF16Reply;
 	message.Packet = new Byte[9];
 	
 	byte[] converter = BitConverter.GetBytes(nintruder) ;
@@ -560,11 +560,11 @@ public void FromKernelToUI_HWEXEC_DynamicDF16Reply(short nintruder,
 public void FromKernelToUI_HWEXEC_StaticDF16Reply(short t1, short ara, byte rac)
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage ( ) ;
-	message.SyncChr = (byte) 0xCC ;
-	message.SourceChr = (byte) 1 ;
-	message.Length = (ushort) 8 ;
-	message.MessageID = (byte) 112 ;
-	message.MessageSubID = (byte) (int) MessageClassInput.SubScenarioQStaticDF16Reply;
+	message.SyncChr = 0xCC;
+	message.SourceChr = 1;
+	message.Length = 8;
+	message.MessageID = 112;
+	message.MessageSubID = (int)MessageClassInput.SubScenarioQStaticDF16Reply;
 	message.Packet = new Byte[5];
 	
 	byte[] converter = BitConverter.GetBytes(t1) ;
@@ -585,11 +585,11 @@ public void FromKernelToUI_HWEXEC_DynamicBroadcast(short nintruder,
 		short t1, short t2)
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage ( ) ;
-	message.SyncChr = (byte) 0xCC ;
-	message.SourceChr = (byte) 1 ;
-	message.Length = (ushort) 9 ;
-	message.MessageID = (byte) 112 ;
-	message.MessageSubID = (byte) (int) MessageClassInput.SubScenarioQDynamicBroadcast;
+	message.SyncChr = 0xCC;
+	message.SourceChr = 1;
+	message.Length = 9;
+	message.MessageID = 112;
+	message.MessageSubID = (int)MessageClassInput.SubScenarioQDynamicBroadcast;
 	message.Packet = new Byte[6];
 	
 	byte[] converter = BitConverter.GetBytes(nintruder) ;
@@ -609,11 +609,11 @@ public void FromKernelToUI_HWEXEC_DynamicBroadcast(short nintruder,
 public void FromKernelToUI_HWEXEC_StaticBroadcast(short t1)
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage ( ) ;
-	message.SyncChr = (byte) 0xCC ;
-	message.SourceChr = (byte) 1 ;
-	message.Length = (ushort) 5 ;
-	message.MessageID = (byte) 112 ;
-	message.MessageSubID = (byte) (int) MessageClassInput.SubScenarioQStaticBroadcast;
+	message.SyncChr = 0xCC;
+	message.SourceChr = 1;
+	message.Length = 5;
+	message.MessageID = 112;
+	message.MessageSubID = (int)MessageClassInput.SubScenarioQStaticBroadcast;
 	message.Packet = new Byte[2];
 	
 	byte[] converter = BitConverter.GetBytes(t1) ;
@@ -629,11 +629,11 @@ public void FromKernelToUI_HWEXEC_DynamicUF0(short nintruder,
 		short t1, short t2)
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage ( ) ;
-	message.SyncChr = (byte) 0xCC ;
-	message.SourceChr = (byte) 1 ;
-	message.Length = (ushort) 11 ;
-	message.MessageID = (byte) 112 ;
-	message.MessageSubID = (byte) (int) MessageClassInput.SubScenarioQDynamicUF0;
+	message.SyncChr = 0xCC;
+	message.SourceChr = 1;
+	message.Length = 11;
+	message.MessageID = 112;
+	message.MessageSubID = (int)MessageClassInput.SubScenarioQDynamicUF0;
 	message.Packet = new Byte[8];
 	
 	byte[] converter = BitConverter.GetBytes(nintruder) ;
@@ -657,11 +657,11 @@ public void FromKernelToUI_HWEXEC_DynamicUF0(short nintruder,
 public void FromKernelToUI_HWEXEC_StaticUF0(byte rl, byte aq, short t1)
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage ( ) ;
-	message.SyncChr = (byte) 0xCC ;
-	message.SourceChr = (byte) 1 ;
-	message.Length = (ushort) 7 ;
-	message.MessageID = (byte) 112 ;
-	message.MessageSubID = (byte) (int) MessageClassInput.SubScenarioQStaticUF0;
+	message.SyncChr = 0xCC;
+	message.SourceChr = 1;
+	message.Length = 7;
+	message.MessageID = 112;
+	message.MessageSubID = (int)MessageClassInput.SubScenarioQStaticUF0;
 	message.Packet = new Byte[4];
 	message.Packet[0] = rl ;
 	message.Packet[1] = aq ;
@@ -677,11 +677,11 @@ public void FromKernelToUI_HWEXEC_StaticUF0(byte rl, byte aq, short t1)
 public void FromKernelToUI_HWEXEC_GroundStation(short nstation)
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage ( ) ;
-	message.SyncChr = (byte) 0xCC ;
-	message.SourceChr = (byte) 1 ;
-	message.Length = (ushort) 5 ;
-	message.MessageID = (byte) 112 ;
-	message.MessageSubID = (byte) (int) MessageClassInput.SubScenarioQGroundStation;
+	message.SyncChr = 0xCC;
+	message.SourceChr = 1;
+	message.Length = 5;
+	message.MessageID = 112;
+	message.MessageSubID = (int)MessageClassInput.SubScenarioQGroundStation;
 	message.Packet = new Byte[2];
 
 	byte[] converter = BitConverter.GetBytes(nstation) ;
@@ -696,11 +696,11 @@ public void FromKernelToUI_HWEXEC_GroundStationInterrogation(short nstation,
 		short iis, short slc, short t1, short t2)
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage ( ) ;
-	message.SyncChr = (byte) 0xCC ;
-	message.SourceChr = (byte) 1 ;
-	message.Length = (ushort) 13 ;
-	message.MessageID = (byte) 112 ;
-	message.MessageSubID = (byte) (int) MessageClassInput.SubScenarioQGroundStationInterrogation;
+	message.SyncChr = 0xCC;
+	message.SourceChr = 1;
+	message.Length = 13;
+	message.MessageID = 112;
+	message.MessageSubID = (int)MessageClassInput.SubScenarioQGroundStationInterrogation;
 	message.Packet = new Byte[10];
 
 	byte[] converter = BitConverter.GetBytes(nstation) ;
@@ -730,11 +730,11 @@ public void FromKernelToUI_HWEXEC_GroundStationInterrogation(short nstation,
 public void FromKernelToUI_HWEXEC_ScenarioTime(short nsecs)
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage ( ) ;
-	message.SyncChr = (byte) 0xCC ;
-	message.SourceChr = (byte) 1 ;
-	message.Length = (ushort) 5 ;
-	message.MessageID = (byte) 112 ;
-	message.MessageSubID = (byte) (int) MessageClassInput.SubScenarioQScenarioTime;
+	message.SyncChr = 0xCC;
+	message.SourceChr = 1;
+	message.Length = 5;
+	message.MessageID = 112;
+	message.MessageSubID = (int)MessageClassInput.SubScenarioQScenarioTime;
 	message.Packet = new Byte[2];
 
 	byte[] converter = BitConverter.GetBytes(nsecs) ;
@@ -748,11 +748,11 @@ public void FromKernelToUI_HWEXEC_ScenarioTime(short nsecs)
 public void FromKernelToUI_HWEXEC_TISI(byte tisi)
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage ( ) ;
-	message.SyncChr = (byte) 0xCC ;
-	message.SourceChr = (byte) 1 ;
-	message.Length = (ushort) 4 ;
-	message.MessageID = (byte) 112 ;
-	message.MessageSubID = (byte) (int) MessageClassInput.SubScenarioQTISi;
+	message.SyncChr = 0xCC;
+	message.SourceChr = 1;
+	message.Length = 4;
+	message.MessageID = 112;
+	message.MessageSubID = (int)MessageClassInput.SubScenarioQTISi;
 	message.Packet = new Byte[] {tisi};
 
 	message.Checksum = message.GetChecksum();
@@ -762,11 +762,11 @@ public void FromKernelToUI_HWEXEC_TISI(byte tisi)
 public void FromKernelToUI_HWEXEC_OwnAddress(int address)
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage ( ) ;
-	message.SyncChr = (byte) 0xCC ;
-	message.SourceChr = (byte) 1 ;
-	message.Length = (ushort) 7 ;
-	message.MessageID = (byte) 112 ;
-	message.MessageSubID = (byte) (int) MessageClassInput.SubScenarioQOwnAddress;
+	message.SyncChr = 0xCC;
+	message.SourceChr = 1;
+	message.Length = 7;
+	message.MessageID = 112;
+	message.MessageSubID = (int)MessageClassInput.SubScenarioQOwnAddress;
 	message.Packet = new Byte[4];
 	System.Buffer.BlockCopy( mytools.SwapFourBytes(BitConverter.GetBytes(address)), 0, 
 			message.Packet, 0, 4);
@@ -777,11 +777,11 @@ public void FromKernelToUI_HWEXEC_OwnAddress(int address)
 public void FromKernelToUI_HWEXEC_NumberStatics(short nstatics)
 {
 	TPGEMessage.TMessage message = new TPGEMessage.TMessage ( ) ;
-	message.SyncChr = (byte) 0xCC ;
-	message.SourceChr = (byte) 1 ;
-	message.Length = (ushort) 5 ;
-	message.MessageID = (byte) 112 ;
-	message.MessageSubID = (byte) (int) MessageClassInput.SubScenarioQNumberStatics ;
+	message.SyncChr = 0xCC;
+	message.SourceChr = 1;
+	message.Length = 5;
+	message.MessageID = 112;
+	message.MessageSubID = (int)MessageClassInput.SubScenarioQNumberStatics;
 	message.Packet = new Byte[2];
 
 	byte[] converter = BitConverter.GetBytes(nstatics) ;
