@@ -78,18 +78,18 @@ namespace PelsaDex
             // The channel goes in the top two bits. In Accuracy mode the word is rebuilt from the
             // Tx channel with dintruder[61] at bit 7 and dintruder[60] in the low bits. In
             // Simulation mode the rep rate is ORed into the low bits.
-            Dn122var = (System.UInt16)(((short)frmTMain.mytools.GetS1090Channel(dintruder[36].ToString())) << 14);
+            Dn122var = (System.UInt16)(frmTMain.mytools.GetS1090Channel(dintruder[36].ToString()) << 14);
             if (frmTMain.ScenarioMode == eTTGScenarioMode.AccuracyMode)
                 Dn122var = (System.UInt16)((short)(frmTMain.mytools.GetTxChannel(dintruder[36].ToString()) << 14) | (Convert.ToUInt16(dintruder[61].ToString()) << 7) | Convert.ToUInt16(dintruder[60].ToString()));
             else if (frmTMain.SimulationMode == eSimulationMode.Simulation)
-                Dn122var |= (System.UInt16)(Convert.ToUInt16(dintruder[20])); //rep rate
+                Dn122var |= Convert.ToUInt16(dintruder[20]); //rep rate
             // The display list keys Mode C static intruders by nintruder + 32, and the "SMC" label
             // subtracts 32 again, so intruder 1 shows as "SMC001" with Id 33.
             nintruder += 32;
             int myindx = frmTMain.tcasdisplayScreen.trafficDisplay.LIntruders.FindIndex(x => x.Id == nintruder);
             if (myindx < 0)
             {
-                frmTMain.tcasdisplayScreen.trafficDisplay.LIntruders.Add(new IPosition(nintruder, (Byte)0, Convert.ToDouble(dintruder[8].ToString()), Convert.ToDouble(dintruder[7].ToString()), altitude, frmTMain.mytools.OwnAltitude, true, "SMC" + Convert.ToString(nintruder - 32).PadLeft(3, '0'), 0, 0, altitude, false, 0));
+                frmTMain.tcasdisplayScreen.trafficDisplay.LIntruders.Add(new IPosition(nintruder, 0, Convert.ToDouble(dintruder[8].ToString()), Convert.ToDouble(dintruder[7].ToString()), altitude, frmTMain.mytools.OwnAltitude, true, "SMC" + Convert.ToString(nintruder - 32).PadLeft(3, '0'), 0, 0, altitude, false, 0));
             }
             else
             {
@@ -119,16 +119,16 @@ namespace PelsaDex
             dtmp = BitConverter.GetBytes((System.UInt16)newAGL);
             Array.Reverse(dtmp);
             Buffer.BlockCopy(dtmp, 0, message.Packet, 16, 2);
-            dtmp = BitConverter.GetBytes((System.UInt16)n2Remaining);
+            dtmp = BitConverter.GetBytes(n2Remaining);
             Array.Reverse(dtmp);
             Buffer.BlockCopy(dtmp, 0, message.Packet, 18, 2);
-            dtmp = BitConverter.GetBytes((System.UInt16)n2Words2);
+            dtmp = BitConverter.GetBytes(n2Words2);
             Array.Reverse(dtmp);
             Buffer.BlockCopy(dtmp, 0, message.Packet, 20, 2);
-            dtmp = BitConverter.GetBytes((System.UInt16)nPowerQuadLoc);
+            dtmp = BitConverter.GetBytes(nPowerQuadLoc);
             Array.Reverse(dtmp);
             Buffer.BlockCopy(dtmp, 0, message.Packet, 22, 2);
-            dtmp = BitConverter.GetBytes((System.UInt16)Dn122var);
+            dtmp = BitConverter.GetBytes(Dn122var);
             Array.Reverse(dtmp);
             Buffer.BlockCopy(dtmp, 0, message.Packet, 24, 2);
             switch (frmTMain.ScenarioMode)
@@ -167,7 +167,7 @@ namespace PelsaDex
             TMessage message = new TMessage();
             message.SyncChr = 0xCC;
             message.SourceChr = 0x01;
-            message.Length = (System.UInt16)0x05;
+            message.Length = 0x05;
             message.MessageID = 0x53; //Scenario Processing
             message.MessageSubID = 0xC2;
             message.Packet = new byte[2];
@@ -446,7 +446,7 @@ namespace PelsaDex
             TMessage message = new TMessage();
             message.SyncChr = 0xCC;
             message.SourceChr = 0x01;
-            message.Length = (System.UInt16)0x05;
+            message.Length = 0x05;
             message.MessageID = 0x53; //Scenario Processing
             message.MessageSubID = 0xA1;
             message.Packet = new byte[2];
@@ -488,7 +488,7 @@ namespace PelsaDex
             // sending, so an early reply can be matched.
             frmTMain.ExpectACKFromDSP = message.MessageID.ToString("X2") + message.MessageSubID.ToString("X2");
             message.Packet = new byte[length];
-            Buffer.BlockCopy(data, 0, message.Packet, 0, (int)length);
+            Buffer.BlockCopy(data, 0, message.Packet, 0, length);
             message.Checksum = message.GetChecksum();
             frmTMain.FromUIToKernel_SendMessage(message);
         }
@@ -502,7 +502,7 @@ namespace PelsaDex
             message.MessageSubID = 0xA4; //Float Array Processor
             frmTMain.ExpectACKFromDSP = message.MessageID.ToString("X2") + message.MessageSubID.ToString("X2");
             message.Packet = new byte[length];
-            Buffer.BlockCopy(data, 0, message.Packet, 0, (int)length);
+            Buffer.BlockCopy(data, 0, message.Packet, 0, length);
             message.Checksum = message.GetChecksum();
             frmTMain.FromUIToKernel_SendMessage(message);
         }
@@ -576,13 +576,13 @@ namespace PelsaDex
             // With 3 entries the packet is 20 bytes, and entry 2 sits at offsets 14, 16 and 18.
             for (Int32 j = 0; j < startposition.Length; j++)
             {
-                lbyte = BitConverter.GetBytes((Int16)startposition[j]);
+                lbyte = BitConverter.GetBytes(startposition[j]);
                 Array.Reverse(lbyte);
                 Buffer.BlockCopy(lbyte, 0, message.Packet, j * 6 + 2, 2);
-                lbyte = BitConverter.GetBytes((Int16)stopposition[j]);
+                lbyte = BitConverter.GetBytes(stopposition[j]);
                 Array.Reverse(lbyte);
                 Buffer.BlockCopy(lbyte, 0, message.Packet, j * 6 + 4, 2);
-                lbyte = BitConverter.GetBytes((Int16)status[j]);
+                lbyte = BitConverter.GetBytes(status[j]);
                 Array.Reverse(lbyte);
                 Buffer.BlockCopy(lbyte, 0, message.Packet, j * 6 + 6, 2);
             }

@@ -100,7 +100,7 @@ namespace PelsaDex
             nvideo += 432;   /* For VDB DynamicIntruder */
 
             // For VDB Relative Intruders
-            int intruderIndex = frmTMain.tcasdisplayScreen.trafficDisplay.LIntruders.FindIndex(delegate(TrafficDisplay.IPosition p) { return (p.Address == ((relativeType == 1) ? ("VDB" + Convert.ToString(nvideo - 432).PadLeft(3, '0')) : "V" + Convert.ToString((int)replyDataTemp, 16).PadLeft(6, '0').ToUpper())); });
+            int intruderIndex = frmTMain.tcasdisplayScreen.trafficDisplay.LIntruders.FindIndex(delegate(TrafficDisplay.IPosition p) { return (p.Address == ((relativeType == 1) ? ("VDB" + Convert.ToString(nvideo - 432).PadLeft(3, '0')) : "V" + Convert.ToString(replyDataTemp, 16).PadLeft(6, '0').ToUpper())); });
             if (intruderIndex >= 0)
             {
                 frmTMain.tcasdisplayScreen.trafficDisplay.LIntruders[intruderIndex].Altitude = altitude;
@@ -110,18 +110,18 @@ namespace PelsaDex
                 frmTMain.tcasdisplayScreen.trafficDisplay.LIntruders[intruderIndex].Active = true;
                 // A relative type of 1 (not Mode S) keeps the VDB name. Otherwise the reply data
                 // is shown as six uppercase hex digits, so 0x1A2B gives "V001A2B".
-                frmTMain.tcasdisplayScreen.trafficDisplay.LIntruders[intruderIndex].Address = ((relativeType == 1) ? ("VDB" + Convert.ToString(nvideo - 432).PadLeft(3, '0')) : "V" + Convert.ToString((int)replyDataTemp, 16).PadLeft(6, '0').ToUpper());
+                frmTMain.tcasdisplayScreen.trafficDisplay.LIntruders[intruderIndex].Address = ((relativeType == 1) ? ("VDB" + Convert.ToString(nvideo - 432).PadLeft(3, '0')) : "V" + Convert.ToString(replyDataTemp, 16).PadLeft(6, '0').ToUpper());
                 frmTMain.tcasdisplayScreen.trafficDisplay.LIntruders[intruderIndex].PActive = false;
             }
             else
             {
                 //Add this new relative intruder
-                frmTMain.tcasdisplayScreen.trafficDisplay.LIntruders.Add(new TrafficDisplay.IPosition(nvideo, 0, range, bearing, altitude, frmTMain.mytools.OwnAltitude, true, ((relativeType == 1) ? ("VDB" + Convert.ToString(nvideo - 432).PadLeft(3, '0')) : "V" + Convert.ToString((int)replyDataTemp, 16).PadLeft(6, '0').ToUpper()), 0, 0, 0, false, 0));
+                frmTMain.tcasdisplayScreen.trafficDisplay.LIntruders.Add(new TrafficDisplay.IPosition(nvideo, 0, range, bearing, altitude, frmTMain.mytools.OwnAltitude, true, ((relativeType == 1) ? ("VDB" + Convert.ToString(nvideo - 432).PadLeft(3, '0')) : "V" + Convert.ToString(replyDataTemp, 16).PadLeft(6, '0').ToUpper()), 0, 0, 0, false, 0));
             }
 
             // The first two bytes are a fixed 0x0005 header for this message.
-            transmitpacket.Packet[0] = (byte)(0x00);
-            transmitpacket.Packet[1] = (byte)(0x05);
+            transmitpacket.Packet[0] = 0x00;
+            transmitpacket.Packet[1] = 0x05;
             // Each float is converted to big-endian by SwapFourBytes and placed in consecutive
             // 4-byte fields from offset 2 to offset 33. Doubles are narrowed to single precision
             // here.
@@ -136,25 +136,25 @@ namespace PelsaDex
             // From offset 34, each field is a 16-bit value, reversed into big-endian order on a
             // little-endian host. The last field ends at offset 53, which fills the 0x36-byte
             // packet.
-            byte[] serviceclass_bytes = BitConverter.GetBytes((UInt16)serviceclassTemp);
+            byte[] serviceclass_bytes = BitConverter.GetBytes(serviceclassTemp);
             Array.Reverse(serviceclass_bytes);
             System.Buffer.BlockCopy(serviceclass_bytes, 0, transmitpacket.Packet, 34, 2);
-            byte[] replyDataTemp_bytes = BitConverter.GetBytes((UInt16)replyDataTemp);
+            byte[] replyDataTemp_bytes = BitConverter.GetBytes(replyDataTemp);
             Array.Reverse(replyDataTemp_bytes);
             System.Buffer.BlockCopy(replyDataTemp_bytes, 0, transmitpacket.Packet, 36, 2);
             byte[] chipsize_bytes = BitConverter.GetBytes((UInt16)chipSize);
             Array.Reverse(chipsize_bytes);
             System.Buffer.BlockCopy(chipsize_bytes, 0, transmitpacket.Packet, 38, 2);
-            byte[] pwrpercent_bytes = BitConverter.GetBytes((UInt16)pwrPercent);
+            byte[] pwrpercent_bytes = BitConverter.GetBytes(pwrPercent);
             Array.Reverse(pwrpercent_bytes);
             System.Buffer.BlockCopy(pwrpercent_bytes, 0, transmitpacket.Packet, 40, 2);
-            byte[] replyquadrant_bytes = BitConverter.GetBytes((UInt16)replyquadrant);
+            byte[] replyquadrant_bytes = BitConverter.GetBytes(replyquadrant);
             Array.Reverse(replyquadrant_bytes);
             System.Buffer.BlockCopy(replyquadrant_bytes, 0, transmitpacket.Packet, 42, 2);
-            byte[] replylocation_bytes = BitConverter.GetBytes((UInt16)replylocation);
+            byte[] replylocation_bytes = BitConverter.GetBytes(replylocation);
             Array.Reverse(replylocation_bytes);
             System.Buffer.BlockCopy(replylocation_bytes, 0, transmitpacket.Packet, 44, 2);
-            byte[] vm1tx_bytes = BitConverter.GetBytes((UInt16)vm1tx);
+            byte[] vm1tx_bytes = BitConverter.GetBytes(vm1tx);
             Array.Reverse(vm1tx_bytes);
             System.Buffer.BlockCopy(vm1tx_bytes, 0, transmitpacket.Packet, 46, 2);
             byte[] nvideo_bytes = BitConverter.GetBytes((UInt16)nvideo);

@@ -485,7 +485,7 @@ namespace PelsaDex
             message.MessageID = 0x56;
             message.MessageSubID = 0x08;
             message.Packet = new byte[4];
-            message.Packet[0] = (byte)0;
+            message.Packet[0] = 0;
             message.Packet[1] = (byte)(value & 0xFF);
             message.Packet[2] = (byte)((value >> 16) & 0xFF);
             message.Packet[3] = (byte)((value >> 8) & 0xFF);

@@ -47,7 +47,7 @@ namespace PelsaDex
             // simple/advanced flag (true whenever ScenarioMode is not ADVANCED), the TTG7000 flag,
             // the scenario and the current E-processor's very-low flag. The resulting UInt16 is
             // then sent big-endian.
-            UInt16 efpower = frmTMain.mytools.GetAdjustedPower(frmTMain.TxReleaseNumber, Convert.ToInt16(((DataSet)frmTMain.tpgeTrueMLat.datasetTrueMLat).Tables[2].Rows[0][3].ToString()), 0, frmTMain.ScenarioMode == eTTGScenarioMode.ADVANCED ? false : true, frmTMain.TTG7000Mode == 1, scenario, frmTMain.ReadyVeryLowByEProcessor[(int)frmTMain.WhichEProcessor]);
+            UInt16 efpower = frmTMain.mytools.GetAdjustedPower(frmTMain.TxReleaseNumber, Convert.ToInt16(frmTMain.tpgeTrueMLat.datasetTrueMLat.Tables[2].Rows[0][3].ToString()), 0, frmTMain.ScenarioMode == eTTGScenarioMode.ADVANCED ? false : true, frmTMain.TTG7000Mode == 1, scenario, frmTMain.ReadyVeryLowByEProcessor[(int)frmTMain.WhichEProcessor]);
             bytes = BitConverter.GetBytes(efpower);
             System.Array.Reverse(bytes);
             Buffer.BlockCopy(bytes, 0, TransmitMessage.Packet, 2, 2);       //R1 POWER SAVED
@@ -66,7 +66,7 @@ namespace PelsaDex
             bytes = BitConverter.GetBytes(Convert.ToInt16(frmTMain.tpgeTrueMLat.datasetTrueMLat.Tables[3].Rows[0][9]));
             System.Array.Reverse(bytes);
             Buffer.BlockCopy(bytes, 0, TransmitMessage.Packet, 16, 2);      //R2 DELAY
-            efpower = frmTMain.mytools.GetAdjustedPower(frmTMain.TxReleaseNumber, Convert.ToInt16(((DataSet)frmTMain.tpgeTrueMLat.datasetTrueMLat).Tables[3].Rows[0][3].ToString()), 0, frmTMain.ScenarioMode == eTTGScenarioMode.ADVANCED ? false : true, frmTMain.TTG7000Mode == 1, scenario, frmTMain.ReadyVeryLowByEProcessor[(int)frmTMain.WhichEProcessor]);
+            efpower = frmTMain.mytools.GetAdjustedPower(frmTMain.TxReleaseNumber, Convert.ToInt16(frmTMain.tpgeTrueMLat.datasetTrueMLat.Tables[3].Rows[0][3].ToString()), 0, frmTMain.ScenarioMode == eTTGScenarioMode.ADVANCED ? false : true, frmTMain.TTG7000Mode == 1, scenario, frmTMain.ReadyVeryLowByEProcessor[(int)frmTMain.WhichEProcessor]);
             bytes = BitConverter.GetBytes(efpower);
             System.Array.Reverse(bytes);
             Buffer.BlockCopy(bytes, 0, TransmitMessage.Packet, 18, 2);      //R2 POWER SAVED
@@ -80,7 +80,7 @@ namespace PelsaDex
             bytes = BitConverter.GetBytes(Convert.ToInt16(frmTMain.tpgeTrueMLat.datasetTrueMLat.Tables[4].Rows[0][9]));
             System.Array.Reverse(bytes);
             Buffer.BlockCopy(bytes, 0, TransmitMessage.Packet, 32, 2);      //R3 DELAY
-            efpower = frmTMain.mytools.GetAdjustedPower(frmTMain.TxReleaseNumber, Convert.ToInt16(((DataSet)frmTMain.tpgeTrueMLat.datasetTrueMLat).Tables[4].Rows[0][3].ToString()), 0, frmTMain.ScenarioMode == eTTGScenarioMode.ADVANCED ? false : true, frmTMain.TTG7000Mode == 1, scenario, frmTMain.ReadyVeryLowByEProcessor[(int)frmTMain.WhichEProcessor]);
+            efpower = frmTMain.mytools.GetAdjustedPower(frmTMain.TxReleaseNumber, Convert.ToInt16(frmTMain.tpgeTrueMLat.datasetTrueMLat.Tables[4].Rows[0][3].ToString()), 0, frmTMain.ScenarioMode == eTTGScenarioMode.ADVANCED ? false : true, frmTMain.TTG7000Mode == 1, scenario, frmTMain.ReadyVeryLowByEProcessor[(int)frmTMain.WhichEProcessor]);
             bytes = BitConverter.GetBytes(efpower);
             System.Array.Reverse(bytes);
             Buffer.BlockCopy(bytes, 0, TransmitMessage.Packet, 34, 2);      //R3 POWER SAVED
@@ -94,7 +94,7 @@ namespace PelsaDex
             bytes = BitConverter.GetBytes(Convert.ToInt16(frmTMain.tpgeTrueMLat.datasetTrueMLat.Tables[5].Rows[0][9]));
             System.Array.Reverse(bytes);
             Buffer.BlockCopy(bytes, 0, TransmitMessage.Packet, 48, 2);      //R4 DELAY
-            efpower = frmTMain.mytools.GetAdjustedPower(frmTMain.TxReleaseNumber, Convert.ToInt16(((DataSet)frmTMain.tpgeTrueMLat.datasetTrueMLat).Tables[5].Rows[0][3].ToString()), 0, frmTMain.ScenarioMode == eTTGScenarioMode.ADVANCED ? false : true, frmTMain.TTG7000Mode == 1, scenario, frmTMain.ReadyVeryLowByEProcessor[(int)frmTMain.WhichEProcessor]);
+            efpower = frmTMain.mytools.GetAdjustedPower(frmTMain.TxReleaseNumber, Convert.ToInt16(frmTMain.tpgeTrueMLat.datasetTrueMLat.Tables[5].Rows[0][3].ToString()), 0, frmTMain.ScenarioMode == eTTGScenarioMode.ADVANCED ? false : true, frmTMain.TTG7000Mode == 1, scenario, frmTMain.ReadyVeryLowByEProcessor[(int)frmTMain.WhichEProcessor]);
             bytes = BitConverter.GetBytes(efpower);
             System.Array.Reverse(bytes);
             Buffer.BlockCopy(bytes, 0, TransmitMessage.Packet, 50, 2);      //R4 POWER SAVED
@@ -108,7 +108,7 @@ namespace PelsaDex
             bytes = BitConverter.GetBytes(Convert.ToInt16(frmTMain.tpgeTrueMLat.datasetTrueMLat.Tables[6].Rows[0][9]));
             System.Array.Reverse(bytes);
             Buffer.BlockCopy(bytes, 0, TransmitMessage.Packet, 64, 2);      //R5 DELAY
-            efpower = frmTMain.mytools.GetAdjustedPower(frmTMain.TxReleaseNumber, Convert.ToInt16(((DataSet)frmTMain.tpgeTrueMLat.datasetTrueMLat).Tables[6].Rows[0][3].ToString()), 0, frmTMain.ScenarioMode == eTTGScenarioMode.ADVANCED ? false : true, frmTMain.TTG7000Mode == 1, scenario, frmTMain.ReadyVeryLowByEProcessor[(int)frmTMain.WhichEProcessor]);
+            efpower = frmTMain.mytools.GetAdjustedPower(frmTMain.TxReleaseNumber, Convert.ToInt16(frmTMain.tpgeTrueMLat.datasetTrueMLat.Tables[6].Rows[0][3].ToString()), 0, frmTMain.ScenarioMode == eTTGScenarioMode.ADVANCED ? false : true, frmTMain.TTG7000Mode == 1, scenario, frmTMain.ReadyVeryLowByEProcessor[(int)frmTMain.WhichEProcessor]);
             bytes = BitConverter.GetBytes(efpower);
             System.Array.Reverse(bytes);
             Buffer.BlockCopy(bytes, 0, TransmitMessage.Packet, 66, 2);      //R5 POWER SAVED
@@ -122,7 +122,7 @@ namespace PelsaDex
             bytes = BitConverter.GetBytes(Convert.ToInt16(frmTMain.tpgeTrueMLat.datasetTrueMLat.Tables[7].Rows[0][9]));
             System.Array.Reverse(bytes);
             Buffer.BlockCopy(bytes, 0, TransmitMessage.Packet, 80, 2);      //R6 DELAY
-            efpower = frmTMain.mytools.GetAdjustedPower(frmTMain.TxReleaseNumber, Convert.ToInt16(((DataSet)frmTMain.tpgeTrueMLat.datasetTrueMLat).Tables[7].Rows[0][3].ToString()), 0, frmTMain.ScenarioMode == eTTGScenarioMode.ADVANCED ? false : true, frmTMain.TTG7000Mode == 1, scenario, frmTMain.ReadyVeryLowByEProcessor[(int)frmTMain.WhichEProcessor]);
+            efpower = frmTMain.mytools.GetAdjustedPower(frmTMain.TxReleaseNumber, Convert.ToInt16(frmTMain.tpgeTrueMLat.datasetTrueMLat.Tables[7].Rows[0][3].ToString()), 0, frmTMain.ScenarioMode == eTTGScenarioMode.ADVANCED ? false : true, frmTMain.TTG7000Mode == 1, scenario, frmTMain.ReadyVeryLowByEProcessor[(int)frmTMain.WhichEProcessor]);
             bytes = BitConverter.GetBytes(efpower);
             System.Array.Reverse(bytes);
             Buffer.BlockCopy(bytes, 0, TransmitMessage.Packet, 82, 2);      //R6 POWER SAVED
@@ -194,7 +194,7 @@ namespace PelsaDex
                         // frame's binary string, at index 53. Convert.ToByte of "0" or "1" yields
                         // 0 or 1. The string must be at least 54 characters long, or Substring
                         // throws.
-                        sFrame = frmTMain.mytools.GetBinFormat(o.Frame, (int)o.Size);       // Get secuence binary
+                        sFrame = frmTMain.mytools.GetBinFormat(o.Frame, o.Size);       // Get secuence binary
                         ByteFrame = System.Convert.ToByte(sFrame.Substring(53, 1));
                         ETypeNumber = ByteFrame;
                     }

@@ -21,7 +21,7 @@ namespace PelsaDex
 			tmessage.MessageSubID = 149;
 			byte[] packet = new byte[2];
 			tmessage.Packet = packet;
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -46,7 +46,7 @@ namespace PelsaDex
 			byte[] bytes = BitConverter.GetBytes(ntx);
 			Array.Reverse(bytes);
 			Buffer.BlockCopy(bytes, 0, tmessage.Packet, 6, 2);
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -62,7 +62,7 @@ namespace PelsaDex
 			// Unlike the block attributes period, seconds is copied in host byte order without
 			// reordering.
 			Buffer.BlockCopy(BitConverter.GetBytes(seconds), 0, tmessage.Packet, 0, 4);
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -78,7 +78,7 @@ namespace PelsaDex
 			{
 				value
 			};
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -95,7 +95,7 @@ namespace PelsaDex
 			// Length is the ASCII byte count plus 3, so a 10-character path gives 13. The ushort
 			// cast wraps once the packet exceeds 65532 bytes.
 			tmessage.Length = (ushort)(tmessage.Packet.Length + 3);
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -111,7 +111,7 @@ namespace PelsaDex
 			{
 				value
 			};
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -130,7 +130,7 @@ namespace PelsaDex
 			tmessage.Packet = new byte[data.Length];
 			Buffer.BlockCopy(data, 0, tmessage.Packet, 0, data.Length);
 			tmessage.Length = (ushort)(tmessage.Packet.Length + 3);
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -147,7 +147,7 @@ namespace PelsaDex
 			// digits, and written in host byte order at offsets 0 and 4.
 			Buffer.BlockCopy(BitConverter.GetBytes((float)ownlat), 0, tmessage.Packet, 0, 4);
 			Buffer.BlockCopy(BitConverter.GetBytes((float)ownlong), 0, tmessage.Packet, 4, 4);
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -163,7 +163,7 @@ namespace PelsaDex
 			{
 				value
 			};
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -178,7 +178,7 @@ namespace PelsaDex
 			// A command with no payload still sets an empty packet, so the checksum and Length 3
 			// cover the header only.
 			tmessage.Packet = new byte[0];
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -191,7 +191,7 @@ namespace PelsaDex
 			tmessage.MessageSubID = 9;
 			tmessage.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
 			tmessage.Length = (ushort)(tmessage.Packet.Length + 3);
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -212,7 +212,7 @@ namespace PelsaDex
 			Buffer.BlockCopy(BitConverter.GetBytes(mtgcounterlength), 0, tmessage.Packet, 4, 4);
 			Buffer.BlockCopy(BitConverter.GetBytes(mtgparamidentifer), 0, tmessage.Packet, 8, 4);
 			Buffer.BlockCopy(BitConverter.GetBytes(mtgparamlength), 0, tmessage.Packet, 12, 4);
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -225,7 +225,7 @@ namespace PelsaDex
 			tmessage.MessageID = 82;
 			tmessage.MessageSubID = 14;
 			tmessage.Packet = new byte[0];
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -238,7 +238,7 @@ namespace PelsaDex
 			tmessage.MessageSubID = 16;
 			tmessage.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
 			tmessage.Length = (ushort)(tmessage.Packet.Length + 3);
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -251,7 +251,7 @@ namespace PelsaDex
 			tmessage.MessageID = 82;
 			tmessage.MessageSubID = 9;
 			tmessage.Packet = new byte[0];
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -267,7 +267,7 @@ namespace PelsaDex
 			{
 				status
 			};
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -284,7 +284,7 @@ namespace PelsaDex
 			byte[] bytes = BitConverter.GetBytes(status);
 			Array.Reverse(bytes);
 			Buffer.BlockCopy(bytes, 0, tmessage.Packet, 0, 2);
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -305,7 +305,7 @@ namespace PelsaDex
 				(byte)DateTime.UtcNow.Minute,
 				(byte)DateTime.UtcNow.Hour
 			};
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -321,7 +321,7 @@ namespace PelsaDex
 			{
 				value
 			};
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -341,7 +341,7 @@ namespace PelsaDex
 			byte[] bytes = BitConverter.GetBytes(value);
 			Array.Reverse(bytes);
 			Buffer.BlockCopy(bytes, 0, tmessage.Packet, 1, 2);
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -357,7 +357,7 @@ namespace PelsaDex
 			tmessage.MessageSubID = 1;
 			tmessage.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
 			tmessage.Length = (ushort)(tmessage.Packet.Length + 3);
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -373,7 +373,7 @@ namespace PelsaDex
 			{
 				value
 			};
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -389,7 +389,7 @@ namespace PelsaDex
 			{
 				value
 			};
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -405,7 +405,7 @@ namespace PelsaDex
 			{
 				value
 			};
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -421,7 +421,7 @@ namespace PelsaDex
 			{
 				value
 			};
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -434,7 +434,7 @@ namespace PelsaDex
 			tmessage.MessageSubID = 7;
 			tmessage.Packet = System.Text.Encoding.ASCII.GetBytes(id);
 			tmessage.Length = (ushort)(tmessage.Packet.Length + 3);
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -449,7 +449,7 @@ namespace PelsaDex
 			tmessage.Packet = new byte[8];
 			Buffer.BlockCopy(BitConverter.GetBytes((float)ownlat), 0, tmessage.Packet, 0, 4);
 			Buffer.BlockCopy(BitConverter.GetBytes((float)ownlong), 0, tmessage.Packet, 4, 4);
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -465,7 +465,7 @@ namespace PelsaDex
 			{
 				value
 			};
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -478,7 +478,7 @@ namespace PelsaDex
 			tmessage.MessageSubID = 10;
 			tmessage.Packet = System.Text.Encoding.ASCII.GetBytes(pathname);
 			tmessage.Length = (ushort)(tmessage.Packet.Length + 3);
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -491,7 +491,7 @@ namespace PelsaDex
 			tmessage.MessageID = 194;
 			tmessage.MessageSubID = 11;
 			tmessage.Packet = new byte[0];
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -509,7 +509,7 @@ namespace PelsaDex
 			tmessage.Packet = new byte[svalue.Length];
 			Buffer.BlockCopy(svalue, 0, tmessage.Packet, 0, svalue.Length);
 			tmessage.Length = (ushort)(tmessage.Packet.Length + 3);
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -523,7 +523,7 @@ namespace PelsaDex
 			tmessage.Packet = new byte[data.Length];
 			Buffer.BlockCopy(data, 0, tmessage.Packet, 0, data.Length);
 			tmessage.Length = (ushort)(tmessage.Packet.Length + 3);
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -540,7 +540,7 @@ namespace PelsaDex
 			tmessage.MessageSubID = 1;
 			tmessage.Packet = System.Text.Encoding.ASCII.GetBytes(svalue);
 			tmessage.Length = (ushort)(tmessage.Packet.Length + 3);
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -560,7 +560,7 @@ namespace PelsaDex
 				channel,
 				xy
 			};
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -613,7 +613,7 @@ namespace PelsaDex
 			// BlockCopy throws if GetIdentity returns fewer than 8 bytes; extra bytes beyond 8 are
 			// ignored.
 			Buffer.BlockCopy(frmTMain.tpgeDMETx.GetIdentity(), 0, tmessage.Packet, 20, 8);
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -660,7 +660,7 @@ namespace PelsaDex
 			tmessage.Packet[18] = frmTMain.tpgeDMETx.GetSpaceDuration();
 			tmessage.Packet[19] = frmTMain.tpgeDMETx.GetCharacterDuration();
 			Buffer.BlockCopy(frmTMain.tpgeDMETx.GetIdentity(), 0, tmessage.Packet, 20, 8);
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -673,7 +673,7 @@ namespace PelsaDex
 			tmessage.MessageID = 89;
 			tmessage.MessageSubID = 2;
 			tmessage.Packet = new byte[0];
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -686,7 +686,7 @@ namespace PelsaDex
 			tmessage.MessageID = 89;
 			tmessage.MessageSubID = 1;
 			tmessage.Packet = new byte[0];
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -702,7 +702,7 @@ namespace PelsaDex
 			byte[] bytes = BitConverter.GetBytes(value);
 			Array.Reverse(bytes);
 			Buffer.BlockCopy(bytes, 0, tmessage.Packet, 0, 2);
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -718,7 +718,7 @@ namespace PelsaDex
 			byte[] bytes = BitConverter.GetBytes(value);
 			Array.Reverse(bytes);
 			Buffer.BlockCopy(bytes, 0, tmessage.Packet, 0, 2);
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -737,7 +737,7 @@ namespace PelsaDex
 			byte[] bytes = BitConverter.GetBytes(value);
 			Array.Reverse(bytes);
 			Buffer.BlockCopy(bytes, 0, tmessage.Packet, 0, 2);
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -755,7 +755,7 @@ namespace PelsaDex
 			tmessage.MessageSubID = 146;
 			tmessage.Packet = new byte[4];
 			Buffer.BlockCopy(frmTMain.mytools.SwapFourBytes(BitConverter.GetBytes(value)), 0, tmessage.Packet, 0, 4);
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -768,7 +768,7 @@ namespace PelsaDex
 			tmessage.MessageID = 89;
 			tmessage.MessageSubID = 149;
 			tmessage.Packet = new byte[0];
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -781,7 +781,7 @@ namespace PelsaDex
 			tmessage.MessageID = 68;
 			tmessage.MessageSubID = 10;
 			tmessage.Packet = new byte[0];
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -794,7 +794,7 @@ namespace PelsaDex
 			tmessage.MessageID = 68;
 			tmessage.MessageSubID = 11;
 			tmessage.Packet = new byte[0];
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -807,7 +807,7 @@ namespace PelsaDex
 			tmessage.MessageID = 68;
 			tmessage.MessageSubID = 22;
 			tmessage.Packet = new byte[0];
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -831,7 +831,7 @@ namespace PelsaDex
 			{
 				value
 			};
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 
@@ -847,7 +847,7 @@ namespace PelsaDex
 			{
 				value
 			};
-			tmessage.Checksum = (byte)tmessage.GetChecksum();
+			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}
 	}

@@ -64,7 +64,7 @@ namespace PelsaDex
             TMessage msg = new TMessage();
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
-            msg.Length = (ushort)(4);
+            msg.Length = 4;
             msg.MessageID = 0x44;
             msg.MessageSubID = 0x0F;
             msg.Packet = new byte[1] { status };
@@ -84,7 +84,7 @@ namespace PelsaDex
             TMessage msg = new TMessage();
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
-            msg.Length = (ushort)(4);
+            msg.Length = 4;
             msg.MessageID = 0x50;
             msg.MessageSubID = 0x00;
             msg.Packet = new byte[] { value };
@@ -101,7 +101,7 @@ namespace PelsaDex
             TMessage msg = new TMessage();
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
-            msg.Length = (ushort)(3);
+            msg.Length = 3;
             msg.MessageID = 0x50;
             msg.MessageSubID = 0x02;
             msg.Packet = new byte[0];
@@ -138,7 +138,7 @@ namespace PelsaDex
             TMessage msg = new TMessage();
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
-            msg.Length = (ushort)(3);
+            msg.Length = 3;
             msg.MessageID = 0x50;
             msg.MessageSubID = 0x03;
             msg.Packet = new byte[0];
@@ -152,7 +152,7 @@ namespace PelsaDex
             TMessage msg = new TMessage();
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
-            msg.Length = (ushort)(3);
+            msg.Length = 3;
             msg.MessageID = 0x50;
             msg.MessageSubID = 0x05;
             msg.Packet = new byte[0];
@@ -166,7 +166,7 @@ namespace PelsaDex
             TMessage msg = new TMessage();
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
-            msg.Length = (ushort)(3);
+            msg.Length = 3;
             msg.MessageID = 0x50;
             // The Tx commands reuse the Rx sub-IDs with the high bit set: 0x03 becomes 0x83, 0x04
             // becomes 0x84 and 0x05 becomes 0x85.
@@ -182,7 +182,7 @@ namespace PelsaDex
             TMessage msg = new TMessage();
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
-            msg.Length = (ushort)(3);
+            msg.Length = 3;
             msg.MessageID = 0x50;
             msg.MessageSubID = 0x85;
             msg.Packet = new byte[0];
@@ -232,7 +232,7 @@ namespace PelsaDex
             TMessage msg = new TMessage();
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
-            msg.Length = (ushort)(3);
+            msg.Length = 3;
             msg.MessageID = 0x50;
             msg.MessageSubID = 0x06;
             msg.Packet = new byte[0];
@@ -250,7 +250,7 @@ namespace PelsaDex
             TMessage msg = new TMessage();
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
-            msg.Length = (ushort)(4);
+            msg.Length = 4;
             msg.MessageID = 0x50;
             msg.MessageSubID = 0x07;
             msg.Packet = new byte[] { delay };
@@ -264,7 +264,7 @@ namespace PelsaDex
             TMessage msg = new TMessage();
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
-            msg.Length = (ushort)(4);
+            msg.Length = 4;
             msg.MessageID = 0x50;
             msg.MessageSubID = 0x08;
             // The payload is always the single fixed byte 0xFF, whatever state the caller is in.
@@ -285,7 +285,7 @@ namespace PelsaDex
             TMessage msg = new TMessage();
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
-            msg.Length = (ushort)(3);
+            msg.Length = 3;
             msg.MessageID = 0x43;
             msg.MessageSubID = 0x0A;
             msg.Packet = new byte[0];
@@ -299,7 +299,7 @@ namespace PelsaDex
             TMessage msg = new TMessage();
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
-            msg.Length = (ushort)(3);
+            msg.Length = 3;
             msg.MessageID = 0x43;
             // The sub-ID depends on scenario state at the moment of sending: 0x00 when idle, 0x80
             // while a scenario runs. The same request therefore reaches a different handler during
@@ -338,7 +338,7 @@ namespace PelsaDex
             TMessage msg = new TMessage();
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
-            msg.Length = (ushort)(3);
+            msg.Length = 3;
             msg.MessageID = 0x65;
             msg.MessageSubID = 0x0A;
             msg.Packet = new byte[0];
@@ -369,7 +369,7 @@ namespace PelsaDex
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
 
-            msg.Length = (ushort)(3);
+            msg.Length = 3;
             msg.MessageID = 0x80;
             msg.MessageSubID = 0x0A;
             msg.Packet = new byte[0];
@@ -385,7 +385,7 @@ namespace PelsaDex
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
 
-            msg.Length = (ushort)(3);
+            msg.Length = 3;
             msg.MessageID = 0x80;
             msg.MessageSubID = 0x0B;
             msg.Packet = new byte[0];
@@ -449,7 +449,7 @@ namespace PelsaDex
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
 
-            msg.Length = (ushort)(4);
+            msg.Length = 4;
             msg.MessageID = 0x80;
             msg.MessageSubID = 0x0F;
             // Convert.ToByte maps true to 1 and false to 0.
@@ -464,7 +464,7 @@ namespace PelsaDex
             TMessage msg = new TMessage();
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
-            msg.Length = (ushort)(4);
+            msg.Length = 4;
             msg.MessageID = 0x80;
             msg.MessageSubID = 0x10;
             // value is already a byte, so the conversion returns it unchanged.
@@ -538,7 +538,7 @@ namespace PelsaDex
             TMessage msg = new TMessage();
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
-            msg.Length = (ushort)(4);
+            msg.Length = 4;
             msg.MessageID = 0x53;
             msg.MessageSubID = 0x88;
             msg.Packet = new byte[1] { mode };
@@ -552,7 +552,7 @@ namespace PelsaDex
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
 
-            msg.Length = (ushort)(3);
+            msg.Length = 3;
             msg.MessageID = 0x43;
             msg.MessageSubID = 0x06;
             msg.Packet = new byte[0];
@@ -567,7 +567,7 @@ namespace PelsaDex
             TMessage msg = new TMessage();
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
-            msg.Length = (ushort)(3);
+            msg.Length = 3;
             msg.MessageID = 0x65;
             msg.MessageSubID = 0x02;
             msg.Packet = new byte[0];
@@ -581,7 +581,7 @@ namespace PelsaDex
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
             // The fixed Length of 7 matches the fixed 4-byte payload.
-            msg.Length = (ushort)(7);
+            msg.Length = 7;
             msg.MessageID = 0x65;
             msg.MessageSubID = 0x06;
             msg.Packet = new byte[4];
@@ -599,7 +599,7 @@ namespace PelsaDex
             TMessage msg = new TMessage();
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
-            msg.Length = (ushort)(4);
+            msg.Length = 4;
             msg.MessageID = 0x65;
             msg.MessageSubID = 0x07;
             msg.Packet = new byte[1] { value };
@@ -613,7 +613,7 @@ namespace PelsaDex
             TMessage msg = new TMessage();
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
-            msg.Length = (ushort)(3);
+            msg.Length = 3;
             msg.MessageID = 0x65;
             msg.MessageSubID = 0x08;
             msg.Packet = new byte[0];
@@ -627,7 +627,7 @@ namespace PelsaDex
             TMessage msg = new TMessage();
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
-            msg.Length = (ushort)(4);
+            msg.Length = 4;
             msg.MessageID = 0x65;
             msg.MessageSubID = 0x0F;
             msg.Packet = new byte[1] { value };
@@ -641,7 +641,7 @@ namespace PelsaDex
             TMessage msg = new TMessage();
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
-            msg.Length = (ushort)(4);
+            msg.Length = 4;
             msg.MessageID = 0x65;
             msg.MessageSubID = 0x10;
             msg.Packet = new byte[1] { value };
@@ -662,7 +662,7 @@ namespace PelsaDex
             TMessage msg = new TMessage();
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
-            msg.Length = (ushort)(4);
+            msg.Length = 4;
             msg.MessageID = 0x80;
             msg.MessageSubID = 0x01;
             frmTMain.TTG7000GPIBpad = value;
@@ -681,7 +681,7 @@ namespace PelsaDex
             TMessage msg = new TMessage();
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
-            msg.Length = (ushort)(5);
+            msg.Length = 5;
 
             msg.MessageID = 0x43;
             msg.MessageSubID = 0x01;
@@ -791,7 +791,7 @@ namespace PelsaDex
             TMessage msg = new TMessage();
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
-            msg.Length = (ushort)(4);
+            msg.Length = 4;
             msg.MessageID = 0x43;
             msg.MessageSubID = 0x09;
             msg.Packet = new byte[1] { value };
@@ -805,7 +805,7 @@ namespace PelsaDex
             TMessage msg = new TMessage();
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
-            msg.Length = (ushort)(4);
+            msg.Length = 4;
             msg.MessageID = 0x43;
             msg.MessageSubID = 0x02;
             // The expected acknowledgement is recorded as upper-case hex of ID then sub-ID, here
@@ -824,7 +824,7 @@ namespace PelsaDex
             TMessage msg = new TMessage();
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
-            msg.Length = (ushort)(4);
+            msg.Length = 4;
             msg.MessageID = 0x43;
             msg.MessageSubID = 0x03;
             msg.Packet = new byte[1] { value };
@@ -841,7 +841,7 @@ namespace PelsaDex
             TMessage msg = new TMessage();
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
-            msg.Length = (ushort)(4);
+            msg.Length = 4;
             msg.MessageID = 0x43;
             msg.MessageSubID = 0x02;
             byte messageId = msg.MessageID;
@@ -856,7 +856,7 @@ namespace PelsaDex
             TMessage msg = new TMessage();
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
-            msg.Length = (ushort)(4);
+            msg.Length = 4;
             msg.MessageID = 0x54;
             msg.MessageSubID = 0x9F;
             byte messageId = msg.MessageID;
@@ -879,7 +879,7 @@ namespace PelsaDex
             TMessage msg = new TMessage();
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
-            msg.Length = (ushort)(13);
+            msg.Length = 13;
             msg.MessageID = 0x54;
             msg.MessageSubID = 0xB0;
             msg.Packet = new byte[10];
@@ -1015,7 +1015,7 @@ namespace PelsaDex
             TMessage msg = new TMessage();
             msg.SyncChr = 0xCC;
             msg.SourceChr = 0x01;
-            msg.Length = (ushort)(4);
+            msg.Length = 4;
             msg.MessageID = 0x43;
             msg.MessageSubID = 0x04;
             msg.Packet = new byte[1] { value };

@@ -43,7 +43,7 @@ namespace PelsaDex
                 // Those updates are not written back or accepted.
                 if (!tpgeMLatDUATADSBSchedule.ChangingRow)
                 {
-                    ((Control)ctrl).DataBindings["Value"].WriteValue();
+                    ctrl.DataBindings["Value"].WriteValue();
                     currentDataSet.AcceptChanges();
                 }
             }
@@ -58,7 +58,7 @@ namespace PelsaDex
             {
                     if (!tpgeMLatDUATADSBSchedule.ChangingRow)
                     {
-                        ((Control)ctrl).DataBindings["Value"].WriteValue();
+                    ctrl.DataBindings["Value"].WriteValue();
                         currentDataSet.AcceptChanges();
                     }
             }
@@ -130,7 +130,7 @@ namespace PelsaDex
                         // changes on success, so it always holds the last accepted value used for
                         // a revert.
                         tpgeMLatDUATADSBSchedule.dgdSchedule[1, tpgeMLatDUATADSBSchedule.dgdSchedule.CurrentRow.Index].Value = ctrl.Value.ToString("F1", System.Globalization.CultureInfo.InvariantCulture);
-                        ((Control)ctrl).DataBindings["Value"].WriteValue();
+                        ctrl.DataBindings["Value"].WriteValue();
                         currentDataSet.AcceptChanges();
                     }
                     else
@@ -223,7 +223,7 @@ namespace PelsaDex
                     if (fPassValidation)
                     {
                         tpgeMLatDUATADSBSchedule.dgdSchedule[2, tpgeMLatDUATADSBSchedule.dgdSchedule.CurrentRow.Index].Value = ctrl.Value.ToString("F1", System.Globalization.CultureInfo.InvariantCulture);
-                        ((Control)ctrl).DataBindings["Value"].WriteValue();
+                        ctrl.DataBindings["Value"].WriteValue();
                         currentDataSet.AcceptChanges();
                     }
                     else
@@ -426,18 +426,18 @@ namespace PelsaDex
                             if (softkey.Control.Sender.GetType().Name == "EVMENIADiscreteNumeric")
                             {
                                 EVMENIADiscreteNumeric incDec = (EVMENIADiscreteNumeric)softkey.Control.Sender;
-                                ((ComboBox)incDec.List).Items.Clear();
-                                ((ComboBox)incDec.List).Items.AddRange(softkey.Control.Items.ToArray());
-                                ((ComboBox)incDec.List).SelectedItem = softkey.Control.InitialValue;
-                                ((System.Windows.Forms.ListControl)incDec.List).SelectedIndex = softkey.Control.Items.IndexOf(softkey.Control.InitialValue);
+                                incDec.List.Items.Clear();
+                                incDec.List.Items.AddRange(softkey.Control.Items.ToArray());
+                                incDec.List.SelectedItem = softkey.Control.InitialValue;
+                                incDec.List.SelectedIndex = softkey.Control.Items.IndexOf(softkey.Control.InitialValue);
                             }
                             if (softkey.Control.Sender.GetType().Name == "EVMENIADiscreteIncrementTextBox")
                             {
                                 EVMENIADiscreteIncrementTextBox incDec = (EVMENIADiscreteIncrementTextBox)softkey.Control.Sender;
-                                ((ComboBox)incDec.List).Items.Clear();
-                                ((ComboBox)incDec.List).Items.AddRange(softkey.Control.Items.ToArray());
-                                ((ComboBox)incDec.List).SelectedItem = softkey.Control.InitialValue;
-                                ((System.Windows.Forms.ListControl)incDec.List).SelectedIndex = softkey.Control.Items.IndexOf(softkey.Control.InitialValue);
+                                incDec.List.Items.Clear();
+                                incDec.List.Items.AddRange(softkey.Control.Items.ToArray());
+                                incDec.List.SelectedItem = softkey.Control.InitialValue;
+                                incDec.List.SelectedIndex = softkey.Control.Items.IndexOf(softkey.Control.InitialValue);
                             }
                         }
                         collectionSoftkeyInPage[nSoftkey] = softkey;
@@ -489,7 +489,7 @@ namespace PelsaDex
             // never holds pending changes from this editor.
             if (nTable >= 0 && strBindingColumn.Length > 0)
             {
-                    ((Control)ctrl).DataBindings["Value"].WriteValue();
+                ctrl.DataBindings["Value"].WriteValue();
                     currentDataSet.AcceptChanges();
             }
         }
@@ -502,7 +502,7 @@ namespace PelsaDex
             string strBindingColumn = item[2];
             if (nTable >= 0 && strBindingColumn.Length > 0)
             {
-                    ((Control)ctrl).DataBindings["Value"].WriteValue();
+                ctrl.DataBindings["Value"].WriteValue();
                     currentDataSet.AcceptChanges();
             }
         }
@@ -523,7 +523,7 @@ namespace PelsaDex
                 }
                 else
                 {
-                    ((Control)ctrl).DataBindings["Value"].WriteValue();
+                    ctrl.DataBindings["Value"].WriteValue();
                     currentDataSet.AcceptChanges();
                 }
             }
@@ -537,7 +537,7 @@ namespace PelsaDex
             string strBindingColumn = item[2];
             if (nTable >= 0 && strBindingColumn.Length > 0)
             {
-                    ((Control)ctrl).DataBindings["Value"].WriteValue();
+                ctrl.DataBindings["Value"].WriteValue();
                     currentDataSet.AcceptChanges();
             }
         }
@@ -566,7 +566,7 @@ namespace PelsaDex
                         tpgeMLatOneShotMsg.dgdTransmitter[11, tpgeMLatOneShotMsg.dgdTransmitter.CurrentRow.Index].Value = ctrl.Value.ToString("F1", System.Globalization.CultureInfo.InvariantCulture);
                     }
                 }
-                ((Control)ctrl).DataBindings["Value"].WriteValue();
+                ctrl.DataBindings["Value"].WriteValue();
                 currentDataSet.AcceptChanges();
             }
         }
@@ -593,7 +593,7 @@ namespace PelsaDex
                         tpgeMLatOneShotMsg.dgdTransmitter[12, tpgeMLatOneShotMsg.dgdTransmitter.CurrentRow.Index].Value = ctrl.Value.ToString("F1", System.Globalization.CultureInfo.InvariantCulture);
                     }
                 }
-                ((Control)ctrl).DataBindings["Value"].WriteValue();
+                ctrl.DataBindings["Value"].WriteValue();
                 currentDataSet.AcceptChanges();
             }
         }
@@ -606,7 +606,7 @@ namespace PelsaDex
             string strBindingColumn = item[2];
             if (nTable >= 0 && strBindingColumn.Length > 0)
             {
-                    ((Control)ctrl).DataBindings["Value"].WriteValue();
+                ctrl.DataBindings["Value"].WriteValue();
                     currentDataSet.AcceptChanges();
             }
         }
@@ -693,7 +693,7 @@ namespace PelsaDex
             string strBindingColumn = item[2];
             if (nTable >= 0 && strBindingColumn.Length > 0)
             {
-                ((Control)ctrl).DataBindings["Checked"].WriteValue();
+                ctrl.DataBindings["Checked"].WriteValue();
                 currentDataSet.AcceptChanges();
             }
         }
@@ -710,7 +710,7 @@ namespace PelsaDex
                 // dataset. Otherwise the refresh is only flagged.
                 if( (bool)currentDataSet.Tables[nTable].Rows[0][strBindingColumn] != ctrl.Checked)
                 {
-                    ((Control)ctrl).DataBindings["Checked"].WriteValue();
+                    ctrl.DataBindings["Checked"].WriteValue();
                     currentDataSet.AcceptChanges();
                     RefreshSplitCollectionButtonOptionsInPages(true);
                 }
@@ -727,7 +727,7 @@ namespace PelsaDex
             string strBindingColumn = item[2];
             if (nTable >= 0 && strBindingColumn.Length > 0)
             {
-                ((Control)ctrl).DataBindings["Checked"].WriteValue();
+                ctrl.DataBindings["Checked"].WriteValue();
                 currentDataSet.AcceptChanges();
             }
         }

@@ -83,7 +83,7 @@ namespace PelsaDex
                         }
                         break;
                     case (int)eITSFunction.ModesReply:
-                        if (frmTMain.tpgeXPDRSDX.GetTTGModeSTableType(0) != (byte)0x06)
+                        if (frmTMain.tpgeXPDRSDX.GetTTGModeSTableType(0) != 0x06)
                             switch (frmTMain.tpgeXPDRSDX.S1403_ATCPPMG)
                             {
                                 case eScopePulseChar.F1:

@@ -111,9 +111,9 @@ namespace PelsaDex {
 								// The mask comes from the first matching AOS squitter row. If
 								// there is no such row, or its mask field does not parse, the
 								// default AOS mask is used.
-								maskIDS = short.TryParse(squitter[0][7].ToString(), out maskID) ? maskID : (short)frmTMain.mytools.AOSMaskID;
+								maskIDS = short.TryParse(squitter[0][7].ToString(), out maskID) ? maskID : mytools.AOSMaskID;
 							} else {
-								maskIDS = (short)frmTMain.mytools.AOSMaskID; // default AOS Squitter
+								maskIDS = mytools.AOSMaskID; // default AOS Squitter
 							}
 
 							// breakup the total dynamic interval to AOS Squitter Intervals
@@ -223,7 +223,7 @@ namespace PelsaDex {
 								// field holds the value. Field codes outside 0 to 4 change
 								// nothing.
 								switch (System.Convert.ToByte(dataItems[1])) {
-									case (byte)0:
+									case 0:
 										// Event Start Time perspective: First Word
 
 										dFoundRecords[0].BeginEdit();
@@ -231,7 +231,7 @@ namespace PelsaDex {
 										dFoundRecords[0].EndEdit();
 										break;
 
-									case (byte)1:
+									case 1:
 										// Event End Time perspective: Field End Time
 
 										dFoundRecords[0].BeginEdit();
@@ -239,7 +239,7 @@ namespace PelsaDex {
 										dFoundRecords[0].EndEdit();
 										break;
 
-									case (byte)2:
+									case 2:
 										// Airborne Status Perspective: Airborne Status
 
 										dFoundRecords[0].BeginEdit();
@@ -250,7 +250,7 @@ namespace PelsaDex {
 										dFoundRecords[0].EndEdit();
 										break;
 
-									case (byte)3:
+									case 3:
 										// The signal level and fluctuation fields are written only
 										// for PELRIZA types. For VortexX these codes are accepted
 										// and ignored.
@@ -263,7 +263,7 @@ namespace PelsaDex {
 										}
 										break;
 
-									case (byte)4:
+									case 4:
 										if (frmTMain.scenarioTypeSelected == TPGEUtilities.eScenarioType.PELRIZA || frmTMain.scenarioTypeSelected == TPGEUtilities.eScenarioType.PELRIZA_WithDatalinks) {
 											// Intruder Signal Level Fluctuation: Adsb Signal Level Fluctuation 
 
@@ -374,9 +374,9 @@ namespace PelsaDex {
 							DataRow[] squitter = frmTMain.currentScenario.SelectSquitters("INumber = " + intrudNum.ToString() + " And  Name LIKE '%AIRCRAFT OPERATIONAL STATUS%'", AlvaLor.eIType.static_);
 
 							if (squitter.Length > 0) {
-								maskIDS = short.TryParse(squitter[0][7].ToString(), out maskID) ? maskID : (short)frmTMain.mytools.AOSMaskID;
+								maskIDS = short.TryParse(squitter[0][7].ToString(), out maskID) ? maskID : mytools.AOSMaskID;
 							} else {
-								maskIDS = (short)frmTMain.mytools.AOSMaskID; // default AOS Squitter
+								maskIDS = mytools.AOSMaskID; // default AOS Squitter
 							}
 
 							if (isChangedGL == true) {// delete and recalc Squitter Intervals if Global Airborne Velocity Mismatch Interval update == true
@@ -405,7 +405,7 @@ namespace PelsaDex {
 								// are ignored because the single interval always follows the
 								// target's start and end.
 								switch (System.Convert.ToByte(dataItems[1])) {
-									case (byte)2:
+									case 2:
 										// Airborne Status Perspective: Airborne Status
 
 										dFoundRecords[0].BeginEdit();
@@ -415,7 +415,7 @@ namespace PelsaDex {
 										dFoundRecords[0].EndEdit();
 										break;
 
-									case (byte)3:
+									case 3:
 										if (frmTMain.scenarioTypeSelected == TPGEUtilities.eScenarioType.PELRIZA || frmTMain.scenarioTypeSelected == TPGEUtilities.eScenarioType.PELRIZA_WithDatalinks) {
 											// Intruder Signal Level Perspective: Signal Level
 
@@ -519,9 +519,9 @@ namespace PelsaDex {
 							if (squitter.Length > 0) {
 								// If the name match fails, or its mask does not parse, the
 								// Aircraft Status default mask is used.
-								maskIDS = short.TryParse(squitter[0][7].ToString(), out maskID)? maskID : (short)frmTMain.mytools.ASEPSMaskID;
+								maskIDS = short.TryParse(squitter[0][7].ToString(), out maskID)? maskID : mytools.ASEPSMaskID;
 							} else {
-								maskIDS = (short)frmTMain.mytools.ASEPSMaskID; // default Aircraft Status Squitter
+								maskIDS = mytools.ASEPSMaskID; // default Aircraft Status Squitter
 							}
 
 							if (isChangedGL == true) {// delete and recalc Squitter Intervals if Global Airborne Velocity Mismatch Interval update == true
@@ -545,7 +545,7 @@ namespace PelsaDex {
 								// Only codes 2 and 3 have any effect, and the value is taken from
 								// the third field.
 								switch (System.Convert.ToByte(dataItems[1])) {
-									case (byte)2:
+									case 2:
 										// Airborne Status Perspective: Airborne Status
 
 										dFoundRecords[0].BeginEdit();
@@ -553,7 +553,7 @@ namespace PelsaDex {
 										dFoundRecords[0].EndEdit();
 										break;
 
-									case (byte)3:
+									case 3:
 										if (frmTMain.scenarioTypeSelected == TPGEUtilities.eScenarioType.PELRIZA || frmTMain.scenarioTypeSelected == TPGEUtilities.eScenarioType.PELRIZA_WithDatalinks) {
 											// Intruder Signal Level Perspective: Signal Level
 
@@ -651,9 +651,9 @@ namespace PelsaDex {
 							DataRow[] squitter = frmTMain.currentScenario.SelectSquitters("INumber = " + intrudNum.ToString() + " And  Name LIKE '%AIRCRAFT STATUS%'", AlvaLor.eIType.dynamic);
 
 							if (squitter.Length > 0) {
-								maskIDS = short.TryParse(squitter[0][7].ToString(), out maskID) ? maskID : (short)frmTMain.mytools.ASEPSMaskID;
+								maskIDS = short.TryParse(squitter[0][7].ToString(), out maskID) ? maskID : mytools.ASEPSMaskID;
 							} else {
-								maskIDS = (short)frmTMain.mytools.ASEPSMaskID; // default Aircraft Status Squitter
+								maskIDS = mytools.ASEPSMaskID; // default Aircraft Status Squitter
 							}
 
 							// breakup the total dynamic interval to Aircraft Status Squitter Intervals

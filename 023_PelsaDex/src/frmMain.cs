@@ -77,7 +77,7 @@ namespace PelsaDex
                 collectionCommandsToDSP.Add(new object[] { eTcasSysSettingsFields.XMT_ENABLE,
                             new object[] { (byte)txnum, state } });
                 collectionCommandsToDSP.Add(new object[] { eTcasSysSettingsFields.XMT_FREQ,
-                            new object[] {(ushort)txnum, (ushort)(value * 10)} });
+                            new object[] { txnum, (ushort)(value * 10)} });
                 // Ready25ByEProcessor has two entries, so WhichEProcessor must map to 0 or 1.
                 if (Ready25ByEProcessor[(int)WhichEProcessor])
                 {
@@ -92,7 +92,7 @@ namespace PelsaDex
             }
             FromUIToKernel.TransmitterSettings_TxEnable((byte)txnum, state);
             mytools.ElapsedTime(10);
-            FromUIToKernel.TransmitterSettings_TxFrequency((ushort)txnum, (ushort)(value * 10));
+            FromUIToKernel.TransmitterSettings_TxFrequency(txnum, (ushort)(value * 10));
             mytools.ElapsedTime(10);
             if (Ready25ByEProcessor[(int)WhichEProcessor])
             {
@@ -268,14 +268,14 @@ namespace PelsaDex
                     ExplorerStyleViewer_Open(sender, "Select Programming Script File to Open",
                                             eLoadSaveActions.LoadConfig, ".config");
                     btnClick.Text = "Select";
-                    ((DataSet)currentDataSet).Tables[0].Rows[0][0] = (object)"Select";
+                    currentDataSet.Tables[0].Rows[0][0] = "Select";
                 }
             }
             catch (Exception excp)
             {
                 string excpMsg = excp.Message;
                 btnClick.Text = "Select";
-                ((DataSet)currentDataSet).Tables[0].Rows[0][0] = (object)"Select";
+                currentDataSet.Tables[0].Rows[0][0] = "Select";
             }
 
         }
@@ -402,10 +402,10 @@ namespace PelsaDex
                     tpgeswprogScreen.splitLog.Panel2Collapsed = false;
                     tpgeswprogScreen.splitProgressBar.Panel2Collapsed = false;
 
-                    ((DataSet)currentDataSet).Tables[1].Rows[0][0] = (object)true;
-                    ((DataSet)currentDataSet).Tables[1].Rows[0][2] = (object)false;
-                    ((DataSet)currentDataSet).Tables[1].Rows[0][1] = (object)false;
-                    ((DataSet)currentDataSet).Tables[1].Rows[0][3] = (object)false;
+                    currentDataSet.Tables[1].Rows[0][0] = true;
+                    currentDataSet.Tables[1].Rows[0][2] = false;
+                    currentDataSet.Tables[1].Rows[0][1] = false;
+                    currentDataSet.Tables[1].Rows[0][3] = false;
                     ThruCollectionForEnablingSoftKeys();
                     // The queue lists and both programming states are reset above before the
                     // worker starts. The worker then starts from the first queued image, since
@@ -421,10 +421,10 @@ namespace PelsaDex
                     tpgeswprogScreen.txtScriptFile.ReadOnly = false;
                     tpgeswprogScreen.splitLog.Panel2Collapsed = true;
                     tpgeswprogScreen.splitProgressBar.Panel2Collapsed = true;
-                    ((DataSet)currentDataSet).Tables[1].Rows[0][0] = (object)false;
-                    ((DataSet)currentDataSet).Tables[1].Rows[0][2] = (object)true;
-                    ((DataSet)currentDataSet).Tables[1].Rows[0][1] = (object)true;
-                    ((DataSet)currentDataSet).Tables[1].Rows[0][3] = (object)true;
+                    currentDataSet.Tables[1].Rows[0][0] = false;
+                    currentDataSet.Tables[1].Rows[0][2] = true;
+                    currentDataSet.Tables[1].Rows[0][1] = true;
+                    currentDataSet.Tables[1].Rows[0][3] = true;
                     ThruCollectionForEnablingSoftKeys();
                 }
             }
@@ -432,7 +432,7 @@ namespace PelsaDex
             {
                 string excpMsg = excp.Message;
                 btnClick.Text = "Execute";
-                ((DataSet)currentDataSet).Tables[0].Rows[0][1] = (object)"Execute";
+                currentDataSet.Tables[0].Rows[0][1] = "Execute";
             }
 
         }
@@ -453,11 +453,11 @@ namespace PelsaDex
                     tpgeswprogScreen.txtScriptFile.ReadOnly = false;
                     tpgeswprogScreen.splitLog.Panel2Collapsed = true;
                     tpgeswprogScreen.splitProgressBar.Panel2Collapsed = true;
-                    ((DataSet)currentDataSet).Tables[0].Rows[0][2] = (object)"Cancel";
-                    ((DataSet)currentDataSet).Tables[1].Rows[0][0] = (object)false;
-                    ((DataSet)currentDataSet).Tables[1].Rows[0][1] = (object)true;
-                    ((DataSet)currentDataSet).Tables[1].Rows[0][2] = (object)true;
-                    ((DataSet)currentDataSet).Tables[1].Rows[0][3] = (object)true;
+                    currentDataSet.Tables[0].Rows[0][2] = "Cancel";
+                    currentDataSet.Tables[1].Rows[0][0] = false;
+                    currentDataSet.Tables[1].Rows[0][1] = true;
+                    currentDataSet.Tables[1].Rows[0][2] = true;
+                    currentDataSet.Tables[1].Rows[0][3] = true;
                     ThruCollectionForEnablingSoftKeys();
                 }
             }
@@ -470,11 +470,11 @@ namespace PelsaDex
                 tpgeswprogScreen.txtScriptFile.ReadOnly = false;
                 tpgeswprogScreen.splitLog.Panel2Collapsed = true;
                 tpgeswprogScreen.splitProgressBar.Panel2Collapsed = true;
-                ((DataSet)currentDataSet).Tables[0].Rows[0][2] = (object)"Cancel";
-                ((DataSet)currentDataSet).Tables[1].Rows[0][0] = (object)false;
-                ((DataSet)currentDataSet).Tables[1].Rows[0][1] = (object)true;
-                ((DataSet)currentDataSet).Tables[1].Rows[0][2] = (object)true;
-                ((DataSet)currentDataSet).Tables[1].Rows[0][3] = (object)true;
+                currentDataSet.Tables[0].Rows[0][2] = "Cancel";
+                currentDataSet.Tables[1].Rows[0][0] = false;
+                currentDataSet.Tables[1].Rows[0][1] = true;
+                currentDataSet.Tables[1].Rows[0][2] = true;
+                currentDataSet.Tables[1].Rows[0][3] = true;
                 ThruCollectionForEnablingSoftKeys();
             }
 
@@ -496,7 +496,7 @@ namespace PelsaDex
             {
                 string excpMsg = excp.Message;
                 btnClick.Text = "Refresh Versions";
-                ((DataSet)currentDataSet).Tables[0].Rows[0][3] = (object)"Refresh Versions";
+                currentDataSet.Tables[0].Rows[0][3] = "Refresh Versions";
             }
 
         }
@@ -517,7 +517,7 @@ namespace PelsaDex
             // not be null.
             if (AutoPrgPathName.Length > 0) // automatic state, because of command-line argument
             {
-                tpgeswprogScreen.dataSetSWUpdate.Tables[0].Rows[0][1] = (object)"Executing";
+                tpgeswprogScreen.dataSetSWUpdate.Tables[0].Rows[0][1] = "Executing";
                 // AcceptChanges commits the edited cell in dataSetSWUpdate.
                 tpgeswprogScreen.dataSetSWUpdate.Tables[0].AcceptChanges();
             }

@@ -499,7 +499,7 @@ namespace PelsaDex
                             // Column 3 of the record supplies both address arguments, with 0 if it
                             // does not parse. The other fields are fixed defaults, and every new
                             // interval is enabled.
-                            AddCoordinationScenarioTable(intNumber, (UInt32)(UInt32.TryParse(rowIntruderRecord[3].ToString(), out iAddress) ? iAddress : 0), "Static", true, (short)1, (short)0, PelsaDex.frmTMain.mytools.UDSCoordination, (short)0, (short)0, (short)0, (short)0, (short)0, (short)0, (short)0, (UInt32)(UInt32.TryParse(rowIntruderRecord[3].ToString(), out iAddress) ? iAddress : 0), dblStartValue, dblStopValue, true, (short)(iCount + 1));
+                            AddCoordinationScenarioTable(intNumber, UInt32.TryParse(rowIntruderRecord[3].ToString(), out iAddress) ? iAddress : 0, "Static", true, 1, 0, PelsaDex.frmTMain.mytools.UDSCoordination, 0, 0, 0, 0, 0, 0, 0, UInt32.TryParse(rowIntruderRecord[3].ToString(), out iAddress) ? iAddress : 0, dblStartValue, dblStopValue, true, (short)(iCount + 1));
                             dblStartValue = dblStopValue;
                         }
                     }
@@ -528,7 +528,7 @@ namespace PelsaDex
                         for (int i = iNIntIndex; i < iIntervalsCount; i++)
                         {
                             dblHest = dblVest + 0.1;
-                            AddCoordinationScenarioTable(intNumber, (UInt32)(UInt32.TryParse(rowIntruderRecord[3].ToString(), out iAddress) ? iAddress : 0), "Static", true, (short)1, (short)0, PelsaDex.frmTMain.mytools.UDSCoordination, (short)0, (short)0, (short)0, (short)0, (short)0, (short)0, (short)0, (UInt32)(UInt32.TryParse(rowIntruderRecord[3].ToString(), out iAddress) ? iAddress : 0), dblVest, dblHest, true, (short)(i + 1));
+                            AddCoordinationScenarioTable(intNumber, UInt32.TryParse(rowIntruderRecord[3].ToString(), out iAddress) ? iAddress : 0, "Static", true, 1, 0, PelsaDex.frmTMain.mytools.UDSCoordination, 0, 0, 0, 0, 0, 0, 0, UInt32.TryParse(rowIntruderRecord[3].ToString(), out iAddress) ? iAddress : 0, dblVest, dblHest, true, (short)(i + 1));
                             dblVest = dblHest;
                         }
 
@@ -689,7 +689,7 @@ namespace PelsaDex
                         for (int iCount = 0; iCount < iIntervalsCount; iCount++)
                         {
                             dblStopValue = dblStartValue + 0.1;
-                            AddCoordinationScenarioTable(intNumber, (UInt32)(UInt32.TryParse(rowIntruderRecord[5].ToString(), out iAddress) ? iAddress : 0), "Dynamic", true, (short)1, (short)0, PelsaDex.frmTMain.mytools.UDSCoordination, (short)0, (short)0, (short)0, (short)0, (short)0, (short)0, (short)0, (UInt32)(UInt32.TryParse(rowIntruderRecord[5].ToString(), out iAddress) ? iAddress : 0), dblStartValue, dblStopValue, true, (short)(iCount + 1));
+                            AddCoordinationScenarioTable(intNumber, UInt32.TryParse(rowIntruderRecord[5].ToString(), out iAddress) ? iAddress : 0, "Dynamic", true, 1, 0, PelsaDex.frmTMain.mytools.UDSCoordination, 0, 0, 0, 0, 0, 0, 0, UInt32.TryParse(rowIntruderRecord[5].ToString(), out iAddress) ? iAddress : 0, dblStartValue, dblStopValue, true, (short)(iCount + 1));
                             dblStartValue = dblStopValue;
                         }
                     }
@@ -716,7 +716,7 @@ namespace PelsaDex
                         for (int i = iNIntIndex; i < iIntervalsCount; i++)
                         {
                             dblHest = dblVest + 0.1;
-                            AddCoordinationScenarioTable(intNumber, (UInt32)(UInt32.TryParse(rowIntruderRecord[5].ToString(), out iAddress) ? iAddress : 0), "Dynamic", true, (short)1, (short)0, PelsaDex.frmTMain.mytools.UDSCoordination, (short)0, (short)0, (short)0, (short)0, (short)0, (short)0, (short)0, (UInt32)(UInt32.TryParse(rowIntruderRecord[5].ToString(), out iAddress) ? iAddress : 0), dblVest, dblHest, true, (short)(i + 1));
+                            AddCoordinationScenarioTable(intNumber, UInt32.TryParse(rowIntruderRecord[5].ToString(), out iAddress) ? iAddress : 0, "Dynamic", true, 1, 0, PelsaDex.frmTMain.mytools.UDSCoordination, 0, 0, 0, 0, 0, 0, 0, UInt32.TryParse(rowIntruderRecord[5].ToString(), out iAddress) ? iAddress : 0, dblVest, dblHest, true, (short)(i + 1));
                             dblVest = dblHest;
                         }
 

@@ -91,7 +91,7 @@ namespace PelsaDex
                             _SetupVariablesRow = currentScenario.dataSetScenario.Tables[15].NewRow();
 
                             _SetupVariablesRow[0] = (int)tcasIntruder.numIntruder.Value;
-                            _SetupVariablesRow[1] = mytools.GetBytes(mytools.GetBinFormat(tcasUF0.dgdUF0[8, _ROW_Index].Value.ToString(), (int)_UF0Length));
+                            _SetupVariablesRow[1] = mytools.GetBytes(mytools.GetBinFormat(tcasUF0.dgdUF0[8, _ROW_Index].Value.ToString(), _UF0Length));
                             _SetupVariablesRow[2] = tcasUF0.dgdUF0[8, _ROW_Index].Value.ToString();
                             _SetupVariablesRow[3] = _Addressing;
                             _SetupVariablesRow[4] = Convert.ToInt16(tcasUF0.dgdUF0[10, _ROW_Index].Value.ToString());
@@ -116,7 +116,7 @@ namespace PelsaDex
                             _SetupVariablesRow = currentScenario.dataSetScenario.Tables[16].NewRow();
 
                             _SetupVariablesRow[0] = (int)tcasIntruder.numIntruder.Value;
-                            _SetupVariablesRow[1] = mytools.GetBytes(mytools.GetBinFormat(tcasUF0.dgdUF0[8, _ROW_Index].Value.ToString(), (int)_UF0Length));
+                            _SetupVariablesRow[1] = mytools.GetBytes(mytools.GetBinFormat(tcasUF0.dgdUF0[8, _ROW_Index].Value.ToString(), _UF0Length));
                             _SetupVariablesRow[2] = tcasUF0.dgdUF0[8, _ROW_Index].Value.ToString();
                             _SetupVariablesRow[3] = _Addressing;
                             _SetupVariablesRow[4] = Convert.ToInt16(tcasUF0.dgdUF0[10, _ROW_Index].Value.ToString());
@@ -327,7 +327,7 @@ namespace PelsaDex
 
             // Tag format is "x,itemtype,item". Edits are ignored while the grid is changing rows,
             // because the bound control is then loading values rather than taking user input.
-            if ((_ITEMTYPE >= 0) && ((int)_ITEM.Length > 0) && (!tcasUF0.ChangingRow) && tcasUF0.dgdUF0.CurrentRow != null)
+            if ((_ITEMTYPE >= 0) && (_ITEM.Length > 0) && (!tcasUF0.ChangingRow) && tcasUF0.dgdUF0.CurrentRow != null)
             {
                 // The new start must not be later than this row's stop. The check against the
                 // previous row comes after that.
@@ -400,7 +400,7 @@ namespace PelsaDex
             double _prevSTOP;
             bool saveChange = false;
 
-            if ((_ITEMTYPE >= 0) && ((int)_ITEM.Length > 0) && (!tcasUF0.ChangingRow) && tcasUF0.dgdUF0.CurrentRow != null)
+            if ((_ITEMTYPE >= 0) && (_ITEM.Length > 0) && (!tcasUF0.ChangingRow) && tcasUF0.dgdUF0.CurrentRow != null)
             {
                 // The new stop must not be earlier than this row's start.
                 _prevSTART = Convert.ToDouble(tcasUF0.dataSetUF0.Tables[0].Rows[0][4]);
@@ -473,7 +473,7 @@ namespace PelsaDex
             int _ITEMTYPE = Convert.ToInt16(_CHANGE_TAG[1]);
             string _ITEM = _CHANGE_TAG[2];
 
-            if ((_ITEMTYPE >= 0) && ((int)_ITEM.Length > 0) && (!tcasUF0.ChangingRow))
+            if ((_ITEMTYPE >= 0) && (_ITEM.Length > 0) && (!tcasUF0.ChangingRow))
             {
                 // The checkbox value is pushed into its binding at once, and the dataset is
                 // accepted so the change is not left pending.
@@ -491,7 +491,7 @@ namespace PelsaDex
             int _ITEMTYPE = Convert.ToInt16(_CHANGE_TAG[1]);
             string _ITEM = _CHANGE_TAG[2];
 
-            if ((_ITEMTYPE >= 0) && ((int)_ITEM.Length > 0) && (!tcasUF0.ChangingRow))
+            if ((_ITEMTYPE >= 0) && (_ITEM.Length > 0) && (!tcasUF0.ChangingRow))
             {
                 // The new RL value is committed first, then the message bits and parity are
                 // rebuilt from the grid row.
@@ -512,7 +512,7 @@ namespace PelsaDex
             int _ITEMTYPE = Convert.ToInt16(_CHANGE_TAG[1]);
             string _ITEM = _CHANGE_TAG[2];
 
-            if ((_ITEMTYPE >= 0) && ((int)_ITEM.Length > 0) && (!tcasUF0.ChangingRow))
+            if ((_ITEMTYPE >= 0) && (_ITEM.Length > 0) && (!tcasUF0.ChangingRow))
             {
                 _AQ.DataBindings["Value"].WriteValue();
 
@@ -531,7 +531,7 @@ namespace PelsaDex
             int _ITEMTYPE = Convert.ToInt16(_CHANGE_TAG[1]);
             string _ITEM = _CHANGE_TAG[2];
 
-            if ((_ITEMTYPE >= 0) && ((int)_ITEM.Length > 0) && (!tcasUF0.ChangingRow))
+            if ((_ITEMTYPE >= 0) && (_ITEM.Length > 0) && (!tcasUF0.ChangingRow))
             {
                 _BD.DataBindings["Value"].WriteValue();
 

@@ -97,7 +97,7 @@ namespace PelsaDex
         {
             NumericEdit nume = (NumericEdit)sender;
             //check that the value has been updated & the conversion datatable is Time
-            string[] cellTag = ((Control)nume).Tag.ToString().Split(',');
+            string[] cellTag = nume.Tag.ToString().Split(',');
             int idxCtrl = Convert.ToInt16(cellTag[1]);
             string txtCtrl = cellTag[2];
             // ChangingRow is true while RowEnter pushes a grid row into these controls. Skipping
@@ -108,7 +108,7 @@ namespace PelsaDex
                 // Time is stored with one decimal and an invariant decimal point, e.g. 12.34
                 // becomes "12.3" under any regional setting.
                 tcasWaypoints.dgdWaypoints[1, WaypointGridRowSelectedIndex()].Value = nume.Value.ToString("F1", CultureInfo.InvariantCulture);
-                ((Control)nume).DataBindings["Value"].WriteValue();
+                nume.DataBindings["Value"].WriteValue();
                 // WriteValue pushes the control value into the bound row, and AcceptChanges then
                 // marks every row in the data set as unchanged.
                 currentDataSet.AcceptChanges();
@@ -208,28 +208,28 @@ namespace PelsaDex
         private void HandleEventWordNumberOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
             NumericEdit nume = (NumericEdit)sender;
-            string[] cellTag = ((Control)nume).Tag.ToString().Split(',');
+            string[] cellTag = nume.Tag.ToString().Split(',');
             int idxCtrl = Convert.ToInt16(cellTag[1]);
             string txtCtrl = cellTag[2];
             if (idxCtrl >= 0 && txtCtrl.Length > 0 && !tcasWaypoints.ChangingRow)
             {
                 if (tcasWaypoints.dgdWaypoints.CurrentRow != null)
                     tcasWaypoints.dgdWaypoints[5, WaypointGridRowSelectedIndex()].Value = nume.Value.ToString();
-                ((Control)nume).DataBindings["Value"].WriteValue();
+                nume.DataBindings["Value"].WriteValue();
                 currentDataSet.AcceptChanges();
             }
         }
         private void HandleEventBitMapOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
             NumericEdit nume = (NumericEdit)sender;
-            string[] cellTag = ((Control)nume).Tag.ToString().Split(',');
+            string[] cellTag = nume.Tag.ToString().Split(',');
             int idxCtrl = Convert.ToInt16(cellTag[1]);
             string txtCtrl = cellTag[2];
             if (idxCtrl >= 0 && txtCtrl.Length > 0 && !tcasWaypoints.ChangingRow)
             {
                 if (tcasWaypoints.dgdWaypoints.CurrentRow != null)
                     tcasWaypoints.dgdWaypoints[6, WaypointGridRowSelectedIndex()].Value = nume.Value.ToString();
-                ((Control)nume).DataBindings["Value"].WriteValue();
+                nume.DataBindings["Value"].WriteValue();
                 currentDataSet.AcceptChanges();
             }
 
@@ -265,7 +265,7 @@ namespace PelsaDex
                     {
                         case "UCTRLNUMERICEDITMINMAX":
                         case "UCTRLNUMERICEDIT":
-                            tcasWaypoints.dataSetWaypoints.Tables[0].Rows[0][13] = ConvertToDouble((string)tcasWaypoints.dgdWaypoints[4, e.RowIndex].Value.ToString(), (string)tcasWaypoints.dgdWaypoints[8, e.RowIndex].Value.ToString());
+                            tcasWaypoints.dataSetWaypoints.Tables[0].Rows[0][13] = ConvertToDouble(tcasWaypoints.dgdWaypoints[4, e.RowIndex].Value.ToString(), tcasWaypoints.dgdWaypoints[8, e.RowIndex].Value.ToString());
                             break;
                         case "UCTRLFIELD":
                             tcasWaypoints.dataSetWaypoints.Tables[0].Rows[0][13] = Convert.ToDouble(tcasWaypoints.dgdWaypoints[4, e.RowIndex].Value.ToString());
@@ -391,7 +391,7 @@ namespace PelsaDex
         private void HandleEventDoubleParameterValueOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
             NumericEdit nume = (NumericEdit)sender;
-            string[] cellTag = ((Control)nume).Tag.ToString().Split(',');
+            string[] cellTag = nume.Tag.ToString().Split(',');
             int idxCtrl = Convert.ToInt16(cellTag[1]);
             string txtCtrl = cellTag[2];
             short sVal = 0;
@@ -407,14 +407,14 @@ namespace PelsaDex
                         (Int16.TryParse(tcasWaypoints.dgdWaypoints[9, RowIndex].Value.ToString(), out sVal) ? sVal : 0),
                         (Int16.TryParse(tcasWaypoints.dgdWaypoints[10, RowIndex].Value.ToString(), out sVal) ? sVal : 0));
                 }
-                ((Control)nume).DataBindings["Value"].WriteValue();
+                nume.DataBindings["Value"].WriteValue();
                 currentDataSet.AcceptChanges();
             }
         }
         private void HandleEventIntParameterValueOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
             NumericEdit nume = (NumericEdit)sender;
-            string[] cellTag = ((Control)nume).Tag.ToString().Split(',');
+            string[] cellTag = nume.Tag.ToString().Split(',');
             int idxCtrl = Convert.ToInt16(cellTag[1]);
             string txtCtrl = cellTag[2];
             short sVal = 0;
@@ -428,7 +428,7 @@ namespace PelsaDex
                         (Int16.TryParse(tcasWaypoints.dgdWaypoints[9, RowIndex].Value.ToString(), out sVal) ? sVal : 0),
                         (Int16.TryParse(tcasWaypoints.dgdWaypoints[10, RowIndex].Value.ToString(), out sVal) ? sVal : 0));
                 }
-                ((Control)nume).DataBindings["Value"].WriteValue();
+                nume.DataBindings["Value"].WriteValue();
                 currentDataSet.AcceptChanges();
             }
         }
@@ -500,7 +500,7 @@ namespace PelsaDex
         private void HandleEventBDSParameterValueOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
             NumericEdit nume = (NumericEdit)sender;
-            string[] cellTag = ((Control)nume).Tag.ToString().Split(',');
+            string[] cellTag = nume.Tag.ToString().Split(',');
             int idxCtrl = Convert.ToInt16(cellTag[1]);
             string txtCtrl = cellTag[2];
             if (idxCtrl >= 0 && txtCtrl.Length > 0)
@@ -605,7 +605,7 @@ namespace PelsaDex
                             // The waypoint number stored is the zero-based grid position. A
                             // waypoint's stored number therefore follows its grid order, not grid
                             // column 0.
-                            newRow[(int)PosWaypointColumnIndex.eATPosWaypointColWaypoint] = (int)i;
+                            newRow[(int)PosWaypointColumnIndex.eATPosWaypointColWaypoint] = i;
                             // Speed falls back to 1 when it cannot be parsed. Every other numeric
                             // field falls back to 0.
                             newRow[(int)PosWaypointColumnIndex.eATPosWaypointColSpeed] = (Int16.TryParse(tcasPosWaypoints.dgdPosWaypoints[1, i].Value.ToString(), out sVal) ? sVal : (short)1);
@@ -619,7 +619,7 @@ namespace PelsaDex
                             newRow[(int)PosWaypointColumnIndex.eATPosWaypointColRelative2Waypoint] = (Double.TryParse(tcasPosWaypoints.dgdPosWaypoints[4, i].Value.ToString(), out dVal) ? dVal : 0);
                             newRow[(int)PosWaypointColumnIndex.eATPosWaypointColRelative1Waypoint] = (Double.TryParse(tcasPosWaypoints.dgdPosWaypoints[5, i].Value.ToString(), out dVal) ? dVal : 0);
                             newRow[(int)PosWaypointColumnIndex.eATPosWaypointColArrivalTime] = (Double.TryParse(tcasPosWaypoints.dgdPosWaypoints[3, i].Value.ToString(), out dVal) ? dVal : 0);
-                            newRow[(int)PosWaypointColumnIndex.eATPosWaypointColWaypoint] = (int)i;
+                            newRow[(int)PosWaypointColumnIndex.eATPosWaypointColWaypoint] = i;
                             newRow[(int)PosWaypointColumnIndex.eATPosWaypointColSpeed] = (Int16.TryParse(tcasPosWaypoints.dgdPosWaypoints[1, i].Value.ToString(), out sVal) ? sVal : (short)1);
                             newRow[(int)PosWaypointColumnIndex.eATPosWaypointColRelAlt] = (Double.TryParse(tcasPosWaypoints.dgdPosWaypoints[2, i].Value.ToString(), out dVal) ? dVal : 0);
                             currentScenario.dataSetScenario.Tables[(int)ChartSchemaIndex.eSchemaPosWaypointShip].Rows.Add(newRow);
@@ -638,7 +638,7 @@ namespace PelsaDex
 
                                 newRow = currentScenario.dataSetScenario.Tables[(int)ChartSchemaIndex.eSchemaBPRAircraft].NewRow();
                                 newRow[0] = (int)tcasIntruder.numIntruder.Value;
-                                newRow[(int)BPRColumnIndex.eATBPRColWaypoint] = (int)i;
+                                newRow[(int)BPRColumnIndex.eATBPRColWaypoint] = i;
                                 // The parameter number is copied as the same object, without
                                 // conversion.
                                 newRow[(int)BPRColumnIndex.eATBPRColBPRNumber] = drBPR[j][1];
@@ -654,7 +654,7 @@ namespace PelsaDex
                                 // Int16 values, or unboxing throws. Other formats keep column 3's
                                 // text as it is.
                                 if (newRow[(int)BPRColumnIndex.eATBPRColParameterConversion].ToString().Contains("Hexadecimal"))
-                                    newRow[(int)BPRColumnIndex.eATBPRColParameterValue] = ConvertToString(Convert.ToDouble(drBPR[j][3].ToString()), (string)newRow[(int)BPRColumnIndex.eATBPRColParameterConversion].ToString(), (short)drBPR[j][8], (short)drBPR[j][9]);
+                                    newRow[(int)BPRColumnIndex.eATBPRColParameterValue] = ConvertToString(Convert.ToDouble(drBPR[j][3].ToString()), newRow[(int)BPRColumnIndex.eATBPRColParameterConversion].ToString(), (short)drBPR[j][8], (short)drBPR[j][9]);
                                 else
                                     newRow[(int)BPRColumnIndex.eATBPRColParameterValue] = drBPR[j][3].ToString();
                                 // Conversion data type falls back to 1 when column 11 cannot be
@@ -665,7 +665,7 @@ namespace PelsaDex
                             case eIType.Ship:
                                 newRow = currentScenario.dataSetScenario.Tables[(int)ChartSchemaIndex.eSchemaBPRShip].NewRow();
                                 newRow[0] = (int)tcasIntruder.numIntruder.Value;
-                                newRow[(int)BPRColumnIndex.eATBPRColWaypoint] = (int)i;
+                                newRow[(int)BPRColumnIndex.eATBPRColWaypoint] = i;
                                 newRow[(int)BPRColumnIndex.eATBPRColBPRNumber] = drBPR[j][1];
                                 newRow[(int)BPRColumnIndex.eATBPRColParameterName] = drBPR[j][2].ToString();
                                 newRow[(int)BPRColumnIndex.eATBPRColParity] = (Int16.TryParse(drBPR[j][4].ToString(), out sVal) ? sVal : (short)0);
@@ -675,7 +675,7 @@ namespace PelsaDex
                                 newRow[(int)BPRColumnIndex.eATBPRColParameterPrecision] = (Int16.TryParse(drBPR[j][8].ToString(), out sVal) ? sVal : (short)0);
                                 newRow[(int)BPRColumnIndex.eATBPRColParameterPadding] = (Int16.TryParse(drBPR[j][9].ToString(), out sVal) ? sVal : (short)0);
                                 if (newRow[(int)BPRColumnIndex.eATBPRColParameterConversion].ToString().Contains("Hexadecimal"))
-                                    newRow[(int)BPRColumnIndex.eATBPRColParameterValue] = ConvertToString(Convert.ToDouble(drBPR[j][3].ToString()), (string)newRow[(int)BPRColumnIndex.eATBPRColParameterConversion].ToString(), (short)drBPR[j][8], (short)drBPR[j][9]);
+                                    newRow[(int)BPRColumnIndex.eATBPRColParameterValue] = ConvertToString(Convert.ToDouble(drBPR[j][3].ToString()), newRow[(int)BPRColumnIndex.eATBPRColParameterConversion].ToString(), (short)drBPR[j][8], (short)drBPR[j][9]);
                                 else
                                     newRow[(int)BPRColumnIndex.eATBPRColParameterValue] = drBPR[j][3].ToString();
                                 newRow[(int)BPRColumnIndex.eATBPRColConversionDataType] = (Int16.TryParse(drBPR[j][11].ToString(), out sVal) ? sVal : (short)1);

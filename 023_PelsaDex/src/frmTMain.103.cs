@@ -37,7 +37,7 @@ namespace PelsaDex
             int MyInt;
             string MyLabel;
 
-            MyArray = ((Control)nmerico).Tag.ToString().Split(',');
+            MyArray = nmerico.Tag.ToString().Split(',');
 
             MyInt = Convert.ToInt16(MyArray[1]);
             MyLabel = MyArray[2];
@@ -49,16 +49,16 @@ namespace PelsaDex
                 // ChangingRow is set while the waypoint panel loads a row, so skipping here stops
                 // values shown during that load from being written back as edits. An unbound
                 // control has nothing to write to.
-                if (!this.tcasPosWaypoints.ChangingRow && ((Control)nmerico).DataBindings["Value"].IsBinding)
+                if (!this.tcasPosWaypoints.ChangingRow && nmerico.DataBindings["Value"].IsBinding)
                 {
                     if (this.tcasPosWaypoints.dgdPosWaypoints.CurrentRow != null)
                     {
                         // Column 6 of the grid shows the bearing with no decimals, in invariant
                         // culture, so 123.6 appears as "124".
-                        this.tcasPosWaypoints.dgdPosWaypoints[6, (int)PosWaypointGridRowSelectedIndex()].Value = nmerico.Value.ToString("F0", CultureInfo.InvariantCulture);
+                        this.tcasPosWaypoints.dgdPosWaypoints[6, PosWaypointGridRowSelectedIndex()].Value = nmerico.Value.ToString("F0", CultureInfo.InvariantCulture);
                     }
 
-                    ((Control)nmerico).DataBindings["Value"].WriteValue();
+                    nmerico.DataBindings["Value"].WriteValue();
                     // Commits the written value so the dataset holds no pending change for it.
                     frmTMain.currentDataSet.AcceptChanges();
                 }
@@ -76,21 +76,21 @@ namespace PelsaDex
             int MyInt;
             string MyLabel;
 
-            MyArray = ((Control)nmerico).Tag.ToString().Split(',');
+            MyArray = nmerico.Tag.ToString().Split(',');
 
             MyInt = Convert.ToInt16(MyArray[1]);
             MyLabel = MyArray[2];
 
             if ((MyInt >= 0) && (MyLabel.Length > 0))
             {
-                if (!this.tcasPosWaypoints.ChangingRow && ((Control)nmerico).DataBindings["Value"].IsBinding)
+                if (!this.tcasPosWaypoints.ChangingRow && nmerico.DataBindings["Value"].IsBinding)
                 {
                     if (this.tcasPosWaypoints.dgdPosWaypoints.CurrentRow != null)
                     {
-                        this.tcasPosWaypoints.dgdPosWaypoints[7, (int)PosWaypointGridRowSelectedIndex()].Value = nmerico.Value.ToString("F3", CultureInfo.InvariantCulture);
+                        this.tcasPosWaypoints.dgdPosWaypoints[7, PosWaypointGridRowSelectedIndex()].Value = nmerico.Value.ToString("F3", CultureInfo.InvariantCulture);
                     }
 
-                    ((Control)nmerico).DataBindings["Value"].WriteValue();
+                    nmerico.DataBindings["Value"].WriteValue();
                     frmTMain.currentDataSet.AcceptChanges();
                 }
             }
@@ -107,7 +107,7 @@ namespace PelsaDex
             int MyInt;
             string MyLabel;
 
-            MyArray = ((Control)nmerico).Tag.ToString().Split(',');
+            MyArray = nmerico.Tag.ToString().Split(',');
 
             MyInt = Convert.ToInt16(MyArray[1]);
             MyLabel = MyArray[2];
@@ -116,7 +116,7 @@ namespace PelsaDex
             {
                 if (!this.tcasPosWaypoints.ChangingRow)
                 {
-                    ((Control)nmerico).DataBindings["Value"].WriteValue();
+                    nmerico.DataBindings["Value"].WriteValue();
                     frmTMain.currentDataSet.AcceptChanges();
                 }
             }
@@ -134,7 +134,7 @@ namespace PelsaDex
             this.Cursor = Cursors.WaitCursor;
             DataRow[] drows = currentScenario.GetGndStationsFromNumber(gndnumber);
 
-            tcasGndStation.numGndStation.Value = (double)gndnumber;
+            tcasGndStation.numGndStation.Value = gndnumber;
 
             // MyIndex stays 0, so each pass writes the first matching row over the same panel row.
             // When no station matches, only the number control changes.
@@ -142,7 +142,7 @@ namespace PelsaDex
             {
                 //Load data into table of grid ground station.
                 {
-                    this.tcasGndStation.dataSetGndStation.Tables[0].Rows[0][5] = (int)gndnumber;
+                    this.tcasGndStation.dataSetGndStation.Tables[0].Rows[0][5] = gndnumber;
                     this.tcasGndStation.dataSetGndStation.Tables[0].Rows[0][0] = Convert.ToBoolean(drows[MyIndex][1]);
                     this.tcasGndStation.dataSetGndStation.Tables[0].Rows[0][1] = Convert.ToDouble(drows[MyIndex][2].ToString());
                     this.tcasGndStation.dataSetGndStation.Tables[0].Rows[0][2] = Convert.ToDouble(drows[MyIndex][3].ToString());
@@ -163,7 +163,7 @@ namespace PelsaDex
         {
             this.Cursor = Cursors.WaitCursor;
 
-            currentScenario.numGndEnable.Value = (int)currentScenario.GndStationsEnable();
+            currentScenario.numGndEnable.Value = currentScenario.GndStationsEnable();
             System.Data.DataRow[] dRows = currentScenario.GetGndStationsFromNumber((int)this.tcasGndStation.numGndStation.Value);
 
             for (int i = 0; i < dRows.Length; i++)
@@ -220,7 +220,7 @@ namespace PelsaDex
             int MyInt;
             string MyLabel;
 
-            MyArray = ((Control)nmerico).Tag.ToString().Split(',');
+            MyArray = nmerico.Tag.ToString().Split(',');
 
             MyInt = Convert.ToInt16(MyArray[1]);
             MyLabel = MyArray[2];
@@ -246,7 +246,7 @@ namespace PelsaDex
                     }
 
 
-                    ((Control)nmerico).DataBindings["Value"].WriteValue();
+                    nmerico.DataBindings["Value"].WriteValue();
                     frmTMain.currentDataSet.AcceptChanges();
 
                     // The scenario column indices for UpdateGndStationData are 1 enable, 2 start,
@@ -267,7 +267,7 @@ namespace PelsaDex
             int MyInt;
             string MyLabel;
 
-            MyArray = ((Control)nmerico).Tag.ToString().Split(',');
+            MyArray = nmerico.Tag.ToString().Split(',');
 
             MyInt = Convert.ToInt16(MyArray[1]);
             MyLabel = MyArray[2];
@@ -288,7 +288,7 @@ namespace PelsaDex
                         return;
                     }
 
-                    ((Control)nmerico).DataBindings["Value"].WriteValue();
+                    nmerico.DataBindings["Value"].WriteValue();
                     frmTMain.currentDataSet.AcceptChanges();
 
                     currentScenario.UpdateGndStationData((int)this.tcasGndStation.numGndStation.Value, 3, nmerico.Value.ToString());
@@ -334,7 +334,7 @@ namespace PelsaDex
             int MyInt;
             string MyLabel;
 
-            MyArray = ((Control)nmerico).Tag.ToString().Split(',');
+            MyArray = nmerico.Tag.ToString().Split(',');
 
             MyInt = Convert.ToInt16(MyArray[1]);
             MyLabel = MyArray[2];
@@ -344,7 +344,7 @@ namespace PelsaDex
             {
                 if (!this.tcasGndStation.ChangingRow)
                 {
-                    ((Control)nmerico).DataBindings["Value"].WriteValue();
+                    nmerico.DataBindings["Value"].WriteValue();
                     frmTMain.currentDataSet.AcceptChanges();
 
                     // ChangingRow stays true while the panel is refilled. That keeps the change
@@ -374,7 +374,7 @@ namespace PelsaDex
             int MyInt;
             string MyLabel;
 
-            MyArray = ((Control)nmerico).Tag.ToString().Split(',');
+            MyArray = nmerico.Tag.ToString().Split(',');
 
             MyInt = Convert.ToInt16(MyArray[1]);
             MyLabel = MyArray[2];
@@ -383,7 +383,7 @@ namespace PelsaDex
             {
                 if (!this.tcasGndStation.ChangingRow)
                 {
-                    ((Control)nmerico).DataBindings["Value"].WriteValue();
+                    nmerico.DataBindings["Value"].WriteValue();
                     frmTMain.currentDataSet.AcceptChanges();
                     currentScenario.UpdateGndStationData((int)this.tcasGndStation.numGndStation.Value, 4, nmerico.Value.ToString());
                 }
@@ -403,7 +403,7 @@ namespace PelsaDex
             int MyInt;
             string MyLabel;
 
-            MyArray = ((Control)cboxbox).Tag.ToString().Split(',');
+            MyArray = cboxbox.Tag.ToString().Split(',');
 
             MyInt = Convert.ToInt16(MyArray[1]);
             MyLabel = MyArray[2];
@@ -412,7 +412,7 @@ namespace PelsaDex
             {
                 if (!this.tcasGndStation.ChangingRow)
                 {
-                    ((Control)cboxbox).DataBindings["SelectedItem"].WriteValue();
+                    cboxbox.DataBindings["SelectedItem"].WriteValue();
                     frmTMain.currentDataSet.AcceptChanges();
                     currentScenario.UpdateGndStationData((int)this.tcasGndStation.numGndStation.Value, 5, cboxbox.SelectedItem.ToString());
 
@@ -481,7 +481,7 @@ namespace PelsaDex
                 if (drowsGndStation.Length > 0)
                 {
                     MaskNumber = Convert.ToInt16(drowsMasks[0][0].ToString());
-                    MaskName = (string)drowsMasks[0][1].ToString();
+                    MaskName = drowsMasks[0][1].ToString();
 
                     dtGndMask = frmTMain.myContainer.GetMaskIDFieldsCollection(MaskNumber, (byte[])drowsMasks[0][2]);
 
@@ -516,7 +516,7 @@ namespace PelsaDex
                 if (drowsGndStation.Length > 0)
                 {
                     MaskNumber = Convert.ToInt16(drowsMasks[0][0].ToString());
-                    MaskName = (string)drowsMasks[0][1].ToString();
+                    MaskName = drowsMasks[0][1].ToString();
 
                     dtGndMask = frmTMain.myContainer.GetMaskIDFieldsCollection(MaskNumber, (byte[])drowsMasks[0][2]);
 
@@ -587,7 +587,7 @@ namespace PelsaDex
                 if (drowsGndStation.Length > 0)
                 {
                     MaskNumber = Convert.ToInt16(drMask[0][0].ToString());
-                    MaskName = (string)drMask[0][1].ToString();
+                    MaskName = drMask[0][1].ToString();
 
                     dtGndMask = frmTMain.myContainer.GetMaskIDFieldsCollection(MaskNumber, (byte[])drMask[0][2]);
 
@@ -598,14 +598,14 @@ namespace PelsaDex
                         if (drowsGndInt.Length > 0)
                         {
                             Ninteval = Convert.ToInt16(drowsGndInt[0][17].ToString());
-                            Ninteval += (short)1;
+                            Ninteval += 1;
                         }
 
                         // New interrogations are always enabled and use fixed field values: pc 0,
                         // rr 19, di 7, and 0 for the rest.
                         object[] arrObject = currentScenario.CreateGndInterrogation((short)gnumber, MaskNumber, MaskName, Convert.ToInt16(drMask[0][5].ToString()),
-                                                                Convert.ToInt16(drMask[0][4].ToString()), dStart, Convert.ToDouble(this.tcasGndInterrogation.dataSetGndIntrr.Tables[0].Rows[0][8].ToString()), true, (short)0,
-                                                                (short)19, (short)7, (short)0, (short)0, (short)0, dtGndMask, drowsGndStation[0].ItemArray, Ninteval);
+                                                                Convert.ToInt16(drMask[0][4].ToString()), dStart, Convert.ToDouble(this.tcasGndInterrogation.dataSetGndIntrr.Tables[0].Rows[0][8].ToString()), true, 0,
+                                                                19, 7, 0, 0, 0, dtGndMask, drowsGndStation[0].ItemArray, Ninteval);
 
                         // Indices in the returned array: 2 hex frame, 4 ff, 5 df, 7 mask number, 8
                         // start, 9 stop, 10 enable, 17 interval.
@@ -672,7 +672,7 @@ namespace PelsaDex
 
                 drowgndi = currentScenario.dataSetScenario.Tables[17].NewRow();
                 drowgndi[0] = (int)this.tcasGndStation.numGndStation.Value;
-                drowgndi[1] = mytools.GetBytes(mytools.GetBinFormat(this.tcasGndInterrogation.dgdGndInterrogation[5, i].Value.ToString(), (int)MyMaskNumber));
+                drowgndi[1] = mytools.GetBytes(mytools.GetBinFormat(this.tcasGndInterrogation.dgdGndInterrogation[5, i].Value.ToString(), MyMaskNumber));
                 drowgndi[2] = this.tcasGndInterrogation.dgdGndInterrogation[5, i].Value.ToString();
                 drowgndi[3] = this.tcasGndInterrogation.dgdGndInterrogation[4, i].Value.ToString();
                 drowgndi[4] = Convert.ToInt16(this.tcasGndInterrogation.dgdGndInterrogation[6, i].Value.ToString());
@@ -783,7 +783,7 @@ namespace PelsaDex
             string MyLabel;
             bool result = false;
 
-            MyArray = ((Control)nmerico).Tag.ToString().Split(',');
+            MyArray = nmerico.Tag.ToString().Split(',');
 
             MyInt = Convert.ToInt16(MyArray[1]);
             MyLabel = MyArray[2];
@@ -803,7 +803,7 @@ namespace PelsaDex
                         // On success the grid shows the value with one decimal, in invariant
                         // culture.
                         this.tcasGndInterrogation.dgdGndInterrogation[1, this.tcasGndInterrogation.dgdGndInterrogation.CurrentRow.Index].Value = nmerico.Value.ToString("F1", CultureInfo.InvariantCulture);
-                        ((Control)nmerico).DataBindings["Value"].WriteValue();
+                        nmerico.DataBindings["Value"].WriteValue();
                         frmTMain.currentDataSet.AcceptChanges();
                     }
                     else
@@ -831,7 +831,7 @@ namespace PelsaDex
             string MyLabel;
             bool result = false;
 
-            MyArray = ((Control)nmerico).Tag.ToString().Split(',');
+            MyArray = nmerico.Tag.ToString().Split(',');
 
             MyInt = Convert.ToInt16(MyArray[1]);
             MyLabel = MyArray[2];
@@ -849,7 +849,7 @@ namespace PelsaDex
                     if (result)
                     {
                         this.tcasGndInterrogation.dgdGndInterrogation[2, this.tcasGndInterrogation.dgdGndInterrogation.CurrentRow.Index].Value = nmerico.Value.ToString("F1", CultureInfo.InvariantCulture);
-                        ((Control)nmerico).DataBindings["Value"].WriteValue();
+                        nmerico.DataBindings["Value"].WriteValue();
                         frmTMain.currentDataSet.AcceptChanges();
                     }
                     else

@@ -46,7 +46,7 @@ namespace PelsaDex
 				// Make sure the member counter is at least INumber. For example, a counter of 3
 				// with INumber 5 becomes 3 + |3 - 5| = 5. A counter already at or above INumber is
 				// left alone.
-				switch ((TPGEUtilities.eScenarioType)scenarioTypeSelected) 
+				switch (scenarioTypeSelected) 
 				{
 					case eScenarioType.Q1090_RX23:
 						if ( (currentScenario.numStatQ1090RX1.Value - inum) < 0 ) 
@@ -96,7 +96,7 @@ namespace PelsaDex
 
 						// An unparsable address becomes 0. The address is passed twice, and the
 						// interval number passed last runs from 1 to CountMax.
-						AddBroadcastScenarioTable(inum,(uint)(uint.TryParse(namedrow[3].ToString(), out address) ? (int)address : 0), "Static",true,(short)1,(short)0, mytools.UDSBroadcast, (short)0, (short)0, (short)0, (short)0, (short)0, (short)0, (short)0, (uint)(uint.TryParse(namedrow[3].ToString(), out address) ? (int)address : 0), rangeBegin, rangeLast, (short)(count + 1));
+						AddBroadcastScenarioTable(inum,(uint)(uint.TryParse(namedrow[3].ToString(), out address) ? (int)address : 0), "Static",true, 1, 0, mytools.UDSBroadcast, 0, 0, 0, 0, 0, 0, 0, (uint)(uint.TryParse(namedrow[3].ToString(), out address) ? (int)address : 0), rangeBegin, rangeLast, (short)(count + 1));
 						rangeBegin = rangeLast;
 					}
 				}
@@ -133,7 +133,7 @@ namespace PelsaDex
 				int inum = System.Convert.ToInt16(dp[0]);
 				// Dynamic members are counted separately from static ones, so only the dynamic
 				// counter is raised here.
-				switch ((TPGEUtilities.eScenarioType)scenarioTypeSelected) 
+				switch (scenarioTypeSelected) 
 				{
 					case eScenarioType.Q1090_RX23:
 						if ( (currentScenario.numDynQ1090RX1.Value - inum) < 0 ) 
@@ -174,7 +174,7 @@ namespace PelsaDex
 					{
 						rangeLast = rangeBegin + .1;
 
-						AddBroadcastScenarioTable(inum,(uint)(uint.TryParse(namedrow[5].ToString(), out address) ? (int)address : 0), "Dynamic",true, (short)1, (short)0, mytools.UDSBroadcast, (short)0, (short)0, (short)0, (short)0, (short)0, (short)0, (short)0, (uint)(uint.TryParse(namedrow[5].ToString(), out address) ? (int)address : 0), rangeBegin, rangeLast, (short)(count + 1));
+						AddBroadcastScenarioTable(inum,(uint)(uint.TryParse(namedrow[5].ToString(), out address) ? (int)address : 0), "Dynamic",true, 1, 0, mytools.UDSBroadcast, 0, 0, 0, 0, 0, 0, 0, (uint)(uint.TryParse(namedrow[5].ToString(), out address) ? (int)address : 0), rangeBegin, rangeLast, (short)(count + 1));
 						rangeBegin = rangeLast;
 					}
 				}
@@ -222,7 +222,7 @@ namespace PelsaDex
 				// The interval number must fit in a short, otherwise Convert.ToInt16 throws into the
 				// catch below.
 				short n = System.Convert.ToInt16(dp[2]);
-				switch ((TPGEUtilities.eScenarioType)scenarioTypeSelected) 
+				switch (scenarioTypeSelected) 
 				{
 					case eScenarioType.Q1090_RX23:
 						if ( (currentScenario.numStatQ1090RX1.Value - inum) < 0 )
@@ -265,7 +265,7 @@ namespace PelsaDex
 						for (int count = 0; count < CountMax; count++)
 						{
 							rangeLast = rangeBegin + .1;
-							AddBroadcastScenarioTable(inum,(uint)(uint.TryParse(namedrow[3].ToString(), out address) ? (int)address : 0), "Static",true, (short)1, (short)0, mytools.UDSBroadcast, (short)0, (short)0, (short)0, (short)0, (short)0, (short)0, (short)0, (uint)(uint.TryParse(namedrow[3].ToString(), out address) ? (int)address : 0), rangeBegin, rangeLast, (short)(count + 1));
+							AddBroadcastScenarioTable(inum,(uint)(uint.TryParse(namedrow[3].ToString(), out address) ? (int)address : 0), "Static",true, 1, 0, mytools.UDSBroadcast, 0, 0, 0, 0, 0, 0, 0, (uint)(uint.TryParse(namedrow[3].ToString(), out address) ? (int)address : 0), rangeBegin, rangeLast, (short)(count + 1));
 							rangeBegin = rangeLast;
 						}
 					}
@@ -305,7 +305,7 @@ namespace PelsaDex
 						for (int count = Min; count < CountMax; count++)
 						{
 							secondST = firstST + .1;
-							AddBroadcastScenarioTable(inum,(uint)(uint.TryParse(namedrow[3].ToString(), out address) ? (int)address : 0), "Static",true, (short)1, (short)0, mytools.UDSBroadcast, (short)0, (short)0, (short)0, (short)0, (short)0, (short)0, (short)0, (uint)(uint.TryParse(namedrow[3].ToString(), out address) ? (int)address : 0), firstST, secondST, (short)(count + 1));
+							AddBroadcastScenarioTable(inum,(uint)(uint.TryParse(namedrow[3].ToString(), out address) ? (int)address : 0), "Static",true, 1, 0, mytools.UDSBroadcast, 0, 0, 0, 0, 0, 0, 0, (uint)(uint.TryParse(namedrow[3].ToString(), out address) ? (int)address : 0), firstST, secondST, (short)(count + 1));
 							firstST = secondST;
 						}
                         // Select again so the edit sees the rows just added.
@@ -428,7 +428,7 @@ namespace PelsaDex
 			{
 				int inum = System.Convert.ToInt16(dp[0]);
 				short n = System.Convert.ToInt16(dp[2]);
-				switch ((TPGEUtilities.eScenarioType)scenarioTypeSelected) 
+				switch (scenarioTypeSelected) 
 				{
 					case eScenarioType.Q1090_RX23:
 						if ( (currentScenario.numDynQ1090RX1.Value - inum) < 0 )
@@ -470,7 +470,7 @@ namespace PelsaDex
 						for (int count = 0; count < CountMax; count++)
 						{
 							rangeLast = rangeBegin + .1;
-							AddBroadcastScenarioTable(inum,(uint)(uint.TryParse(namedrow[5].ToString(), out address) ? (int)address : 0), "Dynamic",true, (short)1, (short)0, mytools.UDSBroadcast, (short)0, (short)0, (short)0, (short)0, (short)0, (short)0, (short)0, (uint)(uint.TryParse(namedrow[5].ToString(), out address) ? (int)address : 0), rangeBegin, rangeLast, (short)(count + 1));
+							AddBroadcastScenarioTable(inum,(uint)(uint.TryParse(namedrow[5].ToString(), out address) ? (int)address : 0), "Dynamic",true, 1, 0, mytools.UDSBroadcast, 0, 0, 0, 0, 0, 0, 0, (uint)(uint.TryParse(namedrow[5].ToString(), out address) ? (int)address : 0), rangeBegin, rangeLast, (short)(count + 1));
 							rangeBegin = rangeLast;
 						}
 					}
@@ -501,7 +501,7 @@ namespace PelsaDex
 						for (int count = Min; count < CountMax; count++)
 						{
 							secondST = firstST + .1;
-							AddBroadcastScenarioTable(inum,(uint)(uint.TryParse(namedrow[5].ToString(), out address) ? (int)address : 0), "Dynamic",true, (short)1, (short)0, mytools.UDSBroadcast, (short)0, (short)0, (short)0, (short)0, (short)0, (short)0, (short)0, (uint)(uint.TryParse(namedrow[5].ToString(), out address) ? (int)address : 0), firstST, secondST, (short)(count + 1));
+							AddBroadcastScenarioTable(inum,(uint)(uint.TryParse(namedrow[5].ToString(), out address) ? (int)address : 0), "Dynamic",true, 1, 0, mytools.UDSBroadcast, 0, 0, 0, 0, 0, 0, 0, (uint)(uint.TryParse(namedrow[5].ToString(), out address) ? (int)address : 0), firstST, secondST, (short)(count + 1));
 							firstST = secondST;
 						}
                         editrow = currentScenario.SelectBroadcasts("INumber = " + inum.ToString() + "AND NInterval = " + n.ToString(), "",eIType.ntDynamicIntruder);
@@ -601,7 +601,7 @@ namespace PelsaDex
 			try 
 			{
 				int inum = System.Convert.ToInt16(dp[0]);
-				switch ((TPGEUtilities.eScenarioType)scenarioTypeSelected) 
+				switch (scenarioTypeSelected) 
 				{
 					case eScenarioType.Q1090_RX23:
 						if ( (currentScenario.numStatQ1090RX1.Value - inum) < 0 ) 
@@ -669,7 +669,7 @@ namespace PelsaDex
 			try 
 			{
 				int inum = System.Convert.ToInt16(dp[0]);
-				switch ((TPGEUtilities.eScenarioType)scenarioTypeSelected) 
+				switch (scenarioTypeSelected) 
 				{
 					case eScenarioType.Q1090_RX23:
 						if ( (currentScenario.numDynQ1090RX1.Value - inum) < 0 ) 
@@ -747,7 +747,7 @@ namespace PelsaDex
 			{
 				int inum = System.Convert.ToInt16(dp[0]);
 				short n = System.Convert.ToInt16(dp[2]);
-				switch ((TPGEUtilities.eScenarioType)scenarioTypeSelected) 
+				switch (scenarioTypeSelected) 
 				{
 					case eScenarioType.Q1090_RX23:
 						if ( (currentScenario.numStatQ1090RX1.Value - inum) < 0 ) 

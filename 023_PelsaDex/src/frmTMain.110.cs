@@ -65,7 +65,7 @@ namespace PelsaDex
             // value is the fallback when the entry is not "true" or "false" (case ignored).
             dtRow[1] = (bool.TryParse(GarneVik.ApplicationConfig.GetConfigValueFromPathName
                         (TTG7000XPDRSettingFile, "SignalGeneratorA", "Modulation"),
-                        out zValue)) ? zValue : ((NationalInstruments.UI.WindowsForms.Boolean)tpgeXPDRSettings.swhSignalAModulation).Value;
+                        out zValue)) ? zValue : tpgeXPDRSettings.swhSignalAModulation.Value;
             strValue = GarneVik.ApplicationConfig.GetConfigValueFromPathName
                         (TTG7000XPDRSettingFile, "SignalGeneratorA", "Path");
             // If the saved path is rejected, the combo box's current selection is used instead.
@@ -80,7 +80,7 @@ namespace PelsaDex
             // unchanged by this reload.
             dtRow[5] = (bool.TryParse(GarneVik.ApplicationConfig.GetConfigValueFromPathName
                         (TTG7000XPDRSettingFile, "SignalGeneratorA", "EModulation"),
-                        out zValue)) ? zValue : ((NationalInstruments.UI.WindowsForms.Boolean)tpgeXPDRSettings.swhSignalAExtMod).Value;
+                        out zValue)) ? zValue : tpgeXPDRSettings.swhSignalAExtMod.Value;
             strValue = GarneVik.ApplicationConfig.GetConfigValueFromPathName
                         (TTG7000XPDRSettingFile, "SignalGeneratorA", "RiseFall");
             // RiseFall has the same fallback as Path: an invalid saved text is replaced by the
@@ -96,7 +96,7 @@ namespace PelsaDex
                         out i16ValParse)) ? i16ValParse : (Int16)tpgeXPDRSettings.numSignalBFreq.Value;
             dtRow[1] = (bool.TryParse(GarneVik.ApplicationConfig.GetConfigValueFromPathName
                         (TTG7000XPDRSettingFile, "SignalGeneratorB", "Modulation"),
-                        out zValue)) ? zValue : ((NationalInstruments.UI.WindowsForms.Boolean)tpgeXPDRSettings.swhSignalBModulation).Value;
+                        out zValue)) ? zValue : tpgeXPDRSettings.swhSignalBModulation.Value;
             strValue = GarneVik.ApplicationConfig.GetConfigValueFromPathName
                         (TTG7000XPDRSettingFile, "SignalGeneratorB", "Path");
             dtRow[2] = mytools.ValidPath(strValue) ? strValue : tpgeXPDRSettings.cboSignalBPath.SelectedItem.ToString();
@@ -105,7 +105,7 @@ namespace PelsaDex
                         out dValue)) ? dValue : tpgeXPDRSettings.numSignalBPower.Value;
             dtRow[5] = (bool.TryParse(GarneVik.ApplicationConfig.GetConfigValueFromPathName
                         (TTG7000XPDRSettingFile, "SignalGeneratorB", "EModulation"),
-                        out zValue)) ? zValue : ((NationalInstruments.UI.WindowsForms.Boolean)tpgeXPDRSettings.swhSignalBExtMod).Value;
+                        out zValue)) ? zValue : tpgeXPDRSettings.swhSignalBExtMod.Value;
             strValue = GarneVik.ApplicationConfig.GetConfigValueFromPathName
                         (TTG7000XPDRSettingFile, "SignalGeneratorB", "RiseFall");
             dtRow[6] = mytools.ValidRiseFall(strValue) ? strValue : tpgeXPDRSettings.cboSignalBRiseFall.SelectedItem.ToString();
@@ -119,7 +119,7 @@ namespace PelsaDex
                         out i16ValParse)) ? i16ValParse : (Int16)tpgeXPDRSettings.numSignalCFreq.Value;
             dtRow[1] = (bool.TryParse(GarneVik.ApplicationConfig.GetConfigValueFromPathName
                         (TTG7000XPDRSettingFile, "SignalGeneratorC", "Modulation"),
-                        out zValue)) ? zValue : ((NationalInstruments.UI.WindowsForms.Boolean)tpgeXPDRSettings.swhSignalCModulation).Value;
+                        out zValue)) ? zValue : tpgeXPDRSettings.swhSignalCModulation.Value;
             strValue = GarneVik.ApplicationConfig.GetConfigValueFromPathName
                         (TTG7000XPDRSettingFile, "SignalGeneratorC", "Path");
             dtRow[2] = mytools.ValidPath(strValue) ? strValue : tpgeXPDRSettings.cboSignalCPath.SelectedItem.ToString();
@@ -128,7 +128,7 @@ namespace PelsaDex
                         out dValue)) ? dValue : tpgeXPDRSettings.numSignalCPower.Value;
             dtRow[5] = (bool.TryParse(GarneVik.ApplicationConfig.GetConfigValueFromPathName
                         (TTG7000XPDRSettingFile, "SignalGeneratorC", "EModulation"),
-                        out zValue)) ? zValue : ((NationalInstruments.UI.WindowsForms.Boolean)tpgeXPDRSettings.swhSignalCExtMod).Value;
+                        out zValue)) ? zValue : tpgeXPDRSettings.swhSignalCExtMod.Value;
             strValue = GarneVik.ApplicationConfig.GetConfigValueFromPathName
                         (TTG7000XPDRSettingFile, "SignalGeneratorC", "RiseFall");
             dtRow[6] = mytools.ValidRiseFall(strValue) ? strValue : tpgeXPDRSettings.cboSignalCRiseFall.SelectedItem.ToString();
@@ -142,7 +142,7 @@ namespace PelsaDex
                         out i16ValParse)) ? i16ValParse : (Int16)tpgeXPDRSettings.numSignalDFreq.Value;
             dtRow[1] = (bool.TryParse(GarneVik.ApplicationConfig.GetConfigValueFromPathName
                         (TTG7000XPDRSettingFile, "SignalGeneratorD", "Modulation"),
-                        out zValue)) ? zValue : ((NationalInstruments.UI.WindowsForms.Boolean)tpgeXPDRSettings.swhSignalDModulation).Value;
+                        out zValue)) ? zValue : tpgeXPDRSettings.swhSignalDModulation.Value;
             strValue = GarneVik.ApplicationConfig.GetConfigValueFromPathName
                         (TTG7000XPDRSettingFile, "SignalGeneratorD", "Path");
             dtRow[2] = mytools.ValidPath(strValue) ? strValue : tpgeXPDRSettings.cboSignalDPath.SelectedItem.ToString();
@@ -151,7 +151,7 @@ namespace PelsaDex
                         out dValue)) ? dValue : tpgeXPDRSettings.numSignalDPower.Value;
             dtRow[5] = (bool.TryParse(GarneVik.ApplicationConfig.GetConfigValueFromPathName
                         (TTG7000XPDRSettingFile, "SignalGeneratorD", "EModulation"),
-                        out zValue)) ? zValue : ((NationalInstruments.UI.WindowsForms.Boolean)tpgeXPDRSettings.swhSignalDExtMod).Value;
+                        out zValue)) ? zValue : tpgeXPDRSettings.swhSignalDExtMod.Value;
             strValue = GarneVik.ApplicationConfig.GetConfigValueFromPathName
                         (TTG7000XPDRSettingFile, "SignalGeneratorD", "RiseFall");
             dtRow[6] = mytools.ValidRiseFall(strValue) ? strValue : tpgeXPDRSettings.cboSignalDRiseFall.SelectedItem.ToString();
@@ -165,7 +165,7 @@ namespace PelsaDex
                         out i16ValParse)) ? i16ValParse : (Int16)tpgeXPDRSettings.numSignalEFreq.Value;
             dtRow[1] = (bool.TryParse(GarneVik.ApplicationConfig.GetConfigValueFromPathName
                         (TTG7000XPDRSettingFile, "SignalGeneratorE", "Modulation"),
-                        out zValue)) ? zValue : ((NationalInstruments.UI.WindowsForms.Boolean)tpgeXPDRSettings.swhSignalEModulation).Value;
+                        out zValue)) ? zValue : tpgeXPDRSettings.swhSignalEModulation.Value;
             strValue = GarneVik.ApplicationConfig.GetConfigValueFromPathName
                         (TTG7000XPDRSettingFile, "SignalGeneratorE", "Path");
             dtRow[2] = mytools.ValidPath(strValue) ? strValue : tpgeXPDRSettings.cboSignalEPath.SelectedItem.ToString();
@@ -174,7 +174,7 @@ namespace PelsaDex
                         out dValue)) ? dValue : tpgeXPDRSettings.numSignalEPower.Value;
             dtRow[5] = (bool.TryParse(GarneVik.ApplicationConfig.GetConfigValueFromPathName
                         (TTG7000XPDRSettingFile, "SignalGeneratorE", "EModulation"),
-                        out zValue)) ? zValue : ((NationalInstruments.UI.WindowsForms.Boolean)tpgeXPDRSettings.swhSignalEExtMod).Value;
+                        out zValue)) ? zValue : tpgeXPDRSettings.swhSignalEExtMod.Value;
             strValue = GarneVik.ApplicationConfig.GetConfigValueFromPathName
                         (TTG7000XPDRSettingFile, "SignalGeneratorE", "RiseFall");
             dtRow[6] = mytools.ValidRiseFall(strValue) ? strValue : tpgeXPDRSettings.cboSignalERiseFall.SelectedItem.ToString();
@@ -188,7 +188,7 @@ namespace PelsaDex
                         out i16ValParse)) ? i16ValParse : (Int16)tpgeXPDRSettings.numSignalFFreq.Value;
             dtRow[1] = (bool.TryParse(GarneVik.ApplicationConfig.GetConfigValueFromPathName
                         (TTG7000XPDRSettingFile, "SignalGeneratorF", "Modulation"),
-                        out zValue)) ? zValue : ((NationalInstruments.UI.WindowsForms.Boolean)tpgeXPDRSettings.swhSignalFModulation).Value;
+                        out zValue)) ? zValue : tpgeXPDRSettings.swhSignalFModulation.Value;
             strValue = GarneVik.ApplicationConfig.GetConfigValueFromPathName
                         (TTG7000XPDRSettingFile, "SignalGeneratorF", "Path");
             dtRow[2] = mytools.ValidPath(strValue) ? strValue : tpgeXPDRSettings.cboSignalFPath.SelectedItem.ToString();
@@ -197,7 +197,7 @@ namespace PelsaDex
                         out dValue)) ? dValue : tpgeXPDRSettings.numSignalFPower.Value;
             dtRow[5] = (bool.TryParse(GarneVik.ApplicationConfig.GetConfigValueFromPathName
                         (TTG7000XPDRSettingFile, "SignalGeneratorF", "EModulation"),
-                        out zValue)) ? zValue : ((NationalInstruments.UI.WindowsForms.Boolean)tpgeXPDRSettings.swhSignalFExtMod).Value;
+                        out zValue)) ? zValue : tpgeXPDRSettings.swhSignalFExtMod.Value;
             strValue = GarneVik.ApplicationConfig.GetConfigValueFromPathName
                         (TTG7000XPDRSettingFile, "SignalGeneratorF", "RiseFall");
             dtRow[6] = mytools.ValidRiseFall(strValue) ? strValue : tpgeXPDRSettings.cboSignalFRiseFall.SelectedItem.ToString();
@@ -320,7 +320,7 @@ namespace PelsaDex
         private void HandleEventXPDRSuppressionOutOnStateChanged(Object sender, NationalInstruments.UI.ActionEventArgs e)
         {
             NationalInstruments.UI.WindowsForms.Switch mySwh = (NationalInstruments.UI.WindowsForms.Switch)sender;
-            string[] strTag = ((Control)mySwh).Tag.ToString().Split(',');
+            string[] strTag = mySwh.Tag.ToString().Split(',');
             int iFromLog = Convert.ToInt16(strTag[1]);
             string strSplitPath = strTag[2];
 
@@ -328,13 +328,13 @@ namespace PelsaDex
             // "Value" binding, or the indexer returns null and the call throws.
             if (iFromLog >= 0 && strSplitPath.Length > 0 && !tpgeXPDRSettings.LoadingPage)
             {
-                ((Control)mySwh).DataBindings["Value"].WriteValue();
+                mySwh.DataBindings["Value"].WriteValue();
                 tpgeXPDRSettings.datasetXPDRMenu.AcceptChanges();
                 // The suppression state is sent with a fixed argument of 100. It is saved as
                 // "True" or "False", which Convert.ToBoolean in XPDRLastState reads back.
-                SetTransmissionSuppressionOut(((NationalInstruments.UI.WindowsForms.Boolean)mySwh).Value, 100);
+                SetTransmissionSuppressionOut(mySwh.Value, 100);
                 GarneVik.ApplicationConfig.SetConfigValueFromPathName(TTG7000XPDRSettingFile, "SuppressionOut",
-                    "Suppression", ((NationalInstruments.UI.WindowsForms.Boolean)mySwh).Value.ToString());
+                    "Suppression", mySwh.Value.ToString());
             }
         }
 
@@ -346,7 +346,7 @@ namespace PelsaDex
         private void HandleEventXPDRSignalFreqOnValueChanged(Object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e)
         {
             NationalInstruments.UI.WindowsForms.NumericEdit myNum = (NationalInstruments.UI.WindowsForms.NumericEdit)sender;
-            string[] strTag = ((Control)myNum).Tag.ToString().Split(',');
+            string[] strTag = myNum.Tag.ToString().Split(',');
             int iFromLog = Convert.ToInt16(strTag[1]);
             string strSplitPath = strTag[2];
 
@@ -355,8 +355,8 @@ namespace PelsaDex
                 // An unbound control writes straight into column 0 of its generator's table.
                 // Frequency is stored as the control's double, while XPDRLastState stores an
                 // Int16.
-                if (((Control)myNum).DataBindings["Value"].IsBinding)
-                    ((Control)myNum).DataBindings["Value"].WriteValue();
+                if (myNum.DataBindings["Value"].IsBinding)
+                    myNum.DataBindings["Value"].WriteValue();
                 else
                     switch (Convert.ToByte(strTag[0]))
                     {
@@ -430,34 +430,34 @@ namespace PelsaDex
         private void HandleEventXPDRSignalModulationOnStateChanged(Object sender, NationalInstruments.UI.ActionEventArgs e)
         {
             NationalInstruments.UI.WindowsForms.Switch mySwh = (NationalInstruments.UI.WindowsForms.Switch)sender;
-            string[] strTag = ((Control)mySwh).Tag.ToString().Split(',');
+            string[] strTag = mySwh.Tag.ToString().Split(',');
             int iFromLog = Convert.ToInt16(strTag[1]);
             string strSplitPath = strTag[2];
 
             if (iFromLog >= 0 && strSplitPath.Length > 0 && !tpgeXPDRSettings.LoadingPage)
             {
-                if (((Control)mySwh).DataBindings["Value"].IsBinding)
-                    ((Control)mySwh).DataBindings["Value"].WriteValue();
+                if (mySwh.DataBindings["Value"].IsBinding)
+                    mySwh.DataBindings["Value"].WriteValue();
                 else
                     switch (Convert.ToByte(strTag[0]))
                     {
                         case 0:
-                            tpgeXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][1] = ((NationalInstruments.UI.WindowsForms.Boolean)mySwh).Value;
+                            tpgeXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][1] = mySwh.Value;
                             break;
                         case 1:
-                            tpgeXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][1] = ((NationalInstruments.UI.WindowsForms.Boolean)mySwh).Value;
+                            tpgeXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][1] = mySwh.Value;
                             break;
                         case 2:
-                            tpgeXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][1] = ((NationalInstruments.UI.WindowsForms.Boolean)mySwh).Value;
+                            tpgeXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][1] = mySwh.Value;
                             break;
                         case 3:
-                            tpgeXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][1] = ((NationalInstruments.UI.WindowsForms.Boolean)mySwh).Value;
+                            tpgeXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][1] = mySwh.Value;
                             break;
                         case 4:
-                            tpgeXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][1] = ((NationalInstruments.UI.WindowsForms.Boolean)mySwh).Value;
+                            tpgeXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][1] = mySwh.Value;
                             break;
                         case 5:
-                            tpgeXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][1] = ((NationalInstruments.UI.WindowsForms.Boolean)mySwh).Value;
+                            tpgeXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][1] = mySwh.Value;
                             break;
                     }
 
@@ -465,32 +465,32 @@ namespace PelsaDex
                 {
                     case 0:
                         tpgeXPDRSettings.datasetXPDRMenu.Tables[1].AcceptChanges();
-                        tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][1] = ((NationalInstruments.UI.WindowsForms.Boolean)mySwh).Value;
+                        tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][1] = mySwh.Value;
                         tpgeTransponder.dataSetXPDRMain.Tables[1].AcceptChanges();
                         break;
                     case 1:
                         tpgeXPDRSettings.datasetXPDRMenu.Tables[2].AcceptChanges();
-                        tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][1] = ((NationalInstruments.UI.WindowsForms.Boolean)mySwh).Value;
+                        tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][1] = mySwh.Value;
                         tpgeTransponder.dataSetXPDRMain.Tables[2].AcceptChanges();
                         break;
                     case 2:
                         tpgeXPDRSettings.datasetXPDRMenu.Tables[3].AcceptChanges();
-                        tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][1] = ((NationalInstruments.UI.WindowsForms.Boolean)mySwh).Value;
+                        tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][1] = mySwh.Value;
                         tpgeTransponder.dataSetXPDRMain.Tables[3].AcceptChanges();
                         break;
                     case 3:
                         tpgeXPDRSettings.datasetXPDRMenu.Tables[4].AcceptChanges();
-                        tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][1] = ((NationalInstruments.UI.WindowsForms.Boolean)mySwh).Value;
+                        tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][1] = mySwh.Value;
                         tpgeTransponder.dataSetXPDRMain.Tables[4].AcceptChanges();
                         break;
                     case 4:
                         tpgeXPDRSettings.datasetXPDRMenu.Tables[5].AcceptChanges();
-                        tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][1] = ((NationalInstruments.UI.WindowsForms.Boolean)mySwh).Value;
+                        tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][1] = mySwh.Value;
                         tpgeTransponder.dataSetXPDRMain.Tables[5].AcceptChanges();
                         break;
                     case 5:
                         tpgeXPDRSettings.datasetXPDRMenu.Tables[6].AcceptChanges();
-                        tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][1] = ((NationalInstruments.UI.WindowsForms.Boolean)mySwh).Value;
+                        tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][1] = mySwh.Value;
                         tpgeTransponder.dataSetXPDRMain.Tables[6].AcceptChanges();
                         break;
                 }
@@ -500,13 +500,13 @@ namespace PelsaDex
                 // change came from a mouse or touch action or from code.
                 if (!tpgeXPDRSettings.FactorySetting)
                     SetSignalModulation(Convert.ToByte(strTag[0]),
-                        ((NationalInstruments.UI.WindowsForms.Boolean)mySwh).Value,
+                        mySwh.Value,
                         e.Action == NationalInstruments.UI.Action.Mouse);
 
                 // The modulation is saved as "True" or "False", which bool.TryParse accepts when
                 // the settings are reloaded.
                 WriteModulationToConfig(TTG7000XPDRSettingFile, Convert.ToByte(strTag[0]),
-                        ((NationalInstruments.UI.WindowsForms.Boolean)mySwh).Value.ToString());
+                        mySwh.Value.ToString());
             }
         }
         #endregion

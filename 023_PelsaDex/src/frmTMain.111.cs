@@ -31,10 +31,10 @@ namespace PelsaDex
 				// The bound and unbound paths both store the switch state in column 7 of settings
 				// table generator+1. Bound switches do it through their binding; unbound ones are
 				// written by hand below.
-				bool isBound = ((Control)tgl).DataBindings["Value"].IsBinding;
+				bool isBound = tgl.DataBindings["Value"].IsBinding;
 				{
 					if (isBound)
-						((Control)tgl).DataBindings["Value"].WriteValue();
+                        tgl.DataBindings["Value"].WriteValue();
 					// Parsed only after WriteValue, so the binding has already pushed the new
 					// state. A part 0 above 255 throws OverflowException here; 6..255 matches no
 					// case.
@@ -45,11 +45,11 @@ namespace PelsaDex
 					switch (idx)
 					{
 						case 0:
-							((Control)tpgeXPDRSettings.numSignalAFreq).Enabled = tgl.Value;
-							((Control)tpgeXPDRSettings.swhSignalAModulation).Enabled = tgl.Value;
+                            tpgeXPDRSettings.numSignalAFreq.Enabled = tgl.Value;
+                            tpgeXPDRSettings.swhSignalAModulation.Enabled = tgl.Value;
 							tpgeXPDRSettings.cboSignalAPath.Enabled = tgl.Value;
-							((Control)tpgeXPDRSettings.swhSignalAExtMod).Enabled = tgl.Value;
-							((Control)tpgeXPDRSettings.numSignalAPower).Enabled = tgl.Value;
+                            tpgeXPDRSettings.swhSignalAExtMod.Enabled = tgl.Value;
+                            tpgeXPDRSettings.numSignalAPower.Enabled = tgl.Value;
 							tpgeXPDRSettings.cboSignalARiseFall.Enabled = tgl.Value;
 
 							// Columns 0..5 of row 0 are one enable flag per setting control, set
@@ -67,11 +67,11 @@ namespace PelsaDex
 
 							break;
 						case 1:
-							((Control)tpgeXPDRSettings.numSignalBFreq).Enabled = tgl.Value;
-							((Control)tpgeXPDRSettings.swhSignalBModulation).Enabled = tgl.Value;
+                            tpgeXPDRSettings.numSignalBFreq.Enabled = tgl.Value;
+                            tpgeXPDRSettings.swhSignalBModulation.Enabled = tgl.Value;
 							tpgeXPDRSettings.cboSignalBPath.Enabled = tgl.Value;
-							((Control)tpgeXPDRSettings.swhSignalBExtMod).Enabled = tgl.Value;
-							((Control)tpgeXPDRSettings.numSignalBPower).Enabled = tgl.Value;
+                            tpgeXPDRSettings.swhSignalBExtMod.Enabled = tgl.Value;
+                            tpgeXPDRSettings.numSignalBPower.Enabled = tgl.Value;
 							tpgeXPDRSettings.cboSignalBRiseFall.Enabled = tgl.Value;
 
 							tpgeXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][0] = tgl.Value;
@@ -84,11 +84,11 @@ namespace PelsaDex
 
 							break;
 						case 2:
-							((Control)tpgeXPDRSettings.numSignalCFreq).Enabled = tgl.Value;
-							((Control)tpgeXPDRSettings.swhSignalCModulation).Enabled = tgl.Value;
+                            tpgeXPDRSettings.numSignalCFreq.Enabled = tgl.Value;
+                            tpgeXPDRSettings.swhSignalCModulation.Enabled = tgl.Value;
 							tpgeXPDRSettings.cboSignalCPath.Enabled = tgl.Value;
-							((Control)tpgeXPDRSettings.swhSignalCExtMod).Enabled = tgl.Value;
-							((Control)tpgeXPDRSettings.numSignalCPower).Enabled = tgl.Value;
+                            tpgeXPDRSettings.swhSignalCExtMod.Enabled = tgl.Value;
+                            tpgeXPDRSettings.numSignalCPower.Enabled = tgl.Value;
 							tpgeXPDRSettings.cboSignalCRiseFall.Enabled = tgl.Value;
 
 							tpgeXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][0] = tgl.Value;
@@ -101,11 +101,11 @@ namespace PelsaDex
 
 							break;
 						case 3:
-							((Control)tpgeXPDRSettings.numSignalDFreq).Enabled = tgl.Value;
-							((Control)tpgeXPDRSettings.swhSignalDModulation).Enabled = tgl.Value;
+                            tpgeXPDRSettings.numSignalDFreq.Enabled = tgl.Value;
+                            tpgeXPDRSettings.swhSignalDModulation.Enabled = tgl.Value;
 							tpgeXPDRSettings.cboSignalDPath.Enabled = tgl.Value;
-							((Control)tpgeXPDRSettings.swhSignalDExtMod).Enabled = tgl.Value;
-							((Control)tpgeXPDRSettings.numSignalDPower).Enabled = tgl.Value;
+                            tpgeXPDRSettings.swhSignalDExtMod.Enabled = tgl.Value;
+                            tpgeXPDRSettings.numSignalDPower.Enabled = tgl.Value;
 							tpgeXPDRSettings.cboSignalDRiseFall.Enabled = tgl.Value;
 
 							tpgeXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][0] = tgl.Value;
@@ -118,11 +118,11 @@ namespace PelsaDex
 
 							break;
 						case 4:
-							((Control)tpgeXPDRSettings.numSignalEFreq).Enabled = tgl.Value;
-							((Control)tpgeXPDRSettings.swhSignalEModulation).Enabled = tgl.Value;
+                            tpgeXPDRSettings.numSignalEFreq.Enabled = tgl.Value;
+                            tpgeXPDRSettings.swhSignalEModulation.Enabled = tgl.Value;
 							tpgeXPDRSettings.cboSignalEPath.Enabled = tgl.Value;
-							((Control)tpgeXPDRSettings.swhSignalEExtMod).Enabled = tgl.Value;
-							((Control)tpgeXPDRSettings.numSignalEPower).Enabled = tgl.Value;
+                            tpgeXPDRSettings.swhSignalEExtMod.Enabled = tgl.Value;
+                            tpgeXPDRSettings.numSignalEPower.Enabled = tgl.Value;
 							tpgeXPDRSettings.cboSignalERiseFall.Enabled = tgl.Value;
 
 							tpgeXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][0] = tgl.Value;
@@ -135,11 +135,11 @@ namespace PelsaDex
 
 							break;
 						case 5:
-							((Control)tpgeXPDRSettings.numSignalFFreq).Enabled = tgl.Value;
-							((Control)tpgeXPDRSettings.swhSignalFModulation).Enabled = tgl.Value;
+                            tpgeXPDRSettings.numSignalFFreq.Enabled = tgl.Value;
+                            tpgeXPDRSettings.swhSignalFModulation.Enabled = tgl.Value;
 							tpgeXPDRSettings.cboSignalFPath.Enabled = tgl.Value;
-							((Control)tpgeXPDRSettings.swhSignalFExtMod).Enabled = tgl.Value;
-							((Control)tpgeXPDRSettings.numSignalFPower).Enabled = tgl.Value;
+                            tpgeXPDRSettings.swhSignalFExtMod.Enabled = tgl.Value;
+                            tpgeXPDRSettings.numSignalFPower.Enabled = tgl.Value;
 							tpgeXPDRSettings.cboSignalFRiseFall.Enabled = tgl.Value;
 
 							tpgeXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][0] = tgl.Value;
@@ -282,11 +282,11 @@ namespace PelsaDex
 				switch (Convert.ToByte(arr[0]))
 				{
 					case 0:
-						((Control)tpgeXPDRSettings.numSignalAFreq).Enabled = tgl.Value;
-						((Control)tpgeXPDRSettings.swhSignalAModulation).Enabled = tgl.Value;
+                        tpgeXPDRSettings.numSignalAFreq.Enabled = tgl.Value;
+                        tpgeXPDRSettings.swhSignalAModulation.Enabled = tgl.Value;
 						tpgeXPDRSettings.cboSignalAPath.Enabled = tgl.Value;
-						((Control)tpgeXPDRSettings.swhSignalAExtMod).Enabled = tgl.Value;
-						((Control)tpgeXPDRSettings.numSignalAPower).Enabled = tgl.Value;
+                        tpgeXPDRSettings.swhSignalAExtMod.Enabled = tgl.Value;
+                        tpgeXPDRSettings.numSignalAPower.Enabled = tgl.Value;
 						tpgeXPDRSettings.cboSignalARiseFall.Enabled = tgl.Value;
 
 						// Same per-control flag columns 0..5 as the handled path, committed at
@@ -301,11 +301,11 @@ namespace PelsaDex
 
 						break;
 					case 1:
-						((Control)tpgeXPDRSettings.numSignalBFreq).Enabled = tgl.Value;
-						((Control)tpgeXPDRSettings.swhSignalBModulation).Enabled = tgl.Value;
+                        tpgeXPDRSettings.numSignalBFreq.Enabled = tgl.Value;
+                        tpgeXPDRSettings.swhSignalBModulation.Enabled = tgl.Value;
 						tpgeXPDRSettings.cboSignalBPath.Enabled = tgl.Value;
-						((Control)tpgeXPDRSettings.swhSignalBExtMod).Enabled = tgl.Value;
-						((Control)tpgeXPDRSettings.numSignalBPower).Enabled = tgl.Value;
+                        tpgeXPDRSettings.swhSignalBExtMod.Enabled = tgl.Value;
+                        tpgeXPDRSettings.numSignalBPower.Enabled = tgl.Value;
 						tpgeXPDRSettings.cboSignalBRiseFall.Enabled = tgl.Value;
 
 						tpgeXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][0] = tgl.Value;
@@ -318,11 +318,11 @@ namespace PelsaDex
 
 						break;
 					case 2:
-						((Control)tpgeXPDRSettings.numSignalCFreq).Enabled = tgl.Value;
-						((Control)tpgeXPDRSettings.swhSignalCModulation).Enabled = tgl.Value;
+                        tpgeXPDRSettings.numSignalCFreq.Enabled = tgl.Value;
+                        tpgeXPDRSettings.swhSignalCModulation.Enabled = tgl.Value;
 						tpgeXPDRSettings.cboSignalCPath.Enabled = tgl.Value;
-						((Control)tpgeXPDRSettings.swhSignalCExtMod).Enabled = tgl.Value;
-						((Control)tpgeXPDRSettings.numSignalCPower).Enabled = tgl.Value;
+                        tpgeXPDRSettings.swhSignalCExtMod.Enabled = tgl.Value;
+                        tpgeXPDRSettings.numSignalCPower.Enabled = tgl.Value;
 						tpgeXPDRSettings.cboSignalCRiseFall.Enabled = tgl.Value;
 
 						tpgeXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][0] = tgl.Value;
@@ -335,11 +335,11 @@ namespace PelsaDex
 
 						break;
 					case 3:
-						((Control)tpgeXPDRSettings.numSignalDFreq).Enabled = tgl.Value;
-						((Control)tpgeXPDRSettings.swhSignalDModulation).Enabled = tgl.Value;
+                        tpgeXPDRSettings.numSignalDFreq.Enabled = tgl.Value;
+                        tpgeXPDRSettings.swhSignalDModulation.Enabled = tgl.Value;
 						tpgeXPDRSettings.cboSignalDPath.Enabled = tgl.Value;
-						((Control)tpgeXPDRSettings.swhSignalDExtMod).Enabled = tgl.Value;
-						((Control)tpgeXPDRSettings.numSignalDPower).Enabled = tgl.Value;
+                        tpgeXPDRSettings.swhSignalDExtMod.Enabled = tgl.Value;
+                        tpgeXPDRSettings.numSignalDPower.Enabled = tgl.Value;
 						tpgeXPDRSettings.cboSignalDRiseFall.Enabled = tgl.Value;
 
 						tpgeXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][0] = tgl.Value;
@@ -352,11 +352,11 @@ namespace PelsaDex
 
 						break;
 					case 4:
-						((Control)tpgeXPDRSettings.numSignalEFreq).Enabled = tgl.Value;
-						((Control)tpgeXPDRSettings.swhSignalEModulation).Enabled = tgl.Value;
+                        tpgeXPDRSettings.numSignalEFreq.Enabled = tgl.Value;
+                        tpgeXPDRSettings.swhSignalEModulation.Enabled = tgl.Value;
 						tpgeXPDRSettings.cboSignalEPath.Enabled = tgl.Value;
-						((Control)tpgeXPDRSettings.swhSignalEExtMod).Enabled = tgl.Value;
-						((Control)tpgeXPDRSettings.numSignalEPower).Enabled = tgl.Value;
+                        tpgeXPDRSettings.swhSignalEExtMod.Enabled = tgl.Value;
+                        tpgeXPDRSettings.numSignalEPower.Enabled = tgl.Value;
 						tpgeXPDRSettings.cboSignalERiseFall.Enabled = tgl.Value;
 
 						tpgeXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][0] = tgl.Value;
@@ -369,11 +369,11 @@ namespace PelsaDex
 
 						break;
 					case 5:
-						((Control)tpgeXPDRSettings.numSignalFFreq).Enabled = tgl.Value;
-						((Control)tpgeXPDRSettings.swhSignalFModulation).Enabled = tgl.Value;
+                        tpgeXPDRSettings.numSignalFFreq.Enabled = tgl.Value;
+                        tpgeXPDRSettings.swhSignalFModulation.Enabled = tgl.Value;
 						tpgeXPDRSettings.cboSignalFPath.Enabled = tgl.Value;
-						((Control)tpgeXPDRSettings.swhSignalFExtMod).Enabled = tgl.Value;
-						((Control)tpgeXPDRSettings.numSignalFPower).Enabled = tgl.Value;
+                        tpgeXPDRSettings.swhSignalFExtMod.Enabled = tgl.Value;
+                        tpgeXPDRSettings.numSignalFPower.Enabled = tgl.Value;
 						tpgeXPDRSettings.cboSignalFRiseFall.Enabled = tgl.Value;
 
 						tpgeXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][0] = tgl.Value;

@@ -555,7 +555,7 @@ namespace PelsaDex
 
             // A single-shot measurement is started only in Normal mode. The scale refresh starts
             // in every mode.
-            if (((NationalInstruments.UI.WindowsForms.Boolean)currentScope.Normal).Value)
+            if (currentScope.Normal.Value)
             {
                 BeginMeasOneShot(false);
             }

@@ -11,7 +11,7 @@ namespace PelsaDex
 			// Refreshes the reply display before the row copy; the flag is true only when the
 			// current menu's text equals "Pulse Settings Menu" or "Interrogation Pulse Settings
 			// Menu" exactly, since CompareTo returns 0 only then.
-			tpgeXPDRTx.RefreshReplyGroupBox(FromXPDRSDX, (collectionMenus[(int)currentMenu].ToString().CompareTo("Pulse Settings Menu")==0 ||collectionMenus[(int)currentMenu].ToString().CompareTo("Interrogation Pulse Settings Menu")==0), mytools.GetXPDRInterrogationType(mytools.SDXInterrogationTypeName[12]));
+			tpgeXPDRTx.RefreshReplyGroupBox(FromXPDRSDX, (collectionMenus[currentMenu].ToString().CompareTo("Pulse Settings Menu")==0 ||collectionMenus[currentMenu].ToString().CompareTo("Interrogation Pulse Settings Menu")==0), mytools.GetXPDRInterrogationType(mytools.SDXInterrogationTypeName[12]));
 			DataRow DataRowTx = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0];
 			// BeginEdit defers row change events and constraint checks until EndEdit, so the
 			// copied fields are applied together.

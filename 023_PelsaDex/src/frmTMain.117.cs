@@ -36,7 +36,7 @@ namespace PelsaDex
             {
                 // The boolean tells the reply group box whether the current menu is one of the two
                 // pulse-settings menus. The names are compared exactly, including case.
-                tpgeXPDRTx.RefreshReplyGroupBox(FromXPDRSDX, (collectionMenus[(int)currentMenu].ToString().CompareTo("Pulse Settings Menu") == 0 || collectionMenus[(int)currentMenu].ToString().CompareTo("Interrogation Pulse Settings Menu") == 0), mytools.GetXPDRInterrogationType(tpgeXPDRDBLInterr.dgdTransmitter[(int)TxCol.JtxType, topbot].Value.ToString()));
+                tpgeXPDRTx.RefreshReplyGroupBox(FromXPDRSDX, (collectionMenus[currentMenu].ToString().CompareTo("Pulse Settings Menu") == 0 || collectionMenus[currentMenu].ToString().CompareTo("Interrogation Pulse Settings Menu") == 0), mytools.GetXPDRInterrogationType(tpgeXPDRDBLInterr.dgdTransmitter[(int)TxCol.JtxType, topbot].Value.ToString()));
                 // Each interrogation type has its own table: 0 uses Tables[4], 2 uses 5, 4 uses 6,
                 // 1 uses 7, 3 uses 8, 5 uses 9 and ES uses 10. Any type not listed only updates
                 // the common row below.

@@ -104,7 +104,7 @@ namespace PelsaDex
                             // The interval argument is 1-based (idx + 1), matching the NInterval
                             // value looked up below. The state vector from column 3 falls back to
                             // 0 if it does not parse.
-                            AddDF0OneShotTable(intruderNumber, (short)idx, (uint)(UInt32.TryParse(dr[3].ToString(), out stateVector) ? stateVector : 0), "Static", true, a, true, (Int16)(idx + 1));
+                            AddDF0OneShotTable(intruderNumber, (short)idx, UInt32.TryParse(dr[3].ToString(), out stateVector) ? stateVector : 0, "Static", true, a, true, (Int16)(idx + 1));
 
                             a = b;
                         }
@@ -157,7 +157,7 @@ namespace PelsaDex
                         {
                             e = c + 0.05;
 
-                            AddDF0OneShotTable(intruderNumber, (short)index, (uint)(UInt32.TryParse(dr[3].ToString(), out stateVector) ? stateVector : 0), "Static", true, c, true, (Int16)(index + 1));
+                            AddDF0OneShotTable(intruderNumber, (short)index, UInt32.TryParse(dr[3].ToString(), out stateVector) ? stateVector : 0, "Static", true, c, true, (Int16)(index + 1));
 
                             c = e;
                         }
@@ -256,7 +256,7 @@ namespace PelsaDex
                                         // The frame is re-encoded using the intruder's state
                                         // vector and own address, and the encoded frame is
                                         // returned through the frame argument.
-                                        mytools.Encoding_ByMode(Convert.ToByte(maskoFields[1]), Convert.ToByte(maskoFields[2]), (uint)(UInt32.TryParse(dr[3].ToString(), out stateVector) ? stateVector : 0), (uint)mytools.OwnModeSAA, ref frame, ref frame16, ref crc);
+                                        mytools.Encoding_ByMode(Convert.ToByte(maskoFields[1]), Convert.ToByte(maskoFields[2]), UInt32.TryParse(dr[3].ToString(), out stateVector) ? stateVector : 0, (uint)mytools.OwnModeSAA, ref frame, ref frame16, ref crc);
 
                                         squitterTimeStamp = mytools.GetHexFormat(frame);
 
@@ -359,7 +359,7 @@ namespace PelsaDex
 
                                         uint crc = 0;
 
-                                        mytools.Encoding_ByMode(Convert.ToByte(maskoFields[1]), Convert.ToByte(maskoFields[2]), (uint)(UInt32.TryParse(dr[3].ToString(), out stateVector) ? stateVector : 0), (uint)mytools.OwnModeSAA, ref frame, ref frame16, ref crc);
+                                        mytools.Encoding_ByMode(Convert.ToByte(maskoFields[1]), Convert.ToByte(maskoFields[2]), UInt32.TryParse(dr[3].ToString(), out stateVector) ? stateVector : 0, (uint)mytools.OwnModeSAA, ref frame, ref frame16, ref crc);
 
                                         squitterTimeStamp = mytools.GetHexFormat(frame);
 
@@ -484,7 +484,7 @@ namespace PelsaDex
                         {
                             b = a + 0.05;
 
-                            AddDF0OneShotTable(intruderNumber, (short)idx, (uint)(UInt32.TryParse(dr[5].ToString(), out stateVector) ? stateVector : 0), "Dynamic", true, a, true, (Int16)(idx + 1));
+                            AddDF0OneShotTable(intruderNumber, (short)idx, UInt32.TryParse(dr[5].ToString(), out stateVector) ? stateVector : 0, "Dynamic", true, a, true, (Int16)(idx + 1));
 
                             a = b;
                         }
@@ -521,7 +521,7 @@ namespace PelsaDex
                         {
                             e = c + 0.05;
 
-                            AddDF0OneShotTable(intruderNumber, (short)index, (uint)(UInt32.TryParse(dr[5].ToString(), out stateVector) ? stateVector : 0), "Dynamic", true, c, true, (Int16)(index + 1));
+                            AddDF0OneShotTable(intruderNumber, (short)index, UInt32.TryParse(dr[5].ToString(), out stateVector) ? stateVector : 0, "Dynamic", true, c, true, (Int16)(index + 1));
 
                             c = e;
                         }
@@ -597,7 +597,7 @@ namespace PelsaDex
 
                                         uint crc = 0;
 
-                                        mytools.Encoding_ByMode(Convert.ToByte(maskoFields[1]), Convert.ToByte(maskoFields[2]), (uint)(UInt32.TryParse(dr[5].ToString(), out stateVector) ? stateVector : 0), (uint)mytools.OwnModeSAA, ref frame, ref frame16, ref crc);
+                                        mytools.Encoding_ByMode(Convert.ToByte(maskoFields[1]), Convert.ToByte(maskoFields[2]), UInt32.TryParse(dr[5].ToString(), out stateVector) ? stateVector : 0, (uint)mytools.OwnModeSAA, ref frame, ref frame16, ref crc);
 
                                         squitterTimeStamp = mytools.GetHexFormat(frame);
 
@@ -691,7 +691,7 @@ namespace PelsaDex
 
                                         uint crc = 0;
 
-                                        mytools.Encoding_ByMode(Convert.ToByte(maskoFields[1]), Convert.ToByte(maskoFields[2]), (uint)(UInt32.TryParse(dr[5].ToString(), out stateVector) ? stateVector : 0), (uint)mytools.OwnModeSAA, ref frame, ref frame16, ref crc);
+                                        mytools.Encoding_ByMode(Convert.ToByte(maskoFields[1]), Convert.ToByte(maskoFields[2]), UInt32.TryParse(dr[5].ToString(), out stateVector) ? stateVector : 0, (uint)mytools.OwnModeSAA, ref frame, ref frame16, ref crc);
 
                                         squitterTimeStamp = mytools.GetHexFormat(frame);
 
@@ -820,7 +820,7 @@ namespace PelsaDex
 
                                 string squitterTypeDescr = dr[0][1].ToString();
 
-                                DataTable dtID = myContainer.GetMaskIDFieldsCollection((int)squitterTypeID, (byte[])dr[0][2]);
+                                DataTable dtID = myContainer.GetMaskIDFieldsCollection(squitterTypeID, (byte[])dr[0][2]);
 
                                 if (dtID.Rows.Count > 0)
                                 {
@@ -939,7 +939,7 @@ namespace PelsaDex
 
                                 string squitterTypeDescr = dr[0][1].ToString();
 
-                                DataTable dtID = myContainer.GetMaskIDFieldsCollection((int)squitterTypeID, (byte[])dr[0][2]);
+                                DataTable dtID = myContainer.GetMaskIDFieldsCollection(squitterTypeID, (byte[])dr[0][2]);
 
                                 if (dtID.Rows.Count > 0)
                                 {

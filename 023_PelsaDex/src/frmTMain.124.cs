@@ -43,7 +43,7 @@ namespace PelsaDex
 			int squitter = 0;
 			// Stays 0 when the generator is switched off, so SetSignalOnOff is sent a zero
 			// frequency together with the off flag.
-			double sg_Freq_MHzX1000 = (double) (0);
+			double sg_Freq_MHzX1000 = 0;
 						
 			// While a page is loading, or when the Tag index or name is unusable, the else branch
 			// at the end only mirrors the switch state into the controls and table rows 9..14. It
@@ -66,7 +66,7 @@ namespace PelsaDex
 					switch (Convert.ToByte(senderInfo[0]))
 					{
 						#region S-Gen A
-						case (byte)(0):
+						case 0:
 							this.currentSettings.numSignalAFreq.Enabled = senderSwitch.Value;
 							this.currentSettings.swhSignalAModulation.Enabled = senderSwitch.Value;
 							this.currentSettings.cboSignalAPath.Enabled = senderSwitch.Value;
@@ -88,7 +88,7 @@ namespace PelsaDex
 						#endregion
 
 						#region S-Gen B
-						case (byte)(1):
+						case 1:
 							this.currentSettings.numSignalBFreq.Enabled = senderSwitch.Value;
 							this.currentSettings.swhSignalBModulation.Enabled = senderSwitch.Value;
 							this.currentSettings.cboSignalBPath.Enabled = senderSwitch.Value;
@@ -108,7 +108,7 @@ namespace PelsaDex
 						#endregion
 						
 						#region S-Gen C
-						case (byte)(2):
+						case 2:
 							this.currentSettings.numSignalCFreq.Enabled = senderSwitch.Value;
 							this.currentSettings.swhSignalCModulation.Enabled = senderSwitch.Value;
 							this.currentSettings.cboSignalCPath.Enabled = senderSwitch.Value;
@@ -128,7 +128,7 @@ namespace PelsaDex
 						#endregion
 
 						#region S-Gen D
-						case (byte)(3):
+						case 3:
 							this.currentSettings.numSignalDFreq.Enabled = senderSwitch.Value;
 							this.currentSettings.swhSignalDModulation.Enabled = senderSwitch.Value;
 							this.currentSettings.cboSignalDPath.Enabled = senderSwitch.Value;
@@ -148,7 +148,7 @@ namespace PelsaDex
 						#endregion
 
 						#region S-Gen E
-						case (byte)(4):
+						case 4:
 							this.currentSettings.numSignalEFreq.Enabled = senderSwitch.Value;
 							this.currentSettings.swhSignalEModulation.Enabled = senderSwitch.Value;
 							this.currentSettings.cboSignalEPath.Enabled = senderSwitch.Value;
@@ -168,7 +168,7 @@ namespace PelsaDex
 						#endregion
 
 						#region S-Gen F
-						case (byte)(5):
+						case 5:
 							this.currentSettings.numSignalFFreq.Enabled = senderSwitch.Value;
 							this.currentSettings.swhSignalFModulation.Enabled = senderSwitch.Value;
 							this.currentSettings.cboSignalFPath.Enabled = senderSwitch.Value;
@@ -198,32 +198,32 @@ namespace PelsaDex
 					switch (Convert.ToByte(senderInfo[0]))
 					{
 						#region S-Gen A
-						case (byte)(0):
+						case 0:
 							this.currentSettings.datasetTCASMenu.Tables[1].Rows[0][9] = senderSwitch.Value;
 							break;
 						#endregion
 						#region S-Gen B
-						case (byte)(1):
+						case 1:
 							this.currentSettings.datasetTCASMenu.Tables[2].Rows[0][9] = senderSwitch.Value;
 							break;
 						#endregion
 						#region S-Gen C
-						case (byte)(2):
+						case 2:
 							this.currentSettings.datasetTCASMenu.Tables[3].Rows[0][9] = senderSwitch.Value;
 							break;
 						#endregion
 						#region S-Gen D
-						case (byte)(3):
+						case 3:
 							this.currentSettings.datasetTCASMenu.Tables[4].Rows[0][9] = senderSwitch.Value;
 							break;
 						#endregion
 						#region S-Gen E
-						case (byte)(4):
+						case 4:
 							this.currentSettings.datasetTCASMenu.Tables[5].Rows[0][9] = senderSwitch.Value;
 							break;
 						#endregion
 						#region S-Gen F
-						case (byte)(5):
+						case 5:
 							this.currentSettings.datasetTCASMenu.Tables[6].Rows[0][9] = senderSwitch.Value;
 							break;
 						#endregion
@@ -235,42 +235,42 @@ namespace PelsaDex
 				switch (Convert.ToByte(senderInfo[0]))
 				{
 					#region S-Gen A
-					case (byte)(0):
+					case 0:
 						this.currentSettings.datasetTCASMenu.Tables[1].AcceptChanges();
 						// The two arms of this conditional are equal, so the processor table index
 						// is the generator number plus 2 (A = 2 ... F = 7) whichever processor is
 						// selected.
-						squitter = ((WhichEProcessor == (TPGEUtilities.eEProcessor.MLAT))?((int) 0x0002):((int) 0x0002));
+						squitter = ((WhichEProcessor == (TPGEUtilities.eEProcessor.MLAT))? 0x0002 : 0x0002);
 						break;
 					#endregion
 					#region S-Gen B
-					case (byte)(1):
+					case 1:
 						this.currentSettings.datasetTCASMenu.Tables[2].AcceptChanges();
-						squitter = ((WhichEProcessor == (TPGEUtilities.eEProcessor.MLAT))?((int) 0x0003):((int) 0x0003));
+						squitter = ((WhichEProcessor == (TPGEUtilities.eEProcessor.MLAT))? 0x0003 : 0x0003);
 						break;
 					#endregion
 					#region S-Gen C
-					case (byte)(2):
+					case 2:
 						this.currentSettings.datasetTCASMenu.Tables[3].AcceptChanges();
-						squitter = ((WhichEProcessor == (TPGEUtilities.eEProcessor.MLAT))?((int) 0x0004):((int) 0x0004));
+						squitter = ((WhichEProcessor == (TPGEUtilities.eEProcessor.MLAT))? 0x0004 : 0x0004);
 						break;
 					#endregion
 					#region S-Gen D
-					case (byte)(3):
+					case 3:
 						this.currentSettings.datasetTCASMenu.Tables[4].AcceptChanges();
-						squitter = ((WhichEProcessor == (TPGEUtilities.eEProcessor.MLAT))?((int) 0x0005):((int) 0x0005));
+						squitter = ((WhichEProcessor == (TPGEUtilities.eEProcessor.MLAT))? 0x0005 : 0x0005);
 						break;
 					#endregion
 					#region S-Gen E
-					case (byte)(4):
+					case 4:
 						this.currentSettings.datasetTCASMenu.Tables[5].AcceptChanges();
-						squitter = ((WhichEProcessor == (TPGEUtilities.eEProcessor.MLAT))?((int) 0x0006):((int) 0x0006));
+						squitter = ((WhichEProcessor == (TPGEUtilities.eEProcessor.MLAT))? 0x0006 : 0x0006);
 						break;
 					#endregion
 					#region S-Gen F
-					case (byte)(5):
+					case 5:
 						this.currentSettings.datasetTCASMenu.Tables[6].AcceptChanges();
-						squitter = ((WhichEProcessor == (TPGEUtilities.eEProcessor.MLAT))?((int) 0x0007):((int) 0x0007));
+						squitter = ((WhichEProcessor == (TPGEUtilities.eEProcessor.MLAT))? 0x0007 : 0x0007);
 						break;
 					#endregion
 				}
@@ -301,37 +301,37 @@ namespace PelsaDex
 						switch (Convert.ToByte(senderInfo[0]))
 						{
 							#region S-Gen A
-							case (byte)(0):
+							case 0:
 								sg_Freq_MHzX1000 = (double) (this.currentSettings.datasetTCASMenu.Tables[1].Rows[0][0]);
 								break;
 							#endregion
 
 							#region S-Gen B
-							case (byte)(1):
+							case 1:
 								sg_Freq_MHzX1000 = (double) (this.currentSettings.datasetTCASMenu.Tables[2].Rows[0][0]);
 								break;
 							#endregion
 
 							#region S-Gen C
-							case (byte)(2):
+							case 2:
 								sg_Freq_MHzX1000 = (double) (this.currentSettings.datasetTCASMenu.Tables[3].Rows[0][0]);
 								break;
 							#endregion
 
 							#region S-Gen D
-							case (byte)(3):
+							case 3:
 								sg_Freq_MHzX1000 = (double) (this.currentSettings.datasetTCASMenu.Tables[4].Rows[0][0]);
 								break;
 							#endregion
 
 							#region S-Gen E
-							case (byte)(4):
+							case 4:
 								sg_Freq_MHzX1000 = (double) (this.currentSettings.datasetTCASMenu.Tables[5].Rows[0][0]);
 								break;
 							#endregion
 
 							#region S-Gen F
-							case (byte)(5):
+							case 5:
 								sg_Freq_MHzX1000 = (double) (this.currentSettings.datasetTCASMenu.Tables[6].Rows[0][0]);
 								break;
 							#endregion
@@ -345,37 +345,37 @@ namespace PelsaDex
 						switch (Convert.ToByte(senderInfo[0]))
 						{
 							#region S-Gen A
-							case (byte)(0):
+							case 0:
 								this.currentSettings.datasetTCASMenu.Tables[1].Rows[0][1] = false;
 								break;
 							#endregion
 
 							#region S-Gen B
-							case (byte)(1):
+							case 1:
 								this.currentSettings.datasetTCASMenu.Tables[2].Rows[0][1] = false;
 								break;
 							#endregion
 
 							#region S-Gen C
-							case (byte)(2): 
+							case 2: 
 								this.currentSettings.datasetTCASMenu.Tables[3].Rows[0][1] = false;
 								break;
 							#endregion
 
 							#region S-Gen D
-							case (byte)(3): 
+							case 3: 
 								this.currentSettings.datasetTCASMenu.Tables[4].Rows[0][1] = false;
 								break;
 							#endregion
 
 							#region S-Gen E
-							case (byte)(4): 
+							case 4: 
 								this.currentSettings.datasetTCASMenu.Tables[5].Rows[0][1] = false;
 								break;
 							#endregion
 
 							#region S-Gen F
-							case (byte)(5): 
+							case 5: 
 								this.currentSettings.datasetTCASMenu.Tables[6].Rows[0][1] = false;
 								break;
 							#endregion
@@ -399,7 +399,7 @@ namespace PelsaDex
 				switch (Convert.ToByte(senderInfo[0]))
 				{
 					#region S-Gen A
-					case (byte)(0):
+					case 0:
 						this.currentSettings.numSignalAFreq.Enabled = senderSwitch.Value;
 						this.currentSettings.swhSignalAModulation.Enabled = senderSwitch.Value;
 						this.currentSettings.cboSignalAPath.Enabled = senderSwitch.Value;
@@ -418,7 +418,7 @@ namespace PelsaDex
 						break;
 					#endregion
 					#region S-Gen B
-					case (byte)(1):
+					case 1:
 						this.currentSettings.numSignalBFreq.Enabled = senderSwitch.Value;
 						this.currentSettings.swhSignalBModulation.Enabled = senderSwitch.Value;
 						this.currentSettings.cboSignalBPath.Enabled = senderSwitch.Value;
@@ -437,7 +437,7 @@ namespace PelsaDex
 						break;
 					#endregion
 					#region S-Gen C
-					case (byte)(2):
+					case 2:
 						this.currentSettings.numSignalCFreq.Enabled = senderSwitch.Value;
 						this.currentSettings.swhSignalCModulation.Enabled = senderSwitch.Value;
 						this.currentSettings.cboSignalCPath.Enabled = senderSwitch.Value;
@@ -456,7 +456,7 @@ namespace PelsaDex
 						break;
 					#endregion
 					#region S-Gen D
-					case (byte)(3):
+					case 3:
 						this.currentSettings.numSignalDFreq.Enabled = senderSwitch.Value;
 						this.currentSettings.swhSignalDModulation.Enabled = senderSwitch.Value;
 						this.currentSettings.cboSignalDPath.Enabled = senderSwitch.Value;
@@ -475,7 +475,7 @@ namespace PelsaDex
 						break;
 					#endregion
 					#region S-Gen E
-					case (byte)(4):
+					case 4:
 						this.currentSettings.numSignalEFreq.Enabled = senderSwitch.Value;
 						this.currentSettings.swhSignalEModulation.Enabled = senderSwitch.Value;
 						this.currentSettings.cboSignalEPath.Enabled = senderSwitch.Value;
@@ -494,7 +494,7 @@ namespace PelsaDex
 						break;
 					#endregion
 					#region S-Gen F
-					case (byte)(5):
+					case 5:
 						this.currentSettings.numSignalFFreq.Enabled = senderSwitch.Value;
 						this.currentSettings.swhSignalFModulation.Enabled = senderSwitch.Value;
 						this.currentSettings.cboSignalFPath.Enabled = senderSwitch.Value;

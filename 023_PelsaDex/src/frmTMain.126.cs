@@ -207,11 +207,11 @@ namespace PelsaDex
 					tpgeSMLat.MLatList.Clear();
 					// All five MLatMap entries are reset together with the list, so the map never
 					// describes transmitters that are no longer in it.
-					tpgeSMLat.MLatMap[0] = (byte)0; //begin trasnmitter index
-					tpgeSMLat.MLatMap[1] = (byte)0; //end trasnmitter index
-					tpgeSMLat.MLatMap[2] = (byte)0; //Inputs permutation used registry
-					tpgeSMLat.MLatMap[3] = (byte)0; //primary transmitter position
-					tpgeSMLat.MLatMap[4] = (byte)0; //trasnmitters count
+					tpgeSMLat.MLatMap[0] = 0; //begin trasnmitter index
+					tpgeSMLat.MLatMap[1] = 0; //end trasnmitter index
+					tpgeSMLat.MLatMap[2] = 0; //Inputs permutation used registry
+					tpgeSMLat.MLatMap[3] = 0; //primary transmitter position
+					tpgeSMLat.MLatMap[4] = 0; //trasnmitters count
 				}
 
 				this.Cursor = ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default;

@@ -25,7 +25,7 @@ namespace PelsaDex
             // Every handler reads the control Tag as "position,tag,name". Index 0 is the pulse
             // position, the value at index 1 must be 0 or more and the name at index 2 must be
             // non-empty, or the edit is ignored. A Tag with fewer than three fields throws.
-            string[] tmpStrings = ((Control)ns).Tag.ToString().Split(',');
+            string[] tmpStrings = ns.Tag.ToString().Split(',');
             int itag = Convert.ToInt16(tmpStrings[1]);
             string tmpstr = tmpStrings[2];
             if ((itag >= 0) && (tmpstr.Length > 0))
@@ -34,7 +34,7 @@ namespace PelsaDex
                 // loads from being written back as user edits.
                 if (tcasSATCRBSPulse.LoadingPulsePage == false)
                 {
-                    ((Control)ns).DataBindings["Value"].WriteValue();
+                    ns.DataBindings["Value"].WriteValue();
                     currentDataSet.AcceptChanges();
                     // Writes to table 18 at slot 1 for the transmitter selected in the Tx ID box.
                     currentScenario.UpdatePulseData(18, tcasSATCRBSPulse.cboTxID.SelectedIndex, 1, ns.Value.ToString());
@@ -100,7 +100,7 @@ namespace PelsaDex
         private void HandleEventSGPulseWidthOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
             NumericEdit ns = (NumericEdit)sender;
-            string[] tmpStrings = ((Control)ns).Tag.ToString().Split(',');
+            string[] tmpStrings = ns.Tag.ToString().Split(',');
             int itag = Convert.ToInt16(tmpStrings[1]);
             string tmpstr = tmpStrings[2];
             // Here Tag index 0 picks which pulse column is updated in table 20.
@@ -109,7 +109,7 @@ namespace PelsaDex
             {
                 if (tcasSATCRBSPulse.LoadingPulsePage == false)
                 {
-                    ((Control)ns).DataBindings["Value"].WriteValue();
+                    ns.DataBindings["Value"].WriteValue();
                     currentDataSet.AcceptChanges();
                     currentScenario.UpdatePulseWidthData(20, tcasSATCRBSPulse.cboTxID.SelectedIndex, ipos, ((NumericEdit)sender).Value.ToString());
                 }
@@ -119,7 +119,7 @@ namespace PelsaDex
         private void HandleEventSPulsePosOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
             NumericEdit ns = (NumericEdit)sender;
-            string[] tmpStrings = ((Control)ns).Tag.ToString().Split(',');
+            string[] tmpStrings = ns.Tag.ToString().Split(',');
             int itag = Convert.ToInt16(tmpStrings[1]);
             string tmpstr = tmpStrings[2];
             int ipos = Convert.ToInt16(tmpStrings[0]);
@@ -127,7 +127,7 @@ namespace PelsaDex
             {
                 if (tcasSATCRBSPulse.LoadingPulsePage == false)
                 {
-                    ((Control)ns).DataBindings["Value"].WriteValue();
+                    ns.DataBindings["Value"].WriteValue();
                     currentDataSet.AcceptChanges();
 
                     // Position edits go to table 21 at the pulse index taken from the Tag.
@@ -139,7 +139,7 @@ namespace PelsaDex
         private void HandleEventSPulsePwrOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
             NumericEdit ns = (NumericEdit)sender;
-            string[] tmpStrings = ((Control)ns).Tag.ToString().Split(',');
+            string[] tmpStrings = ns.Tag.ToString().Split(',');
             int itag = Convert.ToInt16(tmpStrings[1]);
             string tmpstr = tmpStrings[2];
             int ipos = Convert.ToInt16(tmpStrings[0]);
@@ -147,7 +147,7 @@ namespace PelsaDex
             {
                 if (tcasSATCRBSPulse.LoadingPulsePage == false)
                 {
-                    ((Control)ns).DataBindings["Value"].WriteValue();
+                    ns.DataBindings["Value"].WriteValue();
                     currentDataSet.AcceptChanges();
 
                     // Amplitude edits go to table 22 at the pulse index taken from the Tag.
@@ -159,7 +159,7 @@ namespace PelsaDex
         private void HandleEventSPulseOnOffOnCheckedChanged(object sender, EventArgs e)
         {
             CheckBox ns = (CheckBox)sender;
-            string[] tmpStrings = ((Control)ns).Tag.ToString().Split(',');
+            string[] tmpStrings = ns.Tag.ToString().Split(',');
             int itag = Convert.ToInt16(tmpStrings[1]);
             string tmpstr = tmpStrings[2];
             int ipos = Convert.ToInt16(tmpStrings[0]);
@@ -167,7 +167,7 @@ namespace PelsaDex
             {
                 if (tcasSATCRBSPulse.LoadingPulsePage == false)
                 {
-                    ((Control)ns).DataBindings["Checked"].WriteValue();
+                    ns.DataBindings["Checked"].WriteValue();
                     currentDataSet.AcceptChanges();
 
                     // Enable state is stored as the text "True" or "False"; the timing calculation

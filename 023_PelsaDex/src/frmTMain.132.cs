@@ -213,16 +213,16 @@ namespace PelsaDex
         {
             Type ltype = typeof(eIType);
 
-            byte lmsgFormat = (byte)0;
-            byte lsubtypecode = (byte)0;
-            byte ltypecode = (byte)0;
+            byte lmsgFormat = 0;
+            byte lsubtypecode = 0;
+            byte ltypecode = 0;
             string lframe = "";
             string lhexadecimal = "";
             uint lintdata = 0;
             int lMaskID = 0;
             int lselrow = 0;
 
-            byte lcprFlag = (byte)0;
+            byte lcprFlag = 0;
 
             this.Cursor = Cursors.WaitCursor;
 
@@ -354,16 +354,16 @@ namespace PelsaDex
         {
             #region "Local Variables"
 
-            byte lmsgFormat = (byte)0;
-            byte lsubtypecode = (byte)0;
-            byte lty = (byte)0;
+            byte lmsgFormat = 0;
+            byte lsubtypecode = 0;
+            byte lty = 0;
             string lframe = "";
             string lhexadecimal = "";
             uint lintdata = 0;
             int lMaskID = 0;
             int lselrow = 0;
 
-            byte lcprFlag = (byte)0;
+            byte lcprFlag = 0;
             #endregion
 
             this.Cursor = Cursors.WaitCursor;
@@ -573,7 +573,7 @@ namespace PelsaDex
                 }
 
                 short lsubtypecode = Convert.ToInt16(tpgeMLatSquitters.dgdSquitter[5, lindex].Value.ToString());
-                string lbinary = mytools.GetBinFormat(tpgeMLatSquitters.dgdSquitter[2, lindex].Value.ToString(), (int)lsubtypecode);
+                string lbinary = mytools.GetBinFormat(tpgeMLatSquitters.dgdSquitter[2, lindex].Value.ToString(), lsubtypecode);
 
                 if ((imode == 1) && (itype == 2))
                 {

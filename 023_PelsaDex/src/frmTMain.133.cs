@@ -201,7 +201,7 @@ namespace PelsaDex {
                                         // The Boolean switch picks the altitude range. When off:
                                         // -1000..50175 in steps of 25; when on: -1000..126700 in
                                         // steps of 100. Coercion snaps entries to the same step.
-                                        byte bType = Convert.ToByte(((NationalInstruments.UI.WindowsForms.Boolean)tcasIntruder.swhAC).Value ? 1 : 0);
+                                        byte bType = Convert.ToByte(tcasIntruder.swhAC.Value ? 1 : 0);
                                         switch (bType) {
                                             case 0:
                                                 controlsMLatMSquitter.Control.Items.Add((-1000d).ToString()); //Min
@@ -394,7 +394,7 @@ namespace PelsaDex {
                                         switch (controlsMLatMSquitter.Control.CodingID)
                                         {
                                             case 1:
-                                                byte bType = Convert.ToByte(((NationalInstruments.UI.WindowsForms.Boolean)this.tcasIntruder.swhAC).Value ? 1 : 0);
+                                                byte bType = Convert.ToByte(tcasIntruder.swhAC.Value ? 1 : 0);
                                                 switch (bType)
                                                 {
                                                     case 0:

@@ -58,7 +58,7 @@ namespace PelsaDex
                 byte MMBits = Convert.ToByte(tpgeMLatOtherMS.dgdSquitter[4, tpgeMLatOtherMS.dgdSquitter.CurrentRow.Index].Value.ToString());
                 string MMessage = tpgeMLatOtherMS.dgdSquitter[2, tpgeMLatOtherMS.dgdSquitter.CurrentRow.Index].Value.ToString();
 
-                string HexMessage = mytools.GetBinFormat(MMessage, (int)MStartBit);
+                string HexMessage = mytools.GetBinFormat(MMessage, MStartBit);
                 int b = 0;
 
                 // The message must be exactly 112 bits so the loop below can fill all 14 bytes. A
@@ -604,7 +604,7 @@ namespace PelsaDex
                             // The bytes are taken from the rebuilt message before the
                             // altitude-field edits below. These unmodified bytes are what the rows
                             // at the end store.
-                            byte[] bytesMsg = mytools.GetBytes(mytools.GetBinFormat(tpgeMLatSquitters.dgdSquitter[2, tpgeMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString(), (int)startBit));
+                            byte[] bytesMsg = mytools.GetBytes(mytools.GetBinFormat(tpgeMLatSquitters.dgdSquitter[2, tpgeMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString(), startBit));
 
                             cadena = tpgeMLatSquitters.dgdSquitter[2, tpgeMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString();
                             // Only in this mode are bits 5 to 7 of the binary message forced to a
@@ -627,10 +627,10 @@ namespace PelsaDex
                                             switch (ImmField)
                                             {
                                                 case 0:
-                                                    cadena = mytools.GetHexFormat(mytools.GetBinFormat(cadena, (int)startBit).Remove(5, 3).Insert(5, "000"));
+                                                    cadena = mytools.GetHexFormat(mytools.GetBinFormat(cadena, startBit).Remove(5, 3).Insert(5, "000"));
                                                     break;
                                                 case 1:
-                                                    cadena = mytools.GetHexFormat(mytools.GetBinFormat(cadena, (int)startBit).Remove(5, 3).Insert(5, "001"));
+                                                    cadena = mytools.GetHexFormat(mytools.GetBinFormat(cadena, startBit).Remove(5, 3).Insert(5, "001"));
                                                     break;
                                             }
                                         }
@@ -638,13 +638,13 @@ namespace PelsaDex
                                     case 2: //AIRBORNE POSITION BASED ON ADS-B
                                         if (AltField != 3)
                                         {
-                                            cadena = mytools.GetHexFormat(mytools.GetBinFormat(cadena, (int)startBit).Remove(5, 3).Insert(5, "011"));
+                                            cadena = mytools.GetHexFormat(mytools.GetBinFormat(cadena, startBit).Remove(5, 3).Insert(5, "011"));
                                         }
                                         break;
                                     case 1: //AIRBORNE POSITION 
                                         if (AltField != 2 && AltField != 5)
                                         {
-                                            cadena = mytools.GetHexFormat(mytools.GetBinFormat(cadena, (int)startBit).Remove(5, 3).Insert(5, "010"));
+                                            cadena = mytools.GetHexFormat(mytools.GetBinFormat(cadena, startBit).Remove(5, 3).Insert(5, "010"));
                                         }
                                         break;
                                 }
@@ -668,7 +668,7 @@ namespace PelsaDex
 
                             // This is the rebuilt message without the bits 5 to 7 edit. DF and the
                             // antenna flag are read from it.
-                            string mSquitter = mytools.GetBinFormat(tpgeMLatSquitters.dgdSquitter[2, tpgeMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString(), (int)startBit);
+                            string mSquitter = mytools.GetBinFormat(tpgeMLatSquitters.dgdSquitter[2, tpgeMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString(), startBit);
 
                             DF = Convert.ToByte(mSquitter.Substring(0, 5), 2);
 
@@ -754,7 +754,7 @@ namespace PelsaDex
                                     foreach (DataRow row in rws)
                                     {
                                         row.BeginEdit();
-                                        row[1] = mytools.GetBytes(mytools.GetBinFormat(cadena, (int)startBit));
+                                        row[1] = mytools.GetBytes(mytools.GetBinFormat(cadena, startBit));
                                         row[2] = cadena;
                                         if (lsNewSquitter != null)
                                         {
@@ -787,7 +787,7 @@ namespace PelsaDex
                             }
                             // The intruder is refreshed from the message as edited in bits 5 to 7,
                             // together with the mask id and name looked up from it.
-                            tcasIntruder.UpdateIntruderFromSquitters(iNumber, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, mytools.OwnHeading, (int)lsSquitter[0], lsSquitter[3].ToString(), mytools.GetBytes(mytools.GetBinFormat(cadena, (int)startBit)), this.tpgeMLatMSSquitterDetails.CellValueChanged);
+                            tcasIntruder.UpdateIntruderFromSquitters(iNumber, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, mytools.OwnHeading, (int)lsSquitter[0], lsSquitter[3].ToString(), mytools.GetBytes(mytools.GetBinFormat(cadena, startBit)), this.tpgeMLatMSSquitterDetails.CellValueChanged);
 
                             // The edited squitter's rows are found by its mask id and timestamp
                             // from before the edit. They store the bytes taken at line 510 and the

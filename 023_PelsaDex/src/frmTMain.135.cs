@@ -89,7 +89,7 @@ namespace PelsaDex
             newRow[9] = channel;
             // Column 10 holds the mask's display name, looked up from the mask ID, so later name
             // filters such as ODD/EVEN can find the row.
-            newRow[10] = myContainer.GetMaskIDName((int)maskid);
+            newRow[10] = myContainer.GetMaskIDName(maskid);
             currentScenario.dataSetScenario.Tables[tableIndex].Rows.Add(newRow);
         }
         /// <summary>
@@ -126,7 +126,7 @@ namespace PelsaDex
             inumber = currentScenario.GetINumber(intruderType,
                                                  (Int16)tcasIntruder.numIntruder.Value,
                                                  (Int16)tcasIntruder.numIReference.Value,
-                                                 (string)currentScenario.cboChannel.SelectedItem.ToString());
+                                                 currentScenario.cboChannel.SelectedItem.ToString());
 
             DataRow[] rows;
             switch (intruderType)
@@ -144,7 +144,7 @@ namespace PelsaDex
                         {
                             // Column 7 of the partner squitter is its mask ID. A value that does
                             // not parse becomes 0, and the partner copy below is skipped.
-                            maskIDComp = (Int32.TryParse(rows[0][7].ToString(), out int outID)) ? outID : (int)0;
+                            maskIDComp = (Int32.TryParse(rows[0][7].ToString(), out int outID)) ? outID : 0;
                             // Column 3 is the partner's name. The copy below is made only when
                             // this name is not empty.
                             nameTest = rows[0][3].ToString();
@@ -156,7 +156,7 @@ namespace PelsaDex
                         rows = currentScenario.SelectSquitters("INumber = " + inumber + " And Name like " + "'" + "%ODD%" + "'", intruderType);
                         if (rows.Length > 0)
                         {
-                            maskIDComp = (Int32.TryParse(rows[0][7].ToString(), out int outID)) ? outID : (int)0;
+                            maskIDComp = (Int32.TryParse(rows[0][7].ToString(), out int outID)) ? outID : 0;
                             nameTest = rows[0][3].ToString();
                             currentScenario.RemoveMSSchedule("INumber = " + inumber + " And MaskID = " + maskIDComp, intruderType);
                         }
@@ -182,7 +182,7 @@ namespace PelsaDex
                 newRow = currentScenario.dataSetScenario.Tables[tableIndex].NewRow();
                 newRow[0] = inumber;
                 newRow[1] = (Int32.TryParse(tpgeMLatMSSchedule.dataSetMSSchedule.Tables[0].Rows[0][8].ToString(),
-                                                   out int outID)) ? outID : (int)0;
+                                                   out int outID)) ? outID : 0;
                 newRow[2] = (Int16.TryParse(tpgeMLatMSSchedule.dgdSchedule[0, i].Value.ToString(),
                                                    out Int16 outCount)) ? outCount : (Int16)0;
                 // Enabled is true only when the cell text contains "YES", in any case.
@@ -314,7 +314,7 @@ namespace PelsaDex
             Int16 inumber = currentScenario.GetINumber(intruderType,
                                                  (Int16)tcasIntruder.numIntruder.Value,
                                                  (Int16)tcasIntruder.numIReference.Value,
-                                                 (string)currentScenario.cboChannel.SelectedItem.ToString());
+                                                 currentScenario.cboChannel.SelectedItem.ToString());
 
             // A new window follows the last one. It starts 0.1 after the last stop, so a last stop
             // of 10.0 gives a start of 10.1. This is allowed only when the last stop is below the
@@ -430,7 +430,7 @@ namespace PelsaDex
                     int iRow = tpgeMLatMSSchedule.dgdSchedule.CurrentRow.Index;
                     DialogResult tagResult;
                     string tag = "Are you sure want to remove the schedule selected?";
-                    tagResult = (DialogResult)MessageBox.Show(tag, AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                    tagResult = MessageBox.Show(tag, AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (tagResult == DialogResult.Yes)
                     {
                         tpgeMLatMSSchedule.dgdSchedule.Rows.RemoveAt(iRow);

@@ -153,7 +153,7 @@ namespace PelsaDex
 
                                     int num5 = INumber;
 
-                                    for (short mNumber = (short)(num4 + 1); mNumber <= (short)MaxMNumber; ++mNumber)
+                                    for (short mNumber = (short)(num4 + 1); mNumber <= MaxMNumber; ++mNumber)
                                     {
                                         this.CreatePayLoadMsgData((short)num5, "Dynamic", 0, A14State, false, false);
                                         currentScenario.UpdateUATADSBMsgScheduleRate((short)num5, currentScenario.SelectUATADSBMsg("INumber = " + (short)num5, "", eIType.Dynamic).Length);
@@ -307,7 +307,7 @@ namespace PelsaDex
                             currentScenario.actionEvent = eActionEvent.DynamicUpdate;
                             // Same raise-to-INumber rule as the UAT channels, applied to the
                             // single dynamic count.
-                            if ((currentScenario.numDynamic.Value - (double)INumber) < 0)
+                            if ((currentScenario.numDynamic.Value - INumber) < 0)
                                 currentScenario.numDynamic.Value = currentScenario.numDynamic.Value + Math.Abs(currentScenario.numDynamic.Value - INumber);
 
                             currentScenario.actionEvent = eActionEvent.None;
@@ -346,7 +346,7 @@ namespace PelsaDex
 
                                 int num5 = INumber;
 
-                                for (short mNumber = (short)(num4 + 1); mNumber <= (short)MaxMNumber; ++mNumber)
+                                for (short mNumber = (short)(num4 + 1); mNumber <= MaxMNumber; ++mNumber)
                                 {
                                     this.CreatePayLoadMsgData((short)num5, "Dynamic", 0, A14State, false, false);
                                     currentScenario.UpdateUATADSBMsgScheduleRate((short)num5, currentScenario.SelectUATADSBMsg("INumber = " + (short)num5, "", eIType.Dynamic).Length);
@@ -547,7 +547,7 @@ namespace PelsaDex
                 // This path sets the reply interval control to 1000. TCASSystem_ScenarioReset sets
                 // it to 10000.
                 currentScenario.numCReplyI.Value = 1000;
-                ((ListControl)currentScenario.cboSpecialTest).SelectedIndex = 0;
+                currentScenario.cboSpecialTest.SelectedIndex = 0;
                 currentScenario.chkSlantRange.Checked = true;
                 currentScenario.chkDoSquitter.Checked = true;
                 currentScenario.chkDoSquitterRcvd.Checked = false;
@@ -555,10 +555,10 @@ namespace PelsaDex
                 currentScenario.cboWaypoints.SelectedIndex = 0;
                 currentScenario.cboVResolution.SelectedIndex = 1;
 
-                ((NationalInstruments.UI.WindowsForms.Boolean)currentScenario.swhData1090Rx1).Value = true;
-                ((NationalInstruments.UI.WindowsForms.Boolean)currentScenario.swhData1090Rx2).Value = true;
-                ((NationalInstruments.UI.WindowsForms.Boolean)currentScenario.swhData1090Rx3).Value = true;
-                ((NationalInstruments.UI.WindowsForms.Boolean)currentScenario.swhData1090Rx4).Value = true;
+                currentScenario.swhData1090Rx1.Value = true;
+                currentScenario.swhData1090Rx2.Value = true;
+                currentScenario.swhData1090Rx3.Value = true;
+                currentScenario.swhData1090Rx4.Value = true;
 
                 this.FruitBoardNumber = 0;
                 SpecialTestNumber = 0;
@@ -706,7 +706,7 @@ namespace PelsaDex
                 currentScenario.numGndEnable.Value = 0;
                 currentScenario.numCReplyI.Value = 10000;
                 if (setst)
-                    ((ListControl)currentScenario.cboSpecialTest).SelectedIndex = 0;
+                    currentScenario.cboSpecialTest.SelectedIndex = 0;
 
                 currentScenario.chkSlantRange.Checked = true;
                 currentScenario.chkDoSquitter.Checked = true;

@@ -112,7 +112,7 @@ namespace PelsaDex
             // name at position 2. Fewer fields, or a non-numeric index, throw here, before any
             // check.
             CheckBox The_Object = (CheckBox)sender;
-            string[] BindingSourceTag = (string[])The_Object.Tag.ToString().Split(',');
+            string[] BindingSourceTag = The_Object.Tag.ToString().Split(',');
             int Tag_idx = Convert.ToInt16(BindingSourceTag[1]);
             string Tag_Name = BindingSourceTag[2];
 
@@ -176,7 +176,7 @@ namespace PelsaDex
         private void HandleEventSFruitDF4OnAfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e)
         {
             NationalInstruments.UI.WindowsForms.NumericEdit The_Object = (NationalInstruments.UI.WindowsForms.NumericEdit)sender;
-            string[] BindingSourceTag = (string[])The_Object.Tag.ToString().Split(',');
+            string[] BindingSourceTag = The_Object.Tag.ToString().Split(',');
             int Tag_idx = Convert.ToInt16(BindingSourceTag[1]);
             string Tag_Name = BindingSourceTag[2];
             
@@ -201,7 +201,7 @@ namespace PelsaDex
         private void HandleEventSFruitDF5OnAfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e)
         {
             NationalInstruments.UI.WindowsForms.NumericEdit The_Object = (NationalInstruments.UI.WindowsForms.NumericEdit)sender;
-            string[] BindingSourceTag = (string[])The_Object.Tag.ToString().Split(',');
+            string[] BindingSourceTag = The_Object.Tag.ToString().Split(',');
             int Tag_idx = Convert.ToInt16(BindingSourceTag[1]);
             string Tag_Name = BindingSourceTag[2];
 
@@ -224,7 +224,7 @@ namespace PelsaDex
         private void HandleEventSFruitDF17OnAfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e)
         {
             NationalInstruments.UI.WindowsForms.NumericEdit The_Object = (NationalInstruments.UI.WindowsForms.NumericEdit)sender;
-            string[] BindingSourceTag = (string[])The_Object.Tag.ToString().Split(',');
+            string[] BindingSourceTag = The_Object.Tag.ToString().Split(',');
             int Tag_idx = Convert.ToInt16(BindingSourceTag[1]);
             string Tag_Name = BindingSourceTag[2];
 
@@ -247,7 +247,7 @@ namespace PelsaDex
         private void HandleEventSFruitDF20OnAfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e)
         {
             NationalInstruments.UI.WindowsForms.NumericEdit The_Object = (NationalInstruments.UI.WindowsForms.NumericEdit)sender;
-            string[] BindingSourceTag = (string[])The_Object.Tag.ToString().Split(',');
+            string[] BindingSourceTag = The_Object.Tag.ToString().Split(',');
             int Tag_idx = Convert.ToInt16(BindingSourceTag[1]);
             string Tag_Name = BindingSourceTag[2];
 
@@ -270,7 +270,7 @@ namespace PelsaDex
         private void HandleEventSFruitDF21OnAfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e)
         {
             NationalInstruments.UI.WindowsForms.NumericEdit The_Object = (NationalInstruments.UI.WindowsForms.NumericEdit)sender;
-            string[] BindingSourceTag = (string[])The_Object.Tag.ToString().Split(',');
+            string[] BindingSourceTag = The_Object.Tag.ToString().Split(',');
             int Tag_idx = Convert.ToInt16(BindingSourceTag[1]);
             string Tag_Name = BindingSourceTag[2];
 

@@ -605,7 +605,7 @@ namespace PelsaDex
 			if (((tagTableIndex >= 0) && tagFieldName.Length > 0))
 			{
 				IsDataLogging = myControl.Checked;
-				FromUIToKernel.ReceiverSettings_RcvdOnOff((byte)Convert.ToByte(myControl.Checked));
+				FromUIToKernel.ReceiverSettings_RcvdOnOff(Convert.ToByte(myControl.Checked));
 				if (myControl.DataBindings["Checked"].IsBinding)
 				{
 					myControl.DataBindings["Checked"].WriteValue();

@@ -588,27 +588,27 @@ namespace PelsaDex
 			// Column 9 of each channel table is the on flag. When it is false the level is sent as
 			// 0 and the state byte as 0, whatever column 0 holds. When it is true, column 0 is
 			// sent with state byte 1.
-			SetSignalOnOff((ushort)0,
+			SetSignalOnOff(0,
 			               Convert.ToBoolean(tpgeUAT.datasetUAT.Tables[2].Rows[0][9])
 				               ? Convert.ToDouble(tpgeUAT.datasetUAT.Tables[2].Rows[0][0])
 				               : 0, Convert.ToBoolean(tpgeUAT.datasetUAT.Tables[2].Rows[0][9]) ? (byte)1 : (byte)0);
-			SetSignalOnOff((ushort)1,
+			SetSignalOnOff(1,
 			               Convert.ToBoolean(tpgeUAT.datasetUAT.Tables[3].Rows[0][9])
 				               ? Convert.ToDouble(tpgeUAT.datasetUAT.Tables[3].Rows[0][0])
 				               : 0, Convert.ToBoolean(tpgeUAT.datasetUAT.Tables[3].Rows[0][9]) ? (byte)1 : (byte)0);
-			SetSignalOnOff((ushort)2,
+			SetSignalOnOff(2,
 			               Convert.ToBoolean(tpgeUAT.datasetUAT.Tables[4].Rows[0][9])
 				               ? Convert.ToDouble(tpgeUAT.datasetUAT.Tables[4].Rows[0][0])
 				               : 0, Convert.ToBoolean(tpgeUAT.datasetUAT.Tables[4].Rows[0][9]) ? (byte)1 : (byte)0);
-			SetSignalOnOff((ushort)3,
+			SetSignalOnOff(3,
 			               Convert.ToBoolean(tpgeUAT.datasetUAT.Tables[5].Rows[0][9])
 				               ? Convert.ToDouble(tpgeUAT.datasetUAT.Tables[5].Rows[0][0])
 				               : 0, Convert.ToBoolean(tpgeUAT.datasetUAT.Tables[5].Rows[0][9]) ? (byte)1 : (byte)0);
-			SetSignalOnOff((ushort)4,
+			SetSignalOnOff(4,
 			               Convert.ToBoolean(tpgeUAT.datasetUAT.Tables[6].Rows[0][9])
 				               ? Convert.ToDouble(tpgeUAT.datasetUAT.Tables[6].Rows[0][0])
 				               : 0, Convert.ToBoolean(tpgeUAT.datasetUAT.Tables[6].Rows[0][9]) ? (byte)1 : (byte)0);
-			SetSignalOnOff((ushort)5,
+			SetSignalOnOff(5,
 			               Convert.ToBoolean(tpgeUAT.datasetUAT.Tables[7].Rows[0][9])
 				               ? Convert.ToDouble(tpgeUAT.datasetUAT.Tables[7].Rows[0][0])
 				               : 0, Convert.ToBoolean(tpgeUAT.datasetUAT.Tables[7].Rows[0][9]) ? (byte)1 : (byte)0);

@@ -442,7 +442,7 @@ namespace PelsaDex
                     UATSystem_ScenarioReset(false, false);
                     if (currentScenario.ScenarioType == TPGEUtilities.eScenarioType.UAT)
                     {
-                        currentScenario.RefreshScenarioMap((byte)48);
+                        currentScenario.RefreshScenarioMap(48);
                     }
                     // The caption is reset only after the reset and map refresh succeed; the catch
                     // block restores it on error.
@@ -604,7 +604,7 @@ namespace PelsaDex
                         // the map is redrawn, so the map shows the new numbers.
                         currentScenario.ReNumIntruder(AlvaLor.eIType.eIUAT, "", false);
                         currentScenario.ReNumIntruder(AlvaLor.eIType.eADSB, "", false);
-                        currentScenario.RefreshScenarioMap((byte)127);
+                        currentScenario.RefreshScenarioMap(127);
                         currentScenario.EnableSaveStartStop();
                         currentScenario.EnableIntruders();
                         ThruCollectionForEnablingSoftKeys();
@@ -687,7 +687,7 @@ namespace PelsaDex
                 // identifier from row 9 of the schema, then the 16-bit value. Both are reversed
                 // from BitConverter's platform order so the high byte goes first. With only RX1
                 // enabled the payload is 4 bytes; with both it is 8, with RX1 always first.
-                myBytes = BitConverter.GetBytes((Int16)mytools.TTGUATGensSchema[9, mytools.GetSUATChannel("UAT RX1")]);
+                myBytes = BitConverter.GetBytes(mytools.TTGUATGensSchema[9, mytools.GetSUATChannel("UAT RX1")]);
                 Array.Reverse(myBytes);
                 myArray.Add(myBytes[0]);
                 myArray.Add(myBytes[1]);
@@ -699,7 +699,7 @@ namespace PelsaDex
             }
             if (currentScenario.numDynEUATRX2.Value > 0 || currentScenario.numStatEUATRX2.Value > 0)
             {
-                myBytes = BitConverter.GetBytes((Int16)mytools.TTGUATGensSchema[9, mytools.GetSUATChannel("UAT RX2")]);
+                myBytes = BitConverter.GetBytes(mytools.TTGUATGensSchema[9, mytools.GetSUATChannel("UAT RX2")]);
                 Array.Reverse(myBytes);
                 myArray.Add(myBytes[0]);
                 myArray.Add(myBytes[1]);
@@ -727,7 +727,7 @@ namespace PelsaDex
                 {
                     // The sign is flipped through int so the negation is done on an int and then
                     // narrowed back to Int16.
-                    valueInv = (Int16)((int)valueInv * -1);
+                    valueInv = (Int16)(valueInv * -1);
                 }
             }
 
@@ -735,7 +735,7 @@ namespace PelsaDex
             {
                 // Same layout as the modulation message: the identifier from schema row 9 for the
                 // channel, then the signed shift, each high byte first.
-                myBytes = BitConverter.GetBytes((Int16)mytools.TTGUATGensSchema[9, mytools.GetSUATChannel("UAT RX1")]);
+                myBytes = BitConverter.GetBytes(mytools.TTGUATGensSchema[9, mytools.GetSUATChannel("UAT RX1")]);
                 Array.Reverse(myBytes);
                 myArray.Add(myBytes[0]);
                 myArray.Add(myBytes[1]);
@@ -746,7 +746,7 @@ namespace PelsaDex
             }
             if (currentScenario.numDynEUATRX2.Value > 0 || currentScenario.numStatEUATRX2.Value > 0)
             {
-                myBytes = BitConverter.GetBytes((Int16)mytools.TTGUATGensSchema[9, mytools.GetSUATChannel("UAT RX2")]);
+                myBytes = BitConverter.GetBytes(mytools.TTGUATGensSchema[9, mytools.GetSUATChannel("UAT RX2")]);
                 Array.Reverse(myBytes);
                 myArray.Add(myBytes[0]);
                 myArray.Add(myBytes[1]);
@@ -788,7 +788,7 @@ namespace PelsaDex
                             break;
                         case (int)AlvaLor.TTG7000.eUATSTest.DopplerShiftTuning:  //number 8 of course
                             DSPACKForTransmitterMode = "5441";
-                            SendUATDopplerFrequency(freq, (bool)currentScenario.swWaveLenngth.Value);
+                            SendUATDopplerFrequency(freq, currentScenario.swWaveLenngth.Value);
                             break;
                     }
                     CheckingForUATFreqAck = true;

@@ -81,7 +81,7 @@ namespace PelsaDex
                 myrows[0].BeginEdit();
                 // iftype is used directly as a position in the type name list, so it must be a
                 // valid index into UATGUplinkIFTypes.
-                myrows[0][3] = frmTMain.mytools.UATGUplinkIFTypes[(int)iftype];
+                myrows[0][3] = frmTMain.mytools.UATGUplinkIFTypes[iftype];
                 myrows[0].EndEdit();
             }
         }

@@ -151,7 +151,7 @@ namespace PelsaDex
 
 					// value must be a boxed uint. It is widened to long because Convert.ToString
 					// has no uint overload that takes a radix.
-					tcasRTCAMode.dgdIntruders[(int)eTPGERTCAModeIntruderGrid.Address, ownRowNumber].Value = (MSAddressHexFormat ? ((uint)value).ToString("X").PadLeft(6, '0') : Convert.ToString((long)(uint)value, 8).PadLeft(8, '0'));
+					tcasRTCAMode.dgdIntruders[(int)eTPGERTCAModeIntruderGrid.Address, ownRowNumber].Value = (MSAddressHexFormat ? ((uint)value).ToString("X").PadLeft(6, '0') : Convert.ToString((uint)value, 8).PadLeft(8, '0'));
 
 					break;
 

@@ -554,7 +554,7 @@ namespace PelsaDex
             // sees the new state.
             IsScenarioRunning = checkBox.Checked;
             scenarioRunning = (IsScenarioRunning == true) ? eScenarioType.SCENARIO : eScenarioType.TYPE_NONE;
-            DoMakePowerPathEffect((byte)Convert.ToByte(checkBox.Checked));
+            DoMakePowerPathEffect(Convert.ToByte(checkBox.Checked));
 
             if (checkBox.Checked == true)
             {

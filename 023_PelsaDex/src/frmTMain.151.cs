@@ -100,7 +100,7 @@ namespace PelsaDex
 		{
 			// The OEM selection index must be within the TOEMSelectsName range. Hardware MR mode
 			// is applied only when it was requested and no scenario is running.
-			tpgemulti.UpdateMRMainFromInitialSetup(mytools.TOEMSelectsName[(int) mytools.OEMSelectIndex]);
+			tpgemulti.UpdateMRMainFromInitialSetup(mytools.TOEMSelectsName[mytools.OEMSelectIndex]);
 			if (DoTTG7000MRMode && !IsScenarioRunning)
 			{
 				TTG7000_MRMode("");
@@ -120,12 +120,12 @@ namespace PelsaDex
 				// Multi-receiver tables 2 to 7 map, in order, to generator channels 0 to 5. Column
 				// 9 is the on/off flag and column 0 the frequency. A channel that is off is sent
 				// 0.0 with state 0. Column 9 must hold a boxed bool, or the cast throws.
-				SetSignalOnOff((ushort) 0, (bool) tpgemulti.datasetMultiRx.Tables[2].Rows[0][9] ? Convert.ToDouble(tpgemulti.datasetMultiRx.Tables[2].Rows[0][0]) : 0.0, (bool) tpgemulti.datasetMultiRx.Tables[2].Rows[0][9] ? (byte) 1 : (byte) 0);
-				SetSignalOnOff((ushort) 1, (bool) tpgemulti.datasetMultiRx.Tables[3].Rows[0][9] ? Convert.ToDouble(tpgemulti.datasetMultiRx.Tables[3].Rows[0][0]) : 0.0, (bool) tpgemulti.datasetMultiRx.Tables[3].Rows[0][9] ? (byte) 1 : (byte) 0);
-				SetSignalOnOff((ushort) 2, (bool) tpgemulti.datasetMultiRx.Tables[4].Rows[0][9] ? Convert.ToDouble(tpgemulti.datasetMultiRx.Tables[4].Rows[0][0]) : 0.0, (bool) tpgemulti.datasetMultiRx.Tables[4].Rows[0][9] ? (byte) 1 : (byte) 0);
-				SetSignalOnOff((ushort) 3, (bool) tpgemulti.datasetMultiRx.Tables[5].Rows[0][9] ? Convert.ToDouble(tpgemulti.datasetMultiRx.Tables[5].Rows[0][0]) : 0.0, (bool) tpgemulti.datasetMultiRx.Tables[5].Rows[0][9] ? (byte) 1 : (byte) 0);
-				SetSignalOnOff((ushort) 4, (bool) tpgemulti.datasetMultiRx.Tables[6].Rows[0][9] ? Convert.ToDouble(tpgemulti.datasetMultiRx.Tables[6].Rows[0][0]) : 0.0, (bool) tpgemulti.datasetMultiRx.Tables[6].Rows[0][9] ? (byte) 1 : (byte) 0);
-				SetSignalOnOff((ushort) 5, (bool) tpgemulti.datasetMultiRx.Tables[7].Rows[0][9] ? Convert.ToDouble(tpgemulti.datasetMultiRx.Tables[7].Rows[0][0]) : 0.0, (bool) tpgemulti.datasetMultiRx.Tables[7].Rows[0][9] ? (byte) 1 : (byte) 0);
+				SetSignalOnOff(0, (bool) tpgemulti.datasetMultiRx.Tables[2].Rows[0][9] ? Convert.ToDouble(tpgemulti.datasetMultiRx.Tables[2].Rows[0][0]) : 0.0, (bool) tpgemulti.datasetMultiRx.Tables[2].Rows[0][9] ? (byte) 1 : (byte) 0);
+				SetSignalOnOff(1, (bool) tpgemulti.datasetMultiRx.Tables[3].Rows[0][9] ? Convert.ToDouble(tpgemulti.datasetMultiRx.Tables[3].Rows[0][0]) : 0.0, (bool) tpgemulti.datasetMultiRx.Tables[3].Rows[0][9] ? (byte) 1 : (byte) 0);
+				SetSignalOnOff(2, (bool) tpgemulti.datasetMultiRx.Tables[4].Rows[0][9] ? Convert.ToDouble(tpgemulti.datasetMultiRx.Tables[4].Rows[0][0]) : 0.0, (bool) tpgemulti.datasetMultiRx.Tables[4].Rows[0][9] ? (byte) 1 : (byte) 0);
+				SetSignalOnOff(3, (bool) tpgemulti.datasetMultiRx.Tables[5].Rows[0][9] ? Convert.ToDouble(tpgemulti.datasetMultiRx.Tables[5].Rows[0][0]) : 0.0, (bool) tpgemulti.datasetMultiRx.Tables[5].Rows[0][9] ? (byte) 1 : (byte) 0);
+				SetSignalOnOff(4, (bool) tpgemulti.datasetMultiRx.Tables[6].Rows[0][9] ? Convert.ToDouble(tpgemulti.datasetMultiRx.Tables[6].Rows[0][0]) : 0.0, (bool) tpgemulti.datasetMultiRx.Tables[6].Rows[0][9] ? (byte) 1 : (byte) 0);
+				SetSignalOnOff(5, (bool) tpgemulti.datasetMultiRx.Tables[7].Rows[0][9] ? Convert.ToDouble(tpgemulti.datasetMultiRx.Tables[7].Rows[0][0]) : 0.0, (bool) tpgemulti.datasetMultiRx.Tables[7].Rows[0][9] ? (byte) 1 : (byte) 0);
 				SetSignalPath(0, mytools.GetPath(TxReleaseNumber, tpgemulti.datasetMultiRx.Tables[2].Rows[0][2].ToString()));
 				SetSignalPath(1, mytools.GetPath(TxReleaseNumber, tpgemulti.datasetMultiRx.Tables[3].Rows[0][2].ToString()));
 				SetSignalPath(2, mytools.GetPath(TxReleaseNumber, tpgemulti.datasetMultiRx.Tables[4].Rows[0][2].ToString()));
@@ -134,27 +134,27 @@ namespace PelsaDex
 				SetSignalPath(5, mytools.GetPath(TxReleaseNumber, tpgemulti.datasetMultiRx.Tables[7].Rows[0][2].ToString()));
 				// An unparsable power cell falls back to -20.0. The out variable named freq is
 				// reused here only to hold the power value.
-				SetSignalPower((byte) 0, double.TryParse(tpgemulti.datasetMultiRx.Tables[2].Rows[0][3].ToString(), out freq) ? freq : -20.0);
-				SetSignalPower((byte) 1, double.TryParse(tpgemulti.datasetMultiRx.Tables[3].Rows[0][3].ToString(), out freq) ? freq : -20.0);
-				SetSignalPower((byte) 2, double.TryParse(tpgemulti.datasetMultiRx.Tables[4].Rows[0][3].ToString(), out freq) ? freq : -20.0);
-				SetSignalPower((byte) 3, double.TryParse(tpgemulti.datasetMultiRx.Tables[5].Rows[0][3].ToString(), out freq) ? freq : -20.0);
-				SetSignalPower((byte) 4, double.TryParse(tpgemulti.datasetMultiRx.Tables[6].Rows[0][3].ToString(), out freq) ? freq : -20.0);
-				SetSignalPower((byte) 5, double.TryParse(tpgemulti.datasetMultiRx.Tables[7].Rows[0][3].ToString(), out freq) ? freq : -20.0);
+				SetSignalPower(0, double.TryParse(tpgemulti.datasetMultiRx.Tables[2].Rows[0][3].ToString(), out freq) ? freq : -20.0);
+				SetSignalPower(1, double.TryParse(tpgemulti.datasetMultiRx.Tables[3].Rows[0][3].ToString(), out freq) ? freq : -20.0);
+				SetSignalPower(2, double.TryParse(tpgemulti.datasetMultiRx.Tables[4].Rows[0][3].ToString(), out freq) ? freq : -20.0);
+				SetSignalPower(3, double.TryParse(tpgemulti.datasetMultiRx.Tables[5].Rows[0][3].ToString(), out freq) ? freq : -20.0);
+				SetSignalPower(4, double.TryParse(tpgemulti.datasetMultiRx.Tables[6].Rows[0][3].ToString(), out freq) ? freq : -20.0);
+				SetSignalPower(5, double.TryParse(tpgemulti.datasetMultiRx.Tables[7].Rows[0][3].ToString(), out freq) ? freq : -20.0);
 				// Column 1 must hold a boxed bool. The second flag is always false for every
 				// channel.
-				SetSignalModulation((byte) 0, (bool) tpgemulti.datasetMultiRx.Tables[2].Rows[0][1], false);
-				SetSignalModulation((byte) 1, (bool) tpgemulti.datasetMultiRx.Tables[3].Rows[0][1], false);
-				SetSignalModulation((byte) 2, (bool) tpgemulti.datasetMultiRx.Tables[4].Rows[0][1], false);
-				SetSignalModulation((byte) 3, (bool) tpgemulti.datasetMultiRx.Tables[5].Rows[0][1], false);
-				SetSignalModulation((byte) 4, (bool) tpgemulti.datasetMultiRx.Tables[6].Rows[0][1], false);
-				SetSignalModulation((byte) 5, (bool) tpgemulti.datasetMultiRx.Tables[7].Rows[0][1], false);
+				SetSignalModulation(0, (bool) tpgemulti.datasetMultiRx.Tables[2].Rows[0][1], false);
+				SetSignalModulation(1, (bool) tpgemulti.datasetMultiRx.Tables[3].Rows[0][1], false);
+				SetSignalModulation(2, (bool) tpgemulti.datasetMultiRx.Tables[4].Rows[0][1], false);
+				SetSignalModulation(3, (bool) tpgemulti.datasetMultiRx.Tables[5].Rows[0][1], false);
+				SetSignalModulation(4, (bool) tpgemulti.datasetMultiRx.Tables[6].Rows[0][1], false);
+				SetSignalModulation(5, (bool) tpgemulti.datasetMultiRx.Tables[7].Rows[0][1], false);
 				// An unparsable phase, or one outside 0 to 65535, falls back to 0.
-				SetSignalPhase((byte) 0, (ushort) (ushort.TryParse(tpgemulti.datasetMultiRx.Tables[2].Rows[0][4].ToString(), out pha) ? pha : 0));
-				SetSignalPhase((byte) 1, (ushort) (ushort.TryParse(tpgemulti.datasetMultiRx.Tables[3].Rows[0][4].ToString(), out pha) ? pha : 0));
-				SetSignalPhase((byte) 2, (ushort) (ushort.TryParse(tpgemulti.datasetMultiRx.Tables[4].Rows[0][4].ToString(), out pha) ? pha : 0));
-				SetSignalPhase((byte) 3, (ushort) (ushort.TryParse(tpgemulti.datasetMultiRx.Tables[5].Rows[0][4].ToString(), out pha) ? pha : 0));
-				SetSignalPhase((byte) 4, (ushort) (ushort.TryParse(tpgemulti.datasetMultiRx.Tables[6].Rows[0][4].ToString(), out pha) ? pha : 0));
-				SetSignalPhase((byte) 5, (ushort) (ushort.TryParse(tpgemulti.datasetMultiRx.Tables[7].Rows[0][4].ToString(), out pha) ? pha : 0));
+				SetSignalPhase(0, (ushort) (ushort.TryParse(tpgemulti.datasetMultiRx.Tables[2].Rows[0][4].ToString(), out pha) ? pha : 0));
+				SetSignalPhase(1, (ushort) (ushort.TryParse(tpgemulti.datasetMultiRx.Tables[3].Rows[0][4].ToString(), out pha) ? pha : 0));
+				SetSignalPhase(2, (ushort) (ushort.TryParse(tpgemulti.datasetMultiRx.Tables[4].Rows[0][4].ToString(), out pha) ? pha : 0));
+				SetSignalPhase(3, (ushort) (ushort.TryParse(tpgemulti.datasetMultiRx.Tables[5].Rows[0][4].ToString(), out pha) ? pha : 0));
+				SetSignalPhase(4, (ushort) (ushort.TryParse(tpgemulti.datasetMultiRx.Tables[6].Rows[0][4].ToString(), out pha) ? pha : 0));
+				SetSignalPhase(5, (ushort) (ushort.TryParse(tpgemulti.datasetMultiRx.Tables[7].Rows[0][4].ToString(), out pha) ? pha : 0));
 				// Rise/fall is set only for channels 0, 2 and 4 (tables 2, 4 and 6). Channels 1, 3
 				// and 5 are left as they are.
 				SetSignalRiseFall(0, mytools.GetRiseFall(tpgemulti.datasetMultiRx.Tables[2].Rows[0][8].ToString()));
@@ -170,11 +170,11 @@ namespace PelsaDex
 					// UpdateGensByMRConfiguration passes configname unchanged.
 					if ((bool.TryParse(ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname.Replace(" ", ""), "UATRX1 Enable"), out val) ? val : true))
 					{
-						SetSignalRiseFall((byte) mytools.GetTxChannel(ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname.Replace(" ", ""), "UATRX1 Generator")), 6);
+						SetSignalRiseFall(mytools.GetTxChannel(ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname.Replace(" ", ""), "UATRX1 Generator")), 6);
 					}
 					if ((bool.TryParse(ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname.Replace(" ", ""), "UATRX2 Enable"), out val) ? val : true))
 					{
-						SetSignalRiseFall((byte) mytools.GetTxChannel(ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname.Replace(" ", ""), "UATRX2 Generator")), 6);
+						SetSignalRiseFall(mytools.GetTxChannel(ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, configname.Replace(" ", ""), "UATRX2 Generator")), 6);
 					}
 				}
 				// Suppression-out is written first. Each kernel write below is followed by a
@@ -254,7 +254,7 @@ namespace PelsaDex
 					// The byte sent to BeginWaitingForFSReady depends on the power mode of the
 					// selected processor: 5 for Intruder, 15 for Maximum, and 6 for any other
 					// mode.
-					BeginWaitingForFSReady(Convert.ToByte(PowerModeByEProcessor[(int) WhichEProcessor] == TPGEUtilities.eScenarioMode.Intruder ? 5 : PowerModeByEProcessor[(int) WhichEProcessor] == TPGEUtilities.eScenarioMode.Maximum ? (byte) 15 : 6));
+					BeginWaitingForFSReady(Convert.ToByte(PowerModeByEProcessor[(int) WhichEProcessor] == TPGEUtilities.eScenarioMode.Intruder ? 5 : PowerModeByEProcessor[(int) WhichEProcessor] == TPGEUtilities.eScenarioMode.Maximum ? 15 : 6));
 				}
 			}
 			catch (System.Exception err)

@@ -350,7 +350,7 @@ namespace PelsaDex
                     // Index 1 maps to HighPower, 2 to LowPower, and any other index to
                     // NormalPower. A wait starts only when that differs from the current mode for
                     // this E-processor.
-                    if (PowerModeByEProcessor[(int)(byte)WhichEProcessor] != (tmpCtrl.SelectedIndex == 1 ? eScenarioMode.HighPower : (tmpCtrl.SelectedIndex == 2 ? eScenarioMode.LowPower : eScenarioMode.NormalPower)))
+                    if (PowerModeByEProcessor[(byte)WhichEProcessor] != (tmpCtrl.SelectedIndex == 1 ? eScenarioMode.HighPower : (tmpCtrl.SelectedIndex == 2 ? eScenarioMode.LowPower : eScenarioMode.NormalPower)))
                     {
                         // Nothing happens when the worker is null or already busy, so the new
                         // selection is stored without a hardware mode change. The combo stays

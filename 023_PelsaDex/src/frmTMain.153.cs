@@ -58,7 +58,7 @@ namespace PelsaDex
                 myContainer.SetDO260(1);
 
                 string messageText = tpgemulti1030.dgdInterrogation[2, tpgemulti1030.dgdInterrogation.CurrentRow.Index].Value.ToString();
-                string messageBits = mytools.GetBinFormat(messageText, (int)maskLength);
+                string messageBits = mytools.GetBinFormat(messageText, maskLength);
                 int byteIndex = 0;
 
                 // Shorter bit strings are left-padded with zeros to 112 bits, so the value sits in
@@ -556,7 +556,7 @@ namespace PelsaDex
                     {
                         // The last argument is true only when the switch event's action has the
                         // value 2.
-                        SetSignalModulation(Convert.ToByte(_tag[0]), ((NationalInstruments.UI.WindowsForms.Boolean)_switchcontrol).Value, e.Action == (NationalInstruments.UI.Action)2);
+                        SetSignalModulation(Convert.ToByte(_tag[0]), _switchcontrol.Value, e.Action == (NationalInstruments.UI.Action)2);
                     }
                 }
             }

@@ -31,7 +31,7 @@ namespace PelsaDex
             NumericEdit numericEditControl = (NumericEdit)sender;
             // A Tag with fewer than three fields throws IndexOutOfRange here. A null Tag throws
             // NullReferenceException.
-            string[] tag = ((Control)numericEditControl).Tag.ToString().Split(',');
+            string[] tag = numericEditControl.Tag.ToString().Split(',');
             // Convert.ToInt16 throws on text that is not a number. A negative channel skips all
             // the work below.
             int channel = Convert.ToInt16(tag[1]);
@@ -42,9 +42,9 @@ namespace PelsaDex
             {
                 // A bound control pushes its value through its binding. An unbound one is written
                 // by hand into row 0, column 3 of the table at tag[0] + 1.
-                if (((Control)numericEditControl).DataBindings["Value"].IsBinding)
+                if (numericEditControl.DataBindings["Value"].IsBinding)
                 {
-                    ((Control)numericEditControl).DataBindings["Value"].WriteValue();
+                    numericEditControl.DataBindings["Value"].WriteValue();
                 }
                 else
                 {

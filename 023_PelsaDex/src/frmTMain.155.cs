@@ -55,87 +55,87 @@ namespace PelsaDex
 						case 0:
 							// Channel n uses XPDR table n + 8 for its control-enabled flags (A=8
 							// ... F=13). Columns 0-4 mirror the five controls enabled here.
-							dmeSettingScreen.numSignalAFreq.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-							dmeSettingScreen.swhSignalAModulation.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                            dmeSettingScreen.cboSignalAPath.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-							dmeSettingScreen.swhSignalAExtMod.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-							dmeSettingScreen.numSignalAPower.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+							dmeSettingScreen.numSignalAFreq.Enabled = obj.Value;
+							dmeSettingScreen.swhSignalAModulation.Enabled = obj.Value;
+                            dmeSettingScreen.cboSignalAPath.Enabled = obj.Value;
+							dmeSettingScreen.swhSignalAExtMod.Enabled = obj.Value;
+							dmeSettingScreen.numSignalAPower.Enabled = obj.Value;
                             // update XPDR dataset
-                            dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][0] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][1] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][2] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][3] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][4] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][0] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][1] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][2] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][3] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][4] = obj.Value;
                             dmeSettingScreen.datasetXPDRMenu.Tables[8].AcceptChanges();
 							break;
 						case 1:
-							dmeSettingScreen.numSignalBFreq.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-							dmeSettingScreen.swhSignalBModulation.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                            dmeSettingScreen.cboSignalBPath.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-							dmeSettingScreen.swhSignalBExtMod.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-							dmeSettingScreen.numSignalBPower.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+							dmeSettingScreen.numSignalBFreq.Enabled = obj.Value;
+							dmeSettingScreen.swhSignalBModulation.Enabled = obj.Value;
+                            dmeSettingScreen.cboSignalBPath.Enabled = obj.Value;
+							dmeSettingScreen.swhSignalBExtMod.Enabled = obj.Value;
+							dmeSettingScreen.numSignalBPower.Enabled = obj.Value;
 							// update XPDR dataset
-                            dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][0] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][1] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][2] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][3] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][4] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][0] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][1] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][2] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][3] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][4] = obj.Value;
                             dmeSettingScreen.datasetXPDRMenu.Tables[9].AcceptChanges();
 							break;
 						case 2:
-							dmeSettingScreen.numSignalCFreq.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-							dmeSettingScreen.swhSignalCModulation.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                            dmeSettingScreen.cboSignalCPath.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-							dmeSettingScreen.swhSignalCExtMod.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-							dmeSettingScreen.numSignalCPower.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+							dmeSettingScreen.numSignalCFreq.Enabled = obj.Value;
+							dmeSettingScreen.swhSignalCModulation.Enabled = obj.Value;
+                            dmeSettingScreen.cboSignalCPath.Enabled = obj.Value;
+							dmeSettingScreen.swhSignalCExtMod.Enabled = obj.Value;
+							dmeSettingScreen.numSignalCPower.Enabled = obj.Value;
 							// update XPDR dataset
-                            dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][0] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][1] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][2] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][3] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][4] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][0] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][1] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][2] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][3] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][4] = obj.Value;
                             dmeSettingScreen.datasetXPDRMenu.Tables[10].AcceptChanges();
 							break;
 						case 3:
-							dmeSettingScreen.numSignalDFreq.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-							dmeSettingScreen.swhSignalDModulation.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                            dmeSettingScreen.cboSignalDPath.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-							dmeSettingScreen.swhSignalDExtMod.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-							dmeSettingScreen.numSignalDPower.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+							dmeSettingScreen.numSignalDFreq.Enabled = obj.Value;
+							dmeSettingScreen.swhSignalDModulation.Enabled = obj.Value;
+                            dmeSettingScreen.cboSignalDPath.Enabled = obj.Value;
+							dmeSettingScreen.swhSignalDExtMod.Enabled = obj.Value;
+							dmeSettingScreen.numSignalDPower.Enabled = obj.Value;
 							// update XPDR dataset
-                            dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][0] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][1] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][2] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][3] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][4] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][0] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][1] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][2] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][3] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][4] = obj.Value;
                             dmeSettingScreen.datasetXPDRMenu.Tables[11].AcceptChanges();
 							break;
 						case 4:
-							dmeSettingScreen.numSignalEFreq.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-							dmeSettingScreen.swhSignalEModulation.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                            dmeSettingScreen.cboSignalEPath.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-							dmeSettingScreen.swhSignalEExtMod.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-							dmeSettingScreen.numSignalEPower.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+							dmeSettingScreen.numSignalEFreq.Enabled = obj.Value;
+							dmeSettingScreen.swhSignalEModulation.Enabled = obj.Value;
+                            dmeSettingScreen.cboSignalEPath.Enabled = obj.Value;
+							dmeSettingScreen.swhSignalEExtMod.Enabled = obj.Value;
+							dmeSettingScreen.numSignalEPower.Enabled = obj.Value;
 							// update XPDR dataset
-                            dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][0] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][1] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][2] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][3] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][4] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][0] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][1] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][2] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][3] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][4] = obj.Value;
                             dmeSettingScreen.datasetXPDRMenu.Tables[12].AcceptChanges();
 							break;
 						case 5:
-							dmeSettingScreen.numSignalFFreq.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-							dmeSettingScreen.swhSignalFModulation.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                            dmeSettingScreen.cboSignalFPath.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-							dmeSettingScreen.swhSignalFExtMod.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-							dmeSettingScreen.numSignalFPower.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+							dmeSettingScreen.numSignalFFreq.Enabled = obj.Value;
+							dmeSettingScreen.swhSignalFModulation.Enabled = obj.Value;
+                            dmeSettingScreen.cboSignalFPath.Enabled = obj.Value;
+							dmeSettingScreen.swhSignalFExtMod.Enabled = obj.Value;
+							dmeSettingScreen.numSignalFPower.Enabled = obj.Value;
 							// update XPDR dataset
-                            dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][0] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][1] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][2] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][3] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][4] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][0] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][1] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][2] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][3] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][4] = obj.Value;
                             dmeSettingScreen.datasetXPDRMenu.Tables[13].AcceptChanges();
 							break;
 					}
@@ -148,22 +148,22 @@ namespace PelsaDex
 					switch (index)
 					{
 						case 0:
-							dmeSettingScreen.datasetXPDRMenu.Tables[1].Rows[0][7] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+							dmeSettingScreen.datasetXPDRMenu.Tables[1].Rows[0][7] = obj.Value;
 							break;
 						case 1:
-							dmeSettingScreen.datasetXPDRMenu.Tables[2].Rows[0][7] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+							dmeSettingScreen.datasetXPDRMenu.Tables[2].Rows[0][7] = obj.Value;
 							break;
 						case 2:
-							dmeSettingScreen.datasetXPDRMenu.Tables[3].Rows[0][7] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+							dmeSettingScreen.datasetXPDRMenu.Tables[3].Rows[0][7] = obj.Value;
 							break;
 						case 3:
-							dmeSettingScreen.datasetXPDRMenu.Tables[4].Rows[0][7] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+							dmeSettingScreen.datasetXPDRMenu.Tables[4].Rows[0][7] = obj.Value;
 							break;
 						case 4:
-							dmeSettingScreen.datasetXPDRMenu.Tables[5].Rows[0][7] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+							dmeSettingScreen.datasetXPDRMenu.Tables[5].Rows[0][7] = obj.Value;
 							break;
 						case 5:
-							dmeSettingScreen.datasetXPDRMenu.Tables[6].Rows[0][7] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+							dmeSettingScreen.datasetXPDRMenu.Tables[6].Rows[0][7] = obj.Value;
 							break;
 					}
 				}
@@ -175,32 +175,32 @@ namespace PelsaDex
 				{
 					case 0:
                         dmeSettingScreen.datasetXPDRMenu.Tables[1].AcceptChanges();
-						tpgeDME.datasetDME.Tables[2].Rows[0][7] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+						tpgeDME.datasetDME.Tables[2].Rows[0][7] = obj.Value;
 						tpgeDME.datasetDME.Tables[2].AcceptChanges();
 						break;
 					case 1:
                         dmeSettingScreen.datasetXPDRMenu.Tables[2].AcceptChanges();
-						tpgeDME.datasetDME.Tables[3].Rows[0][7] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+						tpgeDME.datasetDME.Tables[3].Rows[0][7] = obj.Value;
 						tpgeDME.datasetDME.Tables[3].AcceptChanges();
 						break;
 					case 2:
                         dmeSettingScreen.datasetXPDRMenu.Tables[3].AcceptChanges();
-						tpgeDME.datasetDME.Tables[4].Rows[0][7] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+						tpgeDME.datasetDME.Tables[4].Rows[0][7] = obj.Value;
 						tpgeDME.datasetDME.Tables[4].AcceptChanges();
 						break;
 					case 3:
                         dmeSettingScreen.datasetXPDRMenu.Tables[4].AcceptChanges();
-						tpgeDME.datasetDME.Tables[5].Rows[0][7] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+						tpgeDME.datasetDME.Tables[5].Rows[0][7] = obj.Value;
 						tpgeDME.datasetDME.Tables[5].AcceptChanges();
 						break;
 					case 4:
                         dmeSettingScreen.datasetXPDRMenu.Tables[5].AcceptChanges();
-						tpgeDME.datasetDME.Tables[6].Rows[0][7] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+						tpgeDME.datasetDME.Tables[6].Rows[0][7] = obj.Value;
 						tpgeDME.datasetDME.Tables[6].AcceptChanges();
 						break;
 					case 5:
                         dmeSettingScreen.datasetXPDRMenu.Tables[6].AcceptChanges();
-						tpgeDME.datasetDME.Tables[7].Rows[0][7] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+						tpgeDME.datasetDME.Tables[7].Rows[0][7] = obj.Value;
 						tpgeDME.datasetDME.Tables[7].AcceptChanges();
 						break;
 				}
@@ -210,7 +210,7 @@ namespace PelsaDex
 				{
 					// Only an enabled channel reads its frequency. A disabled channel is sent with
 					// dFreq still 0.0.
-					if (((NationalInstruments.UI.WindowsForms.Boolean)obj).Value)
+					if (obj.Value)
 					{
 						// get signal frequency
 						byte index = Convert.ToByte(sText[0]);
@@ -237,7 +237,7 @@ namespace PelsaDex
 						}
 					}
                     // The channel is sent as 0..5, with state 1 for on and 0 for off.
-                    SetSignalOnOff(Convert.ToUInt16(sText[0]), dFreq, ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value ? (byte)1 : (byte)0);
+                    SetSignalOnOff(Convert.ToUInt16(sText[0]), dFreq, obj.Value ? (byte)1 : (byte)0);
 				}
                 // Soft-key enabling depends on the new channel state, so this runs after the
                 // datasets are updated.
@@ -251,99 +251,99 @@ namespace PelsaDex
 					case 0:
 						// The load-time path also enables the rise/fall selector and sets column 5
 						// of the flag table. The main path above leaves both of these untouched.
-						dmeSettingScreen.numSignalAFreq.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-						dmeSettingScreen.swhSignalAModulation.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.cboSignalAPath.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-						dmeSettingScreen.swhSignalAExtMod.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-						dmeSettingScreen.numSignalAPower.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-						dmeSettingScreen.cboSignalARiseFall.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+						dmeSettingScreen.numSignalAFreq.Enabled = obj.Value;
+						dmeSettingScreen.swhSignalAModulation.Enabled = obj.Value;
+                        dmeSettingScreen.cboSignalAPath.Enabled = obj.Value;
+						dmeSettingScreen.swhSignalAExtMod.Enabled = obj.Value;
+						dmeSettingScreen.numSignalAPower.Enabled = obj.Value;
+						dmeSettingScreen.cboSignalARiseFall.Enabled = obj.Value;
 						// update XPDR dataset
-                        dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][0] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][1] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][2] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][3] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][4] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][5] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][0] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][1] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][2] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][3] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][4] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][5] = obj.Value;
                         dmeSettingScreen.datasetXPDRMenu.Tables[8].AcceptChanges();
 						break;
 					case 1:
-						dmeSettingScreen.numSignalBFreq.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-						dmeSettingScreen.swhSignalBModulation.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.cboSignalBPath.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-						dmeSettingScreen.swhSignalBExtMod.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-						dmeSettingScreen.numSignalBPower.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-						dmeSettingScreen.cboSignalBRiseFall.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+						dmeSettingScreen.numSignalBFreq.Enabled = obj.Value;
+						dmeSettingScreen.swhSignalBModulation.Enabled = obj.Value;
+                        dmeSettingScreen.cboSignalBPath.Enabled = obj.Value;
+						dmeSettingScreen.swhSignalBExtMod.Enabled = obj.Value;
+						dmeSettingScreen.numSignalBPower.Enabled = obj.Value;
+						dmeSettingScreen.cboSignalBRiseFall.Enabled = obj.Value;
 						// update XPDR dataset
-                        dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][0] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][1] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][2] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][3] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][4] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][5] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][0] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][1] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][2] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][3] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][4] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][5] = obj.Value;
                         dmeSettingScreen.datasetXPDRMenu.Tables[9].AcceptChanges();
 						break;
 					case 2:
-						dmeSettingScreen.numSignalCFreq.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-						dmeSettingScreen.swhSignalCModulation.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.cboSignalCPath.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-						dmeSettingScreen.swhSignalCExtMod.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-						dmeSettingScreen.numSignalCPower.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-						dmeSettingScreen.cboSignalCRiseFall.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+						dmeSettingScreen.numSignalCFreq.Enabled = obj.Value;
+						dmeSettingScreen.swhSignalCModulation.Enabled = obj.Value;
+                        dmeSettingScreen.cboSignalCPath.Enabled = obj.Value;
+						dmeSettingScreen.swhSignalCExtMod.Enabled = obj.Value;
+						dmeSettingScreen.numSignalCPower.Enabled = obj.Value;
+						dmeSettingScreen.cboSignalCRiseFall.Enabled = obj.Value;
 						// update XPDR dataset
-                        dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][0] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][1] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][2] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][3] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][4] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][5] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][0] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][1] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][2] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][3] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][4] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][5] = obj.Value;
                         dmeSettingScreen.datasetXPDRMenu.Tables[10].AcceptChanges();
 						break;
 					case 3:
-						dmeSettingScreen.numSignalDFreq.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-						dmeSettingScreen.swhSignalDModulation.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.cboSignalDPath.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-						dmeSettingScreen.swhSignalDExtMod.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-						dmeSettingScreen.numSignalDPower.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-						dmeSettingScreen.cboSignalDRiseFall.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+						dmeSettingScreen.numSignalDFreq.Enabled = obj.Value;
+						dmeSettingScreen.swhSignalDModulation.Enabled = obj.Value;
+                        dmeSettingScreen.cboSignalDPath.Enabled = obj.Value;
+						dmeSettingScreen.swhSignalDExtMod.Enabled = obj.Value;
+						dmeSettingScreen.numSignalDPower.Enabled = obj.Value;
+						dmeSettingScreen.cboSignalDRiseFall.Enabled = obj.Value;
 						// update XPDR dataset
-                        dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][0] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][1] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][2] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][3] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][4] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][5] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][0] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][1] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][2] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][3] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][4] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][5] = obj.Value;
                         dmeSettingScreen.datasetXPDRMenu.Tables[11].AcceptChanges();
 						break;
 					case 4:
-						dmeSettingScreen.numSignalEFreq.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-						dmeSettingScreen.swhSignalEModulation.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.cboSignalEPath.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-						dmeSettingScreen.swhSignalEExtMod.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-						dmeSettingScreen.numSignalEPower.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-						dmeSettingScreen.cboSignalERiseFall.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+						dmeSettingScreen.numSignalEFreq.Enabled = obj.Value;
+						dmeSettingScreen.swhSignalEModulation.Enabled = obj.Value;
+                        dmeSettingScreen.cboSignalEPath.Enabled = obj.Value;
+						dmeSettingScreen.swhSignalEExtMod.Enabled = obj.Value;
+						dmeSettingScreen.numSignalEPower.Enabled = obj.Value;
+						dmeSettingScreen.cboSignalERiseFall.Enabled = obj.Value;
 						// update XPDR dataset
-                        dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][0] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][1] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][2] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][3] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][4] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][5] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][0] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][1] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][2] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][3] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][4] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][5] = obj.Value;
                         dmeSettingScreen.datasetXPDRMenu.Tables[12].AcceptChanges();
 						break;
 					case 5:
-						dmeSettingScreen.numSignalFFreq.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-						dmeSettingScreen.swhSignalFModulation.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.cboSignalFPath.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-						dmeSettingScreen.swhSignalFExtMod.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-						dmeSettingScreen.numSignalFPower.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-						dmeSettingScreen.cboSignalFRiseFall.Enabled = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+						dmeSettingScreen.numSignalFFreq.Enabled = obj.Value;
+						dmeSettingScreen.swhSignalFModulation.Enabled = obj.Value;
+                        dmeSettingScreen.cboSignalFPath.Enabled = obj.Value;
+						dmeSettingScreen.swhSignalFExtMod.Enabled = obj.Value;
+						dmeSettingScreen.numSignalFPower.Enabled = obj.Value;
+						dmeSettingScreen.cboSignalFRiseFall.Enabled = obj.Value;
 						// update XPDR dataset
-                        dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][0] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][1] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][2] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][3] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][4] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][5] = ((NationalInstruments.UI.WindowsForms.Boolean)obj).Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][0] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][1] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][2] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][3] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][4] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][5] = obj.Value;
                         dmeSettingScreen.datasetXPDRMenu.Tables[13].AcceptChanges();
 						break;
 				}

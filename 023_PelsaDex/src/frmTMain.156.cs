@@ -67,7 +67,7 @@ namespace PelsaDex
 
             // A one-shot measurement starts only when the scope's Normal indicator is on. The
             // scale refresh below starts in every case.
-            if (((NationalInstruments.UI.WindowsForms.Boolean)currentScope.Normal).Value) BeginMeasOneShot(false);
+            if (currentScope.Normal.Value) BeginMeasOneShot(false);
             BeginMeasRefreshScale();
 
         }

@@ -35,7 +35,7 @@ namespace PelsaDex
                 }
                 // Settings are pushed to the instrument only while the DME scenario is running;
                 // otherwise the change is only stored and takes effect at the next start.
-                if ((bool)IsScenarioRunning && scenarioRunning == TPGEUtilities.eScenarioType.DME)
+                if (IsScenarioRunning && scenarioRunning == TPGEUtilities.eScenarioType.DME)
                 {
                     // SCMS 39614 : DME Test Setting - Channel A/B is ignored if Self-Interrogation is selected
                     FromUIToKernel.DME_TestSetting();
@@ -107,9 +107,9 @@ namespace PelsaDex
                 IsScenarioRunning = chkEnable.Checked;
                 // scenarioRunning becomes Idle on stop. scenarioTypeSelected is left at its last
                 // value, so it keeps DME after stopping.
-                scenarioRunning = ((bool)IsScenarioRunning) ? TPGEUtilities.eScenarioType.DME : TPGEUtilities.eScenarioType.Idle;
+                scenarioRunning = IsScenarioRunning ? TPGEUtilities.eScenarioType.DME : TPGEUtilities.eScenarioType.Idle;
                 // Note: This is new multiple scenario
-                if ((bool)IsScenarioRunning == true)
+                if (IsScenarioRunning == true)
                 {
                     scenarioTypeSelected = TPGEUtilities.eScenarioType.DME;
                 }
@@ -133,16 +133,16 @@ namespace PelsaDex
                     FromUIToKernel.DME_Stop();
                     // Gives the instrument a short gap between the stop command and the
                     // transmit-off command.
-                    mytools.ElapsedTime((long)10);
+                    mytools.ElapsedTime(10);
                     // Request backDMETxMode to be stopped, in case it is run before Enable on Off//
-                    SetTransmissionMode((byte)(int)TPGEUtilities.eTxMode.TransmitOff);
+                    SetTransmissionMode((int)TPGEUtilities.eTxMode.TransmitOff);
                     backDMETxMode.CancelAsync();
                     ProceedThruCollectionForEnablingSoftKeys();
                     // SCMS 43322 : [DME Test] Power path must be active for DME test//
-                    DoMakePowerPathEffect((byte)Convert.ToByte(chkEnable.Checked));
+                    DoMakePowerPathEffect(Convert.ToByte(chkEnable.Checked));
                     // The waiting background process is released only if it is currently blocked
                     // on doBackProcess.
-                    if ((bool)doBackProcessWaitOne)
+                    if (doBackProcessWaitOne)
                     {
                         doBackProcess.Set();
                     }
@@ -168,7 +168,7 @@ namespace PelsaDex
             tpgeDME.SetFrequency("Gen A", numFreq.Value);
             tpgeDME.SetFrequency("Gen C", numFreq.Value);
             // NOTE: You don't need to set Freq again when running Interference scenarios
-            if ((bool)IsScenarioRunning && scenarioRunning == TPGEUtilities.eScenarioType.DME)
+            if (IsScenarioRunning && scenarioRunning == TPGEUtilities.eScenarioType.DME)
             {
                 TTG7000_DME_GensFrequency();
                 if (!SDX_RF_OUT_CW)
@@ -195,7 +195,7 @@ namespace PelsaDex
                     tpgeDMETx.ResetControls();
                     // SCMS 39560 : After reset, the channel frequency should not be preset again since the profile file might have changed it.
 
-                    if (collectionMenus[(int)currentMenu].ToString().CompareTo("DME Test Menu") == 0)
+                    if (collectionMenus[currentMenu].ToString().CompareTo("DME Test Menu") == 0)
                     {
                         // SCMS 33578
                         RefreshSplitCollectionButtonOptionsInPages(true);

@@ -145,7 +145,7 @@ namespace PelsaDex
                                                     // Clears only bit 2 and ORs the reply location
                                                     // shifted to bit 2, so a location code above 1 also
                                                     // sets bits 3 and up and changes the quadrant field.
-                                                    lvalue = (ushort)((lvalue & ~kcontent) | (((ushort)mytools.GetReplyLocation(tblgetvalue)) << 2));
+                                                    lvalue = (ushort)((lvalue & ~kcontent) | (mytools.GetReplyLocation(tblgetvalue) << 2));
                                                     WPL[wpindex].Data[1] = lvalue;
                                                     break;
                                                 case 48: //encoded quadrant
@@ -153,7 +153,7 @@ namespace PelsaDex
                                                     kcontent = 0b111000; // 0 1 1 1 0 0 0
                                                     // Quadrant occupies bits 3 to 5; a code of 2 gives 2
                                                     // << 3 = 0x10 after the three bits are cleared.
-                                                    lvalue = (ushort)((lvalue & ~kcontent) | (((ushort)mytools.GetReplyQuadrant(tblgetvalue)) << 3));
+                                                    lvalue = (ushort)((lvalue & ~kcontent) | (mytools.GetReplyQuadrant(tblgetvalue) << 3));
                                                     WPL[wpindex].Data[1] = lvalue;
                                                     break;
                                                 case 50: //encoded tx channel
@@ -161,7 +161,7 @@ namespace PelsaDex
                                                     kcontent = 0b11000000; // 1 1 0 0 0 0 0 0 
                                                     // Tx channel occupies bits 6 and 7; a channel code
                                                     // of 3 gives 3 << 6 = 0xC0.
-                                                    lvalue = (ushort)((lvalue & ~kcontent) | (((ushort)mytools.GetTxChannel(tblgetvalue)) << 6));
+                                                    lvalue = (ushort)((lvalue & ~kcontent) | (mytools.GetTxChannel(tblgetvalue) << 6));
                                                     WPL[wpindex].Data[1] = lvalue;
                                                     break;
                                                 case 47: //encoded Ws for mode s
@@ -212,11 +212,11 @@ namespace PelsaDex
                                             // uncleared bits stay set.
                                             lvalue = 0xffff;
                                             kcontent = 0b100;
-                                            lvalue = (ushort)((lvalue & ~kcontent) | (((ushort)mytools.GetReplyLocation(irow[17].ToString())) << 2));
+                                            lvalue = (ushort)((lvalue & ~kcontent) | (mytools.GetReplyLocation(irow[17].ToString()) << 2));
                                             kcontent = 0b111000;
-                                            lvalue = (ushort)((lvalue & ~kcontent) | (((ushort)mytools.GetReplyQuadrant(irow[18].ToString())) << 3));
+                                            lvalue = (ushort)((lvalue & ~kcontent) | (mytools.GetReplyQuadrant(irow[18].ToString()) << 3));
                                             kcontent = 0b11000000;
-                                            lvalue = (ushort)((lvalue & ~kcontent) | (((ushort)mytools.GetTxChannel(irow[19].ToString())) << 6));
+                                            lvalue = (ushort)((lvalue & ~kcontent) | (mytools.GetTxChannel(irow[19].ToString()) << 6));
                                             kcontent = 0b1111111100000000;
                                             // Mode C intruders take the word setting from column
                                             // 4; other modes take it from column 5.
@@ -237,17 +237,17 @@ namespace PelsaDex
                                         {
                                             case 49: //encoded location combobox
                                                 kcontent = 0b100;
-                                                lvalue = (ushort)((lvalue & ~kcontent) | (((ushort)mytools.GetReplyLocation(tblgetvalue)) << 2));
+                                                lvalue = (ushort)((lvalue & ~kcontent) | (mytools.GetReplyLocation(tblgetvalue) << 2));
                                                 data[1] = lvalue;
                                                 break;
                                             case 48: //encoded quadrant
                                                 kcontent = 0b111000; // 0 1 1 1 0 0 0
-                                                lvalue = (ushort)((lvalue & ~kcontent) | (((ushort)mytools.GetReplyQuadrant(tblgetvalue)) << 3));
+                                                lvalue = (ushort)((lvalue & ~kcontent) | (mytools.GetReplyQuadrant(tblgetvalue) << 3));
                                                 data[1] = lvalue;
                                                 break;
                                             case 50: //encoded tx channel
                                                 kcontent = 0b11000000; // 1 1 0 0 0 0 0 0 
-                                                lvalue = (ushort)((lvalue & ~kcontent) | (((ushort)mytools.GetTxChannel(tblgetvalue)) << 6));
+                                                lvalue = (ushort)((lvalue & ~kcontent) | (mytools.GetTxChannel(tblgetvalue) << 6));
                                                 data[1] = lvalue;
                                                 break;
                                             case 47: //encoded Ws for mode s

@@ -107,18 +107,18 @@ namespace PelsaDex
                                 if (intrudertype.Contains(mytools.TISBPosTypes[2]))
                                 {
                                     //Position Type: UAT Surface Position
-                                    intruderpostype = (byte)Convert.ToByte(intrudersendmodescenario.Substring(63, 1), 2);
+                                    intruderpostype = Convert.ToByte(intrudersendmodescenario.Substring(63, 1), 2);
                                 }
                                 else
                                 {
-                                    intruderpostype = (byte)Convert.ToByte(intrudersendmodescenario.Substring(53, 1), 2);
+                                    intruderpostype = Convert.ToByte(intrudersendmodescenario.Substring(53, 1), 2);
                                 }
                             }
                             else
                             {
-                                intruderpostype = (byte)Convert.ToByte(intrudersendmodescenario.Substring(53, 1), 2);
+                                intruderpostype = Convert.ToByte(intrudersendmodescenario.Substring(53, 1), 2);
                             }
-                            intruderpostypebyte = (byte)intruderpostype;
+                            intruderpostypebyte = intruderpostype;
                             // Only 0 and 1 change the map. Any other value keeps the APos map set
                             // just above.
                             switch (intruderpostypebyte)

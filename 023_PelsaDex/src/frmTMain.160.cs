@@ -245,7 +245,7 @@ public partial class frmTMain : System.Windows.Forms.Form
                 
                 binmsframe = mytools.GetBinFormat(currentScenario.dataSetScenario.Tables[53].Rows[0][15].ToString(), length);
                 // The same column 9 value is passed for both the address and the second field.
-                mytools.AddressedSquittersParity((byte)1,
+                mytools.AddressedSquittersParity(1,
                                                   Convert.ToUInt32(currentScenario.dataSetScenario.Tables[53].Rows[0][9].ToString()),  //AA
                                                   Convert.ToUInt32(currentScenario.dataSetScenario.Tables[53].Rows[0][9].ToString()),  //SPI see UF11 
                                                   ref binmsframe);
@@ -278,13 +278,13 @@ public partial class frmTMain : System.Windows.Forms.Form
             // CreateMR1030MessageBuffer.
             switch (imr)
             {
-                case 6: t = (byte)0; break;   //interrogation
-                case 0: t = (byte)2; break;
-                case 1: t = (byte)3; break;
-                case 2: t = (byte)4; break;
-                case 3: t = (byte)5; break;
-                case 4: t = (byte)6; break;
-                case 5: t = (byte)7; break;
+                case 6: t = 0; break;   //interrogation
+                case 0: t = 2; break;
+                case 1: t = 3; break;
+                case 2: t = 4; break;
+                case 3: t = 5; break;
+                case 4: t = 6; break;
+                case 5: t = 7; break;
             }
 
             for (int i = 0; i < iTotalMessgesInBurst; i++)
@@ -326,7 +326,7 @@ public partial class frmTMain : System.Windows.Forms.Form
     {
         int mode = mytools.GetUATTestMode(testmode);
         // A negative test mode falls back to row 0 of the generator schema.
-        byte strigger = mytools.TTGUATGensSchema[(mode >= 0 ? mode : 0), (int)mytools.GetSUATChannel(txchannel)];
+        byte strigger = mytools.TTGUATGensSchema[(mode >= 0 ? mode : 0), mytools.GetSUATChannel(txchannel)];
         int b = 0, imegs = 0, imegs2 = 0;
 
         DataTable T;
@@ -470,9 +470,9 @@ public partial class frmTMain : System.Windows.Forms.Form
                 ssync_type = (byte)(ut >> 15);
                 // Both arrays need at least two entries, indexed 0 or 1. A zero step would keep
                 // _time from advancing.
-                _time = (ushort)((int)w.Time + (int)step[(int)ssync_type]);
+                _time = (ushort)(w.Time + step[ssync_type]);
 
-                for (; _time <= maxmso[(int)ssync_type]; _time += step[(int)ssync_type])
+                for (; _time <= maxmso[ssync_type]; _time += step[ssync_type])
                 {
                     // The top 4 bits of the original word are kept and the copy's time is ORed
                     // into the lower bits.

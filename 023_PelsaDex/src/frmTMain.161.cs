@@ -244,13 +244,13 @@ namespace PelsaDex
                                         dataBDS.Add("m_status");
                                         dataBDS.Add((byte)0);
                                         dataBDS.Add(2);
-                                        address = (ushort)64;
+                                        address = 64;
                                         // Transmit sets bit 64 and clears bit 2048. Receive below
                                         // does the opposite. The value passed to Waypoint is 2048
                                         // | 64 in both cases, because address holds 2048 at that
                                         // point.
                                         status = (ushort)((status & ~address) | address); // SLS Interrogation
-                                        address = (ushort)(2048); // Turn-On Mode C Transmission
+                                        address = 2048; // Turn-On Mode C Transmission
                                         status = (ushort)(status & ~address);
                                         dataBDS.Add(status);
                                         // BitConverter gives the bytes low byte first on Windows.
@@ -276,9 +276,9 @@ namespace PelsaDex
                                         dataBDS.Add("m_status");
                                         dataBDS.Add((byte)0);
                                         dataBDS.Add(2);
-                                        address = (ushort)(64);
+                                        address = 64;
                                         status = (ushort)((status & ~address) );
-                                        address = (ushort)(2048); // Turn-On Mode C Transmission
+                                        address = 2048; // Turn-On Mode C Transmission
                                         status = (ushort)((status & ~address) | address);
                                         dataBDS.Add(status);
                                         data = BitConverter.GetBytes(status);
@@ -341,11 +341,11 @@ namespace PelsaDex
                                         dataBDS.Add("m_status");
                                         dataBDS.Add((byte)0);
                                         dataBDS.Add(2);
-                                        address = (ushort)64;
+                                        address = 64;
                                         // The off frame clears both 64 and 2048 whichever way the
                                         // coordination ran.
                                         status = (ushort)((status & ~address) );
-                                        address = (ushort)(2048); // Turn-On Mode C Transmission
+                                        address = 2048; // Turn-On Mode C Transmission
                                         status = (ushort)((status & ~address) );
                                         dataBDS.Add(status);
                                         data = BitConverter.GetBytes(status);
@@ -379,7 +379,7 @@ namespace PelsaDex
                                     dataBDS.Add(2);
                                     // The broadcast on frame sets bit 256, and the off frame
                                     // clears only that bit.
-                                    address = (ushort)256; // ES Broadcast Message
+                                    address = 256; // ES Broadcast Message
                                     status = (ushort)((status & ~address) | address); 
                                     dataBDS.Add(status);
                                     data = BitConverter.GetBytes(status);
@@ -432,7 +432,7 @@ namespace PelsaDex
                                         dataBDS.Add("m_status");
                                         dataBDS.Add((byte)0);
                                         dataBDS.Add(2);
-                                        address = (ushort)256;
+                                        address = 256;
                                         status = (ushort)((status & ~address));
                                         dataBDS.Add(status);
                                         data = BitConverter.GetBytes(status);
@@ -466,15 +466,15 @@ namespace PelsaDex
                                     dataBDS.Add(2);
                                     // The on frame sets bit 8. The off frame below clears it but
                                     // rewrites the two indicator bits from the same row.
-                                    address = (ushort)8; //switch on SLS flag
+                                    address = 8; //switch on SLS flag
                                     status = (ushort)((status & ~address) | address);
-                                    address = (ushort)512; //set the value of the a-select indicator
+                                    address = 512; //set the value of the a-select indicator
                                     // The a-select value from column 11 goes to bit 512 and the
                                     // roll-call value from column 12 goes to bit 1024. Both are
                                     // expected to be 0 or 1, because a value of 2 shifted by 9
                                     // lands on bit 1024 instead.
                                     status = (ushort)((status & ~address) | (ushort)(System.Convert.ToUInt16(dataSetUF0s[j][11].ToString()) << 9));
-                                    address = (ushort)1024; //set the value of the roll call indicator
+                                    address = 1024; //set the value of the roll call indicator
                                     status = (ushort)((status & ~address) | (ushort)(System.Convert.ToUInt16(dataSetUF0s[j][12].ToString()) << 10));
                                     dataBDS.Add(status);
                                     data = BitConverter.GetBytes(status);
@@ -487,7 +487,7 @@ namespace PelsaDex
                                         System.Convert.ToDouble(currentScenario.dataSetScenario.Tables[3].Rows[i][8]),
                                         (ushort)intruderEnc,
                                         Waypoint.eWType.eModeSControlField,
-                                        (ushort)(8 | (ushort)Waypoint.eWMControlField.eces_SIList),
+                                        8 | (ushort)Waypoint.eWMControlField.eces_SIList,
                                         new double[] { mEnvelope, 0, 0 },
                                         dataBDS));
 
@@ -507,11 +507,11 @@ namespace PelsaDex
                                         dataBDS.Add("m_status");
                                         dataBDS.Add((byte)0);
                                         dataBDS.Add(2);
-                                        address = (ushort)8; //switch on SLS flag
+                                        address = 8; //switch on SLS flag
                                         status = (ushort)((status & ~address));
-                                        address = (ushort)512; //set the value of the a-select indicator
+                                        address = 512; //set the value of the a-select indicator
                                         status = (ushort)((status & ~address) | (ushort)(System.Convert.ToUInt16(dataSetUF0s[j][11].ToString()) << 9));
-                                        address = (ushort)1024; //set the value of the roll call indicator
+                                        address = 1024; //set the value of the roll call indicator
                                         status = (ushort)((status & ~address) | (ushort)(System.Convert.ToUInt16(dataSetUF0s[j][12].ToString()) << 10));
                                         dataBDS.Add(status);
                                         data = BitConverter.GetBytes(status);
@@ -524,7 +524,7 @@ namespace PelsaDex
                                             System.Convert.ToDouble(currentScenario.dataSetScenario.Tables[3].Rows[i][8]),
                                             (ushort)intruderEnc,
                                             Waypoint.eWType.eModeSControlField,
-                                            (ushort)(8 | (ushort)Waypoint.eWMControlField.eces_SIList),
+                                            8 | (ushort)Waypoint.eWMControlField.eces_SIList,
                                             new double[] { mEnvelope, 0, 0 },
                                             dataBDS));
 
@@ -545,7 +545,7 @@ namespace PelsaDex
                                     dataBDS.Add(2);
                                     // The DF16 on frame sets bit 128, and the off frame clears
                                     // only that bit.
-                                    address = (ushort)128;
+                                    address = 128;
                                     status = (ushort)((status & ~address) | address);
                                     dataBDS.Add(status);
                                     data = BitConverter.GetBytes(status);
@@ -608,7 +608,7 @@ namespace PelsaDex
                                         dataBDS.Add("m_status");
                                         dataBDS.Add((byte)0);
                                         dataBDS.Add(2);
-                                        address = (ushort)128;
+                                        address = 128;
                                         status = (ushort)((status & ~address));
                                         dataBDS.Add(status);
                                         data = BitConverter.GetBytes(status);
@@ -873,9 +873,9 @@ namespace PelsaDex
                                         dataBDS.Add("m_status");
                                         dataBDS.Add((byte)0);
                                         dataBDS.Add(2);
-                                        address = (ushort)64;
+                                        address = 64;
                                         status = (ushort)((status & ~address) | address); // SLS Interrogation
-                                        address = (ushort)2048; // Turn-On Mode C Transmission
+                                        address = 2048; // Turn-On Mode C Transmission
                                         status = (ushort)(status & ~address);
                                         dataBDS.Add(status);
                                         data = BitConverter.GetBytes(status);
@@ -901,9 +901,9 @@ namespace PelsaDex
                                         dataBDS.Add("m_status");
                                         dataBDS.Add((byte)0);
                                         dataBDS.Add(2);
-                                        address = (ushort)(64);
+                                        address = 64;
                                         status = (ushort)((status & ~address));
-                                        address = (ushort)2048; // Turn-On Mode C Transmission
+                                        address = 2048; // Turn-On Mode C Transmission
                                         status = (ushort)((status & ~address) | address);
                                         dataBDS.Add(status);
                                         data = BitConverter.GetBytes(status);
@@ -956,9 +956,9 @@ namespace PelsaDex
                                         dataBDS.Add("m_status");
                                         dataBDS.Add((byte)0);
                                         dataBDS.Add(2);
-                                        address = (ushort)64;
+                                        address = 64;
                                         status = (ushort)((status & ~address) );
-                                        address = (ushort)2048; // Turn-On Mode C Transmission
+                                        address = 2048; // Turn-On Mode C Transmission
                                         status = (ushort)((status & ~address) );
                                         dataBDS.Add(status);
                                         data = BitConverter.GetBytes(status);
@@ -990,7 +990,7 @@ namespace PelsaDex
                                     dataBDS.Add("m_status");
                                     dataBDS.Add((byte)0);
                                     dataBDS.Add(2);
-                                    address = (ushort)256; // ES Broadcast Message
+                                    address = 256; // ES Broadcast Message
                                     status = (ushort)((status & ~address) | address); 
                                     dataBDS.Add(status);
                                     data = BitConverter.GetBytes(status);
@@ -1041,7 +1041,7 @@ namespace PelsaDex
                                         dataBDS.Add("m_status");
                                         dataBDS.Add((byte)0);
                                         dataBDS.Add(2);
-                                        address = (ushort)256;
+                                        address = 256;
                                         status = (ushort)((status & ~address));
                                         dataBDS.Add(status);
                                         data = BitConverter.GetBytes(status);
@@ -1073,11 +1073,11 @@ namespace PelsaDex
                                     dataBDS.Add("m_status");
                                     dataBDS.Add((byte)0);
                                     dataBDS.Add(2);
-                                    address = (ushort)8; //switch on SLS flag
+                                    address = 8; //switch on SLS flag
                                     status = (ushort)((status & ~address) | address);
-                                    address = (ushort)512; //set the value of the a-select indicator
+                                    address = 512; //set the value of the a-select indicator
                                     status = (ushort)((status & ~address) | (ushort)(System.Convert.ToUInt16(dataSetUF0s[j][11].ToString()) << 9));
-                                    address = (ushort)1024; //set the value of the roll call indicator
+                                    address = 1024; //set the value of the roll call indicator
                                     status = (ushort)((status & ~address) | (ushort)(System.Convert.ToUInt16(dataSetUF0s[j][12].ToString()) << 10));
                                     dataBDS.Add(status);
                                     data = BitConverter.GetBytes(status);
@@ -1090,7 +1090,7 @@ namespace PelsaDex
 										System.Convert.ToDouble(currentScenario.dataSetScenario.Tables[2].Rows[i][6]),
 										(ushort)(intruderEnc + 32),
 										Waypoint.eWType.eModeSControlField,
-										(ushort)(8 | (ushort)Waypoint.eWMControlField.eces_SIList),
+                                        8 | (ushort)Waypoint.eWMControlField.eces_SIList,
 										new double[] { mEnvelope, 0, 0 },
 										dataBDS));
 
@@ -1110,11 +1110,11 @@ namespace PelsaDex
                                         dataBDS.Add("m_status");
                                         dataBDS.Add((byte)0);
                                         dataBDS.Add(2);
-                                        address = (ushort)8; //switch on SLS flag
+                                        address = 8; //switch on SLS flag
                                         status = (ushort)((status & ~address));
-                                        address = (ushort)512; //set the value of the a-select indicator
+                                        address = 512; //set the value of the a-select indicator
                                         status = (ushort)((status & ~address) | (ushort)(System.Convert.ToUInt16(dataSetUF0s[j][11].ToString()) << 9));
-                                        address = (ushort)1024; //set the value of the roll call indicator
+                                        address = 1024; //set the value of the roll call indicator
                                         status = (ushort)((status & ~address) | (ushort)(System.Convert.ToUInt16(dataSetUF0s[j][12].ToString()) << 10));
                                         dataBDS.Add(status);
                                         data = BitConverter.GetBytes(status);
@@ -1127,7 +1127,7 @@ namespace PelsaDex
 											System.Convert.ToDouble(currentScenario.dataSetScenario.Tables[2].Rows[i][6]),
 											(ushort)(intruderEnc + 32),
 											Waypoint.eWType.eModeSControlField,
-											(ushort)(8 | (ushort)Waypoint.eWMControlField.eces_SIList),
+                                            8 | (ushort)Waypoint.eWMControlField.eces_SIList,
 											new double[] { mEnvelope, 0, 0 },
 											dataBDS));
 
@@ -1146,7 +1146,7 @@ namespace PelsaDex
                                     dataBDS.Add("m_status");
                                     dataBDS.Add((byte)0);
                                     dataBDS.Add(2);
-                                    address = (ushort)128;
+                                    address = 128;
                                     status = (ushort)((status & ~address) | address);
                                     dataBDS.Add(status);
                                     data = BitConverter.GetBytes(status);
@@ -1203,7 +1203,7 @@ namespace PelsaDex
                                         dataBDS.Add("m_status");
                                         dataBDS.Add((byte)0);
                                         dataBDS.Add(2);
-                                        address = (ushort)128;
+                                        address = 128;
                                         status = (ushort)((status & ~address));
                                         dataBDS.Add(status);
                                         data = BitConverter.GetBytes(status);

@@ -306,7 +306,7 @@ namespace PelsaDex
         {
             // Runs on every end of the wait worker, including the cancellation made by the
             // send-completed handler.
-            RefreshControls(currentScenario, ((short)Commands.ReadyToRecDataFailed).ToString(), "", "", new byte[] { (byte)1 });
+            RefreshControls(currentScenario, ((short)Commands.ReadyToRecDataFailed).ToString(), "", "", new byte[] { 1 });
         }
 
         #region Update Scenario Intruder Controls based on Byte data (Modes: C, S, and A) Static & Dynamic Intruders
@@ -329,10 +329,10 @@ namespace PelsaDex
                 // Unlike the two-byte fields, four-byte fields are read by BitConverter in the
                 // machine's byte order, not big-endian.
                 int rt = BitConverter.ToInt32(int24, 0);
-                byte R3 = (byte)data[6];
-                byte R4 = (byte)data[7];
-                byte ReplyLocation = (byte)data[8];
-                byte ReplyQuadrant = (byte)data[9];
+                byte R3 = data[6];
+                byte R4 = data[7];
+                byte ReplyLocation = data[8];
+                byte ReplyQuadrant = data[9];
                 double Latitude = 0.0;
                 double Longitude = 0.0;
                 short IntensityLevel = (short)(data[10] << 8 | data[11]);
@@ -347,7 +347,7 @@ namespace PelsaDex
                 double Elevation = BitConverter.ToSingle(int24, 0);
                 // A channel byte of 1 becomes 0 for the listed TxReleaseNumber values; any other
                 // byte passes through unchanged.
-                byte ChannelUat = (byte)(data[24] == 1 &&
+                byte ChannelUat = data[24] == 1 &&
                                     (TxReleaseNumber == 1 || TxReleaseNumber == 2 || TxReleaseNumber == 3 ||
                                         TxReleaseNumber == 4 ||
                                         TxReleaseNumber == 5 || TxReleaseNumber == 6 || TxReleaseNumber == 7 ||
@@ -355,12 +355,12 @@ namespace PelsaDex
                                         TxReleaseNumber == 21 || TxReleaseNumber == 50 || TxReleaseNumber == 51 ||
                                         TxReleaseNumber == 52 ||
                                         TxReleaseNumber == 53 || TxReleaseNumber == 54 || TxReleaseNumber == 55 ||
-                                        TxReleaseNumber == 80 || TxReleaseNumber == 85) ? (byte)0 : data[24]);
-                byte TransmitterType = (byte)data[25];
+                                        TxReleaseNumber == 80 || TxReleaseNumber == 85) ? (byte)0 : data[24];
+                byte TransmitterType = data[25];
                 short ReplyStopTimeMS = (short)(data[26] << 8 | data[27]);
                 short ReplyStartTimeUs = (short)(data[28] << 8 | data[29]);
                 // The layout ends at byte 30, so the packet needs at least 31 bytes.
-                readyForTheDataPacketReply = (byte)data[30];
+                readyForTheDataPacketReply = data[30];
 
                 DataRow[] rows = currentScenario.GetIntruder(IntruderNumber, eIType.Static);
 
@@ -433,7 +433,7 @@ namespace PelsaDex
                 // Read again because the try may have failed before its own read. data must hold
                 // at least 31 bytes, or this line throws past the catch and doScenarioMember is
                 // never set.
-                readyForTheDataPacketReply= (byte)data[30];
+                readyForTheDataPacketReply= data[30];
                 if (readyForTheDataPacketReply == 1)
                     FromUIToKernel.HWEXEC_ReadytoSendGPIBReady();
                 // Set even after a parse failure, so the thread waiting for this member is
@@ -455,10 +455,10 @@ namespace PelsaDex
                 short IntruderNumber = (short)(data[0] << 8 | data[1]);
                 Buffer.BlockCopy(data, 2, int24, 0, 4);
                 int rt = BitConverter.ToInt32(int24, 0);
-                byte R3 = (byte)data[6];
-                byte R4 = (byte)data[7];
-                byte ReplyLocation = (byte)data[8];
-                byte ReplyQuadrant = (byte)data[9];
+                byte R3 = data[6];
+                byte R4 = data[7];
+                byte ReplyLocation = data[8];
+                byte ReplyQuadrant = data[9];
                 double Latitude = 0.0;
                 double Longitude = 0.0;
                 short IntensityLevel = (short)(data[10] << 8 | data[11]);
@@ -469,7 +469,7 @@ namespace PelsaDex
                 double Bearing = BitConverter.ToSingle(int24, 0);
                 Buffer.BlockCopy(data, 20, int24, 0, 4);
                 double Elevation = BitConverter.ToSingle(int24, 0);
-                byte ChannelUat = (byte)(data[24] == 1 &&
+                byte ChannelUat = data[24] == 1 &&
                                     (TxReleaseNumber == 1 || TxReleaseNumber == 2 || TxReleaseNumber == 3 ||
                                         TxReleaseNumber == 4 ||
                                         TxReleaseNumber == 5 || TxReleaseNumber == 6 || TxReleaseNumber == 7 ||
@@ -477,11 +477,11 @@ namespace PelsaDex
                                         TxReleaseNumber == 21 || TxReleaseNumber == 50 || TxReleaseNumber == 51 ||
                                         TxReleaseNumber == 52 ||
                                         TxReleaseNumber == 53 || TxReleaseNumber == 54 || TxReleaseNumber == 55 ||
-                                        TxReleaseNumber == 80 || TxReleaseNumber == 85) ? (byte)0 : data[24]);
-                byte TransmitterType = (byte)data[25];
+                                        TxReleaseNumber == 80 || TxReleaseNumber == 85) ? (byte)0 : data[24];
+                byte TransmitterType = data[25];
                 short ReplyStopTimeMS = (short)(data[26] << 8 | data[27]);
                 short ReplyStartTimeUs = (short)(data[28] << 8 | data[29]);
-                readyForTheDataPacketReply = (byte)data[30];
+                readyForTheDataPacketReply = data[30];
 
                 DataRow[] rows = currentScenario.GetIntruder(IntruderNumber, eIType.Static);
 
@@ -535,7 +535,7 @@ namespace PelsaDex
             {
                 // data must hold at least 31 bytes, or this line throws past the catch and
                 // doScenarioMember is never set.
-                readyForTheDataPacketReply = (byte)data[30];
+                readyForTheDataPacketReply = data[30];
                 if (readyForTheDataPacketReply == 1)
                     FromUIToKernel.HWEXEC_ReadytoSendGPIBReady();
                 doScenarioMember.Set();
@@ -555,12 +555,12 @@ namespace PelsaDex
                 // intruder 2 and 3 dynamics give 0x123405. A sum above 255 overlaps the rt bits,
                 // and the top byte of rt is shifted out.
                 uint icaoID = (uint)((rt << 8) | (IntruderNumber + (int)currentScenario.numDynamic.Value));
-                byte R1 = (byte)data[6];
-                byte R2 = (byte)data[7];
-                byte R3 = (byte)data[8];
-                byte R4 = (byte)data[9];
-                byte xpdrType = (byte)data[10];
-                byte DefaultRIPos = (byte)data[11];
+                byte R1 = data[6];
+                byte R2 = data[7];
+                byte R3 = data[8];
+                byte R4 = data[9];
+                byte xpdrType = data[10];
+                byte DefaultRIPos = data[11];
                 double Latitude = 0.0;
                 double Longitude = 0.0;
                 // Byte 12 is skipped. Intensity is bytes 13-14 and is negated as in Mode C.
@@ -572,7 +572,7 @@ namespace PelsaDex
                 double Bearing = BitConverter.ToSingle(int24, 0);
                 Buffer.BlockCopy(data, 23, int24, 0, 4);
                 double Elevation = BitConverter.ToSingle(int24, 0);
-                byte ChannelUat = (byte)(data[27] == 1 &&
+                byte ChannelUat = data[27] == 1 &&
                                     (TxReleaseNumber == 1 || TxReleaseNumber == 2 || TxReleaseNumber == 3 ||
                                         TxReleaseNumber == 4 ||
                                         TxReleaseNumber == 5 || TxReleaseNumber == 6 || TxReleaseNumber == 7 ||
@@ -580,12 +580,12 @@ namespace PelsaDex
                                         TxReleaseNumber == 21 || TxReleaseNumber == 50 || TxReleaseNumber == 51 ||
                                         TxReleaseNumber == 52 ||
                                         TxReleaseNumber == 53 || TxReleaseNumber == 54 || TxReleaseNumber == 55 ||
-                                        TxReleaseNumber == 80 || TxReleaseNumber == 85) ? (byte)0 : data[27]);
-                byte TransmitterType = (byte)data[28];
+                                        TxReleaseNumber == 80 || TxReleaseNumber == 85) ? (byte)0 : data[27];
+                byte TransmitterType = data[28];
                 short ReplyStopTimeMS = (short)(data[29] << 8 | data[30]);
                 short ReplyStartTimeUs = (short)(data[31] << 8 | data[32]);
                 // The layout ends at byte 33, so the packet needs at least 34 bytes.
-                readyForTheDataPacketReply = (byte)data[33];
+                readyForTheDataPacketReply = data[33];
 
                 DataRow[] rows = currentScenario.GetIntruder(IntruderNumber, eIType.Static);
 
@@ -689,7 +689,7 @@ namespace PelsaDex
             {
                 // data must hold at least 34 bytes, or this line throws past the catch and
                 // doScenarioMember is never set.
-                readyForTheDataPacketReply = (byte)data[33];
+                readyForTheDataPacketReply = data[33];
                 if (readyForTheDataPacketReply == 1)
                     FromUIToKernel.HWEXEC_ReadytoSendGPIBReady();
                 doScenarioMember.Set();
@@ -705,10 +705,10 @@ namespace PelsaDex
                 short IntruderNumber = (short)(data[0] << 8 | data[1]);
                 Buffer.BlockCopy(data, 2, int24, 0, 4);
                 int rt = BitConverter.ToInt32(int24, 0);
-                byte R3 = (byte)data[6];
-                byte R4 = (byte)data[7];
-                byte ReplyLocation = (byte)data[8];
-                byte ReplyQuadrant = (byte)data[9];
+                byte R3 = data[6];
+                byte R4 = data[7];
+                byte ReplyLocation = data[8];
+                byte ReplyQuadrant = data[9];
                 double Latitude = 0.0;
                 double Longitude = 0.0;
                 short IntensityLevel = (short)(data[10] << 8 | data[11]);
@@ -730,7 +730,7 @@ namespace PelsaDex
                 // Heights are big-endian signed feet.
                 short MaxHeightFt = (short)(data[36] << 8 | data[37]);
                 short MinHeightFt = (short)(data[38] << 8 | data[39]);
-                byte ChannelUat = (byte)(data[40] == 1 &&
+                byte ChannelUat = data[40] == 1 &&
                                     (TxReleaseNumber == 1 || TxReleaseNumber == 2 || TxReleaseNumber == 3 ||
                                         TxReleaseNumber == 4 ||
                                         TxReleaseNumber == 5 || TxReleaseNumber == 6 || TxReleaseNumber == 7 ||
@@ -738,14 +738,14 @@ namespace PelsaDex
                                         TxReleaseNumber == 21 || TxReleaseNumber == 50 || TxReleaseNumber == 51 ||
                                         TxReleaseNumber == 52 ||
                                         TxReleaseNumber == 53 || TxReleaseNumber == 54 || TxReleaseNumber == 55 ||
-                                        TxReleaseNumber == 80 || TxReleaseNumber == 85) ? (byte)0 : data[40]);
-                byte TransmitterType = (byte)data[41];
+                                        TxReleaseNumber == 80 || TxReleaseNumber == 85) ? (byte)0 : data[40];
+                byte TransmitterType = data[41];
                 // Any nonzero flag byte reads as true.
                 bool replyIfInterrogated = Convert.ToBoolean(data[42]);
                 bool fly3DModel = Convert.ToBoolean(data[43]);
                 bool gettingA500Ft = Convert.ToBoolean(data[44]);
                 // The layout ends at byte 45, so the packet needs at least 46 bytes.
-                readyForTheDataPacketReply = (byte)data[45];
+                readyForTheDataPacketReply = data[45];
 
                 DataRow[] rows = currentScenario.GetIntruder(IntruderNumber, eIType.Dynamic);
 
@@ -826,7 +826,7 @@ namespace PelsaDex
             {
                 // data must hold at least 46 bytes, or this line throws past the catch and
                 // doScenarioMember is never set.
-                readyForTheDataPacketReply = (byte)data[45];
+                readyForTheDataPacketReply = data[45];
                 if (readyForTheDataPacketReply == 1)
                     FromUIToKernel.HWEXEC_ReadytoSendGPIBReady();
                 doScenarioMember.Set();

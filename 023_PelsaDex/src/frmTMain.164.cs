@@ -841,7 +841,7 @@ namespace PelsaDex
 
                 ABTG_ClearIntruderGrid();
 
-                ((NationalInstruments.UI.WindowsForms.Boolean)tcasATGMode.ledRePlaying).OffColor = System.Drawing.Color.DarkGreen;
+                tcasATGMode.ledRePlaying.OffColor = System.Drawing.Color.DarkGreen;
                 // The LED blinks at the replay rate, in milliseconds, so the blinking matches the
                 // send pacing.
                 tcasATGMode.ledRePlaying.BlinkInterval = new TimeSpan(0, 0, 0, 0, (int)tcasATGMode.RePlayingRate);
@@ -856,7 +856,7 @@ namespace PelsaDex
                         FromUIToKernel.MelriTixTrafficGenerator_MessageHeaderID04(StreamData);
                 }
 
-                ((NationalInstruments.UI.WindowsForms.Boolean)tcasATGMode.ledRePlaying).Value = true;
+                tcasATGMode.ledRePlaying.Value = true;
                 cwatch.Reset();
                 cwatch.Start();
                 backABTGReplay.RunWorkerAsync();
@@ -920,7 +920,7 @@ namespace PelsaDex
         /// </summary>
         private void backABTGReplay_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            ((NationalInstruments.UI.WindowsForms.Boolean)tcasATGMode.ledRePlaying).OffColor = System.Drawing.Color.LightGray;
+            tcasATGMode.ledRePlaying.OffColor = System.Drawing.Color.LightGray;
             ABTG_CloseStreamReader();
             tcasATGMode.cmdStop.Text = "Stopping";
             ReplayJustCompleted = true;          
@@ -1019,10 +1019,10 @@ namespace PelsaDex
                         default:
                             {
                                 UpdatePositionSquittersOfIntruderByPosition(irowno, iFound, "Static",
-                                    Double.TryParse(irow[((ushort)eITracksCol.X)].ToString(), out romnd) ? romnd : (double)0,
-                                    Double.TryParse(irow[((ushort)eITracksCol.Y)].ToString(), out romnd) ? romnd : (double)0,
-                                    Double.TryParse(irow[((ushort)eITracksCol.H)].ToString(), out romnd) ? romnd : (double)0,
-                                    bool.TryParse(irow[((ushort)eITracksCol.AboveSurface)].ToString(), out boolRomnd) ? boolRomnd : (bool)true,
+                                    Double.TryParse(irow[((ushort)eITracksCol.X)].ToString(), out romnd) ? romnd : 0,
+                                    Double.TryParse(irow[((ushort)eITracksCol.Y)].ToString(), out romnd) ? romnd : 0,
+                                    Double.TryParse(irow[((ushort)eITracksCol.H)].ToString(), out romnd) ? romnd : 0,
+                                    bool.TryParse(irow[((ushort)eITracksCol.AboveSurface)].ToString(), out boolRomnd) ? boolRomnd : true,
                                     mytools.GetModeSType(irow[((ushort)eITracksCol.bitmode)].ToString()),
                                     mytools.GetTISBPosTypeIndex(irow[((ushort)eITracksCol.IFULLGroup19Type)].ToString())
                                     );
@@ -1055,10 +1055,10 @@ namespace PelsaDex
                         default:
                             {
                                 UpdatePositionSquittersOfIntruderByPosition(irowno, iFound, "Dynamic",
-                                Double.TryParse(irow[PseudoXCol].ToString(), out romnd) ? romnd : (double)0,
-                                Double.TryParse(irow[PseudoYCol].ToString(), out romnd) ? romnd : (double)0,
-                                Double.TryParse(irow[PseudoHCol].ToString(), out romnd) ? romnd : (double)0,
-                                bool.TryParse(irow[PseudoAboveSurfaceCol].ToString(), out boolRomnd) ? boolRomnd : (bool)true,
+                                Double.TryParse(irow[PseudoXCol].ToString(), out romnd) ? romnd : 0,
+                                Double.TryParse(irow[PseudoYCol].ToString(), out romnd) ? romnd : 0,
+                                Double.TryParse(irow[PseudoHCol].ToString(), out romnd) ? romnd : 0,
+                                bool.TryParse(irow[PseudoAboveSurfaceCol].ToString(), out boolRomnd) ? boolRomnd : true,
                                 mytools.GetModeSType(irow[((ushort)eITracksCol.bitmode)].ToString()),
                                 mytools.GetTISBPosTypeIndex(irow[((ushort)eITracksCol.IFULLGroup19Type)].ToString())
                                 );

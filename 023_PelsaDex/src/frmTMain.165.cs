@@ -189,13 +189,13 @@ namespace PelsaDex
             switch (scenarioTypeSelected)
             {
                 case eScenarioType.GroundOperations:
-                    currentScenario.RefreshScenarioMap((byte)127);
+                    currentScenario.RefreshScenarioMap(127);
                     break;
                 case eScenarioType.MOPSReply:
-                    currentScenario.RefreshScenarioMap((byte)48);
+                    currentScenario.RefreshScenarioMap(48);
                     break;
                 case eScenarioType.ActiveSquitters:
-                    currentScenario.RefreshScenarioMap((byte)17);
+                    currentScenario.RefreshScenarioMap(17);
                     break;
             }
             if (currentScenario != null)

@@ -27,7 +27,7 @@ namespace PelsaDex
             {
                 // The setup pages are rebuilt for every request except an OEM change that arrives
                 // while the main menu is showing.
-                if (!(collectionMenus[(int)currentMenu].ToString().Contains("Main Menu") && fieldreference == (byte)TCASFieldReference.TCASOEM))
+                if (!(collectionMenus[currentMenu].ToString().Contains("Main Menu") && fieldreference == (byte)TCASFieldReference.TCASOEM))
                 {
                     if (WhichEProcessor == eEProcessor.PELRIZAProcessor)
                     {
@@ -88,10 +88,10 @@ namespace PelsaDex
                                     // "Settings Menu" is also contained in the PELRIZA and
                                     // Multi-Receiver menu names. The exact CompareTo below is what
                                     // separates the plain TCAS settings menu from those two.
-                                    if (collectionMenus[(int)currentMenu].ToString().Contains("Settings Menu") ||
-                                        collectionMenus[(int)currentMenu].ToString().Contains("PELRIZA Settings Menu") || collectionMenus[(int)currentMenu].ToString().Contains("Multi-Receiver Settings Menu"))
+                                    if (collectionMenus[currentMenu].ToString().Contains("Settings Menu") ||
+                                        collectionMenus[currentMenu].ToString().Contains("PELRIZA Settings Menu") || collectionMenus[currentMenu].ToString().Contains("Multi-Receiver Settings Menu"))
                                     {
-                                        if (collectionMenus[(int)currentMenu].ToString().CompareTo("Settings Menu") == 0)
+                                        if (collectionMenus[currentMenu].ToString().CompareTo("Settings Menu") == 0)
                                         {
                                             // The request is rejected when this entry is already
                                             // selected or the combo does not list it. On success
@@ -122,7 +122,7 @@ namespace PelsaDex
                                                 }
                                             }
                                         }
-                                        else if (collectionMenus[(int)currentMenu].ToString().Contains("PELRIZA Settings Menu"))
+                                        else if (collectionMenus[currentMenu].ToString().Contains("PELRIZA Settings Menu"))
                                         {
                                             if (pelrizaSettingScreen.cboOEM.SelectedIndex != mytools.GetItemIndex(OEMPKeyList, mytools.TOEMSelectsName[(int)data[(byte)TCASDataIndex.OEMSelect]]) &&
                                             pelrizaSettingScreen.cboOEM.Items.Contains(mytools.TOEMSelectsName[(int)data[(byte)TCASDataIndex.OEMSelect]]))
@@ -145,7 +145,7 @@ namespace PelsaDex
                                                 }
                                             }
                                         }
-                                        else if (collectionMenus[(int)currentMenu].ToString().Contains("Multi-Receiver Settings Menu"))
+                                        else if (collectionMenus[currentMenu].ToString().Contains("Multi-Receiver Settings Menu"))
                                         {
                                             if (tpgemultiSettingScreen.cboOEM.SelectedIndex != mytools.GetItemIndex(OEMPKeyList, mytools.TOEMSelectsName[(int)data[(byte)TCASDataIndex.OEMSelect]]) &&
                                             tpgemultiSettingScreen.cboOEM.Items.Contains(mytools.TOEMSelectsName[(int)data[(byte)TCASDataIndex.OEMSelect]]))
@@ -174,13 +174,13 @@ namespace PelsaDex
                                         // Outside the settings menus the change goes through the
                                         // main screen combo. The index comes from the name's
                                         // position in OEMPKeyList.
-                                        if (mainScreen.cboOEM.Items.Contains(mytools.TOEMSelectsName[(int)data[(byte)TCASDataIndex.OEMSelect]]))
+                                        if (mainScreen.cboOEM.Items.Contains(mytools.TOEMSelectsName[data[(byte)TCASDataIndex.OEMSelect]]))
                                         {
                                             mainScreen.cboOEM.SelectedIndex = mytools.GetItemIndex(OEMPKeyList, mytools.TOEMSelectsName[(int)data[(byte)TCASDataIndex.OEMSelect]]);
                                             // The processor main page is refreshed only when the
                                             // main menu is not current and the TCAS main screen
                                             // has been created.
-                                            if (!collectionMenus[(int)currentMenu].ToString().Contains("Main Menu") && tcasmainScreen != null)
+                                            if (!collectionMenus[currentMenu].ToString().Contains("Main Menu") && tcasmainScreen != null)
                                             {
                                                 switch (WhichEProcessor)
                                                 {
@@ -206,7 +206,7 @@ namespace PelsaDex
                                                                 // This passes the name for mytools.OEMSelectIndex,
                                                                 // not the request value, so it reflects whatever the
                                                                 // combo selection left there.
-                                                                tpgemulti.UpdateMRMainFromInitialSetup(mytools.TOEMSelectsName[(int)mytools.OEMSelectIndex]);
+                                                                tpgemulti.UpdateMRMainFromInitialSetup(mytools.TOEMSelectsName[mytools.OEMSelectIndex]);
                                                             }
                                                             break;
                                                         }
@@ -308,10 +308,10 @@ namespace PelsaDex
                                 // step when changing either one.
                                 if ((WhichEProcessor != eEProcessor.XPDRProcessor) && (mytools.OEMSelectIndex != data[0]))
                                 {
-                                    if (collectionMenus[(int)currentMenu].ToString().Contains("Settings Menu") ||
-                                        collectionMenus[(int)currentMenu].ToString().Contains("PELRIZA Settings Menu") || collectionMenus[(int)currentMenu].ToString().Contains("Multi-Receiver Settings Menu"))
+                                    if (collectionMenus[currentMenu].ToString().Contains("Settings Menu") ||
+                                        collectionMenus[currentMenu].ToString().Contains("PELRIZA Settings Menu") || collectionMenus[currentMenu].ToString().Contains("Multi-Receiver Settings Menu"))
                                     {
-                                        if (collectionMenus[(int)currentMenu].ToString().CompareTo("Settings Menu") == 0)
+                                        if (collectionMenus[currentMenu].ToString().CompareTo("Settings Menu") == 0)
                                         {
                                             if (tcasSettingScreen.cboOEM.SelectedIndex != mytools.GetItemIndex(OEMPKeyList, mytools.TOEMSelectsName[(int)data[(byte)TCASDataIndex.OEMSelect]]) &&
                                             tcasSettingScreen.cboOEM.Items.Contains(mytools.TOEMSelectsName[(int)data[(byte)TCASDataIndex.OEMSelect]]))
@@ -334,7 +334,7 @@ namespace PelsaDex
                                                 }
                                             }
                                         }
-                                        else if (collectionMenus[(int)currentMenu].ToString().Contains("PELRIZA Settings Menu"))
+                                        else if (collectionMenus[currentMenu].ToString().Contains("PELRIZA Settings Menu"))
                                         {
                                             if (pelrizaSettingScreen.cboOEM.SelectedIndex != mytools.GetItemIndex(OEMPKeyList, mytools.TOEMSelectsName[(int)data[(byte)TCASDataIndex.OEMSelect]]) &&
                                             pelrizaSettingScreen.cboOEM.Items.Contains(mytools.TOEMSelectsName[(int)data[(byte)TCASDataIndex.OEMSelect]]))
@@ -357,7 +357,7 @@ namespace PelsaDex
                                                 }
                                             }
                                         }
-                                        else if (collectionMenus[(int)currentMenu].ToString().Contains("Multi-Receiver Settings Menu"))
+                                        else if (collectionMenus[currentMenu].ToString().Contains("Multi-Receiver Settings Menu"))
                                         {
                                             if (tpgemultiSettingScreen.cboOEM.SelectedIndex != mytools.GetItemIndex(OEMPKeyList, mytools.TOEMSelectsName[(int)data[(byte)TCASDataIndex.OEMSelect]]) &&
                                             tpgemultiSettingScreen.cboOEM.Items.Contains(mytools.TOEMSelectsName[(int)data[(byte)TCASDataIndex.OEMSelect]]))
@@ -383,7 +383,7 @@ namespace PelsaDex
                                     }
                                     else
                                     {
-                                        if (mainScreen.cboOEM.Items.Contains(mytools.TOEMSelectsName[(int)data[(byte)TCASDataIndex.OEMSelect]]))
+                                        if (mainScreen.cboOEM.Items.Contains(mytools.TOEMSelectsName[data[(byte)TCASDataIndex.OEMSelect]]))
                                         {
                                             mainScreen.cboOEM.SelectedIndex = mytools.GetItemIndex(OEMPKeyList, mytools.TOEMSelectsName[(int)data[(byte)TCASDataIndex.OEMSelect]]);
                                             if (!collectionMenus[(int)currentMenu].ToString().Contains("Main Menu") && tcasmainScreen != null)
@@ -409,7 +409,7 @@ namespace PelsaDex
                                                         {
                                                             if (tpgemulti != null)
                                                             {
-                                                                tpgemulti.UpdateMRMainFromInitialSetup(mytools.TOEMSelectsName[(int)mytools.OEMSelectIndex]);
+                                                                tpgemulti.UpdateMRMainFromInitialSetup(mytools.TOEMSelectsName[mytools.OEMSelectIndex]);
                                                             }
                                                             break;
                                                         }
@@ -487,19 +487,19 @@ namespace PelsaDex
                     // matches the current selection exactly (ordinal comparison).
                     case (byte)TCASFieldReference.OEMfromUIScreen:
                         {
-                            if (previousOEMSelected.Equals(mytools.TOEMSelectsName[(int)mytools.OEMSelectIndex], StringComparison.Ordinal))
+                            if (previousOEMSelected.Equals(mytools.TOEMSelectsName[mytools.OEMSelectIndex], StringComparison.Ordinal))
                             {
-                                if (collectionMenus[(int)currentMenu].ToString().Contains("Settings Menu") ||
-                                    collectionMenus[(int)currentMenu].ToString().Contains("PELRIZA Settings Menu") || collectionMenus[(int)currentMenu].ToString().Contains("Multi-Receiver Settings Menu"))
+                                if (collectionMenus[currentMenu].ToString().Contains("Settings Menu") ||
+                                    collectionMenus[currentMenu].ToString().Contains("PELRIZA Settings Menu") || collectionMenus[currentMenu].ToString().Contains("Multi-Receiver Settings Menu"))
                                 {
-                                    if (collectionMenus[(int)currentMenu].ToString().CompareTo("Settings Menu") == 0)
+                                    if (collectionMenus[currentMenu].ToString().CompareTo("Settings Menu") == 0)
                                     {
                                         if (tcasSettingScreen.cboOEM.Items.Contains(previousOEMSelected))
                                         {
                                             // Here the index comes from mytools.GetOEM. The TCAS
                                             // OEM case used the name's position in OEMPKeyList
                                             // instead.
-                                            tcasSettingScreen.cboOEM.SelectedIndex = (int)mytools.GetOEM(previousOEMSelected);
+                                            tcasSettingScreen.cboOEM.SelectedIndex = mytools.GetOEM(previousOEMSelected);
                                         }
                                         else
                                         {
@@ -517,7 +517,7 @@ namespace PelsaDex
                                     }
                                     else if (currentSettings.cboOEM.Items.Contains(previousOEMSelected))
                                     {
-                                        currentSettings.cboOEM.SelectedIndex = (int)mytools.GetOEM(previousOEMSelected);
+                                        currentSettings.cboOEM.SelectedIndex = mytools.GetOEM(previousOEMSelected);
                                     }
 
                                     else
@@ -538,8 +538,8 @@ namespace PelsaDex
                                 {
                                     if (mainScreen.cboOEM.Items.Contains(previousOEMSelected))
                                     {
-                                        mainScreen.cboOEM.SelectedIndex = (int)mytools.GetOEM(previousOEMSelected);
-                                        if (!collectionMenus[(int)currentMenu].ToString().Contains("Main Menu") && tcasmainScreen != null)
+                                        mainScreen.cboOEM.SelectedIndex = mytools.GetOEM(previousOEMSelected);
+                                        if (!collectionMenus[currentMenu].ToString().Contains("Main Menu") && tcasmainScreen != null)
                                         {
                                             switch (WhichEProcessor)
                                             {
@@ -562,7 +562,7 @@ namespace PelsaDex
                                                     {
                                                         if (tpgemulti != null)
                                                         {
-                                                            tpgemulti.UpdateMRMainFromInitialSetup(mytools.TOEMSelectsName[(int)mytools.OEMSelectIndex]);
+                                                            tpgemulti.UpdateMRMainFromInitialSetup(mytools.TOEMSelectsName[mytools.OEMSelectIndex]);
                                                         }
                                                         break;
                                                     }
@@ -635,12 +635,12 @@ namespace PelsaDex
                                                 // Menus are checked in a fixed order: scenario,
                                                 // DO-260, settings, then main page. The first match
                                                 // takes the request.
-                                                if (currentScenario != null && collectionMenus[(int)currentMenu].ToString().Contains("Scenario Menu"))
+                                                if (currentScenario != null && collectionMenus[currentMenu].ToString().Contains("Scenario Menu"))
                                                 {
                                                     // if not 100 watts mode and data is in the range 
                                                     if (((currentScenario.ScenarioType != eScenarioType.eTCAS_Maintenance) && (data[0] <= currentScenario.cboSMode.Items.Count - 1)))
                                                     {
-                                                        currentScenario.cboSMode.SelectedIndex = (int)data[0];
+                                                        currentScenario.cboSMode.SelectedIndex = data[0];
                                                     }
                                                     else
                                                     {
@@ -650,14 +650,14 @@ namespace PelsaDex
                                                         TCASSystemSettings_SendACK(sourceACT);
                                                     }
                                                 }
-                                                else if (tpgeTxDO260 != null && collectionMenus[(int)currentMenu].ToString().Contains("RTCA/DO-260 Tests Menu"))
+                                                else if (tpgeTxDO260 != null && collectionMenus[currentMenu].ToString().Contains("RTCA/DO-260 Tests Menu"))
                                                 {
                                                     // data[0] must be a valid combo index. Because it is
                                                     // a byte, it is never negative, so only the upper
                                                     // bound is checked.
                                                     if ((data[0] <= tpgeTxDO260.cboSMode.Items.Count - 1))
                                                     {
-                                                        tpgeTxDO260.cboSMode.SelectedIndex = (int)data[0];
+                                                        tpgeTxDO260.cboSMode.SelectedIndex = data[0];
                                                     }
                                                     else
                                                     {
@@ -666,12 +666,12 @@ namespace PelsaDex
                                                 }
                                                 else if (mytools.OEMSelectIndex != 10)
                                                 {
-                                                    if (collectionMenus[(int)currentMenu].ToString().Contains("Settings Menu"))
+                                                    if (collectionMenus[currentMenu].ToString().Contains("Settings Menu"))
                                                     {
                                                         // If processing in the setting menu
                                                         if ((data[0] <= tcasSettingScreen.cboSMode.Items.Count - 1))
                                                         {
-                                                            tcasSettingScreen.cboSMode.SelectedIndex = (int)data[0];
+                                                            tcasSettingScreen.cboSMode.SelectedIndex = data[0];
                                                         }
                                                         else
                                                         {
@@ -687,7 +687,7 @@ namespace PelsaDex
                                                             // Row 0 of the configuration table holds the power
                                                             // mode name. AcceptChanges commits it so the edit
                                                             // does not stay pending.
-                                                            tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataTable.TCASConfiguration].Rows[0][(int)TCASMainDataIndex.PowerMode] = mytools.PowerModeName[(int)data[(int)TCASDataIndex.PowerMode]];
+                                                            tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataTable.TCASConfiguration].Rows[0][(int)TCASMainDataIndex.PowerMode] = mytools.PowerModeName[data[(int)TCASDataIndex.PowerMode]];
                                                             tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataTable.TCASConfiguration].AcceptChanges();
 
                                                             // The high-power wait starts only when its worker
@@ -727,34 +727,34 @@ namespace PelsaDex
                                         case eEProcessor.PELRIZAProcessor:
                                             {
                                                 #region PELRIZA Processor
-                                                if (currentScenario != null && collectionMenus[(int)currentMenu].ToString().Contains("PELRIZA Scenario Menu"))
+                                                if (currentScenario != null && collectionMenus[currentMenu].ToString().Contains("PELRIZA Scenario Menu"))
                                                 {
                                                     if ((data[0] <= currentScenario.cboSMode.Items.Count - 1))
                                                     {
-                                                        currentScenario.cboSMode.SelectedIndex = (int)data[0];
+                                                        currentScenario.cboSMode.SelectedIndex = data[0];
                                                     }
                                                     else
                                                     {
                                                         TCASSystemSettings_SendACK(sourceACT);
                                                     }
                                                 }
-                                                else if (tpgeTxDO260 != null && collectionMenus[(int)currentMenu].ToString().Contains("PELRIZA RTCA/DO-260 Tests Menu"))
+                                                else if (tpgeTxDO260 != null && collectionMenus[currentMenu].ToString().Contains("PELRIZA RTCA/DO-260 Tests Menu"))
                                                 {
                                                     if ((data[0] <= tpgeTxDO260.cboSMode.Items.Count - 1))
                                                     {
-                                                        tpgeTxDO260.cboSMode.SelectedIndex = (int)data[0];
+                                                        tpgeTxDO260.cboSMode.SelectedIndex = data[0];
                                                     }
                                                     else
                                                     {
                                                         TCASSystemSettings_SendACK(sourceACT);
                                                     }
                                                 }
-                                                else if (collectionMenus[(int)currentMenu].ToString().Contains("PELRIZA Settings Menu"))
+                                                else if (collectionMenus[currentMenu].ToString().Contains("PELRIZA Settings Menu"))
                                                 {
                                                     // If processing in the setting menu
                                                     if ((data[0] <= pelrizaSettingScreen.cboSMode.Items.Count - 1))
                                                     {
-                                                        pelrizaSettingScreen.cboSMode.SelectedIndex = (int)data[0];
+                                                        pelrizaSettingScreen.cboSMode.SelectedIndex = data[0];
                                                     }
                                                     else
                                                     {
@@ -768,12 +768,12 @@ namespace PelsaDex
                                                     {
                                                         // On the PELRIZA main path the power mode is stored in
                                                         // the MLAT configuration table, not the TCAS one.
-                                                        tpgemlat.datasetMLAT.Tables[(int)eMLATDataTable.MLATConfiguration].Rows[0][(int)MLATMainDataIndex.PowerMode] = mytools.PowerModeName[(int)data[(int)TCASDataIndex.PowerMode]];
+                                                        tpgemlat.datasetMLAT.Tables[(int)eMLATDataTable.MLATConfiguration].Rows[0][(int)MLATMainDataIndex.PowerMode] = mytools.PowerModeName[data[(int)TCASDataIndex.PowerMode]];
                                                         tpgemlat.datasetMLAT.Tables[(int)eMLATDataTable.MLATConfiguration].AcceptChanges();
 
                                                         if ((backWaitingForHighPwr != null) && (!backWaitingForHighPwr.IsBusy))
                                                         {
-                                                            if ((byte)data[(int)TCASDataIndex.PowerMode] == (byte)ePowerMode.ePowerMode1000)
+                                                            if (data[(int)TCASDataIndex.PowerMode] == (byte)ePowerMode.ePowerMode1000)
                                                             {
                                                                 BeginWaitingForHighPowerReady(1);
                                                             }
@@ -831,34 +831,34 @@ namespace PelsaDex
                                         case eEProcessor.MULTIProcessor:
                                             {
                                                 #region Multireceiver
-                                                if (currentScenario != null && collectionMenus[(int)currentMenu].ToString().Contains("Multi-Receiver Scenario Menu"))
+                                                if (currentScenario != null && collectionMenus[currentMenu].ToString().Contains("Multi-Receiver Scenario Menu"))
                                                 {
                                                     if ((data[0] <= currentScenario.cboSMode.Items.Count - 1))
                                                     {
-                                                        currentScenario.cboSMode.SelectedIndex = (int)data[0];
+                                                        currentScenario.cboSMode.SelectedIndex = data[0];
                                                     }
                                                     else
                                                     {
                                                         TCASSystemSettings_SendACK(sourceACT);
                                                     }
                                                 }
-                                                else if (tpgeTxDO260 != null && collectionMenus[(int)currentMenu].ToString().Contains("Multi-Receiver RTCA/DO-260 Tests"))
+                                                else if (tpgeTxDO260 != null && collectionMenus[currentMenu].ToString().Contains("Multi-Receiver RTCA/DO-260 Tests"))
                                                 {
                                                     if ((data[0] <= tpgeTxDO260.cboSMode.Items.Count - 1))
                                                     {
-                                                        tpgeTxDO260.cboSMode.SelectedIndex = (int)data[0];
+                                                        tpgeTxDO260.cboSMode.SelectedIndex = data[0];
                                                     }
                                                     else
                                                     {
                                                         TCASSystemSettings_SendACK(sourceACT);
                                                     }
                                                 }
-                                                else if (collectionMenus[(int)currentMenu].ToString().Contains("Multi-Receiver Settings Menu"))
+                                                else if (collectionMenus[currentMenu].ToString().Contains("Multi-Receiver Settings Menu"))
                                                 {
                                                     // If processing in the setting menu
                                                     if ((data[0] <= tpgemultiSettingScreen.cboSMode.Items.Count - 1))
                                                     {
-                                                        tpgemultiSettingScreen.cboSMode.SelectedIndex = (int)data[0];
+                                                        tpgemultiSettingScreen.cboSMode.SelectedIndex = data[0];
                                                     }
                                                     else
                                                     {
@@ -870,7 +870,7 @@ namespace PelsaDex
                                                     // If not processing in the setting menu
                                                     if ((data[0] <= tpgemultiSettingScreen.cboSMode.Items.Count - 1))
                                                     {
-                                                        tpgemulti.datasetMultiRx.Tables[(int)eMultiMainDataTable.MultiConfiguration].Rows[0][(int)TCASMainDataIndex.PowerMode] = mytools.PowerModeName[(int)data[(int)TCASDataIndex.PowerMode]];
+                                                        tpgemulti.datasetMultiRx.Tables[(int)eMultiMainDataTable.MultiConfiguration].Rows[0][(int)TCASMainDataIndex.PowerMode] = mytools.PowerModeName[data[(int)TCASDataIndex.PowerMode]];
                                                         tpgemulti.datasetMultiRx.Tables[(int)eMultiMainDataTable.MultiConfiguration].AcceptChanges();
 
                                                         if ((backWaitingForHighPwr != null) && (!backWaitingForHighPwr.IsBusy))
@@ -901,11 +901,11 @@ namespace PelsaDex
                                                 {
                                                     case eScenarioType.ePELRIZA:
                                                         {
-                                                            if (collectionMenus[(int)currentMenu].ToString().Contains("PELRIZA Settings Menu"))
+                                                            if (collectionMenus[currentMenu].ToString().Contains("PELRIZA Settings Menu"))
                                                             {
                                                                 if ((data[0] <= pelrizaSettingScreen.cboSMode.Items.Count - 1))
                                                                 {
-                                                                    pelrizaSettingScreen.cboSMode.SelectedIndex = (int)data[0];
+                                                                    pelrizaSettingScreen.cboSMode.SelectedIndex = data[0];
                                                                 }
                                                                 else
                                                                 {
@@ -916,7 +916,7 @@ namespace PelsaDex
                                                             {
                                                                 if ((data[0] <= pelrizaSettingScreen.cboSMode.Items.Count - 1))
                                                                 {
-                                                                    tpgemlat.datasetMLAT.Tables[(int)eMLATDataTable.MLATConfiguration].Rows[0][(int)MLATMainDataIndex.PowerMode] = mytools.PowerModeName[(int)data[(int)TCASDataIndex.PowerMode]];
+                                                                    tpgemlat.datasetMLAT.Tables[(int)eMLATDataTable.MLATConfiguration].Rows[0][(int)MLATMainDataIndex.PowerMode] = mytools.PowerModeName[data[(int)TCASDataIndex.PowerMode]];
                                                                     tpgemlat.datasetMLAT.Tables[(int)eMLATDataTable.MLATConfiguration].AcceptChanges();
 
                                                                     if ((backWaitingForHighPwr != null) && (!backWaitingForHighPwr.IsBusy))
@@ -973,12 +973,12 @@ namespace PelsaDex
                                                         }
                                                     case eScenarioType.eMultiReceiver:
                                                         {
-                                                            if (collectionMenus[(int)currentMenu].ToString().Contains("Multi-Receiver Settings Menu"))
+                                                            if (collectionMenus[currentMenu].ToString().Contains("Multi-Receiver Settings Menu"))
                                                             {
                                                                 // If processing in the setting menu
                                                                 if ((data[0] <= tpgemultiSettingScreen.cboSMode.Items.Count - 1))
                                                                 {
-                                                                    tpgemultiSettingScreen.cboSMode.SelectedIndex = (int)data[0];
+                                                                    tpgemultiSettingScreen.cboSMode.SelectedIndex = data[0];
                                                                 }
                                                                 else
                                                                 {
@@ -990,7 +990,7 @@ namespace PelsaDex
                                                                 // If not processing in the setting menu
                                                                 if ((data[0] <= tpgemultiSettingScreen.cboSMode.Items.Count - 1))
                                                                 {
-                                                                    tpgemulti.datasetMultiRx.Tables[(int)eMultiMainDataTable.MultiConfiguration].Rows[0][(int)TCASMainDataIndex.PowerMode] = mytools.PowerModeName[(int)data[(int)TCASDataIndex.PowerMode]];
+                                                                    tpgemulti.datasetMultiRx.Tables[(int)eMultiMainDataTable.MultiConfiguration].Rows[0][(int)TCASMainDataIndex.PowerMode] = mytools.PowerModeName[data[(int)TCASDataIndex.PowerMode]];
                                                                     tpgemulti.datasetMultiRx.Tables[(int)eMultiMainDataTable.MultiConfiguration].AcceptChanges();
 
                                                                     if ((backWaitingForHighPwr != null) && (!backWaitingForHighPwr.IsBusy))
@@ -1012,12 +1012,12 @@ namespace PelsaDex
                                                     case eScenarioType.eTCAS:
                                                         {
 
-                                                            if (collectionMenus[(int)currentMenu].ToString().Contains("Settings Menu"))
+                                                            if (collectionMenus[currentMenu].ToString().Contains("Settings Menu"))
                                                             {
                                                                 // If processing in the setting menu
                                                                 if ((data[0] <= tcasSettingScreen.cboSMode.Items.Count - 1))
                                                                 {
-                                                                    tcasSettingScreen.cboSMode.SelectedIndex = (int)data[0];
+                                                                    tcasSettingScreen.cboSMode.SelectedIndex = data[0];
                                                                 }
                                                                 else
                                                                 {
@@ -1029,7 +1029,7 @@ namespace PelsaDex
                                                                 // If not processing in the setting menu
                                                                 if ((data[0] <= tcasSettingScreen.cboSMode.Items.Count - 1))
                                                                 {
-                                                                    tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataTable.TCASConfiguration].Rows[0][(int)TCASMainDataIndex.PowerMode] = mytools.PowerModeName[(int)data[(int)TCASDataIndex.PowerMode]];
+                                                                    tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataTable.TCASConfiguration].Rows[0][(int)TCASMainDataIndex.PowerMode] = mytools.PowerModeName[data[(int)TCASDataIndex.PowerMode]];
                                                                     tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataTable.TCASConfiguration].AcceptChanges();
 
                                                                     if ((backWaitingForHighPwr != null) && (!backWaitingForHighPwr.IsBusy))

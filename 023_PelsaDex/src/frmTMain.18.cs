@@ -424,16 +424,16 @@ namespace PelsaDex
             byte[] dest = new byte[4];
             int modeSAA = 0;
             Buffer.BlockCopy(data, 0, dest, 0, 4);
-            this.ownLatitude429 = (double)System.BitConverter.ToSingle(mytools.SwapFourBytes(dest), 0);
+            this.ownLatitude429 = System.BitConverter.ToSingle(mytools.SwapFourBytes(dest), 0);
 
             Buffer.BlockCopy(data, 4, dest, 0, 4);
-            this.ownLongitude429 = (double)System.BitConverter.ToSingle(mytools.SwapFourBytes(dest), 0);
+            this.ownLongitude429 = System.BitConverter.ToSingle(mytools.SwapFourBytes(dest), 0);
 
             Buffer.BlockCopy(data, 8, dest, 0, 4);
-            this.ownAltitude429 = (double)System.BitConverter.ToSingle(mytools.SwapFourBytes(dest), 0);
+            this.ownAltitude429 = System.BitConverter.ToSingle(mytools.SwapFourBytes(dest), 0);
 
             Buffer.BlockCopy(data, 12, dest, 0, 4);
-            this.ownHeading429 = (double)System.BitConverter.ToSingle(mytools.SwapFourBytes(dest), 0);
+            this.ownHeading429 = System.BitConverter.ToSingle(mytools.SwapFourBytes(dest), 0);
 
             // Without a fifth field, the current address is kept for the comparison below, and the
             // address is not updated later.
@@ -458,7 +458,7 @@ namespace PelsaDex
                 // receives the raw 429 value.
                 tcasOwnAirPosScreen.numHeading.Value = mytools.AdjustTrackTo180Interval(ownHeading429);
                 if (data.Length >= 20)
-                    tcasOwnAirPosScreen.numModeSAA.Value =(double)modeSAA;
+                    tcasOwnAirPosScreen.numModeSAA.Value = modeSAA;
                 }
 
                 ThruOwnAircraftControlsCollectionPanelMenu_UpdateValues();

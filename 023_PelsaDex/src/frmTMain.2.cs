@@ -393,7 +393,7 @@ namespace PelsaDex
                         SetTransmissionMode(PowerMode == eScenarioMode.LPM ? (ushort)5 : (ushort)6);
                         break;
                     case eScenarioType.eExtendedLength:
-                        SetTransmissionMode((ushort)6);
+                        SetTransmissionMode(6);
                         break;
                     case eScenarioType.eATCRBS_Mode_C: // verification
                         // Combo box index 0 selects mode 0, and any other index selects 3. With no
@@ -453,7 +453,7 @@ namespace PelsaDex
                         SetTransmissionMode(PowerMode == eScenarioMode.LPM ? (ushort)5 : (ushort)6);
                         break;
                     case eScenarioType.eExtendedLength:
-                        SetTransmissionMode((ushort)6);
+                        SetTransmissionMode(6);
                         break;
                     case eScenarioType.eATCRBS_Mode_C: // verification
                         SetTransmissionMode(PowerMode == eScenarioMode.LPM ? (ushort)0 : (ushort)3);
@@ -632,18 +632,18 @@ namespace PelsaDex
 
                     // Bit 11 goes to column 11, bit 10 to column 9, bit 9 to column 10, and bit 8
                     // to column 8.
-                    tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][11] = Convert.ToBoolean((vmask & (Int16)0x800) >> 11);
-                    tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][9] = Convert.ToBoolean((vmask & (Int16)0x400) >> 10);
-                    tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][10] = Convert.ToBoolean((vmask & (Int16)0x200) >> 9);
-                    tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][8] = Convert.ToBoolean((vmask & (Int16)0x0100) >> 8);
-                    tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][7] = Convert.ToBoolean((vmask & (Int16)0x0080) >> 7);
-                    tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][6] = Convert.ToBoolean((vmask & (Int16)0x0040) >> 6);
-                    tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][5] = Convert.ToBoolean((vmask & (Int16)0x0020) >> 5);
-                    tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][4] = Convert.ToBoolean((vmask & (Int16)0x0010) >> 4);
-                    tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][3] = Convert.ToBoolean((vmask & (Int16)0x0008) >> 3);
-                    tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][2] = Convert.ToBoolean((vmask & (Int16)0x0004) >> 2);
-                    tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][1] = Convert.ToBoolean((vmask & (Int16)0x0002) >> 1);
-                    tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][0] = Convert.ToBoolean((vmask & (Int16)0x0001));
+                    tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][11] = Convert.ToBoolean((vmask & 0x800) >> 11);
+                    tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][9] = Convert.ToBoolean((vmask & 0x400) >> 10);
+                    tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][10] = Convert.ToBoolean((vmask & 0x200) >> 9);
+                    tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][8] = Convert.ToBoolean((vmask & 0x0100) >> 8);
+                    tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][7] = Convert.ToBoolean((vmask & 0x0080) >> 7);
+                    tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][6] = Convert.ToBoolean((vmask & 0x0040) >> 6);
+                    tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][5] = Convert.ToBoolean((vmask & 0x0020) >> 5);
+                    tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][4] = Convert.ToBoolean((vmask & 0x0010) >> 4);
+                    tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][3] = Convert.ToBoolean((vmask & 0x0008) >> 3);
+                    tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][2] = Convert.ToBoolean((vmask & 0x0004) >> 2);
+                    tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][1] = Convert.ToBoolean((vmask & 0x0002) >> 1);
+                    tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][0] = Convert.ToBoolean((vmask & 0x0001));
 
                     // This commits the new mask row, so the dataset no longer holds it as a
                     // pending change.

@@ -158,7 +158,7 @@ namespace PelsaDex
                     intruderContents[5] = Encoding.ASCII.GetString(data, data[45] + 47, data[46]).PadRight(8, ' ');
                     if (idxID == -1)
                     {
-                        tcasATGMode.dgdIntruders.Rows.Add((object[])intruderContents);
+                        tcasATGMode.dgdIntruders.Rows.Add(intruderContents);
                         myIntruderIDList.Add(intruderContents[0]);
                         ABTG_UpdateTypeSummary(intruderContents[1], 1);
                         tcasATGMode.dgdISummary[1, 3].Value = myIntruderIDList.Count.ToString();
@@ -350,7 +350,7 @@ namespace PelsaDex
             {
                 if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
                 {
-                    BeginXPDRSyncTo((byte)mode);
+                    BeginXPDRSyncTo(mode);
                 }
             }
             else if (doBackProcessWaitOne)

@@ -47,7 +47,7 @@ namespace PelsaDex
                 byte rxMsg = System.Convert.ToByte(tempSTRs[0]);
                 // The menu is matched by its exact display text. If that caption is renamed, every
                 // command here is silently ignored.
-                if (collectionMenus[(int)currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
+                if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
                 {
                     // Every case reads field 1 unconditionally. A message with only an ID would
                     // throw when it reaches one of these cases. The cases compare the byte against
@@ -1085,7 +1085,7 @@ namespace PelsaDex
                             // The stored loss is read back from the control after the assignment,
                             // so AntennaTopCableLoss follows whatever value the control actually
                             // holds.
-                            AntennaTopCableLoss = (Double)tpgeXPDRSDX.numCabLoss.Value;
+                            AntennaTopCableLoss = tpgeXPDRSDX.numCabLoss.Value;
                             break;
 
                         // The bottom cable loss also falls back to 0, but no separate stored value

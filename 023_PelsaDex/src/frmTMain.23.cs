@@ -80,7 +80,7 @@ namespace PelsaDex
                     // The comparison uses the menu's display text, so renaming that entry changes
                     // this behaviour.
                     case (byte)TransponderTestScreenCodes.GetModeAReply:
-                        if (collectionMenus[(int)currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
+                        if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
                         {
                             // The view builds the reply text itself. Formatting and the
                             // unavailable marker for this value come from GetPReply, not from this
@@ -91,7 +91,7 @@ namespace PelsaDex
                         break;
                     // Same menu gate as the mode A reply: silent when another menu is shown.
                     case (byte)TransponderTestScreenCodes.GetReplyDelay:
-                        if (collectionMenus[(int)currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
+                        if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
                         {
                             sReply = tpgeXPDRSDX.GetReplyDelay();
                             FromUIToKernel.XPDR_Queries(source, sReply);
@@ -101,7 +101,7 @@ namespace PelsaDex
                     // current or the view is absent. It reports the interrogation type from the
                     // view's test-mode and interrogation-type selections.
                     case (byte)TransponderTestScreenCodes.GetInterrType:
-                        if (collectionMenus[(int)currentMenu].ToString().CompareTo("Transponder Test Menu") == 0 && tpgeXPDRSDX != null)
+                        if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0 && tpgeXPDRSDX != null)
                         {
                             // The mapping goes by combo SelectedIndex. The order of items in
                             // cboTestMode must therefore match the InterrogationType enum values.
@@ -172,7 +172,7 @@ namespace PelsaDex
                         break;
                     // Menu-gated; silent on other menus.
                     case (byte)TransponderTestScreenCodes.GetAltitudeReply:
-                        if (collectionMenus[(int)currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
+                        if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
                         {
                             sReply = tpgeXPDRSDX.GetAltitudeReply();
                             FromUIToKernel.XPDR_Queries(source, sReply);
@@ -180,7 +180,7 @@ namespace PelsaDex
                         break;
                     // Menu-gated; silent on other menus.
                     case (byte)TransponderTestScreenCodes.GetModeACodeReply:
-                        if (collectionMenus[(int)currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
+                        if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
                         {
                             sReply = tpgeXPDRSDX.GetModeACodeReply();
                             FromUIToKernel.XPDR_Queries(source, sReply);
@@ -188,7 +188,7 @@ namespace PelsaDex
                         break;
                     // Menu-gated; silent on other menus.
                     case (byte)TransponderTestScreenCodes.GetJitter:
-                        if (collectionMenus[(int)currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
+                        if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
                         {
                             sReply = tpgeXPDRSDX.GetReplyJitter();
                             FromUIToKernel.XPDR_Queries(source, sReply);
@@ -196,7 +196,7 @@ namespace PelsaDex
                         break;
                     // Menu-gated; silent on other menus.
                     case (byte)TransponderTestScreenCodes.GetInterrNum:
-                        if (collectionMenus[(int)currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
+                        if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
                         {
                             sReply = tpgeXPDRSDX.GetNInterr();
                             FromUIToKernel.XPDR_Queries(source, sReply);
@@ -308,7 +308,7 @@ namespace PelsaDex
                     case (byte)InterrogationPatternScreenCodes.GetModeAPulseTableSelectLeft:
                         if (tpgeXPDRSDX != null)
                         {
-                            sReply = tpgeXPDRSDX.GetTTGModeSTableData(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, out bool bOk);
+                            sReply = tpgeXPDRSDX.GetTTGModeSTableData(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, iModeACode, out bool bOk);
                             sReply = (bOk) ? sReply : "#";
                         }
                         else sReply = "#";
@@ -320,7 +320,7 @@ namespace PelsaDex
                         if (tpgeXPDRSDX != null)
                         {
                             // The same panels, with the width selector set to All.
-                            List<double> allWidths = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.All, out bool bOk);
+                            List<double> allWidths = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, iModeACode, (byte)WidthTypeSeq.All, out bool bOk);
                             sReply = (bOk) ? string.Join(",", allWidths.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                         }
                         else sReply = "#";
@@ -330,7 +330,7 @@ namespace PelsaDex
                     case (byte)InterrogationPatternScreenCodes.GetP1WidthLeft:
                         if (tpgeXPDRSDX != null)
                         {
-                            List<double> p1Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.P1, out bool bOk);
+                            List<double> p1Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, iModeACode, (byte)WidthTypeSeq.P1, out bool bOk);
                             sReply = (bOk) ? string.Join(",", p1Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                         }
                         else sReply = "#";
@@ -339,7 +339,7 @@ namespace PelsaDex
                     case (byte)InterrogationPatternScreenCodes.GetP2WidthLeft:
                         if (tpgeXPDRSDX != null)
                         {
-                            List<double> p2Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.P2, out bool bOk);
+                            List<double> p2Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, iModeACode, (byte)WidthTypeSeq.P2, out bool bOk);
                             sReply = (bOk) ? string.Join(",", p2Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                         }
                         else sReply = "#";
@@ -348,7 +348,7 @@ namespace PelsaDex
                     case (byte)InterrogationPatternScreenCodes.GetfP3WidthLeft:
                         if (tpgeXPDRSDX != null)
                         {
-                            List<double> p3Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.P3, out bool bOk);
+                            List<double> p3Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, iModeACode, (byte)WidthTypeSeq.P3, out bool bOk);
                             sReply = (bOk) ? string.Join(",", p3Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                         }
                         else sReply = "#";
@@ -357,7 +357,7 @@ namespace PelsaDex
                     case (byte)InterrogationPatternScreenCodes.GetP4WidthLeft:
                         if (tpgeXPDRSDX != null)
                         {
-                            List<double> p4Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.P4, out bool bOk);
+                            List<double> p4Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, iModeACode, (byte)WidthTypeSeq.P4, out bool bOk);
                             sReply = (bOk) ? string.Join(",", p4Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                         }
                         else sReply = "#";
@@ -366,7 +366,7 @@ namespace PelsaDex
                     case (byte)InterrogationPatternScreenCodes.GetP5WidthLeft:
                         if (tpgeXPDRSDX != null)
                         {
-                            List<double> p5Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.P5, out bool bOk);
+                            List<double> p5Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, iModeACode, (byte)WidthTypeSeq.P5, out bool bOk);
                             sReply = (bOk) ? string.Join(",", p5Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                         }
                         else sReply = "#";
@@ -375,7 +375,7 @@ namespace PelsaDex
                     case (byte)InterrogationPatternScreenCodes.GetP6WidthLeft:
                         if (tpgeXPDRSDX != null)
                         {
-                            List<double> p6Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)WidthTypeSeq.P6, out bool bOk);
+                            List<double> p6Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, iModeACode, (byte)WidthTypeSeq.P6, out bool bOk);
                             sReply = (bOk) ? string.Join(",", p6Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                         }
                         else sReply = "#";
@@ -442,7 +442,7 @@ namespace PelsaDex
                     case (byte)InterrogationPatternScreenCodes.GetP2ToP1TimeLeft:
                         if (tpgeXPDRSDX != null)
                         {
-                            List<double> p2ToP1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)SpacingTypeSeq.P2P1, out bool bOk);
+                            List<double> p2ToP1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, iModeACode, (byte)SpacingTypeSeq.P2P1, out bool bOk);
                             sReply = (bOk) ? string.Join(",", p2ToP1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                         }
                         else sReply = "#";
@@ -451,7 +451,7 @@ namespace PelsaDex
                     case (byte)InterrogationPatternScreenCodes.GetP3ToP1TimeLeft:
                         if (tpgeXPDRSDX != null)
                         {
-                            List<double> p3ToP1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)SpacingTypeSeq.P3P1, out bool bOk);
+                            List<double> p3ToP1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, iModeACode, (byte)SpacingTypeSeq.P3P1, out bool bOk);
                             sReply = (bOk) ? string.Join(",", p3ToP1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                         }
                         else sReply = "#";
@@ -460,7 +460,7 @@ namespace PelsaDex
                     case (byte)InterrogationPatternScreenCodes.GetP4ToP1TimeLeft:
                         if (tpgeXPDRSDX != null)
                         {
-                            List<double> p4ToP1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)SpacingTypeSeq.P4P1, out bool bOk);
+                            List<double> p4ToP1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, iModeACode, (byte)SpacingTypeSeq.P4P1, out bool bOk);
                             sReply = (bOk) ? string.Join(",", p4ToP1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                         }
                         else sReply = "#";
@@ -469,7 +469,7 @@ namespace PelsaDex
                     case (byte)InterrogationPatternScreenCodes.GetP5ToP1TimeLeft:
                         if (tpgeXPDRSDX != null)
                         {
-                            List<double> p5ToP1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)SpacingTypeSeq.P5P1, out bool bOk);
+                            List<double> p5ToP1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, iModeACode, (byte)SpacingTypeSeq.P5P1, out bool bOk);
                             sReply = (bOk) ? string.Join(",", p5ToP1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                         }
                         else sReply = "#";
@@ -479,7 +479,7 @@ namespace PelsaDex
                     case (byte)InterrogationPatternScreenCodes.GetP5ToP1TimeRight:
                         if (tpgeXPDRSDX != null)
                         {
-                            List<double> p6ToP1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)SpacingTypeSeq.P6P1, out bool bOk);
+                            List<double> p6ToP1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, iModeACode, (byte)SpacingTypeSeq.P6P1, out bool bOk);
                             sReply = (bOk) ? string.Join(",", p6ToP1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                         }
                         else sReply = "#";
@@ -489,7 +489,7 @@ namespace PelsaDex
                     case (byte)InterrogationPatternScreenCodes.GetSPRToP1TimeLeft:
                         if (tpgeXPDRSDX != null)
                         {
-                            List<double> sprToP1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, (byte)SpacingTypeSeq.SPRP1, out bool bOk);
+                            List<double> sprToP1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, iModeACode, (byte)SpacingTypeSeq.SPRP1, out bool bOk);
                             sReply = (bOk) ? string.Join(",", sprToP1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                         }
                         else sReply = "#";
@@ -499,7 +499,7 @@ namespace PelsaDex
                     case (byte)InterrogationPatternScreenCodes.GetPRFLeft:
                         if (tpgeXPDRSDX != null)
                         {
-                            int prf = tpgeXPDRSDX.GetPRF(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, out bool bOk);
+                            int prf = tpgeXPDRSDX.GetPRF(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, iModeACode, out bool bOk);
                             sReply = bOk ? prf.ToString("f0") : "#";
                         }
                         else sReply = "#";
@@ -509,7 +509,7 @@ namespace PelsaDex
                     case (byte)InterrogationPatternScreenCodes.GetX:
                         if (tpgeXPDRSDX != null)
                         {
-                            double x = tpgeXPDRSDX.GetPulseWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, out bool bOk);
+                            double x = tpgeXPDRSDX.GetPulseWidth(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, iModeACode, out bool bOk);
                             sReply = bOk ? x.ToString("f3") : "#";
                         }
                         else sReply = "#";
@@ -519,7 +519,7 @@ namespace PelsaDex
                     case (byte)InterrogationPatternScreenCodes.GetSyncLeft:
                         if (tpgeXPDRSDX != null)
                         {
-                            bool sync = tpgeXPDRSDX.GetPulseSync(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, out bool bOk);
+                            bool sync = tpgeXPDRSDX.GetPulseSync(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, iModeACode, out bool bOk);
                             sReply = (bOk) ? (sync ? "ON" : "OFF") : "#";
                         }
                         else sReply = "#";
@@ -529,7 +529,7 @@ namespace PelsaDex
                     case (byte)InterrogationPatternScreenCodes.GetSLS:
                         if (tpgeXPDRSDX != null)
                         {
-                            List<bool> pSLS = tpgeXPDRSDX.GetPulseSLS(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, (int)iModeACode, out bool bOk);
+                            List<bool> pSLS = tpgeXPDRSDX.GetPulseSLS(new List<byte>() { (byte)InterrPanelType.Top, (byte)InterrPanelType.IP }, iModeACode, out bool bOk);
                             sReply = (bOk) ? string.Join(",", pSLS.ConvertAll(o => o ? "ON" : "OFF").ToArray()) : "#";
                         }
                         else sReply = "#";
@@ -845,7 +845,7 @@ namespace PelsaDex
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                double power = tpgeXPDRSDX.GetInterrPower((int)iModeACode - 1, (byte)InterrPanelType.Left, out bool bOk);
+                                double power = tpgeXPDRSDX.GetInterrPower(iModeACode - 1, (byte)InterrPanelType.Left, out bool bOk);
                                 sReply = bOk ? power.ToString("f1") : "#";
                             }
                             else sReply = "#";
@@ -860,7 +860,7 @@ namespace PelsaDex
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p1Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)WidthTypeSeq.P1, out bool bOk);
+                                List<double> p1Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Left }, iModeACode - 1, (byte)WidthTypeSeq.P1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p1Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -873,7 +873,7 @@ namespace PelsaDex
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p2Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)WidthTypeSeq.P2, out bool bOk);
+                                List<double> p2Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Left }, iModeACode - 1, (byte)WidthTypeSeq.P2, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p2Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -886,7 +886,7 @@ namespace PelsaDex
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p3Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)WidthTypeSeq.P3, out bool bOk);
+                                List<double> p3Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Left }, iModeACode - 1, (byte)WidthTypeSeq.P3, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p3Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -899,7 +899,7 @@ namespace PelsaDex
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p4Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)WidthTypeSeq.P4, out bool bOk);
+                                List<double> p4Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Left }, iModeACode - 1, (byte)WidthTypeSeq.P4, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p4Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -912,7 +912,7 @@ namespace PelsaDex
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p5Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)WidthTypeSeq.P5, out bool bOk);
+                                List<double> p5Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Left }, iModeACode - 1, (byte)WidthTypeSeq.P5, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p5Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -925,7 +925,7 @@ namespace PelsaDex
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p6Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)WidthTypeSeq.P6, out bool bOk);
+                                List<double> p6Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Left }, iModeACode - 1, (byte)WidthTypeSeq.P6, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p6Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1018,7 +1018,7 @@ namespace PelsaDex
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p2p1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)SpacingTypeSeq.P2P1, out bool bOk);
+                                List<double> p2p1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Left }, iModeACode - 1, (byte)SpacingTypeSeq.P2P1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p2p1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1031,7 +1031,7 @@ namespace PelsaDex
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p3p1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)SpacingTypeSeq.P3P1, out bool bOk);
+                                List<double> p3p1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Left }, iModeACode - 1, (byte)SpacingTypeSeq.P3P1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p3p1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1044,7 +1044,7 @@ namespace PelsaDex
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p4p1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)SpacingTypeSeq.P4P1, out bool bOk);
+                                List<double> p4p1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Left }, iModeACode - 1, (byte)SpacingTypeSeq.P4P1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p4p1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1057,7 +1057,7 @@ namespace PelsaDex
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p5p1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)SpacingTypeSeq.P5P1, out bool bOk);
+                                List<double> p5p1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Left }, iModeACode - 1, (byte)SpacingTypeSeq.P5P1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p5p1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1070,7 +1070,7 @@ namespace PelsaDex
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p6p1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)SpacingTypeSeq.P6P1, out bool bOk);
+                                List<double> p6p1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Left }, iModeACode - 1, (byte)SpacingTypeSeq.P6P1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p6p1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1083,7 +1083,7 @@ namespace PelsaDex
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> sprp1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Left }, (int)iModeACode - 1, (byte)SpacingTypeSeq.SPRP1, out bool bOk);
+                                List<double> sprp1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Left }, iModeACode - 1, (byte)SpacingTypeSeq.SPRP1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", sprp1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1249,7 +1249,7 @@ namespace PelsaDex
                     case (byte)ExtendedDoubleInterrogationScreenCodes.GetPRFRight:
                         if (tpgeXPDRSDX != null)
                         {
-                            short prf = tpgeXPDRSDX.GetPRF(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, out bool bOk);
+                            short prf = tpgeXPDRSDX.GetPRF(new List<byte>() { (byte)InterrPanelType.Right }, iModeACode, out bool bOk);
                             sReply = bOk ? prf.ToString("f0") : "#";
                         }
                         else sReply = "#";
@@ -1318,7 +1318,7 @@ namespace PelsaDex
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                sReply = tpgeXPDRSDX.GetTTGModeSTableData(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, out bool bOk);
+                                sReply = tpgeXPDRSDX.GetTTGModeSTableData(new List<byte>() { (byte)InterrPanelType.Right }, iModeACode, out bool bOk);
                                 sReply = bOk ? sReply : "#";
                             }
                             else sReply = "#";
@@ -1348,7 +1348,7 @@ namespace PelsaDex
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> allWidths = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.All, out bool bOk);
+                                List<double> allWidths = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Right }, iModeACode, (byte)WidthTypeSeq.All, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", allWidths.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1361,7 +1361,7 @@ namespace PelsaDex
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p1Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.P1, out bool bOk);
+                                List<double> p1Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Right }, iModeACode, (byte)WidthTypeSeq.P1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p1Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1374,7 +1374,7 @@ namespace PelsaDex
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p2Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.P2, out bool bOk);
+                                List<double> p2Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Right }, iModeACode, (byte)WidthTypeSeq.P2, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p2Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1387,7 +1387,7 @@ namespace PelsaDex
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p3Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.P3, out bool bOk);
+                                List<double> p3Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Right }, iModeACode, (byte)WidthTypeSeq.P3, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p3Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1400,7 +1400,7 @@ namespace PelsaDex
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p4Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.P4, out bool bOk);
+                                List<double> p4Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Right }, iModeACode, (byte)WidthTypeSeq.P4, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p4Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1413,7 +1413,7 @@ namespace PelsaDex
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p5Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.P5, out bool bOk);
+                                List<double> p5Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Right }, iModeACode, (byte)WidthTypeSeq.P5, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p5Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1426,7 +1426,7 @@ namespace PelsaDex
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p6Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)WidthTypeSeq.P6, out bool bOk);
+                                List<double> p6Width = tpgeXPDRSDX.GetPulseVarWidth(new List<byte>() { (byte)InterrPanelType.Right }, iModeACode, (byte)WidthTypeSeq.P6, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p6Width.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1517,7 +1517,7 @@ namespace PelsaDex
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p2p1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)SpacingTypeSeq.P2P1, out bool bOk);
+                                List<double> p2p1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Right }, iModeACode, (byte)SpacingTypeSeq.P2P1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p2p1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1530,7 +1530,7 @@ namespace PelsaDex
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p3p1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)SpacingTypeSeq.P3P1, out bool bOk);
+                                List<double> p3p1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Right }, iModeACode, (byte)SpacingTypeSeq.P3P1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p3p1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1543,7 +1543,7 @@ namespace PelsaDex
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p4p1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)SpacingTypeSeq.P4P1, out bool bOk);
+                                List<double> p4p1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Right }, iModeACode, (byte)SpacingTypeSeq.P4P1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p4p1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1556,7 +1556,7 @@ namespace PelsaDex
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p5p1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)SpacingTypeSeq.P5P1, out bool bOk);
+                                List<double> p5p1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Right }, iModeACode, (byte)SpacingTypeSeq.P5P1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p5p1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1569,7 +1569,7 @@ namespace PelsaDex
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> p6p1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)SpacingTypeSeq.P6P1, out bool bOk);
+                                List<double> p6p1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Right }, iModeACode, (byte)SpacingTypeSeq.P6P1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", p6p1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1582,7 +1582,7 @@ namespace PelsaDex
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<double> sprp1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, (byte)SpacingTypeSeq.SPRP1, out bool bOk);
+                                List<double> sprp1 = tpgeXPDRSDX.GetPulseVarSpacing(new List<byte>() { (byte)InterrPanelType.Right }, iModeACode, (byte)SpacingTypeSeq.SPRP1, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", sprp1.ConvertAll(o => o.ToString("f3")).ToArray()) : "#";
                             }
                             else sReply = "#";
@@ -1595,7 +1595,7 @@ namespace PelsaDex
                         {
                             if (short.TryParse(strargs[1], out iModeACode))
                             {
-                                List<bool> sls = tpgeXPDRSDX.GetPulseSLS(new List<byte>() { (byte)InterrPanelType.Right }, (int)iModeACode, out bool bOk);
+                                List<bool> sls = tpgeXPDRSDX.GetPulseSLS(new List<byte>() { (byte)InterrPanelType.Right }, iModeACode, out bool bOk);
                                 sReply = (bOk) ? string.Join(",", sls.ConvertAll(o => o ? "ON" : "OFF").ToArray()) : "#";
                             }
                             else sReply = "#";

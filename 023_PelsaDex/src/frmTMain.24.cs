@@ -390,7 +390,7 @@ namespace PelsaDex
                             // 16 and 17 (indexes 2 and 3) apply only when that mode is not 0.
                             // Commands 18, 19 and 22 (indexes 5, 6 and 4) apply only when it is 0.
                             // A missing row blocks all of them.
-                            if (rowArray2.Length > 0 && (byte)mytools.GetSDXTxBlockMode(rowArray2[0][1].ToString()) != 0)
+                            if (rowArray2.Length > 0 && mytools.GetSDXTxBlockMode(rowArray2[0][1].ToString()) != 0)
                             {
                                 tpgeXPDRSDX.PulseVariable = 2;
                                 tpgeXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);
@@ -403,7 +403,7 @@ namespace PelsaDex
                         if (double.TryParse(strArray2[2], out d))
                         {
                             DataRow[] rowArray9 = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
-                            if (rowArray9.Length > 0 && (byte)mytools.GetSDXTxBlockMode(rowArray9[0][1].ToString()) != 0)
+                            if (rowArray9.Length > 0 && mytools.GetSDXTxBlockMode(rowArray9[0][1].ToString()) != 0)
                             {
                                 tpgeXPDRSDX.PulseVariable = 3;
                                 tpgeXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);
@@ -416,7 +416,7 @@ namespace PelsaDex
                         if (double.TryParse(strArray2[2], out d))
                         {
                             DataRow[] rowArray3 = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
-                            if (rowArray3.Length > 0 && (byte)mytools.GetSDXTxBlockMode(rowArray3[0][1].ToString()) == 0)
+                            if (rowArray3.Length > 0 && mytools.GetSDXTxBlockMode(rowArray3[0][1].ToString()) == 0)
                             {
                                 tpgeXPDRSDX.PulseVariable = 5;
                                 tpgeXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);
@@ -429,7 +429,7 @@ namespace PelsaDex
                         if (double.TryParse(strArray2[2], out d))
                         {
                             DataRow[] rowArray4 = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
-                            if (rowArray4.Length > 0 && (byte)mytools.GetSDXTxBlockMode(rowArray4[0][1].ToString()) == 0)
+                            if (rowArray4.Length > 0 && mytools.GetSDXTxBlockMode(rowArray4[0][1].ToString()) == 0)
                             {
                                 tpgeXPDRSDX.PulseVariable = 6;
                                 tpgeXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);
@@ -443,7 +443,7 @@ namespace PelsaDex
                         if (double.TryParse(strArray2[2], out d))
                         {
                             DataRow[] rowArray5 = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
-                            if (rowArray5.Length > 0 && (byte)mytools.GetSDXTxBlockMode(rowArray5[0][1].ToString()) == 0)
+                            if (rowArray5.Length > 0 && mytools.GetSDXTxBlockMode(rowArray5[0][1].ToString()) == 0)
                             {
                                 tpgeXPDRSDX.PulseVariable = 4;
                                 tpgeXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);

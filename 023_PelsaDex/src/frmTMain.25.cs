@@ -24,7 +24,7 @@ namespace PelsaDex
                 String[] toks = strData.Split(',');
                 Byte cmd = System.Convert.ToByte(toks[0]);
 
-                if (collectionMenus[(int)currentMenu].ToString().CompareTo("DME Test Menu") == 0)
+                if (collectionMenus[currentMenu].ToString().CompareTo("DME Test Menu") == 0)
                 {
                     switch (cmd)
                     {

@@ -66,7 +66,7 @@ namespace PelsaDex
 
                         case 0x01://Continuous Interrupt Switch Toggle
 
-                            ((NationalInstruments.UI.WindowsForms.Boolean)tpgeSMLat.swhContInterrupt).Value = bool.TryParse(mydata[1], out isTrue) ? isTrue : true;
+                            tpgeSMLat.swhContInterrupt.Value = bool.TryParse(mydata[1], out isTrue) ? isTrue : true;
 
                             break;
 

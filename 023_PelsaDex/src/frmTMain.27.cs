@@ -490,17 +490,17 @@ namespace PelsaDex
                             tpgeSFruitTable.numModeSGens.Value = Convert.ToDouble(SFruitTableParams[1]);
                             break;
                         case 5:
-                            rowId = (short)(Math.Abs(Convert.ToInt16(SFruitTableParams[1])) - (short)20);
+                            rowId = (short)(Math.Abs(Convert.ToInt16(SFruitTableParams[1])) - 20);
                             if (rowId < tpgeSFruitTable.dgdFruitTable.Rows.Count)
                             {
-                                tpgeSFruitTable.dgdFruitTable[1, (int)rowId].Value = (short.TryParse(SFruitTableParams[2], out valMshift) ? valMshift.ToString() : "0");
+                                tpgeSFruitTable.dgdFruitTable[1, rowId].Value = (short.TryParse(SFruitTableParams[2], out valMshift) ? valMshift.ToString() : "0");
                             }
                             break;
                         case 6:
-                            rowId = (Int16)(Math.Abs(Convert.ToInt16(SFruitTableParams[1])) - (Int16)20);
+                            rowId = (Int16)(Math.Abs(Convert.ToInt16(SFruitTableParams[1])) - 20);
                             if (rowId < tpgeSFruitTable.dgdFruitTable.Rows.Count)
                             {
-                                tpgeSFruitTable.dgdFruitTable[2, (int)rowId].Value = (short.TryParse(SFruitTableParams[2], out valMshift) ? valMshift.ToString() : "0");
+                                tpgeSFruitTable.dgdFruitTable[2, rowId].Value = (short.TryParse(SFruitTableParams[2], out valMshift) ? valMshift.ToString() : "0");
                             }
                             break;
                         case 7:

@@ -801,7 +801,7 @@ namespace PelsaDex
         private void System_GPIBPAD(byte pad)
         {
             if (tpgesystemScreen != null)
-                tpgesystemScreen.numGPIBAddress.Value = (UInt16)pad;
+                tpgesystemScreen.numGPIBAddress.Value = pad;
 
             doScenarioMember.Set();  // Relinquish control of the application space.
         }
@@ -812,7 +812,7 @@ namespace PelsaDex
             // If the system screen is not built yet, the version text is stored so it can be
             // applied later.
             if (tpgesystemScreen != null)
-                tpgesystemScreen.cboRGS2000Version.SelectedIndex = (int)mytools.GetRGSVersion(Encoding.ASCII.GetString(data));
+                tpgesystemScreen.cboRGS2000Version.SelectedIndex = mytools.GetRGSVersion(Encoding.ASCII.GetString(data));
             else
                 myVersions.RGS2000 = Encoding.ASCII.GetString(data);
 

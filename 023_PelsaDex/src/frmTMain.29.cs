@@ -42,7 +42,7 @@ namespace PelsaDex
             {
                 // Both the transponder main menu and its settings menu take commands. The finally
                 // block only clears DefineTestModeBySDXCmd when the main transponder menu is open.
-                if (collectionMenus[(int)currentMenu].ToString().CompareTo(myMenus.GetMenuName(eMenu.mnuTPx_Transponder)) == 0 || collectionMenus[(int)currentMenu].ToString().CompareTo(myMenus.GetMenuName(eMenu.mnuTPx_TransponderSettings)) == 0)
+                if (collectionMenus[currentMenu].ToString().CompareTo(myMenus.GetMenuName(eMenu.mnuTPx_Transponder)) == 0 || collectionMenus[currentMenu].ToString().CompareTo(myMenus.GetMenuName(eMenu.mnuTPx_TransponderSettings)) == 0)
                 {
                     if (tpgeXPDRSDX != null)
                     {
@@ -531,7 +531,7 @@ namespace PelsaDex
                     }
                 }
                 
-                else if (collectionMenus[(int)currentMenu].ToString().CompareTo(myMenus.GetMenuName(eMenu.mnuDME_Main)) == 0 || collectionMenus[(int)currentMenu].ToString().CompareTo(myMenus.GetMenuName(eMenu.mnuDME_InstrumentSettings)) == 0 )
+                else if (collectionMenus[currentMenu].ToString().CompareTo(myMenus.GetMenuName(eMenu.mnuDME_Main)) == 0 || collectionMenus[currentMenu].ToString().CompareTo(myMenus.GetMenuName(eMenu.mnuDME_InstrumentSettings)) == 0 )
                 {
                     if (tpgeDMETx != null)
                     {
@@ -670,7 +670,7 @@ namespace PelsaDex
                                             break;
                                     }
                                     tpgeDME.SetPower("Gen A", valor);
-                                    SetSignalPower((byte)0, valor);
+                                    SetSignalPower(0, valor);
                                 }
                                 
                                 if (string.Compare(Parameters[2], SDXCommand) == 0)
@@ -691,14 +691,14 @@ namespace PelsaDex
                                     case SDXRFPwrON:
                                         this.SDX_RF_OUT_CW =false;
                                         tpgeDME.SetRFNormal();
-                                        SetSignalOnOff((byte)0, tpgeDMETx.numFreq.Value, (byte)1);
-                                        SetSignalOnOff((byte)2, tpgeDMETx.numFreq.Value, (byte)1);
+                                        SetSignalOnOff(0, tpgeDMETx.numFreq.Value, 1);
+                                        SetSignalOnOff(2, tpgeDMETx.numFreq.Value, 1);
                                         break;
                                     case SDXRFPwrOFF:
                                         this.SDX_RF_OUT_CW = false;
                                         tpgeDME.SetRFOff();
-                                        SetSignalOnOff((byte)0, tpgeDMETx.numFreq.Value, (byte)0);
-                                        SetSignalOnOff((byte)2, tpgeDMETx.numFreq.Value, (byte)0);
+                                        SetSignalOnOff(0, tpgeDMETx.numFreq.Value, 0);
+                                        SetSignalOnOff(2, tpgeDMETx.numFreq.Value, 0);
                                         break;
                                     default:
                                         this.SDX_RF_OUT_CW = true;
@@ -725,8 +725,8 @@ namespace PelsaDex
                                         tpgeDME.SetModulation("Gen A", true);
 
                                         SetSinalFrequency(0, tpgeDMETx.numFreq.Value);
-                                        SetSignalModulation((byte)0, true, false);
-                                        SetSignalPower((byte)0, tpgeDMETx.numPower.Value);
+                                        SetSignalModulation(0, true, false);
+                                        SetSignalPower(0, tpgeDMETx.numPower.Value);
 
                                         break;
                                 }
@@ -897,7 +897,7 @@ namespace PelsaDex
             }
             finally
             {
-                if (collectionMenus[(int)currentMenu].ToString().CompareTo(myMenus.GetMenuName(eMenu.mnuTPx_Transponder)) == 0)
+                if (collectionMenus[currentMenu].ToString().CompareTo(myMenus.GetMenuName(eMenu.mnuTPx_Transponder)) == 0)
                     tpgeXPDRSDX.DefineTestModeBySDXCmd = false;
 
                 // This is always signalled, even after an error, so whoever waits on

@@ -46,7 +46,7 @@ namespace PelsaDex
                 // The screen is chosen by comparing the current menu's text exactly. Renaming
                 // either menu caption would silently stop all remote measurement handling for that
                 // screen.
-                if (collectionMenus[(int)currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
+                if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
                 {
                     if (tpgeXPDRSDX != null)
                     {
@@ -156,7 +156,7 @@ namespace PelsaDex
 
                             case 4:
                                 if (string.Compare(instArguments[1], SDXCommand) == 0)
-                                    FromUIToKernel.SDX2000_Instrument(source, tpgeXPDRSDX.GetMeasPowerInfo((byte)0));
+                                    FromUIToKernel.SDX2000_Instrument(source, tpgeXPDRSDX.GetMeasPowerInfo(0));
                                 else
                                     FromUIToKernel.SDX2000_Instrument(source, tpgeXPDRSDX.GetMeasPowerValue());
                                 break;
@@ -164,7 +164,7 @@ namespace PelsaDex
                             case 5:
                                 // The argument 1 passed to GetMeasPowerInfo selects the second
                                 // power reading. Command 4 passes 0.
-                                FromUIToKernel.SDX2000_Instrument(source, tpgeXPDRSDX.GetMeasPowerInfo((byte)1));
+                                FromUIToKernel.SDX2000_Instrument(source, tpgeXPDRSDX.GetMeasPowerInfo(1));
                                 break;
 
                             case 6:
@@ -1181,7 +1181,7 @@ namespace PelsaDex
                         }
                     }
                 }
-                else if (collectionMenus[(int)currentMenu].ToString().CompareTo("DME Test Menu") == 0 && tpgeDMETx != null)
+                else if (collectionMenus[currentMenu].ToString().CompareTo("DME Test Menu") == 0 && tpgeDMETx != null)
                 {
                     switch (Convert.ToByte(instArguments[0]))
                     {
@@ -1262,13 +1262,13 @@ namespace PelsaDex
 
                         case 4:
                             if (string.Compare(instArguments[1], SDXCommand) == 0)
-                                FromUIToKernel.SDX2000_Instrument(source, tpgeDMETx.GetMeasPowerInfo((byte)0));
+                                FromUIToKernel.SDX2000_Instrument(source, tpgeDMETx.GetMeasPowerInfo(0));
                             else
                                 FromUIToKernel.SDX2000_Instrument(source, tpgeDMETx.GetMeasPowerValue());
                             break;
 
                         case 5:
-                            FromUIToKernel.SDX2000_Instrument(source, tpgeDMETx.GetMeasPowerInfo((byte)1));
+                            FromUIToKernel.SDX2000_Instrument(source, tpgeDMETx.GetMeasPowerInfo(1));
                             break;
 
 
@@ -1607,7 +1607,7 @@ namespace PelsaDex
             {
                 // The menu is checked again here, so the flag is cleared only when the transponder
                 // screen is the one showing.
-                if (collectionMenus[(int)currentMenu].ToString().CompareTo("Transponder Test Menu") == 0 && tpgeXPDRSDX != null)
+                if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0 && tpgeXPDRSDX != null)
                 {
                     tpgeXPDRSDX.DefineTestModeBySDXCmd = false;
                 }

@@ -857,7 +857,7 @@ namespace PelsaDex
     {
       // PRF arrives as a big-endian unsigned 16-bit value, shown as it is.
       if (tpgeDMETx != null)
-        tpgeDMETx.numPRF.Value = (double)(UInt16)((data[0] << 8) | data[1]);
+        tpgeDMETx.numPRF.Value = (UInt16)((data[0] << 8) | data[1]);
       frmTMain.doScenarioMember.Set();
     }
 

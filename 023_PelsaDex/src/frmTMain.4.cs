@@ -123,11 +123,11 @@ namespace PelsaDex
                             // 5, 6 are added. When the request is at or below the highest, nothing
                             // is added.
                             nDummy = Convert.ToInt16(lastRow[0][0].ToString());
-                            sMSize = (short)(nInterval);
+                            sMSize = nInterval;
                         }
                         else
                         {
-                            sMSize = (short)(nInterval);
+                            sMSize = nInterval;
                         }
 
                         for (short i = nDummy; i < sMSize; i++)
@@ -413,11 +413,11 @@ namespace PelsaDex
                             // given i+1. For example, with highest 2 and request 5, rows 3, 4, 5
                             // are added.
                             nDummy = Convert.ToInt16(lastRow[0][0].ToString());
-                            sMSize = (short)(nInterval);
+                            sMSize = nInterval;
                         }
                         else
                         {
-                            sMSize = (short)(nInterval);
+                            sMSize = nInterval;
                         }
 
                         for (short i = nDummy; i < sMSize; i++)
@@ -475,8 +475,8 @@ namespace PelsaDex
                                         // the individual-message path, which uses 0.
                                         mytools.Encoding_ByMode(Convert.ToByte(messageDecodingList[1]),//RF Length
                                                Convert.ToByte(messageDecodingList[2]),//Mask ID
-                                               uint.TryParse(selectedIRows[0][4].ToString(), out address) ? address : (uint)(1), //AP ConfigID
-                                               uint.TryParse(selectedIRows[0][4].ToString(), out address) ? address : (uint)(1), //Update Parity Field
+                                               uint.TryParse(selectedIRows[0][4].ToString(), out address) ? address : 1, //AP ConfigID
+                                               uint.TryParse(selectedIRows[0][4].ToString(), out address) ? address : 1, //Update Parity Field
                                             ref message, //Update Message
                                             ref iData, //Message in array format already Decoded!
                                             ref ap1
@@ -653,7 +653,7 @@ namespace PelsaDex
 
                     currentScenario.actionEvent = eActionEvent.None;
 
-                    locSimMode = mytools.PELRIZAAllChannels[(int)((byte)currentScenario.ChannelGrouping)];
+                    locSimMode = mytools.PELRIZAAllChannels[(byte)currentScenario.ChannelGrouping];
 
                     // The remote intruder number is mapped to the scenario's internal intruder
                     // number for DF_LONG on this channel. That internal number is used for every
@@ -674,7 +674,7 @@ namespace PelsaDex
                     // replaces the old one instead of adding to it.
                     currentScenario.RemoveOtherMS("INumber = " + iNumber);
 
-                    for (int j = 0; j < (Int16)(Convert.ToInt16(sData[1])); j++)
+                    for (int j = 0; j < Convert.ToInt16(sData[1]); j++)
                     {
                         this.AddDFLongMessageTable((Int16)iNumber, (Int16)(j + 1), myVar, startRange, endRange, power);
                     }
@@ -751,7 +751,7 @@ namespace PelsaDex
 
                     currentScenario.actionEvent = eActionEvent.None;
 
-                    string locSimMode = mytools.PELRIZAAllChannels[(int)((byte)currentScenario.ChannelGrouping)];//All Channels
+                    string locSimMode = mytools.PELRIZAAllChannels[(byte)currentScenario.ChannelGrouping];//All Channels
 
                     iNumber = currentScenario.GetINumber(eIType.DF_LONG, (short)iNumber, (short)iNumber, locSimMode);
 
@@ -956,7 +956,7 @@ namespace PelsaDex
 
                     currentScenario.actionEvent = eActionEvent.None;
 
-                    locSimMode = mytools.PELRIZAAllChannels[(int)((byte)currentScenario.ChannelGrouping)];//All Channels
+                    locSimMode = mytools.PELRIZAAllChannels[(byte)currentScenario.ChannelGrouping];//All Channels
 
                     iNumber = currentScenario.GetINumber(eIType.DF_LONG, (short)iNumber, (short)iNumber, locSimMode);
 

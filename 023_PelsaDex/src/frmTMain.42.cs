@@ -68,13 +68,13 @@ namespace PelsaDex
                     // Hex mode uses 6 digits, which is enough for a 24-bit Mode S address (at most
                     // FFFFFF). Any other state gets the octal mode.
                     if (tpgeMeasScope != null)
-                        tpgeMeasScope.numAA.FormatMode = (MSAddressHexFormat) ? (NationalInstruments.UI.NumericFormatMode.CreateHexadecimalMode(6, true)) : (NationalInstruments.UI.NumericFormatMode)new OctalFormatMode();
+                        tpgeMeasScope.numAA.FormatMode = (MSAddressHexFormat) ? (NationalInstruments.UI.NumericFormatMode.CreateHexadecimalMode(6, true)) : new OctalFormatMode();
                 }
                 if (collectionMenus[currentMenu].ToString().CompareTo("Trigger Menu") == 0)
                 {
                     if (tpgeMeasScope != null)
                     {
-                        tpgeMeasScope.numAA.FormatMode = (MSAddressHexFormat) ? (NationalInstruments.UI.NumericFormatMode.CreateHexadecimalMode(6, true)) : (NationalInstruments.UI.NumericFormatMode)new OctalFormatMode();
+                        tpgeMeasScope.numAA.FormatMode = (MSAddressHexFormat) ? (NationalInstruments.UI.NumericFormatMode.CreateHexadecimalMode(6, true)) : new OctalFormatMode();
                         // The softkeys are refreshed only when a "Mode S Address" key is on the
                         // current page. The scope format is updated either way.
                         int pos = -1;

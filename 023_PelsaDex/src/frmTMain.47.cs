@@ -208,7 +208,7 @@ namespace PelsaDex
                                         // presumably to leave the lower screen visible. All other
                                         // menus centre it. The match is exact and case-sensitive
                                         // on the menu's ToString text.
-                                        if (collectionMenus[(int)currentMenu].ToString().CompareTo("Transponder Test Menu") == 0 || collectionMenus[(int)currentMenu].ToString().CompareTo("Single Interrogation Mode Menu") == 0)
+                                        if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0 || collectionMenus[currentMenu].ToString().CompareTo("Single Interrogation Mode Menu") == 0)
                                         {
                                             // Centred horizontally. Example: a panel 800 wide and
                                             // a pad 300 wide give x = 400 - 150 = 250.
@@ -371,13 +371,13 @@ namespace PelsaDex
                                     // Items are cleared before refilling, because the picker is
                                     // shared between all combo boxes and knobs.
                                     tpgeListEntry.LItems.Clear();
-                                    foreach (object o in ((System.Windows.Forms.ComboBox)cbx_sender).Items)
+                                    foreach (object o in cbx_sender.Items)
                                     {
                                         tpgeListEntry.LItems.Add(o.ToString());
                                     }
                                     // The preselected entry is the ToString of the selected item.
                                     // It is compared as text with the list items built above.
-                                    tpgeListEntry.InitialItem = Convert.ToString(((System.Windows.Forms.ComboBox)cbx_sender).SelectedItem);
+                                    tpgeListEntry.InitialItem = Convert.ToString(cbx_sender.SelectedItem);
                                     tpgeListEntry.RefreshValues();
                                     if (!panelDisplay.Controls.Contains(elemHostLBox))
                                     {
@@ -456,11 +456,11 @@ namespace PelsaDex
                                     tpgeListEntry.LItems.Clear();
                                     // Items and SelectedItem are read through the ComboBox cast,
                                     // which requires BetterComboBox to derive from ComboBox.
-                                    foreach (object o in ((System.Windows.Forms.ComboBox)bcbx_sender).Items)
+                                    foreach (object o in bcbx_sender.Items)
                                     {
                                         tpgeListEntry.LItems.Add(o.ToString());
                                     }
-                                    tpgeListEntry.InitialItem = Convert.ToString(((System.Windows.Forms.ComboBox)bcbx_sender).SelectedItem);
+                                    tpgeListEntry.InitialItem = Convert.ToString(bcbx_sender.SelectedItem);
                                     tpgeListEntry.RefreshValues();
                                     if (!panelDisplay.Controls.Contains(elemHostLBox))
                                     {

@@ -108,7 +108,7 @@ namespace PelsaDex
                                 // For example, "12.345" has its last '.' at index 2 and a length
                                 // of 6, so 6 - 2 - 1 = 3. If there is no '.', or the '.' is at
                                 // index 0, this gives 0.
-                                tpgeNumEntry.DecimalPlaces = ((string)numeric.FormattedValue).LastIndexOf('.') > 0 ? ((string)numeric.FormattedValue).Length - ((string)numeric.FormattedValue).LastIndexOf('.') - 1 : 0;
+                                tpgeNumEntry.DecimalPlaces = numeric.FormattedValue.LastIndexOf('.') > 0 ? numeric.FormattedValue.Length - numeric.FormattedValue.LastIndexOf('.') - 1 : 0;
                                 string FormatObjTypeName = numeric.FormatMode.GetType().Name;
                                 // The control's own format mode is checked first. A hexadecimal or
                                 // binary display on the control overrides whatever format the tag

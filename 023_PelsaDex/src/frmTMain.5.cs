@@ -112,7 +112,7 @@ namespace PelsaDex
 
                     System.Data.DataRow drDynamic = currentScenario.GetIntruderRecord(3, INumber);
                     // An empty or unparsable mask column falls back to 0.
-                    MaskID = (uint)(uint.TryParse(drDynamic[5].ToString(), out uint UintVal) ? UintVal : 0);
+                    MaskID = uint.TryParse(drDynamic[5].ToString(), out uint UintVal) ? UintVal : 0;
                     MinValue = double.TryParse(drDynamic[3].ToString(), out dblVal) ? dblVal : 0;
                     MaxValue = double.TryParse(drDynamic[4].ToString(), out dblVal) ? dblVal : 0;
                     // An empty or unparsable slope column falls back to -20.
@@ -414,8 +414,8 @@ namespace PelsaDex
                     for (int NDefINumber = 0; NDefINumber < NWindowDefinition; NDefINumber++)
                     {
                         dblNWindowEnd = dblNWindowStart + 0.1;
-                        AddCoordinationScenarioTable(INumber, (uint)(uint.TryParse(drStatic[3].ToString(), out UintValue) ? UintValue : 0), "Static", true, 1, 0, mytools.UDSCoordination, 0, 0, 0, 0, 0, 0, 0,
-                            (uint)(uint.TryParse(drStatic[3].ToString(), out UintValue) ? UintValue : 0), dblNWindowStart, dblNWindowEnd, true, (short)(NDefINumber + 1));
+                        AddCoordinationScenarioTable(INumber, uint.TryParse(drStatic[3].ToString(), out UintValue) ? UintValue : 0, "Static", true, 1, 0, mytools.UDSCoordination, 0, 0, 0, 0, 0, 0, 0,
+                            uint.TryParse(drStatic[3].ToString(), out UintValue) ? UintValue : 0, dblNWindowStart, dblNWindowEnd, true, (short)(NDefINumber + 1));
                         dblNWindowStart = dblNWindowEnd;
                     }
 
@@ -502,8 +502,8 @@ namespace PelsaDex
                     for (int NDefINumber = 0; NDefINumber < NWindowDefinition; NDefINumber++)
                     {
                         dblNWindowEnd = dblNWindowStart + 0.1;
-                        AddCoordinationScenarioTable(INumber, (uint)(uint.TryParse(drDynamic[5].ToString(), out UintValue) ? UintValue : 0), "Dynamic", true, 1, 0, mytools.UDSCoordination, 0, 0, 0, 0, 0, 0, 0,
-                            (uint)(uint.TryParse(drDynamic[5].ToString(), out UintValue) ? UintValue : 0), dblNWindowStart, dblNWindowEnd, true, (short)(NDefINumber + 1));
+                        AddCoordinationScenarioTable(INumber, uint.TryParse(drDynamic[5].ToString(), out UintValue) ? UintValue : 0, "Dynamic", true, 1, 0, mytools.UDSCoordination, 0, 0, 0, 0, 0, 0, 0,
+                            uint.TryParse(drDynamic[5].ToString(), out UintValue) ? UintValue : 0, dblNWindowStart, dblNWindowEnd, true, (short)(NDefINumber + 1));
                         dblNWindowStart = dblNWindowEnd;
                     }
                 }

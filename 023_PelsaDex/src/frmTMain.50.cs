@@ -152,10 +152,10 @@ namespace PelsaDex
 
 			// Rows.Add returns the new row index. That index is kept so the value cell can be
 			// recoloured right after it is added.
-			i = mainScreen.dgdVersions.Rows.Add((object[])newValue);
+			i = mainScreen.dgdVersions.Rows.Add(newValue);
 			newValue[0] = "User Interface Version:";
 			newValue[1] = "23.06.2001";
-			mainScreen.dgdVersions.Rows.Add((object[])newValue);
+			mainScreen.dgdVersions.Rows.Add(newValue);
 			newValue[0] = "Server Version:";
 			// An empty kernel version string means the server never answered, so the row reads
 			// "Fail".
@@ -179,7 +179,7 @@ namespace PelsaDex
 			else
 				newValue[1] = myVersions.RxDSP;
 
-			i = mainScreen.dgdVersions.Rows.Add((object[])newValue);
+			i = mainScreen.dgdVersions.Rows.Add(newValue);
 			if (myVersions.RxDSP.Contains("?"))
 			{
 				mainScreen.dgdVersions.Rows[i].Cells[1].Style.ForeColor = Color.Red;
@@ -192,7 +192,7 @@ namespace PelsaDex
 			else
 				newValue[1] = myVersions.RxFPGA;
 
-			i = mainScreen.dgdVersions.Rows.Add((object[])newValue);
+			i = mainScreen.dgdVersions.Rows.Add(newValue);
 			if (myVersions.RxFPGA.Contains("?"))
 			{
 				mainScreen.dgdVersions.Rows[i].Cells[1].Style.ForeColor = Color.Red;
@@ -205,7 +205,7 @@ namespace PelsaDex
 			else
 				newValue[1] = myVersions.TxDSP;
 
-			i = mainScreen.dgdVersions.Rows.Add((object[])newValue);
+			i = mainScreen.dgdVersions.Rows.Add(newValue);
 			if (myVersions.TxDSP.Contains("?"))
 			{
 				mainScreen.dgdVersions.Rows[i].Cells[1].Style.ForeColor = Color.Red;
@@ -218,7 +218,7 @@ namespace PelsaDex
 			else
 				newValue[1] = myVersions.TxFPGA;
 
-			i = mainScreen.dgdVersions.Rows.Add((object[])newValue);
+			i = mainScreen.dgdVersions.Rows.Add(newValue);
 			if (myVersions.TxFPGA.Contains("?"))
 			{
 				mainScreen.dgdVersions.Rows[i].Cells[1].Style.ForeColor = Color.Red;
@@ -231,7 +231,7 @@ namespace PelsaDex
 			else
 				newValue[1] = myVersions.RxMod1FPGA;
 
-			i = mainScreen.dgdVersions.Rows.Add((object[])newValue);
+			i = mainScreen.dgdVersions.Rows.Add(newValue);
 			if (myVersions.RxMod1FPGA.Contains("?"))
 			{
 				mainScreen.dgdVersions.Rows[i].Cells[1].Style.ForeColor = Color.Red;
@@ -244,7 +244,7 @@ namespace PelsaDex
 			else
 				newValue[1] = myVersions.RxMod2FPGA;
 
-			i = mainScreen.dgdVersions.Rows.Add((object[])newValue);
+			i = mainScreen.dgdVersions.Rows.Add(newValue);
 			if (myVersions.RxMod2FPGA.Contains("?"))
 			{
 				mainScreen.dgdVersions.Rows[i].Cells[1].Style.ForeColor = Color.Red;
@@ -257,7 +257,7 @@ namespace PelsaDex
 			else
 				newValue[1] = myVersions.TxMod1FPGA;
 
-			i = mainScreen.dgdVersions.Rows.Add((object[])newValue);
+			i = mainScreen.dgdVersions.Rows.Add(newValue);
 			if (myVersions.TxMod1FPGA.Contains("?"))
 			{
 				mainScreen.dgdVersions.Rows[i].Cells[1].Style.ForeColor = Color.Red;
@@ -270,7 +270,7 @@ namespace PelsaDex
 			else
 				newValue[1] = myVersions.TxMod2FPGA;
 
-			i = mainScreen.dgdVersions.Rows.Add((object[])newValue);
+			i = mainScreen.dgdVersions.Rows.Add(newValue);
 			if (myVersions.TxMod2FPGA.Contains("?"))
 			{
 				mainScreen.dgdVersions.Rows[i].Cells[1].Style.ForeColor = Color.Red;
@@ -283,7 +283,7 @@ namespace PelsaDex
 			else
 				newValue[1] = myVersions.TxMod3FPGA;
 
-			i = mainScreen.dgdVersions.Rows.Add((object[])newValue);
+			i = mainScreen.dgdVersions.Rows.Add(newValue);
 			if (myVersions.TxMod3FPGA.Contains("?"))
 			{
 				mainScreen.dgdVersions.Rows[i].Cells[1].Style.ForeColor = Color.Red;
@@ -296,7 +296,7 @@ namespace PelsaDex
 			else
 				newValue[1] = myVersions.Switch;
 
-			i = mainScreen.dgdVersions.Rows.Add((object[])newValue);
+			i = mainScreen.dgdVersions.Rows.Add(newValue);
 			if (myVersions.Switch.Contains("?"))
 			{
 				mainScreen.dgdVersions.Rows[i].Cells[1].Style.ForeColor = Color.Red;
@@ -309,7 +309,7 @@ namespace PelsaDex
 			{
 				newValue[0] = "Chamber Version:";
 				newValue[1] = myVersions.Chamber;
-				mainScreen.dgdVersions.Rows.Add((object[])newValue);
+				mainScreen.dgdVersions.Rows.Add(newValue);
 			}
 		}
 
@@ -380,7 +380,7 @@ namespace PelsaDex
 				int se = (CB.SelectedItem == null ? 0 : mytools.GetOEM(CB.SelectedItem.ToString()));
 				// The OEM is reloaded only when the selection differs from the active OEM, or when
 				// a reload has been forced. The force flag is consumed by one reload.
-				if ((int)te != se
+				if (te != se
 					|| ForceDoTTG7000OEMSelect)
 				{
 					DoOEMSelect(CB, false);

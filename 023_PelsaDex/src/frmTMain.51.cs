@@ -53,7 +53,7 @@ namespace PelsaDex
                                             this.collectionCommandsToDSP.Add(new object[] { eTcasSysSettingsFields.TransmitterSettings_TxCWPulse, new object[] { (byte)0x01, Convert.ToByte(value) } });
                                         }
                                         else {
-                                            FromUIToKernel.TransmitterSettings_TxCWPulse((byte)0x01, Convert.ToByte(value));
+                                            FromUIToKernel.TransmitterSettings_TxCWPulse(0x01, Convert.ToByte(value));
                                             mytools.ElapsedTime(10);
                                         }
 
@@ -65,7 +65,7 @@ namespace PelsaDex
                                         }
                                         else
                                         {
-                                            FromUIToKernel.TransmitterSettings_TxCWPulse((byte)0x03, Convert.ToByte(value));
+                                            FromUIToKernel.TransmitterSettings_TxCWPulse(0x03, Convert.ToByte(value));
                                             mytools.ElapsedTime(10);
                                         }
                                         break;
@@ -76,7 +76,7 @@ namespace PelsaDex
                                         }
                                         else
                                         {
-                                            FromUIToKernel.TransmitterSettings_TxCWPulse((byte)0x05, Convert.ToByte(value));
+                                            FromUIToKernel.TransmitterSettings_TxCWPulse(0x05, Convert.ToByte(value));
                                             mytools.ElapsedTime(10);
                                         }
                                         break;
@@ -146,7 +146,7 @@ namespace PelsaDex
                                                 this.collectionCommandsToDSP.Add(new object[] { eTcasSysSettingsFields.TransmitterSettings_TxCWPulse, new object[] { (byte)0x01, Convert.ToByte(value) } });
                                             }
                                             else {
-                                                FromUIToKernel.TransmitterSettings_TxCWPulse((byte)0x01, Convert.ToByte(value));
+                                                FromUIToKernel.TransmitterSettings_TxCWPulse(0x01, Convert.ToByte(value));
                                                 mytools.ElapsedTime(10);
                                             }
                                         }
@@ -161,7 +161,7 @@ namespace PelsaDex
                                             }
                                             else
                                             {
-                                                FromUIToKernel.TransmitterSettings_TxCWPulse((byte)0x03, Convert.ToByte(value));
+                                                FromUIToKernel.TransmitterSettings_TxCWPulse(0x03, Convert.ToByte(value));
                                                 mytools.ElapsedTime(10);
                                             }
                                         }
@@ -175,7 +175,7 @@ namespace PelsaDex
                                             }
                                             else
                                             {
-                                                FromUIToKernel.TransmitterSettings_TxCWPulse((byte)0x05, Convert.ToByte(value));
+                                                FromUIToKernel.TransmitterSettings_TxCWPulse(0x05, Convert.ToByte(value));
                                                 mytools.ElapsedTime(10);
                                             }
                                         }
@@ -233,7 +233,7 @@ namespace PelsaDex
                                             this.collectionCommandsToDSP.Add(new object[] { eTcasSysSettingsFields.TransmitterSettings_TxCWPulse, new object[] { (byte)0x01, Convert.ToByte(value) } });
                                         }
                                         else {
-                                            FromUIToKernel.TransmitterSettings_TxCWPulse((byte)0x01, Convert.ToByte(value));
+                                            FromUIToKernel.TransmitterSettings_TxCWPulse(0x01, Convert.ToByte(value));
                                             mytools.ElapsedTime(10);
                                         }
                                         break;
@@ -242,7 +242,7 @@ namespace PelsaDex
                                             this.collectionCommandsToDSP.Add(new object[] { eTcasSysSettingsFields.TransmitterSettings_TxCWPulse, new object[] { (byte)0x03, Convert.ToByte(value) } });
                                         }
                                         else {
-                                            FromUIToKernel.TransmitterSettings_TxCWPulse((byte)0x03, Convert.ToByte(value));
+                                            FromUIToKernel.TransmitterSettings_TxCWPulse(0x03, Convert.ToByte(value));
                                             mytools.ElapsedTime(10);
                                         }
                                         break;
@@ -251,7 +251,7 @@ namespace PelsaDex
                                             this.collectionCommandsToDSP.Add(new object[] { eTcasSysSettingsFields.TransmitterSettings_TxCWPulse, new object[] { (byte)0x05, Convert.ToByte(value) } });
                                         }
                                         else {
-                                            FromUIToKernel.TransmitterSettings_TxCWPulse((byte)0x05, Convert.ToByte(value));
+                                            FromUIToKernel.TransmitterSettings_TxCWPulse(0x05, Convert.ToByte(value));
                                             mytools.ElapsedTime(10);
                                         }
                                         break;
@@ -400,7 +400,7 @@ namespace PelsaDex
                                                 collectionCommandsToDSP.Add(new object[] { eTcasSysSettingsFields.TransmitterSettings_TxCWPulse, new object[] { (byte)0x01, Convert.ToByte(value) } });
                                             }
                                             else {
-                                                FromUIToKernel.TransmitterSettings_TxCWPulse((byte)0x01, Convert.ToByte(value));
+                                                FromUIToKernel.TransmitterSettings_TxCWPulse(0x01, Convert.ToByte(value));
                                                 mytools.ElapsedTime(10);
                                             }
                                         }
@@ -411,7 +411,7 @@ namespace PelsaDex
                                                 collectionCommandsToDSP.Add(new object[] { eTcasSysSettingsFields.TransmitterSettings_TxCWPulse, new object[] { (byte)0x03, Convert.ToByte(value) } });
                                             }
                                             else {
-                                                FromUIToKernel.TransmitterSettings_TxCWPulse((byte)0x03, Convert.ToByte(value));
+                                                FromUIToKernel.TransmitterSettings_TxCWPulse(0x03, Convert.ToByte(value));
                                                 mytools.ElapsedTime(10);
                                             }
                                         }
@@ -422,7 +422,7 @@ namespace PelsaDex
                                                 collectionCommandsToDSP.Add(new object[] { eTcasSysSettingsFields.TransmitterSettings_TxCWPulse, new object[] { (byte)0x05, Convert.ToByte(value) } });
                                             }
                                             else {
-                                                FromUIToKernel.TransmitterSettings_TxCWPulse((byte)0x05, Convert.ToByte(value));
+                                                FromUIToKernel.TransmitterSettings_TxCWPulse(0x05, Convert.ToByte(value));
                                                 mytools.ElapsedTime(10);
                                             }
                                         }

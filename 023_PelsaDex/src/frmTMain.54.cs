@@ -66,7 +66,7 @@ namespace PelsaDex
                     {
                         case 0:     // tx1
                             // antennaPort 0 = TX1, 1 = TX2
-                            dbmPower = Double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][3].ToString(), out dpower) ? dpower : (double)-20;
+                            dbmPower = Double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][3].ToString(), out dpower) ? dpower : -20;
                             // An unparsable frequency cell falls back to 1030.
                             freq = Int32.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             // Two path conventions exist. For a 7000 release the path text maps to
@@ -85,7 +85,7 @@ namespace PelsaDex
                             }
                             break;
                         case 1:     // tx2
-                            dbmPower = Double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][3].ToString(), out dpower) ? dpower : (double)-20;
+                            dbmPower = Double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][3].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -97,7 +97,7 @@ namespace PelsaDex
                             }
                             break;
                         case 2:     // tx3
-                            dbmPower = Double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][3].ToString(), out dpower) ? dpower : (double)-20;
+                            dbmPower = Double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][3].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -109,7 +109,7 @@ namespace PelsaDex
                             }
                             break;
                         case 3:     // tx4
-                            dbmPower = Double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][3].ToString(), out dpower) ? dpower : (double)-20;
+                            dbmPower = Double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][3].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -121,7 +121,7 @@ namespace PelsaDex
                             }
                             break;
                         case 4:     // tx5
-                            dbmPower = Double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][3].ToString(), out dpower) ? dpower : (double)-20;
+                            dbmPower = Double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][3].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -133,7 +133,7 @@ namespace PelsaDex
                             }
                             break;
                         case 5:     // tx6
-                            dbmPower = Double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][3].ToString(), out dpower) ? dpower : (double)-20;
+                            dbmPower = Double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][3].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -153,7 +153,7 @@ namespace PelsaDex
                     {
                         case 0:     // tx1
                             // antennaPort 0 = TX1, 1 = TX2
-                            dbmPower = Double.TryParse(tcasmainScreen.dataSetTCASMain.Tables[4].Rows[0][3].ToString(), out dpower) ? dpower : (double)-20;
+                            dbmPower = Double.TryParse(tcasmainScreen.dataSetTCASMain.Tables[4].Rows[0][3].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tcasmainScreen.dataSetTCASMain.Tables[4].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -165,7 +165,7 @@ namespace PelsaDex
                             }
                             break;
                         case 1:     // tx2
-                            dbmPower = Double.TryParse(tcasmainScreen.dataSetTCASMain.Tables[5].Rows[0][3].ToString(), out dpower) ? dpower : (double)-20;
+                            dbmPower = Double.TryParse(tcasmainScreen.dataSetTCASMain.Tables[5].Rows[0][3].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tcasmainScreen.dataSetTCASMain.Tables[5].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -177,7 +177,7 @@ namespace PelsaDex
                             }
                             break;
                         case 2:     // tx3
-                            dbmPower = Double.TryParse(tcasmainScreen.dataSetTCASMain.Tables[6].Rows[0][3].ToString(), out dpower) ? dpower : (double)-20;
+                            dbmPower = Double.TryParse(tcasmainScreen.dataSetTCASMain.Tables[6].Rows[0][3].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tcasmainScreen.dataSetTCASMain.Tables[6].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -189,7 +189,7 @@ namespace PelsaDex
                             }
                             break;
                         case 3:     // tx4
-                            dbmPower = Double.TryParse(tcasmainScreen.dataSetTCASMain.Tables[7].Rows[0][3].ToString(), out dpower) ? dpower : (double)-20;
+                            dbmPower = Double.TryParse(tcasmainScreen.dataSetTCASMain.Tables[7].Rows[0][3].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tcasmainScreen.dataSetTCASMain.Tables[7].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -201,7 +201,7 @@ namespace PelsaDex
                             }
                             break;
                         case 4:     // tx5
-                            dbmPower = Double.TryParse(tcasmainScreen.dataSetTCASMain.Tables[8].Rows[0][3].ToString(), out dpower) ? dpower : (double)-20;
+                            dbmPower = Double.TryParse(tcasmainScreen.dataSetTCASMain.Tables[8].Rows[0][3].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tcasmainScreen.dataSetTCASMain.Tables[8].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -213,7 +213,7 @@ namespace PelsaDex
                             }
                             break;
                         case 5:     // tx6
-                            dbmPower = Double.TryParse(tcasmainScreen.dataSetTCASMain.Tables[9].Rows[0][3].ToString(), out dpower) ? dpower : (double)-20;
+                            dbmPower = Double.TryParse(tcasmainScreen.dataSetTCASMain.Tables[9].Rows[0][3].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tcasmainScreen.dataSetTCASMain.Tables[9].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -233,7 +233,7 @@ namespace PelsaDex
                     {
                         case 0:     // tx1
                             // antennaPort 0 = TX1, 1 = TX2
-                            dbmPower = Double.TryParse(tpgeUAT.datasetUAT.Tables[2].Rows[0][3].ToString(), out dpower) ? dpower : (double)-20;
+                            dbmPower = Double.TryParse(tpgeUAT.datasetUAT.Tables[2].Rows[0][3].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tpgeUAT.datasetUAT.Tables[2].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -245,7 +245,7 @@ namespace PelsaDex
                             }
                             break;
                         case 1:     // tx2
-                            dbmPower = Double.TryParse(tpgeUAT.datasetUAT.Tables[3].Rows[0][3].ToString(), out dpower) ? dpower : (double)-20;
+                            dbmPower = Double.TryParse(tpgeUAT.datasetUAT.Tables[3].Rows[0][3].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tpgeUAT.datasetUAT.Tables[3].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -257,7 +257,7 @@ namespace PelsaDex
                             }
                             break;
                         case 2:     // tx3
-                            dbmPower = Double.TryParse(tpgeUAT.datasetUAT.Tables[4].Rows[0][3].ToString(), out dpower) ? dpower : (double)-20;
+                            dbmPower = Double.TryParse(tpgeUAT.datasetUAT.Tables[4].Rows[0][3].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tpgeUAT.datasetUAT.Tables[4].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -269,7 +269,7 @@ namespace PelsaDex
                             }
                             break;
                         case 3:     // tx4
-                            dbmPower = Double.TryParse(tpgeUAT.datasetUAT.Tables[5].Rows[0][3].ToString(), out dpower) ? dpower : (double)-20;
+                            dbmPower = Double.TryParse(tpgeUAT.datasetUAT.Tables[5].Rows[0][3].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tpgeUAT.datasetUAT.Tables[5].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -281,7 +281,7 @@ namespace PelsaDex
                             }
                             break;
                         case 4:     // tx5
-                            dbmPower = Double.TryParse(tpgeUAT.datasetUAT.Tables[6].Rows[0][3].ToString(), out dpower) ? dpower : (double)-20;
+                            dbmPower = Double.TryParse(tpgeUAT.datasetUAT.Tables[6].Rows[0][3].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tpgeUAT.datasetUAT.Tables[6].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -293,7 +293,7 @@ namespace PelsaDex
                             }
                             break;
                         case 5:     // tx6
-                            dbmPower = Double.TryParse(tpgeUAT.datasetUAT.Tables[7].Rows[0][3].ToString(), out dpower) ? dpower : (double)-20;
+                            dbmPower = Double.TryParse(tpgeUAT.datasetUAT.Tables[7].Rows[0][3].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tpgeUAT.datasetUAT.Tables[7].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -312,7 +312,7 @@ namespace PelsaDex
                     {
                         case 0:     // tx1
                             // antennaPort 0 = TX1, 1 = TX2
-                            dbmPower = Double.TryParse(tpgemulti.datasetMultiRx.Tables[2].Rows[0][3].ToString(), out dpower) ? dpower : (double)-20;
+                            dbmPower = Double.TryParse(tpgemulti.datasetMultiRx.Tables[2].Rows[0][3].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tpgemulti.datasetMultiRx.Tables[2].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -324,7 +324,7 @@ namespace PelsaDex
                             }
                             break;
                         case 1:     // tx2
-                            dbmPower = Double.TryParse(tpgemulti.datasetMultiRx.Tables[3].Rows[0][3].ToString(), out dpower) ? dpower : (double)-20;
+                            dbmPower = Double.TryParse(tpgemulti.datasetMultiRx.Tables[3].Rows[0][3].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tpgemulti.datasetMultiRx.Tables[3].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -336,7 +336,7 @@ namespace PelsaDex
                             }
                             break;
                         case 2:     // tx3
-                            dbmPower = Double.TryParse(tpgemulti.datasetMultiRx.Tables[4].Rows[0][3].ToString(), out dpower) ? dpower : (double)-20;
+                            dbmPower = Double.TryParse(tpgemulti.datasetMultiRx.Tables[4].Rows[0][3].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tpgemulti.datasetMultiRx.Tables[4].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -348,7 +348,7 @@ namespace PelsaDex
                             }
                             break;
                         case 3:     // tx4
-                            dbmPower = Double.TryParse(tpgemulti.datasetMultiRx.Tables[5].Rows[0][3].ToString(), out dpower) ? dpower : (double)-20;
+                            dbmPower = Double.TryParse(tpgemulti.datasetMultiRx.Tables[5].Rows[0][3].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tpgemulti.datasetMultiRx.Tables[5].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -360,7 +360,7 @@ namespace PelsaDex
                             }
                             break;
                         case 4:     // tx5
-                            dbmPower = Double.TryParse(tpgemulti.datasetMultiRx.Tables[6].Rows[0][3].ToString(), out dpower) ? dpower : (double)-20;
+                            dbmPower = Double.TryParse(tpgemulti.datasetMultiRx.Tables[6].Rows[0][3].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tpgemulti.datasetMultiRx.Tables[6].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -372,7 +372,7 @@ namespace PelsaDex
                             }
                             break;
                         case 5:     // tx6
-                            dbmPower = Double.TryParse(tpgemulti.datasetMultiRx.Tables[7].Rows[0][3].ToString(), out dpower) ? dpower : (double)-20;
+                            dbmPower = Double.TryParse(tpgemulti.datasetMultiRx.Tables[7].Rows[0][3].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tpgemulti.datasetMultiRx.Tables[7].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -391,7 +391,7 @@ namespace PelsaDex
 
             // Power goes to quarter dB steps and frequency to a group before the lookup. sw goes
             // through unchanged, so the caller picks the power switch range.
-            dt = myContainer.GetAttCode(mytools.GetDot25Power(dbmPower), antennaPort, (int)txnum, mytools.GetFrequencyGroup(freq), (int)sw);
+            dt = myContainer.GetAttCode(mytools.GetDot25Power(dbmPower), antennaPort, txnum, mytools.GetFrequencyGroup(freq), sw);
             // No matching calibration row leaves the four 0xFF failure bytes in place.
             if (dt.Rows.Count > 0)
             {
@@ -405,7 +405,7 @@ namespace PelsaDex
                 int data2 = data % 256;
                 // Layout here is transmitter number, a zero byte, then the code high and low.
                 ret[0] = txnum;
-                ret[1] = (byte)0;
+                ret[1] = 0;
                 ret[2] = (byte)data1;
                 ret[3] = (byte)data2;
 
@@ -439,7 +439,7 @@ namespace PelsaDex
             DataTable dt;
             // The lookup uses the switch value as returned, before the zero replacement below.
             // Moving that replacement above this call would look up a different calibration row.
-            dt = myContainer.GetAttCode(mytools.GetDot25Power(power), port, (int)txnum, mytools.GetFrequencyGroup(freq), sw);
+            dt = myContainer.GetAttCode(mytools.GetDot25Power(power), port, txnum, mytools.GetFrequencyGroup(freq), sw);
             if (dt.Rows.Count > 0)
             {
                 // lo first holds the whole code, then hi takes the low byte and lo the high byte.

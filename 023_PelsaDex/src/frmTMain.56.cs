@@ -49,7 +49,7 @@ namespace PelsaDex
                             // The chips handled below that set no timeout of their own
                             // (FirmWareId_8, _2, _3 and _7) keep this value.
                             waitnumberOfMilliseconds = 70000;
-                            actualfirmware = Convert.ToByte(tpgeswprogScreen.LFirmwareIndex[(int)tpgeswprogScreen.posLImageFiles].ToString());
+                            actualfirmware = Convert.ToByte(tpgeswprogScreen.LFirmwareIndex[tpgeswprogScreen.posLImageFiles].ToString());
                             // The transitional transmitter image (FirmWareId_11) has no grid row
                             // of its own. It is shown on row 9, the same row as FirmWareId_9, and
                             // every column update in this method applies the same mapping.
@@ -256,7 +256,7 @@ namespace PelsaDex
                                     // The firmware id is re-read from the list so the correct row
                                     // and end marker are used for the image that has just been
                                     // activated.
-                                    actualfirmware = Convert.ToByte(tpgeswprogScreen.LFirmwareIndex[(int)tpgeswprogScreen.posLImageFiles].ToString());
+                                    actualfirmware = Convert.ToByte(tpgeswprogScreen.LFirmwareIndex[tpgeswprogScreen.posLImageFiles].ToString());
                                     RefreshControls(tpgeswprogScreen, ((short)eRefreshControls.HighlightActualRow).ToString(), "true");
                                     RefreshControls(tpgeswprogScreen, ((short)eRefreshControls.GetMessageAckAndErrorToFillUI).ToString(), tpgeswprogScreen.actionName,
                                                         tpgeswprogScreen.actionResult);
@@ -430,9 +430,9 @@ namespace PelsaDex
                     {
                         RefreshControls(tpgeswprogScreen, ((short)eRefreshControls.HighlightSuccessfulRow).ToString(), "true");
                         RefreshControls(tpgeswprogScreen, ((short)eRefreshControls.SetActualRow).ToString(), "false");
-                        fstream = new System.IO.FileStream(tpgeswprogScreen.LImageFiles[(int)tpgeswprogScreen.posLImageFiles].ToString(), System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                        fstream = new System.IO.FileStream(tpgeswprogScreen.LImageFiles[tpgeswprogScreen.posLImageFiles].ToString(), System.IO.FileMode.Open, System.IO.FileAccess.Read);
                         binReader = new System.IO.BinaryReader(fstream);
-                        actualfirmware = Convert.ToByte(tpgeswprogScreen.LFirmwareIndex[(int)tpgeswprogScreen.posLImageFiles].ToString());
+                        actualfirmware = Convert.ToByte(tpgeswprogScreen.LFirmwareIndex[tpgeswprogScreen.posLImageFiles].ToString());
                         switch (actualfirmware)
                         {
                             case (byte)eFirmwareId.FirmWareId_9:
@@ -497,7 +497,7 @@ namespace PelsaDex
                         }
                         else
                         {
-                            tpgeswprogScreen.actionName = "Open Image File (" + tpgeswprogScreen.LImageFiles[(int)tpgeswprogScreen.posLImageFiles].ToString() + ")";
+                            tpgeswprogScreen.actionName = "Open Image File (" + tpgeswprogScreen.LImageFiles[tpgeswprogScreen.posLImageFiles].ToString() + ")";
                             tpgeswprogScreen.actionResult = "Cannot open file";
                             RefreshControls(tpgeswprogScreen, ((short)eRefreshControls.GetMessageAckAndErrorToFillUI).ToString(), tpgeswprogScreen.actionName,
                                             tpgeswprogScreen.actionResult);
@@ -508,7 +508,7 @@ namespace PelsaDex
                     }
                     catch (System.Exception)
                     {
-                        tpgeswprogScreen.actionName = "Open Image File (" + tpgeswprogScreen.LImageFiles[(int)tpgeswprogScreen.posLImageFiles].ToString() + ")";
+                        tpgeswprogScreen.actionName = "Open Image File (" + tpgeswprogScreen.LImageFiles[tpgeswprogScreen.posLImageFiles].ToString() + ")";
                         tpgeswprogScreen.actionResult = "Cannot open file";
                         RefreshControls(tpgeswprogScreen, ((short)eRefreshControls.GetMessageAckAndErrorToFillUI).ToString(), tpgeswprogScreen.actionName,
                                         tpgeswprogScreen.actionResult);
@@ -525,7 +525,7 @@ namespace PelsaDex
                     waitnumberOfMilliseconds = 1000;
                     DSPIDAcknowledgement = (byte)eDSPTrans.DspNoResponse;
                     tpgeswprogScreen.actionName = "Flashing and Activation";
-                    actualfirmware = Convert.ToByte(tpgeswprogScreen.LFirmwareIndex[(int)tpgeswprogScreen.posLImageFiles].ToString());
+                    actualfirmware = Convert.ToByte(tpgeswprogScreen.LFirmwareIndex[tpgeswprogScreen.posLImageFiles].ToString());
                     switch (actualfirmware)
                     {
                         // The transmitter DSP images, like the EPLDs, wait for a flash
@@ -558,7 +558,7 @@ namespace PelsaDex
                     break;
 
                 case AlvaLor.eProgrammingStates.SeeWritePage:
-                    actualfirmware = Convert.ToByte(tpgeswprogScreen.LFirmwareIndex[(int)tpgeswprogScreen.posLImageFiles].ToString());
+                    actualfirmware = Convert.ToByte(tpgeswprogScreen.LFirmwareIndex[tpgeswprogScreen.posLImageFiles].ToString());
                     switch (actualfirmware)
                     {
                         case (byte)eFirmwareId.FirmWareId_9:
@@ -593,7 +593,7 @@ namespace PelsaDex
                         // The acknowledgement is cleared before the page is handed to the
                         // kernel, so only a reply to this page counts for it.
                         DSPIDAcknowledgement = (byte)eDSPTrans.DspNoResponse;
-                        actualfirmware = Convert.ToByte(tpgeswprogScreen.LFirmwareIndex[(int)tpgeswprogScreen.posLImageFiles].ToString());
+                        actualfirmware = Convert.ToByte(tpgeswprogScreen.LFirmwareIndex[tpgeswprogScreen.posLImageFiles].ToString());
                         switch (actualfirmware)
                         {
                             case (byte)eFirmwareId.FirmWareId_9:
@@ -765,7 +765,7 @@ namespace PelsaDex
                     {
                         case AlvaLor.eProgrammingStates.ReadImageFile:
                             RefreshControls(tpgeswprogScreen, ((short)eRefreshControls.SetActualRow).ToString(), "false");
-                            actualfirmware = Convert.ToByte(tpgeswprogScreen.LFirmwareIndex[(int)tpgeswprogScreen.posLImageFiles].ToString());
+                            actualfirmware = Convert.ToByte(tpgeswprogScreen.LFirmwareIndex[tpgeswprogScreen.posLImageFiles].ToString());
                             RefreshControls(tpgeswprogScreen, ((short)eRefreshControls.SetProgressBarCurrentValue).ToString(), "0");
                             switch (actualfirmware)
                             {
@@ -856,7 +856,7 @@ namespace PelsaDex
                     swatch.Stop(); 
                     swatch.Reset();
                     RefreshControls(tpgeswprogScreen, ((short)eRefreshControls.SetActualRow).ToString(), "false");
-                    actualfirmware = Convert.ToByte(tpgeswprogScreen.LFirmwareIndex[(int)tpgeswprogScreen.posLImageFiles].ToString());
+                    actualfirmware = Convert.ToByte(tpgeswprogScreen.LFirmwareIndex[tpgeswprogScreen.posLImageFiles].ToString());
                     // The receiver DSP passes only if the versions were answered within the limit.
                     // Otherwise it is marked Failed.
                     RefreshControls(tpgeswprogScreen, ((short)eRefreshControls.SetFirmwareColumnValue).ToString(), ((actualfirmware == (byte)eFirmwareId.FirmWareId_11) ? 9.ToString() : actualfirmware.ToString()) + (VersionsAnswered ? ",Passed" : ",Failed"));

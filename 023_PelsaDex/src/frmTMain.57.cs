@@ -535,7 +535,7 @@ namespace PelsaDex
 								if(currentScenario != null && currentMenu >= 0 && collectionMenus[currentMenu].ToString().CompareTo("Scenario Menu") == 0) 
 								{
 									TheWaitWasTransferred = doBackProcessWaitOne;
-									currentScenario.cboSMode.SelectedIndex = (int)0;	
+									currentScenario.cboSMode.SelectedIndex = 0;	
 								}
 								else if(tcasSettingScreen != null && currentMenu >= 0 && collectionMenus[currentMenu].ToString().CompareTo("Settings Menu") == 0) 
 								{

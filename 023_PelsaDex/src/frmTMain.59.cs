@@ -475,11 +475,11 @@ namespace PelsaDex
                 this.tcasmainScreen.dataSetTCASMain.Tables[3].AcceptChanges();
 
                 // High/Low current PowerRange
-                byte currentBaseRange = (byte)(cb.SelectedIndex == 1
+                byte currentBaseRange = cb.SelectedIndex == 1
                                                            ? (byte)1
                                                            : cb.SelectedIndex == 2
                                                                  ? (byte)2
-                                                                 : (byte)0);
+                                                                 : (byte)0;
                 // A power change is requested only when the range differs from the one the current
                 // processor is already in.
                 if ((byte)this.PowerModeByEProcessor[(byte)WhichEProcessor] != currentBaseRange)

@@ -154,7 +154,7 @@ namespace PelsaDex
                             // that cannot be parsed falls back to -20.
                             double durationLow = double.TryParse(iRecord[48].ToString(), out dblResult) ? dblResult : 0;
                             double durationHigh = double.TryParse(iRecord[49].ToString(), out dblResult) ? dblResult : 0;
-                            double powerLevel = double.TryParse(iRecord[11].ToString(), out dblResult) ? dblResult : (double)-20;
+                            double powerLevel = double.TryParse(iRecord[11].ToString(), out dblResult) ? dblResult : -20;
 
                             //Add schedule entry first;
                             if (staticIntruderNumberChanged)
@@ -325,7 +325,7 @@ namespace PelsaDex
 
                             double durationLow = double.TryParse(iRecord[48].ToString(), out dblResult) ? dblResult : 0;
                             double durationHigh = double.TryParse(iRecord[49].ToString(), out dblResult) ? dblResult : 0;
-                            double powerLevel = double.TryParse(iRecord[11].ToString(), out dblResult) ? dblResult : (double)-20;
+                            double powerLevel = double.TryParse(iRecord[11].ToString(), out dblResult) ? dblResult : -20;
 
                             //Get the position record from Scneario Intruder Squitters Masks (airborne or surface), to be able to use
                             //its MaskID to edit Misc Squitter bursts for PELRIZA
@@ -503,7 +503,7 @@ namespace PelsaDex
                         {
                             double latitude = double.TryParse(iRecord[3].ToString(), out dblResult) ? dblResult : 0;
                             double longitud = double.TryParse(iRecord[4].ToString(), out dblResult) ? dblResult : 0;
-                            double powerLevel = double.TryParse(iRecord[13].ToString(), out dblResult) ? dblResult : (double)-20;
+                            double powerLevel = double.TryParse(iRecord[13].ToString(), out dblResult) ? dblResult : -20;
 
                             //Read Positions Squitter - If airborne, get airborne squitter mask, if Surface - Surface squitter mask
                             DataRow[] iSquittersPos = currentScenario.SelectSquitters("INumber = " + targetNumber.ToString() + " And ( Name LIKE '%AIRBORNE POSITION%' OR Name LIKE '%SURFACE POSITION%')", eIType.DYNAMIC);
@@ -666,7 +666,7 @@ namespace PelsaDex
                         {
                             double latitude = double.TryParse(iRecord[3].ToString(), out dblResult) ? dblResult : 0;
                             double longitud = double.TryParse(iRecord[4].ToString(), out dblResult) ? dblResult : 0;
-                            double powerLevel = double.TryParse(iRecord[13].ToString(), out dblResult) ? dblResult : (double)-20;
+                            double powerLevel = double.TryParse(iRecord[13].ToString(), out dblResult) ? dblResult : -20;
 
                             //Read Positions Squitter - If airborne, get airborne squitter mask, if Surface - Surface squitter mask
                             DataRow[] iSquittersPos = currentScenario.SelectSquitters("INumber = " + targetNumber.ToString() + " And ( Name LIKE '%AIRBORNE POSITION%' OR Name LIKE '%SURFACE POSITION%')", eIType.DYNAMIC);

@@ -52,121 +52,121 @@ namespace PelsaDex
                     // controls or tables change.
                     if (Convert.ToByte(thisArray[0]) == 0)
                     {
-                        tcasSettingScreen.numSignalAFreq.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.swhSignalAModulation.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.cboSignalAPath.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.swhSignalAExtMod.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.numSignalAPhase.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.numSignalAPower.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.cboSignalARiseFall.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.numSignalAFreq.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.swhSignalAModulation.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.cboSignalAPath.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.swhSignalAExtMod.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.numSignalAPhase.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.numSignalAPower.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.cboSignalARiseFall.Enabled = thisSwitch.Value;
 
-                        tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][0] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][2] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][3] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][4] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][6] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][8] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][0] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][1] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][2] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][3] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][4] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][6] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][8] = thisSwitch.Value;
 
                         tcasSettingScreen.datasetTCASMenu.Tables[9].AcceptChanges();
                     }
                     else if (Convert.ToByte(thisArray[0]) == 1)
                     {
-                        tcasSettingScreen.numSignalBFreq.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.swhSignalBModulation.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.cboSignalBPath.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.swhSignalBExtMod.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.numSignalBPhase.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.numSignalBPower.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.cboSignalBRiseFall.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.numSignalBFreq.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.swhSignalBModulation.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.cboSignalBPath.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.swhSignalBExtMod.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.numSignalBPhase.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.numSignalBPower.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.cboSignalBRiseFall.Enabled = thisSwitch.Value;
 
-                        tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][0] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][2] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][3] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][4] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][6] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][8] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][0] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][1] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][2] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][3] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][4] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][6] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][8] = thisSwitch.Value;
 
                         tcasSettingScreen.datasetTCASMenu.Tables[10].AcceptChanges();
                     }
                     else if (Convert.ToByte(thisArray[0]) == 2)
                     {
-                        tcasSettingScreen.numSignalCFreq.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.swhSignalCModulation.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.cboSignalCPath.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.swhSignalCExtMod.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.numSignalCPhase.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.numSignalCPower.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.cboSignalCRiseFall.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.numSignalCFreq.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.swhSignalCModulation.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.cboSignalCPath.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.swhSignalCExtMod.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.numSignalCPhase.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.numSignalCPower.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.cboSignalCRiseFall.Enabled = thisSwitch.Value;
 
-                        tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][0] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][2] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][3] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][4] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][6] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][8] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][0] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][1] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][2] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][3] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][4] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][6] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][8] = thisSwitch.Value;
 
                         tcasSettingScreen.datasetTCASMenu.Tables[11].AcceptChanges();
                     }
                     else if (Convert.ToByte(thisArray[0]) == 3)
                     {
-                        tcasSettingScreen.numSignalDFreq.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.swhSignalDModulation.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.cboSignalDPath.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.swhSignalDExtMod.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.numSignalDPhase.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.numSignalDPower.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.cboSignalDRiseFall.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.numSignalDFreq.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.swhSignalDModulation.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.cboSignalDPath.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.swhSignalDExtMod.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.numSignalDPhase.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.numSignalDPower.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.cboSignalDRiseFall.Enabled = thisSwitch.Value;
 
-                        tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][0] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][2] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][3] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][4] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][6] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][8] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][0] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][1] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][2] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][3] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][4] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][6] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][8] = thisSwitch.Value;
 
                         tcasSettingScreen.datasetTCASMenu.Tables[12].AcceptChanges();
                     }
                     else if (Convert.ToByte(thisArray[0]) == 4)
                     {
-                        tcasSettingScreen.numSignalEFreq.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.swhSignalEModulation.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.cboSignalEPath.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.swhSignalEExtMod.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.numSignalEPhase.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.numSignalEPower.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.cboSignalERiseFall.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.numSignalEFreq.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.swhSignalEModulation.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.cboSignalEPath.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.swhSignalEExtMod.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.numSignalEPhase.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.numSignalEPower.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.cboSignalERiseFall.Enabled = thisSwitch.Value;
 
-                        tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][0] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][2] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][3] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][4] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][6] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][8] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][0] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][1] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][2] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][3] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][4] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][6] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][8] = thisSwitch.Value;
 
                         tcasSettingScreen.datasetTCASMenu.Tables[13].AcceptChanges();
                     }
                     else if (Convert.ToByte(thisArray[0]) == 5)
                     {
-                        tcasSettingScreen.numSignalFFreq.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.swhSignalFModulation.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.cboSignalFPath.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.swhSignalFExtMod.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.numSignalFPhase.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.numSignalFPower.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.cboSignalFRiseFall.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.numSignalFFreq.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.swhSignalFModulation.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.cboSignalFPath.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.swhSignalFExtMod.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.numSignalFPhase.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.numSignalFPower.Enabled = thisSwitch.Value;
+                        tcasSettingScreen.cboSignalFRiseFall.Enabled = thisSwitch.Value;
 
-                        tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][0] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][2] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][3] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][4] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][6] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][8] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][0] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][1] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][2] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][3] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][4] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][6] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][8] = thisSwitch.Value;
 
                         tcasSettingScreen.datasetTCASMenu.Tables[14].AcceptChanges();
                     }
@@ -178,27 +178,27 @@ namespace PelsaDex
                     switch (Convert.ToByte(thisArray[0]))
                     {
                         case 0:
-                            tcasSettingScreen.datasetTCASMenu.Tables[1].Rows[0][9] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                            tcasSettingScreen.datasetTCASMenu.Tables[1].Rows[0][9] = thisSwitch.Value;
                             break;
 
                         case 1:
-                            tcasSettingScreen.datasetTCASMenu.Tables[2].Rows[0][9] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                            tcasSettingScreen.datasetTCASMenu.Tables[2].Rows[0][9] = thisSwitch.Value;
                             break;
 
                         case 2:
-                            tcasSettingScreen.datasetTCASMenu.Tables[3].Rows[0][9] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                            tcasSettingScreen.datasetTCASMenu.Tables[3].Rows[0][9] = thisSwitch.Value;
                             break;
 
                         case 3:
-                            tcasSettingScreen.datasetTCASMenu.Tables[4].Rows[0][9] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                            tcasSettingScreen.datasetTCASMenu.Tables[4].Rows[0][9] = thisSwitch.Value;
                             break;
 
                         case 4:
-                            tcasSettingScreen.datasetTCASMenu.Tables[5].Rows[0][9] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                            tcasSettingScreen.datasetTCASMenu.Tables[5].Rows[0][9] = thisSwitch.Value;
                             break;
 
                         case 5:
-                            tcasSettingScreen.datasetTCASMenu.Tables[6].Rows[0][9] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                            tcasSettingScreen.datasetTCASMenu.Tables[6].Rows[0][9] = thisSwitch.Value;
                             break;
                     }
                 }
@@ -207,37 +207,37 @@ namespace PelsaDex
                 {
                     case 0:
                         tcasSettingScreen.datasetTCASMenu.Tables[1].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[4].Rows[0][9] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[4].Rows[0][9] = thisSwitch.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[4].AcceptChanges();
                         break;
 
                     case 1:
                         tcasSettingScreen.datasetTCASMenu.Tables[2].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[5].Rows[0][9] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[5].Rows[0][9] = thisSwitch.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[5].AcceptChanges();
                         break;
 
                     case 2:
                         tcasSettingScreen.datasetTCASMenu.Tables[3].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[6].Rows[0][9] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[6].Rows[0][9] = thisSwitch.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[6].AcceptChanges();
                         break;
 
                     case 3:
                         tcasSettingScreen.datasetTCASMenu.Tables[4].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[7].Rows[0][9] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[7].Rows[0][9] = thisSwitch.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[7].AcceptChanges();
                         break;
 
                     case 4:
                         tcasSettingScreen.datasetTCASMenu.Tables[5].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[8].Rows[0][9] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[8].Rows[0][9] = thisSwitch.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[8].AcceptChanges();
                         break;
 
                     case 5:
                         tcasSettingScreen.datasetTCASMenu.Tables[6].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[9].Rows[0][9] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[9].Rows[0][9] = thisSwitch.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[9].AcceptChanges();
                         break;
                 }
@@ -246,7 +246,7 @@ namespace PelsaDex
                 // Turning it off leaves dSymbLimit at 0.
                 if (tcasSettingScreen.FactorySetting == false)
                 {
-                    if ((bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value == true)
+                    if (thisSwitch.Value == true)
                     {
                         switch (Convert.ToByte(thisArray[0]))
                         {
@@ -280,32 +280,32 @@ namespace PelsaDex
                         switch (Convert.ToByte(thisArray[0]))
                         {
                             case 0:
-                                tcasSettingScreen.datasetTCASMenu.Tables[1].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                                tcasSettingScreen.datasetTCASMenu.Tables[1].Rows[0][1] = thisSwitch.Value;
                                 break;
 
                             case 1:
-                                tcasSettingScreen.datasetTCASMenu.Tables[2].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                                tcasSettingScreen.datasetTCASMenu.Tables[2].Rows[0][1] = thisSwitch.Value;
                                 break;
 
                             case 2:
-                                tcasSettingScreen.datasetTCASMenu.Tables[3].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                                tcasSettingScreen.datasetTCASMenu.Tables[3].Rows[0][1] = thisSwitch.Value;
                                 break;
 
                             case 3:
-                                tcasSettingScreen.datasetTCASMenu.Tables[4].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                                tcasSettingScreen.datasetTCASMenu.Tables[4].Rows[0][1] = thisSwitch.Value;
                                 break;
 
                             case 4:
-                                tcasSettingScreen.datasetTCASMenu.Tables[5].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                                tcasSettingScreen.datasetTCASMenu.Tables[5].Rows[0][1] = thisSwitch.Value;
                                 break;
 
                             case 5:
-                                tcasSettingScreen.datasetTCASMenu.Tables[6].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                                tcasSettingScreen.datasetTCASMenu.Tables[6].Rows[0][1] = thisSwitch.Value;
                                 break;
                         }
                     }
 
-                    SetSignalOnOff(Convert.ToUInt16(thisArray[0]), dSymbLimit, ((bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value ? (byte)1 : (byte)0));
+                    SetSignalOnOff(Convert.ToUInt16(thisArray[0]), dSymbLimit, (thisSwitch.Value ? (byte)1 : (byte)0));
                 }
 
 
@@ -319,120 +319,120 @@ namespace PelsaDex
             switch (Convert.ToByte(thisArray[0]))
             {
                 case 0:
-                    tcasSettingScreen.numSignalAFreq.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.swhSignalAModulation.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.cboSignalAPath.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.swhSignalAExtMod.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.numSignalAPhase.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.numSignalAPower.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.cboSignalARiseFall.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.numSignalAFreq.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.swhSignalAModulation.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.cboSignalAPath.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.swhSignalAExtMod.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.numSignalAPhase.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.numSignalAPower.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.cboSignalARiseFall.Enabled = thisSwitch.Value;
 
-                    tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][0] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][2] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][3] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][4] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][6] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][8] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][0] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][1] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][2] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][3] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][4] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][6] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][8] = thisSwitch.Value;
 
                     tcasSettingScreen.datasetTCASMenu.Tables[9].AcceptChanges();
                     break;
 
                 case 1:
-                    tcasSettingScreen.numSignalBFreq.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.swhSignalBModulation.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.cboSignalBPath.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.swhSignalBExtMod.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.numSignalBPhase.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.numSignalBPower.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.cboSignalBRiseFall.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.numSignalBFreq.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.swhSignalBModulation.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.cboSignalBPath.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.swhSignalBExtMod.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.numSignalBPhase.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.numSignalBPower.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.cboSignalBRiseFall.Enabled = thisSwitch.Value;
 
-                    tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][0] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][2] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][3] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][4] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][6] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][8] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][0] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][1] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][2] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][3] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][4] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][6] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][8] = thisSwitch.Value;
 
                     tcasSettingScreen.datasetTCASMenu.Tables[10].AcceptChanges();
                     break;
 
                 case 2:
-                    tcasSettingScreen.numSignalCFreq.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.swhSignalCModulation.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.cboSignalCPath.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.swhSignalCExtMod.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.numSignalCPhase.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.numSignalCPower.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.cboSignalCRiseFall.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.numSignalCFreq.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.swhSignalCModulation.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.cboSignalCPath.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.swhSignalCExtMod.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.numSignalCPhase.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.numSignalCPower.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.cboSignalCRiseFall.Enabled = thisSwitch.Value;
 
-                    tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][0] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][2] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][3] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][4] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][6] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][8] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][0] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][1] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][2] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][3] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][4] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][6] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][8] = thisSwitch.Value;
 
                     tcasSettingScreen.datasetTCASMenu.Tables[11].AcceptChanges();
                     break;
 
                 case 3:
-                    tcasSettingScreen.numSignalDFreq.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.swhSignalDModulation.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.cboSignalDPath.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.swhSignalDExtMod.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.numSignalDPhase.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value; ;
-                    tcasSettingScreen.numSignalDPower.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.cboSignalDRiseFall.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.numSignalDFreq.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.swhSignalDModulation.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.cboSignalDPath.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.swhSignalDExtMod.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.numSignalDPhase.Enabled = thisSwitch.Value; ;
+                    tcasSettingScreen.numSignalDPower.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.cboSignalDRiseFall.Enabled = thisSwitch.Value;
 
-                    tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][0] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][2] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][3] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][4] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][6] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][8] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][0] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][1] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][2] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][3] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][4] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][6] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][8] = thisSwitch.Value;
 
                     tcasSettingScreen.datasetTCASMenu.Tables[12].AcceptChanges();
                     break;
 
                 case 4:
-                    tcasSettingScreen.numSignalEFreq.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.swhSignalEModulation.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.cboSignalEPath.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.swhSignalEExtMod.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.numSignalEPhase.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.numSignalEPower.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.cboSignalERiseFall.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;  
+                    tcasSettingScreen.numSignalEFreq.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.swhSignalEModulation.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.cboSignalEPath.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.swhSignalEExtMod.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.numSignalEPhase.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.numSignalEPower.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.cboSignalERiseFall.Enabled = thisSwitch.Value;  
 
-                    tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][0] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][2] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][3] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][4] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][6] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][8] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][0] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][1] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][2] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][3] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][4] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][6] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][8] = thisSwitch.Value;
 
                     tcasSettingScreen.datasetTCASMenu.Tables[13].AcceptChanges();
                     break;
                 case 5:
-                    tcasSettingScreen.numSignalFFreq.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.swhSignalFModulation.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.cboSignalFPath.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.swhSignalFExtMod.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.numSignalFPhase.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.numSignalFPower.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.cboSignalFRiseFall.Enabled = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.numSignalFFreq.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.swhSignalFModulation.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.cboSignalFPath.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.swhSignalFExtMod.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.numSignalFPhase.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.numSignalFPower.Enabled = thisSwitch.Value;
+                    tcasSettingScreen.cboSignalFRiseFall.Enabled = thisSwitch.Value;
 
-                    tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][0] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][1] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][2] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][3] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][4] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][6] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][8] = (bool)((NationalInstruments.UI.WindowsForms.Boolean)thisSwitch).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][0] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][1] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][2] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][3] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][4] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][6] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][8] = thisSwitch.Value;
 
                     tcasSettingScreen.datasetTCASMenu.Tables[14].AcceptChanges();
                     break;

@@ -77,7 +77,7 @@ namespace PelsaDex
             // index, stag[1] the page and stag[2] the column name. A Tag with fewer than three
             // parts or a non-numeric page throws before any check.
             NationalInstruments.UI.WindowsForms.Switch swh = (NationalInstruments.UI.WindowsForms.Switch)sender;
-            string[] stag = ((Control)swh).Tag.ToString().Split(',');
+            string[] stag = swh.Tag.ToString().Split(',');
             int ipage = System.Convert.ToInt16(stag[1]);
             string pname = stag[2];
             // LoadingPage is set while a page fills its controls from the dataset. Without this
@@ -85,30 +85,30 @@ namespace PelsaDex
             // load.
             if (ipage >= 0 && pname.Length>0 && !tcasSettingScreen.LoadingPage)
             {
-                ((Control)swh).DataBindings["Value"].WriteValue();
+                swh.DataBindings["Value"].WriteValue();
                 // The bound value is committed to the dataset before the command goes out, so the
                 // stored settings match what the instrument was told.
                 tcasSettingScreen.datasetTCASMenu.AcceptChanges();
-                SetSignalExternalMod(System.Convert.ToByte(stag[0]), ((NationalInstruments.UI.WindowsForms.Boolean)swh).Value);
+                SetSignalExternalMod(System.Convert.ToByte(stag[0]), swh.Value);
             }
         }
         //##############################################################################################
         private void HandleEventSignalSynthCalOnStateChanged(object sender, NationalInstruments.UI.ActionEventArgs e)
         {
             NationalInstruments.UI.WindowsForms.Switch swh = (NationalInstruments.UI.WindowsForms.Switch)sender;
-            string[] stag = ((Control)swh).Tag.ToString().Split(',');
+            string[] stag = swh.Tag.ToString().Split(',');
             int ipage = System.Convert.ToInt16(stag[1]);
             string pname = stag[2];
             if (ipage >= 0 && pname.Length > 0 && !tcasSettingScreen.LoadingPage)
             {
-                ((Control)swh).DataBindings["Value"].WriteValue();
+                swh.DataBindings["Value"].WriteValue();
                 tcasSettingScreen.datasetTCASMenu.AcceptChanges();
                 
                 // In factory-setting mode only the dataset is updated; the synth-cal command is
                 // not sent to the transmitter.
                 if (!tcasSettingScreen.FactorySetting)
                 {
-                    FromUIToKernel.TransmitterSettings_TxSynthCal(System.Convert.ToByte(stag[0]), System.Convert.ToByte(((NationalInstruments.UI.WindowsForms.Boolean)swh).Value));
+                    FromUIToKernel.TransmitterSettings_TxSynthCal(System.Convert.ToByte(stag[0]), System.Convert.ToByte(swh.Value));
                 }
             }
         }
@@ -116,20 +116,20 @@ namespace PelsaDex
         private void HandleEventAntennaDecodeOnStateChanged(object sender, NationalInstruments.UI.ActionEventArgs e)
         {
             NationalInstruments.UI.WindowsForms.Switch swh = (NationalInstruments.UI.WindowsForms.Switch)sender;
-            string[] stag = ((Control)swh).Tag.ToString().Split(',');
+            string[] stag = swh.Tag.ToString().Split(',');
             int ipage = System.Convert.ToInt16(stag[1]);
             string pname = stag[2];
             if (ipage >= 0 && pname.Length > 0 && !tcasSettingScreen.LoadingPage)
             {
                 // An unbound switch writes its value straight into column 1 of the settings row
                 // instead of going through the binding.
-                if (((Control)swh).DataBindings["Value"].IsBinding)
-                    ((Control)swh).DataBindings["Value"].WriteValue();
+                if (swh.DataBindings["Value"].IsBinding)
+                    swh.DataBindings["Value"].WriteValue();
                 else
-                    tcasSettingScreen.datasetTCASMenu.Tables[0].Rows[0][1] = ((NationalInstruments.UI.WindowsForms.Boolean)swh).Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[0].Rows[0][1] = swh.Value;
                 tcasSettingScreen.datasetTCASMenu.Tables[0].AcceptChanges();
                 //
-                tcasmainScreen.dataSetTCASMain.Tables[3].Rows[0][1] = ((NationalInstruments.UI.WindowsForms.Boolean)swh).Value;
+                tcasmainScreen.dataSetTCASMain.Tables[3].Rows[0][1] = swh.Value;
                 tcasmainScreen.dataSetTCASMain.Tables[3].AcceptChanges();
             }
         }
@@ -137,30 +137,30 @@ namespace PelsaDex
         private void HandleEventSuppressionOutOnStateChanged(object sender, NationalInstruments.UI.ActionEventArgs e)
         {
             NationalInstruments.UI.WindowsForms.Switch swh = (NationalInstruments.UI.WindowsForms.Switch)sender;
-            string[] stag = ((Control)swh).Tag.ToString().Split(',');
+            string[] stag = swh.Tag.ToString().Split(',');
             int ipage = System.Convert.ToInt16(stag[1]);
             string pname = stag[2];
             if (ipage >= 0 && pname.Length > 0 && !tcasSettingScreen.LoadingPage)
             {
-                ((Control)swh).DataBindings["Value"].WriteValue();
+                swh.DataBindings["Value"].WriteValue();
                 tcasSettingScreen.datasetTCASMenu.AcceptChanges();
                 // The suppression-out state goes out together with the fixed argument 100.
-                SetTransmissionSuppressionOut(((NationalInstruments.UI.WindowsForms.Boolean)swh).Value, 100);
+                SetTransmissionSuppressionOut(swh.Value, 100);
             }
         }
         //##############################################################################################
         private void HandleEventPhaseAmplitudeOnAfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e)
         {
             NationalInstruments.UI.WindowsForms.NumericEdit nem = (NationalInstruments.UI.WindowsForms.NumericEdit)sender;
-            string[] stag = ((Control)nem).Tag.ToString().Split(',');
+            string[] stag = nem.Tag.ToString().Split(',');
             int ipage = System.Convert.ToInt16(stag[1]);
             string pname = stag[2];
             if (ipage >= 0 && pname.Length > 0 && !tcasSettingScreen.LoadingPage)
             {
                 // A bound control commits through its binding. Otherwise column 6 of the settings
                 // row is set directly, and the main table uses column 6 as well.
-                if (((Control)nem).DataBindings["Value"].IsBinding)
-                    ((Control)nem).DataBindings["Value"].WriteValue();
+                if (nem.DataBindings["Value"].IsBinding)
+                    nem.DataBindings["Value"].WriteValue();
                 else
                     tcasSettingScreen.datasetTCASMenu.Tables[0].Rows[0][6] = nem.Value;
                 tcasSettingScreen.datasetTCASMenu.Tables[0].AcceptChanges();
@@ -179,15 +179,15 @@ namespace PelsaDex
         private void HandleEventTCASPulseWidthOnAfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e)
         {
             NationalInstruments.UI.WindowsForms.NumericEdit nem = (NationalInstruments.UI.WindowsForms.NumericEdit)sender;
-            string[] stag = ((Control)nem).Tag.ToString().Split(',');
+            string[] stag = nem.Tag.ToString().Split(',');
             int ipage = System.Convert.ToInt16(stag[1]);
             string pname = stag[2];
             if (ipage >= 0 && pname.Length > 0 && !tcasSettingScreen.LoadingPage)
             {
                 // The settings table keeps pulse width in column 9, but the main table keeps it in
                 // column 7. The two indices differ on purpose and must change together.
-                if (((Control)nem).DataBindings["Value"].IsBinding)
-                    ((Control)nem).DataBindings["Value"].WriteValue();
+                if (nem.DataBindings["Value"].IsBinding)
+                    nem.DataBindings["Value"].WriteValue();
                 else
                     tcasSettingScreen.datasetTCASMenu.Tables[0].Rows[0][9] = nem.Value;
                 tcasSettingScreen.datasetTCASMenu.Tables[0].AcceptChanges();
@@ -281,7 +281,7 @@ namespace PelsaDex
                 // the screen returns to it before the switch command is sent.
                 if (QueueLIFO_currentMenu.Contains((byte)collectionMenus.IndexOf("Settings Menu")))
                     if (currentMenu >= 0)
-                        if (collectionMenus[(int)currentMenu].ToString().CompareTo("Settings Menu") != 0)
+                        if (collectionMenus[currentMenu].ToString().CompareTo("Settings Menu") != 0)
                                 GoToPageName("Settings Menu");
                 // The combo index, not the item text, is what the instrument receives.
                 SetAntennaPowerSwitch((byte)cmb.SelectedIndex);
@@ -435,42 +435,42 @@ namespace PelsaDex
             // filters on".
             short vmask = 0;
             if(tcasrcvrScreen!=null)
-                vmask = (short)((System.Convert.ToByte(((NationalInstruments.UI.WindowsForms.Boolean)(this.tcasrcvrScreen.swhTXUATUpLink)).Value) & 
-                    System.Convert.ToByte(((System.Windows.Forms.Control)(this.tcasrcvrScreen.ledTXUATUpLink)).Visible)) << 11
-                    | ((System.Convert.ToByte(((NationalInstruments.UI.WindowsForms.Boolean)(this.tcasrcvrScreen.swhTXUATUpLink)).Value) & 
-                    System.Convert.ToByte(((System.Windows.Forms.Control)(this.tcasrcvrScreen.ledTXUATUpLink)).Visible)) << 10)
-                    | ((System.Convert.ToByte(((NationalInstruments.UI.WindowsForms.Boolean)(this.tcasrcvrScreen.swhRFUATUpLink)).Value) & 
-                    System.Convert.ToByte(((System.Windows.Forms.Control)(this.tcasrcvrScreen.ledRFUATUpLink)).Visible)) << 9)
-                    | ((System.Convert.ToByte(((NationalInstruments.UI.WindowsForms.Boolean)(this.tcasrcvrScreen.swhRFUATUpLink)).Value) & 
-                    System.Convert.ToByte(((System.Windows.Forms.Control)(this.tcasrcvrScreen.ledRFUATUpLink)).Visible)) << 8)
-                    | ((System.Convert.ToByte(((NationalInstruments.UI.WindowsForms.Boolean)(this.tcasrcvrScreen.swhTXACIntr)).Value) & 
-                    System.Convert.ToByte(((System.Windows.Forms.Control)(this.tcasrcvrScreen.ledTXACIntr)).Visible)) << 7)
-                    | (System.Convert.ToByte(((NationalInstruments.UI.WindowsForms.Boolean)(this.tcasrcvrScreen.swhTXUF)).Value) << 6)
-                    | ((System.Convert.ToByte(((NationalInstruments.UI.WindowsForms.Boolean)(this.tcasrcvrScreen.swhTxACReply)).Value) & 
-                    System.Convert.ToByte(((System.Windows.Forms.Control)(this.tcasrcvrScreen.ledTxACReply)).Visible)) << 5)
-                    | (System.Convert.ToByte(((NationalInstruments.UI.WindowsForms.Boolean)(this.tcasrcvrScreen.swhTXDF)).Value) << 4)
-                    | ((System.Convert.ToByte(((NationalInstruments.UI.WindowsForms.Boolean)(this.tcasrcvrScreen.swhRFACIntr)).Value) & 
-                    System.Convert.ToByte(((System.Windows.Forms.Control)(this.tcasrcvrScreen.ledRFACIntr)).Visible)) << 3)
-                    | (System.Convert.ToByte(((NationalInstruments.UI.WindowsForms.Boolean)(this.tcasrcvrScreen.swhRFUF)).Value) << 2)
-                    | ((System.Convert.ToByte(((NationalInstruments.UI.WindowsForms.Boolean)(this.tcasrcvrScreen.swhRFACReply)).Value) &
-                    System.Convert.ToByte(((System.Windows.Forms.Control)(this.tcasrcvrScreen.ledRFACReply)).Visible)) << 1)
-                    | (System.Convert.ToByte(((NationalInstruments.UI.WindowsForms.Boolean)(this.tcasrcvrScreen.swhRFDF)).Value)) );                    
+                vmask = (short)((System.Convert.ToByte(tcasrcvrScreen.swhTXUATUpLink.Value) & 
+                    System.Convert.ToByte(tcasrcvrScreen.ledTXUATUpLink.Visible)) << 11
+                    | ((System.Convert.ToByte(tcasrcvrScreen.swhTXUATUpLink.Value) & 
+                    System.Convert.ToByte(tcasrcvrScreen.ledTXUATUpLink.Visible)) << 10)
+                    | ((System.Convert.ToByte(tcasrcvrScreen.swhRFUATUpLink.Value) & 
+                    System.Convert.ToByte(tcasrcvrScreen.ledRFUATUpLink.Visible)) << 9)
+                    | ((System.Convert.ToByte(tcasrcvrScreen.swhRFUATUpLink.Value) & 
+                    System.Convert.ToByte(tcasrcvrScreen.ledRFUATUpLink.Visible)) << 8)
+                    | ((System.Convert.ToByte(tcasrcvrScreen.swhTXACIntr.Value) & 
+                    System.Convert.ToByte(tcasrcvrScreen.ledTXACIntr.Visible)) << 7)
+                    | (System.Convert.ToByte(tcasrcvrScreen.swhTXUF.Value) << 6)
+                    | ((System.Convert.ToByte(tcasrcvrScreen.swhTxACReply.Value) & 
+                    System.Convert.ToByte(tcasrcvrScreen.ledTxACReply.Visible)) << 5)
+                    | (System.Convert.ToByte(tcasrcvrScreen.swhTXDF.Value) << 4)
+                    | ((System.Convert.ToByte(tcasrcvrScreen.swhRFACIntr.Value) & 
+                    System.Convert.ToByte(tcasrcvrScreen.ledRFACIntr.Visible)) << 3)
+                    | (System.Convert.ToByte(tcasrcvrScreen.swhRFUF.Value) << 2)
+                    | ((System.Convert.ToByte(tcasrcvrScreen.swhRFACReply.Value) &
+                    System.Convert.ToByte(tcasrcvrScreen.ledRFACReply.Visible)) << 1)
+                    | (System.Convert.ToByte(tcasrcvrScreen.swhRFDF.Value)) );                    
             // The cast to short fits, since no bit above 11 is ever set.
             return vmask;
         }
         //##############################################################################################
         private void SetRcvrMask(short vmask)
         {
-            ((NationalInstruments.UI.WindowsForms.Boolean)(this.tcasrcvrScreen.swhTXUATUpLink)).Value = System.Convert.ToBoolean((byte)((vmask & (0x01<<11)) >> 11)) | System.Convert.ToBoolean((byte)((vmask & (0x01<<10)) >> 10));                        
-            ((NationalInstruments.UI.WindowsForms.Boolean)(this.tcasrcvrScreen.swhRFUATUpLink)).Value = System.Convert.ToBoolean((byte)((vmask & (0x01<<9)) >> 9)) | System.Convert.ToBoolean((byte)((vmask & (0x01<<8)) >> 8));
-            ((NationalInstruments.UI.WindowsForms.Boolean)(this.tcasrcvrScreen.swhTXACIntr)).Value = System.Convert.ToBoolean((byte)((vmask & (0x01<<7)) >> 7));
-            ((NationalInstruments.UI.WindowsForms.Boolean)(this.tcasrcvrScreen.swhTXUF)).Value = System.Convert.ToBoolean((byte)((vmask & (0x01<<6)) >> 6));
-            ((NationalInstruments.UI.WindowsForms.Boolean)(this.tcasrcvrScreen.swhTxACReply)).Value = System.Convert.ToBoolean((byte)((vmask & (0x01<<5)) >> 5));
-            ((NationalInstruments.UI.WindowsForms.Boolean)(this.tcasrcvrScreen.swhTXDF)).Value = System.Convert.ToBoolean((byte)((vmask & (0x01<<4)) >> 4));
-            ((NationalInstruments.UI.WindowsForms.Boolean)(this.tcasrcvrScreen.swhRFACIntr)).Value = System.Convert.ToBoolean((byte)((vmask & (0x01<<3)) >> 3));
-            ((NationalInstruments.UI.WindowsForms.Boolean)(this.tcasrcvrScreen.swhRFUF)).Value = System.Convert.ToBoolean((byte)((vmask & (0x01<<2)) >> 2));
-            ((NationalInstruments.UI.WindowsForms.Boolean)(this.tcasrcvrScreen.swhRFACReply)).Value = System.Convert.ToBoolean((byte)((vmask & (0x01<<1)) >> 1));            
-            ((NationalInstruments.UI.WindowsForms.Boolean)(this.tcasrcvrScreen.swhRFDF)).Value = System.Convert.ToBoolean((byte)((vmask & (0x01<<0)) >> 0));
+            tcasrcvrScreen.swhTXUATUpLink.Value = System.Convert.ToBoolean((byte)((vmask & (0x01<<11)) >> 11)) | System.Convert.ToBoolean((byte)((vmask & (0x01<<10)) >> 10));
+            tcasrcvrScreen.swhRFUATUpLink.Value = System.Convert.ToBoolean((byte)((vmask & (0x01<<9)) >> 9)) | System.Convert.ToBoolean((byte)((vmask & (0x01<<8)) >> 8));
+            tcasrcvrScreen.swhTXACIntr.Value = System.Convert.ToBoolean((byte)((vmask & (0x01<<7)) >> 7));
+            tcasrcvrScreen.swhTXUF.Value = System.Convert.ToBoolean((byte)((vmask & (0x01<<6)) >> 6));
+            tcasrcvrScreen.swhTxACReply.Value = System.Convert.ToBoolean((byte)((vmask & (0x01<<5)) >> 5));
+            tcasrcvrScreen.swhTXDF.Value = System.Convert.ToBoolean((byte)((vmask & (0x01<<4)) >> 4));
+            tcasrcvrScreen.swhRFACIntr.Value = System.Convert.ToBoolean((byte)((vmask & (0x01<<3)) >> 3));
+            tcasrcvrScreen.swhRFUF.Value = System.Convert.ToBoolean((byte)((vmask & (0x01<<2)) >> 2));
+            tcasrcvrScreen.swhRFACReply.Value = System.Convert.ToBoolean((byte)((vmask & (0x01<<1)) >> 1));
+            tcasrcvrScreen.swhRFDF.Value = System.Convert.ToBoolean((byte)((vmask & (0x01<<0)) >> 0));
         }        
         //##############################################################################################
         private void ClearRcvrTable()
@@ -487,24 +487,24 @@ namespace PelsaDex
         private void HandleEventRcvrMaskOnStateChanged(object sender, NationalInstruments.UI.ActionEventArgs e)
         {
             NationalInstruments.UI.WindowsForms.Switch swh = (NationalInstruments.UI.WindowsForms.Switch)sender;
-            string[] stag = ((Control)swh).Tag.ToString().Split(',');
+            string[] stag = swh.Tag.ToString().Split(',');
             int ipage = System.Convert.ToInt16(stag[1]);
             string pname = stag[2];
             // Unlike the settings handlers, this one does not check LoadingPage, so the mask is
             // sent even while the page is loading.
             if (ipage >= 0 && pname.Length > 0)
             {
-                if (((Control)swh).DataBindings["Value"].IsBinding)
-                    ((Control)swh).DataBindings["Value"].WriteValue();
+                if (swh.DataBindings["Value"].IsBinding)
+                    swh.DataBindings["Value"].WriteValue();
                 else
-                    tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][pname] = ((NationalInstruments.UI.WindowsForms.Boolean)swh).Value;
+                    tcasrcvrScreen.dataSetTCASRcvd.Tables[2].Rows[0][pname] = swh.Value;
                 tcasrcvrScreen.dataSetTCASRcvd.Tables[2].AcceptChanges();
 
                 // The mask is rebuilt from every switch, not just the one that changed, so LED
                 // visibility is applied each time.
                 short newmask = GetRcvrMask();
                 
-                FromUIToKernel.ReceiverSettings_FIFOMask((System.Int16)newmask);
+                FromUIToKernel.ReceiverSettings_FIFOMask(newmask);
                 // Going from all filters off (0) to any filter on starts a new capture: the log
                 // file and table are emptied, except in demo mode. previousmask must be updated
                 // after this check, or the transition is missed.
@@ -553,7 +553,7 @@ namespace PelsaDex
                     this.Cursor = Cursors.WaitCursor;
                     // The fetch takes the row count from numQuantity and the time switch as 0 or
                     // 1, with the last argument fixed at 0.
-                    DataTable dtView = myContainer.GetRcvdSquitters((int)tcasrcvrScreen.numQuantity.Value, (int)System.Convert.ToInt16(tcasrcvrScreen.swhTime.Value), 0);                    
+                    DataTable dtView = myContainer.GetRcvdSquitters((int)tcasrcvrScreen.numQuantity.Value, System.Convert.ToInt16(tcasrcvrScreen.swhTime.Value), 0);                    
                     // The type correction is skipped for an empty result, but the empty table is
                     // still shown, so an empty fetch clears the grid.
                     if (dtView.Rows.Count > 0)
@@ -622,21 +622,21 @@ namespace PelsaDex
         private void HandleEventRcvrDataTableDisplayOnStateChanged(object sender, NationalInstruments.UI.ActionEventArgs e)
         {
             NationalInstruments.UI.WindowsForms.Switch swh = (NationalInstruments.UI.WindowsForms.Switch)sender;
-            DisplayRcvrData = ((NationalInstruments.UI.WindowsForms.Boolean)swh).Value;
+            DisplayRcvrData = swh.Value;
         }
         //##############################################################################################
         private void HandleEventTimeOnStateChanged(object sender, NationalInstruments.UI.ActionEventArgs e)
         {
             NationalInstruments.UI.WindowsForms.Switch swh = (NationalInstruments.UI.WindowsForms.Switch)sender;
-            IsRcvdSetToRelativeTime = ((NationalInstruments.UI.WindowsForms.Boolean)swh).Value;
+            IsRcvdSetToRelativeTime = swh.Value;
             // The relative-time flag is passed to the container as 0 or 1.
-            myContainer.SetRelativeTime(System.Convert.ToInt16(((NationalInstruments.UI.WindowsForms.Boolean)swh).Value));
+            myContainer.SetRelativeTime(System.Convert.ToInt16(swh.Value));
         }
         //##############################################################################################
         private void HandleEventModeOnStateChanged(object sender, NationalInstruments.UI.ActionEventArgs e)
         {
             NationalInstruments.UI.WindowsForms.Switch swh = (NationalInstruments.UI.WindowsForms.Switch)sender;
-            UpdateRcvrData = ((NationalInstruments.UI.WindowsForms.Boolean)swh).Value;
+            UpdateRcvrData = swh.Value;
             // Soft-key enablement depends on UpdateRcvrData, so it is recomputed after every
             // change.
             ThruCollectionForEnablingSoftKeys();
@@ -646,7 +646,7 @@ namespace PelsaDex
         {
             NationalInstruments.UI.WindowsForms.Switch swh = (NationalInstruments.UI.WindowsForms.Switch)sender;
             // The response-file switch is sent as byte 0 or 1.
-            FromUIToKernel.TransmitterSettings_ResponseFileControl((System.Byte)Convert.ToInt16(((NationalInstruments.UI.WindowsForms.Boolean)swh).Value));
+            FromUIToKernel.TransmitterSettings_ResponseFileControl((System.Byte)Convert.ToInt16(swh.Value));
         }
         //##############################################################################################
         private void HandleEventOnCellDoubleClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)

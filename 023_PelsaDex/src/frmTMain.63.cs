@@ -458,7 +458,7 @@ namespace PelsaDex
                                     tcasrxfieldsScreen.dgdTxFields[9, i].Value = GetValueFormatted(sk.Control.DisplayFormat, dtRxFieldDetail.Rows[i][9].ToString(), sk.Control.DisplayPadding);
                                     // Grid column 10 is padded left with spaces to DisplayPadding.
                                     // For octal rows it is not passed through GetValueFormatted.
-                                    tcasrxfieldsScreen.dgdTxFields[10, i].Value = dtRxFieldDetail.Rows[i][10].ToString().PadLeft((int)sk.Control.DisplayPadding);
+                                    tcasrxfieldsScreen.dgdTxFields[10, i].Value = dtRxFieldDetail.Rows[i][10].ToString().PadLeft(sk.Control.DisplayPadding);
 
                                     arL.Add(sk);
                                     continue;

@@ -202,7 +202,7 @@ namespace PelsaDex
 						rowTable[17] = Convert.ToString(selectedRows[i][17]);		//RF1-RF2 Retries
 						// The grid copies the array's values into new cells, so the same array can
 						// be reused for each row.
-						transmitterScreen.dgdTransmitter.Rows.Add((object[]) rowTable);
+						transmitterScreen.dgdTransmitter.Rows.Add(rowTable);
 					}
 					// The settings row is written from the processor's block table using the
 					// reverse of the column mapping in UpdateDatasetBlockTxTable.
@@ -245,7 +245,7 @@ namespace PelsaDex
 						rowTable[15] = Convert.ToString(selectedRows[i][15]);								//RF1 Position
 						rowTable[16] = Convert.ToString(selectedRows[i][16]);								//RF2 Position
 						rowTable[17] = Convert.ToString(selectedRows[i][17]);								//RF1-RF2 Retries
-						transmitterScreen.dgdTransmitter.Rows.Add((object[]) rowTable);
+						transmitterScreen.dgdTransmitter.Rows.Add(rowTable);
 					}
 					drTx = transmitterScreen.dataSetTransmitter.Tables[2].Rows[0];			//Transmitter table
 					drTx.BeginEdit();
@@ -281,7 +281,7 @@ namespace PelsaDex
 						rowTable[15] = Convert.ToString(selectedRows[i][15]);		//RF1 Position
 						rowTable[16] = Convert.ToString(selectedRows[i][16]);		//RF2 Position
 						rowTable[17] = Convert.ToString(selectedRows[i][17]);		//RF1-RF2 Retries
-						transmitterScreen.dgdTransmitter.Rows.Add((object[]) rowTable);
+						transmitterScreen.dgdTransmitter.Rows.Add(rowTable);
 					}
 					drTx = transmitterScreen.dataSetTransmitter.Tables[2].Rows[0];			//Transmitter table
 					drTx.BeginEdit();
@@ -414,7 +414,7 @@ namespace PelsaDex
 						// then the message bytes at index 4. The batching loop reads index 4.
 						txBuffer.Add("m_pelriza");
 						txBuffer.Add(0);		//SimpleChecksum placeholder
-						txBuffer.Add((int)0);	//MessageSize placeholder
+						txBuffer.Add(0);	//MessageSize placeholder
 						txBuffer.Add((byte) 0);
 						// The SDX transponder scenario builds its frames with its own screen.
 						// Every other scenario uses the transmitter screen.
@@ -436,7 +436,7 @@ namespace PelsaDex
 						txBuffer = new ArrayList();
 						txBuffer.Add("m_pelriza");
 						txBuffer.Add(0);		//SimpleChecksum placeholder
-						txBuffer.Add((int)0);	//MessageSize placeholder
+						txBuffer.Add(0);	//MessageSize placeholder
 						txBuffer.Add((byte)0);
 						txBuffer.Add(scenarioRunning == eScenarioType.TXPDRSDX ? 
 									tpgeXPDRSDX.CreateTxMessageBuffer(table.Rows[i], model, ScenarioMode, TTG7000Mode) : 
@@ -456,7 +456,7 @@ namespace PelsaDex
 			txBuffer = new ArrayList();
 			txBuffer.Add("m_pelriza");
 			txBuffer.Add(0);		//SimpleChecksum placeholder
-			txBuffer.Add((int)0);	//MessageSize placeholder
+			txBuffer.Add(0);	//MessageSize placeholder
 			txBuffer.Add((byte) 0);
 			txBuffer.Add(end);
 			allMessages.Add(new BMessage(0, 0, txBuffer));
@@ -571,18 +571,18 @@ namespace PelsaDex
 							if (sk.Control.Sender.GetType().Name == "EVMENIADiscreteNumeric")
 							{
 								EVMENIADiscreteNumeric tempTPGEDiscreteIncrement = (EVMENIADiscreteNumeric)sk.Control.Sender;
-								((System.Windows.Forms.ComboBox)tempTPGEDiscreteIncrement.List).Items.Clear();
-								((System.Windows.Forms.ComboBox)tempTPGEDiscreteIncrement.List).Items.AddRange(sk.Control.Items.ToArray());
-								((System.Windows.Forms.ComboBox)tempTPGEDiscreteIncrement.List).SelectedItem = sk.Control.InitialValue;
-								((System.Windows.Forms.ComboBox)tempTPGEDiscreteIncrement.List).SelectedIndex = sk.Control.Items.IndexOf(sk.Control.InitialValue);
+                                tempTPGEDiscreteIncrement.List.Items.Clear();
+                                tempTPGEDiscreteIncrement.List.Items.AddRange(sk.Control.Items.ToArray());
+                                tempTPGEDiscreteIncrement.List.SelectedItem = sk.Control.InitialValue;
+                                tempTPGEDiscreteIncrement.List.SelectedIndex = sk.Control.Items.IndexOf(sk.Control.InitialValue);
 							}
 							if (sk.Control.Sender.GetType().Name == "EVMENIADiscreteIncrementTextBox")
 							{
 								EVMENIADiscreteIncrementTextBox EVMENIADiscreteIncrementTextBox = (EVMENIADiscreteIncrementTextBox)sk.Control.Sender;
-								((System.Windows.Forms.ComboBox)EVMENIADiscreteIncrementTextBox.List).Items.Clear();
-								((System.Windows.Forms.ComboBox)EVMENIADiscreteIncrementTextBox.List).Items.AddRange(sk.Control.Items.ToArray());
-								((System.Windows.Forms.ComboBox)EVMENIADiscreteIncrementTextBox.List).SelectedItem = sk.Control.InitialValue;
-								((System.Windows.Forms.ComboBox)EVMENIADiscreteIncrementTextBox.List).SelectedIndex = sk.Control.Items.IndexOf(sk.Control.InitialValue);
+                                EVMENIADiscreteIncrementTextBox.List.Items.Clear();
+                                EVMENIADiscreteIncrementTextBox.List.Items.AddRange(sk.Control.Items.ToArray());
+                                EVMENIADiscreteIncrementTextBox.List.SelectedItem = sk.Control.InitialValue;
+                                EVMENIADiscreteIncrementTextBox.List.SelectedIndex = sk.Control.Items.IndexOf(sk.Control.InitialValue);
 							}
 							//Update controls in my collections
 							currentPage[j] = sk;
@@ -646,7 +646,7 @@ namespace PelsaDex
 			// such controls are not written back.
 			if (tableNumber >= 0 && source.Length > 0)
 			{
-				((Control)theControl).DataBindings["Value"].WriteValue();
+                theControl.DataBindings["Value"].WriteValue();
 				// AcceptChanges marks the written value as the dataset's current state.
 				currentDataSet.AcceptChanges();
 			}
@@ -667,7 +667,7 @@ namespace PelsaDex
 			string	source = tagParameters[2];
 			if (tableNumber >= 0 && source.Length > 0)
 			{
-				((Control)theControl).DataBindings["Value"].WriteValue();
+                theControl.DataBindings["Value"].WriteValue();
 				currentDataSet.AcceptChanges();
 			}
 		}
@@ -687,7 +687,7 @@ namespace PelsaDex
 			string	source = tagParameters[2];
 			if (tableNumber >= 0 && source.Length > 0)
 			{
-				((Control)theControl).DataBindings["Value"].WriteValue();
+                theControl.DataBindings["Value"].WriteValue();
 				currentDataSet.AcceptChanges();
 			}
 		}
@@ -707,7 +707,7 @@ namespace PelsaDex
 			string	source = tagParameters[2];
 			if (tableNumber >= 0 && source.Length > 0)
 			{
-				((Control)theControl).DataBindings["Value"].WriteValue();
+                theControl.DataBindings["Value"].WriteValue();
 				currentDataSet.AcceptChanges();
 			}
 		}
@@ -745,7 +745,7 @@ namespace PelsaDex
 				}
 				else
 				{
-					((Control)theControl).DataBindings["Value"].WriteValue();
+                    theControl.DataBindings["Value"].WriteValue();
 					currentDataSet.AcceptChanges();
 				}
 			}
@@ -787,7 +787,7 @@ namespace PelsaDex
 			string	source = tagParameters[2];
 			if (tableNumber >= 0 && source.Length > 0)
 			{
-				((Control)theControl).DataBindings["Value"].WriteValue();
+                theControl.DataBindings["Value"].WriteValue();
 				currentDataSet.AcceptChanges();
 			}
 		}	  

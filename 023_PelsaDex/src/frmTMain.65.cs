@@ -741,7 +741,7 @@ namespace PelsaDex
                                     sfield.Control.NItems = 2;
                                     sfield.Control.Step = "1";
                                     //it has to be rounded as an integer type
-                                    sfield.Control.DisplayPadding = (int)(sfield.Control.MaxBits / 4);
+                                    sfield.Control.DisplayPadding = sfield.Control.MaxBits / 4;
                                     sfield.Control.Format = "numeric";
                                     sfield.Control.Editable = bflag;
                                     sfield.Control.Visible = barray;

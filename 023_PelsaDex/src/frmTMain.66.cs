@@ -100,7 +100,7 @@ namespace PelsaDex
 						// being widened to double.
 						if (Int16.TryParse(rowTxDO260Paths[2].ToString(), out iTmpVal))
 						{
-							tpgeUAT.SetPower(rowTxDO260Paths[0].ToString(), (double)iTmpVal);
+							tpgeUAT.SetPower(rowTxDO260Paths[0].ToString(), iTmpVal);
 						}
 						if (Int16.TryParse(rowTxDO260Paths[15].ToString(), out iTmpVal))
 						{
@@ -147,7 +147,7 @@ namespace PelsaDex
 			// set when the test starts, with 10 ms between writes.
 			for (int i = 0; i <= 5; i = i + 2)
 			{
-				FromUIToKernel.DSPDebug_Coherence((byte)i, (byte)0);
+				FromUIToKernel.DSPDebug_Coherence((byte)i, 0);
 				mytools.ElapsedTime(10);
 			}
 		}
@@ -549,7 +549,7 @@ namespace PelsaDex
 			this.Cursor = Cursors.WaitCursor;
 			DataRow tmpRowPelrizaSetting = tpgemlat.datasetMLAT.Tables[1].Rows[0];
 			tmpRowPelrizaSetting.BeginEdit();
-			tmpRowPelrizaSetting[8] = (object)tpgeTxDO260.datasetTxDO260.Tables[0].Rows[0][8];
+			tmpRowPelrizaSetting[8] = tpgeTxDO260.datasetTxDO260.Tables[0].Rows[0][8];
 			tmpRowPelrizaSetting.EndEdit();
 			this.Cursor = this.ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default;
 		}
@@ -559,7 +559,7 @@ namespace PelsaDex
 			this.Cursor = Cursors.WaitCursor;
 			DataRow tmpRowTCASSetting = tcasmainScreen.dataSetTCASMain.Tables[3].Rows[0];
 			tmpRowTCASSetting.BeginEdit();
-			tmpRowTCASSetting[8] = (object)tpgeTxDO260.datasetTxDO260.Tables[0].Rows[0][8];
+			tmpRowTCASSetting[8] = tpgeTxDO260.datasetTxDO260.Tables[0].Rows[0][8];
 			tmpRowTCASSetting.EndEdit();
 			this.Cursor = this.ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default;
 		}
@@ -569,7 +569,7 @@ namespace PelsaDex
 			this.Cursor = Cursors.WaitCursor;
 			DataRow tmpRowMRSetting = tpgemulti.datasetMultiRx.Tables[1].Rows[0];
 			tmpRowMRSetting.BeginEdit();
-			tmpRowMRSetting[8] = (object)tpgeTxDO260.datasetTxDO260.Tables[0].Rows[0][8];
+			tmpRowMRSetting[8] = tpgeTxDO260.datasetTxDO260.Tables[0].Rows[0][8];
 			tmpRowMRSetting.EndEdit();
 			this.Cursor = this.ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default;
 		}
@@ -686,9 +686,9 @@ namespace PelsaDex
 					}
 					// Within a generator row, column 2 is path, 3 is power and 4 is phase.
 					tmpRowTCASSetting.BeginEdit();
-					tmpRowTCASSetting[2] = (object)tpgeTxDO260.GenPath[i];
-					tmpRowTCASSetting[3] = (object)tpgeTxDO260.GenPower[i];
-					tmpRowTCASSetting[4] = (object)tpgeTxDO260.GenPhase[i];
+					tmpRowTCASSetting[2] = tpgeTxDO260.GenPath[i];
+					tmpRowTCASSetting[3] = tpgeTxDO260.GenPower[i];
+					tmpRowTCASSetting[4] = tpgeTxDO260.GenPhase[i];
 					tmpRowTCASSetting.EndEdit();
 				}
 
@@ -729,9 +729,9 @@ namespace PelsaDex
 							break;
 					}
 					tmpRowPELRIZASetting.BeginEdit();
-					tmpRowPELRIZASetting[2] = (object)tpgeTxDO260.GenPath[i];
-					tmpRowPELRIZASetting[3] = (object)tpgeTxDO260.GenPower[i];
-					tmpRowPELRIZASetting[4] = (object)tpgeTxDO260.GenPhase[i];
+					tmpRowPELRIZASetting[2] = tpgeTxDO260.GenPath[i];
+					tmpRowPELRIZASetting[3] = tpgeTxDO260.GenPower[i];
+					tmpRowPELRIZASetting[4] = tpgeTxDO260.GenPhase[i];
 					tmpRowPELRIZASetting.EndEdit();
 				}
 
@@ -776,9 +776,9 @@ namespace PelsaDex
 					// On non-7000 releases the DO-260 path name is converted to its 5000-series
 					// equivalent before it is stored, because MR rows hold release-specific path
 					// names.
-					tmpRowMRSetting[2] = (object)((bool)(mytools.Is7000(TxReleaseNumber)) ? tpgeTxDO260.GenPath[i] : mytools.TTG5000TxPaths[mytools.GetGenPath5000(tpgeTxDO260.GenPath[i])]);
-					tmpRowMRSetting[3] = (object)tpgeTxDO260.GenPower[i];
-					tmpRowMRSetting[4] = (object)tpgeTxDO260.GenPhase[i];
+					tmpRowMRSetting[2] = mytools.Is7000(TxReleaseNumber) ? tpgeTxDO260.GenPath[i] : mytools.TTG5000TxPaths[mytools.GetGenPath5000(tpgeTxDO260.GenPath[i])];
+					tmpRowMRSetting[3] = tpgeTxDO260.GenPower[i];
+					tmpRowMRSetting[4] = tpgeTxDO260.GenPhase[i];
 					tmpRowMRSetting.EndEdit();
 				}
 
@@ -817,21 +817,21 @@ namespace PelsaDex
 						break;
 				}
 				tmpRowMRSetting.BeginEdit();
-				tmpRowMRSetting[0] = (object)1090.0d;
+				tmpRowMRSetting[0] = 1090.0d;
 
 				//Some of the generator's transmission is supposed to be on the bottom
 				if ((i == 2) || (i == 3))
 				{
 					// HACK for 7k vs 5k. In 7k confusion between SUM and DELTA makes it top and in 5k it was bottom
-					tmpRowMRSetting[2] = mytools.Is7000(TxReleaseNumber) ? (object)"Bottom(All)" : (object)"Bottom";
+					tmpRowMRSetting[2] = mytools.Is7000(TxReleaseNumber) ? "Bottom(All)" : "Bottom";
 				}
 				else
 				{
 					// HACK for 7k vs 5k. In 7k confusion between SUM and DELTA makes it top and in 5k it was bottom
-					tmpRowMRSetting[2] = mytools.Is7000(TxReleaseNumber) ? (object)"Top(All)" : (object)"Top";
+					tmpRowMRSetting[2] = mytools.Is7000(TxReleaseNumber) ? "Top(All)" : "Top";
 				}
-				tmpRowMRSetting[3] = (object)(-20);
-				tmpRowMRSetting[4] = (object)0;
+				tmpRowMRSetting[3] = -20;
+				tmpRowMRSetting[4] = 0;
 				tmpRowMRSetting.EndEdit();
 			}
 		}

@@ -34,13 +34,13 @@ namespace PelsaDex
                 if (kCheckBox.DataBindings["Checked"].IsBinding)
                     kCheckBox.DataBindings["Checked"].WriteValue();
                 else
-                    tpgeTxDO260.datasetTxDO260.Tables[0].Rows[0][5] = (object)kCheckBox.Checked;
+                    tpgeTxDO260.datasetTxDO260.Tables[0].Rows[0][5] = kCheckBox.Checked;
 
                 // Commits the edit so later readers of the dataset see no pending changes.
                 tpgeTxDO260.datasetTxDO260.AcceptChanges();
                 // Mirrors the running state into column 3 of the versions dataset, so both
                 // datasets agree.
-                mainScreen.dataSetVersions.Tables[0].Rows[0][3] = (object)kCheckBox.Checked;
+                mainScreen.dataSetVersions.Tables[0].Rows[0][3] = kCheckBox.Checked;
                 mainScreen.dataSetVersions.Tables[0].AcceptChanges();
 
                 frmTMain.IsScenarioRunning = kCheckBox.Checked;
@@ -307,7 +307,7 @@ namespace PelsaDex
                 if (kNumericEdit.DataBindings["Value"].IsBinding)
                     kNumericEdit.DataBindings["Value"].WriteValue();
                 else
-                    tpgeTxDO260Timing.datasetTxDO260Timing.Tables[0].Rows[0][0] = (object)kNumericEdit.Value;
+                    tpgeTxDO260Timing.datasetTxDO260Timing.Tables[0].Rows[0][0] = kNumericEdit.Value;
 
                 tpgeTxDO260Timing.datasetTxDO260Timing.AcceptChanges();
                 tpgeTxDO260.UpdateTimingField(0, kNumericEdit.Value.ToString());
@@ -345,7 +345,7 @@ namespace PelsaDex
                 if (kNumericEdit.DataBindings["Value"].IsBinding)
                     kNumericEdit.DataBindings["Value"].WriteValue();
                 else
-                    tpgeTxDO260Timing.datasetTxDO260Timing.Tables[0].Rows[0][5] = (object)kNumericEdit.Value;
+                    tpgeTxDO260Timing.datasetTxDO260Timing.Tables[0].Rows[0][5] = kNumericEdit.Value;
 
                 tpgeTxDO260Timing.datasetTxDO260Timing.AcceptChanges();
                 tpgeTxDO260.UpdateTimingField(9, kNumericEdit.Value.ToString());
@@ -366,7 +366,7 @@ namespace PelsaDex
                 if (kNumericEdit.DataBindings["Value"].IsBinding)
                     kNumericEdit.DataBindings["Value"].WriteValue();
                 else
-                    tpgeTxDO260Timing.datasetTxDO260Timing.Tables[0].Rows[0][6] = (object)kNumericEdit.Value;
+                    tpgeTxDO260Timing.datasetTxDO260Timing.Tables[0].Rows[0][6] = kNumericEdit.Value;
 
 
                 tpgeTxDO260Timing.datasetTxDO260Timing.AcceptChanges();

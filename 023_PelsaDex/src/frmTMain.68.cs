@@ -467,7 +467,7 @@ namespace PelsaDex
                 }
 
                 // update tpgeTxDo260Gens
-                tpgeTxDO260Gens.CurrentGenerator = (string)currentControl.SelectedItem.ToString();
+                tpgeTxDO260Gens.CurrentGenerator = currentControl.SelectedItem.ToString();
 
                 // check the if we come from RATCA/DO-260 Gen Definition Menu
                 if (collectionMenus[currentMenu].ToString().Contains("RTCA/DO-260 Gen Definition Menu"))
@@ -835,10 +835,10 @@ namespace PelsaDex
                             // The value is cast to short before being widened to double, so any
                             // fraction is dropped toward zero (for example 1090.6 becomes 1090.0).
                             // The MULTIREC branch below gets the full double instead.
-                            tcasmainScreen.SetFrequency(tpgeTxDO260Gens.cboGenerators.SelectedItem.ToString(), (double)(short)currentControl.Value);
+                            tcasmainScreen.SetFrequency(tpgeTxDO260Gens.cboGenerators.SelectedItem.ToString(), (short)currentControl.Value);
                             break;
                         case eEProcessor.ML5:
-                            tpgemlat.SetFrequency(tpgeTxDO260Gens.cboGenerators.SelectedItem.ToString(), (double)(short)currentControl.Value);
+                            tpgemlat.SetFrequency(tpgeTxDO260Gens.cboGenerators.SelectedItem.ToString(), (short)currentControl.Value);
                             break;
                         case eEProcessor.MULTIREC:
                             tpgemulti.UpdateGenFrequency(tpgeTxDO260Gens.cboGenerators.SelectedItem.ToString(), currentControl.Value);

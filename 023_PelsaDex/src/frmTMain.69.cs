@@ -23,7 +23,7 @@ namespace PelsaDex
             // must be numeric and fit in a short. A tag with fewer than three comma-separated
             // parts throws an IndexOutOfRangeException before any write.
             NumericEdit editor = (NumericEdit)sender;
-            string[] tagvalues = ((Control)editor).Tag.ToString().Split(new char[] { ',' });
+            string[] tagvalues = editor.Tag.ToString().Split(new char[] { ',' });
             int column = Convert.ToInt16(tagvalues[1]);
             string table = tagvalues[2];
             int pulsenumber = Convert.ToInt16(tagvalues[0]);
@@ -37,7 +37,7 @@ namespace PelsaDex
                 // generator tables.
                 if (!tpgeTxDO260GensATCRBSPulse.LoadingPulsePage)
                 {
-                    ((Control)editor).DataBindings["Value"].WriteValue();
+                    editor.DataBindings["Value"].WriteValue();
                     // The bound value is written into the row first and then accepted, so the
                     // dataset holds no pending change when the generator tables are updated from
                     // it.
@@ -65,7 +65,7 @@ namespace PelsaDex
             {
                 if (!tpgeTxDO260GensATCRBSPulse.LoadingPulsePage)
                 {
-                    ((Control)checkBox).DataBindings["Checked"].WriteValue();
+                    checkBox.DataBindings["Checked"].WriteValue();
                     currentDataSet.AcceptChanges();
                     // Type 6 selects the ATCRBS pulse enable table. The flag goes as "True" or
                     // "False" from bool.ToString.
@@ -133,7 +133,7 @@ namespace PelsaDex
         private void HandleEventDO260GensMSPWidthOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
             NumericEdit editor = (NumericEdit)sender;
-            string[] tagvalues = ((Control)editor).Tag.ToString().Split(new char[] { ',' });
+            string[] tagvalues = editor.Tag.ToString().Split(new char[] { ',' });
             int column = Convert.ToInt16(tagvalues[1]);
             string table = tagvalues[2];
             int pulsenumber = Convert.ToInt16(tagvalues[0]);
@@ -142,7 +142,7 @@ namespace PelsaDex
             {
                 if (!tcasTxDO260GensModeSPulse.LoadingPulsePage)
                 {
-                    ((Control)editor).DataBindings["Value"].WriteValue();
+                    editor.DataBindings["Value"].WriteValue();
                     currentDataSet.AcceptChanges();
                     // Type 7 selects the Mode S pulse width table.
                     tpgeTxDO260.UpdatePulseWidthData(7, tpgeTxDO260Gens.cboGenerators.SelectedItem.ToString(), pulsenumber, editor.Value.ToString());
@@ -153,7 +153,7 @@ namespace PelsaDex
         private void HandleEventDO260GensMSPPosOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
             NumericEdit editor = (NumericEdit)sender;
-            string[] tagvalues = ((Control)editor).Tag.ToString().Split(new char[] { ',' });
+            string[] tagvalues = editor.Tag.ToString().Split(new char[] { ',' });
             int column = Convert.ToInt16(tagvalues[1]);
             string table = tagvalues[2];
             int pulsenumber = Convert.ToInt16(tagvalues[0]);
@@ -162,7 +162,7 @@ namespace PelsaDex
             {
                 if (!tcasTxDO260GensModeSPulse.LoadingPulsePage)
                 {
-                    ((Control)editor).DataBindings["Value"].WriteValue();
+                    editor.DataBindings["Value"].WriteValue();
                     currentDataSet.AcceptChanges();
                     // Type 8 selects the Mode S pulse position table.
                     tpgeTxDO260.UpdatePulsePosData(8, tpgeTxDO260Gens.cboGenerators.SelectedItem.ToString(), pulsenumber, editor.Value.ToString());
@@ -182,7 +182,7 @@ namespace PelsaDex
             {
                 if (!tcasTxDO260GensModeSPulse.LoadingPulsePage)
                 {
-                    ((Control)checkBox).DataBindings["Checked"].WriteValue();
+                    checkBox.DataBindings["Checked"].WriteValue();
                     currentDataSet.AcceptChanges();
                     // Type 9 selects the Mode S pulse enable table.
                     tpgeTxDO260.UpdatePulseEnableData(9, tpgeTxDO260Gens.cboGenerators.SelectedItem.ToString(), pulsenumber, checkBox.Checked.ToString());
@@ -260,7 +260,7 @@ namespace PelsaDex
         public void HandleEventLatitudeOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
             NumericEdit editor = (NumericEdit)sender;
-            string[] tagvalues = ((Control)editor).Tag.ToString().Split(new char[] { ',' });
+            string[] tagvalues = editor.Tag.ToString().Split(new char[] { ',' });
             int column = Convert.ToInt16(tagvalues[1]);
             string table = tagvalues[2];
 
@@ -271,9 +271,9 @@ namespace PelsaDex
                     this.Cursor = Cursors.WaitCursor;
                     // A bound editor writes through its binding. An unbound one writes straight
                     // into column 0 of the own-aircraft row, so the row is current either way.
-                    if (((Control)editor).DataBindings["Value"].IsBinding)
+                    if (editor.DataBindings["Value"].IsBinding)
                     {
-                        ((Control)editor).DataBindings["Value"].WriteValue();
+                        editor.DataBindings["Value"].WriteValue();
                     }
                     else
                     {
@@ -302,7 +302,7 @@ namespace PelsaDex
         public void HandleEventLongitudeOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
             NumericEdit editor = (NumericEdit)sender;
-            string[] tagvalues = ((Control)editor).Tag.ToString().Split(new char[] { ',' });
+            string[] tagvalues = editor.Tag.ToString().Split(new char[] { ',' });
             int column = Convert.ToInt16(tagvalues[1]);
             string table = tagvalues[2];
 
@@ -311,9 +311,9 @@ namespace PelsaDex
                 if (mytools.OwnInputEnable == 0 && (IsScenarioRunning == false))
                 {
                     this.Cursor = Cursors.WaitCursor;
-                    if (((Control)editor).DataBindings["Value"].IsBinding)
+                    if (editor.DataBindings["Value"].IsBinding)
                     {
-                        ((Control)editor).DataBindings["Value"].WriteValue();
+                        editor.DataBindings["Value"].WriteValue();
                     }
                     else
                     {
@@ -336,7 +336,7 @@ namespace PelsaDex
         public void HandleEventAltitudeOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
             NumericEdit editor = (NumericEdit)sender;
-            string[] tagvalues = ((Control)editor).Tag.ToString().Split(new char[] { ',' });
+            string[] tagvalues = editor.Tag.ToString().Split(new char[] { ',' });
             int column = Convert.ToInt16(tagvalues[1]);
             string table = tagvalues[2];
 
@@ -345,9 +345,9 @@ namespace PelsaDex
                 if (mytools.OwnInputEnable == 0 && (IsScenarioRunning == false))
                 {
                     this.Cursor = Cursors.WaitCursor;
-                    if (((Control)editor).DataBindings["Value"].IsBinding)
+                    if (editor.DataBindings["Value"].IsBinding)
                     {
-                        ((Control)editor).DataBindings["Value"].WriteValue();
+                        editor.DataBindings["Value"].WriteValue();
                     }
                     else
                     {
@@ -370,15 +370,15 @@ namespace PelsaDex
         public void HandleEventNSVelocityOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
             NumericEdit editor = (NumericEdit)sender;
-            string[] tagvalues = ((Control)editor).Tag.ToString().Split(new char[] { ',' });
+            string[] tagvalues = editor.Tag.ToString().Split(new char[] { ',' });
             int column = Convert.ToInt16(tagvalues[1]);
             string table = tagvalues[2];
 
             if (column >= 0 && table.Length > 0)
             {
-                if (((Control)editor).DataBindings["Value"].IsBinding)
+                if (editor.DataBindings["Value"].IsBinding)
                 {
-                    ((Control)editor).DataBindings["Value"].WriteValue();
+                    editor.DataBindings["Value"].WriteValue();
                 }
                 else
                 {
@@ -415,15 +415,15 @@ namespace PelsaDex
         public void HandleEventEWVelocityOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
             NumericEdit editor = (NumericEdit)sender;
-            string[] tagvalues = ((Control)editor).Tag.ToString().Split(new char[] { ',' });
+            string[] tagvalues = editor.Tag.ToString().Split(new char[] { ',' });
             int column = Convert.ToInt16(tagvalues[1]);
             string table = tagvalues[2];
 
             if (column >= 0 && table.Length > 0)
             {
-                if (((Control)editor).DataBindings["Value"].IsBinding)
+                if (editor.DataBindings["Value"].IsBinding)
                 {
-                    ((Control)editor).DataBindings["Value"].WriteValue();
+                    editor.DataBindings["Value"].WriteValue();
                 }
                 else
                 {
@@ -457,16 +457,16 @@ namespace PelsaDex
         private void HandleEventOwnModeSAAOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
             NumericEdit editor = (NumericEdit)sender;
-            string[] tagvalues = ((Control)editor).Tag.ToString().Split(new char[] { ',' });
+            string[] tagvalues = editor.Tag.ToString().Split(new char[] { ',' });
             int column = Convert.ToInt16(tagvalues[1]);
             string table = tagvalues[2];
 
             this.Cursor = Cursors.WaitCursor;
             if (column >= 0 && table.Length > 0)
             {
-                if (((Control)editor).DataBindings["Value"].IsBinding)
+                if (editor.DataBindings["Value"].IsBinding)
                 {
-                    ((Control)editor).DataBindings["Value"].WriteValue();
+                    editor.DataBindings["Value"].WriteValue();
                 }
                 else
                 {

@@ -788,10 +788,10 @@ namespace PelsaDex
                 myContainer.SetOwnHeading(mytools.OwnHeading);
 
                 // The enable counters are refreshed from the newly loaded intruders and stations.
-                currentScenario.numStaticEnable.Value = (double)currentScenario.StaticIntrudersEnable();
-                currentScenario.numDynamicEnable.Value = (double)currentScenario.DynamicIntruderEnable();
-                currentScenario.numGndEnable.Value = (double)currentScenario.GndStationsEnable();
-                currentScenario.numVTEnable.Value = (double)currentScenario.GetVTsEnable();
+                currentScenario.numStaticEnable.Value = currentScenario.StaticIntrudersEnable();
+                currentScenario.numDynamicEnable.Value = currentScenario.DynamicIntruderEnable();
+                currentScenario.numGndEnable.Value = currentScenario.GndStationsEnable();
+                currentScenario.numVTEnable.Value = currentScenario.GetVTsEnable();
             }
             else
             {

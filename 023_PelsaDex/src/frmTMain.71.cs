@@ -812,7 +812,7 @@ namespace PelsaDex
                 Range = data[13];
                 // Track is big-endian in bytes 14-15 and then negated. For example, 0x01,0x2C
                 // gives 300, stored as -300.
-                TrackData = (double)((((double)data[14]) * 256.0d) + ((double)data[15]));
+                TrackData = (double)((data[14] * 256.0d) + data[15]);
                 TrackData *= -1.0d;  // -it to be clock-wise
 
                 Buffer.BlockCopy(data, 16, tmpfloat, 0, 4);

@@ -179,7 +179,7 @@ namespace PelsaDex
 
                 // When no intruder row matches this number, the loop does nothing and the packet
                 // is silently dropped.
-                DataRow[] row = currentScenario.GetIntruder((int)sATOut, eIType.Intruder);
+                DataRow[] row = currentScenario.GetIntruder(sATOut, eIType.Intruder);
                 for (int i = 0; i < row.Length; i ++)
                 {
                     // BeginEdit and EndEdit batch the many column writes, so row change events
@@ -187,7 +187,7 @@ namespace PelsaDex
                     row[i].BeginEdit();
                     row[i][1]   = "Mode C";
                     row[i][2]   = bSquit;
-                    row[i][38]  = mytools.GetTxChannelName((byte)pTxCh);
+                    row[i][38]  = mytools.GetTxChannelName(pTxCh);
                     // The address is split into four 3-bit octal digits. Bits 0-2 go to column 24,
                     // and bits 9-11 go to column 21. For example, 0x0A53 gives the digits 5,1,1,2
                     // from column 21 down to column 24.
@@ -453,7 +453,7 @@ namespace PelsaDex
 
                 // Static packets target Individual rows, while dynamic packets target Intruder
                 // rows with different column positions.
-                DataRow[] row = currentScenario.GetIntruder((int)sATOut, eIType.Individual);
+                DataRow[] row = currentScenario.GetIntruder(sATOut, eIType.Individual);
 
                 for (int i = 0; i < row.Length; i++)
                 {
@@ -493,7 +493,7 @@ namespace PelsaDex
 
                     // The squitter path name is always taken for index 3 here, whatever the packet
                     // contains.
-                    row[i][45]  = mytools.GetSquitterPathName((byte)3);
+                    row[i][45]  = mytools.GetSquitterPathName(3);
                     row[i][63]  = pAPI;
 
                     row[i][55]  = pRNC;
@@ -889,7 +889,7 @@ namespace PelsaDex
                 bRCF = pCGI == 0 ? false : Convert.ToBoolean(pRCF);
                 bSquit = pSqP == 0 ? false : currentScenario.chkDoSquitter.Checked;
 
-                DataRow[] row = currentScenario.GetIntruder((int)sATOut, eIType.Intruder);
+                DataRow[] row = currentScenario.GetIntruder(sATOut, eIType.Intruder);
                 for (int i = 0; i < row.Length; i++)
                 {
                     row[i].BeginEdit();
@@ -925,7 +925,7 @@ namespace PelsaDex
                     row[i][39]  = mytools.GetProbabilityPatternName(pCGI);
                     row[i][43]  = mytools.GetProbabilityPatternName(pSqP);
 
-                    row[i][47]  = mytools.GetSquitterPathName((byte)3);
+                    row[i][47]  = mytools.GetSquitterPathName(3);
                     row[i][63]  = pAPI;
 
                     row[i][55]  = pRNC;

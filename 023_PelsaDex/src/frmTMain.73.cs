@@ -356,13 +356,13 @@ namespace PelsaDex
                                 // i stays 0 when the type is neither Dynamic nor Static. That 0
                                 // is still passed to UpdatePositionSquittersOfIntruderByPosition
                                 // below.
-                                i = currentScenario.GetINumber(eIType.Dynamic, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString());
-                                currentScenario.UpdateIntruderData((int)eITableIndex.Dynamic, (int)i, (int)eDInfo.Range, edit.Value.ToString());
+                                i = currentScenario.GetINumber(eIType.Dynamic, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
+                                currentScenario.UpdateIntruderData((int)eITableIndex.Dynamic, i, (int)eDInfo.Range, edit.Value.ToString());
                             }
                             if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enumType, eIType.Static))
                             {
-                                i = currentScenario.GetINumber(eIType.Waypoint, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString());
-                                currentScenario.UpdateIntruderData((int)eITableIndex.Waypoint, (int)i, (int)eWInfo.Range, edit.Value.ToString());
+                                i = currentScenario.GetINumber(eIType.Waypoint, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
+                                currentScenario.UpdateIntruderData((int)eITableIndex.Waypoint, i, (int)eWInfo.Range, edit.Value.ToString());
                             }
                             if (!this.CreatingIntruderPage && !tcasIntruder.CalculatingPosition)
                             {
@@ -449,13 +449,13 @@ namespace PelsaDex
                         {
                             if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enumType, eIType.Dynamic))
                             {
-                                i = currentScenario.GetINumber(eIType.Dynamic, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString());
-                                currentScenario.UpdateIntruderData((int)eITableIndex.Dynamic, (int)i, (int)eDInfo.Latitude, edit.Value.ToString());
+                                i = currentScenario.GetINumber(eIType.Dynamic, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
+                                currentScenario.UpdateIntruderData((int)eITableIndex.Dynamic, i, (int)eDInfo.Latitude, edit.Value.ToString());
                             }
                             if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enumType, eIType.Static))
                             {
-                                i = currentScenario.GetINumber(eIType.Waypoint, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString());
-                                currentScenario.UpdateIntruderData((int)eITableIndex.Waypoint, (int)i, (int)eWInfo.Latitude, edit.Value.ToString());
+                                i = currentScenario.GetINumber(eIType.Waypoint, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
+                                currentScenario.UpdateIntruderData((int)eITableIndex.Waypoint, i, (int)eWInfo.Latitude, edit.Value.ToString());
                             }
                             // pelrizaChannel is read from cboTxID before any check on its selection.
                             // A null SelectedItem throws here.
@@ -483,7 +483,7 @@ namespace PelsaDex
                                         || (currentScenario.ScenarioType == eScenarioType.MultiLink)
                                         || ((currentScenario.ScenarioType == eScenarioType.Transponder) && (tcasIntruder.cboPayload.SelectedIndex >= 0) && (tcasIntruder.cboMode.SelectedIndex == 5)))
                                     {
-                                        UpdateMLatUATADSB(i, (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString(), tcasIntruder.cboType.SelectedItem.ToString(),
+                                        UpdateMLatUATADSB(i, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString(), tcasIntruder.cboType.SelectedItem.ToString(),
                                                                             tcasIntruder.cboPayload.SelectedIndex, tcasIntruder.cboAGState.SelectedIndex);
                                     }
                                     else
@@ -559,13 +559,13 @@ namespace PelsaDex
                         {
                             if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enumType, eIType.Dynamic))
                             {
-                                i = currentScenario.GetINumber(eIType.Dynamic, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString());
-                                currentScenario.UpdateIntruderData((int)eITableIndex.Dynamic, (int)i, (int)eDInfo.Longitude, edit.Value.ToString());
+                                i = currentScenario.GetINumber(eIType.Dynamic, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
+                                currentScenario.UpdateIntruderData((int)eITableIndex.Dynamic, i, (int)eDInfo.Longitude, edit.Value.ToString());
                             }
                             if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(enumType, eIType.Static))
                             {
-                                i = currentScenario.GetINumber(eIType.Waypoint, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString());
-                                currentScenario.UpdateIntruderData((int)eITableIndex.Waypoint, (int)i, (int)eWInfo.Longitude, edit.Value.ToString());
+                                i = currentScenario.GetINumber(eIType.Waypoint, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
+                                currentScenario.UpdateIntruderData((int)eITableIndex.Waypoint, i, (int)eWInfo.Longitude, edit.Value.ToString());
                             }
                             byte pelrizaChannel = mytools.GetPelrizaChannel(tcasIntruder.cboTxID.SelectedItem.ToString());
                             if (!this.CreatingIntruderPage && !tcasIntruder.CalculatingPosition)
@@ -585,7 +585,7 @@ namespace PelsaDex
                                         || (currentScenario.ScenarioType == eScenarioType.MultiLink)
                                         || ((currentScenario.ScenarioType == eScenarioType.Transponder) && (tcasIntruder.cboPayload.SelectedIndex >= 0) && (tcasIntruder.cboMode.SelectedIndex == 5)))
                                     {
-                                        UpdateMLatUATADSB(i, (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString(), tcasIntruder.cboType.SelectedItem.ToString(), 
+                                        UpdateMLatUATADSB(i, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString(), tcasIntruder.cboType.SelectedItem.ToString(), 
                                                                             tcasIntruder.cboPayload.SelectedIndex, tcasIntruder.cboAGState.SelectedIndex);
                                     }
                                     else
@@ -710,7 +710,7 @@ namespace PelsaDex
                         if (tcasIntruder.cboType.SelectedItem != null)
                         {
                             ChangingIntruderField(tcasIntruder.cboType.SelectedItem.ToString(), (short)tcasIntruder.numIntruder.Value,
-                                (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString(),
+                                (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString(),
                                 (int)eDInfo.Message2, (int)eWInfo.Message2, label.Text);
                         }
                     }
@@ -741,7 +741,7 @@ namespace PelsaDex
                             if (!CreatingIntruderPage)
                             {
                                 ChangingIntruderField(tcasIntruder.cboType.SelectedItem.ToString(), (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value,
-                                                ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString(), (int)eDInfo.Reply2,(int)eWInfo.Reply2, combobox.SelectedItem.ToString());
+                                                currentScenario.cboChannel.SelectedItem.ToString(), (int)eDInfo.Reply2,(int)eWInfo.Reply2, combobox.SelectedItem.ToString());
                             }
                         }
                     }
@@ -795,7 +795,7 @@ namespace PelsaDex
                                 if (!CreatingIntruderPage)
                                 {
                                     ChangingIntruderField(tcasIntruder.cboType.SelectedItem.ToString(), (short)tcasIntruder.numIntruder.Value, 
-                                        (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString(), 
+                                        (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString(), 
                                         (int)eDInfo.WS1Reply, (int)eWInfo.WS1Reply, combobox.SelectedItem.ToString());
                                 }
                             }
@@ -846,7 +846,7 @@ namespace PelsaDex
                                 if (!CreatingIntruderPage)
                                 {
                                     ChangingIntruderField(tcasIntruder.cboType.SelectedItem.ToString(), (short)tcasIntruder.numIntruder.Value, 
-                                        (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString(), 
+                                        (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString(), 
                                         (int)eDInfo.WS2Reply, (int)eWInfo.WS2Reply, combobox.SelectedItem.ToString());
                                 }
                             }
@@ -877,7 +877,7 @@ namespace PelsaDex
                         if (tcasIntruder.cboType.SelectedItem != null)
                         {                            
                             ChangingIntruderField(tcasIntruder.cboType.SelectedItem.ToString(), (short)tcasIntruder.numIntruder.Value,
-                                (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString(), 
+                                (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString(), 
                                 (int)eDInfo.Squitter1,(int)eWInfo.Squitter1, combobox.SelectedItem.ToString());
                         }
                     }
@@ -907,7 +907,7 @@ namespace PelsaDex
                         if (tcasIntruder.cboType.SelectedItem != null)
                         {                            
                             ChangingIntruderField(tcasIntruder.cboType.SelectedItem.ToString(), (short)tcasIntruder.numIntruder.Value,
-                                (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString(), 
+                                (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString(), 
                                 (int)eDInfo.TxID,(int)eWInfo.TxID, combobox.SelectedItem.ToString());
                         }
                     }
@@ -936,7 +936,7 @@ namespace PelsaDex
                         if (tcasIntruder.cboType.SelectedItem != null)
                         {                            
                             ChangingIntruderField(tcasIntruder.cboType.SelectedItem.ToString(), (short)tcasIntruder.numIntruder.Value,
-                                (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString(), 
+                                (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString(), 
                                 (int)eDInfo.Reply,(int)eWInfo.Reply, combobox.SelectedItem.ToString());
                         }
                         // This runs even when cboType has no selection, so the reply checkbox
@@ -968,7 +968,7 @@ namespace PelsaDex
                         if (tcasIntruder.cboType.SelectedItem != null)
                         {                            
                             ChangingIntruderField(tcasIntruder.cboType.SelectedItem.ToString(), (short)tcasIntruder.numIntruder.Value,
-                                (short)tcasIntruder.numIReference.Value, ((TPGEScenario)currentScenario).cboChannel.SelectedItem.ToString(), 
+                                (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString(), 
                                 (int)eDInfo.Squitter,(int)eWInfo.Squitter, combobox.SelectedItem.ToString());
                         }
                         tcasIntruder.chkDoSquitter.Checked = (combobox.SelectedIndex > 0);
@@ -988,12 +988,12 @@ namespace PelsaDex
             if (itype == Enum.GetName(enumType, eIType.Dynamic))
             {
                 inumber = currentScenario.GetINumber(eIType.Dynamic, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData((int)eITableIndex.Dynamic, (int)inumber, idfield, value);
+                currentScenario.UpdateIntruderData((int)eITableIndex.Dynamic, inumber, idfield, value);
             }
             if (itype == Enum.GetName(enumType, eIType.Static))
             {
                 inumber = currentScenario.GetINumber(eIType.Waypoint, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData((int)eITableIndex.Waypoint, (int)inumber, isfield, value);
+                currentScenario.UpdateIntruderData((int)eITableIndex.Waypoint, inumber, isfield, value);
             }
             // Waypoints are removed by a filter on the resolved INumber, so this must run after
             // GetINumber. If the type matches neither, inumber keeps the caller's value and
@@ -1086,12 +1086,12 @@ namespace PelsaDex
             if (itype == Enum.GetName(enumType, eIType.Dynamic))
             {
                 inumber = currentScenario.GetINumber(eIType.Dynamic, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData((int)eITableIndex.Dynamic, (int)inumber, idfield, value);
+                currentScenario.UpdateIntruderData((int)eITableIndex.Dynamic, inumber, idfield, value);
             }
             if (itype == Enum.GetName(enumType, eIType.Static))
             {
                 inumber = currentScenario.GetINumber(eIType.Waypoint, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData((int)eITableIndex.Waypoint, (int)inumber, isfield, value);
+                currentScenario.UpdateIntruderData((int)eITableIndex.Waypoint, inumber, isfield, value);
             }
             if (newpage == false)
             {

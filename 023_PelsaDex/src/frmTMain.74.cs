@@ -40,7 +40,7 @@ namespace PelsaDex
                     // tables. The same value is forwarded on every keystroke, so every partial
                     // entry reaches the store.
                     ChangingIntruderIdent(tcasIntruder.cboType.SelectedItem.ToString(),
-                        (int)tcasIntruder.cboMode.SelectedIndex, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value,
+                        tcasIntruder.cboMode.SelectedIndex, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value,
                         (uint)tcasIntruder.numAA.Value,
                         currentScenario.cboChannel.SelectedItem.ToString(),
                         31, 29, txtBox.Text, CreatingIntruderPage);
@@ -77,7 +77,7 @@ namespace PelsaDex
                 if (tcasIntruder.cboType.SelectedItem != null)
                 {
                     ChangingIntruderIdent(tcasIntruder.cboType.SelectedItem.ToString(),
-                        (int)tcasIntruder.cboMode.SelectedIndex, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value,
+                        tcasIntruder.cboMode.SelectedIndex, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value,
                         (uint)tcasIntruder.numAA.Value,
                         currentScenario.cboChannel.SelectedItem.ToString(),
                         31, 29, txtBox.Text, CreatingIntruderPage);
@@ -177,13 +177,13 @@ namespace PelsaDex
             //Update ADS-B Mask in TargetMask Database
             if (itype == Enum.GetName(etype, eIType.Dynamic))
                 currentScenario.UpdateUATADSBData(eIType.eDynamic,
-                    (int)currentScenario.GetINumber(eIType.eDynamic, inumber, ireference, channel), (int)mnumber, ifield, value);
+                    currentScenario.GetINumber(eIType.eDynamic, inumber, ireference, channel), mnumber, ifield, value);
 
             // The two type checks are independent. An unknown type writes nothing, but the offset
             // step further down can still run.
             if (itype == Enum.GetName(etype, eIType.Static))
                 currentScenario.UpdateUATADSBData(eIType.eStatic,
-                    (int)currentScenario.GetINumber(eIType.eStatic, inumber, ireference, channel), (int)mnumber, ifield, value);
+                    currentScenario.GetINumber(eIType.eStatic, inumber, ireference, channel), mnumber, ifield, value);
 
             // While a new page is being created, only the stored mask is updated. The offset is
             // left for the page setup, so the number field is not overwritten half way through
@@ -703,13 +703,13 @@ namespace PelsaDex
                 inumber = currentScenario.GetINumber(eIType.eDynamic, inumber, ireference, channel);
                 // idfield is the column used in the dynamic table (3) and isfield the column used
                 // in the static table (2), so each caller passes both column indexes.
-                currentScenario.UpdateIntruderData(3, (int)inumber, idfield, value);
+                currentScenario.UpdateIntruderData(3, inumber, idfield, value);
             }
 
             if (itype == Enum.GetName(etype, eIType.Static))
             {
                 inumber = currentScenario.GetINumber(eIType.eStatic, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(2, (int)inumber, isfield, value);
+                currentScenario.UpdateIntruderData(2, inumber, isfield, value);
             }
 
             // On a new page the DF16 replies are refreshed once the page is complete, not on each

@@ -97,7 +97,7 @@ namespace PelsaDex
             {
                 // The first column of the first mask row is taken as the mask id, and its field
                 // list is requested with selector 1.
-                System.Data.DataTable elements = myContainer.GetUATPLMaskIDFieldsCollection(System.Convert.ToInt16(mask.Rows[0][0]), ((byte)(1)));
+                System.Data.DataTable elements = myContainer.GetUATPLMaskIDFieldsCollection(System.Convert.ToInt16(mask.Rows[0][0]), 1);
                 // This select expression uses the Number column of the intruder table, not the
                 // INumber column used to look up messages.
                 System.Data.DataRow[] row = currentScenario.dataSetScenario.Tables[intrudertableIndex].Select("Number = " + inumber);
@@ -119,7 +119,7 @@ namespace PelsaDex
             System.Data.DataTable mask = myContainer.GetUATPayLoadMaskID(maskname);
             if (mask.Rows.Count > 0)
             {
-                System.Data.DataTable elements = myContainer.GetUATPLMaskIDFieldsCollection(System.Convert.ToInt16(mask.Rows[0][0]), ((byte)(1)));
+                System.Data.DataTable elements = myContainer.GetUATPLMaskIDFieldsCollection(System.Convert.ToInt16(mask.Rows[0][0]), 1);
                 System.Data.DataRow[] row = currentScenario.dataSetScenario.Tables[intrudertableIndex].Select("Number = " + inumber);
                 for (int i = 0;(i < row.Length); i++)
                 {
@@ -237,12 +237,12 @@ namespace PelsaDex
                     // Payloads 11 and 12 store a fixed basic or long message, with parity computed
                     // from those same bytes. The position found in it is passed back through the
                     // ref arguments.
-                    currentScenario.CreateUATOtherADSBMsg(inumber, ((short)(1)), mode, mytools.BasicUATADSB, "Basic ADS-B Message", myReedS.basicadsb, mytools.GetString(myReedS.CalculateBasicADSBFEC(myReedS.basicadsb), "X2", true), "Basic ADS-B", ref latitude, ref longitude, ref altitude);
+                    currentScenario.CreateUATOtherADSBMsg(inumber, 1, mode, mytools.BasicUATADSB, "Basic ADS-B Message", myReedS.basicadsb, mytools.GetString(myReedS.CalculateBasicADSBFEC(myReedS.basicadsb), "X2", true), "Basic ADS-B", ref latitude, ref longitude, ref altitude);
                     break;
                 }
             case 12:
                 {
-                    currentScenario.CreateUATOtherADSBMsg(inumber, ((short)(1)), mode, mytools.LongUATADSB, "Long ADS-B Message", myReedS.longadsb, mytools.GetString(myReedS.CalculateLongADSBFEC(myReedS.longadsb), "X2", true), "Long ADS-B", ref latitude, ref longitude, ref altitude);
+                    currentScenario.CreateUATOtherADSBMsg(inumber, 1, mode, mytools.LongUATADSB, "Long ADS-B Message", myReedS.longadsb, mytools.GetString(myReedS.CalculateLongADSBFEC(myReedS.longadsb), "X2", true), "Long ADS-B", ref latitude, ref longitude, ref altitude);
                     break;
                 }
             case 13:
@@ -254,7 +254,7 @@ namespace PelsaDex
                 {
                     // The ground uplink parity is used as it stands and is not recomputed from the
                     // payload.
-                    currentScenario.CreateUATOtherADSBMsg(inumber, ((short)(1)), mode, mytools.GroundUplinkMaskId, "UAT Ground Uplink Message", myReedS.grounduplinkmpl, mytools.GetString(myReedS.grounduplinkmfec, "X2", true), mytools.SELEXUATPayLoads[ipayload], ref latitude, ref longitude, ref altitude);
+                    currentScenario.CreateUATOtherADSBMsg(inumber, 1, mode, mytools.GroundUplinkMaskId, "UAT Ground Uplink Message", myReedS.grounduplinkmpl, mytools.GetString(myReedS.grounduplinkmfec, "X2", true), mytools.SELEXUATPayLoads[ipayload], ref latitude, ref longitude, ref altitude);
                     break;
                 }
             default:
@@ -281,7 +281,7 @@ namespace PelsaDex
                         // it is recomputed from ownship and the new intruder position.
                         if (!this.tcasIntruder.chkUATOffsetOverride.Checked)
                         {
-                            this.tcasIntruder.numOffset.Value = ((double)(currentScenario.GetUATOffset(mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, this.tcasIntruder.numLatitude.Value, this.tcasIntruder.numLongitude.Value, this.tcasIntruder.numAltitude.Value)));
+                            this.tcasIntruder.numOffset.Value = currentScenario.GetUATOffset(mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, this.tcasIntruder.numLatitude.Value, this.tcasIntruder.numLongitude.Value, this.tcasIntruder.numAltitude.Value);
                         };
                         // The flag is cleared to false rather than set back to its earlier value.
                         this.CreatingIntruderPage = false;
@@ -475,8 +475,8 @@ namespace PelsaDex
                                 // Both sizes are character counts halved to bytes. Each of the six
                                 // blocks is copied from its offset, block index times block size,
                                 // into one reused buffer.
-                                buffer = new byte[((int)(((mytools.UATGroundUplinkRSBlockPLChrSize / 2))))];
-                                bufferFEC = new byte[((int)(((mytools.UATGroundUplinkRSBlockFECChrSize / 2))))];
+                                buffer = new byte[((mytools.UATGroundUplinkRSBlockPLChrSize / 2))];
+                                bufferFEC = new byte[((mytools.UATGroundUplinkRSBlockFECChrSize / 2))];
                                 System.Array.Copy(myReedS.grounduplinkmpl, 0, buffer, 0, buffer.Length);
                                 this.tcasIntruder.txtRSB1Payload.Text = mytools.GetString(buffer, "X2", false);
                                 System.Array.Copy(myReedS.grounduplinkmfec, 0, bufferFEC, 0, bufferFEC.Length);

@@ -111,12 +111,12 @@ namespace PelsaDex
                 // The on-screen number is mapped to the scenario's internal intruder index for
                 // this reference and channel before the data is updated.
                 inum = currentScenario.GetINumber(eIType.Aircraft, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(3, (int)inum, idfield, value);
+                currentScenario.UpdateIntruderData(3, inum, idfield, value);
             }
             if (itype == Enum.GetName(eI, eIType.Static))
             {
                 inum = currentScenario.GetINumber(eIType.Ground, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(2, (int)inum, isfield, value);
+                currentScenario.UpdateIntruderData(2, inum, isfield, value);
             }
             // While the page is being created, messages are not rebuilt for each field, so a page
             // load does not regenerate them once per control.
@@ -129,9 +129,9 @@ namespace PelsaDex
                 if (currentScenario.ScenarioType == eScenarioType.ADS_B && (iselex == 4 || iselex == 5) ||
                     (currentScenario.ScenarioType == eScenarioType.ADS_B_TIS && iselex == 4 ||
                     currentScenario.ScenarioType == eScenarioType.TraCAS || currentScenario.ScenarioType == eScenarioType.TCAS_TIS && ipl >= 0 && imode == 5))
-                    UpdateMLatUATADSB((short)inum, ireference, channel, itype, ipl, iagstate);
+                    UpdateMLatUATADSB(inum, ireference, channel, itype, ipl, iagstate);
                 else
-                    UpdateVelocityTypeSquitterOfIntruderByGround((short)inum, imode, itype, false);
+                    UpdateVelocityTypeSquitterOfIntruderByGround(inum, imode, itype, false);
             }
         }
 
@@ -170,12 +170,12 @@ namespace PelsaDex
             if (itype == Enum.GetName(eI, eIType.Dynamic))
             {
                 inum = currentScenario.GetINumber(eIType.Aircraft, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(3, (int)inum, idfield, value);
+                currentScenario.UpdateIntruderData(3, inum, idfield, value);
             }
             if (itype == Enum.GetName(eI, eIType.Static))
             {
                 inum = currentScenario.GetINumber(eIType.Ground, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(2, (int)inum, isfield, value);
+                currentScenario.UpdateIntruderData(2, inum, isfield, value);
             }
             if (newpage == false)
             {
@@ -183,7 +183,7 @@ namespace PelsaDex
                 if (currentScenario.ScenarioType == eScenarioType.ADS_B && (iselex == 4 || iselex == 5) ||
                     (currentScenario.ScenarioType == eScenarioType.ADS_B_TIS && iselex == 4 ||
                     currentScenario.ScenarioType == eScenarioType.TraCAS || currentScenario.ScenarioType == eScenarioType.TCAS_TIS && ipl >= 0 && imode == 5))
-                    UpdateMLatUATADSB((short)inum, ireference, channel, itype, ipl, iagstate);
+                    UpdateMLatUATADSB(inum, ireference, channel, itype, ipl, iagstate);
             }
         }
         //'Intruder' Page :: This is for 'Target Mode Status'
@@ -292,12 +292,12 @@ namespace PelsaDex
             if (itype == Enum.GetName(eI, eIType.Dynamic))
             {
                 inum = currentScenario.GetINumber(eIType.Aircraft, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(3, (int)inum, idfield, value);
+                currentScenario.UpdateIntruderData(3, inum, idfield, value);
             }
             if (itype == Enum.GetName(eI, eIType.Static))
             {
                 inum = currentScenario.GetINumber(eIType.Ground, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(2, (int)inum, isfield, value);
+                currentScenario.UpdateIntruderData(2, inum, isfield, value);
             }
             if (newpage == false)
             {
@@ -305,7 +305,7 @@ namespace PelsaDex
                 if (currentScenario.ScenarioType == eScenarioType.ADS_B && (iselex == 4 || iselex == 5) ||
                     (currentScenario.ScenarioType == eScenarioType.ADS_B_TIS && iselex == 4 ||
                     currentScenario.ScenarioType == eScenarioType.TraCAS || currentScenario.ScenarioType == eScenarioType.TCAS_TIS && ipl >= 0 && imode == 5))
-                    UpdateMLatUATADSB((short)inum, ireference, channel, itype, ipl, iagstate);
+                    UpdateMLatUATADSB(inum, ireference, channel, itype, ipl, iagstate);
             }
         }
 
@@ -394,12 +394,12 @@ namespace PelsaDex
             if (itype == Enum.GetName(eI, eIType.Dynamic))
             {
                 inum = currentScenario.GetINumber(eIType.Aircraft, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(3, (int)inum, idfield, value);
+                currentScenario.UpdateIntruderData(3, inum, idfield, value);
             }
             if (itype == Enum.GetName(eI, eIType.Static))
             {
                 inum = currentScenario.GetINumber(eIType.Ground, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(2, (int)inum, isfield, value);
+                currentScenario.UpdateIntruderData(2, inum, isfield, value);
             }
             if (newpage == false)
             {
@@ -407,7 +407,7 @@ namespace PelsaDex
                 if (currentScenario.ScenarioType == eScenarioType.ADS_B && (iselex == 4 || iselex == 5) ||
                     (currentScenario.ScenarioType == eScenarioType.ADS_B_TIS && iselex == 4 ||
                     currentScenario.ScenarioType == eScenarioType.TraCAS || currentScenario.ScenarioType == eScenarioType.TCAS_TIS && ipl >= 0 && imode == 5))
-                    UpdateMLatUATADSB((short)inum, ireference, channel, itype, ipl, iagstate);
+                    UpdateMLatUATADSB(inum, ireference, channel, itype, ipl, iagstate);
             }
         }
 
@@ -443,12 +443,12 @@ namespace PelsaDex
             if (itype == Enum.GetName(eI, eIType.Dynamic))
             {
                 inum = currentScenario.GetINumber(eIType.Aircraft, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(3, (int)inum, idfield, svalue);
+                currentScenario.UpdateIntruderData(3, inum, idfield, svalue);
             }
             if (itype == Enum.GetName(eI, eIType.Static))
             {
                 inum = currentScenario.GetINumber(eIType.Ground, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(2, (int)inum, isfield, svalue);
+                currentScenario.UpdateIntruderData(2, inum, isfield, svalue);
             }
             if (newpage == false)
             {
@@ -456,7 +456,7 @@ namespace PelsaDex
                 if (currentScenario.ScenarioType == eScenarioType.ADS_B && (iselex == 4 || iselex == 5) ||
                     (currentScenario.ScenarioType == eScenarioType.ADS_B_TIS && iselex == 4 ||
                     currentScenario.ScenarioType == eScenarioType.TraCAS || currentScenario.ScenarioType == eScenarioType.TCAS_TIS && ipl >= 0 && imode == 5))
-                    UpdateMLatUATADSB((short)inum, ireference, channel, itype, ipl, iagstate);
+                    UpdateMLatUATADSB(inum, ireference, channel, itype, ipl, iagstate);
             }
         }
 
@@ -494,12 +494,12 @@ namespace PelsaDex
             if (itype == Enum.GetName(eI, eIType.Dynamic))
             {
                 inum = currentScenario.GetINumber(eIType.Aircraft, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(3, (int)inum, idfield, svalue);
+                currentScenario.UpdateIntruderData(3, inum, idfield, svalue);
             }
             if (itype == Enum.GetName(eI, eIType.Static))
             {
                 inum = currentScenario.GetINumber(eIType.Ground, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(2, (int)inum, isfield, svalue);
+                currentScenario.UpdateIntruderData(2, inum, isfield, svalue);
             }
             if (newpage == false)
             {
@@ -507,7 +507,7 @@ namespace PelsaDex
                 if (currentScenario.ScenarioType == eScenarioType.ADS_B && (iselex == 4 || iselex == 5) ||
                     (currentScenario.ScenarioType == eScenarioType.ADS_B_TIS && iselex == 4 ||
                     currentScenario.ScenarioType == eScenarioType.TraCAS || currentScenario.ScenarioType == eScenarioType.TCAS_TIS && ipl >= 0 && imode == 5))
-                    UpdateMLatUATADSB((short)inum, ireference, channel, itype, ipl, iagstate);
+                    UpdateMLatUATADSB(inum, ireference, channel, itype, ipl, iagstate);
             }
         }
 
@@ -542,12 +542,12 @@ namespace PelsaDex
             if (itype == Enum.GetName(eI, eIType.Dynamic))
             {
                 inum = currentScenario.GetINumber(eIType.Aircraft, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(3, (int)inum, idfield, svalue);
+                currentScenario.UpdateIntruderData(3, inum, idfield, svalue);
             }
             if (itype == Enum.GetName(eI, eIType.Static))
             {
                 inum = currentScenario.GetINumber(eIType.Ground, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(2, (int)inum, isfield, svalue);
+                currentScenario.UpdateIntruderData(2, inum, isfield, svalue);
             }
             if (newpage == false)
             {
@@ -555,7 +555,7 @@ namespace PelsaDex
                 if (currentScenario.ScenarioType == eScenarioType.ADS_B && (iselex == 4 || iselex == 5) ||
                     (currentScenario.ScenarioType == eScenarioType.ADS_B_TIS && iselex == 4 ||
                     currentScenario.ScenarioType == eScenarioType.TraCAS || currentScenario.ScenarioType==eScenarioType.TCAS_TIS && ipl >= 0 && imode == 5))
-                    UpdateMLatUATADSB((short)inum, ireference, channel, itype, ipl, iagstate);
+                    UpdateMLatUATADSB(inum, ireference, channel, itype, ipl, iagstate);
             }
         }
 
@@ -594,12 +594,12 @@ namespace PelsaDex
             if (itype == Enum.GetName(eI, eIType.Dynamic))
             {
                 inum = currentScenario.GetINumber(eIType.Aircraft, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(3, (int)inum, idfield, svalue);
+                currentScenario.UpdateIntruderData(3, inum, idfield, svalue);
             }
             if (itype == Enum.GetName(eI, eIType.Static))
             {
                 inum = currentScenario.GetINumber(eIType.Ground, inumber, ireference, channel);
-                currentScenario.UpdateIntruderData(2, (int)inum, isfield, svalue);
+                currentScenario.UpdateIntruderData(2, inum, isfield, svalue);
             }
             if (newpage == false)
             {
@@ -607,7 +607,7 @@ namespace PelsaDex
                 if (currentScenario.ScenarioType == eScenarioType.ADS_B && (iselex == 4 || iselex == 5) ||
                     (currentScenario.ScenarioType == eScenarioType.ADS_B_TIS && iselex == 4 ||
                     currentScenario.ScenarioType == eScenarioType.TraCAS || currentScenario.ScenarioType == eScenarioType.TCAS_TIS && ipl >= 0 && imode == 5))
-                    UpdateMLatUATADSB((short)inum, ireference, channel, itype, ipl, iagstate);
+                    UpdateMLatUATADSB(inum, ireference, channel, itype, ipl, iagstate);
             }
         }
 
@@ -681,14 +681,14 @@ namespace PelsaDex
                                                                     currentScenario.cboChannel.SelectedItem.ToString());
                             // Field 91 is shared by aircraft and ground, only the table (3 or 2)
                             // differs.
-                            currentScenario.UpdateIntruderData(3, (int)inumber, 91, mynum.Value.ToString());
+                            currentScenario.UpdateIntruderData(3, inumber, 91, mynum.Value.ToString());
                         }
                         if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eI, eIType.Static))
                         {
                             inumber = currentScenario.GetINumber(eIType.Ground, (short)tcasIntruder.numIntruder.Value,
                                                                     (short)tcasIntruder.numIReference.Value,
                                                                     currentScenario.cboChannel.SelectedItem.ToString());
-                            currentScenario.UpdateIntruderData(2, (int)inumber, 91, mynum.Value.ToString());
+                            currentScenario.UpdateIntruderData(2, inumber, 91, mynum.Value.ToString());
                         }
                         // Position squitters are rebuilt only for non-ADS-B scenarios (not ADS_B,
                         // TraCAS or ADS_B_TIS), and not while the page is being created. The value

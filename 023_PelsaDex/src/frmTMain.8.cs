@@ -138,11 +138,11 @@ namespace PelsaDex
 
                             if (drs.Length > 0)
                             {
-                                caMaskID = short.TryParse(drs[0][7].ToString(), out caMaskIDTemp) ? caMaskIDTemp : (short)mytools.IdentMaskID;
+                                caMaskID = short.TryParse(drs[0][7].ToString(), out caMaskIDTemp) ? caMaskIDTemp : mytools.IdentMaskID;
                             }
                             else
                             {
-                                caMaskID = (short)mytools.IdentMaskID;
+                                caMaskID = mytools.IdentMaskID;
                             }
 
                             #endregion
@@ -155,7 +155,7 @@ namespace PelsaDex
                             // The interval count is the smaller of the requested count and the
                             // whole number of 5-unit blocks in TBegin..TEnd. Example: TBegin 0,
                             // TEnd 23, request 10 gives min(4, 10) = 4 intervals.
-                            int MaxNinterval = (((int)((ident_end - ident_begin) / (double)5)) > System.Convert.ToInt32(instSplit[1]) ? System.Convert.ToInt32(instSplit[1]) : ((int)((ident_end - ident_begin) / (double)5)));
+                            int MaxNinterval = (((int)((ident_end - ident_begin) / 5)) > System.Convert.ToInt32(instSplit[1]) ? System.Convert.ToInt32(instSplit[1]) : ((int)((ident_end - ident_begin) / 5)));
 
                             double InBegin = ident_begin;
                             double InEnd = InBegin + 5;
@@ -172,7 +172,7 @@ namespace PelsaDex
                                 // from the loop count and not from the number of rows added.
                                 if (InBegin <= ident_end && InEnd <= ident_end)
                                 {
-                                    AddMSScheduleScenarioTable(caINum, caMaskID, "Dynamic", true, (double)5, InBegin, InEnd, (short)( j + 1 ), pfPower, caChan);
+                                    AddMSScheduleScenarioTable(caINum, caMaskID, "Dynamic", true, 5, InBegin, InEnd, (short)( j + 1 ), pfPower, caChan);
                                     InBegin = InEnd + mytools.WptResolution;
                                     InEnd = InBegin + 5;
                                 }
@@ -186,7 +186,7 @@ namespace PelsaDex
                             // This row is added even when MaxNinterval is zero or negative. In
                             // that case the loop does not run, j is 0, and a single interval 1
                             // from TBegin to TEnd is written.
-                            AddMSScheduleScenarioTable(caINum, caMaskID, "Dynamic", true, (double)5, InBegin, InEnd, (short)(j + 1), pfPower, caChan);
+                            AddMSScheduleScenarioTable(caINum, caMaskID, "Dynamic", true, 5, InBegin, InEnd, (short)(j + 1), pfPower, caChan);
 
                         }
                         else
@@ -338,11 +338,11 @@ namespace PelsaDex
 
                             if (drs.Length > 0)
                             {
-                                caMaskID = short.TryParse(drs[0][7].ToString(), out caMaskIDTemp) ? caMaskIDTemp : (short)mytools.IdentMaskID;
+                                caMaskID = short.TryParse(drs[0][7].ToString(), out caMaskIDTemp) ? caMaskIDTemp : mytools.IdentMaskID;
                             }
                             else
                             {
-                                caMaskID = (short)mytools.IdentMaskID;
+                                caMaskID = mytools.IdentMaskID;
                             }
 
                             #endregion
@@ -356,7 +356,7 @@ namespace PelsaDex
                                 // This is the same min(5-unit blocks, requested count) rule as the
                                 // rebuild method, but the count comes from field 2 because field 1
                                 // here is the field selector.
-                                int MaxNinterval = (((int)((ident_end - ident_begin) / (double)5)) > System.Convert.ToInt32(instSplit[2]) ? System.Convert.ToInt32(instSplit[2]) : ((int)((ident_end - ident_begin) / (double)5)));
+                                int MaxNinterval = (((int)((ident_end - ident_begin) / 5)) > System.Convert.ToInt32(instSplit[2]) ? System.Convert.ToInt32(instSplit[2]) : ((int)((ident_end - ident_begin) / 5)));
 
                                 double InBegin = ident_begin;
                                 double InEnd = InBegin + 5;
@@ -366,7 +366,7 @@ namespace PelsaDex
                                 {
                                     if (InBegin <= ident_end && InEnd <= ident_end)
                                     {
-                                        AddMSScheduleScenarioTable(caINum, caMaskID, "Dynamic", true, (double)5, InBegin, InEnd, (short)(j + 1), pfPower, caChan);
+                                        AddMSScheduleScenarioTable(caINum, caMaskID, "Dynamic", true, 5, InBegin, InEnd, (short)(j + 1), pfPower, caChan);
                                         InBegin = InEnd + mytools.WptResolution;
                                         InEnd = InBegin + 5;
                                     }
@@ -374,7 +374,7 @@ namespace PelsaDex
 
                                 InEnd = ident_end;
 
-                                AddMSScheduleScenarioTable(caINum, caMaskID, "Dynamic", true, (double)5, InBegin, InEnd, (short)(j + 1), pfPower, caChan);
+                                AddMSScheduleScenarioTable(caINum, caMaskID, "Dynamic", true, 5, InBegin, InEnd, (short)(j + 1), pfPower, caChan);
                             }
 
                             #endregion
@@ -409,7 +409,7 @@ namespace PelsaDex
                                     // With no existing intervals, the extension starts at TBegin
                                     // and is capped by the same 5-unit block count as a full
                                     // rebuild.
-                                    tempint = (((int)((ident_end - ident_begin) / (double)5)) > caNInterval ? caNInterval : ((int)((ident_end - ident_begin) / (double)5)));
+                                    tempint = (((int)((ident_end - ident_begin) / 5)) > caNInterval ? caNInterval : ((int)((ident_end - ident_begin) / 5)));
                                     iBIdent = ident_begin;
                                 }
 
@@ -419,7 +419,7 @@ namespace PelsaDex
                                 // not empty.
                                 if (iBIdent >= ident_end)
                                 {
-                                    iBIdent = System.Convert.ToDouble(drsIden[0][3].ToString()) + (double)5;
+                                    iBIdent = System.Convert.ToDouble(drsIden[0][3].ToString()) + 5;
 
                                     if (iBIdent < ident_end)
                                     {
@@ -437,7 +437,7 @@ namespace PelsaDex
 
                                 if (iBIdent < ident_end)
                                 {
-                                    iEIdent = iBIdent + (double)5;
+                                    iEIdent = iBIdent + 5;
 
                                     // Numbering continues from the last existing interval number.
                                     // If lastMN is already at or beyond tempint - 1 the loop is
@@ -447,15 +447,15 @@ namespace PelsaDex
                                     {
                                         if (iBIdent <= ident_end && iEIdent <= ident_end)
                                         {
-                                            AddMSScheduleScenarioTable(caINum, caMaskID, "Dynamic", true, (double)5, iBIdent, iEIdent, (short)(j + 1), pfPower, caChan);
+                                            AddMSScheduleScenarioTable(caINum, caMaskID, "Dynamic", true, 5, iBIdent, iEIdent, (short)(j + 1), pfPower, caChan);
 
                                             iBIdent = iEIdent + mytools.WptResolution;
-                                            iEIdent = iBIdent + (double)5;
+                                            iEIdent = iBIdent + 5;
                                         }
                                     }
                                     iEIdent = ident_end;
 
-                                    AddMSScheduleScenarioTable(caINum, caMaskID, "Dynamic", true, (double)5, iBIdent, iEIdent, (short)(j + 1), pfPower, caChan);
+                                    AddMSScheduleScenarioTable(caINum, caMaskID, "Dynamic", true, 5, iBIdent, iEIdent, (short)(j + 1), pfPower, caChan);
 
                                     // The query is run again so the edit below applies to the
                                     // interval that was just created, if its number matches.
@@ -669,11 +669,11 @@ namespace PelsaDex
                                 eIType.Static);
                             if (drs.Length > 0)
                             {
-                                caMaskID = short.TryParse(drs[0][7].ToString(), out caMaskIDTemp) ? caMaskIDTemp : (short)mytools.IdentMaskID;
+                                caMaskID = short.TryParse(drs[0][7].ToString(), out caMaskIDTemp) ? caMaskIDTemp : mytools.IdentMaskID;
                             }
                             else
                             {
-                                caMaskID = (short)mytools.IdentMaskID;
+                                caMaskID = mytools.IdentMaskID;
                             }
 
                             #endregion
@@ -683,7 +683,7 @@ namespace PelsaDex
                                 currentScenario.RemoveMSSchedule("INumber = " + caINum.ToString() + " AND MaskID = " + caMaskID, eIType.Static);
                                 // A static schedule is rebuilt as one interval. Unlike the dynamic
                                 // case, it is not split into blocks.
-                                AddMSScheduleScenarioTable(caINum, caMaskID, "Static", true, (double)1, sqStart, sqEnd, caNInterval, pfPower, caChan);
+                                AddMSScheduleScenarioTable(caINum, caMaskID, "Static", true, 1, sqStart, sqEnd, caNInterval, pfPower, caChan);
                             }
 
                             DataRow[] dr = currentScenario.SelectMSSchedule(
@@ -696,7 +696,7 @@ namespace PelsaDex
                             // Tunix span before the edit.
                             if (dr.Length <= 0)
                             {
-                                AddMSScheduleScenarioTable(caINum, caMaskID, "Static", true, (double)1, sqStart, sqEnd, caNInterval, pfPower, caChan);
+                                AddMSScheduleScenarioTable(caINum, caMaskID, "Static", true, 1, sqStart, sqEnd, caNInterval, pfPower, caChan);
 
                                 dr = currentScenario.SelectMSSchedule(
                                     "INumber = " + caINum.ToString() + "AND NInterval = " + caNInterval.ToString() + " AND MaskID = " + caMaskID,
@@ -855,11 +855,11 @@ namespace PelsaDex
                             {
                                 // The lookup matches squitter names containing TARGET STATE AND
                                 // STATUS. It falls back to mytools.TSSMaskID.
-                                caMaskID = short.TryParse(drs[0][7].ToString(), out caMaskIDTemp) ? caMaskIDTemp : (short)mytools.TSSMaskID;
+                                caMaskID = short.TryParse(drs[0][7].ToString(), out caMaskIDTemp) ? caMaskIDTemp : mytools.TSSMaskID;
                             }
                             else
                             {
-                                caMaskID = (short)mytools.TSSMaskID;
+                                caMaskID = mytools.TSSMaskID;
                             }
 
                             #endregion
@@ -869,7 +869,7 @@ namespace PelsaDex
                             // Example: TBegin 0, TEnd 4.5 and a request of 10 give min(4, 10) = 4
                             // intervals: 0-1, 1+r to 2+r, 2+2r to 3+2r, and then the last one up
                             // to 4.5.
-                            int MaxNinterval = (((int)((ident_end - ident_begin) / (double)1)) > System.Convert.ToInt32(instSplit[1]) ? System.Convert.ToInt32(instSplit[1]) : ((int)((ident_end - ident_begin) / (double)1)));
+                            int MaxNinterval = (((int)((ident_end - ident_begin) / 1)) > System.Convert.ToInt32(instSplit[1]) ? System.Convert.ToInt32(instSplit[1]) : ((int)((ident_end - ident_begin) / 1)));
 
                             double InBegin = ident_begin;
                             double InEnd = InBegin + 1;
@@ -880,14 +880,14 @@ namespace PelsaDex
                             {
                                 if (InBegin <= ident_end && InEnd <= ident_end)
                                 {
-                                    AddMSScheduleScenarioTable(caINum, caMaskID, "Dynamic", true, (double)1, InBegin, InEnd, (short)( j + 1 ), pfPower, caChan);
+                                    AddMSScheduleScenarioTable(caINum, caMaskID, "Dynamic", true, 1, InBegin, InEnd, (short)( j + 1 ), pfPower, caChan);
                                     InBegin = InEnd + mytools.WptResolution;
                                     InEnd = InBegin + 1;
                                 }
                             }
                             InEnd = ident_end;
 
-                            AddMSScheduleScenarioTable(caINum, caMaskID, "Dynamic", true, (double)1, InBegin, InEnd, (short)(j + 1), pfPower, caChan);
+                            AddMSScheduleScenarioTable(caINum, caMaskID, "Dynamic", true, 1, InBegin, InEnd, (short)(j + 1), pfPower, caChan);
                         }
                         else
                         {

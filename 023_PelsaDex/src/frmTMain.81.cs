@@ -40,7 +40,7 @@ namespace PelsaDex
             // Nothing is saved or forwarded while the intruder page is loading or while the Value
             // binding is inactive, so values pushed in during page setup are ignored. The field
             // name is only checked for being non-empty and is never used to pick the column.
-            if (tableindex >= 0 & fieldname.Length > 0 && !tcasIntruder.LoadingPage && ((NumericEdit)nedit).DataBindings["Value"].IsBinding)
+            if (tableindex >= 0 & fieldname.Length > 0 && !tcasIntruder.LoadingPage && nedit.DataBindings["Value"].IsBinding)
             {
                 this.Cursor = Cursors.WaitCursor;
 
@@ -50,7 +50,7 @@ namespace PelsaDex
                 // marks every pending change in the whole dataset as unchanged, not only this row.
                 if (tcasIntruder.dataSetIntruder.Tables[tableindex].Rows[0].ItemArray[144].ToString() != nedit.Value.ToString())
                 {
-                    ((NumericEdit)nedit).DataBindings["Value"].WriteValue();
+                    nedit.DataBindings["Value"].WriteValue();
                     //  Commit changes rows to dataset...
 
                     tcasIntruder.dataSetIntruder.AcceptChanges();
@@ -71,7 +71,7 @@ namespace PelsaDex
                         
                         // Dynamic intruders pass 3 as the first argument and static intruders pass 2.
                         // Both kinds use the same field id.
-                        currentScenario.UpdateIntruderData(3, (int)itrackno, 119, nedit.Value.ToString());
+                        currentScenario.UpdateIntruderData(3, itrackno, 119, nedit.Value.ToString());
                     }
 
                     // The static lookup uses the same intruder, reference and channel inputs as the
@@ -82,7 +82,7 @@ namespace PelsaDex
 
                         // Static intruders pass 2 as the first argument, with the same field id as
                         // the dynamic branch.
-                        currentScenario.UpdateIntruderData(2, (int)itrackno, 119, nedit.Value.ToString());
+                        currentScenario.UpdateIntruderData(2, itrackno, 119, nedit.Value.ToString());
                     }
                 }                    
 
@@ -106,13 +106,13 @@ namespace PelsaDex
             string fieldname = tpvalues[2];
             short itrackno = 0;
 
-            if (tableindex >= 0 & fieldname.Length > 0 && !tcasIntruder.LoadingPage && ((NumericEdit)nedit).DataBindings["Value"].IsBinding)
+            if (tableindex >= 0 & fieldname.Length > 0 && !tcasIntruder.LoadingPage && nedit.DataBindings["Value"].IsBinding)
             {
                 this.Cursor = Cursors.WaitCursor;
 
                 if (tcasIntruder.dataSetIntruder.Tables[tableindex].Rows[0].ItemArray[145].ToString() != nedit.Value.ToString())
                 {
-                    ((NumericEdit)nedit).DataBindings["Value"].WriteValue();
+                    nedit.DataBindings["Value"].WriteValue();
                     //  Commit changes rows to dataset...
 
                     tcasIntruder.dataSetIntruder.AcceptChanges();
@@ -124,14 +124,14 @@ namespace PelsaDex
                     {
                         itrackno = currentScenario.GetINumber(eIType.TA, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
-                        currentScenario.UpdateIntruderData(3, (int)itrackno, 120, nedit.Value.ToString());
+                        currentScenario.UpdateIntruderData(3, itrackno, 120, nedit.Value.ToString());
                     }
 
                     if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Static))
                     {
                         itrackno = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
-                        currentScenario.UpdateIntruderData(2, (int)itrackno, 120, nedit.Value.ToString());
+                        currentScenario.UpdateIntruderData(2, itrackno, 120, nedit.Value.ToString());
                     }
                 }
 
@@ -152,13 +152,13 @@ namespace PelsaDex
             string fieldname = tpvalues[2];
             short itrackno = 0;
 
-            if (tableindex >= 0 & fieldname.Length > 0 && !tcasIntruder.LoadingPage && ((NumericEdit)nedit).DataBindings["Value"].IsBinding)
+            if (tableindex >= 0 & fieldname.Length > 0 && !tcasIntruder.LoadingPage && nedit.DataBindings["Value"].IsBinding)
             {
                 this.Cursor = Cursors.WaitCursor;
 
                 if (tcasIntruder.dataSetIntruder.Tables[tableindex].Rows[0].ItemArray[146].ToString() != nedit.Value.ToString())
                 {
-                    ((NumericEdit)nedit).DataBindings["Value"].WriteValue();
+                    nedit.DataBindings["Value"].WriteValue();
                     //  Commit changes rows to dataset...
 
                     tcasIntruder.dataSetIntruder.AcceptChanges();
@@ -170,14 +170,14 @@ namespace PelsaDex
                     {
                         itrackno = currentScenario.GetINumber(eIType.TA, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
-                        currentScenario.UpdateIntruderData(3, (int)itrackno, 121, nedit.Value.ToString());
+                        currentScenario.UpdateIntruderData(3, itrackno, 121, nedit.Value.ToString());
                     }
 
                     if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Static))
                     {
                         itrackno = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
-                        currentScenario.UpdateIntruderData(2, (int)itrackno, 121, nedit.Value.ToString());
+                        currentScenario.UpdateIntruderData(2, itrackno, 121, nedit.Value.ToString());
                     }
                 }
 
@@ -199,13 +199,13 @@ namespace PelsaDex
             string fieldname = tpvalues[2];
             short itrackno = 0;
 
-            if (tableindex >= 0 & fieldname.Length > 0 && !tcasIntruder.LoadingPage && ((NumericEdit)nedit).DataBindings["Value"].IsBinding)
+            if (tableindex >= 0 & fieldname.Length > 0 && !tcasIntruder.LoadingPage && nedit.DataBindings["Value"].IsBinding)
             {
                 this.Cursor = Cursors.WaitCursor;
 
                 if (tcasIntruder.dataSetIntruder.Tables[tableindex].Rows[0].ItemArray[130].ToString() != nedit.Value.ToString())
                 {
-                    ((NumericEdit)nedit).DataBindings["Value"].WriteValue();
+                    nedit.DataBindings["Value"].WriteValue();
                     //  Commit changes rows to dataset...
 
                     tcasIntruder.dataSetIntruder.AcceptChanges();
@@ -217,14 +217,14 @@ namespace PelsaDex
                     {
                         itrackno = currentScenario.GetINumber(eIType.TA, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
-                        currentScenario.UpdateIntruderData(3, (int)itrackno, 105, nedit.Value.ToString());
+                        currentScenario.UpdateIntruderData(3, itrackno, 105, nedit.Value.ToString());
                     }
 
                     if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Static))
                     {
                         itrackno = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
-                        currentScenario.UpdateIntruderData(2, (int)itrackno, 105, nedit.Value.ToString());
+                        currentScenario.UpdateIntruderData(2, itrackno, 105, nedit.Value.ToString());
                     }
                 }
 
@@ -245,13 +245,13 @@ namespace PelsaDex
             string fieldname = tpvalues[2];
             short itrackno = 0;
 
-            if (tableindex >= 0 & fieldname.Length > 0 && !tcasIntruder.LoadingPage && ((NumericEdit)nedit).DataBindings["Value"].IsBinding)
+            if (tableindex >= 0 & fieldname.Length > 0 && !tcasIntruder.LoadingPage && nedit.DataBindings["Value"].IsBinding)
             {
                 this.Cursor = Cursors.WaitCursor;
 
                 if (tcasIntruder.dataSetIntruder.Tables[tableindex].Rows[0].ItemArray[147].ToString() != nedit.Value.ToString())
                 {
-                    ((NumericEdit)nedit).DataBindings["Value"].WriteValue();
+                    nedit.DataBindings["Value"].WriteValue();
                     //  Commit changes rows to dataset...
 
                     tcasIntruder.dataSetIntruder.AcceptChanges();
@@ -263,14 +263,14 @@ namespace PelsaDex
                     {
                         itrackno = currentScenario.GetINumber(eIType.TA, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
-                        currentScenario.UpdateIntruderData(3, (int)itrackno, 122, nedit.Value.ToString());
+                        currentScenario.UpdateIntruderData(3, itrackno, 122, nedit.Value.ToString());
                     }
 
                     if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Static))
                     {
                         itrackno = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
-                        currentScenario.UpdateIntruderData(2, (int)itrackno, 122, nedit.Value.ToString());
+                        currentScenario.UpdateIntruderData(2, itrackno, 122, nedit.Value.ToString());
                     }
                 }
 
@@ -291,13 +291,13 @@ namespace PelsaDex
             string fieldname = tpvalues[2];
             short itrackno = 0;
 
-            if (tableindex >= 0 & fieldname.Length > 0 && !tcasIntruder.LoadingPage && ((NumericEdit)nedit).DataBindings["Value"].IsBinding)
+            if (tableindex >= 0 & fieldname.Length > 0 && !tcasIntruder.LoadingPage && nedit.DataBindings["Value"].IsBinding)
             {
                 this.Cursor = Cursors.WaitCursor;
 
                 if (tcasIntruder.dataSetIntruder.Tables[tableindex].Rows[0].ItemArray[148].ToString() != nedit.Value.ToString())
                 {
-                    ((NumericEdit)nedit).DataBindings["Value"].WriteValue();
+                    nedit.DataBindings["Value"].WriteValue();
                     //  Commit changes rows to dataset...
 
                     tcasIntruder.dataSetIntruder.AcceptChanges();
@@ -309,14 +309,14 @@ namespace PelsaDex
                     {
                         itrackno = currentScenario.GetINumber(eIType.TA, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
-                        currentScenario.UpdateIntruderData(3, (int)itrackno, 123, nedit.Value.ToString());
+                        currentScenario.UpdateIntruderData(3, itrackno, 123, nedit.Value.ToString());
                     }
 
                     if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Static))
                     {
                         itrackno = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
-                        currentScenario.UpdateIntruderData(2, (int)itrackno, 123, nedit.Value.ToString());
+                        currentScenario.UpdateIntruderData(2, itrackno, 123, nedit.Value.ToString());
                     }
                 }
 
@@ -337,13 +337,13 @@ namespace PelsaDex
             string fieldname = tpvalues[2];
             short itrackno = 0;
 
-            if (tableindex >= 0 & fieldname.Length > 0 && !tcasIntruder.LoadingPage && ((NumericEdit)nedit).DataBindings["Value"].IsBinding)
+            if (tableindex >= 0 & fieldname.Length > 0 && !tcasIntruder.LoadingPage && nedit.DataBindings["Value"].IsBinding)
             {
                 this.Cursor = Cursors.WaitCursor;
 
                 if (tcasIntruder.dataSetIntruder.Tables[tableindex].Rows[0].ItemArray[149].ToString() != nedit.Value.ToString())
                 {
-                    ((NumericEdit)nedit).DataBindings["Value"].WriteValue();
+                    nedit.DataBindings["Value"].WriteValue();
                     //  Commit changes rows to dataset...
 
                     tcasIntruder.dataSetIntruder.AcceptChanges();
@@ -355,14 +355,14 @@ namespace PelsaDex
                     {
                         itrackno = currentScenario.GetINumber(eIType.TA, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
-                        currentScenario.UpdateIntruderData(3, (int)itrackno, 124, nedit.Value.ToString());
+                        currentScenario.UpdateIntruderData(3, itrackno, 124, nedit.Value.ToString());
                     }
 
                     if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Static))
                     {
                         itrackno = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
-                        currentScenario.UpdateIntruderData(2, (int)itrackno, 124, nedit.Value.ToString());
+                        currentScenario.UpdateIntruderData(2, itrackno, 124, nedit.Value.ToString());
                     }
                 }
 
@@ -383,13 +383,13 @@ namespace PelsaDex
             string fieldname = tpvalues[2];
             short itrackno = 0;
 
-            if (tableindex >= 0 & fieldname.Length > 0 && !tcasIntruder.LoadingPage && ((NumericEdit)nedit).DataBindings["Value"].IsBinding)
+            if (tableindex >= 0 & fieldname.Length > 0 && !tcasIntruder.LoadingPage && nedit.DataBindings["Value"].IsBinding)
             {
                 this.Cursor = Cursors.WaitCursor;
 
                 if (tcasIntruder.dataSetIntruder.Tables[tableindex].Rows[0].ItemArray[150].ToString() != nedit.Value.ToString())
                 {
-                    ((NumericEdit)nedit).DataBindings["Value"].WriteValue();
+                    nedit.DataBindings["Value"].WriteValue();
                     //  Commit changes rows to dataset...
 
                     tcasIntruder.dataSetIntruder.AcceptChanges();
@@ -401,14 +401,14 @@ namespace PelsaDex
                     {
                         itrackno = currentScenario.GetINumber(eIType.TA, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
-                        currentScenario.UpdateIntruderData(3, (int)itrackno, 125, nedit.Value.ToString());
+                        currentScenario.UpdateIntruderData(3, itrackno, 125, nedit.Value.ToString());
                     }
 
                     if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Static))
                     {
                         itrackno = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
-                        currentScenario.UpdateIntruderData(2, (int)itrackno, 125, nedit.Value.ToString());
+                        currentScenario.UpdateIntruderData(2, itrackno, 125, nedit.Value.ToString());
                     }
                 }
 
@@ -429,13 +429,13 @@ namespace PelsaDex
             string fieldname = tpvalues[2];
             short itrackno = 0;
 
-            if (tableindex >= 0 & fieldname.Length > 0 && !tcasIntruder.LoadingPage && ((NumericEdit)nedit).DataBindings["Value"].IsBinding)
+            if (tableindex >= 0 & fieldname.Length > 0 && !tcasIntruder.LoadingPage && nedit.DataBindings["Value"].IsBinding)
             {
                 this.Cursor = Cursors.WaitCursor;
 
                 if (tcasIntruder.dataSetIntruder.Tables[tableindex].Rows[0].ItemArray[151].ToString() != nedit.Value.ToString())
                 {
-                    ((NumericEdit)nedit).DataBindings["Value"].WriteValue();
+                    nedit.DataBindings["Value"].WriteValue();
                     //  Commit changes rows to dataset...
 
                     tcasIntruder.dataSetIntruder.AcceptChanges();
@@ -447,14 +447,14 @@ namespace PelsaDex
                     {
                         itrackno = currentScenario.GetINumber(eIType.TA, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
-                        currentScenario.UpdateIntruderData(3, (int)itrackno, 126, nedit.Value.ToString());
+                        currentScenario.UpdateIntruderData(3, itrackno, 126, nedit.Value.ToString());
                     }
 
                     if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Static))
                     {
                         itrackno = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
-                        currentScenario.UpdateIntruderData(2, (int)itrackno, 126, nedit.Value.ToString());
+                        currentScenario.UpdateIntruderData(2, itrackno, 126, nedit.Value.ToString());
                     }
                 }
 
@@ -475,13 +475,13 @@ namespace PelsaDex
             string fieldname = tpvalues[2];
             short itrackno = 0;
 
-            if (tableindex >= 0 & fieldname.Length > 0 && !tcasIntruder.LoadingPage && ((NumericEdit)nedit).DataBindings["Value"].IsBinding)
+            if (tableindex >= 0 & fieldname.Length > 0 && !tcasIntruder.LoadingPage && nedit.DataBindings["Value"].IsBinding)
             {
                 this.Cursor = Cursors.WaitCursor;
 
                 if (tcasIntruder.dataSetIntruder.Tables[tableindex].Rows[0].ItemArray[152].ToString() != nedit.Value.ToString())
                 {
-                    ((NumericEdit)nedit).DataBindings["Value"].WriteValue();
+                    nedit.DataBindings["Value"].WriteValue();
                     //  Commit changes rows to dataset...
 
                     tcasIntruder.dataSetIntruder.AcceptChanges();
@@ -493,14 +493,14 @@ namespace PelsaDex
                     {
                         itrackno = currentScenario.GetINumber(eIType.TA, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
-                        currentScenario.UpdateIntruderData(3, (int)itrackno, 127, nedit.Value.ToString());
+                        currentScenario.UpdateIntruderData(3, itrackno, 127, nedit.Value.ToString());
                     }
 
                     if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Static))
                     {
                         itrackno = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
-                        currentScenario.UpdateIntruderData(2, (int)itrackno, 127, nedit.Value.ToString());
+                        currentScenario.UpdateIntruderData(2, itrackno, 127, nedit.Value.ToString());
                     }
                 }
 
@@ -521,13 +521,13 @@ namespace PelsaDex
             string fieldname = tpvalues[2];
             short itrackno = 0;
 
-            if (tableindex >= 0 & fieldname.Length > 0 && !tcasIntruder.LoadingPage && ((NumericEdit)nedit).DataBindings["Value"].IsBinding)
+            if (tableindex >= 0 & fieldname.Length > 0 && !tcasIntruder.LoadingPage && nedit.DataBindings["Value"].IsBinding)
             {
                 this.Cursor = Cursors.WaitCursor;
 
                 if (tcasIntruder.dataSetIntruder.Tables[tableindex].Rows[0].ItemArray[153].ToString() != nedit.Value.ToString())
                 {
-                    ((NumericEdit)nedit).DataBindings["Value"].WriteValue();
+                    nedit.DataBindings["Value"].WriteValue();
                     //  Commit changes rows to dataset...
 
                     tcasIntruder.dataSetIntruder.AcceptChanges();
@@ -539,14 +539,14 @@ namespace PelsaDex
                     {
                         itrackno = currentScenario.GetINumber(eIType.TA, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
-                        currentScenario.UpdateIntruderData(3, (int)itrackno, 128, nedit.Value.ToString());
+                        currentScenario.UpdateIntruderData(3, itrackno, 128, nedit.Value.ToString());
                     }
 
                     if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Static))
                     {
                         itrackno = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
-                        currentScenario.UpdateIntruderData(2, (int)itrackno, 128, nedit.Value.ToString());
+                        currentScenario.UpdateIntruderData(2, itrackno, 128, nedit.Value.ToString());
                     }
                 }
 
@@ -567,13 +567,13 @@ namespace PelsaDex
             string fieldname = tpvalues[2];
             short itrackno = 0;
 
-            if (tableindex >= 0 & fieldname.Length > 0 && !tcasIntruder.LoadingPage && ((NumericEdit)nedit).DataBindings["Value"].IsBinding)
+            if (tableindex >= 0 & fieldname.Length > 0 && !tcasIntruder.LoadingPage && nedit.DataBindings["Value"].IsBinding)
             {
                 this.Cursor = Cursors.WaitCursor;
 
                 if (tcasIntruder.dataSetIntruder.Tables[tableindex].Rows[0].ItemArray[154].ToString() != nedit.Value.ToString())
                 {
-                    ((NumericEdit)nedit).DataBindings["Value"].WriteValue();
+                    nedit.DataBindings["Value"].WriteValue();
                     //  Commit changes rows to dataset...
 
                     tcasIntruder.dataSetIntruder.AcceptChanges();
@@ -585,14 +585,14 @@ namespace PelsaDex
                     {
                         itrackno = currentScenario.GetINumber(eIType.TA, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
-                        currentScenario.UpdateIntruderData(3, (int)itrackno, 129, nedit.Value.ToString());
+                        currentScenario.UpdateIntruderData(3, itrackno, 129, nedit.Value.ToString());
                     }
 
                     if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Static))
                     {
                         itrackno = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
-                        currentScenario.UpdateIntruderData(2, (int)itrackno, 129, nedit.Value.ToString());
+                        currentScenario.UpdateIntruderData(2, itrackno, 129, nedit.Value.ToString());
                     }
                 }
 
@@ -614,13 +614,13 @@ namespace PelsaDex
             string fieldname = tpvalues[2];
             short itrackno = 0;
 
-            if (tableindex >= 0 & fieldname.Length > 0 && !tcasIntruder.LoadingPage && ((NumericEdit)nedit).DataBindings["Value"].IsBinding)
+            if (tableindex >= 0 & fieldname.Length > 0 && !tcasIntruder.LoadingPage && nedit.DataBindings["Value"].IsBinding)
             {
                 this.Cursor = Cursors.WaitCursor;
 
                 if (tcasIntruder.dataSetIntruder.Tables[tableindex].Rows[0].ItemArray[155].ToString() != nedit.Value.ToString())
                 {
-                    ((NumericEdit)nedit).DataBindings["Value"].WriteValue();
+                    nedit.DataBindings["Value"].WriteValue();
                     //  Commit changes rows to dataset...
 
                     tcasIntruder.dataSetIntruder.AcceptChanges();
@@ -632,14 +632,14 @@ namespace PelsaDex
                     {
                         itrackno = currentScenario.GetINumber(eIType.TA, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
-                        currentScenario.UpdateIntruderData(3, (int)itrackno, 130, nedit.Value.ToString());
+                        currentScenario.UpdateIntruderData(3, itrackno, 130, nedit.Value.ToString());
                     }
 
                     if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intrudertype, eIType.Static))
                     {
                         itrackno = currentScenario.GetINumber(eIType.ADSB, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 
-                        currentScenario.UpdateIntruderData(2, (int)itrackno, 130, nedit.Value.ToString());
+                        currentScenario.UpdateIntruderData(2, itrackno, 130, nedit.Value.ToString());
                     }
                 }
 
@@ -662,7 +662,7 @@ namespace PelsaDex
                 // longer holds the intruder number that was passed in.
                 inumber = currentScenario.GetINumber(eIType.TA, inumber, ireference, channel);
 
-                currentScenario.UpdateIntruderData(3, (int)inumber, idfield, value);                                
+                currentScenario.UpdateIntruderData(3, inumber, idfield, value);                                
             }
             // This is not an else branch, so both checks run, but one string can match at most one
             // enum name.
@@ -670,7 +670,7 @@ namespace PelsaDex
             {
                 inumber = currentScenario.GetINumber(eIType.ADSB, inumber, ireference, channel);
 
-                currentScenario.UpdateIntruderData(2, (int)inumber, isfield, value);                
+                currentScenario.UpdateIntruderData(2, inumber, isfield, value);                
             }
 
             // Ensure Squitter mirrors to New Target Subtype
@@ -696,7 +696,7 @@ namespace PelsaDex
             int tableindex = Convert.ToInt16(tpvalues[1]);
             string fieldname = tpvalues[2];
 
-            if (tableindex >= 0 & fieldname.Length > 0 && !tcasIntruder.LoadingPage && ((NumericEdit)nedit).DataBindings["Value"].IsBinding)
+            if (tableindex >= 0 & fieldname.Length > 0 && !tcasIntruder.LoadingPage && nedit.DataBindings["Value"].IsBinding)
             {
                 this.Cursor = Cursors.WaitCursor;
 
@@ -704,7 +704,7 @@ namespace PelsaDex
                 // matching value skips the write but is still forwarded.
                 if (tcasIntruder.dataSetIntruder.Tables[tableindex].Rows[0].ItemArray[205].ToString() != nedit.Value.ToString())
                 {
-                    ((NumericEdit)nedit).DataBindings["Value"].WriteValue();
+                    nedit.DataBindings["Value"].WriteValue();
                     //  Commit changes rows to dataset...
 
                     tcasIntruder.dataSetIntruder.AcceptChanges();

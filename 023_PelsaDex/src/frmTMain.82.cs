@@ -162,7 +162,7 @@ namespace PelsaDex
                     // The scenario index is looked up from the type, the intruder number, the
                     // reference number and the channel text. The casts to Int16 truncate the
                     // control values toward zero, so an intruder number of 3.7 is looked up as 3.
-                    iNumber = currentScenario.GetINumber((eIType)0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
+                    iNumber = currentScenario.GetINumber(0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                     // Type 0 updates table 3 and type 1 updates table 2. Keep this pairing
                     // identical in every handler below.
                     currentScenario.UpdateIntruderData(3, iNumber, (int)eJV.eJV_Un_Longitude, newNumeric.Value.ToString());
@@ -204,7 +204,7 @@ namespace PelsaDex
             {
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 0))
                 {
-                    iNumber = currentScenario.GetINumber((eIType)0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
+                    iNumber = currentScenario.GetINumber(0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                     currentScenario.UpdateIntruderData(3, iNumber, (int)eJV.eJV_Track, newNumeric.Value.ToString());
                 }
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 1))
@@ -241,7 +241,7 @@ namespace PelsaDex
             {
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 0))
                 {
-                    iNumber = currentScenario.GetINumber((eIType)0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
+                    iNumber = currentScenario.GetINumber(0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                     currentScenario.UpdateIntruderData(3, iNumber, (int)eJV.eJV_Speed, newNumeric.Value.ToString());
                 }
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 1))
@@ -279,7 +279,7 @@ namespace PelsaDex
             {
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 0))
                 {
-                    iNumber = currentScenario.GetINumber((eIType)0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
+                    iNumber = currentScenario.GetINumber(0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                     currentScenario.UpdateIntruderData(3, iNumber, (int)eJV.eJV_Trk_HeadingT, newNumeric.Value.ToString());
                 }
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 1))
@@ -317,7 +317,7 @@ namespace PelsaDex
             {
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 0))
                 {
-                    iNumber = currentScenario.GetINumber((eIType)0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
+                    iNumber = currentScenario.GetINumber(0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                     currentScenario.UpdateIntruderData(3, iNumber, (int)eJV.eJV_De_CommandedHeading, newNumeric.Value.ToString());
                 }
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 1))
@@ -354,7 +354,7 @@ namespace PelsaDex
             {
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 0))
                 {
-                    iNumber = currentScenario.GetINumber((eIType)0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
+                    iNumber = currentScenario.GetINumber(0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                     currentScenario.UpdateIntruderData(3, iNumber, (int)eJV.eJV_EnClbSpeedIndicator, newNumeric.Value.ToString());
                 }
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 1))
@@ -391,7 +391,7 @@ namespace PelsaDex
             {
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 0))
                 {
-                    iNumber = currentScenario.GetINumber((eIType)0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
+                    iNumber = currentScenario.GetINumber(0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                     currentScenario.UpdateIntruderData(3, iNumber, (int)eJV.eJV_SensitivityLevel, newNumeric.Value.ToString());
                 }
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 1))
@@ -429,7 +429,7 @@ namespace PelsaDex
             {
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 0))
                 {
-                    iNumber = currentScenario.GetINumber((eIType)0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
+                    iNumber = currentScenario.GetINumber(0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                     currentScenario.UpdateIntruderData(3, iNumber, (int)eJV.eJV_ARV, newNumeric.Value.ToString());
                 }
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 1))
@@ -466,7 +466,7 @@ namespace PelsaDex
             {
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 0))
                 {
-                    iNumber = currentScenario.GetINumber((eIType)0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
+                    iNumber = currentScenario.GetINumber(0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                     currentScenario.UpdateIntruderData(3, iNumber, (int)eJV.eJV_BMTrafficAlert, newNumeric.Value.ToString());
                 }
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 1))
@@ -503,7 +503,7 @@ namespace PelsaDex
             {
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 0))
                 {
-                    iNumber = currentScenario.GetINumber((eIType)0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
+                    iNumber = currentScenario.GetINumber(0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                     currentScenario.UpdateIntruderData(3, iNumber, (int)eJV.eJV_De_TrafficSelectionIndicator, newNumeric.Value.ToString());
                 }
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 1))
@@ -542,7 +542,7 @@ namespace PelsaDex
             {
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 0))
                 {
-                    iNumber = currentScenario.GetINumber((eIType)0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
+                    iNumber = currentScenario.GetINumber(0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                     currentScenario.UpdateIntruderData(3, iNumber, (int)eJV.eJV_Acc_SS, newNumeric.Value.ToString());
                 }
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 1))
@@ -580,7 +580,7 @@ namespace PelsaDex
             {
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 0))
                 {
-                    iNumber = currentScenario.GetINumber((eIType)0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
+                    iNumber = currentScenario.GetINumber(0, (Int16)tcasIntruder.numIntruder.Value, (Int16)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
                     currentScenario.UpdateIntruderData(3, iNumber, (int)eJV.eJV_TC, newNumeric.Value.ToString());
                 }
                 if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType, 1))

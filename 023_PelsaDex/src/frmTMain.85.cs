@@ -36,17 +36,17 @@ namespace PelsaDex
             // Skips the work while the intruder page is loading, or when the control has no active
             // binding. WriteValue below would otherwise push a value that is only being displayed,
             // not edited.
-            if (index >= 0 && ndbname.Length > 0 && !(tcasIntruder.LoadingPage) && ((Control)nedtsender).DataBindings["Value"].IsBinding)
+            if (index >= 0 && ndbname.Length > 0 && !(tcasIntruder.LoadingPage) && nedtsender.DataBindings["Value"].IsBinding)
             {
                 // The cursor is reset only on the normal path at the end, so an exception below
                 // leaves the wait cursor showing.
                 this.Cursor = Cursors.WaitCursor;
 
                 //Recupero lo stato del bottone
-                if (((DataRow)tcasIntruder.dataSetIntruder.Tables[index].Rows[0]).ItemArray[187].ToString() != nedtsender.Value.ToString())
+                if (tcasIntruder.dataSetIntruder.Tables[index].Rows[0].ItemArray[187].ToString() != nedtsender.Value.ToString())
                 {
-                    ((Control)nedtsender).DataBindings["Value"].WriteValue();
-                    ((DataSet)tcasIntruder.dataSetIntruder).AcceptChanges();
+                    nedtsender.DataBindings["Value"].WriteValue();
+                    tcasIntruder.dataSetIntruder.AcceptChanges();
                 }
 
                 // With no type selected, the value is still stored in the intruder DataSet but
@@ -86,15 +86,15 @@ namespace PelsaDex
             string ndbname = sparams[2];
             short chaddress = 0;
 
-            if (index >= 0 && ndbname.Length > 0 && !(tcasIntruder.LoadingPage) && ((Control)nedtsender).DataBindings["Value"].IsBinding)
+            if (index >= 0 && ndbname.Length > 0 && !(tcasIntruder.LoadingPage) && nedtsender.DataBindings["Value"].IsBinding)
             {
                 this.Cursor = Cursors.WaitCursor;
 
                 //Recupero lo stato del bottone
-                if (((DataRow)tcasIntruder.dataSetIntruder.Tables[index].Rows[0]).ItemArray[189].ToString() != nedtsender.Value.ToString())
+                if (tcasIntruder.dataSetIntruder.Tables[index].Rows[0].ItemArray[189].ToString() != nedtsender.Value.ToString())
                 {
-                    ((Control)nedtsender).DataBindings["Value"].WriteValue();
-                    ((DataSet)tcasIntruder.dataSetIntruder).AcceptChanges();
+                    nedtsender.DataBindings["Value"].WriteValue();
+                    tcasIntruder.dataSetIntruder.AcceptChanges();
                 }
 
 
@@ -169,15 +169,15 @@ namespace PelsaDex
 
             // Same guards as the other handlers. This one passes CreatingIntruderPage through so
             // the shared routine can skip regeneration while a page is being built.
-            if (index >= 0 && ndbname.Length > 0 && !(tcasIntruder.LoadingPage) && ((Control)nedtsender).DataBindings["Value"].IsBinding)
+            if (index >= 0 && ndbname.Length > 0 && !(tcasIntruder.LoadingPage) && nedtsender.DataBindings["Value"].IsBinding)
             {
                 this.Cursor = Cursors.WaitCursor;
 
                 //Recupero lo stato del bottone
-                if (((DataRow)tcasIntruder.dataSetIntruder.Tables[index].Rows[0]).ItemArray[190].ToString() != nedtsender.Value.ToString())
+                if (tcasIntruder.dataSetIntruder.Tables[index].Rows[0].ItemArray[190].ToString() != nedtsender.Value.ToString())
                 {
-                    ((Control)nedtsender).DataBindings["Value"].WriteValue();
-                    ((DataSet)tcasIntruder.dataSetIntruder).AcceptChanges();
+                    nedtsender.DataBindings["Value"].WriteValue();
+                    tcasIntruder.dataSetIntruder.AcceptChanges();
                 }
 
                 if (tcasIntruder.cboType.SelectedItem != null)
@@ -229,7 +229,7 @@ namespace PelsaDex
             int index = Convert.ToInt16(sparams[1]);
             string ndbname = sparams[2];
 
-            if (index >= 0 && ndbname.Length > 0 && !(tcasIntruder.LoadingPage) && ((Control)nedtsender).DataBindings["Value"].IsBinding)
+            if (index >= 0 && ndbname.Length > 0 && !(tcasIntruder.LoadingPage) && nedtsender.DataBindings["Value"].IsBinding)
             {
                 this.Cursor = Cursors.WaitCursor;
 
@@ -241,7 +241,7 @@ namespace PelsaDex
                 {
                     // Field 128 is rewritten only when column 153 of the intruder row differs from
                     // the new value. Equal values cause no update.
-                    if (((DataRow)tcasIntruder.dataSetIntruder.Tables[index].Rows[0]).ItemArray[153].ToString() != nedtsender.Value.ToString())
+                    if (tcasIntruder.dataSetIntruder.Tables[index].Rows[0].ItemArray[153].ToString() != nedtsender.Value.ToString())
                     {
                         if (tcasIntruder.cboType.SelectedItem != null)
                             ChangingIntruderField(tcasIntruder.cboType.SelectedItem.ToString(),
@@ -251,10 +251,10 @@ namespace PelsaDex
                 }
 
                 //Recupero lo stato del bottone
-                if (((DataRow)tcasIntruder.dataSetIntruder.Tables[index].Rows[0]).ItemArray[191].ToString() != nedtsender.Value.ToString())
+                if (tcasIntruder.dataSetIntruder.Tables[index].Rows[0].ItemArray[191].ToString() != nedtsender.Value.ToString())
                 {
-                    ((Control)nedtsender).DataBindings["Value"].WriteValue();
-                    ((DataSet)tcasIntruder.dataSetIntruder).AcceptChanges();
+                    nedtsender.DataBindings["Value"].WriteValue();
+                    tcasIntruder.dataSetIntruder.AcceptChanges();
                 }
 
 
@@ -386,15 +386,15 @@ namespace PelsaDex
             string ndbname = sparams[2];
             short chaddress = 0;
 
-            if (index >= 0 && ndbname.Length > 0 && !(tcasIntruder.LoadingPage) && ((Control)nedtsender).DataBindings["Value"].IsBinding)
+            if (index >= 0 && ndbname.Length > 0 && !(tcasIntruder.LoadingPage) && nedtsender.DataBindings["Value"].IsBinding)
             {
                 this.Cursor = Cursors.WaitCursor;
 
                 //Recupero lo stato del bottone
-                if (((DataRow)tcasIntruder.dataSetIntruder.Tables[index].Rows[0]).ItemArray[216].ToString() != nedtsender.Value.ToString())
+                if (tcasIntruder.dataSetIntruder.Tables[index].Rows[0].ItemArray[216].ToString() != nedtsender.Value.ToString())
                 {
-                    ((Control)nedtsender).DataBindings["Value"].WriteValue();
-                    ((DataSet)tcasIntruder.dataSetIntruder).AcceptChanges();
+                    nedtsender.DataBindings["Value"].WriteValue();
+                    tcasIntruder.dataSetIntruder.AcceptChanges();
                 }
 
                 if (tcasIntruder.cboType.SelectedItem != null)
@@ -556,15 +556,15 @@ namespace PelsaDex
             int index = Convert.ToInt16(sparams[1]);
             string ndbname = sparams[2];
 
-            if (index >= 0 && ndbname.Length > 0 && !(tcasIntruder.LoadingPage) && ((Control)nedtsender).DataBindings["Value"].IsBinding)
+            if (index >= 0 && ndbname.Length > 0 && !(tcasIntruder.LoadingPage) && nedtsender.DataBindings["Value"].IsBinding)
             {
                 this.Cursor = Cursors.WaitCursor;
 
                 //Recupero lo stato del bottone
-                if (((DataRow)tcasIntruder.dataSetIntruder.Tables[index].Rows[0]).ItemArray[215].ToString() != nedtsender.Value.ToString())
+                if (tcasIntruder.dataSetIntruder.Tables[index].Rows[0].ItemArray[215].ToString() != nedtsender.Value.ToString())
                 {
-                    ((Control)nedtsender).DataBindings["Value"].WriteValue();
-                    ((DataSet)tcasIntruder.dataSetIntruder).AcceptChanges();
+                    nedtsender.DataBindings["Value"].WriteValue();
+                    tcasIntruder.dataSetIntruder.AcceptChanges();
                 }
 
                 if (tcasIntruder.cboType.SelectedItem != null)
@@ -590,15 +590,15 @@ namespace PelsaDex
             string ndbname = sparams[2];
             short chaddress = 0;
 
-            if (index >= 0 && ndbname.Length > 0 && !(tcasIntruder.LoadingPage) && ((Control)nedtsender).DataBindings["Value"].IsBinding)
+            if (index >= 0 && ndbname.Length > 0 && !(tcasIntruder.LoadingPage) && nedtsender.DataBindings["Value"].IsBinding)
             {
                 this.Cursor = Cursors.WaitCursor;
 
                 //Recupero lo stato del bottone
-                if (((DataRow)tcasIntruder.dataSetIntruder.Tables[index].Rows[0]).ItemArray[217].ToString() != nedtsender.Value.ToString())
+                if (tcasIntruder.dataSetIntruder.Tables[index].Rows[0].ItemArray[217].ToString() != nedtsender.Value.ToString())
                 {
-                    ((Control)nedtsender).DataBindings["Value"].WriteValue();
-                    ((DataSet)tcasIntruder.dataSetIntruder).AcceptChanges();
+                    nedtsender.DataBindings["Value"].WriteValue();
+                    tcasIntruder.dataSetIntruder.AcceptChanges();
                 }
 
                 if (tcasIntruder.cboType.SelectedItem != null)
@@ -628,15 +628,15 @@ namespace PelsaDex
             string ndbname = sparams[2];
             short chaddress = 0;
 
-            if (index >= 0 && ndbname.Length > 0 && !(tcasIntruder.LoadingPage) && ((Control)nedtsender).DataBindings["Value"].IsBinding)
+            if (index >= 0 && ndbname.Length > 0 && !(tcasIntruder.LoadingPage) && nedtsender.DataBindings["Value"].IsBinding)
             {
                 this.Cursor = Cursors.WaitCursor;
 
                 //Recupero lo stato del bottone
-                if (((DataRow)tcasIntruder.dataSetIntruder.Tables[index].Rows[0]).ItemArray[218].ToString() != nedtsender.Value.ToString())
+                if (tcasIntruder.dataSetIntruder.Tables[index].Rows[0].ItemArray[218].ToString() != nedtsender.Value.ToString())
                 {
-                    ((Control)nedtsender).DataBindings["Value"].WriteValue();
-                    ((DataSet)tcasIntruder.dataSetIntruder).AcceptChanges();
+                    nedtsender.DataBindings["Value"].WriteValue();
+                    tcasIntruder.dataSetIntruder.AcceptChanges();
                 }
 
                 if (tcasIntruder.cboType.SelectedItem != null)
@@ -666,15 +666,15 @@ namespace PelsaDex
             string ndbname = sparams[2];
             short chaddress = 0;
 
-            if (index >= 0 && ndbname.Length > 0 && !(tcasIntruder.LoadingPage) && ((Control)nedtsender).DataBindings["Value"].IsBinding)
+            if (index >= 0 && ndbname.Length > 0 && !(tcasIntruder.LoadingPage) && nedtsender.DataBindings["Value"].IsBinding)
             {
                 this.Cursor = Cursors.WaitCursor;
 
                 //Recupero lo stato del bottone
-                if (((DataRow)tcasIntruder.dataSetIntruder.Tables[index].Rows[0]).ItemArray[219].ToString() != nedtsender.Value.ToString())
+                if (tcasIntruder.dataSetIntruder.Tables[index].Rows[0].ItemArray[219].ToString() != nedtsender.Value.ToString())
                 {
-                    ((Control)nedtsender).DataBindings["Value"].WriteValue();
-                    ((DataSet)tcasIntruder.dataSetIntruder).AcceptChanges();
+                    nedtsender.DataBindings["Value"].WriteValue();
+                    tcasIntruder.dataSetIntruder.AcceptChanges();
                 }
 
                 if (tcasIntruder.cboType.SelectedItem != null)
@@ -704,15 +704,15 @@ namespace PelsaDex
             string ndbname = sparams[2];
             short chaddress = 0;
 
-            if (index >= 0 && ndbname.Length > 0 && !(tcasIntruder.LoadingPage) && ((Control)nedtsender).DataBindings["Value"].IsBinding)
+            if (index >= 0 && ndbname.Length > 0 && !(tcasIntruder.LoadingPage) && nedtsender.DataBindings["Value"].IsBinding)
             {
                 this.Cursor = Cursors.WaitCursor;
 
                 //Recupero lo stato del bottone
-                if (((DataRow)tcasIntruder.dataSetIntruder.Tables[index].Rows[0]).ItemArray[220].ToString() != nedtsender.Value.ToString())
+                if (tcasIntruder.dataSetIntruder.Tables[index].Rows[0].ItemArray[220].ToString() != nedtsender.Value.ToString())
                 {
-                    ((Control)nedtsender).DataBindings["Value"].WriteValue();
-                    ((DataSet)tcasIntruder.dataSetIntruder).AcceptChanges();
+                    nedtsender.DataBindings["Value"].WriteValue();
+                    tcasIntruder.dataSetIntruder.AcceptChanges();
                 }
 
                 if (tcasIntruder.cboType.SelectedItem != null)

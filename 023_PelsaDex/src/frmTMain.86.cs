@@ -68,13 +68,13 @@ namespace PelsaDex
                             // the scenario row number. Dynamic rows live in scenario table 3 and
                             // Static rows in table 2, both at column 192.
                             i = currentScenario.GetINumber(eIType.Mode_S, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
-                            currentScenario.UpdateIntruderData(3, (int)i, 192, myNumControl.Value.ToString());
+                            currentScenario.UpdateIntruderData(3, i, 192, myNumControl.Value.ToString());
                         }
 
                         if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(myTypeE, eIType.Static))
                         {
                             i = currentScenario.GetINumber(eIType.Extended, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
-                            currentScenario.UpdateIntruderData(2, (int)i, 192, myNumControl.Value.ToString());
+                            currentScenario.UpdateIntruderData(2, i, 192, myNumControl.Value.ToString());
                         }
                     }
                     // Restores the cursor to match the input mode: a hand while touch controls are

@@ -40,7 +40,7 @@ namespace PelsaDex
                     if (intruderType == Enum.GetName(enIType, eIType.Static)) intruderIType = eIType.Vehicle;
                     // Rows come back ordered by MaskID, so squitters are re-encoded in ascending
                     // mask order.
-                    DataRow[] adbsSquitterRow = currentScenario.GetSquittersFromIntruder( (int) intruderNum, intruderIType, "MaskID ASC");
+                    DataRow[] adbsSquitterRow = currentScenario.GetSquittersFromIntruder(intruderNum, intruderIType, "MaskID ASC");
                     short maskNo = 0;
                     DataTable maskFields = null;
                     ArrayList encodedFields;
@@ -57,7 +57,7 @@ namespace PelsaDex
                             // frame bytes that the decoded field table is built from.
                             maskNo = Convert.ToInt16(adbsSquitterRow[s][7].ToString());
 
-                            maskFields = myContainer.GetMaskIDFieldsCollection( (int) maskNo, (byte[])adbsSquitterRow[s][1]);
+                            maskFields = myContainer.GetMaskIDFieldsCollection(maskNo, (byte[])adbsSquitterRow[s][1]);
                             // update met data; update cpr lat odd frame; update cpr lon odd frame.
                             switch (mstype)
                             {
@@ -236,7 +236,7 @@ namespace PelsaDex
                             // The edited field table has to be written back before the frame is
                             // encoded, or GetEncodingFrame would encode the old values.
                             myContainer.UpdateDecodedFields(maskFields);
-                            encodedFields = myContainer.GetEncodingFrame( (int) maskNo);
+                            encodedFields = myContainer.GetEncodingFrame(maskNo);
                             // An empty result leaves the stored frame as it was; otherwise element
                             // 0 goes to column 1 and element 1 to column 2.
                             if (encodedFields.Count > 0)
@@ -253,7 +253,7 @@ namespace PelsaDex
                     }
                     // The BDS register replies are updated with the same values so interrogation
                     // replies stay consistent with the broadcast squitters.
-                    DataRow[] intruderBDSs = currentScenario.GetBDSRegisterFromIntruder((int)intruderNum, intruderIType);
+                    DataRow[] intruderBDSs = currentScenario.GetBDSRegisterFromIntruder(intruderNum, intruderIType);
 
                     for (int bds = 0; bds < intruderBDSs.Length; bds++)
                     {
@@ -270,7 +270,7 @@ namespace PelsaDex
                                 // For BDS rows the mask number is in column 8 and the frame in
                                 // columns 3 and 4, not the squitter columns 7, 1 and 2.
                                 maskNo = Convert.ToInt16(intruderBDSs[bds][8].ToString());
-                                maskFields = myContainer.GetMaskIDFieldsCollection( (int) maskNo, (byte[])intruderBDSs[bds][3]);
+                                maskFields = myContainer.GetMaskIDFieldsCollection(maskNo, (byte[])intruderBDSs[bds][3]);
                                 //-'--------------------------------------------------------------------------------------
                                 for (int f = 0; f < maskFields.Rows.Count; f++)
                                 {
@@ -331,7 +331,7 @@ namespace PelsaDex
                                     }
                                 }
                                 myContainer.UpdateDecodedFields(maskFields);
-                                encodedFields = myContainer.GetEncodingFrame( (int) maskNo);
+                                encodedFields = myContainer.GetEncodingFrame(maskNo);
                                 if (encodedFields.Count > 0)
                                 {
                                     intruderBDSs[bds].BeginEdit();
@@ -372,7 +372,7 @@ namespace PelsaDex
                 case (int)eIMode.ModeSPASSIVE:
                     if (intruderType == Enum.GetName(enIType, eIType.Dynamic)) intruderIType = eIType.Airplane;
                     if (intruderType == Enum.GetName(enIType, eIType.Static)) intruderIType = eIType.Vehicle;
-                    DataRow[] adbsSquitterRow = currentScenario.GetSquittersFromIntruder( (int) intruderNum, intruderIType, "MaskID ASC");
+                    DataRow[] adbsSquitterRow = currentScenario.GetSquittersFromIntruder(intruderNum, intruderIType, "MaskID ASC");
                     short maskNo = 0;
                     DataTable maskFields = null;
                     ArrayList encodedFields;
@@ -386,7 +386,7 @@ namespace PelsaDex
                         {
                             maskNo = Convert.ToInt16(adbsSquitterRow[s][7].ToString());
 
-                            maskFields = myContainer.GetMaskIDFieldsCollection( (int) maskNo, (byte[])adbsSquitterRow[s][1]);
+                            maskFields = myContainer.GetMaskIDFieldsCollection(maskNo, (byte[])adbsSquitterRow[s][1]);
                             for (int g = 0; g < maskFields.Rows.Count; g++)
                             {
                                 Int16 id = Convert.ToInt16(maskFields.Rows[g][4]);
@@ -407,7 +407,7 @@ namespace PelsaDex
 
                                     case 33:
                                         //me033: SAA/Type Code.
-                                        maskFields.Rows[g][2] = mytools.FieldFormat( (double)ftype, maskFields.Rows[g][6].ToString(), maskFields.Rows[g][11].ToString());
+                                        maskFields.Rows[g][2] = mytools.FieldFormat(ftype, maskFields.Rows[g][6].ToString(), maskFields.Rows[g][11].ToString());
 
                                         break;
                                     case 41:
@@ -430,7 +430,7 @@ namespace PelsaDex
                             }
 
                             myContainer.UpdateDecodedFields(maskFields);
-                            encodedFields = myContainer.GetEncodingFrame( (int) maskNo);
+                            encodedFields = myContainer.GetEncodingFrame(maskNo);
                             if (encodedFields.Count > 0)
                             {
                                 adbsSquitterRow[s].BeginEdit();
@@ -441,7 +441,7 @@ namespace PelsaDex
 
                         }
                     }
-                    DataRow[] intruderBDSs = currentScenario.GetBDSRegisterFromIntruder((int)intruderNum, intruderIType);
+                    DataRow[] intruderBDSs = currentScenario.GetBDSRegisterFromIntruder(intruderNum, intruderIType);
 
                     for (int bds = 0; bds < intruderBDSs.Length; bds++)
                     {
@@ -452,7 +452,7 @@ namespace PelsaDex
                             if (!intruderBDSs[bds].ItemArray[1].ToString().ToUpper().Contains("NO POSITION INFORMATION"))
                             {
                                 maskNo = Convert.ToInt16(intruderBDSs[bds][8].ToString());
-                                maskFields = myContainer.GetMaskIDFieldsCollection( (int) maskNo, (byte[])intruderBDSs[bds][3]);
+                                maskFields = myContainer.GetMaskIDFieldsCollection(maskNo, (byte[])intruderBDSs[bds][3]);
                                 //-'--------------------------------------------------------------------------------------
                                 for (int f = 0; f < maskFields.Rows.Count; f++)
                                 {
@@ -487,7 +487,7 @@ namespace PelsaDex
                                             break;
                                         case 33:
                                             //me033-Ctrl45:bds50.
-                                            maskFields.Rows[f][2] = mytools.FieldFormat( (double)ftype, maskFields.Rows[f][6].ToString(), maskFields.Rows[f][11].ToString());
+                                            maskFields.Rows[f][2] = mytools.FieldFormat(ftype, maskFields.Rows[f][6].ToString(), maskFields.Rows[f][11].ToString());
 
                                             break;
                                         case 41:
@@ -502,7 +502,7 @@ namespace PelsaDex
                                     }
                                 }
                                 myContainer.UpdateDecodedFields(maskFields);
-                                encodedFields = myContainer.GetEncodingFrame( (int) maskNo);
+                                encodedFields = myContainer.GetEncodingFrame(maskNo);
                                 if (encodedFields.Count > 0)
                                 {
                                     intruderBDSs[bds].BeginEdit();
@@ -540,7 +540,7 @@ namespace PelsaDex
                 case (int)eIMode.ModeSPASSIVE:
                     if (intruderType == Enum.GetName(enIType, eIType.Dynamic)) intruderIType = eIType.Airplane;
                     if (intruderType == Enum.GetName(enIType, eIType.Static)) intruderIType = eIType.Vehicle;
-                    DataRow[] adbsSquitterRow = currentScenario.GetSquittersFromIntruder( (int) intruderNum, intruderIType, "MaskID ASC");
+                    DataRow[] adbsSquitterRow = currentScenario.GetSquittersFromIntruder(intruderNum, intruderIType, "MaskID ASC");
                     short maskNo = 0;
                     DataTable maskFields = null;
                     ArrayList encodedFields;
@@ -550,7 +550,7 @@ namespace PelsaDex
                         {
                             maskNo = Convert.ToInt16(adbsSquitterRow[s][7].ToString());
 
-                            maskFields = myContainer.GetMaskIDFieldsCollection( (int) maskNo, (byte[])adbsSquitterRow[s][1]);
+                            maskFields = myContainer.GetMaskIDFieldsCollection(maskNo, (byte[])adbsSquitterRow[s][1]);
                             for (int g = 0; g < maskFields.Rows.Count; g++)
                             {
                                 Int16 id = Convert.ToInt16(maskFields.Rows[g][4]);
@@ -584,7 +584,7 @@ namespace PelsaDex
 
                                     case 33:
                                         //me033: SAA/Type Code.
-                                        maskFields.Rows[g][2] = mytools.FieldFormat( (double)ftype, maskFields.Rows[g][6].ToString(), maskFields.Rows[g][11].ToString());
+                                        maskFields.Rows[g][2] = mytools.FieldFormat(ftype, maskFields.Rows[g][6].ToString(), maskFields.Rows[g][11].ToString());
 
                                         break;
                                     case 41:
@@ -599,7 +599,7 @@ namespace PelsaDex
                             }
 
                             myContainer.UpdateDecodedFields(maskFields);
-                            encodedFields = myContainer.GetEncodingFrame( (int) maskNo);
+                            encodedFields = myContainer.GetEncodingFrame(maskNo);
                             if (encodedFields.Count > 0)
                             {
                                 adbsSquitterRow[s].BeginEdit();
@@ -611,7 +611,7 @@ namespace PelsaDex
                         }
 
                     }
-                    DataRow[] intruderBDSs = currentScenario.GetBDSRegisterFromIntruder((int)intruderNum, intruderIType);
+                    DataRow[] intruderBDSs = currentScenario.GetBDSRegisterFromIntruder(intruderNum, intruderIType);
 
                     for (int bds = 0; bds < intruderBDSs.Length; bds++)
                     {
@@ -623,7 +623,7 @@ namespace PelsaDex
                             if (!intruderBDSs[bds].ItemArray[1].ToString().ToUpper().Contains("NO POSITION INFORMATION"))
                             {
                                 maskNo = Convert.ToInt16(intruderBDSs[bds][8].ToString());
-                                maskFields = myContainer.GetMaskIDFieldsCollection( (int) maskNo, (byte[])intruderBDSs[bds][3]);
+                                maskFields = myContainer.GetMaskIDFieldsCollection(maskNo, (byte[])intruderBDSs[bds][3]);
                                 for (int f = 0; f < maskFields.Rows.Count; f++)
                                 {
                                     Int16 id = Convert.ToInt16(maskFields.Rows[f][4]);
@@ -657,7 +657,7 @@ namespace PelsaDex
                                             break;
                                         case 33:
                                             //me033-Ctrl45:bds50.
-                                            maskFields.Rows[f][2] = mytools.FieldFormat( (double)ftype, maskFields.Rows[f][6].ToString(), maskFields.Rows[f][11].ToString());
+                                            maskFields.Rows[f][2] = mytools.FieldFormat(ftype, maskFields.Rows[f][6].ToString(), maskFields.Rows[f][11].ToString());
 
                                             break;
                                         case 41:
@@ -672,7 +672,7 @@ namespace PelsaDex
                                     }
                                 }
                                 myContainer.UpdateDecodedFields(maskFields);
-                                encodedFields = myContainer.GetEncodingFrame( (int) maskNo);
+                                encodedFields = myContainer.GetEncodingFrame(maskNo);
                                 if (encodedFields.Count > 0)
                                 {
                                     intruderBDSs[bds].BeginEdit();
@@ -717,7 +717,7 @@ namespace PelsaDex
                     // Assumes exactly one target row matches the number; target[0] below throws if
                     // none do.
                     DataRow[] target = currentScenario.dataSetScenario.Tables[tableNum].Select("Number = " + intruderNum.ToString());
-                    DataRow[] adbsSquitterRow = currentScenario.GetSquittersFromIntruder( (int) intruderNum, intruderIType, "MaskID ASC");
+                    DataRow[] adbsSquitterRow = currentScenario.GetSquittersFromIntruder(intruderNum, intruderIType, "MaskID ASC");
 
                      for (int s = 0; s < adbsSquitterRow.Length; s++)
                     {
@@ -729,7 +729,7 @@ namespace PelsaDex
                         }
 
                     }
-                    DataRow[] intruderBDSs = currentScenario.GetBDSRegisterFromIntruder((int)intruderNum, intruderIType);
+                    DataRow[] intruderBDSs = currentScenario.GetBDSRegisterFromIntruder(intruderNum, intruderIType);
 
                     for (int bds = 0; bds < intruderBDSs.Length; bds++)
                     {
@@ -765,7 +765,7 @@ namespace PelsaDex
                     if (intruderType == Enum.GetName(enIType, eIType.Dynamic)) { intruderIType = eIType.Airplane; tableNum = 3; icaoFieldcol = 5; }
                     if (intruderType == Enum.GetName(enIType, eIType.Static)) { intruderIType = eIType.Vehicle; tableNum = 2; icaoFieldcol = 3; }
                     DataRow[] target = currentScenario.dataSetScenario.Tables[tableNum].Select("Number = " + intruderNum.ToString());
-                    DataRow[] adbsSquitterRow = currentScenario.GetSquittersFromIntruder( (int) intruderNum, intruderIType, "MaskID ASC");
+                    DataRow[] adbsSquitterRow = currentScenario.GetSquittersFromIntruder(intruderNum, intruderIType, "MaskID ASC");
 
                      for (int s = 0; s < adbsSquitterRow.Length; s++)
                     {
@@ -777,7 +777,7 @@ namespace PelsaDex
                         }
 
                     }
-                    DataRow[] intruderBDSs = currentScenario.GetBDSRegisterFromIntruder((int)intruderNum, intruderIType);
+                    DataRow[] intruderBDSs = currentScenario.GetBDSRegisterFromIntruder(intruderNum, intruderIType);
 
                     for (int bds = 0; bds < intruderBDSs.Length; bds++)
                     {
@@ -812,7 +812,7 @@ namespace PelsaDex
                     if (intruderType == Enum.GetName(enIType, eIType.Dynamic)) { intruderIType = eIType.Airplane; tableNum = 3; icaoFieldcol = 5; }
                     if (intruderType == Enum.GetName(enIType, eIType.Static)) { intruderIType = eIType.Vehicle; tableNum = 2; icaoFieldcol = 3; }
                     DataRow[] target = currentScenario.dataSetScenario.Tables[tableNum].Select("Number = " + intruderNum.ToString());
-                    DataRow[] adbsSquitterRow = currentScenario.GetSquittersFromIntruder( (int) intruderNum, intruderIType, "MaskID ASC");
+                    DataRow[] adbsSquitterRow = currentScenario.GetSquittersFromIntruder(intruderNum, intruderIType, "MaskID ASC");
 
                      for (int s = 0; s < adbsSquitterRow.Length; s++)
                     {

@@ -112,7 +112,7 @@ namespace PelsaDex
                             iType = 3;
                         }
                     }
-                    DataRow[] rowArray2 = currentScenario.GetSquittersFromIntruder((int)intruderNum, eIType, "MaskID ASC");
+                    DataRow[] rowArray2 = currentScenario.GetSquittersFromIntruder(intruderNum, eIType, "MaskID ASC");
                     for (int index1 = 0; index1 < rowArray2.Length; ++index1)
                     {
                         // Only surface position squitters are re-encoded here. Every other
@@ -120,7 +120,7 @@ namespace PelsaDex
                         if (rowArray2[index1].ItemArray[3].ToString().ToUpper().Contains("SURFACE POSITION"))
                         {
                             nMaskID = Convert.ToInt16(rowArray2[index1][7].ToString());
-                            DataTable maskIdFieldsCollection1 = myContainer.GetMaskIDFieldsCollection((int)nMaskID, (byte[])rowArray2[index1][1]);
+                            DataTable maskIdFieldsCollection1 = myContainer.GetMaskIDFieldsCollection(nMaskID, (byte[])rowArray2[index1][1]);
                             for (int index2 = 0; index2 < maskIdFieldsCollection1.Rows.Count; ++index2)
                             {
                                 // Only field codes 38 and 46 get new values. Every other code,
@@ -147,7 +147,7 @@ namespace PelsaDex
                                                     maskIdFieldsCollection1.Rows[index2][8] = "";
                                                     break;
                                                 }
-                                                maskIdFieldsCollection1.Rows[index2][2] = mytools.FieldFormat((double)myContainer.GetAttributeValue(24, iType, rowArray1[0][69].ToString()), maskIdFieldsCollection1.Rows[index2][6].ToString(), maskIdFieldsCollection1.Rows[index2][11].ToString());
+                                                maskIdFieldsCollection1.Rows[index2][2] = mytools.FieldFormat(myContainer.GetAttributeValue(24, iType, rowArray1[0][69].ToString()), maskIdFieldsCollection1.Rows[index2][6].ToString(), maskIdFieldsCollection1.Rows[index2][11].ToString());
                                                 maskIdFieldsCollection1.Rows[index2][8] = rowArray1[0][69].ToString();
                                                 break;
                                             case eIType.Ground:
@@ -157,7 +157,7 @@ namespace PelsaDex
                                                     maskIdFieldsCollection1.Rows[index2][8] = "";
                                                     break;
                                                 }
-                                                maskIdFieldsCollection1.Rows[index2][2] = mytools.FieldFormat((double)myContainer.GetAttributeValue(24, iType, rowArray1[0][69].ToString()), maskIdFieldsCollection1.Rows[index2][6].ToString(), maskIdFieldsCollection1.Rows[index2][11].ToString());
+                                                maskIdFieldsCollection1.Rows[index2][2] = mytools.FieldFormat(myContainer.GetAttributeValue(24, iType, rowArray1[0][69].ToString()), maskIdFieldsCollection1.Rows[index2][6].ToString(), maskIdFieldsCollection1.Rows[index2][11].ToString());
                                                 maskIdFieldsCollection1.Rows[index2][8] = rowArray1[0][69].ToString();
                                                 break;
                                         }
@@ -210,7 +210,7 @@ namespace PelsaDex
                             // GetEncodingFrame. The frame is built from the container's current
                             // fields for this MaskID.
                             myContainer.UpdateDecodedFields(maskIdFieldsCollection1);
-                            ArrayList encodingFrame = myContainer.GetEncodingFrame((int)nMaskID);
+                            ArrayList encodingFrame = myContainer.GetEncodingFrame(nMaskID);
                             // An empty encoding frame leaves the stored row unchanged. Columns 1
                             // and 2 are only ever replaced together.
                             if (encodingFrame.Count > 0)
@@ -223,7 +223,7 @@ namespace PelsaDex
                             }
                         }
                     }
-                    DataRow[] rowArray3 = currentScenario.GetBDSRegisterFromIntruder((int)intruderNum, eIType);
+                    DataRow[] rowArray3 = currentScenario.GetBDSRegisterFromIntruder(intruderNum, eIType);
                     for (int index3 = 0; index3 < rowArray3.Length; ++index3)
                     {
                         nDF = Convert.ToInt16(rowArray3[index3].ItemArray[2].ToString());
@@ -232,7 +232,7 @@ namespace PelsaDex
                         if (nDF == 9 || nDF == 6)
                         {
                             nMaskID = Convert.ToInt16(rowArray3[index3][8].ToString());
-                            DataTable maskIdFieldsCollection2 = myContainer.GetMaskIDFieldsCollection((int)nMaskID, (byte[])rowArray3[index3][3]);
+                            DataTable maskIdFieldsCollection2 = myContainer.GetMaskIDFieldsCollection(nMaskID, (byte[])rowArray3[index3][3]);
                             for (int index4 = 0; index4 < maskIdFieldsCollection2.Rows.Count; ++index4)
                             {
                                 switch (Convert.ToInt16(maskIdFieldsCollection2.Rows[index4][4]))
@@ -252,7 +252,7 @@ namespace PelsaDex
                                                     maskIdFieldsCollection2.Rows[index4][8] = "";
                                                     break;
                                                 }
-                                                maskIdFieldsCollection2.Rows[index4][2] = mytools.FieldFormat((double)myContainer.GetAttributeValue(24, iType, rowArray1[0][69].ToString()), maskIdFieldsCollection2.Rows[index4][6].ToString(), maskIdFieldsCollection2.Rows[index4][11].ToString());
+                                                maskIdFieldsCollection2.Rows[index4][2] = mytools.FieldFormat(myContainer.GetAttributeValue(24, iType, rowArray1[0][69].ToString()), maskIdFieldsCollection2.Rows[index4][6].ToString(), maskIdFieldsCollection2.Rows[index4][11].ToString());
                                                 maskIdFieldsCollection2.Rows[index4][8] = rowArray1[0][69].ToString();
                                                 break;
                                             case eIType.Ground:
@@ -262,7 +262,7 @@ namespace PelsaDex
                                                     maskIdFieldsCollection2.Rows[index4][8] = "";
                                                     break;
                                                 }
-                                                maskIdFieldsCollection2.Rows[index4][2] = mytools.FieldFormat((double)myContainer.GetAttributeValue(24, iType, rowArray1[0][69].ToString()), maskIdFieldsCollection2.Rows[index4][6].ToString(), maskIdFieldsCollection2.Rows[index4][11].ToString());
+                                                maskIdFieldsCollection2.Rows[index4][2] = mytools.FieldFormat(myContainer.GetAttributeValue(24, iType, rowArray1[0][69].ToString()), maskIdFieldsCollection2.Rows[index4][6].ToString(), maskIdFieldsCollection2.Rows[index4][11].ToString());
                                                 maskIdFieldsCollection2.Rows[index4][8] = rowArray1[0][69].ToString();
                                                 break;
                                         }
@@ -307,7 +307,7 @@ namespace PelsaDex
                                 }
                             }
                             myContainer.UpdateDecodedFields(maskIdFieldsCollection2);
-                            ArrayList encodingFrame = myContainer.GetEncodingFrame((int)nMaskID);
+                            ArrayList encodingFrame = myContainer.GetEncodingFrame(nMaskID);
                             if (encodingFrame.Count > 0)
                             {
                                 rowArray3[index3].BeginEdit();
@@ -363,7 +363,7 @@ namespace PelsaDex
                         num2 = 31;
                     }
                     DataTable defaultSquitters;
-                    DataRow[] rowArray1 = currentScenario.GetSquittersFromIntruder((int)intruderNum, eIType, "MaskID ASC");
+                    DataRow[] rowArray1 = currentScenario.GetSquittersFromIntruder(intruderNum, eIType, "MaskID ASC");
                     for (int index = 0; index < rowArray1.Length; ++index)
                     {
                         if (rowArray1[index].ItemArray[3].ToString().ToUpper().Contains("VELOCITY OVER GROUND") || rowArray1[index].ItemArray[3].ToString().ToUpper().Contains("AIRSPEED AND HEADING"))
@@ -379,7 +379,7 @@ namespace PelsaDex
                             break;
                         }
                     }
-                    DataRow[] rowArray2 = currentScenario.GetBDSRegisterFromIntruder((int)intruderNum, eIType);
+                    DataRow[] rowArray2 = currentScenario.GetBDSRegisterFromIntruder(intruderNum, eIType);
                     for (int index = 0; index < rowArray2.Length; ++index)
                     {
                         if (Convert.ToInt16(rowArray2[index].ItemArray[2].ToString()) == 9)
@@ -392,8 +392,8 @@ namespace PelsaDex
                     for (int index = 0; index < rowArray3.Length; ++index)
                     {
                         nextExtDF = Convert.ToInt16(rowArray3[index].ItemArray[num1].ToString());
-                        defaultSquitters = myContainer.GetDefaultSquitters((int)nextExtDF);
-                        currentScenario.CreateDefaultSquitters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, (int)nextExtDF, Convert.ToInt16(rowArray3[index].ItemArray[num2].ToString()), rowArray3[index].ItemArray, defaultSquitters, eIType, imf, updatemsschedule);
+                        defaultSquitters = myContainer.GetDefaultSquitters(nextExtDF);
+                        currentScenario.CreateDefaultSquitters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, nextExtDF, Convert.ToInt16(rowArray3[index].ItemArray[num2].ToString()), rowArray3[index].ItemArray, defaultSquitters, eIType, imf, updatemsschedule);
                         // BDS defaults are only rebuilt when the intruder's DF equals the extended
                         // DF.
                         if (nextExtDF == mytools.ExtendedDF)
@@ -443,7 +443,7 @@ namespace PelsaDex
                         num2 = 31;
                     }
                     DataTable defaultSquitters;
-                    DataRow[] rowArray1 = currentScenario.GetSquittersFromIntruder((int)intruderNum, eIType, "MaskID ASC");
+                    DataRow[] rowArray1 = currentScenario.GetSquittersFromIntruder(intruderNum, eIType, "MaskID ASC");
                     for (int index = 0; index < rowArray1.Length; ++index)
                     {
                         if (rowArray1[index].ItemArray[3].ToString().ToUpper().Contains("IDENTIFICATION"))
@@ -454,7 +454,7 @@ namespace PelsaDex
                             break;
                         }
                     }
-                    DataRow[] rowArray2 = currentScenario.GetBDSRegisterFromIntruder((int)intruderNum, eIType);
+                    DataRow[] rowArray2 = currentScenario.GetBDSRegisterFromIntruder(intruderNum, eIType);
                     for (int index = 0; index < rowArray2.Length; ++index)
                     {
                         num8 = Convert.ToInt16(rowArray2[index].ItemArray[2].ToString());
@@ -468,8 +468,8 @@ namespace PelsaDex
                     for (int index = 0; index < rowArray3.Length; ++index)
                     {
                         nextExtDF = Convert.ToInt16(rowArray3[index].ItemArray[num1].ToString());
-                        defaultSquitters = myContainer.GetDefaultSquitters((int)nextExtDF);
-                        currentScenario.CreateDefaultSquitters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, (int)nextExtDF, Convert.ToInt16(rowArray3[index].ItemArray[num2].ToString()), rowArray3[index].ItemArray, defaultSquitters, eIType, 8, updatemsschedule);
+                        defaultSquitters = myContainer.GetDefaultSquitters(nextExtDF);
+                        currentScenario.CreateDefaultSquitters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, nextExtDF, Convert.ToInt16(rowArray3[index].ItemArray[num2].ToString()), rowArray3[index].ItemArray, defaultSquitters, eIType, 8, updatemsschedule);
                         if (nextExtDF == mytools.ExtendedDF)
                         {
                             currentScenario.CreateDefaultBDSRegisters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, rowArray3[index].ItemArray, eIType, 8);
@@ -477,7 +477,7 @@ namespace PelsaDex
                             // This lookup reuses rowArray2. It has to come after
                             // CreateDefaultBDSRegisters so it sees the register 8 row that call
                             // just created.
-                            rowArray2 = currentScenario.GetBDSRegisterByRegisterNumber((int)intruderNum, 8, eIType);
+                            rowArray2 = currentScenario.GetBDSRegisterByRegisterNumber(intruderNum, 8, eIType);
                             string strValue1 = "";
                             for (int index3 = 0; index3 < rowArray2.Length; ++index3)
                             {
@@ -497,7 +497,7 @@ namespace PelsaDex
                                 // Register number 32 is taken from the constant at line 52. Every
                                 // row found for it gets the 48 payload bits copied out of register
                                 // 8, and is then re-split with this intruder's address.
-                                rowArray2 = currentScenario.GetBDSRegisterByRegisterNumber((int)intruderNum, TOKEN_ADJUST_PRIVILEGES, eIType);
+                                rowArray2 = currentScenario.GetBDSRegisterByRegisterNumber(intruderNum, TOKEN_ADJUST_PRIVILEGES, eIType);
                                 for (int index3 = 0; index3 < rowArray2.Length; ++index3)
                                 {
                                     DataRow dataRow = rowArray2[index3];
@@ -585,7 +585,7 @@ namespace PelsaDex
                         num5 = 11;
                         num6 = 36;
                     }
-                    DataRow[] relatedMSsquitter1 = currentScenario.GetSquittersFromIntruder((int)intruderNum, eIType, "MaskID ASC");
+                    DataRow[] relatedMSsquitter1 = currentScenario.GetSquittersFromIntruder(intruderNum, eIType, "MaskID ASC");
                     for (int index = 0; index < relatedMSsquitter1.Length; ++index)
                     {
                         if (!updatemsschedule)
@@ -595,7 +595,7 @@ namespace PelsaDex
                         mytools.DeleteFMS(currentScenario.dataSetScenario, relatedMSsquitter1[index].ItemArray, eIType);
                         currentScenario.dataSetScenario.Tables[nTableIndex].Rows.Remove(relatedMSsquitter1[index]);
                     }
-                    DataRow[] bdsRegisterFromIntruder = currentScenario.GetBDSRegisterFromIntruder((int)intruderNum, eIType);
+                    DataRow[] bdsRegisterFromIntruder = currentScenario.GetBDSRegisterFromIntruder(intruderNum, eIType);
                     DataRow[] rowArray3 = currentScenario.dataSetScenario.Tables[nTableIndex2].Select("Number = " + intruderNum.ToString());
                     for (int index = 0; index < bdsRegisterFromIntruder.Length; ++index)
                     {
@@ -604,7 +604,7 @@ namespace PelsaDex
                         else
                         {
                             num7 = Convert.ToInt16(bdsRegisterFromIntruder[index][8].ToString());
-                            maskIdFieldsCollection = myContainer.GetMaskIDFieldsCollection((int)num7, (byte[])bdsRegisterFromIntruder[index][3]);
+                            maskIdFieldsCollection = myContainer.GetMaskIDFieldsCollection(num7, (byte[])bdsRegisterFromIntruder[index][3]);
                             // rowArray3[0] is the intruder's own row, so this assumes Select found
                             // the intruder.
                             currentScenario.EditBDSRow(eIType, maskIdFieldsCollection, rowArray3[0].ItemArray, bdsRegisterFromIntruder[index]);                          
@@ -637,18 +637,18 @@ namespace PelsaDex
                             }
                         }
                         short nextExtDF = Convert.ToInt16(rowArray3[index1].ItemArray[num1].ToString());
-                        defaultSquitters = myContainer.GetDefaultSquitters((int)nextExtDF);
+                        defaultSquitters = myContainer.GetDefaultSquitters(nextExtDF);
                         if (defaultSquitters != null && defaultSquitters.Rows.Count > 0)
                         {
                             // Scenario list entry 58 uses the priority builder and passes the
                             // ground speed settings. That branch never builds BDS defaults.
                             if (currentScenario.ddlScenarios.SelectedIndex == 58)
                             {
-                                currentScenario.CreatePriorityDefaultSquitters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, (int)nextExtDF, Convert.ToInt16(rowArray3[index1].ItemArray[num2].ToString()), rowArray3[index1].ItemArray, defaultSquitters, eIType, 255, updatemsschedule, currentScenario.IGroundSpeedModifier, currentScenario.IGlobe_GroundSpeed);
+                                currentScenario.CreatePriorityDefaultSquitters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, nextExtDF, Convert.ToInt16(rowArray3[index1].ItemArray[num2].ToString()), rowArray3[index1].ItemArray, defaultSquitters, eIType, 255, updatemsschedule, currentScenario.IGroundSpeedModifier, currentScenario.IGlobe_GroundSpeed);
                             }
                             else
                             {
-                                currentScenario.CreateDefaultSquitters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, (int)nextExtDF, Convert.ToInt16(rowArray3[index1].ItemArray[num2].ToString()), rowArray3[index1].ItemArray, defaultSquitters, eIType, 255, updatemsschedule);
+                                currentScenario.CreateDefaultSquitters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, nextExtDF, Convert.ToInt16(rowArray3[index1].ItemArray[num2].ToString()), rowArray3[index1].ItemArray, defaultSquitters, eIType, 255, updatemsschedule);
                                 if (nextExtDF == mytools.ExtendedDF)
                                     currentScenario.CreateDefaultBDSRegisters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, rowArray3[index1].ItemArray, eIType, 255);
                             }
@@ -735,7 +735,7 @@ namespace PelsaDex
                 num8 = 36;
             }
 
-            DataRow[] rowArray1 = currentScenario.GetSquittersFromIntruder((int)intruderNum, eIType, "MaskID ASC");
+            DataRow[] rowArray1 = currentScenario.GetSquittersFromIntruder(intruderNum, eIType, "MaskID ASC");
             for (int index = 0; index < rowArray1.Length; ++index)
             {
                 if (!updatemschedule)
@@ -743,7 +743,7 @@ namespace PelsaDex
                 mytools.DeleteFMS(currentScenario.dataSetScenario, rowArray1[index].ItemArray, eIType);
                 currentScenario.dataSetScenario.Tables[nTableIndex].Rows.Remove(rowArray1[index]);
             }
-            DataRow[] bdsRegisterFromIntruder = currentScenario.GetBDSRegisterFromIntruder((int)intruderNum, eIType);
+            DataRow[] bdsRegisterFromIntruder = currentScenario.GetBDSRegisterFromIntruder(intruderNum, eIType);
             for (int index = 0; index < bdsRegisterFromIntruder.Length; ++index)
             {
                 if (mytools.IsDefaultBDSRegister(Convert.ToInt16(bdsRegisterFromIntruder[index].ItemArray[2].ToString())))
@@ -768,8 +768,8 @@ namespace PelsaDex
                 }
                 // Here the defaults come from the df argument, not from the DF stored in the
                 // intruder row as in the other update methods.
-                defaultSquitters = myContainer.GetDefaultSquitters((int)df);
-                currentScenario.CreateDefaultSquitters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, (int)df, Convert.ToInt16(rowArray2[index].ItemArray[num1].ToString()), rowArray2[index].ItemArray, defaultSquitters, eIType, 255, updatemschedule);
+                defaultSquitters = myContainer.GetDefaultSquitters(df);
+                currentScenario.CreateDefaultSquitters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, df, Convert.ToInt16(rowArray2[index].ItemArray[num1].ToString()), rowArray2[index].ItemArray, defaultSquitters, eIType, 255, updatemschedule);
                 // BDS defaults are skipped for the Intruder, DF4Intruder and Trackfile scenario
                 // types even when the DF is the extended one.
                 if (df == mytools.ExtendedDF && currentScenario.ScenarioType != eScenarioType.Intruder && currentScenario.ScenarioType != eScenarioType.DF4Intruder && currentScenario.ScenarioType != eScenarioType.Trackfile)

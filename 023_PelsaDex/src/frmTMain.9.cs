@@ -174,7 +174,7 @@ namespace PelsaDex
                                 for (i = 0; i < (NoInterval - 1); i++)
                                 {
                                     AddMSScheduleScenarioTable(dynamicIndex, TMaskID, "Dynamic", true, 1.0, intervalStart, intervalStop, (short)(i + 1), power, attenuator);
-                                    intervalStart = intervalStop + (double)mytools.WptResolution;
+                                    intervalStart = intervalStop + mytools.WptResolution;
                                     intervalStop = intervalStart + 1D;
                                 }
 
@@ -234,7 +234,7 @@ namespace PelsaDex
                                         // The freed space starts one WptResolution after the
                                         // shortened end, matching the spacing used everywhere
                                         // else.
-                                        intervalFrom = intervalFrom + (double)mytools.WptResolution;
+                                        intervalFrom = intervalFrom + mytools.WptResolution;
                                     }
                                 }
 
@@ -250,7 +250,7 @@ namespace PelsaDex
                                         intervalTo = intervalFrom + 1.0;
                                         AddMSScheduleScenarioTable(dynamicIndex, TMaskID, "Dynamic", true, 1.0, intervalFrom,
                                             intervalTo, (short)(i + 1), power, attenuator);
-                                        intervalFrom = intervalTo + (double)mytools.WptResolution;
+                                        intervalFrom = intervalTo + mytools.WptResolution;
                                     }
 
                                     intervalTo = finalPosition;
@@ -467,7 +467,7 @@ namespace PelsaDex
                             {
                                 AddMSScheduleScenarioTable(dynamicIndex, TMaskID, "Dynamic", true, 0.5, intervalStart,
                                     intervalStop, (short)(i + 1), power, attenuator);
-                                intervalStart = intervalStop + (double)mytools.WptResolution;
+                                intervalStart = intervalStop + mytools.WptResolution;
                                 intervalStop = intervalStart + 0.5;
                             }
 
@@ -621,7 +621,7 @@ namespace PelsaDex
                                 for (i = 0; i < (NoInterval - 1); i++)
                                 {
                                     AddMSScheduleScenarioTable(dynamicIndex, TMaskID, "Dynamic", true, 0.5, intervalStart, intervalStop, (short)(i + 1), power, attenuator);
-                                    intervalStart = intervalStop + (double)mytools.WptResolution;
+                                    intervalStart = intervalStop + mytools.WptResolution;
                                     intervalStop = intervalStart + 0.5;
                                 }
 
@@ -667,7 +667,7 @@ namespace PelsaDex
                                         aRows[0].BeginEdit();
                                         aRows[0][4] = intervalFrom;
                                         aRows[0].EndEdit();
-                                        intervalFrom = intervalFrom + (double)mytools.WptResolution;
+                                        intervalFrom = intervalFrom + mytools.WptResolution;
                                     }
                                 }
 

@@ -214,7 +214,7 @@ namespace PelsaDex
                 && scolumn.Length > 0
                 && !tpgeMSSchedule.ChangingRow)
             {
-                ((Control)numeric).DataBindings["Value"].WriteValue();
+                numeric.DataBindings["Value"].WriteValue();
                 currentDataSet.AcceptChanges();
             }
         }
@@ -230,7 +230,7 @@ namespace PelsaDex
                 && scolumn.Length > 0
                 && !tpgeMSSchedule.ChangingRow)
             {
-                ((Control)numeric).DataBindings["Value"].WriteValue();
+                numeric.DataBindings["Value"].WriteValue();
                 currentDataSet.AcceptChanges();
             }
         }
@@ -286,7 +286,7 @@ namespace PelsaDex
                 if (bvalid)
                 {
                     tpgeMSSchedule.dgdSchedule[1, tpgeMSSchedule.dgdSchedule.CurrentRow.Index].Value = numeric.Value.ToString("F1", CultureInfo.InvariantCulture);
-                    ((Control)numeric).DataBindings["Value"].WriteValue();
+                    numeric.DataBindings["Value"].WriteValue();
                     currentDataSet.AcceptChanges();
                 }
                 else
@@ -359,7 +359,7 @@ namespace PelsaDex
                 if (bvalid)
                 {
                     tpgeMSSchedule.dgdSchedule[2, tpgeMSSchedule.dgdSchedule.CurrentRow.Index].Value = numeric.Value.ToString("F1", CultureInfo.InvariantCulture);
-                    ((Control)numeric).DataBindings["Value"].WriteValue();
+                    numeric.DataBindings["Value"].WriteValue();
                     currentDataSet.AcceptChanges();
                 }
                 else
@@ -477,7 +477,7 @@ namespace PelsaDex
                     sarrayplot[1] = drbdsregisters[k][1].ToString();
                     sarrayplot[2] = shexmessage.ToUpper();
                     // The 24-bit address is shown as six hex digits, so 0x4B2 becomes "0004B2".
-                    sarrayplot[3] = Convert.ToString((long)uiicao24aux, 16).PadLeft(6, '0').ToUpper();
+                    sarrayplot[3] = Convert.ToString(uiicao24aux, 16).PadLeft(6, '0').ToUpper();
                     sarrayplot[4] = sbinary;
 
                     sarrayplot[5] = drbdsregisters[k][7].ToString();
@@ -650,7 +650,7 @@ namespace PelsaDex
                             sarrayplot[0] = Convert.ToString((short)drbdsregisters[k][2], 16).PadLeft(2, '0').ToUpper();
                             sarrayplot[1] = drbdsregisters[k][1].ToString();
                             sarrayplot[2] = shexmessage.ToUpper();
-                            sarrayplot[3] = Convert.ToString((long)uiicao24aux, 16).PadLeft(6, '0').ToUpper();
+                            sarrayplot[3] = Convert.ToString(uiicao24aux, 16).PadLeft(6, '0').ToUpper();
                             sarrayplot[4] = sbinary;
 
                             sarrayplot[5] = drbdsregisters[k][7].ToString();
@@ -663,7 +663,7 @@ namespace PelsaDex
                             // The row selected is the first one whose mask equals the one just
                             // added and whose register is not a default one. If none qualifies,
                             // nothing is selected.
-                            if (!mytools.IsDefaultBDSRegister((short)ucI) && irowselected == -1 && drbdsregisters[k][1].ToString() == strxreply)
+                            if (!mytools.IsDefaultBDSRegister(ucI) && irowselected == -1 && drbdsregisters[k][1].ToString() == strxreply)
                             {
                                 irowselected = irow;
                             }

@@ -367,7 +367,7 @@ namespace PelsaDex
                                                 // on-ground states. For any other switch value
                                                 // nothing is added, so the last two items then
                                                 // include the description.
-                                                switch (Convert.ToByte(((NationalInstruments.UI.WindowsForms.Boolean)tcasIntruder.swhAC).Value))
+                                                switch (Convert.ToByte(tcasIntruder.swhAC.Value))
                                                 {
                                                     case (byte)eACCondition.InAir: // In Air
                                                         // In air, altitude runs from -1000 to 50175 in steps
@@ -583,7 +583,7 @@ namespace PelsaDex
                 psRow[(int)eColumns.MsgComments] = sHtools.ToUpper();
                 // The address is shown as six upper-case hex digits. For example, 0xABC becomes
                 // "000ABC".
-                psRow[(int)eColumns.MsgID] = Convert.ToString((long)uiAddress, 16).PadLeft(6, '0').ToUpper();
+                psRow[(int)eColumns.MsgID] = Convert.ToString(uiAddress, 16).PadLeft(6, '0').ToUpper();
                 psRow[(int)eColumns.MsgParameters] = sJ;
                 psRow[(int)eColumns.MsgType] = pCoordinations[i][(int)eCoordinationColumns.Description].ToString();
                 psRow[(int)eColumns.MsgTypeDF] = bDF.ToString();
@@ -815,7 +815,7 @@ namespace PelsaDex
                                                                                    Convert.ToInt16(pDTCoordMask[0][(int)eCoordinationMaskColumns.Mformat].ToString()),
                                                                                    dStartTime,
                                                                                    Convert.ToDouble(tcasCoordinations.dataSetCoordination.Tables[(int)eCoordinationTablesIndex.Coordination].Rows[0][(int)eDetailioncoordinatonColumnsIndex.MaxTime]),
-                                                                                   true, 0, 0, (short)mytools.UDSCoordination, 0, 0, 0, 0, 0, 0, 0, iaddress, dtBasic, pNewMessageBase[0].ItemArray, true, sInumber);
+                                                                                   true, 0, 0, mytools.UDSCoordination, 0, 0, 0, 0, 0, 0, 0, iaddress, dtBasic, pNewMessageBase[0].ItemArray, true, sInumber);
 
                     bDF = Convert.ToByte(pNewCoordination[(int)eCoordinationColumns.DF]);
                     bCF = Convert.ToByte(pNewCoordination[(int)eCoordinationColumns.CF]);
@@ -829,7 +829,7 @@ namespace PelsaDex
                     psRow[(int)eColumns.MsgRL] = Convert.ToString((short)pNewCoordination[(int)eCoordinationColumns.RL]);
                     psRow[(int)eColumns.MsgAQ] = Convert.ToString((short)pNewCoordination[(int)eCoordinationColumns.AQ]);
                     psRow[(int)eColumns.MsgComments] = sHtools.ToUpper();
-                    psRow[(int)eColumns.MsgID] = Convert.ToString((long)uiAddress, 16).PadLeft(6, '0').ToUpper();
+                    psRow[(int)eColumns.MsgID] = Convert.ToString(uiAddress, 16).PadLeft(6, '0').ToUpper();
                     psRow[(int)eColumns.MsgParameters] = sJ;
                     psRow[(int)eColumns.MsgType] = pNewCoordination[(int)eCoordinationColumns.Description].ToString();
                     psRow[(int)eColumns.MsgTypeDF] = bDF.ToString();

@@ -81,7 +81,7 @@ namespace PelsaDex
                             nRow[0] = (int)tcasIntruder.numIntruder.Value;
                             // Column 1 stores the frame as bytes and column 2 stores the same
                             // frame as text, both taken from grid column 9.
-                            nRow[1] = mytools.GetBytes(mytools.GetBinFormat(tcasCoordinations.dgdCoordinations[9, x].Value.ToString(), (int)iinterval));
+                            nRow[1] = mytools.GetBytes(mytools.GetBinFormat(tcasCoordinations.dgdCoordinations[9, x].Value.ToString(), iinterval));
                             nRow[2] = tcasCoordinations.dgdCoordinations[9, x].Value.ToString();
                             nRow[3] = iturn;
                             nRow[4] = Convert.ToInt16(tcasCoordinations.dgdCoordinations[11, x].Value.ToString());
@@ -105,7 +105,7 @@ namespace PelsaDex
                         case eIType.ADSB:
                             nRow = currentScenario.dataSetScenario.Tables[10].NewRow();
                             nRow[0] = (int)tcasIntruder.numIntruder.Value;
-                            nRow[1] = mytools.GetBytes(mytools.GetBinFormat(tcasCoordinations.dgdCoordinations[9, x].Value.ToString(), (int)iinterval));
+                            nRow[1] = mytools.GetBytes(mytools.GetBinFormat(tcasCoordinations.dgdCoordinations[9, x].Value.ToString(), iinterval));
                             nRow[2] = tcasCoordinations.dgdCoordinations[9, x].Value.ToString();
                             nRow[3] = iturn;
                             nRow[4] = Convert.ToInt16(tcasCoordinations.dgdCoordinations[11, x].Value.ToString());
@@ -151,7 +151,7 @@ namespace PelsaDex
                 byte iLength = Convert.ToByte(tcasCoordinations.dgdCoordinations[12, tcasCoordinations.dgdCoordinations.CurrentRow.Index].Value);
                 short idL = Convert.ToInt16(tcasCoordinations.dgdCoordinations[13, tcasCoordinations.dgdCoordinations.CurrentRow.Index].Value);
                 // Expands the hex frame in column 9 into a binary string that is iLength long.
-                string msgsdll = mytools.GetBinFormat(tcasCoordinations.dgdCoordinations[9, tcasCoordinations.dgdCoordinations.CurrentRow.Index].Value.ToString(), (int)iLength);
+                string msgsdll = mytools.GetBinFormat(tcasCoordinations.dgdCoordinations[9, tcasCoordinations.dgdCoordinations.CurrentRow.Index].Value.ToString(), iLength);
                 // The character at index 8 (counted from 0) is replaced with the FL value and the
                 // one at index 13 with the sense value, before the frame is split again.
                 msgsdll = msgsdll.Remove(8, 1).Insert(8, iFL.ToString());
@@ -298,7 +298,7 @@ namespace PelsaDex
 
             // The Tag is a comma-separated list. Index 1 is the bound row and index 2 is the
             // column name.
-            string[] scs = ((Control)ncs).Tag.ToString().Split(',');
+            string[] scs = ncs.Tag.ToString().Split(',');
 
             int    idrow  = Convert.ToInt16(scs[1]);
             string icolumn = scs[2];
@@ -344,7 +344,7 @@ namespace PelsaDex
                     // Stored with one decimal and a '.' separator whatever the locale, e.g. 12.34
                     // becomes "12.3".
                     this.tcasCoordinations.dgdCoordinations[1, tcasCoordinations.dgdCoordinations.CurrentRow.Index].Value = ncs.Value.ToString("F1", System.Globalization.CultureInfo.InvariantCulture);
-                    ((Control)ncs).DataBindings["Value"].WriteValue();
+                    ncs.DataBindings["Value"].WriteValue();
                     currentDataSet.AcceptChanges();
                 }
                 else
@@ -367,7 +367,7 @@ namespace PelsaDex
         {
             NumericEdit nce = (NumericEdit)sender;
 
-            string[] sce = ((Control)nce).Tag.ToString().Split(',');
+            string[] sce = nce.Tag.ToString().Split(',');
 
             int    idrow  = Convert.ToInt16(sce[1]);
             string icolumn = sce[2];
@@ -420,7 +420,7 @@ namespace PelsaDex
                 if (fchange)
                 {
                     this.tcasCoordinations.dgdCoordinations[2, tcasCoordinations.dgdCoordinations.CurrentRow.Index].Value = nce.Value.ToString("F1", System.Globalization.CultureInfo.InvariantCulture);
-                    ((Control)nce).DataBindings["Value"].WriteValue();
+                    nce.DataBindings["Value"].WriteValue();
                     currentDataSet.AcceptChanges();
                 }
                 else
@@ -473,7 +473,7 @@ namespace PelsaDex
         {
             NumericEdit nCRL = (NumericEdit)sender;
 
-            string[] sCRL = ((Control)nCRL).Tag.ToString().Split(',');
+            string[] sCRL = nCRL.Tag.ToString().Split(',');
 
             int    idrow  = Convert.ToInt16(sCRL[1]);
             string icolumn = sCRL[2];
@@ -481,7 +481,7 @@ namespace PelsaDex
             // After the value is written, the frame is rebuilt so column 9 reflects it.
             if (idrow >= 0 && icolumn.Length > 0 && !tcasCoordinations.ChangingRow)
             {
-                ((Control)nCRL).DataBindings["Value"].WriteValue();
+                nCRL.DataBindings["Value"].WriteValue();
                 currentDataSet.AcceptChanges();
                 UpdateCoordinationAP();
             }
@@ -491,14 +491,14 @@ namespace PelsaDex
         {
             NumericEdit nCAQ = (NumericEdit)sender;
 
-            string[] sCAQ = ((Control)nCAQ).Tag.ToString().Split(',');
+            string[] sCAQ = nCAQ.Tag.ToString().Split(',');
 
             int    idrow  = Convert.ToInt16(sCAQ[1]);
             string icolumn = sCAQ[2];
 
             if (idrow >= 0 && icolumn.Length > 0 && !tcasCoordinations.ChangingRow)
             {
-                ((Control)nCAQ).DataBindings["Value"].WriteValue();
+                nCAQ.DataBindings["Value"].WriteValue();
                 currentDataSet.AcceptChanges();
                 UpdateCoordinationAP();
             }

@@ -456,7 +456,7 @@ namespace PelsaDex
                 row[6] = sARINC.ToUpper();
                 // The mask is shown as at least six upper-case hex digits, for example 0x1A2B
                 // becomes "001A2B".
-                row[7] = Convert.ToString((long)mask, 16).PadLeft(6, '0').ToUpper();
+                row[7] = Convert.ToString(mask, 16).PadLeft(6, '0').ToUpper();
                 row[8] = sInfo;
                 row[9] = dtbroadcast[i][6].ToString();
                 row[10] = dap.ToString();
@@ -518,7 +518,7 @@ namespace PelsaDex
 
                 string linkName = dtmaskms.Rows[0][1].ToString();                   //Link Name
                 //                                                                      //Return [1.Bit#, 2.Size, 3.Field Value, 4.FieldFormat/Unit, 5.Precision]
-                DataTable DTFields = myContainer.GetMaskIDFieldsCollection((int)lMaskID, (byte[])dtmaskms.Rows[0][2]);
+                DataTable DTFields = myContainer.GetMaskIDFieldsCollection(lMaskID, (byte[])dtmaskms.Rows[0][2]);
                 if (DTFields.Rows.Count > 0)
                 {
                      //Link Repetition ms(50),Delay ms (4),Link Length (240), Modes Sampling[BST (DAP31,FF5][INTC - DAP41(BST),FF0,INTA - DAP42(BST),FF0],
@@ -557,7 +557,7 @@ namespace PelsaDex
 
                 string linkName = drmaskms[0][1].ToString();                   //Link Name
                 //                                                                      //Return [1.Bit#, 2.Size, 3.Field Value, 4.FieldFormat/Unit, 5.Precision]
-                DataTable DTFields = myContainer.GetMaskIDFieldsCollection((int)lMaskID, (byte[])drmaskms[0][2]);
+                DataTable DTFields = myContainer.GetMaskIDFieldsCollection(lMaskID, (byte[])drmaskms[0][2]);
                 if (DTFields.Rows.Count > 0)
                 {
                     //Link Repetition ms(50),Delay ms (4),Link Length (240), Modes Sampling[BST (DAP31,FF5][INTC - DAP41(BST),FF0,INTA - DAP42(BST),FF0],
@@ -650,13 +650,13 @@ namespace PelsaDex
 
                 string linkName = drmaskms[0][1].ToString();                   //Link Name
                 //                                                                      //Return [1.Bit#, 2.Size, 3.Field Value, 4.FieldFormat/Unit, 5.Precision]
-                DataTable DTFields = myContainer.GetMaskIDFieldsCollection((int)lMaskID, (byte[])drmaskms[0][2]);
+                DataTable DTFields = myContainer.GetMaskIDFieldsCollection(lMaskID, (byte[])drmaskms[0][2]);
                 if (DTFields.Rows.Count > 0)
                 {
                     if (drscenario.Length > 0)
                         rownumber = (short)(Convert.ToInt16(drscenario[0][14].ToString()) + 1);
                     //FUNCTIONAL_BST,	Link Repetition ms(50),Delay ms (4),Link Length (240), Broadcast Purpose TCASII_RA_BROADCAST(1), 
-                    object[] newinfodataTable = currentScenario.CreateBroadcast((short)inumber, eintuder, lMaskID, linkName, Convert.ToInt16(drmaskms[0][5].ToString()), Convert.ToInt16(drmaskms[0][4].ToString()), startrow, Convert.ToDouble(tcasBroadcasts.dataSetBroadcast.Tables[0].Rows[0][8].ToString()), true, 0, 0, (short)mytools.UDSBroadcast, 0, 0, 0, 0, 0, 0, 0, iaddress, DTFields, drINTCscenario[0].ItemArray, rownumber);
+                    object[] newinfodataTable = currentScenario.CreateBroadcast((short)inumber, eintuder, lMaskID, linkName, Convert.ToInt16(drmaskms[0][5].ToString()), Convert.ToInt16(drmaskms[0][4].ToString()), startrow, Convert.ToDouble(tcasBroadcasts.dataSetBroadcast.Tables[0].Rows[0][8].ToString()), true, 0, 0, mytools.UDSBroadcast, 0, 0, 0, 0, 0, 0, 0, iaddress, DTFields, drINTCscenario[0].ItemArray, rownumber);
 
                     dap = Convert.ToByte(newinfodataTable[4].ToString());
                     ff = Convert.ToByte(newinfodataTable[5].ToString());
@@ -669,7 +669,7 @@ namespace PelsaDex
                     row[4] = Convert.ToString((Int16)newinfodataTable[11]);
                     row[5] = Convert.ToString((Int16)newinfodataTable[12]);
                     row[6] = sARINC.ToUpper();
-                    row[7] = Convert.ToString((long)mask, 16).PadLeft(6, '0').ToUpper();
+                    row[7] = Convert.ToString(mask, 16).PadLeft(6, '0').ToUpper();
                     row[8] = sInfo;
                     row[9] = newinfodataTable[6].ToString();
                     row[10] = dap.ToString();

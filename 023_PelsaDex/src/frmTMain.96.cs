@@ -76,37 +76,37 @@ namespace PelsaDex {
 							// defaults.
 							dRow = currentScenario.dataSetScenario.Tables[tableIndex].NewRow();
 							dRow[0] = (int)tcasIntruder.numIntruder.Value;
-							dRow[1] = mytools.GetBytes(mytools.GetBinFormat(tcasBroadcasts.dgdBroadcasts[8, i].Value.ToString(), (int)antennaPort));
+							dRow[1] = mytools.GetBytes(mytools.GetBinFormat(tcasBroadcasts.dgdBroadcasts[8, i].Value.ToString(), antennaPort));
 							dRow[2] = tcasBroadcasts.dgdBroadcasts[8, i].Value.ToString();
 							dRow[3] = mtotalisland;
-							dRow[4] = (short)Convert.ToInt16(tcasBroadcasts.dgdBroadcasts[10, i].Value.ToString());
+							dRow[4] = Convert.ToInt16(tcasBroadcasts.dgdBroadcasts[10, i].Value.ToString());
 							dRow[5] = antennaPort;
-							dRow[7] = (int)Convert.ToInt32(tcasBroadcasts.dgdBroadcasts[12, i].Value.ToString());
-							dRow[8] = (double)Convert.ToDouble(tcasBroadcasts.dgdBroadcasts[1, i].Value.ToString());
-							dRow[9] = (double)Convert.ToDouble(tcasBroadcasts.dgdBroadcasts[2, i].Value.ToString());
+							dRow[7] = Convert.ToInt32(tcasBroadcasts.dgdBroadcasts[12, i].Value.ToString());
+							dRow[8] = Convert.ToDouble(tcasBroadcasts.dgdBroadcasts[1, i].Value.ToString());
+							dRow[9] = Convert.ToDouble(tcasBroadcasts.dgdBroadcasts[2, i].Value.ToString());
 							// The enable flag is true for any cell text containing "YES" in any
 							// letter case.
 							dRow[10] = (tcasBroadcasts.dgdBroadcasts[3, i].Value.ToString().ToUpper().Contains("YES")) ? true : false;
-							dRow[11] = (short)Convert.ToInt16(tcasBroadcasts.dgdBroadcasts[4, i].Value.ToString());
-							dRow[12] = (short)Convert.ToInt16(tcasBroadcasts.dgdBroadcasts[5, i].Value.ToString());
-							dRow[14] = (short)Convert.ToInt16(tcasBroadcasts.dgdBroadcasts[0, i].Value.ToString());
+							dRow[11] = Convert.ToInt16(tcasBroadcasts.dgdBroadcasts[4, i].Value.ToString());
+							dRow[12] = Convert.ToInt16(tcasBroadcasts.dgdBroadcasts[5, i].Value.ToString());
+							dRow[14] = Convert.ToInt16(tcasBroadcasts.dgdBroadcasts[0, i].Value.ToString());
 							currentScenario.dataSetScenario.Tables[tableIndex].Rows.Add(dRow);
 							break;
 						case eIType.GICB:
 							dRow = currentScenario.dataSetScenario.Tables[tableIndex].NewRow();
 							dRow[0] = (int)tcasIntruder.numIntruder.Value;
-							dRow[1] = mytools.GetBytes(mytools.GetBinFormat(tcasBroadcasts.dgdBroadcasts[8, i].Value.ToString(), (int)antennaPort));
+							dRow[1] = mytools.GetBytes(mytools.GetBinFormat(tcasBroadcasts.dgdBroadcasts[8, i].Value.ToString(), antennaPort));
 							dRow[2] = tcasBroadcasts.dgdBroadcasts[8, i].Value.ToString();
 							dRow[3] = mtotalisland;
-							dRow[4] = (short)Convert.ToInt16(tcasBroadcasts.dgdBroadcasts[10, i].Value.ToString());
+							dRow[4] = Convert.ToInt16(tcasBroadcasts.dgdBroadcasts[10, i].Value.ToString());
 							dRow[5] = antennaPort;
-							dRow[7] = (int)Convert.ToInt32(tcasBroadcasts.dgdBroadcasts[12, i].Value.ToString());
-							dRow[8] = (double)Convert.ToDouble(tcasBroadcasts.dgdBroadcasts[1, i].Value.ToString());
-							dRow[9] = (double)Convert.ToDouble(tcasBroadcasts.dgdBroadcasts[2, i].Value.ToString());
+							dRow[7] = Convert.ToInt32(tcasBroadcasts.dgdBroadcasts[12, i].Value.ToString());
+							dRow[8] = Convert.ToDouble(tcasBroadcasts.dgdBroadcasts[1, i].Value.ToString());
+							dRow[9] = Convert.ToDouble(tcasBroadcasts.dgdBroadcasts[2, i].Value.ToString());
 							dRow[10] = (tcasBroadcasts.dgdBroadcasts[3, i].Value.ToString().ToUpper().Contains("YES")) ? true : false;
-							dRow[11] = (short)Convert.ToInt16(tcasBroadcasts.dgdBroadcasts[4, i].Value.ToString());
-							dRow[12] = (short)Convert.ToInt16(tcasBroadcasts.dgdBroadcasts[5, i].Value.ToString());
-							dRow[14] = (short)Convert.ToInt16(tcasBroadcasts.dgdBroadcasts[0, i].Value.ToString());
+							dRow[11] = Convert.ToInt16(tcasBroadcasts.dgdBroadcasts[4, i].Value.ToString());
+							dRow[12] = Convert.ToInt16(tcasBroadcasts.dgdBroadcasts[5, i].Value.ToString());
+							dRow[14] = Convert.ToInt16(tcasBroadcasts.dgdBroadcasts[0, i].Value.ToString());
 							currentScenario.dataSetScenario.Tables[tableIndex].Rows.Add(dRow);
 							break;
 					}

@@ -168,7 +168,7 @@ namespace PelsaDex
 					Frm = Convert.ToInt16(dfs[i][7].ToString());
 					SL = dfs[i][3].ToString();
 					//Obtaining the field as a IDfield
-					DataTable dt = myContainer.GetMaskIDFieldsCollection((int)Frm, (byte[])dfs[i][1]);
+					DataTable dt = myContainer.GetMaskIDFieldsCollection(Frm, (byte[])dfs[i][1]);
 					DataLen = Convert.ToInt16(dfs[i][4].ToString());
 					MType = Convert.ToInt16(dfs[i][5].ToString());
 					StartInt = Convert.ToDouble(dfs[i][8].ToString());
@@ -260,10 +260,10 @@ namespace PelsaDex
 					                         MessageBoxIcon.Question);
 					if (Result == DialogResult.Yes)
 					{
-						DataRow[] rows = currentScenario.GetDF16REpliesByIndex((int)((Int16)tcasIntruder.numIntruder.Value), Convert.ToInt64(tcasDF16Replies.dgdDF16Replies[7, Index].Value.ToString()), IType);
+						DataRow[] rows = currentScenario.GetDF16REpliesByIndex((Int16)tcasIntruder.numIntruder.Value, Convert.ToInt64(tcasDF16Replies.dgdDF16Replies[7, Index].Value.ToString()), IType);
 						//Verify if the replies is this tables
 						for (int i = 0;i < rows.Length;i++)
-					  		((currentScenario.dataSetScenario).Tables[(int)Register]).Rows.Remove(rows[i]);
+					  		((currentScenario.dataSetScenario).Tables[Register]).Rows.Remove(rows[i]);
 						//Removing the fields of the currentScenario
 						tcasDF16Replies.dgdDF16Replies.Rows.RemoveAt(Index);
 						// After a removal, the remaining replies are renumbered 1..n in ascending

@@ -426,7 +426,7 @@ namespace PelsaDex
 
                 // Splits the stored frame into its parts, using the own Mode S address for both
                 // address arguments. Only the hex address and the decoded text are shown.
-                mytools.SplitFrameMessage((uint)mytools.OwnModeSAA, (uint)(mytools.OwnModeSAA), (byte)FS, (byte)DF, drUF0s[i][2].ToString(), ref CA, ref Control, ref sBinMsg, ref iHdeMsg, ref sHdeMsg);
+                mytools.SplitFrameMessage((uint)mytools.OwnModeSAA, (uint)(mytools.OwnModeSAA), FS, DF, drUF0s[i][2].ToString(), ref CA, ref Control, ref sBinMsg, ref iHdeMsg, ref sHdeMsg);
 				
 				// Times are shown with one decimal in the invariant culture, so a decimal comma
 				// never appears; for example, 2.5 is shown as "2.5".
@@ -676,7 +676,7 @@ namespace PelsaDex
 					FS = Convert.ToByte(valuesarow[4].ToString());
 					DF = Convert.ToByte(valuesarow[5].ToString());
 					iInterval = Convert.ToInt16(valuesarow[7].ToString());
-					mytools.SplitFrameMessage((uint)mytools.OwnModeSAA, (uint)(mytools.OwnModeSAA), (byte)FS, (byte)DF, valuesarow[2].ToString(), ref CA, ref Control, ref sBinMsg, ref iHdeMsg, ref sHdeMsg);
+					mytools.SplitFrameMessage((uint)mytools.OwnModeSAA, (uint)(mytools.OwnModeSAA), FS, DF, valuesarow[2].ToString(), ref CA, ref Control, ref sBinMsg, ref iHdeMsg, ref sHdeMsg);
 
 					field[1] = ((double)valuesarow[8]).ToString("F1", System.Globalization.CultureInfo.InvariantCulture);
 					field[2] = ((double)valuesarow[9]).ToString("F1", System.Globalization.CultureInfo.InvariantCulture);

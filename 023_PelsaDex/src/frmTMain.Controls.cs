@@ -913,22 +913,22 @@ namespace PelsaDex
                             {
                                 var dc = (EVMENIADiscreteNumeric)sfk.Control.Sender;
 
-                                ((System.Windows.Forms.ComboBox)dc.List).Items.Clear();
-                                ((System.Windows.Forms.ComboBox)dc.List).Items.AddRange(sfk.Control.Items.ToArray());
-                                ((System.Windows.Forms.ComboBox)dc.List).SelectedItem = sfk.Control.InitialValue;
-                                
-                                ((ListControl)(dc.List)).SelectedIndex = sfk.Control.Items.IndexOf(sfk.Control.InitialValue);
+                                dc.List.Items.Clear();
+                                dc.List.Items.AddRange(sfk.Control.Items.ToArray());
+                                dc.List.SelectedItem = sfk.Control.InitialValue;
+
+                                dc.List.SelectedIndex = sfk.Control.Items.IndexOf(sfk.Control.InitialValue);
 
                             }
                             if (sfk.Control.Sender.GetType().Name == "EVMENIADiscreteIncrementTextBox")
                             {
                                 var dc = (EVMENIADiscreteIncrementTextBox)sfk.Control.Sender;
 
-                                ((System.Windows.Forms.ComboBox)dc.List).Items.Clear();
-                                ((System.Windows.Forms.ComboBox)dc.List).Items.AddRange(sfk.Control.Items.ToArray());
-                                ((System.Windows.Forms.ComboBox)dc.List).SelectedItem = sfk.Control.InitialValue;
-                                
-                                ((ListControl)(dc.List)).SelectedIndex = sfk.Control.Items.IndexOf(sfk.Control.InitialValue);
+                                dc.List.Items.Clear();
+                                dc.List.Items.AddRange(sfk.Control.Items.ToArray());
+                                dc.List.SelectedItem = sfk.Control.InitialValue;
+
+                                dc.List.SelectedIndex = sfk.Control.Items.IndexOf(sfk.Control.InitialValue);
                             }
                             Items[j] = sfk;
                             collectionSoftkeyByMenuSplittedinPages[i] = Items;

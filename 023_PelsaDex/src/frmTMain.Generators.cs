@@ -49,9 +49,9 @@ namespace PelsaDex
             {
                 string section = configname.Replace(" ", "");
                 if (bool.TryParse(ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, section, "UATRX1 Enable"), out val) ? val : true)
-                    SetSignalRiseFall((byte)mytools.GetTxChannel(ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, section, "UATRX1 Generator")), 6);
+                    SetSignalRiseFall(mytools.GetTxChannel(ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, section, "UATRX1 Generator")), 6);
                 if (bool.TryParse(ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, section, "UATRX2 Enable"), out val) ? val : true)
-                    SetSignalRiseFall((byte)mytools.GetTxChannel(ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, section, "UATRX2 Generator")), 6);
+                    SetSignalRiseFall(mytools.GetTxChannel(ApplicationConfig.GetConfigValueFromPathName(TTG7000PELRIZAConfigFile, section, "UATRX2 Generator")), 6);
             }
         }
     }

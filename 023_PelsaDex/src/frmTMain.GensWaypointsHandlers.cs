@@ -51,13 +51,13 @@ namespace PelsaDex
         private void HandleEventDO260GensPulseWidthOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
             NumericEdit editor = (NumericEdit)sender;
-            string[] tagvalues = ((Control)editor).Tag.ToString().Split(new char[] { ',' });
+            string[] tagvalues = editor.Tag.ToString().Split(new char[] { ',' });
             int column = Convert.ToInt16(tagvalues[1]);
             string table = tagvalues[2];
             int pulsenumber = Convert.ToInt16(tagvalues[0]);
             if (column >= 0 && table.Length > 0 && !tpgeTxDO260GensATCRBSPulse.LoadingPulsePage)
             {
-                ((Control)editor).DataBindings["Value"].WriteValue();
+                editor.DataBindings["Value"].WriteValue();
                 currentDataSet.AcceptChanges();
                 tpgeTxDO260.UpdatePulseWidthData(4, tpgeTxDO260Gens.cboGenerators.SelectedItem.ToString(), pulsenumber, editor.Value.ToString());
             }

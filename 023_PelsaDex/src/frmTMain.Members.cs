@@ -83,12 +83,12 @@ namespace PelsaDex
             if (type == Enum.GetName(enumType, eIType.Dynamic))
             {
                 short i = currentScenario.GetINumber(eIType.Dynamic, intruder, reference, channel);
-                currentScenario.UpdateIntruderData((int)eITableIndex.Dynamic, (int)i, dcolumn, value);
+                currentScenario.UpdateIntruderData((int)eITableIndex.Dynamic, i, dcolumn, value);
             }
             if (type == Enum.GetName(enumType, eIType.Static))
             {
                 short i = currentScenario.GetINumber(eIType.Static, intruder, reference, channel);
-                currentScenario.UpdateIntruderData((int)eITableIndex.Waypoint, (int)i, wcolumn, value);
+                currentScenario.UpdateIntruderData((int)eITableIndex.Waypoint, i, wcolumn, value);
             }
         }
 

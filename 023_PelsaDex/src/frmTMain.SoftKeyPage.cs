@@ -70,8 +70,8 @@ namespace PelsaDex
                 browse.ItemText.Name = "txt_" + key.Name;
                 browse.ItemText.Tag = tag + "," + key.Control.Format;
                 Bind(browse.ItemText, "Text", key, table, column);
-                browse.EventLBrowseOnClick += (kind == "UCTRLBROWSE") ? (cmdLBrowse_OnClick)HandleEventBrowseOnClick : HandleEventLBrowseOnClick;
-                browse.EventLItemTextOnTextChanged += (kind == "UCTRLBROWSE") ? (LItemText_OnTextChanged)HandleEventItemTextOnTextChanged : HandleEventLItemTextOnTextChanged;
+                browse.EventLBrowseOnClick += (kind == "UCTRLBROWSE") ? HandleEventBrowseOnClick : HandleEventLBrowseOnClick;
+                browse.EventLItemTextOnTextChanged += (kind == "UCTRLBROWSE") ? HandleEventItemTextOnTextChanged : HandleEventLItemTextOnTextChanged;
                 return browse;
             }
             if (kind == "UCTRLTEXTBROWSE")

@@ -24,7 +24,7 @@ namespace PelsaDex
             try
             {
                 byte[] values = new byte[4];
-                short SEIndex = (short)((((int)data[0] << (int)8) + ((int)data[1])));
+                short SEIndex = (short)(((data[0] << 8) + data[1]));
                 Buffer.BlockCopy(data, 2, values, 0, 4);
                 int mode = BitConverter.ToInt32(values, 0);
                 byte interval = data[6];
@@ -36,7 +36,7 @@ namespace PelsaDex
 
                 // A big-endian 16-bit range that is stored negated. Range comes after the 4-byte
                 // mode word and the four single-byte fields.
-                short trange = (short)(((short)data[10] << 8) + data[11]);
+                short trange = (short)((data[10] << 8) + data[11]);
                 // Negating -32768 leaves it at -32768, because the short overflows.
                 trange *= -1;
                 Buffer.BlockCopy(data, 12, values, 0, 4);
@@ -51,8 +51,8 @@ namespace PelsaDex
                 double ctrk = BitConverter.ToSingle(values, 0);
                 Buffer.BlockCopy(data, 32, values, 0, 4);
                 double cvel = BitConverter.ToSingle(values, 0);
-                short cgtStart = (short)(((short)data[36] << 8) + data[37]);
-                short cgtStop = (short)(((short)data[38] << 8) + data[39]);
+                short cgtStart = (short)((data[36] << 8) + data[37]);
+                short cgtStop = (short)((data[38] << 8) + data[39]);
                 // For the listed transmitter releases, channel 1 is mapped to channel 0. Any other
                 // value is passed through as it is.
                 byte txchannel = (byte)((data[40] == 1) && (TxReleaseNumber == 1 || TxReleaseNumber == 2 || TxReleaseNumber == 3 || TxReleaseNumber == 4 || TxReleaseNumber == 5 || TxReleaseNumber == 6 || TxReleaseNumber == 7 || TxReleaseNumber == 8 || TxReleaseNumber == 9 || TxReleaseNumber == 20 || TxReleaseNumber == 21 || TxReleaseNumber == 50 || TxReleaseNumber == 51 || TxReleaseNumber == 52 || TxReleaseNumber == 53 || TxReleaseNumber == 54 || TxReleaseNumber == 55 || TxReleaseNumber == 80 || TxReleaseNumber == 85) ? 0 : data[40]);
@@ -87,11 +87,11 @@ namespace PelsaDex
                     // The mode code is split into four octal digits, 3 bits each, from bit 0
                     // upward. Bit 14 is a flag of its own. For example, mode 0x0E38 gives the
                     // digits 0, 7, 0, 7.
-                    mydatarows[ii][24] = (short)((int)mode & 7);
-                    mydatarows[ii][23] = (short)(((int)mode & 56) >> 3);
-                    mydatarows[ii][22] = (short)(((int)mode & 448) >> 6);
-                    mydatarows[ii][21] = (short)(((int)mode & 3584) >> 9);
-                    mydatarows[ii][25] = Convert.ToBoolean((short)(((int)mode & 16384) >> 14));
+                    mydatarows[ii][24] = (short)(mode & 7);
+                    mydatarows[ii][23] = (short)((mode & 56) >> 3);
+                    mydatarows[ii][22] = (short)((mode & 448) >> 6);
+                    mydatarows[ii][21] = (short)((mode & 3584) >> 9);
+                    mydatarows[ii][25] = Convert.ToBoolean((short)((mode & 16384) >> 14));
                     mydatarows[ii][18] = vel;
                     mydatarows[ii][19] = ctrk;
                     mydatarows[ii][20] = cvel;
@@ -142,7 +142,7 @@ namespace PelsaDex
             try
             {
                 byte[] values = new byte[4];
-                short SEIndex = (short)((((int)data[0] << (int)8) + ((int)data[1])));
+                short SEIndex = (short)(((data[0] << 8) + data[1]));
                 Buffer.BlockCopy(data, 2, values, 0, 4);
                 int mode = BitConverter.ToInt32(values, 0);
 
@@ -161,7 +161,7 @@ namespace PelsaDex
                 double lat = 0;
                 double lon = 0;
 
-                short crange = (short)(((short)data[13] << 8) + data[14]);
+                short crange = (short)((data[13] << 8) + data[14]);
                 crange *= -1;
                 Buffer.BlockCopy(data, 15, values, 0, 4);
                 double xpos = BitConverter.ToSingle(values, 0);
@@ -177,8 +177,8 @@ namespace PelsaDex
                 Buffer.BlockCopy(data, 35, values, 0, 4);
                 double cclimb = BitConverter.ToSingle(values, 0);
 
-                short cgtStart = (short)(((short)data[39] << 8) + data[40]);
-                short cgtStop = (short)(((short)data[41] << 8) + data[42]);
+                short cgtStart = (short)((data[39] << 8) + data[40]);
+                short cgtStop = (short)((data[41] << 8) + data[42]);
                 byte txchannel = (byte)((data[43] == 1) && (TxReleaseNumber == 1 || TxReleaseNumber == 2 || TxReleaseNumber == 3 || TxReleaseNumber == 4 || TxReleaseNumber == 5 || TxReleaseNumber == 6 || TxReleaseNumber == 7 || TxReleaseNumber == 8 || TxReleaseNumber == 9 || TxReleaseNumber == 20 || TxReleaseNumber == 21 || TxReleaseNumber == 50 || TxReleaseNumber == 51 || TxReleaseNumber == 52 || TxReleaseNumber == 53 || TxReleaseNumber == 54 || TxReleaseNumber == 55 || TxReleaseNumber == 80 || TxReleaseNumber == 85) ? 0 : data[43]);
                 byte transperc = data[44];
 
@@ -261,7 +261,7 @@ namespace PelsaDex
                         {
                             ieEfa = cgtStop;
                         }
-                        this.AddCoordinationTable(SEIndex, (short)ii, fullModeS, "Dynamic", true, (short)1,(short)0, mytools.UDSCoordination, ba[7], ba[8], ba[9],(short) 0,(short) 0,(short) 0, ba[10], fullModeS, isEea, ieEfa, ((ba[6] == 1) ? 1 : 0) != 0, (short)(ii+1));
+                        this.AddCoordinationTable(SEIndex, (short)ii, fullModeS, "Dynamic", true, 1, 0, mytools.UDSCoordination, ba[7], ba[8], ba[9], 0, 0, 0, ba[10], fullModeS, isEea, ieEfa, ((ba[6] == 1) ? 1 : 0) != 0, (short)(ii+1));
                     }
                 }
                 if (DynamicCoordinationsOneShot[SEIndex] != null)
@@ -303,13 +303,13 @@ namespace PelsaDex
                             // 1. Otherwise it gets .1, like a duplicate.
                             if (ba[6] == 1)
                             {
-                                rowIndex = (double)isEea;
+                                rowIndex = isEea;
                                 mydynatlist.Add((double)isEea);
                             }
                             else
                             {
-                                rowIndex = (double)isEea + 0.1;
-                                mydynatlist.Add((double)(isEea + 0.1));
+                                rowIndex = isEea + 0.1;
+                                mydynatlist.Add(isEea + 0.1);
                             }
                         }
 
@@ -334,7 +334,7 @@ namespace PelsaDex
                             ieEfa = cgtStop;
                         }
 
-                        this.AddBroadcastTable(SEIndex, (short)ii, fullModeS, "Dynamic", true,(short) 1, (short)0, mytools.UDSBroadcast,(short) 0, (short)0, (short)0, (short)0, (short)0, (short)0, (short)0, fullModeS, isEea, ieEfa,(short)(ii+1));
+                        this.AddBroadcastTable(SEIndex, (short)ii, fullModeS, "Dynamic", true, 1, 0, mytools.UDSBroadcast, 0, 0, 0, 0, 0, 0, 0, fullModeS, isEea, ieEfa,(short)(ii+1));
                     }
                 }
                 if (DynamicDF16Reply[SEIndex] != null)
@@ -449,7 +449,7 @@ namespace PelsaDex
                             byte[] ba = (byte[])a[jj];
                             isEea = (short)((ba[6] << 8) + ba[7]);
                             ieEfa = (short)((ba[8] << 8) + ba[9]);
-                            this.AddGndITable(interrogator, true, confignum, 0, 19, 7, (short)((ba[2] << 8) + ba[3]), 0, (short)(((short)ba[4] << 8) + ba[5]), isEea, ieEfa,(short)(jj+1));
+                            this.AddGndITable(interrogator, true, confignum, 0, 19, 7, (short)((ba[2] << 8) + ba[3]), 0, (short)((ba[4] << 8) + ba[5]), isEea, ieEfa,(short)(jj+1));
                         }
                     }
 
@@ -482,8 +482,8 @@ namespace PelsaDex
         {
             string LevelName = "";
             byte NumberReplies = data[0];
-            short interrogator = (short)(((short)data[1] << 8) + data[2]);
-            short model = (short)(((short)data[3] << 8) + data[4]);
+            short interrogator = (short)((data[1] << 8) + data[2]);
+            short model = (short)((data[3] << 8) + data[4]);
             byte onTime = data[5];
             byte onTimeFuta = data[6];
 

@@ -56,7 +56,7 @@ namespace PelsaDex
                 byte bitlong = Convert.ToByte(tcasGndInterrogation.dgdGndInterrogation[7, tcasGndInterrogation.dgdGndInterrogation.CurrentRow.Index].Value.ToString());
                 byte STypeExt = Convert.ToByte(tcasGndInterrogation.dgdGndInterrogation[6, tcasGndInterrogation.dgdGndInterrogation.CurrentRow.Index].Value.ToString());
                 string hexaformat = tcasGndInterrogation.dgdGndInterrogation[5, tcasGndInterrogation.dgdGndInterrogation.CurrentRow.Index].Value.ToString();
-                string stemp = mytools.GetBinFormat(hexaformat, (int)bitlong);
+                string stemp = mytools.GetBinFormat(hexaformat, bitlong);
                 int ind = 0;
                 // A value with fewer bits is padded with leading zeros, so it stays right-aligned.
                 // For example, 56 bits become 56 zeros followed by the value.

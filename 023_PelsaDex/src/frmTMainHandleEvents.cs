@@ -201,7 +201,7 @@ namespace PelsaDex
 	private void HandleEventXPDRDBLInterrAAIntOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
 	{
 		NumericEdit ctrl = (NumericEdit)sender;
-		string[] words = ((Control)ctrl).Tag.ToString().Split(',');
+		string[] words = ctrl.Tag.ToString().Split(',');
 		int interr = Convert.ToInt16(words[1]);
 
 		string fieldname = words[2];
@@ -218,7 +218,7 @@ namespace PelsaDex
 	private void HandleEventXPDRDBLInterrBDSOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
 	{
 		NumericEdit ctrl = (NumericEdit)sender;
-		string[] words = ((Control)ctrl).Tag.ToString().Split(',');
+		string[] words = ctrl.Tag.ToString().Split(',');
 		int interr = Convert.ToInt16(words[1]);
 
 		string fieldname = words[2];
@@ -235,7 +235,7 @@ namespace PelsaDex
 	private void HandleEventXPDRDBLInterrElemEnhaOnCheckedChanged(object sender, EventArgs e)
 	{
 		CheckBox ctrl = (CheckBox)sender;
-		string[] words = ((Control)ctrl).Tag.ToString().Split(',');
+		string[] words = ctrl.Tag.ToString().Split(',');
 		int interr = Convert.ToInt16(words[1]);
 
 		string fieldname = words[2];
@@ -250,7 +250,7 @@ namespace PelsaDex
 	private void HandleEventXPDRDBLInterrIISOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
 	{
 		NumericEdit ctrl = (NumericEdit)sender;
-		string[] words = ((Control)ctrl).Tag.ToString().Split(',');
+		string[] words = ctrl.Tag.ToString().Split(',');
 		int interr = Convert.ToInt16(words[1]);
 
 		string fieldname = words[2];

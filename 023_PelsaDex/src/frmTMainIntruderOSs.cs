@@ -290,7 +290,7 @@ namespace PelsaDex
         private void HandleEventOSAtTimeOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
             NationalInstruments.UI.WindowsForms.NumericEdit objControl = (NationalInstruments.UI.WindowsForms.NumericEdit)sender;
-            string[] tagvalue = ((System.Windows.Forms.Control)objControl).Tag.ToString().Split(',');
+            string[] tagvalue = objControl.Tag.ToString().Split(',');
             Int16 tableindex = Convert.ToInt16(tagvalue[1]);
             string fieldname = tagvalue[2];            
 
@@ -300,7 +300,7 @@ namespace PelsaDex
                 // only the binding is written.
                 if (tcasOSs.dgdOSFrame.CurrentRow != null && !tcasOSs.ChangingRow)
                     tcasOSs.dgdOSFrame[1, OSGridRowSelectedIndex()].Value = objControl.Value.ToString("F2", CultureInfo.InvariantCulture);
-                ((System.Windows.Forms.Control)objControl).DataBindings["Value"].WriteValue();
+                objControl.DataBindings["Value"].WriteValue();
                 currentDataSet.AcceptChanges();
             }
         }       

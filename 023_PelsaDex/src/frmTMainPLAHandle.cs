@@ -41,7 +41,7 @@ namespace PelsaDex
             {
                 // Column 0 of the mask table is its ID and column 1 is its name. Only the first
                 // matching mask is used.
-                DataTable maskIddataholder = myContainer.GetUATPLMaskIDFieldsCollection(Convert.ToInt16(maskIdTable.Rows[0][0]), (byte)1);
+                DataTable maskIddataholder = myContainer.GetUATPLMaskIDFieldsCollection(Convert.ToInt16(maskIdTable.Rows[0][0]), 1);
                 DataRow[] drows = currentScenario.dataSetScenario.Tables[intrudertableIndex].Select("Number = " + inumber.ToString());
                 for (int i = 0; i < drows.Length; i++)
                 {
@@ -68,7 +68,7 @@ namespace PelsaDex
             DataTable maskIdTable = myContainer.GetUATPayLoadMaskID(maskname);
             if (maskIdTable.Rows.Count > 0)
             {
-                DataTable maskIddataholder = myContainer.GetUATPLMaskIDFieldsCollection(Convert.ToInt16(maskIdTable.Rows[0][0]), (byte)1);
+                DataTable maskIddataholder = myContainer.GetUATPLMaskIDFieldsCollection(Convert.ToInt16(maskIdTable.Rows[0][0]), 1);
                 DataRow[] drows = currentScenario.dataSetScenario.Tables[intrudertableIndex].Select("Number = " + inumber.ToString());
                 for (int i = 0; i < drows.Length; i++)
                 {
@@ -444,7 +444,7 @@ namespace PelsaDex
 
                 // Column 5 of each row shows the stored rate, e.g. a rate of 2 appears as "2.0".
                 Row[5] = Convert.ToDouble(drows[j][6]).ToString("F1", CultureInfo.InvariantCulture);
-                tpgeMLatDUATADSBSchedule.dgdSchedule.Rows.Add((string[])Row);
+                tpgeMLatDUATADSBSchedule.dgdSchedule.Rows.Add(Row);
             }
             if (drows.Length > 0)
             {
@@ -511,7 +511,7 @@ namespace PelsaDex
             Row[2] = Convert.ToDouble(tpgeMLatDUATADSBSchedule.dataSetMSSchedule.Tables[0].Rows[0][6].ToString()).ToString("F1", CultureInfo.InvariantCulture);
             Row[3] = "Yes";
             Row[4] = power.ToString(CultureInfo.InvariantCulture);
-            index = tpgeMLatDUATADSBSchedule.dgdSchedule.Rows.Add((string[])Row);
+            index = tpgeMLatDUATADSBSchedule.dgdSchedule.Rows.Add(Row);
             tpgeMLatDUATADSBSchedule.dgdSchedule.ClearSelection();
             if (tpgeMLatDUATADSBSchedule.dgdSchedule.Rows.Count > 0 && index != -1)
             {

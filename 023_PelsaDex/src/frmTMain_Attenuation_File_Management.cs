@@ -54,7 +54,7 @@ namespace PelsaDex
                     myContainer.SetDO260(1);
 
                     string FrameValue = tpgeMLat1030BlockMsg.dgdTransmitter[3, tpgeMLat1030BlockMsg.dgdTransmitter.CurrentRow.Index].Value.ToString();
-                    string FrameBits = mytools.GetBinFormat(FrameValue, (int)FrameFormat);
+                    string FrameBits = mytools.GetBinFormat(FrameValue, FrameFormat);
                     int ByteIndex = 0;
 
                     // Frames shorter than 112 bits are padded to a full 112-bit extended frame.

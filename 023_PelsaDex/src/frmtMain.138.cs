@@ -242,9 +242,9 @@ namespace PelsaDex
 						if (softKey.Control.Sender.GetType().Name == "EVMENIADiscreteNumeric")
 						{
 							EVMENIADiscreteNumeric tPGEDiscreteIncrement = (EVMENIADiscreteNumeric)softKey.Control.Sender;
-							((ComboBox)tPGEDiscreteIncrement.List).Items.Clear();
-							((ComboBox)tPGEDiscreteIncrement.List).Items.AddRange(softKey.Control.Items.ToArray());
-							((ComboBox)tPGEDiscreteIncrement.List).SelectedItem = softKey.Control.InitialValue;
+                            tPGEDiscreteIncrement.List.Items.Clear();
+                            tPGEDiscreteIncrement.List.Items.AddRange(softKey.Control.Items.ToArray());
+                            tPGEDiscreteIncrement.List.SelectedItem = softKey.Control.InitialValue;
 							// The selected index is set again from the item list so that the index
 							// and the selected item agree.
 							tPGEDiscreteIncrement.List.SelectedIndex = softKey.Control.Items.IndexOf(softKey.Control.InitialValue);
@@ -252,9 +252,9 @@ namespace PelsaDex
 						if (softKey.Control.Sender.GetType().Name == "EVMENIADiscreteIncrementTextBox")
 						{
 							EVMENIADiscreteIncrementTextBox tPGEDiscreteIncrementTextBox = (EVMENIADiscreteIncrementTextBox)softKey.Control.Sender;
-							((ComboBox)tPGEDiscreteIncrementTextBox.List).Items.Clear();
-							((ComboBox)tPGEDiscreteIncrementTextBox.List).Items.AddRange(softKey.Control.Items.ToArray());
-							((ComboBox)tPGEDiscreteIncrementTextBox.List).SelectedItem = softKey.Control.InitialValue;
+                            tPGEDiscreteIncrementTextBox.List.Items.Clear();
+                            tPGEDiscreteIncrementTextBox.List.Items.AddRange(softKey.Control.Items.ToArray());
+                            tPGEDiscreteIncrementTextBox.List.SelectedItem = softKey.Control.InitialValue;
 							tPGEDiscreteIncrementTextBox.List.SelectedIndex = softKey.Control.Items.IndexOf(softKey.Control.InitialValue);
 						}
 					}
