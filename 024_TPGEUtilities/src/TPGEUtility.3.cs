@@ -397,7 +397,7 @@ namespace TPGEUtilities
         /// </summary>
         public byte GetSL(string svalue)
         {
-            byte bvalue = (byte)0;
+            byte bvalue = 0;
             if (svalue.Contains("No TCAS Sensitivity Level"))
             {
                 bvalue = 0;
@@ -500,61 +500,61 @@ namespace TPGEUtilities
         /// </summary>
         public byte GetPath(byte releasenumber, string svalue)
         {
-            byte bvalue = (byte)0;
+            byte bvalue = 0;
 
             if (Is5000(releasenumber))
             {
                 if (svalue.Contains("Top"))
                 {
-                    bvalue = (byte)0;
+                    bvalue = 0;
                 }
                 if (svalue.Contains("Bottom"))
                 {
 
-                    bvalue = (byte)8;
+                    bvalue = 8;
                 }
             }
             else
             {
                 if (svalue.Contains("T1"))
                 {
-                    bvalue = (byte)0;
+                    bvalue = 0;
                 }
                 if (svalue.Contains("T2"))
                 {
-                    bvalue = (byte)1;
+                    bvalue = 1;
                 }
                 if (svalue.Contains("T3"))
                 {
-                    bvalue = (byte)2;
+                    bvalue = 2;
                 }
                 if (svalue.Contains("T4"))
                 {
-                    bvalue = (byte)3;
+                    bvalue = 3;
                 }
                 if (svalue.Contains("Top"))
                 {
-                    bvalue = (byte)4;
+                    bvalue = 4;
                 }
                 if (svalue.Contains("B1"))
                 {
-                    bvalue = (byte)8;
+                    bvalue = 8;
                 }
                 if (svalue.Contains("B2"))
                 {
-                    bvalue = (byte)9;
+                    bvalue = 9;
                 }
                 if (svalue.Contains("B3"))
                 {
-                    bvalue = (byte)10;
+                    bvalue = 10;
                 }
                 if (svalue.Contains("B4"))
                 {
-                    bvalue = (byte)11;
+                    bvalue = 11;
                 }
                 if (svalue.Contains("Bottom"))
                 {
-                    bvalue = (byte)12;
+                    bvalue = 12;
                 }
             }
             return bvalue;
@@ -562,7 +562,7 @@ namespace TPGEUtilities
 
         public byte GetSquitterPath(string svalue)
         {
-            byte bvalue = (byte)0;
+            byte bvalue = 0;
             if (svalue.Contains("None"))
             {
                 bvalue = 0;
@@ -713,7 +713,7 @@ namespace TPGEUtilities
         /// </summary>
         public byte GetReplyLocation(string svalue)
         {
-            byte bvalue = (byte)0;
+            byte bvalue = 0;
             if (svalue.Contains("Bottom Only"))
             {
                 bvalue = 0;
@@ -790,7 +790,7 @@ namespace TPGEUtilities
         /// </summary>
         public byte GetWSReplyLocation(string svalue)
         {
-            byte bvalue = (byte)0;
+            byte bvalue = 0;
             if (svalue.Contains("Bottom Only"))
             {
                 bvalue = 0;
@@ -885,7 +885,7 @@ namespace TPGEUtilities
         /// </summary>
         public byte GetProbabilityPattern(double dvalue)
         {
-            byte bvalue = (byte)0;
+            byte bvalue = 0;
             if (dvalue == 0.2)
             {
                 bvalue = 1;
@@ -945,7 +945,7 @@ namespace TPGEUtilities
         /// </summary>
         public byte GetModeSType(string svalue)
         {
-            byte bvalue = (byte)0;
+            byte bvalue = 0;
             if (svalue.Contains("FFS"))
             {
                 bvalue = 0;
@@ -977,7 +977,7 @@ namespace TPGEUtilities
         /// </summary>
         public byte GetRIAQ0(string svalue)
         {
-            byte bvalue = (byte)0;
+            byte bvalue = 0;
             if (svalue.Contains("Non on-board TCAS"))
             {
                 bvalue = 0;
@@ -1018,7 +1018,7 @@ namespace TPGEUtilities
         /// </summary>
         public byte GetRIAQ1(string svalue)
         {
-            byte bvalue = (byte)8;
+            byte bvalue = 8;
             if (svalue.Contains("No Airspeed"))
             {
                 bvalue = 8;
@@ -1056,7 +1056,7 @@ namespace TPGEUtilities
 
         public byte GetRI(string svalue)
         {
-            byte bvalue = (byte)0;
+            byte bvalue = 0;
             if (svalue.Contains("Non on-board TCAS"))
             {
                 bvalue = 0;

@@ -286,7 +286,7 @@ namespace TPGEUtilities
         /// </summary>
         public short GetHWExecPower(byte value)
         {
-            return (short)(sbyte)value;
+            return (sbyte)value;
         }
 
         /// <summary>
