@@ -1953,7 +1953,7 @@ namespace TalsaVex
                 case 12: //1090ES
                     // Rewriting the mode byte does not re-enter the switch, because the case has
                     // already been chosen.
-                    bitmap[1] = (byte)7;
+                    bitmap[1] = 7;
                     tmparray = BitConverter.GetBytes((UInt16)mytools.GetStuffLength(_psp2));
                     Array.Reverse(tmparray);
                     System.Buffer.BlockCopy(tmparray, 0, bitmap, 2, 2);
@@ -2004,7 +2004,7 @@ namespace TalsaVex
                     }
                     System.Buffer.BlockCopy(mytools.SwapFourBytes(BitConverter.GetBytes(GetPeriod(_prf))), 0, bitmap, 48, 4);
 
-                    short esjitter = (short)0;
+                    short esjitter = 0;
                     tmparray = BitConverter.GetBytes((UInt16)esjitter);
                     Array.Reverse(tmparray);
                     System.Buffer.BlockCopy(tmparray, 0, bitmap, 52, 2);
