@@ -63,13 +63,13 @@ namespace CYVIDOR
             // Any sub-mode value other than 1 to 3, including 0, reports "NONE".
             switch (_atcrbssubmode)
             {
-                case (byte)1:
+                case 1:
                     retsubmode = "SLS";
                     break;
-                case (byte)2:
+                case 2:
                     retsubmode = "PULSEAMP";
                     break;
-                case (byte)3:
+                case 3:
                     retsubmode = "INTERFERENCE";
                     break;
             }
@@ -100,16 +100,16 @@ namespace CYVIDOR
             // Values 1 to 4 map to a name; 0 and anything above 4 report "NONE".
             switch (_modessubmode)
             {
-                case (byte)1:
+                case 1:
                     retsubmode = "SLS";
                     break;
-                case (byte)2:
+                case 2:
                     retsubmode = "PULSEAMP";
                     break;
-                case (byte)3:
+                case 3:
                     retsubmode = "INTERFERENCE";
                     break;
-                case (byte)4:
+                case 4:
                     retsubmode = "DIVERSITY";
                     break;
             }
@@ -174,14 +174,14 @@ namespace CYVIDOR
                 case TPGEUtilities.eSDXInstruments.ATCRBS:
                     // The sub-mode is reapplied only when it is unset or different, so repeated
                     // calls with the same value do nothing; an instrument not listed is ignored.
-                    if ((_atcrbssubmode == (byte)0) || (_atcrbssubmode != submode))
+                    if ((_atcrbssubmode == 0) || (_atcrbssubmode != submode))
                     {
                         _atcrbssubmode = submode;
                         SetSDXATCRBSSubMode();
                     }
                     break;
                 case TPGEUtilities.eSDXInstruments.MODES:
-                    if ((_modessubmode == (byte)0) || (_modessubmode != submode))
+                    if ((_modessubmode == 0) || (_modessubmode != submode))
                     {
                         _modessubmode = submode;
                         SetSDXModeSSubMode();

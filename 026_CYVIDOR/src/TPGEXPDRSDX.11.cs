@@ -302,7 +302,7 @@ namespace CYVIDOR
                           lstHT.Add((int) DSDXPULSE.SDX2022);
                           // The type is computed again from the same cell rather than reusing
                           // interrtype; both come from the same string.
-                          valid = !lstHT.Contains((int) mytools.GetXPDRInterrogationType(dr[0][0].ToString()));
+                          valid = !lstHT.Contains(mytools.GetXPDRInterrogationType(dr[0][0].ToString()));
                           if (!valid) return pw;
                           // Transaction rows keep their timing at columns 16 to 19, in the same
                           // height, width, position 1, position 2 order as table 0's columns 5 to
@@ -315,7 +315,7 @@ namespace CYVIDOR
                           lstWD.Add((int) DSDXPULSE.SDX2023);
                           lstWD.Add((int) DSDXPULSE.SDX2024);
                           lstWD.Add((int) DSDXPULSE.SDX2022);
-                          valid = !lstWD.Contains((int) mytools.GetXPDRInterrogationType(dr[0][0].ToString()));
+                          valid = !lstWD.Contains(mytools.GetXPDRInterrogationType(dr[0][0].ToString()));
                           if (!valid) return pw;
                           pw.Add((double) dr[0][17]);
                           return pw;
@@ -326,7 +326,7 @@ namespace CYVIDOR
                           lst1.Add((int) DSDXPULSE.SDX2023);
                           lst1.Add((int) DSDXPULSE.SDX2024);
                           lst1.Add((int) DSDXPULSE.SDX2022);
-                          valid = !lst1.Contains((int) mytools.GetXPDRInterrogationType(dr[0][0].ToString()));
+                          valid = !lst1.Contains(mytools.GetXPDRInterrogationType(dr[0][0].ToString()));
                           if (!valid) return pw;
                           pw.Add((double) dr[0][18]);
                           return pw;
@@ -340,7 +340,7 @@ namespace CYVIDOR
                           lst2.Add((int) DSDXPULSE.SDX2024);
                           lst2.Add((int) DSDXPULSE.SDX2030);
                           lst2.Add((int) DSDXPULSE.SDX2022);
-                          valid = !lst2.Contains((int) mytools.GetXPDRInterrogationType(dr[0][0].ToString()));
+                          valid = !lst2.Contains(mytools.GetXPDRInterrogationType(dr[0][0].ToString()));
                           if (!valid) return pw;
                           pw.Add((double) dr[0][19]);
                           return pw;

@@ -640,13 +640,13 @@ namespace CYVIDOR
                                                 it.Mode == 0),
                                             ITableEditField,
                                             false,
-                                            GetSingleDoubleInterrSchema(rows[0], (byte)0));
+                                            GetSingleDoubleInterrSchema(rows[0], 0));
                                         UpdateITable(ITable.FindIndex(it =>
                                                 it.RowIndex == reference &&
                                                 it.Mode == 1),
                                             ITableEditField,
                                             true,
-                                            GetSingleDoubleInterrSchema(rows[0], (byte)1));
+                                            GetSingleDoubleInterrSchema(rows[0], 1));
                                     }
                                     break;
                             }

@@ -423,7 +423,7 @@ namespace CYVIDOR
             _acstring.Append("TYPE=");
             // Enum.GetName returns null for a value with no named member, and appending null adds
             // nothing, so the text ends at "TYPE=".
-            _acstring.Append(Enum.GetName(typeof(eSDXScopeSyncOut), (Int32)genscopesyncout));            
+            _acstring.Append(Enum.GetName(typeof(eSDXScopeSyncOut), genscopesyncout));            
             _acstring.Append(";");
             _acstring.Append("POSITION=");
             _acstring.Append(genscopetriggerpos.ToString());
@@ -434,7 +434,7 @@ namespace CYVIDOR
         {
             System.Text.StringBuilder _acstring = new System.Text.StringBuilder();
             _acstring.Append("DME=");
-            _acstring.Append(Enum.GetName(typeof(eSDXScopeSyncOutDME), (Int32)genscopesyncoutdme));
+            _acstring.Append(Enum.GetName(typeof(eSDXScopeSyncOutDME), genscopesyncoutdme));
             
             return _acstring.ToString();
         }
@@ -471,7 +471,7 @@ namespace CYVIDOR
         {
             System.Text.StringBuilder _acstring = new System.Text.StringBuilder();
             _acstring.Append("REFERENCE=");
-            _acstring.Append(Enum.GetName(typeof(eSDXSetupReference), (int)gensetupref));
+            _acstring.Append(Enum.GetName(typeof(eSDXSetupReference), gensetupref));
 
             return _acstring.ToString();
         }
@@ -481,7 +481,7 @@ namespace CYVIDOR
             _acstring.Append("PRF=");            
             // The PRF, modulation, gate and video values are all named through eSDXSetupReference,
             // so each needs a matching member in that enum.
-            _acstring.Append(Enum.GetName(typeof(eSDXSetupReference), (int)gensetupprf));
+            _acstring.Append(Enum.GetName(typeof(eSDXSetupReference), gensetupprf));
 
             return _acstring.ToString();
         }
@@ -489,7 +489,7 @@ namespace CYVIDOR
         {
             System.Text.StringBuilder _acstring = new System.Text.StringBuilder();
             _acstring.Append("MODULATION=");
-            _acstring.Append(Enum.GetName(typeof(eSDXSetupReference), (int)gensetupmod));
+            _acstring.Append(Enum.GetName(typeof(eSDXSetupReference), gensetupmod));
 
             return _acstring.ToString();
         }
@@ -497,7 +497,7 @@ namespace CYVIDOR
         {
             System.Text.StringBuilder _acstring = new System.Text.StringBuilder();
             _acstring.Append("GATE=");
-            _acstring.Append(Enum.GetName(typeof(eSDXSetupReference), (int)gensetupgate));
+            _acstring.Append(Enum.GetName(typeof(eSDXSetupReference), gensetupgate));
 
             return _acstring.ToString();
         }
@@ -505,7 +505,7 @@ namespace CYVIDOR
         {
             System.Text.StringBuilder _acstring = new System.Text.StringBuilder();
             _acstring.Append("VIDEO=");
-            _acstring.Append(Enum.GetName(typeof(eSDXSetupReference), (int)gensetupvideo));
+            _acstring.Append(Enum.GetName(typeof(eSDXSetupReference), gensetupvideo));
 
             return _acstring.ToString();
         }
@@ -513,7 +513,7 @@ namespace CYVIDOR
         {
             System.Text.StringBuilder _acstring = new System.Text.StringBuilder();
             _acstring.Append("BOTTOM=");
-            _acstring.Append(Enum.GetName(typeof(eSDXSetupBottom), (int)gensetupbottom));
+            _acstring.Append(Enum.GetName(typeof(eSDXSetupBottom), gensetupbottom));
 
             return _acstring.ToString();
         }

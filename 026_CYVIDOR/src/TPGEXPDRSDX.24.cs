@@ -268,7 +268,7 @@ namespace CYVIDOR
     /// </summary>
     public void SetDBLDelay(double value)
     {
-      DataRow[] rows = dataSetSDX.Tables[13].Select("TopBot = " + ((int)0).ToString());
+      DataRow[] rows = dataSetSDX.Tables[13].Select("TopBot = " + 0.ToString());
       // Only the first matching row is edited. A missing row is skipped without an error.
       if (rows.Length > 0)
       {
@@ -277,11 +277,11 @@ namespace CYVIDOR
         rows[0].EndEdit();
       }
       // add spacing
-      rows = dataSetSDX.Tables[13].Select("TopBot = " + ((int)1).ToString());
+      rows = dataSetSDX.Tables[13].Select("TopBot = " + 1.ToString());
       if (rows.Length > 0)
       {
         rows[0].BeginEdit();
-        rows[0][7] = (double)(value + (double)numDBLSpacing.Value);
+        rows[0][7] = value + (double)numDBLSpacing.Value;
         rows[0].EndEdit();
       }
       // The grid is redrawn only after both rows are written, so it never shows half an update.
@@ -651,7 +651,7 @@ namespace CYVIDOR
         // as it is.
         daRow[4] = ready25 ? ((double)rows[i][4]).ToString("F1", CultureInfo.InvariantCulture) : rows[i][4].ToString();
         daRow[5] = ((double)rows[i][41]).ToString("F2", CultureInfo.InvariantCulture);
-        currentMode = mytools.GetXPDRInterrogationType((string)daRow[0]);
+        currentMode = mytools.GetXPDRInterrogationType(daRow[0]);
         // On or Off is shown only for types 7 to 10. All other types show N/A.
         if ((currentMode == 7) || (currentMode == 8) || (currentMode == 9) || (currentMode == 10))
         {
@@ -677,7 +677,7 @@ namespace CYVIDOR
         daRow[11] = rows[i][10].ToString();
         daRow[12] = rows[i][11].ToString();
         daRow[13] = rows[i][40].ToString();
-        if (bool.TryParse((string)rows[i][40].ToString(), out blnres) ? blnres : false)
+        if (bool.TryParse(rows[i][40].ToString(), out blnres) ? blnres : false)
         {
           ModeSSyncEntry = int.TryParse(rows[i][12].ToString(), out int mymode) ? mymode : 0;
           TypeTableEntry = mytools.GetXPDRInterrogationType(rows[i][0].ToString());

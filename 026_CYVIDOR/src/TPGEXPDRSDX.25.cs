@@ -389,7 +389,7 @@ namespace CYVIDOR
                 // GetCorrectPower, and the PRF is not included. The frequency comes from setting
                 // 46 and defaults to 1030 when that value cannot be parsed.
                 int switchpath = mytools.GetAntennaPwrSwitch(releasenumber, ready25, pwr, 0);
-                sdxtemp = (ushort)GetCorrectPower(switchpath, pwr, 0, (short)0, 0, mytools.GetFrequencyGroup(short.TryParse(dataSetSDX.Tables[0].Rows[0][46].ToString(), out fraction) ? fraction : 1030), precoded);
+                sdxtemp = (ushort)GetCorrectPower(switchpath, pwr, 0, 0, 0, mytools.GetFrequencyGroup(short.TryParse(dataSetSDX.Tables[0].Rows[0][46].ToString(), out fraction) ? fraction : 1030), precoded);
             }
             else
             {
@@ -609,7 +609,7 @@ namespace CYVIDOR
             bool flag = false;
             short num = 0;
 
-            ISchema schema = new ISchema(myContainer, (short)0,
+            ISchema schema = new ISchema(myContainer, 0,
                                                       ready25, releasenumber,
                                                       (byte)cboInterrType.SelectedIndex,
                                                       (short)numPRF.Value,

@@ -42,13 +42,13 @@ namespace CYVIDOR
             // This starts at 100, but a short settings line later assigns 0, so the result depends
             // on how far the line got.
             short ddHealthAssessment = 100;
-            short dblpripri = (short)1;
+            short dblpripri = 1;
             double freqITable = 1030;
-            double cablelossITable = (double)0;
-            double attnlossITable = (double)0;
+            double cablelossITable = 0;
+            double attnlossITable = 0;
             bool enableITable = false;
-            short basePRFITable = (short)0;
-            double spacingITable = (double)0;
+            short basePRFITable = 0;
+            double spacingITable = 0;
             // This is the fallback when the settings line has no mode type field. The settings
             // line can only override it when it has at least seven fields.
             string modetypeITable = mytools.PowerModeName[0];
@@ -174,7 +174,7 @@ namespace CYVIDOR
                                                     // Only type 0 counts as mode A. Every other mode
                                                     // name, including unrecognised ones, is stored as
                                                     // mode C (1).
-                                                    if (mytools.GetXPDRInterrogationType(rowblock[1].ToString()) == (byte)0)
+                                                    if (mytools.GetXPDRInterrogationType(rowblock[1].ToString()) == 0)
                                                     {
                                                         rowblock[0] = (short)0;  // This is mode A
                                                     }
@@ -327,37 +327,37 @@ namespace CYVIDOR
                                                         // Mode A and mode C have two spacings. The SPI and
                                                         // mode S variants have a third in column 4. IFF uses
                                                         // different defaults and adds column 59.
-                                                        case (byte)0: //XPDR mode A
+                                                        case 0: //XPDR mode A
                                                             drXpdrRow[2] = double.TryParse(dataArray[0], out d) ? d : 2;
                                                             drXpdrRow[3] = double.TryParse(dataArray[1], out d) ? d : 21;
                                                             break;
-                                                        case (byte)2: //XPDR mode A/SPI
-                                                            drXpdrRow[2] = double.TryParse(dataArray[0], out d) ? d : 2;
-                                                            drXpdrRow[3] = double.TryParse(dataArray[1], out d) ? d : 21;
-                                                            drXpdrRow[4] = double.TryParse(dataArray[2], out d) ? d : 2;
-                                                            break;
-                                                        case (byte)4: //XPDR mode B/SPI
+                                                        case 2: //XPDR mode A/SPI
                                                             drXpdrRow[2] = double.TryParse(dataArray[0], out d) ? d : 2;
                                                             drXpdrRow[3] = double.TryParse(dataArray[1], out d) ? d : 21;
                                                             drXpdrRow[4] = double.TryParse(dataArray[2], out d) ? d : 2;
                                                             break;
-                                                        case (byte)1: //XPDR mode C
-                                                            drXpdrRow[2] = double.TryParse(dataArray[0], out d) ? d : 2;
-                                                            drXpdrRow[3] = double.TryParse(dataArray[1], out d) ? d : 21;
-                                                            break;
-                                                        case (byte)3: //XPDR mode C/SPI
+                                                        case 4: //XPDR mode B/SPI
                                                             drXpdrRow[2] = double.TryParse(dataArray[0], out d) ? d : 2;
                                                             drXpdrRow[3] = double.TryParse(dataArray[1], out d) ? d : 21;
                                                             drXpdrRow[4] = double.TryParse(dataArray[2], out d) ? d : 2;
                                                             break;
-                                                        case (byte)5: //XPDR S mode
+                                                        case 1: //XPDR mode C
+                                                            drXpdrRow[2] = double.TryParse(dataArray[0], out d) ? d : 2;
+                                                            drXpdrRow[3] = double.TryParse(dataArray[1], out d) ? d : 21;
+                                                            break;
+                                                        case 3: //XPDR mode C/SPI
+                                                            drXpdrRow[2] = double.TryParse(dataArray[0], out d) ? d : 2;
+                                                            drXpdrRow[3] = double.TryParse(dataArray[1], out d) ? d : 21;
+                                                            drXpdrRow[4] = double.TryParse(dataArray[2], out d) ? d : 2;
+                                                            break;
+                                                        case 5: //XPDR S mode
                                                             drXpdrRow[2] = double.TryParse(dataArray[0], out d) ? d : 2;
                                                             drXpdrRow[3] = double.TryParse(dataArray[1], out d) ? d : 21;
                                                             drXpdrRow[4] = double.TryParse(dataArray[2], out d) ? d : 2;
                                                             break;
                                                         // IFF lines may be shorter in older files. The try
                                                         // keeps whichever of the four values were present.
-                                                        case (byte)6: //IFF
+                                                        case 6: //IFF
                                                             try
                                                             {
                                                                 drXpdrRow[2] = double.TryParse(dataArray[0], out d) ? d : 2;
@@ -386,41 +386,41 @@ namespace CYVIDOR
                                                         // columns. The SPI, B and S variants set a fourth,
                                                         // column 8, whose default is 1.6 for B/SPI and mode
                                                         // S and 0.8 otherwise.
-                                                        case (byte)0: //XPDR mode A
+                                                        case 0: //XPDR mode A
                                                             drXpdrRow[5] = double.TryParse(dataArray[0], out d) ? d : 0.8;
                                                             drXpdrRow[6] = double.TryParse(dataArray[1], out d) ? d : 0.8;
                                                             drXpdrRow[7] = double.TryParse(dataArray[2], out d) ? d : 0.8;
                                                             break;
-                                                        case (byte)2: //XPDR mode A/SPI
-                                                            drXpdrRow[5] = double.TryParse(dataArray[0], out d) ? d : 0.8;
-                                                            drXpdrRow[6] = double.TryParse(dataArray[1], out d) ? d : 0.8;
-                                                            drXpdrRow[7] = double.TryParse(dataArray[2], out d) ? d : 0.8;
-                                                            drXpdrRow[8] = double.TryParse(dataArray[3], out d) ? d : 0.8;
-                                                            break;
-                                                        case (byte)4: //XPDR mode B/SPI
-                                                            drXpdrRow[5] = double.TryParse(dataArray[0], out d) ? d : 0.8;
-                                                            drXpdrRow[6] = double.TryParse(dataArray[1], out d) ? d : 0.8;
-                                                            drXpdrRow[7] = double.TryParse(dataArray[2], out d) ? d : 0.8;
-                                                            drXpdrRow[8] = double.TryParse(dataArray[3], out d) ? d : 1.6;
-                                                            break;
-                                                        case (byte)1: //XPDR mode C
-                                                            drXpdrRow[5] = double.TryParse(dataArray[0], out d) ? d : 0.8;
-                                                            drXpdrRow[6] = double.TryParse(dataArray[1], out d) ? d : 0.8;
-                                                            drXpdrRow[7] = double.TryParse(dataArray[2], out d) ? d : 0.8;
-                                                            break;
-                                                        case (byte)3: //XPDR mode C/SPI
+                                                        case 2: //XPDR mode A/SPI
                                                             drXpdrRow[5] = double.TryParse(dataArray[0], out d) ? d : 0.8;
                                                             drXpdrRow[6] = double.TryParse(dataArray[1], out d) ? d : 0.8;
                                                             drXpdrRow[7] = double.TryParse(dataArray[2], out d) ? d : 0.8;
                                                             drXpdrRow[8] = double.TryParse(dataArray[3], out d) ? d : 0.8;
                                                             break;
-                                                        case (byte)5: //XPDR S mode
+                                                        case 4: //XPDR mode B/SPI
                                                             drXpdrRow[5] = double.TryParse(dataArray[0], out d) ? d : 0.8;
                                                             drXpdrRow[6] = double.TryParse(dataArray[1], out d) ? d : 0.8;
                                                             drXpdrRow[7] = double.TryParse(dataArray[2], out d) ? d : 0.8;
                                                             drXpdrRow[8] = double.TryParse(dataArray[3], out d) ? d : 1.6;
                                                             break;
-                                                        case (byte)6: //IFF
+                                                        case 1: //XPDR mode C
+                                                            drXpdrRow[5] = double.TryParse(dataArray[0], out d) ? d : 0.8;
+                                                            drXpdrRow[6] = double.TryParse(dataArray[1], out d) ? d : 0.8;
+                                                            drXpdrRow[7] = double.TryParse(dataArray[2], out d) ? d : 0.8;
+                                                            break;
+                                                        case 3: //XPDR mode C/SPI
+                                                            drXpdrRow[5] = double.TryParse(dataArray[0], out d) ? d : 0.8;
+                                                            drXpdrRow[6] = double.TryParse(dataArray[1], out d) ? d : 0.8;
+                                                            drXpdrRow[7] = double.TryParse(dataArray[2], out d) ? d : 0.8;
+                                                            drXpdrRow[8] = double.TryParse(dataArray[3], out d) ? d : 0.8;
+                                                            break;
+                                                        case 5: //XPDR S mode
+                                                            drXpdrRow[5] = double.TryParse(dataArray[0], out d) ? d : 0.8;
+                                                            drXpdrRow[6] = double.TryParse(dataArray[1], out d) ? d : 0.8;
+                                                            drXpdrRow[7] = double.TryParse(dataArray[2], out d) ? d : 0.8;
+                                                            drXpdrRow[8] = double.TryParse(dataArray[3], out d) ? d : 1.6;
+                                                            break;
+                                                        case 6: //IFF
                                                             try
                                                             {
                                                                 drXpdrRow[5] = double.TryParse(dataArray[0], out d) ? d : 0.8;
@@ -450,7 +450,7 @@ namespace CYVIDOR
                                                         // pairs. The other modes write four, with columns 29
                                                         // and 33 as the fourth pair. Mode A alone defaults
                                                         // column 32 to 0.8.
-                                                        case (byte)0: //XPDR mode A
+                                                        case 0: //XPDR mode A
                                                             drXpdrRow[26] = dataArray[0];
                                                             drXpdrRow[30] = double.TryParse(dataArray[1], out d) ? d : 0;
                                                             drXpdrRow[27] = dataArray[2];
@@ -458,7 +458,7 @@ namespace CYVIDOR
                                                             drXpdrRow[28] = dataArray[4];
                                                             drXpdrRow[32] = double.TryParse(dataArray[5], out d) ? d : 0.8;
                                                             break;
-                                                        case (byte)2: //XPDR mode A/SPI
+                                                        case 2: //XPDR mode A/SPI
                                                             drXpdrRow[26] = dataArray[0];
                                                             drXpdrRow[30] = double.TryParse(dataArray[1], out d) ? d : 0;
                                                             drXpdrRow[27] = dataArray[2];
@@ -468,7 +468,7 @@ namespace CYVIDOR
                                                             drXpdrRow[29] = dataArray[6];
                                                             drXpdrRow[33] = double.TryParse(dataArray[7], out d) ? d : 0;
                                                             break;
-                                                        case (byte)4: //XPDR mode B/SPI
+                                                        case 4: //XPDR mode B/SPI
                                                             drXpdrRow[26] = dataArray[0];
                                                             drXpdrRow[30] = double.TryParse(dataArray[1], out d) ? d : 0;
                                                             drXpdrRow[27] = dataArray[2];
@@ -478,7 +478,7 @@ namespace CYVIDOR
                                                             drXpdrRow[29] = dataArray[6];
                                                             drXpdrRow[33] = double.TryParse(dataArray[7], out d) ? d : 0;
                                                             break;
-                                                        case (byte)1: //XPDR mode C
+                                                        case 1: //XPDR mode C
                                                             drXpdrRow[26] = dataArray[0];
                                                             drXpdrRow[30] = double.TryParse(dataArray[1], out d) ? d : 0;
                                                             drXpdrRow[27] = dataArray[2];
@@ -486,7 +486,7 @@ namespace CYVIDOR
                                                             drXpdrRow[28] = dataArray[4];
                                                             drXpdrRow[32] = double.TryParse(dataArray[5], out d) ? d : 0;
                                                             break;
-                                                        case (byte)3: //XPDR mode C/SPI
+                                                        case 3: //XPDR mode C/SPI
                                                             drXpdrRow[26] = dataArray[0];
                                                             drXpdrRow[30] = double.TryParse(dataArray[1], out d) ? d : 0;
                                                             drXpdrRow[27] = dataArray[2];
@@ -496,7 +496,7 @@ namespace CYVIDOR
                                                             drXpdrRow[29] = dataArray[6];
                                                             drXpdrRow[33] = double.TryParse(dataArray[7], out d) ? d : 0;
                                                             break;
-                                                        case (byte)5: //XPDR S mode
+                                                        case 5: //XPDR S mode
                                                             drXpdrRow[26] = dataArray[0];
                                                             drXpdrRow[30] = double.TryParse(dataArray[1], out d) ? d : 0;
                                                             drXpdrRow[27] = dataArray[2];
@@ -509,7 +509,7 @@ namespace CYVIDOR
                                                         // IFF has three pairs and then an extra section of
                                                         // three lines. That section is read only for IFF; it
                                                         // is not present for the other types.
-                                                        case (byte)6: //IFF
+                                                        case 6: //IFF
                                                             try
                                                             {
                                                                 drXpdrRow[26] = dataArray[0];
@@ -818,7 +818,7 @@ namespace CYVIDOR
                                                 // above.
                                                 rowblock[23] = drXpdrRow[12];
                                                 rowblock[1] = altArray[1];
-                                                if (mytools.GetXPDRInterrogationType(rowblock[1].ToString()) == (byte)0)
+                                                if (mytools.GetXPDRInterrogationType(rowblock[1].ToString()) == 0)
                                                 {
                                                     rowblock[0] = (short)0;  // This is mode A
                                                 }
@@ -887,7 +887,7 @@ namespace CYVIDOR
                                                 rowblock = dataSetSDX.Tables[18].NewRow();
                                                 rowblock[23] = drXpdrRow[12];
                                                 rowblock[1] = altArray[1];
-                                                if (mytools.GetXPDRInterrogationType(rowblock[1].ToString()) == (byte)0)
+                                                if (mytools.GetXPDRInterrogationType(rowblock[1].ToString()) == 0)
                                                 {
                                                     rowblock[0] = (short)0;  // This is mode A
                                                 }
@@ -1482,7 +1482,7 @@ namespace CYVIDOR
                                                     dataArray = line.Split(new Char[] { ',' });
                                                     rowblock = dataSetSDX.Tables[18].NewRow();
                                                     rowblock[1] = dataArray[0];
-                                                    if (mytools.GetXPDRInterrogationType(rowblock[1].ToString()) == (byte)0)
+                                                    if (mytools.GetXPDRInterrogationType(rowblock[1].ToString()) == 0)
                                                     {
                                                         rowblock[0] = (short)0;  // This is mode A
                                                     }
@@ -1548,35 +1548,35 @@ namespace CYVIDOR
                                                     dataArray = data.Split(new Char[] { ',' });
                                                     switch (mytools.GetXPDRInterrogationType(drXpdrRow[21].ToString()))
                                                     {
-                                                        case (byte)0: //XPDR mode A
+                                                        case 0: //XPDR mode A
                                                             drXpdrRow[2] = double.TryParse(dataArray[0], out d) ? d : 2;
                                                             drXpdrRow[3] = double.TryParse(dataArray[1], out d) ? d : 21;
                                                             break;
-                                                        case (byte)2: //XPDR mode A/SPI
-                                                            drXpdrRow[2] = double.TryParse(dataArray[0], out d) ? d : 2;
-                                                            drXpdrRow[3] = double.TryParse(dataArray[1], out d) ? d : 21;
-                                                            drXpdrRow[4] = double.TryParse(dataArray[2], out d) ? d : 2;
-                                                            break;
-                                                        case (byte)4: //XPDR mode B/SPI
+                                                        case 2: //XPDR mode A/SPI
                                                             drXpdrRow[2] = double.TryParse(dataArray[0], out d) ? d : 2;
                                                             drXpdrRow[3] = double.TryParse(dataArray[1], out d) ? d : 21;
                                                             drXpdrRow[4] = double.TryParse(dataArray[2], out d) ? d : 2;
                                                             break;
-                                                        case (byte)1: //XPDR mode C
-                                                            drXpdrRow[2] = double.TryParse(dataArray[0], out d) ? d : 2;
-                                                            drXpdrRow[3] = double.TryParse(dataArray[1], out d) ? d : 21;
-                                                            break;
-                                                        case (byte)3: //XPDR mode C/SPI
+                                                        case 4: //XPDR mode B/SPI
                                                             drXpdrRow[2] = double.TryParse(dataArray[0], out d) ? d : 2;
                                                             drXpdrRow[3] = double.TryParse(dataArray[1], out d) ? d : 21;
                                                             drXpdrRow[4] = double.TryParse(dataArray[2], out d) ? d : 2;
                                                             break;
-                                                        case (byte)5: //XPDR S mode
+                                                        case 1: //XPDR mode C
+                                                            drXpdrRow[2] = double.TryParse(dataArray[0], out d) ? d : 2;
+                                                            drXpdrRow[3] = double.TryParse(dataArray[1], out d) ? d : 21;
+                                                            break;
+                                                        case 3: //XPDR mode C/SPI
                                                             drXpdrRow[2] = double.TryParse(dataArray[0], out d) ? d : 2;
                                                             drXpdrRow[3] = double.TryParse(dataArray[1], out d) ? d : 21;
                                                             drXpdrRow[4] = double.TryParse(dataArray[2], out d) ? d : 2;
                                                             break;
-                                                        case (byte)6: //IFF
+                                                        case 5: //XPDR S mode
+                                                            drXpdrRow[2] = double.TryParse(dataArray[0], out d) ? d : 2;
+                                                            drXpdrRow[3] = double.TryParse(dataArray[1], out d) ? d : 21;
+                                                            drXpdrRow[4] = double.TryParse(dataArray[2], out d) ? d : 2;
+                                                            break;
+                                                        case 6: //IFF
                                                             try
                                                             {
                                                                 drXpdrRow[2] = double.TryParse(dataArray[0], out d) ? d : 2;
@@ -1598,41 +1598,41 @@ namespace CYVIDOR
                                                     dataArray = data.Split(new Char[] { ',' });
                                                     switch (mytools.GetXPDRInterrogationType(drXpdrRow[21].ToString()))
                                                     {
-                                                        case (byte)0: //XPDR mode A
+                                                        case 0: //XPDR mode A
                                                             drXpdrRow[5] = double.TryParse(dataArray[0], out d) ? d : 0.8;
                                                             drXpdrRow[6] = double.TryParse(dataArray[1], out d) ? d : 0.8;
                                                             drXpdrRow[7] = double.TryParse(dataArray[2], out d) ? d : 0.8;
                                                             break;
-                                                        case (byte)2: //XPDR mode A/SPI
-                                                            drXpdrRow[5] = double.TryParse(dataArray[0], out d) ? d : 0.8;
-                                                            drXpdrRow[6] = double.TryParse(dataArray[1], out d) ? d : 0.8;
-                                                            drXpdrRow[7] = double.TryParse(dataArray[2], out d) ? d : 0.8;
-                                                            drXpdrRow[8] = double.TryParse(dataArray[3], out d) ? d : 0.8;
-                                                            break;
-                                                        case (byte)4: //XPDR mode B/SPI
-                                                            drXpdrRow[5] = double.TryParse(dataArray[0], out d) ? d : 0.8;
-                                                            drXpdrRow[6] = double.TryParse(dataArray[1], out d) ? d : 0.8;
-                                                            drXpdrRow[7] = double.TryParse(dataArray[2], out d) ? d : 0.8;
-                                                            drXpdrRow[8] = double.TryParse(dataArray[3], out d) ? d : 1.6;
-                                                            break;
-                                                        case (byte)1: //XPDR mode C
-                                                            drXpdrRow[5] = double.TryParse(dataArray[0], out d) ? d : 0.8;
-                                                            drXpdrRow[6] = double.TryParse(dataArray[1], out d) ? d : 0.8;
-                                                            drXpdrRow[7] = double.TryParse(dataArray[2], out d) ? d : 0.8;
-                                                            break;
-                                                        case (byte)3: //XPDR mode C/SPI
+                                                        case 2: //XPDR mode A/SPI
                                                             drXpdrRow[5] = double.TryParse(dataArray[0], out d) ? d : 0.8;
                                                             drXpdrRow[6] = double.TryParse(dataArray[1], out d) ? d : 0.8;
                                                             drXpdrRow[7] = double.TryParse(dataArray[2], out d) ? d : 0.8;
                                                             drXpdrRow[8] = double.TryParse(dataArray[3], out d) ? d : 0.8;
                                                             break;
-                                                        case (byte)5: //XPDR S mode
+                                                        case 4: //XPDR mode B/SPI
                                                             drXpdrRow[5] = double.TryParse(dataArray[0], out d) ? d : 0.8;
                                                             drXpdrRow[6] = double.TryParse(dataArray[1], out d) ? d : 0.8;
                                                             drXpdrRow[7] = double.TryParse(dataArray[2], out d) ? d : 0.8;
                                                             drXpdrRow[8] = double.TryParse(dataArray[3], out d) ? d : 1.6;
                                                             break;
-                                                        case (byte)6: //IFF
+                                                        case 1: //XPDR mode C
+                                                            drXpdrRow[5] = double.TryParse(dataArray[0], out d) ? d : 0.8;
+                                                            drXpdrRow[6] = double.TryParse(dataArray[1], out d) ? d : 0.8;
+                                                            drXpdrRow[7] = double.TryParse(dataArray[2], out d) ? d : 0.8;
+                                                            break;
+                                                        case 3: //XPDR mode C/SPI
+                                                            drXpdrRow[5] = double.TryParse(dataArray[0], out d) ? d : 0.8;
+                                                            drXpdrRow[6] = double.TryParse(dataArray[1], out d) ? d : 0.8;
+                                                            drXpdrRow[7] = double.TryParse(dataArray[2], out d) ? d : 0.8;
+                                                            drXpdrRow[8] = double.TryParse(dataArray[3], out d) ? d : 0.8;
+                                                            break;
+                                                        case 5: //XPDR S mode
+                                                            drXpdrRow[5] = double.TryParse(dataArray[0], out d) ? d : 0.8;
+                                                            drXpdrRow[6] = double.TryParse(dataArray[1], out d) ? d : 0.8;
+                                                            drXpdrRow[7] = double.TryParse(dataArray[2], out d) ? d : 0.8;
+                                                            drXpdrRow[8] = double.TryParse(dataArray[3], out d) ? d : 1.6;
+                                                            break;
+                                                        case 6: //IFF
                                                             try
                                                             {
                                                                 drXpdrRow[5] = double.TryParse(dataArray[0], out d) ? d : 0.8;
@@ -1654,7 +1654,7 @@ namespace CYVIDOR
                                                     dataArray = data.Split(new Char[] { ',' });
                                                     switch (mytools.GetXPDRInterrogationType(drXpdrRow[21].ToString()))
                                                     {
-                                                        case (byte)0: //XPDR mode A
+                                                        case 0: //XPDR mode A
                                                             drXpdrRow[26] = dataArray[0];
                                                             drXpdrRow[30] = double.TryParse(dataArray[1], out d) ? d : 0;
                                                             drXpdrRow[27] = dataArray[2];
@@ -1662,7 +1662,7 @@ namespace CYVIDOR
                                                             drXpdrRow[28] = dataArray[4];
                                                             drXpdrRow[32] = double.TryParse(dataArray[5], out d) ? d : 0.8;
                                                             break;
-                                                        case (byte)2: //XPDR mode A/SPI
+                                                        case 2: //XPDR mode A/SPI
                                                             drXpdrRow[26] = dataArray[0];
                                                             drXpdrRow[30] = double.TryParse(dataArray[1], out d) ? d : 0;
                                                             drXpdrRow[27] = dataArray[2];
@@ -1672,7 +1672,7 @@ namespace CYVIDOR
                                                             drXpdrRow[29] = dataArray[6];
                                                             drXpdrRow[33] = double.TryParse(dataArray[7], out d) ? d : 0;
                                                             break;
-                                                        case (byte)4: //XPDR mode B/SPI
+                                                        case 4: //XPDR mode B/SPI
                                                             drXpdrRow[26] = dataArray[0];
                                                             drXpdrRow[30] = double.TryParse(dataArray[1], out d) ? d : 0;
                                                             drXpdrRow[27] = dataArray[2];
@@ -1682,7 +1682,7 @@ namespace CYVIDOR
                                                             drXpdrRow[29] = dataArray[6];
                                                             drXpdrRow[33] = double.TryParse(dataArray[7], out d) ? d : 0;
                                                             break;
-                                                        case (byte)1: //XPDR mode C
+                                                        case 1: //XPDR mode C
                                                             drXpdrRow[26] = dataArray[0];
                                                             drXpdrRow[30] = double.TryParse(dataArray[1], out d) ? d : 0;
                                                             drXpdrRow[27] = dataArray[2];
@@ -1690,17 +1690,7 @@ namespace CYVIDOR
                                                             drXpdrRow[28] = dataArray[4];
                                                             drXpdrRow[32] = double.TryParse(dataArray[5], out d) ? d : 0;
                                                             break;
-                                                        case (byte)3: //XPDR mode C/SPI
-                                                            drXpdrRow[26] = dataArray[0];
-                                                            drXpdrRow[30] = double.TryParse(dataArray[1], out d) ? d : 0;
-                                                            drXpdrRow[27] = dataArray[2];
-                                                            drXpdrRow[31] = double.TryParse(dataArray[3], out d) ? d : 0;
-                                                            drXpdrRow[28] = dataArray[4];
-                                                            drXpdrRow[32] = double.TryParse(dataArray[5], out d) ? d : 0;
-                                                            drXpdrRow[29] = dataArray[6];
-                                                            drXpdrRow[33] = double.TryParse(dataArray[7], out d) ? d : 0;
-                                                            break;
-                                                        case (byte)5: //XPDR S mode
+                                                        case 3: //XPDR mode C/SPI
                                                             drXpdrRow[26] = dataArray[0];
                                                             drXpdrRow[30] = double.TryParse(dataArray[1], out d) ? d : 0;
                                                             drXpdrRow[27] = dataArray[2];
@@ -1710,7 +1700,17 @@ namespace CYVIDOR
                                                             drXpdrRow[29] = dataArray[6];
                                                             drXpdrRow[33] = double.TryParse(dataArray[7], out d) ? d : 0;
                                                             break;
-                                                        case (byte)6: //IFF
+                                                        case 5: //XPDR S mode
+                                                            drXpdrRow[26] = dataArray[0];
+                                                            drXpdrRow[30] = double.TryParse(dataArray[1], out d) ? d : 0;
+                                                            drXpdrRow[27] = dataArray[2];
+                                                            drXpdrRow[31] = double.TryParse(dataArray[3], out d) ? d : 0;
+                                                            drXpdrRow[28] = dataArray[4];
+                                                            drXpdrRow[32] = double.TryParse(dataArray[5], out d) ? d : 0;
+                                                            drXpdrRow[29] = dataArray[6];
+                                                            drXpdrRow[33] = double.TryParse(dataArray[7], out d) ? d : 0;
+                                                            break;
+                                                        case 6: //IFF
                                                             try
                                                             {
                                                                 drXpdrRow[26] = dataArray[0];
@@ -1839,35 +1839,35 @@ namespace CYVIDOR
                                     dataArray = data.Split(new Char[] { ',' });
                                     switch (mytools.GetXPDRInterrogationType(drXpdrRow[21].ToString()))
                                     {
-                                        case (byte)0: //XPDR mode A
+                                        case 0: //XPDR mode A
                                             drXpdrRow[2] = double.TryParse(dataArray[0], out d) ? d : 2;
                                             drXpdrRow[3] = double.TryParse(dataArray[1], out d) ? d : 21;
                                             break;
-                                        case (byte)2: //XPDR mode A/SPI
-                                            drXpdrRow[2] = double.TryParse(dataArray[0], out d) ? d : 2;
-                                            drXpdrRow[3] = double.TryParse(dataArray[1], out d) ? d : 21;
-                                            drXpdrRow[4] = double.TryParse(dataArray[2], out d) ? d : 2;
-                                            break;
-                                        case (byte)4: //XPDR mode B/SPI
+                                        case 2: //XPDR mode A/SPI
                                             drXpdrRow[2] = double.TryParse(dataArray[0], out d) ? d : 2;
                                             drXpdrRow[3] = double.TryParse(dataArray[1], out d) ? d : 21;
                                             drXpdrRow[4] = double.TryParse(dataArray[2], out d) ? d : 2;
                                             break;
-                                        case (byte)1: //XPDR mode C
-                                            drXpdrRow[2] = double.TryParse(dataArray[0], out d) ? d : 2;
-                                            drXpdrRow[3] = double.TryParse(dataArray[1], out d) ? d : 21;
-                                            break;
-                                        case (byte)3: //XPDR mode C/SPI
+                                        case 4: //XPDR mode B/SPI
                                             drXpdrRow[2] = double.TryParse(dataArray[0], out d) ? d : 2;
                                             drXpdrRow[3] = double.TryParse(dataArray[1], out d) ? d : 21;
                                             drXpdrRow[4] = double.TryParse(dataArray[2], out d) ? d : 2;
                                             break;
-                                        case (byte)5: //XPDR S mode
+                                        case 1: //XPDR mode C
+                                            drXpdrRow[2] = double.TryParse(dataArray[0], out d) ? d : 2;
+                                            drXpdrRow[3] = double.TryParse(dataArray[1], out d) ? d : 21;
+                                            break;
+                                        case 3: //XPDR mode C/SPI
                                             drXpdrRow[2] = double.TryParse(dataArray[0], out d) ? d : 2;
                                             drXpdrRow[3] = double.TryParse(dataArray[1], out d) ? d : 21;
                                             drXpdrRow[4] = double.TryParse(dataArray[2], out d) ? d : 2;
                                             break;
-                                        case (byte)6: //IFF
+                                        case 5: //XPDR S mode
+                                            drXpdrRow[2] = double.TryParse(dataArray[0], out d) ? d : 2;
+                                            drXpdrRow[3] = double.TryParse(dataArray[1], out d) ? d : 21;
+                                            drXpdrRow[4] = double.TryParse(dataArray[2], out d) ? d : 2;
+                                            break;
+                                        case 6: //IFF
                                             try
                                             {
                                                 drXpdrRow[2] = double.TryParse(dataArray[0], out d) ? d : 2;
@@ -1889,41 +1889,41 @@ namespace CYVIDOR
                                     dataArray = data.Split(new Char[] { ',' });
                                     switch (mytools.GetXPDRInterrogationType(drXpdrRow[21].ToString()))
                                     {
-                                        case (byte)0: //XPDR mode A
+                                        case 0: //XPDR mode A
                                             drXpdrRow[5] = double.TryParse(dataArray[0], out d) ? d : 0.8;
                                             drXpdrRow[6] = double.TryParse(dataArray[1], out d) ? d : 0.8;
                                             drXpdrRow[7] = double.TryParse(dataArray[2], out d) ? d : 0.8;
                                             break;
-                                        case (byte)2: //XPDR mode A/SPI
-                                            drXpdrRow[5] = double.TryParse(dataArray[0], out d) ? d : 0.8;
-                                            drXpdrRow[6] = double.TryParse(dataArray[1], out d) ? d : 0.8;
-                                            drXpdrRow[7] = double.TryParse(dataArray[2], out d) ? d : 0.8;
-                                            drXpdrRow[8] = double.TryParse(dataArray[3], out d) ? d : 0.8;
-                                            break;
-                                        case (byte)4: //XPDR mode B/SPI
-                                            drXpdrRow[5] = double.TryParse(dataArray[0], out d) ? d : 0.8;
-                                            drXpdrRow[6] = double.TryParse(dataArray[1], out d) ? d : 0.8;
-                                            drXpdrRow[7] = double.TryParse(dataArray[2], out d) ? d : 0.8;
-                                            drXpdrRow[8] = double.TryParse(dataArray[3], out d) ? d : 1.6;
-                                            break;
-                                        case (byte)1: //XPDR mode C
-                                            drXpdrRow[5] = double.TryParse(dataArray[0], out d) ? d : 0.8;
-                                            drXpdrRow[6] = double.TryParse(dataArray[1], out d) ? d : 0.8;
-                                            drXpdrRow[7] = double.TryParse(dataArray[2], out d) ? d : 0.8;
-                                            break;
-                                        case (byte)3: //XPDR mode C/SPI
+                                        case 2: //XPDR mode A/SPI
                                             drXpdrRow[5] = double.TryParse(dataArray[0], out d) ? d : 0.8;
                                             drXpdrRow[6] = double.TryParse(dataArray[1], out d) ? d : 0.8;
                                             drXpdrRow[7] = double.TryParse(dataArray[2], out d) ? d : 0.8;
                                             drXpdrRow[8] = double.TryParse(dataArray[3], out d) ? d : 0.8;
                                             break;
-                                        case (byte)5: //XPDR S mode
+                                        case 4: //XPDR mode B/SPI
                                             drXpdrRow[5] = double.TryParse(dataArray[0], out d) ? d : 0.8;
                                             drXpdrRow[6] = double.TryParse(dataArray[1], out d) ? d : 0.8;
                                             drXpdrRow[7] = double.TryParse(dataArray[2], out d) ? d : 0.8;
                                             drXpdrRow[8] = double.TryParse(dataArray[3], out d) ? d : 1.6;
                                             break;
-                                        case (byte)6: //IFF
+                                        case 1: //XPDR mode C
+                                            drXpdrRow[5] = double.TryParse(dataArray[0], out d) ? d : 0.8;
+                                            drXpdrRow[6] = double.TryParse(dataArray[1], out d) ? d : 0.8;
+                                            drXpdrRow[7] = double.TryParse(dataArray[2], out d) ? d : 0.8;
+                                            break;
+                                        case 3: //XPDR mode C/SPI
+                                            drXpdrRow[5] = double.TryParse(dataArray[0], out d) ? d : 0.8;
+                                            drXpdrRow[6] = double.TryParse(dataArray[1], out d) ? d : 0.8;
+                                            drXpdrRow[7] = double.TryParse(dataArray[2], out d) ? d : 0.8;
+                                            drXpdrRow[8] = double.TryParse(dataArray[3], out d) ? d : 0.8;
+                                            break;
+                                        case 5: //XPDR S mode
+                                            drXpdrRow[5] = double.TryParse(dataArray[0], out d) ? d : 0.8;
+                                            drXpdrRow[6] = double.TryParse(dataArray[1], out d) ? d : 0.8;
+                                            drXpdrRow[7] = double.TryParse(dataArray[2], out d) ? d : 0.8;
+                                            drXpdrRow[8] = double.TryParse(dataArray[3], out d) ? d : 1.6;
+                                            break;
+                                        case 6: //IFF
                                             try
                                             {
                                                 drXpdrRow[5] = double.TryParse(dataArray[0], out d) ? d : 0.8;
@@ -1948,7 +1948,7 @@ namespace CYVIDOR
                                     dataArray = data.Split(new Char[] { ',' });
                                     switch (mytools.GetXPDRInterrogationType(drXpdrRow[21].ToString()))
                                     {
-                                        case (byte)0: //XPDR mode A
+                                        case 0: //XPDR mode A
                                             drXpdrRow[26] = dataArray[0];
                                             drXpdrRow[30] = double.TryParse(dataArray[1], out d) ? d : 0;
                                             drXpdrRow[27] = dataArray[2];
@@ -1956,7 +1956,7 @@ namespace CYVIDOR
                                             drXpdrRow[28] = dataArray[4];
                                             drXpdrRow[32] = double.TryParse(dataArray[5], out d) ? d : 0.8;
                                             break;
-                                        case (byte)2: //XPDR mode A/SPI
+                                        case 2: //XPDR mode A/SPI
                                             drXpdrRow[26] = dataArray[0];
                                             drXpdrRow[30] = double.TryParse(dataArray[1], out d) ? d : 0;
                                             drXpdrRow[27] = dataArray[2];
@@ -1966,7 +1966,7 @@ namespace CYVIDOR
                                             drXpdrRow[29] = dataArray[6];
                                             drXpdrRow[33] = double.TryParse(dataArray[7], out d) ? d : 0;
                                             break;
-                                        case (byte)4: //XPDR mode B/SPI
+                                        case 4: //XPDR mode B/SPI
                                             drXpdrRow[26] = dataArray[0];
                                             drXpdrRow[30] = double.TryParse(dataArray[1], out d) ? d : 0;
                                             drXpdrRow[27] = dataArray[2];
@@ -1976,7 +1976,7 @@ namespace CYVIDOR
                                             drXpdrRow[29] = dataArray[6];
                                             drXpdrRow[33] = double.TryParse(dataArray[7], out d) ? d : 0;
                                             break;
-                                        case (byte)1: //XPDR mode C
+                                        case 1: //XPDR mode C
                                             drXpdrRow[26] = dataArray[0];
                                             drXpdrRow[30] = double.TryParse(dataArray[1], out d) ? d : 0;
                                             drXpdrRow[27] = dataArray[2];
@@ -1984,17 +1984,7 @@ namespace CYVIDOR
                                             drXpdrRow[28] = dataArray[4];
                                             drXpdrRow[32] = double.TryParse(dataArray[5], out d) ? d : 0;
                                             break;
-                                        case (byte)3: //XPDR mode C/SPI
-                                            drXpdrRow[26] = dataArray[0];
-                                            drXpdrRow[30] = double.TryParse(dataArray[1], out d) ? d : 0;
-                                            drXpdrRow[27] = dataArray[2];
-                                            drXpdrRow[31] = double.TryParse(dataArray[3], out d) ? d : 0;
-                                            drXpdrRow[28] = dataArray[4];
-                                            drXpdrRow[32] = double.TryParse(dataArray[5], out d) ? d : 0;
-                                            drXpdrRow[29] = dataArray[6];
-                                            drXpdrRow[33] = double.TryParse(dataArray[7], out d) ? d : 0;
-                                            break;
-                                        case (byte)5: //XPDR S mode
+                                        case 3: //XPDR mode C/SPI
                                             drXpdrRow[26] = dataArray[0];
                                             drXpdrRow[30] = double.TryParse(dataArray[1], out d) ? d : 0;
                                             drXpdrRow[27] = dataArray[2];
@@ -2004,7 +1994,17 @@ namespace CYVIDOR
                                             drXpdrRow[29] = dataArray[6];
                                             drXpdrRow[33] = double.TryParse(dataArray[7], out d) ? d : 0;
                                             break;
-                                        case (byte)6: //IFF
+                                        case 5: //XPDR S mode
+                                            drXpdrRow[26] = dataArray[0];
+                                            drXpdrRow[30] = double.TryParse(dataArray[1], out d) ? d : 0;
+                                            drXpdrRow[27] = dataArray[2];
+                                            drXpdrRow[31] = double.TryParse(dataArray[3], out d) ? d : 0;
+                                            drXpdrRow[28] = dataArray[4];
+                                            drXpdrRow[32] = double.TryParse(dataArray[5], out d) ? d : 0;
+                                            drXpdrRow[29] = dataArray[6];
+                                            drXpdrRow[33] = double.TryParse(dataArray[7], out d) ? d : 0;
+                                            break;
+                                        case 6: //IFF
                                             try
                                             {
                                                 drXpdrRow[26] = dataArray[0];

@@ -896,7 +896,7 @@ namespace CYVIDOR
 				return(1);
 			}
 
-			for( l = ModesAddr - 0x421; l > 0 && j==(int)0; l-- ) {
+			for( l = ModesAddr - 0x421; l > 0 && j== 0; l-- ) {
 				if( i < 25 )
 					i++;
 				else {

@@ -551,7 +551,7 @@ public void SetModeSTableType(byte type)
         {
             // Here the table number read from column 12 is passed directly as the list index.
             // There is no lookup by RowIndex as in the single-table path.
-            UpdateITable((short)tmpTableNum, TPGEUtilities.eXPDRSDXEditableFields.MODES, true, GetSingleDoubleInterrSchema(tmpRow[0]));
+            UpdateITable(tmpTableNum, TPGEUtilities.eXPDRSDXEditableFields.MODES, true, GetSingleDoubleInterrSchema(tmpRow[0]));
         }
     }
 }

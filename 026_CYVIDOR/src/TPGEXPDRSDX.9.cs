@@ -102,7 +102,7 @@ namespace CYVIDOR
                             {
                                 DataRow dr = dataSetSDX.Tables[0].Rows[0];
                                 dr.BeginEdit();
-                                dr["PulseVarAmp"] = (bool)(true);
+                                dr["PulseVarAmp"] = true;
                                 dr["PulseSignalLevel"] = level;
                                 dr["PulseSignalStrength"] = value;
                                 dr.EndEdit();
@@ -115,7 +115,7 @@ namespace CYVIDOR
                             {
                                 DataRow dr = dataSetSDX.Tables[0].Rows[0];
                                 dr.BeginEdit();
-                                dr["PulseVarAmp"] = (bool)(true);
+                                dr["PulseVarAmp"] = true;
                                 dr["PulseSignalLevel"] = level;
                                 dr["PulseSignalStrength"] = value;
                                 dr.EndEdit();
@@ -128,7 +128,7 @@ namespace CYVIDOR
                             {
                                 DataRow dr = dataSetSDX.Tables[0].Rows[0];
                                 dr.BeginEdit();
-                                dr["PulseVarAmp"] = (bool)(true);
+                                dr["PulseVarAmp"] = true;
                                 dr["PulseSignalLevel"] = level;
                                 dr["PulseSignalStrength"] = value;
                                 dr.EndEdit();
@@ -141,7 +141,7 @@ namespace CYVIDOR
                             {
                                 DataRow dr = dataSetSDX.Tables[0].Rows[0];
                                 dr.BeginEdit();
-                                dr["PulseVarAmp"] = (bool)(true);
+                                dr["PulseVarAmp"] = true;
                                 // SLSEL addresses its columns by ordinal rather than by name.
                                 // Reordering the columns of this table changes which fields
                                 // receive the level and the strength.
@@ -161,7 +161,7 @@ namespace CYVIDOR
                                 if (PulseVariable == 1)
                                 {
                                     dr.BeginEdit();
-                                    dr["PulseVarAmp"] = (bool)(true);
+                                    dr["PulseVarAmp"] = true;
                                     // The first column selects the pulse. A value of 0 takes level
                                     // and value, and 1 takes level1 and value1. A column that
                                     // cannot be parsed counts as 0. Any other number leaves both
@@ -340,7 +340,7 @@ namespace CYVIDOR
                                     if (PulseVariable == 1)
                                     {
                                         dr.BeginEdit();
-                                        dr["PulseVarAmp"] = (bool)(true);
+                                        dr["PulseVarAmp"] = true;
                                         switch (Byte.TryParse(dr[0].ToString(), out temp) ? temp : 0)
                                         {
                                             case 0:
@@ -384,7 +384,7 @@ namespace CYVIDOR
                         // Column 0 holds a 1-based number, and the schedule uses 0-based RowIndex.
                         // For example, "3" becomes 2. Text that cannot be parsed maps to 0, which
                         // is also where "1" lands.
-                        Int16 reference = Int16.TryParse(filteredRows[0][0].ToString(), out temp16) ? (Int16)(temp16 - (Int16)1) : (Int16)0;
+                        Int16 reference = Int16.TryParse(filteredRows[0][0].ToString(), out temp16) ? (Int16)(temp16 - 1) : (Int16)0;
                         // Column 1 selects the block mode. Block modes other than the two handled
                         // here leave the row and the schedule unchanged.
                         switch (mytools.GetSDXTxBlockMode(filteredRows[0][1].ToString()))
@@ -393,7 +393,7 @@ namespace CYVIDOR
                                 if (PulseVariable == 1)
                                 {
                                     filteredRows[0].BeginEdit();
-                                    filteredRows[0]["PulseVar"] = (bool)(true);
+                                    filteredRows[0]["PulseVar"] = true;
                                     filteredRows[0]["PulseSignalLevel"] = level;
                                     filteredRows[0]["PulseSignalStrength"] = value;
                                     filteredRows[0].EndEdit();
@@ -403,7 +403,7 @@ namespace CYVIDOR
                                 if (PulseVariable == 1 && ITable.Count > 0)
                                     UpdateITable(
                                         ITable.FindIndex(it => (it.RowIndex == reference)),
-                                        eXPDRSDXEditableFields.I_TABLE_ROW_PULSESIGNALSTRENGTH, (bool)(true), GetSingleITableSchema(filteredRows[0]));
+                                        eXPDRSDXEditableFields.I_TABLE_ROW_PULSESIGNALSTRENGTH, true, GetSingleITableSchema(filteredRows[0]));
                                 break;
                             case (int)eTestExpandableGridViewMode.eSingleDual:
                                 // In dual blocks, column 2 gives the interrogation type, and the
@@ -416,7 +416,7 @@ namespace CYVIDOR
                                         if (PulseVariable == 1)
                                         {
                                             filteredRows[0].BeginEdit();
-                                            filteredRows[0]["PulseVar"] = (bool)(true);
+                                            filteredRows[0]["PulseVar"] = true;
                                             filteredRows[0]["PulseSignalLevelA2"] = level;
                                             filteredRows[0]["PulseSignalStrengthA2"] = value;
                                             filteredRows[0].EndEdit();
@@ -424,13 +424,13 @@ namespace CYVIDOR
                                         if (PulseVariable == 1 && ITable.Count > 0)
                                             UpdateITable(
                                                 ITable.FindIndex(it => (it.RowIndex == reference)),
-                                                eXPDRSDXEditableFields.I_TABLE_ROW_PULSESIGNALSTRENGTH, (bool)(true), GetSingleITableSchema(filteredRows[0]));
+                                                eXPDRSDXEditableFields.I_TABLE_ROW_PULSESIGNALSTRENGTH, true, GetSingleITableSchema(filteredRows[0]));
                                         break;
                                     case (int)eInterrogationTypes.MODES:
                                         if (PulseVariable == 1)
                                         {
                                             filteredRows[0].BeginEdit();
-                                            filteredRows[0]["PulseVar"] = (bool)(true);
+                                            filteredRows[0]["PulseVar"] = true;
                                             filteredRows[0]["PulseSignalLevelA2"] = level;
                                             filteredRows[0]["PulseSignalStrengthA2"] = value;
                                             filteredRows[0].EndEdit();
@@ -438,13 +438,13 @@ namespace CYVIDOR
                                         if (PulseVariable == 1 && ITable.Count > 0)
                                             UpdateITable(
                                                 ITable.FindIndex(it => (it.RowIndex == reference)),
-                                                eXPDRSDXEditableFields.I_TABLE_ROW_PULSESIGNALSTRENGTH, (bool)(true), GetSingleITableSchema(filteredRows[0]));
+                                                eXPDRSDXEditableFields.I_TABLE_ROW_PULSESIGNALSTRENGTH, true, GetSingleITableSchema(filteredRows[0]));
                                         break;
                                     case (int)eInterrogationTypes.MODEACSELF:
                                         if (PulseVariable == 1)
                                         {
                                             filteredRows[0].BeginEdit();
-                                            filteredRows[0]["PulseVar"] = (bool)(true);
+                                            filteredRows[0]["PulseVar"] = true;
                                             filteredRows[0]["PulseSignalLevelA2"] = level;
                                             filteredRows[0]["PulseSignalStrengthA2"] = value;
                                             filteredRows[0].EndEdit();
@@ -452,13 +452,13 @@ namespace CYVIDOR
                                         if (PulseVariable == 1 && ITable.Count > 0)
                                             UpdateITable(
                                                 ITable.FindIndex(it => (it.RowIndex == reference)),
-                                                eXPDRSDXEditableFields.I_TABLE_ROW_PULSESIGNALSTRENGTH, (bool)(true), GetSingleITableSchema(filteredRows[0]));
+                                                eXPDRSDXEditableFields.I_TABLE_ROW_PULSESIGNALSTRENGTH, true, GetSingleITableSchema(filteredRows[0]));
                                         break;
                                     case (int)eInterrogationTypes.MODEAC:
                                         if (PulseVariable == 1)
                                         {
                                             filteredRows[0].BeginEdit();
-                                            filteredRows[0]["PulseVar"] = (bool)(true);
+                                            filteredRows[0]["PulseVar"] = true;
                                             filteredRows[0]["PulseSignalLevelA2"] = level;
                                             filteredRows[0]["PulseSignalStrengthA2"] = value;
                                             filteredRows[0].EndEdit();
@@ -466,13 +466,13 @@ namespace CYVIDOR
                                         if (PulseVariable == 1 && ITable.Count > 0)
                                             UpdateITable(
                                                 ITable.FindIndex(it => (it.RowIndex == reference)),
-                                                eXPDRSDXEditableFields.I_TABLE_ROW_PULSESIGNALSTRENGTH, (bool)(true), GetSingleITableSchema(filteredRows[0]));
+                                                eXPDRSDXEditableFields.I_TABLE_ROW_PULSESIGNALSTRENGTH, true, GetSingleITableSchema(filteredRows[0]));
                                         break;
                                     case (int)eInterrogationTypes.SLS:
                                         if (PulseVariable == 1)
                                         {
                                             filteredRows[0].BeginEdit();
-                                            filteredRows[0]["PulseVar"] = (bool)(true);
+                                            filteredRows[0]["PulseVar"] = true;
                                             filteredRows[0]["PulseSignalLevelA2"] = level;
                                             filteredRows[0]["PulseSignalStrengthA2"] = value;
                                             filteredRows[0].EndEdit();
@@ -480,13 +480,13 @@ namespace CYVIDOR
                                         if (PulseVariable == 1 && ITable.Count > 0)
                                             UpdateITable(
                                                 ITable.FindIndex(it => (it.RowIndex == reference)),
-                                                eXPDRSDXEditableFields.I_TABLE_ROW_PULSESIGNALSTRENGTH, (bool)(true), GetSingleITableSchema(filteredRows[0]));
+                                                eXPDRSDXEditableFields.I_TABLE_ROW_PULSESIGNALSTRENGTH, true, GetSingleITableSchema(filteredRows[0]));
                                         break;
                                     case (int)eInterrogationTypes.SLSALL:
                                         if (PulseVariable == 1)
                                         {
                                             filteredRows[0].BeginEdit();
-                                            filteredRows[0]["PulseVar"] = (bool)(true);
+                                            filteredRows[0]["PulseVar"] = true;
                                             filteredRows[0]["PulseSignalLevelA2"] = level;
                                             filteredRows[0]["PulseSignalStrengthA2"] = value;
                                             filteredRows[0].EndEdit();
@@ -494,7 +494,7 @@ namespace CYVIDOR
                                         if (PulseVariable == 1 && ITable.Count > 0)
                                             UpdateITable(
                                                 ITable.FindIndex(it => (it.RowIndex == reference)),
-                                                eXPDRSDXEditableFields.I_TABLE_ROW_PULSESIGNALSTRENGTH, (bool)(true), GetSingleITableSchema(filteredRows[0]));
+                                                eXPDRSDXEditableFields.I_TABLE_ROW_PULSESIGNALSTRENGTH, true, GetSingleITableSchema(filteredRows[0]));
                                         break;
                                 }
                                 break;

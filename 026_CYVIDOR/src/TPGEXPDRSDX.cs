@@ -69,7 +69,7 @@ namespace CYVIDOR
             txtData.Text = set.data;
             txtAddress.Text = set.addr;
             txtFormat.Text = set.format;
-            progDF.Value = Math.Min((int)set.df, progDF.Maximum);
+            progDF.Value = Math.Min(set.df, progDF.Maximum);
         }
 
         private void chkEnabledchanged(object sender, EventArgs e)
@@ -511,7 +511,7 @@ namespace CYVIDOR
                     // Binary format converts the hex data of the first reply row to bits using the
                     // bit count in cell 8, then reports those bits as octal. Other formats pass
                     // the cell text through unchanged.
-                    sd = mytools.GetBinFormat(dgdReply.Rows[0].Cells[5].Value.ToString(), (int)Convert.ToInt16(dgdReply.Rows[0].Cells[8].Value.ToString()));
+                    sd = mytools.GetBinFormat(dgdReply.Rows[0].Cells[5].Value.ToString(), Convert.ToInt16(dgdReply.Rows[0].Cells[8].Value.ToString()));
                     sb.Append(mytools.GetOctalFormat(sd));
                     break;
                 default:
@@ -793,7 +793,7 @@ namespace CYVIDOR
         {
             StringBuilder sb = new StringBuilder();
             sb.Append("ATCRBS=");
-            sb.Append(((Control)numMCBottomPercReply).Text);
+            sb.Append(numMCBottomPercReply.Text);
             return sb.ToString();
         }
         public string GetMeasPReplyTopModeSInfo()
@@ -832,7 +832,7 @@ namespace CYVIDOR
         {
             StringBuilder sb = new StringBuilder();
             sb.Append("MODES=");
-            sb.Append(((Control)numMSBottomPercReply).Text);
+            sb.Append(numMSBottomPercReply.Text);
             return sb.ToString();
         }
         #endregion GetPReply

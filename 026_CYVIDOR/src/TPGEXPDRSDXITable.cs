@@ -205,7 +205,7 @@ namespace CYVIDOR
                 cell(eXPDRSDXITableDataGrid.PLP1Level), cell(eXPDRSDXITableDataGrid.PLP2Level), cell(eXPDRSDXITableDataGrid.PLP3Level), cell(eXPDRSDXITableDataGrid.PLP4Level),
                 number(eXPDRSDXITableDataGrid.PLP1PwrDev, 0), number(eXPDRSDXITableDataGrid.PLP2PwrDev, 0), number(eXPDRSDXITableDataGrid.PLP3PwrDev, 0),
                 number(eXPDRSDXITableDataGrid.PLP4PwrDev, 0), cell(eXPDRSDXITableDataGrid.Frame), flag(eXPDRSDXITableDataGrid.PulseSync),
-                number(eXPDRSDXITableDataGrid.PulseWidth, 0.8), 0, false, (byte)2, false, flag(eXPDRSDXITableDataGrid.Enable), false, 1,
+                number(eXPDRSDXITableDataGrid.PulseWidth, 0.8), 0, false, 2, false, flag(eXPDRSDXITableDataGrid.Enable), false, 1,
                 mytools.GetPowerModeIndex(display["PMode"].ToString()), number(eXPDRSDXITableDataGrid.PLPwrDevMax, 9), flag(eXPDRSDXITableDataGrid.Sync));
         }
     }
