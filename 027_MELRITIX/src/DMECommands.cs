@@ -32,13 +32,13 @@ namespace MELRITIX
                     // The numeric decoders take the inclusive range, the prefix, the parameter id
                     // and the suffix; how they reject out-of-range input is decided in
                     // MELRITIXCommand.
-                    MELRITIXCommand.ByteSingleParameterDecoder((object[])lparsed[command_no], 0, 100, "DMEPARAMETERS ", (byte)0, ",TTG");
+                    MELRITIXCommand.ByteSingleParameterDecoder((object[])lparsed[command_no], 0, 100, "DMEPARAMETERS ", 0, ",TTG");
                     break;
                 case 1019:
-                    MELRITIXCommand.IntegerSingleParameterDecoder((object[])lparsed[command_no], 0, 8000, "DMEPARAMETERS ", (byte)2, ",TTG");
+                    MELRITIXCommand.IntegerSingleParameterDecoder((object[])lparsed[command_no], 0, 8000, "DMEPARAMETERS ", 2, ",TTG");
                     break;
                 case 1020:
-                    MELRITIXCommand.DoubleSingleParameterDecoder((object[])lparsed[command_no], 0.0, 400.0, "DMEPARAMETERS ", (byte)4, ",TTG");
+                    MELRITIXCommand.DoubleSingleParameterDecoder((object[])lparsed[command_no], 0.0, 400.0, "DMEPARAMETERS ", 4, ",TTG");
                     break;
                 case 1021:
                     lvalid.Clear();
@@ -46,26 +46,26 @@ namespace MELRITIX
                     // "-1" is accepted alongside NORMAL, so this parameter takes either a keyword
                     // or that literal value.
                     lvalid.Add("-1");
-                    MELRITIXCommand.SingleParameterDecoder((object[])lparsed[command_no],lvalid, "DMEPARAMETERS ", (byte)7, ",TTG");
+                    MELRITIXCommand.SingleParameterDecoder((object[])lparsed[command_no],lvalid, "DMEPARAMETERS ", 7, ",TTG");
                     break;
                 case 1022:
-                    MELRITIXCommand.DoubleSingleParameterDecoder((object[])lparsed[command_no], 0.0, 10000.0, "DMEPARAMETERS ", (byte)10, ",TTG");
+                    MELRITIXCommand.DoubleSingleParameterDecoder((object[])lparsed[command_no], 0.0, 10000.0, "DMEPARAMETERS ", 10, ",TTG");
                     break;
                 case 1023:
                     lvalid.Clear();
                     lvalid.Add("IN");
                     lvalid.Add("OUT");
-                    MELRITIXCommand.SingleParameterDecoder((object[])lparsed[command_no], lvalid, "DMEPARAMETERS ", (byte)11, ",TTG");
+                    MELRITIXCommand.SingleParameterDecoder((object[])lparsed[command_no], lvalid, "DMEPARAMETERS ", 11, ",TTG");
                     break;
                 case 1024:
-                    MELRITIXCommand.DoubleSingleParameterDecoder((object[])lparsed[command_no], 0.0, 400.0, "DMEPARAMETERS ", (byte)14, ",TTG");
+                    MELRITIXCommand.DoubleSingleParameterDecoder((object[])lparsed[command_no], 0.0, 400.0, "DMEPARAMETERS ", 14, ",TTG");
                     break;
                 case 1025:
                     lvalid.Clear();
                     lvalid.Add("TONE");
                     lvalid.Add("CODE");
                     lvalid.Add("OFF");
-                    MELRITIXCommand.SingleParameterDecoder((object[])lparsed[command_no], lvalid, "DMEPARAMETERS ", (byte)16, ",TTG");
+                    MELRITIXCommand.SingleParameterDecoder((object[])lparsed[command_no], lvalid, "DMEPARAMETERS ", 16, ",TTG");
                     break;
                 case 1026:
                     // Exactly one argument is required; it is upper-cased but not checked against
@@ -86,37 +86,37 @@ namespace MELRITIX
                 case 1027:
                     // This pair and 1029/1030 share the same limits, 50 to 250 as a byte and 150
                     // to 750 as an integer, for different parameter ids.
-                    MELRITIXCommand.ByteSingleParameterDecoder((object[])lparsed[command_no], 50, 250, "DMEPARAMETERS ", (byte)18, ",TTG");
+                    MELRITIXCommand.ByteSingleParameterDecoder((object[])lparsed[command_no], 50, 250, "DMEPARAMETERS ", 18, ",TTG");
                     break;
                 case 1028:
-                    MELRITIXCommand.IntegerSingleParameterDecoder((object[])lparsed[command_no], 150, 750, "DMEPARAMETERS ", (byte)19, ",TTG");
+                    MELRITIXCommand.IntegerSingleParameterDecoder((object[])lparsed[command_no], 150, 750, "DMEPARAMETERS ", 19, ",TTG");
                     break;
                 case 1029:
-                    MELRITIXCommand.ByteSingleParameterDecoder((object[])lparsed[command_no], 50, 250, "DMEPARAMETERS ", (byte)20, ",TTG");
+                    MELRITIXCommand.ByteSingleParameterDecoder((object[])lparsed[command_no], 50, 250, "DMEPARAMETERS ", 20, ",TTG");
                     break;
                 case 1030:
-                    MELRITIXCommand.IntegerSingleParameterDecoder((object[])lparsed[command_no], 150, 750, "DMEPARAMETERS ", (byte)21, ",TTG");
+                    MELRITIXCommand.IntegerSingleParameterDecoder((object[])lparsed[command_no], 150, 750, "DMEPARAMETERS ", 21, ",TTG");
                     break;
                 case 1031:
                     // Passed as integers, but the decoder takes doubles, so fractional values
                     // between 10 and 65 are allowed.
-                    MELRITIXCommand.DoubleSingleParameterDecoder((object[])lparsed[command_no], 10, 65, "DMEPARAMETERS ", (byte)22, ",TTG");
+                    MELRITIXCommand.DoubleSingleParameterDecoder((object[])lparsed[command_no], 10, 65, "DMEPARAMETERS ", 22, ",TTG");
                     break;
                 case 1032:
                     lvalid.Clear();
                     lvalid.Add("ON");
                     lvalid.Add("OFF");
-                    MELRITIXCommand.SingleParameterDecoder((object[])lparsed[command_no], lvalid, "DMEPARAMETERS ", (byte)33, ",TTG");
+                    MELRITIXCommand.SingleParameterDecoder((object[])lparsed[command_no], lvalid, "DMEPARAMETERS ", 33, ",TTG");
                     break;
                 case 1033:
                     // The only range here that is entirely negative at the low end: -19 to 9.
-                    MELRITIXCommand.DoubleSingleParameterDecoder((object[])lparsed[command_no], -19.0, 9.0, "DMEPARAMETERS ", (byte)34, ",TTG");
+                    MELRITIXCommand.DoubleSingleParameterDecoder((object[])lparsed[command_no], -19.0, 9.0, "DMEPARAMETERS ", 34, ",TTG");
                     break;
                 case 1049:
                     lvalid.Clear();
                     lvalid.Add("ON");
                     lvalid.Add("OFF");
-                    MELRITIXCommand.SingleParameterDecoder((object[])lparsed[command_no], lvalid, "DMEPARAMETERS ", (byte)37, ",TTG");
+                    MELRITIXCommand.SingleParameterDecoder((object[])lparsed[command_no], lvalid, "DMEPARAMETERS ", 37, ",TTG");
                     break;
                 case 1050:
                     lvalid.Clear();
@@ -125,15 +125,15 @@ namespace MELRITIX
                     lvalid.Add("ECHO");
                     lvalid.Add("IDENT");
                     lvalid.Add("INTERR");
-                    MELRITIXCommand.SingleParameterDecoder((object[])lparsed[command_no], lvalid, "DMEPARAMETERS ", (byte)39, ",TTG");
+                    MELRITIXCommand.SingleParameterDecoder((object[])lparsed[command_no], lvalid, "DMEPARAMETERS ", 39, ",TTG");
                     break;
                 // Case order does not follow code order; the switch matches by value, so 1034 and
                 // 1035 placed after 1050 is harmless.
                 case 1034:
-                    MELRITIXCommand.DoubleSingleParameterDecoder((object[])lparsed[command_no], 3.5, 9.0, "DMEPARAMETERS ", (byte)48, ",TTG");
+                    MELRITIXCommand.DoubleSingleParameterDecoder((object[])lparsed[command_no], 3.5, 9.0, "DMEPARAMETERS ", 48, ",TTG");
                     break;
                 case 1035:
-                    MELRITIXCommand.DoubleSingleParameterDecoder((object[])lparsed[command_no], -110.0, 5.0, "DMEPARAMETERS ", (byte)5, ",TTG");
+                    MELRITIXCommand.DoubleSingleParameterDecoder((object[])lparsed[command_no], -110.0, 5.0, "DMEPARAMETERS ", 5, ",TTG");
                     break;
                 case 1036:
                     // Commands without a value must arrive with no arguments at all; any argument
@@ -212,7 +212,7 @@ namespace MELRITIX
                     lvalid.Add("5VOR");
                     lvalid.Add("MHZX");
                     lvalid.Add("MHZY");
-                    MELRITIXCommand.SingleParameterDecoder((object[])lparsed[command_no], lvalid, "DMEPARAMETERS ", (byte)71, ",TTG");
+                    MELRITIXCommand.SingleParameterDecoder((object[])lparsed[command_no], lvalid, "DMEPARAMETERS ", 71, ",TTG");
                     break;
                 case 1041:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 1)
@@ -294,27 +294,27 @@ namespace MELRITIX
                     lvalid.Clear();
                     lvalid.Add("P1");
                     lvalid.Add("P2");
-                    MELRITIXCommand.SingleParameterDecoder((object[])lparsed[command_no], lvalid, "DMEPARAMETERS ", (byte)67, ",TTG");
+                    MELRITIXCommand.SingleParameterDecoder((object[])lparsed[command_no], lvalid, "DMEPARAMETERS ", 67, ",TTG");
                     break;
                 case 1045:
-                    MELRITIXCommand.DoubleSingleParameterDecoder((object[])lparsed[command_no], 0.0, 2.0, "DMEPARAMETERS ", (byte)65, ",TTG");
+                    MELRITIXCommand.DoubleSingleParameterDecoder((object[])lparsed[command_no], 0.0, 2.0, "DMEPARAMETERS ", 65, ",TTG");
                     break;
                 case 1046:
                     lvalid.Clear();
                     lvalid.Add("ON");
                     lvalid.Add("OFF");
-                    MELRITIXCommand.SingleParameterDecoder((object[])lparsed[command_no], lvalid, "DMEPARAMETERS ", (byte)61, ",TTG");
+                    MELRITIXCommand.SingleParameterDecoder((object[])lparsed[command_no], lvalid, "DMEPARAMETERS ", 61, ",TTG");
                     break;
                 case 1051:
                     lvalid.Clear();
                     lvalid.Add("ON");
                     lvalid.Add("OFF");
-                    MELRITIXCommand.SingleParameterDecoder((object[])lparsed[command_no], lvalid, "DMEPARAMETERS ", (byte)77, ",TTG");
+                    MELRITIXCommand.SingleParameterDecoder((object[])lparsed[command_no], lvalid, "DMEPARAMETERS ", 77, ",TTG");
                     break;
                 case 1047:
                     // The byte decoder is given double bounds here, while 1018 uses integer bounds
                     // for the same 0 to 100 range.
-                    MELRITIXCommand.ByteSingleParameterDecoder((object[])lparsed[command_no], 0.0, 100.0, "DMEPARAMETERS ", (byte)63, ",TTG");
+                    MELRITIXCommand.ByteSingleParameterDecoder((object[])lparsed[command_no], 0.0, 100.0, "DMEPARAMETERS ", 63, ",TTG");
                     break;
                 case 1048:
                     if (((ArrayList)((object[])lparsed[command_no])[1]).Count == 0)

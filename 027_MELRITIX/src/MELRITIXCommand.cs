@@ -134,19 +134,19 @@ namespace MELRITIX
         public static void ByteSingleParameterDecoder(object[] parsed, double minimum, double maximum, string prefix, byte id, string suffix, short queryvalue = -1)
         {
             byte value;
-            NumberDecoder(parsed, minimum, maximum, prefix, id, suffix, queryvalue, s => byte.TryParse(s, out value) ? (double?)value : null);
+            NumberDecoder(parsed, minimum, maximum, prefix, id, suffix, queryvalue, s => byte.TryParse(s, out value) ? value : null);
         }
 
         public static void IntegerSingleParameterDecoder(object[] parsed, int minimum, int maximum, string prefix, byte id, string suffix, short queryvalue = -1)
         {
             int value;
-            NumberDecoder(parsed, minimum, maximum, prefix, id, suffix, queryvalue, s => int.TryParse(s, out value) ? (double?)value : null);
+            NumberDecoder(parsed, minimum, maximum, prefix, id, suffix, queryvalue, s => int.TryParse(s, out value) ? value : null);
         }
 
         public static void DoubleSingleParameterDecoder(object[] parsed, double minimum, double maximum, string prefix, byte id, string suffix, short queryvalue = -1)
         {
             double value;
-            NumberDecoder(parsed, minimum, maximum, prefix, id, suffix, queryvalue, s => double.TryParse(s, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value) ? (double?)value : null);
+            NumberDecoder(parsed, minimum, maximum, prefix, id, suffix, queryvalue, s => double.TryParse(s, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value) ? value : null);
         }
 
         /// <summary>

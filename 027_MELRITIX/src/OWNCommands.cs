@@ -145,7 +145,7 @@ namespace MELRITIX
 					int address = 0;
 					// The address is read as hex, with no 0x prefix allowed, and sent in decimal.
 					// Example: "FFFFFF" gives 16777215.
-					if (int.TryParse(((ArrayList)((object[])lparsed[checked(command_no)])[1])[0].ToString(), System.Globalization.NumberStyles.HexNumber, (System.IFormatProvider)CultureInfo.InvariantCulture, out address))
+					if (int.TryParse(((ArrayList)((object[])lparsed[checked(command_no)])[1])[0].ToString(), System.Globalization.NumberStyles.HexNumber, CultureInfo.InvariantCulture, out address))
 					{
 						// Valid addresses fit in 24 bits, 0 to 0xFFFFFF. Hex with eight digits and
 						// the top bit set parses as a negative int and is rejected here.

@@ -48,7 +48,7 @@ namespace MELRITIX
 					// The mask is read as hex with no 0x prefix allowed. Since parsing into a
 					// short, "FFF" gives 4095 but "8000" to "FFFF" give negative values and fail
 					// the range check below; five or more hex digits fail to parse.
-					if (short.TryParse(((ArrayList)((object[])lparsed[checked(command_no)])[1])[0].ToString(), System.Globalization.NumberStyles.HexNumber, (System.IFormatProvider)CultureInfo.InvariantCulture, out mask))
+					if (short.TryParse(((ArrayList)((object[])lparsed[checked(command_no)])[1])[0].ToString(), System.Globalization.NumberStyles.HexNumber, CultureInfo.InvariantCulture, out mask))
 					{
 						// Valid masks are 0 to 4095 (0x000 to 0xFFF), i.e. twelve bits. The device
 						// receives the decimal form, so "FFF" is sent as "RCVRMASK 4095".

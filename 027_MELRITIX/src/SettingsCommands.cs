@@ -114,7 +114,7 @@ namespace MELRITIX
                                 // The query marker is one past the highest member of
                                 // eScopeChannels, so it never names a real member. Adding a member
                                 // with a larger value moves the number this query sends.
-                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("SCOPE_CH1 " + ((int)(eScopeChannels)(Enum.GetValues(typeof(eScopeChannels)).Cast<eScopeChannels>().Max())+1));
+                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("SCOPE_CH1 " + ((int)Enum.GetValues(typeof(eScopeChannels)).Cast<eScopeChannels>().Max() + 1));
                             }
                             else
                             {
@@ -152,7 +152,7 @@ namespace MELRITIX
                             {
                                 // Uses the same eScopeChannels marker as SCOPE_CH1, so both scope
                                 // queries send the same number.
-                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("SCOPE_CH2 " + ((int)(eScopeChannels)(Enum.GetValues(typeof(eScopeChannels)).Cast<eScopeChannels>().Max())+1));
+                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("SCOPE_CH2 " + ((int)Enum.GetValues(typeof(eScopeChannels)).Cast<eScopeChannels>().Max() + 1));
                             }
                             else
                             {
@@ -199,7 +199,7 @@ namespace MELRITIX
                             {
                                 // The query marker is one past the highest eReceiverPath member,
                                 // the same scheme as the scope channels.
-                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("SETRCVRPATH " + ((int)(eReceiverPath)(Enum.GetValues(typeof(eReceiverPath)).Cast<eReceiverPath>().Max())+1));
+                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("SETRCVRPATH " + ((int)Enum.GetValues(typeof(eReceiverPath)).Cast<eReceiverPath>().Max() + 1));
 
                             }
                             else
@@ -310,7 +310,7 @@ namespace MELRITIX
                             // when slot 4 is set.
                             MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
 
                     }
@@ -355,7 +355,7 @@ namespace MELRITIX
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 21:
@@ -387,7 +387,7 @@ namespace MELRITIX
                             // case 22.
                             MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 22:
@@ -401,7 +401,7 @@ namespace MELRITIX
                         {
                             MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 /*********************XPDR COMMANDS***************************/
@@ -446,7 +446,7 @@ namespace MELRITIX
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
 
@@ -484,7 +484,7 @@ namespace MELRITIX
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 37:
@@ -519,7 +519,7 @@ namespace MELRITIX
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 44:
@@ -555,7 +555,7 @@ namespace MELRITIX
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 51:
@@ -592,7 +592,7 @@ namespace MELRITIX
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 58:
@@ -627,7 +627,7 @@ namespace MELRITIX
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 65:
@@ -658,7 +658,7 @@ namespace MELRITIX
                             // commands.
                             MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 /*********** UAT COMMANDS *********************/
@@ -691,7 +691,7 @@ namespace MELRITIX
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 31:
@@ -719,7 +719,7 @@ namespace MELRITIX
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 38:
@@ -747,7 +747,7 @@ namespace MELRITIX
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 45:
@@ -775,7 +775,7 @@ namespace MELRITIX
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 52:
@@ -803,7 +803,7 @@ namespace MELRITIX
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 59:
@@ -831,7 +831,7 @@ namespace MELRITIX
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 25:
@@ -870,7 +870,7 @@ namespace MELRITIX
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 32:
@@ -906,7 +906,7 @@ namespace MELRITIX
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 39:
@@ -943,7 +943,7 @@ namespace MELRITIX
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 46:
@@ -979,7 +979,7 @@ namespace MELRITIX
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 53:
@@ -1017,7 +1017,7 @@ namespace MELRITIX
 
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 60:
@@ -1054,7 +1054,7 @@ namespace MELRITIX
 
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 /*********** DME???XPDR PHASE COMMANDS ************/
@@ -1094,7 +1094,7 @@ namespace MELRITIX
 
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 33:
@@ -1131,7 +1131,7 @@ namespace MELRITIX
 
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 40:
@@ -1167,7 +1167,7 @@ namespace MELRITIX
 
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 47:
@@ -1205,7 +1205,7 @@ namespace MELRITIX
 
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 54:
@@ -1244,7 +1244,7 @@ namespace MELRITIX
 
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 61:
@@ -1281,7 +1281,7 @@ namespace MELRITIX
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 /*********** TCAS COMMANDS***********/
@@ -1314,7 +1314,7 @@ namespace MELRITIX
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 34:
@@ -1342,7 +1342,7 @@ namespace MELRITIX
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 41:
@@ -1370,7 +1370,7 @@ namespace MELRITIX
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 48:
@@ -1398,7 +1398,7 @@ namespace MELRITIX
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 55:
@@ -1426,7 +1426,7 @@ namespace MELRITIX
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 62:
@@ -1454,7 +1454,7 @@ namespace MELRITIX
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 /*********** ANTENNA AND RISE FALL TIME SWITCHING ***************/
@@ -1488,14 +1488,14 @@ namespace MELRITIX
                             if ((bool)((Object[])lparsed[command_no])[4] == true)
                             {
                                 //for query
-                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("RISEFALLA " + ((int)(eRiseFallIndex)(Enum.GetValues(typeof(eRiseFallIndex)).Cast<eRiseFallIndex>().Max()) + 1));
+                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("RISEFALLA " + ((int)Enum.GetValues(typeof(eRiseFallIndex)).Cast<eRiseFallIndex>().Max() + 1));
                             }
                             else
                             {
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 35:
@@ -1523,14 +1523,14 @@ namespace MELRITIX
                             if ((bool)((Object[])lparsed[command_no])[4] == true)
                             {
                                 //for query
-                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("RISEFALLB " + ((int)(eRiseFallIndex)(Enum.GetValues(typeof(eRiseFallIndex)).Cast<eRiseFallIndex>().Max()) + 1));
+                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("RISEFALLB " + ((int)Enum.GetValues(typeof(eRiseFallIndex)).Cast<eRiseFallIndex>().Max() + 1));
                             }
                             else
                             {
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 42:
@@ -1559,7 +1559,7 @@ namespace MELRITIX
                             if ((bool)((Object[])lparsed[command_no])[4] == true)
                             {
                                 //for query
-                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("RISEFALLC " + ((int)(eRiseFallIndex)(Enum.GetValues(typeof(eRiseFallIndex)).Cast<eRiseFallIndex>().Max()) + 1));
+                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("RISEFALLC " + ((int)Enum.GetValues(typeof(eRiseFallIndex)).Cast<eRiseFallIndex>().Max() + 1));
                             }
                             else
                             {
@@ -1567,7 +1567,7 @@ namespace MELRITIX
 
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 49:
@@ -1596,14 +1596,14 @@ namespace MELRITIX
                             if ((bool)((Object[])lparsed[command_no])[4] == true)
                             {
                                 //for query
-                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("RISEFALLD " + ((int)(eRiseFallIndex)(Enum.GetValues(typeof(eRiseFallIndex)).Cast<eRiseFallIndex>().Max()) + 1));
+                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("RISEFALLD " + ((int)Enum.GetValues(typeof(eRiseFallIndex)).Cast<eRiseFallIndex>().Max() + 1));
                             }
                             else
                             {
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 56:
@@ -1632,14 +1632,14 @@ namespace MELRITIX
                             if ((bool)((Object[])lparsed[command_no])[4] == true)
                             {
                                 //for query
-                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("RISEFALLE " + ((int)(eRiseFallIndex)(Enum.GetValues(typeof(eRiseFallIndex)).Cast<eRiseFallIndex>().Max()) + 1));
+                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("RISEFALLE " + ((int)Enum.GetValues(typeof(eRiseFallIndex)).Cast<eRiseFallIndex>().Max() + 1));
                             }
                             else
                             {
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 63:
@@ -1671,14 +1671,14 @@ namespace MELRITIX
                             if ((bool)((Object[])lparsed[command_no])[4] == true)
                             {
                                 //for query
-                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("RISEFALLF " + ((int)(eRiseFallIndex)(Enum.GetValues(typeof(eRiseFallIndex)).Cast<eRiseFallIndex>().Max()) + 1));
+                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("RISEFALLF " + ((int)Enum.GetValues(typeof(eRiseFallIndex)).Cast<eRiseFallIndex>().Max() + 1));
                             }
                             else
                             {
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 /*********** MODUALTION COMMANDS ******************/
@@ -1712,7 +1712,7 @@ namespace MELRITIX
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 36:
@@ -1740,7 +1740,7 @@ namespace MELRITIX
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 43:
@@ -1768,7 +1768,7 @@ namespace MELRITIX
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 50:
@@ -1796,7 +1796,7 @@ namespace MELRITIX
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 57:
@@ -1825,7 +1825,7 @@ namespace MELRITIX
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 64:
@@ -1854,7 +1854,7 @@ namespace MELRITIX
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 /*********** OEM COMMAND ************/
@@ -1897,14 +1897,14 @@ namespace MELRITIX
                             if((bool)((Object[])lparsed[command_no])[4] == true)
                             {
                                 //for query
-                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("OEM " + ((int)(eOEM)(Enum.GetValues(typeof(eOEM)).Cast<eOEM>().Max()) + 1));
+                                MELRITIXCommand.command = Encoding.ASCII.GetBytes("OEM " + ((int)Enum.GetValues(typeof(eOEM)).Cast<eOEM>().Max() + 1));
                             }
                             else
                             {
                                 MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                             }
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
 
@@ -2015,7 +2015,7 @@ namespace MELRITIX
                         {
                             MELRITIXCommand.command = Encoding.ASCII.GetBytes("ACKCMDERROR <" + ((Object[])lparsed[command_no])[2] + "> Invalid Argument");
                         }
-                        query = (eRGSTypeOfQuery)(eRGSTypeOfQuery.eSetCommand);
+                        query = eRGSTypeOfQuery.eSetCommand;
                         return;
                     }
                 case 68:
