@@ -238,7 +238,7 @@ namespace TrafficDisplay
 
                             if (LUpdates[i].XYAnnotationIndex != -1)
                             {
-                                Intr = (XYPointAnnotation)Traffic_Display.Annotations[LUpdates[i].XYAnnotationIndex];
+                                Intr = Traffic_Display.Annotations[LUpdates[i].XYAnnotationIndex];
                                 Intr.XPosition = px;
                                 Intr.YPosition = py;
                                 if (chkCaption.Checked)
@@ -311,7 +311,7 @@ namespace TrafficDisplay
                                 {
                                     if (LUpdates[i].PXYAnnotationIndex != -1)
                                     {
-                                        intr = (XYPointAnnotation)Traffic_Display.Annotations[LUpdates[i].PXYAnnotationIndex];
+                                        intr = Traffic_Display.Annotations[LUpdates[i].PXYAnnotationIndex];
                                         intr.XPosition = px;
                                         intr.YPosition = py;
                                         if (chkCaption.Checked)
