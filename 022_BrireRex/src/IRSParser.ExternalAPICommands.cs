@@ -33,19 +33,19 @@ namespace BrireRex
             // below.
             byte sourcechr = 4;
             ushort num = 0;
-            short num2 = 0;
-            string[] strArray1 = new string[] { ":" };
-            // Splits on ':' and drops empty segments. With "TTG:CAL:SG1:TXFREQ 1030", strArray is
-            // {"TTG","CAL","SG1","TXFREQ 1030"}; strArray[2] ("SG1" here) is the part later parsed
+            short power = 0;
+            string[] separators = new string[] { ":" };
+            // Splits on ':' and drops empty segments. With "TTG:CAL:SG1:TXFREQ 1030", segments is
+            // {"TTG","CAL","SG1","TXFREQ 1030"}; segments[2] ("SG1" here) is the part later parsed
             // as an eSignalGenerators name.
-            string[] strArray = cmd.Split(strArray1, StringSplitOptions.RemoveEmptyEntries);
+            string[] segments = cmd.Split(separators, StringSplitOptions.RemoveEmptyEntries);
             // The last colon segment carries keyword and arguments separated by single spaces.
             // Repeated spaces give empty tokens, so an extra space before the value leaves
-            // strArray2[1] empty.
-            string[] strArray2 = strArray[strArray.Length - 1].Split(new char[] { ' ' });
+            // words[1] empty.
+            string[] words = segments[segments.Length - 1].Split(new char[] { ' ' });
             // A keyword with no argument skips all dispatch and is answered with code 5 in the
             // else branch.
-            if (strArray2.Length >= 2)
+            if (words.Length >= 2)
             {
                 eSourceChr chr = source;
                 switch (chr)
@@ -65,28 +65,28 @@ namespace BrireRex
                 // The keyword is mapped to a meaning name through the config file. Enum.Parse
                 // throws if that name is not an eTTG7000Meanings member, and nothing in this
                 // method catches it.
-                string text1 = ApplicationConfig.GetConfigValueFromFile("ttg7000.config", strArray2[0], "MEANING").TrimEnd(new char[] { ' ' });
-                switch (((eTTG7000Meanings) Enum.Parse(typeof(eTTG7000Meanings), text1.ToUpper())))
+                string meaning = ApplicationConfig.GetConfigValueFromFile("ttg7000.config", words[0], "MEANING").TrimEnd(new char[] { ' ' });
+                switch (((eTTG7000Meanings) Enum.Parse(typeof(eTTG7000Meanings), meaning.ToUpper())))
                 {
                     case eTTG7000Meanings.TTG_CALIBRATION_DSPCALIBRATION:
                         // DSP calibration forwards the keyword and only the first argument,
                         // unvalidated.
-                        this.FromExtAPIToDSP_Calibration_DSP(sourcechr, strArray2[0], strArray2[1]);
+                        this.FromExtAPIToDSP_Calibration_DSP(sourcechr, words[0], words[1]);
                         return;
 
                     case eTTG7000Meanings.TTG_CALIBRATION_SQLCALIBRATION:
                         // SQL calibration needs at least three arguments. With fewer, indexing
-                        // strArray2[3] throws instead of answering with an error code.
-                        this.FromExtAPIToDB_Calibration_SQL(strArray2[1] + " " + strArray2[2] + " " + strArray2[3]);
+                        // words[3] throws instead of answering with an error code.
+                        this.FromExtAPIToDB_Calibration_SQL(words[1] + " " + words[2] + " " + words[3]);
                         return;
 
                     case eTTG7000Meanings.TTG_CALIBRATION_SELFSUPPRESSIONCAL:
                         // Contains, not equality, is used, so any argument holding "ON" anywhere
                         // (for example "NONE") passes. "ON" is tested first, so an argument
                         // containing both maps to 1.
-                        if ((strArray2[1].ToUpper().Contains("ON") || strArray2[1].ToUpper().Contains("OFF")))
+                        if ((words[1].ToUpper().Contains("ON") || words[1].ToUpper().Contains("OFF")))
                         {
-                            this.FromExtAPIToDSP_SystemSettings_SelfSuppression(sourcechr, (byte) (strArray2[1].ToUpper().Contains("ON") ? 1 : 0));
+                            this.FromExtAPIToDSP_SystemSettings_SelfSuppression(sourcechr, (byte) (words[1].ToUpper().Contains("ON") ? 1 : 0));
                         }
                         else
                         {
@@ -97,15 +97,15 @@ namespace BrireRex
                             switch (chr2)
                             {
                                 case eSourceChr.RGS2000:
-                                    this.myform.FromKernelToUSB_ACK((SerialPort) sender, strArray2[0], 6);
+                                    this.myform.FromKernelToUSB_ACK((SerialPort) sender, words[0], 6);
                                     break;
 
                                 case eSourceChr.GPIB488P2:
-                                    this.myform.SetStatusRegisterByAnswer("TTG:CAL:ACK:" + strArray2[0] + " " + Convert.ToString(6));
+                                    this.myform.SetStatusRegisterByAnswer("TTG:CAL:ACK:" + words[0] + " " + Convert.ToString(6));
                                     break;
 
                                 case eSourceChr.EXTERNALAPI:
-                                    this.myform.FromKernelToExtAPI_ACK((UserConnection) sender, strArray2[0], 6);
+                                    this.myform.FromKernelToExtAPI_ACK((UserConnection) sender, words[0], 6);
                                     break;
                             }
                         }
@@ -116,14 +116,14 @@ namespace BrireRex
                         // The generator name is taken from the third colon segment, not from the
                         // argument list. A name that is not an eSignalGenerators member throws
                         // from Enum.Parse.
-                        string str = strArray[2];
+                        string generatorName = segments[2];
                         // Accepts 0..65535. Negative, fractional or larger values are rejected
                         // with code 6.
-                        if (ushort.TryParse(strArray2[1], out num))
+                        if (ushort.TryParse(words[1], out num))
                         {
                             // The generator enum value is cast through eTTG7000Meanings and then
                             // to ushort. Only the numeric value reaches the DSP.
-                            this.FromExtAPIToDSP_TransmitterSettings_TxFrequency(sourcechr, (ushort) ((eTTG7000Meanings) Enum.Parse(typeof(eSignalGenerators), str.ToUpper())), num);
+                            this.FromExtAPIToDSP_TransmitterSettings_TxFrequency(sourcechr, (ushort) ((eTTG7000Meanings) Enum.Parse(typeof(eSignalGenerators), generatorName.ToUpper())), num);
                         }
                         else
                         {
@@ -131,15 +131,15 @@ namespace BrireRex
                             switch (chr3)
                             {
                                 case eSourceChr.RGS2000:
-                                    this.myform.FromKernelToUSB_ACK((SerialPort) sender, strArray2[0], 6);
+                                    this.myform.FromKernelToUSB_ACK((SerialPort) sender, words[0], 6);
                                     break;
 
                                 case eSourceChr.GPIB488P2:
-                                    this.myform.SetStatusRegisterByAnswer("TTG:CAL:ACK:" + strArray2[0] + " " + Convert.ToString(6));
+                                    this.myform.SetStatusRegisterByAnswer("TTG:CAL:ACK:" + words[0] + " " + Convert.ToString(6));
                                     break;
 
                                 case eSourceChr.EXTERNALAPI:
-                                    this.myform.FromKernelToExtAPI_ACK((UserConnection) sender, strArray2[0], 6);
+                                    this.myform.FromKernelToExtAPI_ACK((UserConnection) sender, words[0], 6);
                                     break;
                             }
                         }
@@ -148,9 +148,9 @@ namespace BrireRex
                     case eTTG7000Meanings.TTG_CALIBRATION_TXCWPULSECAL:
                         // "CW" is tested first and maps to 1, anything containing only "PULSE"
                         // maps to 0.
-                        if ((strArray2[1].ToUpper().Contains("CW") || strArray2[1].ToUpper().Contains("PULSE")))
+                        if ((words[1].ToUpper().Contains("CW") || words[1].ToUpper().Contains("PULSE")))
                         {
-                            this.FromExtAPIToDSP_TransmitterSettings_TxCWPulse(sourcechr, (byte) ((eTTG7000Meanings) Enum.Parse(typeof(eSignalGenerators), strArray[2].ToUpper())), (byte) (strArray2[1].ToUpper().Contains("CW") ? 1 : 0));
+                            this.FromExtAPIToDSP_TransmitterSettings_TxCWPulse(sourcechr, (byte) ((eTTG7000Meanings) Enum.Parse(typeof(eSignalGenerators), segments[2].ToUpper())), (byte) (words[1].ToUpper().Contains("CW") ? 1 : 0));
                         }
                         else
                         {
@@ -158,15 +158,15 @@ namespace BrireRex
                             switch (chr4)
                             {
                                 case eSourceChr.RGS2000:
-                                    this.myform.FromKernelToUSB_ACK((SerialPort) sender, strArray2[0], 6);
+                                    this.myform.FromKernelToUSB_ACK((SerialPort) sender, words[0], 6);
                                     break;
 
                                 case eSourceChr.GPIB488P2:
-                                    this.myform.SetStatusRegisterByAnswer("TTG:CAL:ACK:" + strArray2[0] + " " + Convert.ToString(6));
+                                    this.myform.SetStatusRegisterByAnswer("TTG:CAL:ACK:" + words[0] + " " + Convert.ToString(6));
                                     break;
 
                                 case eSourceChr.EXTERNALAPI:
-                                    this.myform.FromKernelToExtAPI_ACK((UserConnection) sender, strArray2[0], 6);
+                                    this.myform.FromKernelToExtAPI_ACK((UserConnection) sender, words[0], 6);
                                     break;
                             }
                         }
@@ -175,53 +175,53 @@ namespace BrireRex
                     case eTTG7000Meanings.TTG_CALIBRATION_TXPATHCAL:
                         // Substring matching accepts any argument holding one of these tokens,
                         // including longer words that merely contain them.
-                        if (strArray2[1].ToUpper().Contains("T1") || strArray2[1].ToUpper().Contains("T2") || strArray2[1].ToUpper().Contains("T3") || strArray2[1].ToUpper().Contains("T4") || strArray2[1].ToUpper().Contains("TOP(ALL)") || strArray2[1].ToUpper().Contains("B1") || strArray2[1].ToUpper().Contains("B2") || strArray2[1].ToUpper().Contains("B3") || strArray2[1].ToUpper().Contains("B4") || strArray2[1].ToUpper().Contains("BOTTOM(ALL)"))
+                        if (words[1].ToUpper().Contains("T1") || words[1].ToUpper().Contains("T2") || words[1].ToUpper().Contains("T3") || words[1].ToUpper().Contains("T4") || words[1].ToUpper().Contains("TOP(ALL)") || words[1].ToUpper().Contains("B1") || words[1].ToUpper().Contains("B2") || words[1].ToUpper().Contains("B3") || words[1].ToUpper().Contains("B4") || words[1].ToUpper().Contains("BOTTOM(ALL)"))
                         {
                             // The checks below run in sequence with no else, so when several
                             // tokens match, the last one wins. "BOTTOM(ALL)" yields 9, and
                             // "TOP(ALL)" yields 4 because it contains none of the later tokens.
                             // The resulting path index runs from 0 (T1) to 9 (BOTTOM(ALL)).
-                            if (strArray2[1].ToUpper().Contains("T1"))
+                            if (words[1].ToUpper().Contains("T1"))
                             {
                                 num = 0;
                             }
-                            if (strArray2[1].ToUpper().Contains("T2"))
+                            if (words[1].ToUpper().Contains("T2"))
                             {
                                 num = 1;
                             }
-                            if (strArray2[1].ToUpper().Contains("T3"))
+                            if (words[1].ToUpper().Contains("T3"))
                             {
                                 num = 2;
                             }
-                            if (strArray2[1].ToUpper().Contains("T4"))
+                            if (words[1].ToUpper().Contains("T4"))
                             {
                                 num = 3;
                             }
-                            if (strArray2[1].ToUpper().Contains("TOP(ALL)"))
+                            if (words[1].ToUpper().Contains("TOP(ALL)"))
                             {
                                 num = 4;
                             }
-                            if (strArray2[1].ToUpper().Contains("B1"))
+                            if (words[1].ToUpper().Contains("B1"))
                             {
                                 num = 5;
                             }
-                            if (strArray2[1].ToUpper().Contains("B2"))
+                            if (words[1].ToUpper().Contains("B2"))
                             {
                                 num = 6;
                             }
-                            if (strArray2[1].ToUpper().Contains("B3"))
+                            if (words[1].ToUpper().Contains("B3"))
                             {
                                 num = 7;
                             }
-                            if (strArray2[1].ToUpper().Contains("B4"))
+                            if (words[1].ToUpper().Contains("B4"))
                             {
                                 num = 8;
                             }
-                            if (strArray2[1].ToUpper().Contains("BOTTOM(ALL)"))
+                            if (words[1].ToUpper().Contains("BOTTOM(ALL)"))
                             {
                                 num = 9;
                             }
-                            this.FromExtAPIToDSP_TransmitterSettings_TxPath(sourcechr, (byte) ((eTTG7000Meanings) Enum.Parse(typeof(eSignalGenerators), strArray[2].ToUpper())), (byte) num);
+                            this.FromExtAPIToDSP_TransmitterSettings_TxPath(sourcechr, (byte) ((eTTG7000Meanings) Enum.Parse(typeof(eSignalGenerators), segments[2].ToUpper())), (byte) num);
                         }
                         else
                         {
@@ -229,15 +229,15 @@ namespace BrireRex
                             switch (chr5)
                             {
                                 case eSourceChr.RGS2000:
-                                    this.myform.FromKernelToUSB_ACK((SerialPort) sender, strArray2[0], 6);
+                                    this.myform.FromKernelToUSB_ACK((SerialPort) sender, words[0], 6);
                                     break;
 
                                 case eSourceChr.GPIB488P2:
-                                    this.myform.SetStatusRegisterByAnswer("TTG:CAL:ACK:" + strArray2[0] + " " + Convert.ToString(6));
+                                    this.myform.SetStatusRegisterByAnswer("TTG:CAL:ACK:" + words[0] + " " + Convert.ToString(6));
                                     break;
 
                                 case eSourceChr.EXTERNALAPI:
-                                    this.myform.FromKernelToExtAPI_ACK((UserConnection) sender, strArray2[0], 6);
+                                    this.myform.FromKernelToExtAPI_ACK((UserConnection) sender, words[0], 6);
                                     break;
                             }
                         }
@@ -245,13 +245,13 @@ namespace BrireRex
 
                     case eTTG7000Meanings.TTG_CALIBRATION_TXPOWERCAL:
                     {
-                        string str2 = strArray[2];
+                        string generatorName = segments[2];
                         // Accepts a signed 16-bit value, but only its magnitude is sent, truncated
                         // to a byte. -12 becomes 12, and 300 wraps to 44 (300 - 256).
                         // short.MinValue makes Math.Abs throw OverflowException.
-                        if (short.TryParse(strArray2[1], out num2))
+                        if (short.TryParse(words[1], out power))
                         {
-                            this.FromExtAPIToDSP_TransmitterSettings_TxPower(sourcechr, (byte) ((eTTG7000Meanings) Enum.Parse(typeof(eSignalGenerators), str2.ToUpper())), (byte) Math.Abs(num2));
+                            this.FromExtAPIToDSP_TransmitterSettings_TxPower(sourcechr, (byte) ((eTTG7000Meanings) Enum.Parse(typeof(eSignalGenerators), generatorName.ToUpper())), (byte) Math.Abs(power));
                         }
                         else
                         {
@@ -259,15 +259,15 @@ namespace BrireRex
                             switch (chr6)
                             {
                                 case eSourceChr.RGS2000:
-                                    this.myform.FromKernelToUSB_ACK((SerialPort) sender, strArray2[0], 6);
+                                    this.myform.FromKernelToUSB_ACK((SerialPort) sender, words[0], 6);
                                     break;
 
                                 case eSourceChr.GPIB488P2:
-                                    this.myform.SetStatusRegisterByAnswer("TTG:CAL:ACK:" + strArray2[0] + " " + Convert.ToString(6));
+                                    this.myform.SetStatusRegisterByAnswer("TTG:CAL:ACK:" + words[0] + " " + Convert.ToString(6));
                                     break;
 
                                 case eSourceChr.EXTERNALAPI:
-                                    this.myform.FromKernelToExtAPI_ACK((UserConnection) sender, strArray2[0], 6);
+                                    this.myform.FromKernelToExtAPI_ACK((UserConnection) sender, words[0], 6);
                                     break;
                             }
                         }
@@ -275,14 +275,14 @@ namespace BrireRex
                     }
                     case eTTG7000Meanings.TTG_CALIBRATION_TXPHASECAL:
                     {
-                        string str3 = strArray[2];
+                        string generatorName = segments[2];
                         // The range check is done on a ushort, but the value is then cast to byte.
                         // 370 passes the parse and reaches the DSP as 114.
-                        if (ushort.TryParse(strArray2[1], out num))
+                        if (ushort.TryParse(words[1], out num))
                         {
                             // Unlike the other transmitter commands, the generator is passed here
                             // as ushort, not byte.
-                            this.FromExtAPIToDSP_TransmitterSettings_TxPhase(sourcechr, (ushort) ((eTTG7000Meanings) Enum.Parse(typeof(eSignalGenerators), str3.ToUpper())), (byte) num);
+                            this.FromExtAPIToDSP_TransmitterSettings_TxPhase(sourcechr, (ushort) ((eTTG7000Meanings) Enum.Parse(typeof(eSignalGenerators), generatorName.ToUpper())), (byte) num);
                         }
                         else
                         {
@@ -290,24 +290,24 @@ namespace BrireRex
                             switch (chr7)
                             {
                                 case eSourceChr.RGS2000:
-                                    this.myform.FromKernelToUSB_ACK((SerialPort) sender, strArray2[0], 6);
+                                    this.myform.FromKernelToUSB_ACK((SerialPort) sender, words[0], 6);
                                     break;
 
                                 case eSourceChr.GPIB488P2:
-                                    this.myform.SetStatusRegisterByAnswer("TTG:CAL:ACK:" + strArray2[0] + " " + Convert.ToString(6));
+                                    this.myform.SetStatusRegisterByAnswer("TTG:CAL:ACK:" + words[0] + " " + Convert.ToString(6));
                                     break;
 
                                 case eSourceChr.EXTERNALAPI:
-                                    this.myform.FromKernelToExtAPI_ACK((UserConnection) sender, strArray2[0], 6);
+                                    this.myform.FromKernelToExtAPI_ACK((UserConnection) sender, words[0], 6);
                                     break;
                             }
                         }
                         break;
                     }
                     case eTTG7000Meanings.TTG_CALIBRATION_TXEXTERNALCAL:
-                        if ((strArray2[1].ToUpper().Contains("ON") || strArray2[1].ToUpper().Contains("OFF")))
+                        if ((words[1].ToUpper().Contains("ON") || words[1].ToUpper().Contains("OFF")))
                         {
-                            this.FromExtAPIToDSP_TransmitterSettings_TxExtMod(sourcechr, (byte) ((eTTG7000Meanings) Enum.Parse(typeof(eSignalGenerators), strArray[2].ToUpper())), (byte) (strArray2[1].ToUpper().Contains("ON") ? 1 : 0));
+                            this.FromExtAPIToDSP_TransmitterSettings_TxExtMod(sourcechr, (byte) ((eTTG7000Meanings) Enum.Parse(typeof(eSignalGenerators), segments[2].ToUpper())), (byte) (words[1].ToUpper().Contains("ON") ? 1 : 0));
                         }
                         else
                         {
@@ -315,15 +315,15 @@ namespace BrireRex
                             switch (chr8)
                             {
                                 case eSourceChr.RGS2000:
-                                    this.myform.FromKernelToUSB_ACK((SerialPort) sender, strArray2[0], 6);
+                                    this.myform.FromKernelToUSB_ACK((SerialPort) sender, words[0], 6);
                                     break;
 
                                 case eSourceChr.GPIB488P2:
-                                    this.myform.SetStatusRegisterByAnswer("TTG:CAL:ACK:" + strArray2[0] + " " + Convert.ToString(6));
+                                    this.myform.SetStatusRegisterByAnswer("TTG:CAL:ACK:" + words[0] + " " + Convert.ToString(6));
                                     break;
 
                                 case eSourceChr.EXTERNALAPI:
-                                    this.myform.FromKernelToExtAPI_ACK((UserConnection) sender, strArray2[0], 6);
+                                    this.myform.FromKernelToExtAPI_ACK((UserConnection) sender, words[0], 6);
                                     break;
                             }
                         }
@@ -332,9 +332,9 @@ namespace BrireRex
                     case eTTG7000Meanings.TTG_CALIBRATION_TXRISEFALLCAL:
                         // Any argument containing the letter "S" maps to 1. Anything else
                         // containing "N" maps to 0. So "NS" also yields 1.
-                        if (strArray2[1].ToUpper().Contains("S") || strArray2[1].ToUpper().Contains("N"))
+                        if (words[1].ToUpper().Contains("S") || words[1].ToUpper().Contains("N"))
                         {
-                            this.FromExtAPIToDSP_TransmitterSettings_TxRiseFall(sourcechr, (byte) ((eTTG7000Meanings) Enum.Parse(typeof(eSignalGenerators), strArray[2].ToUpper())), (byte) (strArray2[1].ToUpper().Contains("S") ? 1 : 0));
+                            this.FromExtAPIToDSP_TransmitterSettings_TxRiseFall(sourcechr, (byte) ((eTTG7000Meanings) Enum.Parse(typeof(eSignalGenerators), segments[2].ToUpper())), (byte) (words[1].ToUpper().Contains("S") ? 1 : 0));
                         }
                         else
                         {
@@ -342,15 +342,15 @@ namespace BrireRex
                             switch (chr9)
                             {
                                 case eSourceChr.RGS2000:
-                                    this.myform.FromKernelToUSB_ACK((SerialPort) sender, strArray2[0], 6);
+                                    this.myform.FromKernelToUSB_ACK((SerialPort) sender, words[0], 6);
                                     break;
 
                                 case eSourceChr.GPIB488P2:
-                                    this.myform.SetStatusRegisterByAnswer("TTG:CAL:ACK:" + strArray2[0] + " " + Convert.ToString(6));
+                                    this.myform.SetStatusRegisterByAnswer("TTG:CAL:ACK:" + words[0] + " " + Convert.ToString(6));
                                     break;
 
                                 case eSourceChr.EXTERNALAPI:
-                                    this.myform.FromKernelToExtAPI_ACK((UserConnection) sender, strArray2[0], 6);
+                                    this.myform.FromKernelToExtAPI_ACK((UserConnection) sender, words[0], 6);
                                     break;
                             }
                         }
@@ -363,15 +363,15 @@ namespace BrireRex
                         switch (chr10)
                         {
                             case eSourceChr.RGS2000:
-                                this.myform.FromKernelToUSB_ACK((SerialPort) sender, strArray2[0], 2);
+                                this.myform.FromKernelToUSB_ACK((SerialPort) sender, words[0], 2);
                                 break;
 
                             case eSourceChr.GPIB488P2:
-                                this.myform.SetStatusRegisterByAnswer("TTG:CAL:ACK:" + strArray2[0] + " " + Convert.ToString(2));
+                                this.myform.SetStatusRegisterByAnswer("TTG:CAL:ACK:" + words[0] + " " + Convert.ToString(2));
                                 break;
 
                             case eSourceChr.EXTERNALAPI:
-                                this.myform.FromKernelToExtAPI_ACK((UserConnection) sender, strArray2[0], 2);
+                                this.myform.FromKernelToExtAPI_ACK((UserConnection) sender, words[0], 2);
                                 break;
                         }
                         break;
@@ -384,17 +384,17 @@ namespace BrireRex
                 switch (chr11)
                 {
                     case eSourceChr.RGS2000:
-                        // When strArray2 has one element, strArray2[0] here is the whole last
+                        // When words has one element, words[0] here is the whole last
                         // segment.
-                        this.myform.FromKernelToUSB_ACK((SerialPort) sender, strArray2[0], 5);
+                        this.myform.FromKernelToUSB_ACK((SerialPort) sender, words[0], 5);
                         break;
 
                     case eSourceChr.GPIB488P2:
-                        this.myform.SetStatusRegisterByAnswer("TTG:CAL:ACK:" + strArray2[0] + " " + Convert.ToString(5));
+                        this.myform.SetStatusRegisterByAnswer("TTG:CAL:ACK:" + words[0] + " " + Convert.ToString(5));
                         break;
 
                     case eSourceChr.EXTERNALAPI:
-                        this.myform.FromKernelToExtAPI_ACK((UserConnection) sender, strArray2[0], 5);
+                        this.myform.FromKernelToExtAPI_ACK((UserConnection) sender, words[0], 5);
                         break;
                 }
             }
@@ -589,33 +589,33 @@ namespace BrireRex
 
                 case eSimulationIntruderContent.TO_UI_AIRBUSTG:
                 {
-                    foreach (object obj2 in lparserresult)
+                    foreach (object item in lparserresult)
                     {
-                        ArrayList list = (ArrayList) obj2;
+                        ArrayList intruder = (ArrayList) item;
                         // Record layout as used here: index 2 is the aircraft ID, indices 8, 9, 10
                         // and 15 feed the own-ship report.
-                        if ((this.myform.ABTGOwnSource == 4L) && (Convert.ToInt32(list[2]) == this.myform.myVCOMParser.OwnAircraftID))
+                        if ((this.myform.ABTGOwnSource == 4L) && (Convert.ToInt32(intruder[2]) == this.myform.myVCOMParser.OwnAircraftID))
                         {
-                            this.myform.FromKernelToDSP_Scenario_OwnReport(source, Convert.ToDouble(list[8]), Convert.ToDouble(list[9]), Convert.ToDouble(list[10]), Convert.ToDouble(list[15]));
+                            this.myform.FromKernelToDSP_Scenario_OwnReport(source, Convert.ToDouble(intruder[8]), Convert.ToDouble(intruder[9]), Convert.ToDouble(intruder[10]), Convert.ToDouble(intruder[15]));
                         }
-                        this.myform.FromKernelToUI_MelriTixTrafficGenerator_IntruderContent(list);
+                        this.myform.FromKernelToUI_MelriTixTrafficGenerator_IntruderContent(intruder);
                     }
                     break;
                 }
                 case eSimulationIntruderContent.TO_UI_SIMULA:
                 {
-                    foreach (object obj3 in lparserresult)
+                    foreach (object item in lparserresult)
                     {
-                        ArrayList list2 = (ArrayList) obj3;
+                        ArrayList intruder = (ArrayList) item;
                         // Only records with exactly 19 fields (0x13) are used in this mode. Others
                         // are skipped silently.
-                        if (list2.Count == 0x13)
+                        if (intruder.Count == 0x13)
                         {
-                            if ((this.myform.ABTGOwnSource == 4L) && (Convert.ToInt32(list2[2]) == this.myform.mySimParser.OwnAircraftID))
+                            if ((this.myform.ABTGOwnSource == 4L) && (Convert.ToInt32(intruder[2]) == this.myform.mySimParser.OwnAircraftID))
                             {
-                                this.myform.FromKernelToDSP_Scenario_OwnReport(source, Convert.ToDouble(list2[8]), Convert.ToDouble(list2[9]), Convert.ToDouble(list2[10]), Convert.ToDouble(list2[15]));
+                                this.myform.FromKernelToDSP_Scenario_OwnReport(source, Convert.ToDouble(intruder[8]), Convert.ToDouble(intruder[9]), Convert.ToDouble(intruder[10]), Convert.ToDouble(intruder[15]));
                             }
-                            this.myform.FromKernelToUI_Simula_IntruderContent(list2);
+                            this.myform.FromKernelToUI_Simula_IntruderContent(intruder);
                         }
                     }
                     break;
