@@ -1146,30 +1146,30 @@ namespace AlvaLor
         /// </summary>
         private void AddRowsToISummary()
         {
-            string[] row1 = new string[dgdISummary.Columns.Count];
-            row1[0] = "ADS-B Only";
-            row1[1] = "0";
+            string[] rowValues = new string[dgdISummary.Columns.Count];
+            rowValues[0] = "ADS-B Only";
+            rowValues[1] = "0";
             // Reusing one array works: each Add puts the strings into new cells, and later writes
             // to the array do not reach them.
-            dgdISummary.Rows.Add(row1);
-            row1[0] = "TCAS Only";
-            row1[1] = "0";
-            dgdISummary.Rows.Add(row1);
-            row1[0] = "Dual";
-            row1[1] = "0";
-            dgdISummary.Rows.Add(row1);
-            row1[0] = "ADS-R";
-            row1[1] = "0";
-            dgdISummary.Rows.Add(row1);
-            row1[0] = "TIS-B";
-            row1[1] = "0";
-            dgdISummary.Rows.Add(row1);
-            row1[0] = "ATCRBS";
-            row1[1] = "0";
-            dgdISummary.Rows.Add(row1);
-            row1[0] = "Total Intruders";
-            row1[1] = "0";
-            dgdISummary.Rows.Add(row1);
+            dgdISummary.Rows.Add(rowValues);
+            rowValues[0] = "TCAS Only";
+            rowValues[1] = "0";
+            dgdISummary.Rows.Add(rowValues);
+            rowValues[0] = "Dual";
+            rowValues[1] = "0";
+            dgdISummary.Rows.Add(rowValues);
+            rowValues[0] = "ADS-R";
+            rowValues[1] = "0";
+            dgdISummary.Rows.Add(rowValues);
+            rowValues[0] = "TIS-B";
+            rowValues[1] = "0";
+            dgdISummary.Rows.Add(rowValues);
+            rowValues[0] = "ATCRBS";
+            rowValues[1] = "0";
+            dgdISummary.Rows.Add(rowValues);
+            rowValues[0] = "Total Intruders";
+            rowValues[1] = "0";
+            dgdISummary.Rows.Add(rowValues);
             dgdISummary.ClearSelection();
         }
 
