@@ -534,43 +534,43 @@ namespace CYVIDOR
                                 // The nested TCACS rows are chosen by the column 12 index of the
                                 // outer row, not by rowindex.
                                 var tcacsInterrSubpulseRows = dataSetSDX.Tables[18].Select("TopBot = " + M2);
-                                foreach (DataRow row2 in tcacsInterrSubpulseRows)
+                                foreach (DataRow subpulseRow in tcacsInterrSubpulseRows)
                                 {
                                     switch (PulseVariable)
                                     {
                                         case 0:
                                             break;
                                         case 1:
-                                            row2.BeginEdit();
-                                            switch (byte.TryParse(row2[0].ToString(), out tmp2) ? tmp2 : (byte)0)
+                                            subpulseRow.BeginEdit();
+                                            switch (byte.TryParse(subpulseRow[0].ToString(), out tmp2) ? tmp2 : (byte)0)
                                             {
                                                 case 0:
-                                                    row2[2] = offset ? (double.TryParse(dataSetSDX.Tables[1].Rows[0][2].ToString(), out tmpd) ? tmpd : 2.0) + value : value; //UL
+                                                    subpulseRow[2] = offset ? (double.TryParse(dataSetSDX.Tables[1].Rows[0][2].ToString(), out tmpd) ? tmpd : 2.0) + value : value; //UL
                                                     break;
                                                 case 1:
                                                     // The second interrogation's spacing is shifted by
                                                     // value1 from the DF baseline in column 25.
-                                                    row2[2] = offset ? (double.TryParse(dataSetSDX.Tables[1].Rows[0][25].ToString(), out tmpd) ? tmpd : 2.0) + value1 : value1; //UL
+                                                    subpulseRow[2] = offset ? (double.TryParse(dataSetSDX.Tables[1].Rows[0][25].ToString(), out tmpd) ? tmpd : 2.0) + value1 : value1; //UL
                                                     break;
                                                 default:
                                                     break;
                                             }
-                                            row2.EndEdit();
+                                            subpulseRow.EndEdit();
                                             break;
                                         case 2:
-                                            row2.BeginEdit();
-                                            switch (byte.TryParse(row2[0].ToString(), out tmp2) ? tmp2 : (byte)0)
+                                            subpulseRow.BeginEdit();
+                                            switch (byte.TryParse(subpulseRow[0].ToString(), out tmp2) ? tmp2 : (byte)0)
                                             {
                                                 case 0:
-                                                    row2[3] = offset ? (double.TryParse(dataSetSDX.Tables[1].Rows[0][3].ToString(), out tmpd) ? tmpd : 8.0) + value : value; //LL
+                                                    subpulseRow[3] = offset ? (double.TryParse(dataSetSDX.Tables[1].Rows[0][3].ToString(), out tmpd) ? tmpd : 8.0) + value : value; //LL
                                                     break;
                                                 case 1:
-                                                    row2[3] = offset ? (double.TryParse(dataSetSDX.Tables[1].Rows[0][26].ToString(), out tmpd) ? tmpd : 21.0) + value1 : value1; //LL
+                                                    subpulseRow[3] = offset ? (double.TryParse(dataSetSDX.Tables[1].Rows[0][26].ToString(), out tmpd) ? tmpd : 21.0) + value1 : value1; //LL
                                                     break;
                                                 default:
                                                     break;
                                             }
-                                            row2.EndEdit();
+                                            subpulseRow.EndEdit();
                                             break;
                                         default:
                                             break;
