@@ -699,17 +699,17 @@ namespace CYVIDOR
       double minpwr = 0;
       double maxpwr = 0;
       GetInterrPowerModeRange(ref minpwr, ref maxpwr);
-      foreach (DataRow row1 in dataSetSDX.Tables[13].Rows)
+      foreach (DataRow interrRow in dataSetSDX.Tables[13].Rows)
       {
-        row1.BeginEdit();
+        interrRow.BeginEdit();
         result = mytools.ApplyCoerceToInterval((double)numPower.Value, minpwr, maxpwr);
-        row1[4] = result;
-        row1[34] = GetPowerDevMinRange(minpwr, result);
-        row1[35] = GetPowerDevMaxRange(maxpwr, result);
+        interrRow[4] = result;
+        interrRow[34] = GetPowerDevMinRange(minpwr, result);
+        interrRow[35] = GetPowerDevMaxRange(maxpwr, result);
         // give tb their own
-        row1[42] = GetTBPowerDevMinRange(minpwr, result);
-        row1[43] = GetTBPowerDevMaxRange(maxpwr, result);
-        row1.EndEdit();
+        interrRow[42] = GetTBPowerDevMinRange(minpwr, result);
+        interrRow[43] = GetTBPowerDevMaxRange(maxpwr, result);
+        interrRow.EndEdit();
       }
     }
     /// <summary>
