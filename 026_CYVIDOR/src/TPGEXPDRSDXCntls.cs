@@ -127,25 +127,25 @@ namespace CYVIDOR
 
                 case 2: //TVE Mode S
                     numrows = dataSetSDX.Tables[17].Rows.Count;
-                    DataRow row2;
-                    foreach (DataRow row2_loopvariable in dataSetSDX.Tables[17].Rows)
+                    DataRow blockRow;
+                    foreach (DataRow loopRow in dataSetSDX.Tables[17].Rows)
                     {
-                        row2 = row2_loopvariable;
+                        blockRow = loopRow;
 
-                        strindex = row2[0].ToString();
+                        strindex = blockRow[0].ToString();
                         // Column 0 holds a one-based interrogation number, converted here to a
                         // zero-based table index; an unparsable value falls back to index 0.
                         index = short.TryParse(strindex, out count) ? (short)(count - 1) : (short)0;
-                        row2.BeginEdit();
-                        row2[22] = value;
-                        row2.EndEdit();
+                        blockRow.BeginEdit();
+                        blockRow[22] = value;
+                        blockRow.EndEdit();
                         
                         i++;
                         if (ITable.Count > 0)
                         {
                             // Only the last row passes true, so the table is finalised once after
                             // every row is written.
-                            UpdateITable(index, eXPDRSDXEditableFields.Diversity, i == numrows, GetSingleITableSchema(row2));
+                            UpdateITable(index, eXPDRSDXEditableFields.Diversity, i == numrows, GetSingleITableSchema(blockRow));
                         }
                     }
 
