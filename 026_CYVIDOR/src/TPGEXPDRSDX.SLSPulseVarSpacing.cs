@@ -233,25 +233,25 @@ namespace CYVIDOR
                                     break;
                                 case 11:
                                     // keep the rows of table 18 for this position in step with the pulse spacing
-                                    DataRow[] filter48table = dataSetSDX.Tables[18].Select("TopBot = " + s);
+                                    DataRow[] subpulseRows = dataSetSDX.Tables[18].Select("TopBot = " + s);
 
-                                    foreach (DataRow row48 in filter48table)
+                                    foreach (DataRow subpulseRow in subpulseRows)
                                     {
                                         switch (PulseVariable)
                                         {
                                             case (byte)EPulseVariable.P1:
-                                                row48.BeginEdit();
-                                                row48[10] = true;
-                                                switch (byte.TryParse(row48[0].ToString(), out modeId) ? modeId : (byte)0)
+                                                subpulseRow.BeginEdit();
+                                                subpulseRow[10] = true;
+                                                switch (byte.TryParse(subpulseRow[0].ToString(), out modeId) ? modeId : (byte)0)
                                                 {//mode
                                                     case 0:
-                                                        row48[2] = offset ? (double.TryParse(dataSetSDX.Tables[1].Rows[0][2].ToString(), out res) ? res : 2d) + value : value;
+                                                        subpulseRow[2] = offset ? (double.TryParse(dataSetSDX.Tables[1].Rows[0][2].ToString(), out res) ? res : 2d) + value : value;
                                                         break;
                                                     case 1:
-                                                        row48[2] = offset ? (double.TryParse(dataSetSDX.Tables[1].Rows[0][25].ToString(), out res) ? res : 2d) + value1 : value1;
+                                                        subpulseRow[2] = offset ? (double.TryParse(dataSetSDX.Tables[1].Rows[0][25].ToString(), out res) ? res : 2d) + value1 : value1;
                                                         break;
                                                 }
-                                                row48.EndEdit();
+                                                subpulseRow.EndEdit();
                                                 break;
                                         }
                                     }
