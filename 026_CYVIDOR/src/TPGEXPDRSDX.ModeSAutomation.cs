@@ -811,13 +811,13 @@ namespace CYVIDOR
             }
 
             rows = dataSetSDX.Tables[(int)eSDXTableName.TIRS_VS].Select();
-            foreach (DataRow row1 in rows)
+            foreach (DataRow entryRow in rows)
             {
-                row1.BeginEdit();
+                entryRow.BeginEdit();
                 // Exactly one row is flagged when index is between 1 and the row count. An index
                 // of 0 or less clears the flag on all rows.
-                row1[ 7] = (Convert.ToInt32(row1[ 0].ToString()) == index);
-                row1.EndEdit();
+                entryRow[ 7] = (Convert.ToInt32(entryRow[ 0].ToString()) == index);
+                entryRow.EndEdit();
             }
 
             PopulateInterrTableGrid();
@@ -924,8 +924,8 @@ namespace CYVIDOR
 
             #region Alternate Select Table Update
             DataRow[] rows = dataSetSDX.Tables[(int)eSDXTableName.APARMA_APARMALTA].Select("TopBot = " + topbot);
-            foreach (DataRow row1 in rows)
-                row1.Delete();
+            foreach (DataRow alternateRow in rows)
+                alternateRow.Delete();
 
             // Rows.Clear empties the whole table after the topbot rows are marked deleted. Only
             // the two rows added below remain, whatever topbot was passed.
