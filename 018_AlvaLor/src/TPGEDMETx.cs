@@ -399,12 +399,12 @@ namespace AlvaLor
         }
 
         /// <summary>
-        /// The test's flags: flag0 (ref) the channel's Y bit (0), ident mode (1-2), sync (3-5) and the
-        /// decrement-one-NM mode (6); the returned flag1 transmit on (0), echo (1), equalizer (2), self interrogation (3).
+        /// The test's flags: modeFlags (ref) the channel's Y bit (0), ident mode (1-2), sync (3-5) and the
+        /// decrement-one-NM mode (6); the returned byte transmit on (0), echo (1), equalizer (2), self interrogation (3).
         /// </summary>
-        public byte GetDMEFlag(ref byte flag0)
+        public byte GetDMEFlag(ref byte modeFlags)
         {
-            flag0 = (byte)((IsYChannel ? 1 : 0) | (Math.Max(cboIdent.SelectedIndex, 0) << 1) | (Math.Max(cboSync.SelectedIndex, 0) << 3) | (cboNormal.SelectedIndex == (int)eDMESimulaMode.DecrementOneNMI ? 0x40 : 0));
+            modeFlags = (byte)((IsYChannel ? 1 : 0) | (Math.Max(cboIdent.SelectedIndex, 0) << 1) | (Math.Max(cboSync.SelectedIndex, 0) << 3) | (cboNormal.SelectedIndex == (int)eDMESimulaMode.DecrementOneNMI ? 0x40 : 0));
             return (byte)((chkStartStop.Checked ? 1 : 0) | (chkEcho.Checked ? 2 : 0) | (chkEqualizer.Checked ? 4 : 0) | (chkSelfInterr.Checked ? 8 : 0));
         }
 
