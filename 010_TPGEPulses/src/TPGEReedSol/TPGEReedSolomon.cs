@@ -567,7 +567,7 @@ namespace TPGEReedSol
                     /* Evaluate Omega (error evaluator polynomial) */
 
                     int z;
-                    int num1 = 0;
+                    int numerator = 0;
                     for (j = 0; j < MAXDEG; j++)
                     {
                         // Evaluates Omega at the inverse of the error location, offset by the
@@ -575,7 +575,7 @@ namespace TPGEReedSol
                         int powercheck = (255 - err) * (j + InitialStartingGaloisTable - 1) % 255;
 
                         int xorNum = gexp[powercheck];
-                        num1 ^= gmult(Omega[j], xorNum);
+                        numerator ^= gmult(Omega[j], xorNum);
                     }
 
                     /* Evaluate Lamba' (derivative) */
@@ -586,7 +586,7 @@ namespace TPGEReedSol
                         den ^= gmult(Lambda[j], gexp[((255 - err) * (j - 1)) % 255]);
                     }
                     /* Apply error to data */
-                    z = gmult(num1, ginv(den));
+                    z = gmult(numerator, ginv(den));
                     // Locations count from the end of the codeword. Example: csize 30, err 0
                     // patches codeword[29].
                     codeword[csize - err - 1] ^= (byte)z;
