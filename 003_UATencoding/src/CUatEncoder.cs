@@ -56,8 +56,7 @@ namespace UATencoding
             rSqrt += Math.Abs(deltaAlt_NM * rSqrt / medRad);
  
             // The offset is scaled by about 154.44 per nautical mile, so 1 NM encodes as 154.
-            ushort retvalue = (ushort)(rSqrt * 154.43966572125);
-            return retvalue;
+            return (ushort)(rSqrt * 154.43966572125);
         }
 
         private double reduceTo0_360(double ang)
