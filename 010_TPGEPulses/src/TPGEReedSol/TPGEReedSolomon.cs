@@ -653,14 +653,12 @@ namespace TPGEReedSol
         /// <returns></returns>
         public byte[] CalculateBasicADSBFEC(byte[] msg)
         {
-            byte[] ret = new byte[256];
             // NPAR, then MAXDEG, then genPoly: each one depends on the one before it.
             NPAR = 12;
             MAXDEG = 2 * NPAR;
             genPoly = compute_genpoly(NPAR);
             // msg must hold at least 18 bytes. The result is a new 12-byte parity array.
-            ret = encode_data(msg, 18);
-            return ret;
+            return encode_data(msg, 18);
         }
 
         /// <summary>
@@ -670,13 +668,11 @@ namespace TPGEReedSol
         /// <returns></returns>
         public byte[] CalculateLongADSBFEC(byte[] msg)
         {
-            byte[] ret = new byte[256];
             NPAR = 14;
             MAXDEG = 2 * NPAR;
             genPoly = compute_genpoly(NPAR);
             // msg must hold at least 34 bytes. The result is a new 14-byte parity array.
-            ret = encode_data(msg, 34);
-            return ret;
+            return encode_data(msg, 34);
         }
 
         #endregion
