@@ -542,8 +542,7 @@ namespace SoltaVel
             System.Type enumType = typeof(eDictionaryTTG7000);
             // Enum.GetName returns null for a value with no matching member, so callers may get
             // null here.
-            var names = System.Enum.GetName(enumType, (int)evalue);
-            return names;
+            return System.Enum.GetName(enumType, (int)evalue);
         }
         //----------------------------------------------------
         // Goto Dictionary
@@ -719,8 +718,7 @@ namespace SoltaVel
         public string TTG7000WP_GetKey(eDictionaryWPTTG7000 evalue)
         {
             System.Type enumType = typeof(eDictionaryWPTTG7000);
-            var names = System.Enum.GetName(enumType, (int)evalue);
-            return names;
+            return System.Enum.GetName(enumType, (int)evalue);
         }
 
         /// <summary>
@@ -730,8 +728,7 @@ namespace SoltaVel
         public string TTG7000WPW_GetKey(int evalue)
         {
             System.Type enumType = typeof(eDictionaryWPWord);
-            var names = System.Enum.GetName(enumType, evalue);
-            return names;
+            return System.Enum.GetName(enumType, evalue);
         }        
     }
 }
