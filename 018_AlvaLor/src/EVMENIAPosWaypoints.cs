@@ -91,10 +91,8 @@ namespace AlvaLor
             string BPRFilter = "WPIndex = " + index.ToString();
             // An empty sort keeps the rows in table order.
             string sortOrder = "";
-            DataRow[] dr = { };
 
-            dr = dataSetPosWaypoints.Tables[3].Select(BPRFilter, sortOrder);
-           return dr;
+            return dataSetPosWaypoints.Tables[3].Select(BPRFilter, sortOrder);
         }
 
         #region Events
