@@ -47,8 +47,7 @@ namespace BrireRex
             // else branch.
             if (words.Length >= 2)
             {
-                eSourceChr chr = source;
-                switch (chr)
+                switch (source)
                 {
                     case eSourceChr.EXTERNALAPI:
                         sourcechr = this.CreateSourceChr(4, (UserConnection) sender, 1);
@@ -93,8 +92,7 @@ namespace BrireRex
                             // The rejection answer goes through a different path per channel:
                             // serial ACK for RGS2000, the status register text for GPIB, a
                             // connection ACK for network clients.
-                            eSourceChr chr2 = source;
-                            switch (chr2)
+                            switch (source)
                             {
                                 case eSourceChr.RGS2000:
                                     this.myform.FromKernelToUSB_ACK((SerialPort) sender, words[0], 6);
@@ -127,8 +125,7 @@ namespace BrireRex
                         }
                         else
                         {
-                            eSourceChr chr3 = source;
-                            switch (chr3)
+                            switch (source)
                             {
                                 case eSourceChr.RGS2000:
                                     this.myform.FromKernelToUSB_ACK((SerialPort) sender, words[0], 6);
@@ -154,8 +151,7 @@ namespace BrireRex
                         }
                         else
                         {
-                            eSourceChr chr4 = source;
-                            switch (chr4)
+                            switch (source)
                             {
                                 case eSourceChr.RGS2000:
                                     this.myform.FromKernelToUSB_ACK((SerialPort) sender, words[0], 6);
@@ -225,8 +221,7 @@ namespace BrireRex
                         }
                         else
                         {
-                            eSourceChr chr5 = source;
-                            switch (chr5)
+                            switch (source)
                             {
                                 case eSourceChr.RGS2000:
                                     this.myform.FromKernelToUSB_ACK((SerialPort) sender, words[0], 6);
@@ -255,8 +250,7 @@ namespace BrireRex
                         }
                         else
                         {
-                            eSourceChr chr6 = source;
-                            switch (chr6)
+                            switch (source)
                             {
                                 case eSourceChr.RGS2000:
                                     this.myform.FromKernelToUSB_ACK((SerialPort) sender, words[0], 6);
@@ -286,8 +280,7 @@ namespace BrireRex
                         }
                         else
                         {
-                            eSourceChr chr7 = source;
-                            switch (chr7)
+                            switch (source)
                             {
                                 case eSourceChr.RGS2000:
                                     this.myform.FromKernelToUSB_ACK((SerialPort) sender, words[0], 6);
@@ -311,8 +304,7 @@ namespace BrireRex
                         }
                         else
                         {
-                            eSourceChr chr8 = source;
-                            switch (chr8)
+                            switch (source)
                             {
                                 case eSourceChr.RGS2000:
                                     this.myform.FromKernelToUSB_ACK((SerialPort) sender, words[0], 6);
@@ -338,8 +330,7 @@ namespace BrireRex
                         }
                         else
                         {
-                            eSourceChr chr9 = source;
-                            switch (chr9)
+                            switch (source)
                             {
                                 case eSourceChr.RGS2000:
                                     this.myform.FromKernelToUSB_ACK((SerialPort) sender, words[0], 6);
@@ -359,8 +350,7 @@ namespace BrireRex
                     // Meanings defined in the enum but not handled above are answered with code 2.
                     default:
                     {
-                        eSourceChr chr10 = source;
-                        switch (chr10)
+                        switch (source)
                         {
                             case eSourceChr.RGS2000:
                                 this.myform.FromKernelToUSB_ACK((SerialPort) sender, words[0], 2);
@@ -380,8 +370,7 @@ namespace BrireRex
             }
             else
             {
-                eSourceChr chr11 = source;
-                switch (chr11)
+                switch (source)
                 {
                     case eSourceChr.RGS2000:
                         // When words has one element, words[0] here is the whole last
