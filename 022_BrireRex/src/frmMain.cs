@@ -1111,8 +1111,7 @@ namespace BrireRex
                                 // Any nonzero byte checks the box, so "1" and "255" both mean true
                                 // and "0" means false. Text that does not parse is ignored.
                                 byte bValue = byte.Parse(strvalue);
-                                Boolean boolValue = System.Convert.ToBoolean(bValue);
-                                myCheckBox.Checked = boolValue;
+                                myCheckBox.Checked = System.Convert.ToBoolean(bValue);
                             }
                             catch { }
                             break;
@@ -1122,8 +1121,7 @@ namespace BrireRex
                             try
                             {
                                 byte bValue = byte.Parse(strvalue);
-                                Boolean boolValue = System.Convert.ToBoolean(bValue);
-                                myRadioButton.Checked = boolValue;
+                                myRadioButton.Checked = System.Convert.ToBoolean(bValue);
                             }
                             catch { }
                             break;
