@@ -19,8 +19,7 @@ namespace PelsaDex
 			tmessage.Length = 5;
 			tmessage.MessageID = 88;
 			tmessage.MessageSubID = 149;
-			byte[] packet = new byte[2];
-			tmessage.Packet = packet;
+			tmessage.Packet = new byte[2];
 			tmessage.Checksum = tmessage.GetChecksum();
 			frmTMain.FromUIToKernel_SendMessage(tmessage);
 		}

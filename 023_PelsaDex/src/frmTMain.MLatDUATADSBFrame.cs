@@ -716,8 +716,7 @@ namespace PelsaDex
 				// loop bound is computed once from the original length.
 				for(int len=strSource.Length, j=1; j<=len/28; j++) 
 				{
-					string strTarget = strSource.Insert(28 * j+(j-1), " ");
-					strSource= strTarget;
+					strSource= strSource.Insert(28 * j+(j-1), " ");
 				}
 				strData[4] = strSource;      // MM
 			

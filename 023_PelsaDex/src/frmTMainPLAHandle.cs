@@ -53,9 +53,7 @@ namespace PelsaDex
 
         private object[] UpdateOtherPayLoadMsgData(short inumber, short mnumber, eIType itype, short maskID, string maskname, byte[] msg, string fec, string spl)
         {
-            object[] retobject = null;
-            retobject = currentScenario.UpdateUATOtherADSBMsg(inumber, mnumber, itype, maskID, maskname, msg, fec, spl);
-            return retobject;
+            return currentScenario.UpdateUATOtherADSBMsg(inumber, mnumber, itype, maskID, maskname, msg, fec, spl);
         }
 
         /// <summary>
