@@ -701,8 +701,7 @@ namespace TalsaVex
         /// </summary>
         private int GetPeriod(int value)
         {
-            int period = 40000000 / value;
-            return period;
+            return 40000000 / value;
         }
 
         /// <summary>
