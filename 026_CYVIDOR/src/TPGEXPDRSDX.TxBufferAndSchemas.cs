@@ -512,8 +512,7 @@ namespace CYVIDOR
         {
             // This divides a 40,000,000 count by the rate, treating 0 as 1 to avoid division by
             // zero. For example, 100 gives 400000.
-            int sendperiod = (40000000 / (value == 0 ? 1 : value));
-            return sendperiod;
+            return (40000000 / (value == 0 ? 1 : value));
         }
 
         private short GetCorrectPower(int sw, double refpwr, short devpwr, double bdevpwr, int port, int freq, int txnum)

@@ -786,8 +786,7 @@ namespace CYVIDOR
         {
             double value = 0;
             double.TryParse(txtMCTopPercReply.Text, out value);
-            string sv = " " + Math.Round(value, 0, MidpointRounding.AwayFromZero).ToString("0000") + "\r\n";
-            return sv;
+            return " " + Math.Round(value, 0, MidpointRounding.AwayFromZero).ToString("0000") + "\r\n";
         }
         public string GetMeasPReplyBottomATCRBSInfo()
         {
