@@ -50,8 +50,7 @@ namespace TrafficDisplay
 
         public int CompareTo(Object obj)
         {
-            int ret = -1;
-            return ret;
+            return -1;
         }
     }
 
