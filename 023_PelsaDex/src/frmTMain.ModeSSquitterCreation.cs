@@ -57,12 +57,12 @@ namespace PelsaDex
         /// </summary>
         private void UpdateSurfaceSquittersOfIntruder(short intruderNum, int intruderMode, string intruderType)
         {
-            Type type1 = typeof(eIType);
+            Type intruderTypeEnum = typeof(eIType);
             eIType eIType = eIType.Ground;
-            int nTableIndex = 0;
+            int intruderTableIndex = 0;
             int iType = 0;
             short nMaskID = 0, nDF = 0;
-            double num = 0.0, result;
+            double heading = 0.0, parsedHeading;
             switch (intruderMode)
             {
                 case 0:
@@ -71,28 +71,28 @@ namespace PelsaDex
                 case 2:
                     // The type name is compared with the enum name at position 0 or 1. A name that
                     // matches neither leaves table index 0 and the Ground type.
-                    if (intruderType == Enum.GetName(type1, 0))
+                    if (intruderType == Enum.GetName(intruderTypeEnum, 0))
                     {
                         eIType = eIType.Air;
-                        nTableIndex = 3;
+                        intruderTableIndex = 3;
                     }
-                    if (intruderType == Enum.GetName(type1, 1))
+                    if (intruderType == Enum.GetName(intruderTypeEnum, 1))
                     {
                         eIType = eIType.Ground;
-                        nTableIndex = 2;
+                        intruderTableIndex = 2;
                     }
 
                     DataTable dataTable;
-                    DataRow[] rowArray1 = currentScenario.dataSetScenario.Tables[nTableIndex].Select("Number = " + intruderNum.ToString());
+                    DataRow[] intruderRows = currentScenario.dataSetScenario.Tables[intruderTableIndex].Select("Number = " + intruderNum.ToString());
                     // Both arms of this conditional read column 1, so Air and Ground take the
                     // group from the same place.
-                    string modeSGroup1 = eIType == eIType.Air ? rowArray1[0][1].ToString() : rowArray1[0][1].ToString();
+                    string modeSGroup = eIType == eIType.Air ? intruderRows[0][1].ToString() : intruderRows[0][1].ToString();
                     // Only these three groups set the DO-260 level in the shared container. For
                     // any other group, iType stays 0 and the container keeps whatever level it had
                     // before.
-                    if (modeSGroup1.CompareTo("Mode S Extended") == 0 || modeSGroup1.CompareTo("TIS-B Only") == 0 || modeSGroup1.CompareTo("ADS-R") == 0)
+                    if (modeSGroup.CompareTo("Mode S Extended") == 0 || modeSGroup.CompareTo("TIS-B Only") == 0 || modeSGroup.CompareTo("ADS-R") == 0)
                     {
-                        string strDO260 = eIType == eIType.Air ? rowArray1[0][50].ToString() : rowArray1[0][50].ToString();
+                        string strDO260 = eIType == eIType.Air ? intruderRows[0][50].ToString() : intruderRows[0][50].ToString();
                         if (strDO260.CompareTo("DO-260") == 0)
                         {
                             PelsaDex.frmTMain.myContainer.SetDO260(1);
@@ -112,20 +112,20 @@ namespace PelsaDex
                             iType = 3;
                         }
                     }
-                    DataRow[] rowArray2 = currentScenario.GetSquittersFromIntruder(intruderNum, eIType, "MaskID ASC");
-                    for (int index1 = 0; index1 < rowArray2.Length; ++index1)
+                    DataRow[] squitterRows = currentScenario.GetSquittersFromIntruder(intruderNum, eIType, "MaskID ASC");
+                    for (int squitterIndex = 0; squitterIndex < squitterRows.Length; ++squitterIndex)
                     {
                         // Only surface position squitters are re-encoded here. Every other
                         // squitter keeps its stored frame.
-                        if (rowArray2[index1].ItemArray[3].ToString().ToUpper().Contains("SURFACE POSITION"))
+                        if (squitterRows[squitterIndex].ItemArray[3].ToString().ToUpper().Contains("SURFACE POSITION"))
                         {
-                            nMaskID = Convert.ToInt16(rowArray2[index1][7].ToString());
-                            DataTable maskIdFieldsCollection1 = myContainer.GetMaskIDFieldsCollection(nMaskID, (byte[])rowArray2[index1][1]);
-                            for (int index2 = 0; index2 < maskIdFieldsCollection1.Rows.Count; ++index2)
+                            nMaskID = Convert.ToInt16(squitterRows[squitterIndex][7].ToString());
+                            DataTable squitterFields = myContainer.GetMaskIDFieldsCollection(nMaskID, (byte[])squitterRows[squitterIndex][1]);
+                            for (int fieldIndex = 0; fieldIndex < squitterFields.Rows.Count; ++fieldIndex)
                             {
                                 // Only field codes 38 and 46 get new values. Every other code,
                                 // including the ones listed explicitly, leaves the field as it is.
-                                switch (Convert.ToInt16(maskIdFieldsCollection1.Rows[index2][4]))
+                                switch (Convert.ToInt16(squitterFields.Rows[fieldIndex][4]))
                                 {
                                     case 1:
                                     case 6:
@@ -141,24 +141,24 @@ namespace PelsaDex
                                                 // cleared. Otherwise the text in column 69 is mapped
                                                 // through attribute 24 and is also kept in column 8,
                                                 // so the chosen label can be shown again later.
-                                                if (rowArray1[0][67].ToString().CompareTo("Speed") == 0)
+                                                if (intruderRows[0][67].ToString().CompareTo("Speed") == 0)
                                                 {
-                                                    maskIdFieldsCollection1.Rows[index2][2] = mytools.FieldFormat(Convert.ToDouble(rowArray1[0][68].ToString()), maskIdFieldsCollection1.Rows[index2][6].ToString(), maskIdFieldsCollection1.Rows[index2][11].ToString());
-                                                    maskIdFieldsCollection1.Rows[index2][8] = "";
+                                                    squitterFields.Rows[fieldIndex][2] = mytools.FieldFormat(Convert.ToDouble(intruderRows[0][68].ToString()), squitterFields.Rows[fieldIndex][6].ToString(), squitterFields.Rows[fieldIndex][11].ToString());
+                                                    squitterFields.Rows[fieldIndex][8] = "";
                                                     break;
                                                 }
-                                                maskIdFieldsCollection1.Rows[index2][2] = mytools.FieldFormat(myContainer.GetAttributeValue(24, iType, rowArray1[0][69].ToString()), maskIdFieldsCollection1.Rows[index2][6].ToString(), maskIdFieldsCollection1.Rows[index2][11].ToString());
-                                                maskIdFieldsCollection1.Rows[index2][8] = rowArray1[0][69].ToString();
+                                                squitterFields.Rows[fieldIndex][2] = mytools.FieldFormat(myContainer.GetAttributeValue(24, iType, intruderRows[0][69].ToString()), squitterFields.Rows[fieldIndex][6].ToString(), squitterFields.Rows[fieldIndex][11].ToString());
+                                                squitterFields.Rows[fieldIndex][8] = intruderRows[0][69].ToString();
                                                 break;
                                             case eIType.Ground:
-                                                if (rowArray1[0][67].ToString().CompareTo("Speed") == 0)
+                                                if (intruderRows[0][67].ToString().CompareTo("Speed") == 0)
                                                 {
-                                                    maskIdFieldsCollection1.Rows[index2][2] = mytools.FieldFormat(Convert.ToDouble(rowArray1[0][68].ToString()), maskIdFieldsCollection1.Rows[index2][6].ToString(), maskIdFieldsCollection1.Rows[index2][11].ToString());
-                                                    maskIdFieldsCollection1.Rows[index2][8] = "";
+                                                    squitterFields.Rows[fieldIndex][2] = mytools.FieldFormat(Convert.ToDouble(intruderRows[0][68].ToString()), squitterFields.Rows[fieldIndex][6].ToString(), squitterFields.Rows[fieldIndex][11].ToString());
+                                                    squitterFields.Rows[fieldIndex][8] = "";
                                                     break;
                                                 }
-                                                maskIdFieldsCollection1.Rows[index2][2] = mytools.FieldFormat(myContainer.GetAttributeValue(24, iType, rowArray1[0][69].ToString()), maskIdFieldsCollection1.Rows[index2][6].ToString(), maskIdFieldsCollection1.Rows[index2][11].ToString());
-                                                maskIdFieldsCollection1.Rows[index2][8] = rowArray1[0][69].ToString();
+                                                squitterFields.Rows[fieldIndex][2] = mytools.FieldFormat(myContainer.GetAttributeValue(24, iType, intruderRows[0][69].ToString()), squitterFields.Rows[fieldIndex][6].ToString(), squitterFields.Rows[fieldIndex][11].ToString());
+                                                squitterFields.Rows[fieldIndex][8] = intruderRows[0][69].ToString();
                                                 break;
                                         }
                                         break;
@@ -168,32 +168,32 @@ namespace PelsaDex
                                         switch (eIType)
                                         {
                                             case eIType.Air:
-                                                if (double.TryParse(rowArray1[0][20].ToString(), out result))
+                                                if (double.TryParse(intruderRows[0][20].ToString(), out parsedHeading))
                                                 {
                                                     // Negative headings are moved into the 0 to 360
                                                     // range before formatting. For example, -90 becomes
                                                     // 270.
-                                                    num = result < 0.0 ? result + 360.0 : result;
+                                                    heading = parsedHeading < 0.0 ? parsedHeading + 360.0 : parsedHeading;
                                                 }
                                                 else
                                                 {
                                                     // If the cell does not parse as a number, the
                                                     // heading falls back to 0 and is not left at the
                                                     // previous field's value.
-                                                    num = 0.0;
+                                                    heading = 0.0;
                                                 }
-                                                maskIdFieldsCollection1.Rows[index2][2] = mytools.FieldFormat(num, maskIdFieldsCollection1.Rows[index2][6].ToString(), maskIdFieldsCollection1.Rows[index2][11].ToString());
+                                                squitterFields.Rows[fieldIndex][2] = mytools.FieldFormat(heading, squitterFields.Rows[fieldIndex][6].ToString(), squitterFields.Rows[fieldIndex][11].ToString());
                                                 break;
                                             case eIType.Ground:
-                                                if (double.TryParse(rowArray1[0][18].ToString(), out result))
+                                                if (double.TryParse(intruderRows[0][18].ToString(), out parsedHeading))
                                                 {
-                                                    num = result < 0.0 ? result + 360.0 : result;
+                                                    heading = parsedHeading < 0.0 ? parsedHeading + 360.0 : parsedHeading;
                                                 }
                                                 else
                                                 {
-                                                    num = 0.0;
+                                                    heading = 0.0;
                                                 }
-                                                maskIdFieldsCollection1.Rows[index2][2] = mytools.FieldFormat(num, maskIdFieldsCollection1.Rows[index2][6].ToString(), maskIdFieldsCollection1.Rows[index2][11].ToString());
+                                                squitterFields.Rows[fieldIndex][2] = mytools.FieldFormat(heading, squitterFields.Rows[fieldIndex][6].ToString(), squitterFields.Rows[fieldIndex][11].ToString());
                                                 break;
                                         }
                                         break;
@@ -209,33 +209,33 @@ namespace PelsaDex
                             // The edited fields have to be pushed back into the container before
                             // GetEncodingFrame. The frame is built from the container's current
                             // fields for this MaskID.
-                            myContainer.UpdateDecodedFields(maskIdFieldsCollection1);
+                            myContainer.UpdateDecodedFields(squitterFields);
                             ArrayList encodingFrame = myContainer.GetEncodingFrame(nMaskID);
                             // An empty encoding frame leaves the stored row unchanged. Columns 1
                             // and 2 are only ever replaced together.
                             if (encodingFrame.Count > 0)
                             {
                                 // BeginEdit and EndEdit let both columns change as one row edit.
-                                rowArray2[index1].BeginEdit();
-                                rowArray2[index1][1] = encodingFrame[0];
-                                rowArray2[index1][2] = encodingFrame[1];
-                                rowArray2[index1].EndEdit();
+                                squitterRows[squitterIndex].BeginEdit();
+                                squitterRows[squitterIndex][1] = encodingFrame[0];
+                                squitterRows[squitterIndex][2] = encodingFrame[1];
+                                squitterRows[squitterIndex].EndEdit();
                             }
                         }
                     }
-                    DataRow[] rowArray3 = currentScenario.GetBDSRegisterFromIntruder(intruderNum, eIType);
-                    for (int index3 = 0; index3 < rowArray3.Length; ++index3)
+                    DataRow[] bdsRegisterRows = currentScenario.GetBDSRegisterFromIntruder(intruderNum, eIType);
+                    for (int registerIndex = 0; registerIndex < bdsRegisterRows.Length; ++registerIndex)
                     {
-                        nDF = Convert.ToInt16(rowArray3[index3].ItemArray[2].ToString());
+                        nDF = Convert.ToInt16(bdsRegisterRows[registerIndex].ItemArray[2].ToString());
                         // Only BDS rows whose column 2 value is 9 or 6 are re-encoded with the
                         // same field rules as the surface squitters.
                         if (nDF == 9 || nDF == 6)
                         {
-                            nMaskID = Convert.ToInt16(rowArray3[index3][8].ToString());
-                            DataTable maskIdFieldsCollection2 = myContainer.GetMaskIDFieldsCollection(nMaskID, (byte[])rowArray3[index3][3]);
-                            for (int index4 = 0; index4 < maskIdFieldsCollection2.Rows.Count; ++index4)
+                            nMaskID = Convert.ToInt16(bdsRegisterRows[registerIndex][8].ToString());
+                            DataTable registerFields = myContainer.GetMaskIDFieldsCollection(nMaskID, (byte[])bdsRegisterRows[registerIndex][3]);
+                            for (int fieldIndex = 0; fieldIndex < registerFields.Rows.Count; ++fieldIndex)
                             {
-                                switch (Convert.ToInt16(maskIdFieldsCollection2.Rows[index4][4]))
+                                switch (Convert.ToInt16(registerFields.Rows[fieldIndex][4]))
                                 {
                                     case 1:
                                     case 6:
@@ -246,24 +246,24 @@ namespace PelsaDex
                                         switch (eIType)
                                         {
                                             case eIType.Air:
-                                                if (rowArray1[0][67].ToString().CompareTo("Speed") == 0)
+                                                if (intruderRows[0][67].ToString().CompareTo("Speed") == 0)
                                                 {
-                                                    maskIdFieldsCollection2.Rows[index4][2] = mytools.FieldFormat(Convert.ToDouble(rowArray1[0][68].ToString()), maskIdFieldsCollection2.Rows[index4][6].ToString(), maskIdFieldsCollection2.Rows[index4][11].ToString());
-                                                    maskIdFieldsCollection2.Rows[index4][8] = "";
+                                                    registerFields.Rows[fieldIndex][2] = mytools.FieldFormat(Convert.ToDouble(intruderRows[0][68].ToString()), registerFields.Rows[fieldIndex][6].ToString(), registerFields.Rows[fieldIndex][11].ToString());
+                                                    registerFields.Rows[fieldIndex][8] = "";
                                                     break;
                                                 }
-                                                maskIdFieldsCollection2.Rows[index4][2] = mytools.FieldFormat(myContainer.GetAttributeValue(24, iType, rowArray1[0][69].ToString()), maskIdFieldsCollection2.Rows[index4][6].ToString(), maskIdFieldsCollection2.Rows[index4][11].ToString());
-                                                maskIdFieldsCollection2.Rows[index4][8] = rowArray1[0][69].ToString();
+                                                registerFields.Rows[fieldIndex][2] = mytools.FieldFormat(myContainer.GetAttributeValue(24, iType, intruderRows[0][69].ToString()), registerFields.Rows[fieldIndex][6].ToString(), registerFields.Rows[fieldIndex][11].ToString());
+                                                registerFields.Rows[fieldIndex][8] = intruderRows[0][69].ToString();
                                                 break;
                                             case eIType.Ground:
-                                                if (rowArray1[0][67].ToString().CompareTo("Speed") == 0)
+                                                if (intruderRows[0][67].ToString().CompareTo("Speed") == 0)
                                                 {
-                                                    maskIdFieldsCollection2.Rows[index4][2] = mytools.FieldFormat(Convert.ToDouble(rowArray1[0][68].ToString()), maskIdFieldsCollection2.Rows[index4][6].ToString(), maskIdFieldsCollection2.Rows[index4][11].ToString());
-                                                    maskIdFieldsCollection2.Rows[index4][8] = "";
+                                                    registerFields.Rows[fieldIndex][2] = mytools.FieldFormat(Convert.ToDouble(intruderRows[0][68].ToString()), registerFields.Rows[fieldIndex][6].ToString(), registerFields.Rows[fieldIndex][11].ToString());
+                                                    registerFields.Rows[fieldIndex][8] = "";
                                                     break;
                                                 }
-                                                maskIdFieldsCollection2.Rows[index4][2] = mytools.FieldFormat(myContainer.GetAttributeValue(24, iType, rowArray1[0][69].ToString()), maskIdFieldsCollection2.Rows[index4][6].ToString(), maskIdFieldsCollection2.Rows[index4][11].ToString());
-                                                maskIdFieldsCollection2.Rows[index4][8] = rowArray1[0][69].ToString();
+                                                registerFields.Rows[fieldIndex][2] = mytools.FieldFormat(myContainer.GetAttributeValue(24, iType, intruderRows[0][69].ToString()), registerFields.Rows[fieldIndex][6].ToString(), registerFields.Rows[fieldIndex][11].ToString());
+                                                registerFields.Rows[fieldIndex][8] = intruderRows[0][69].ToString();
                                                 break;
                                         }
                                         break;
@@ -273,27 +273,27 @@ namespace PelsaDex
                                         switch (eIType)
                                         {
                                             case eIType.Air:
-                                                if (double.TryParse(rowArray1[0][20].ToString(), out result))
+                                                if (double.TryParse(intruderRows[0][20].ToString(), out parsedHeading))
                                                 {
                                                     // Same normalisation as above: -45 becomes 315.
-                                                    num = result < 0.0 ? result + 360.0 : result;
+                                                    heading = parsedHeading < 0.0 ? parsedHeading + 360.0 : parsedHeading;
                                                 }
                                                 else
                                                 {
-                                                    num = 0.0;
+                                                    heading = 0.0;
                                                 }
-                                                maskIdFieldsCollection2.Rows[index4][2] = mytools.FieldFormat(num, maskIdFieldsCollection2.Rows[index4][6].ToString(), maskIdFieldsCollection2.Rows[index4][11].ToString());
+                                                registerFields.Rows[fieldIndex][2] = mytools.FieldFormat(heading, registerFields.Rows[fieldIndex][6].ToString(), registerFields.Rows[fieldIndex][11].ToString());
                                                 break;
                                             case eIType.Ground:
-                                                if (double.TryParse(rowArray1[0][18].ToString(), out result))
+                                                if (double.TryParse(intruderRows[0][18].ToString(), out parsedHeading))
                                                 {
-                                                    num = result < 0.0 ? result + 360.0 : result;
+                                                    heading = parsedHeading < 0.0 ? parsedHeading + 360.0 : parsedHeading;
                                                 }
                                                 else
                                                 {
-                                                    num = 0.0;
+                                                    heading = 0.0;
                                                 }
-                                                maskIdFieldsCollection2.Rows[index4][2] = mytools.FieldFormat(num, maskIdFieldsCollection2.Rows[index4][6].ToString(), maskIdFieldsCollection2.Rows[index4][11].ToString());
+                                                registerFields.Rows[fieldIndex][2] = mytools.FieldFormat(heading, registerFields.Rows[fieldIndex][6].ToString(), registerFields.Rows[fieldIndex][11].ToString());
                                                 break;
                                         }
                                         break;
@@ -306,14 +306,14 @@ namespace PelsaDex
                                         continue;
                                 }
                             }
-                            myContainer.UpdateDecodedFields(maskIdFieldsCollection2);
+                            myContainer.UpdateDecodedFields(registerFields);
                             ArrayList encodingFrame = myContainer.GetEncodingFrame(nMaskID);
                             if (encodingFrame.Count > 0)
                             {
-                                rowArray3[index3].BeginEdit();
-                                rowArray3[index3][3] = encodingFrame[0];
-                                rowArray3[index3][4] = encodingFrame[1];
-                                rowArray3[index3].EndEdit();
+                                bdsRegisterRows[registerIndex].BeginEdit();
+                                bdsRegisterRows[registerIndex][3] = encodingFrame[0];
+                                bdsRegisterRows[registerIndex][4] = encodingFrame[1];
+                                bdsRegisterRows[registerIndex].EndEdit();
                             }
                         }
                     }
