@@ -327,13 +327,13 @@ namespace PelsaDex
         private void UpdateVelocityTypeSquitterOfIntruderByGround(short intruderNum, int intruderMode, string intruderType, bool updatemsschedule)
         {
  
-            Type type1 = typeof(eIType);
+            Type intruderTypeEnum = typeof(eIType);
             eIType eIType = eIType.Ground;
-            int nTableIndex = 0;
-            int nTableIndex1 = 0;
-            int nTableIndex2 = 0;
-            int num1 = 0;
-            int num2 = 0;
+            int squitterTableIndex = 0;
+            int bdsRegisterTableIndex = 0;
+            int intruderTableIndex = 0;
+            int dfColumn = 0;
+            int afcaColumn = 0;
             short nextExtDF;
             // imf value 9 is passed to both Create calls so that the defaults are built for this
             // one register only.
@@ -344,60 +344,60 @@ namespace PelsaDex
                 case 5:
                 case 1:
                 case 2:
-                    if (intruderType == Enum.GetName(type1, 0))
+                    if (intruderType == Enum.GetName(intruderTypeEnum, 0))
                     {
                         eIType = eIType.Air;
-                        nTableIndex = 6;
-                        nTableIndex1 = 8;
-                        nTableIndex2 = 3;
-                        num1 = 32;
-                        num2 = 33;
+                        squitterTableIndex = 6;
+                        bdsRegisterTableIndex = 8;
+                        intruderTableIndex = 3;
+                        dfColumn = 32;
+                        afcaColumn = 33;
                     }
-                    if (intruderType == Enum.GetName(type1, 1))
+                    if (intruderType == Enum.GetName(intruderTypeEnum, 1))
                     {
                         eIType = eIType.Ground;
-                        nTableIndex = 5;
-                        nTableIndex1 = 7;
-                        nTableIndex2 = 2;
-                        num1 = 30;
-                        num2 = 31;
+                        squitterTableIndex = 5;
+                        bdsRegisterTableIndex = 7;
+                        intruderTableIndex = 2;
+                        dfColumn = 30;
+                        afcaColumn = 31;
                     }
                     DataTable defaultSquitters;
-                    DataRow[] rowArray1 = currentScenario.GetSquittersFromIntruder(intruderNum, eIType, "MaskID ASC");
-                    for (int index = 0; index < rowArray1.Length; ++index)
+                    DataRow[] squitterRows = currentScenario.GetSquittersFromIntruder(intruderNum, eIType, "MaskID ASC");
+                    for (int index = 0; index < squitterRows.Length; ++index)
                     {
-                        if (rowArray1[index].ItemArray[3].ToString().ToUpper().Contains("VELOCITY OVER GROUND") || rowArray1[index].ItemArray[3].ToString().ToUpper().Contains("AIRSPEED AND HEADING"))
+                        if (squitterRows[index].ItemArray[3].ToString().ToUpper().Contains("VELOCITY OVER GROUND") || squitterRows[index].ItemArray[3].ToString().ToUpper().Contains("AIRSPEED AND HEADING"))
                         {
                             // The transmission schedule entry is dropped only when it is not being
                             // rebuilt. When updatemsschedule is true, the Create calls below are
                             // left to handle the schedule.
                             if (!updatemsschedule)
-                                currentScenario.RemoveMSSchedule("INumber = " + intruderNum.ToString() + " AND MaskID = " + rowArray1[index].ItemArray[7].ToString(), eIType);
+                                currentScenario.RemoveMSSchedule("INumber = " + intruderNum.ToString() + " AND MaskID = " + squitterRows[index].ItemArray[7].ToString(), eIType);
                             // The old row has to be removed before the defaults are created. If it
                             // were not, the intruder could end up with two velocity squitters.
-                            currentScenario.dataSetScenario.Tables[nTableIndex].Rows.Remove(rowArray1[index]);
+                            currentScenario.dataSetScenario.Tables[squitterTableIndex].Rows.Remove(squitterRows[index]);
                             break;
                         }
                     }
-                    DataRow[] rowArray2 = currentScenario.GetBDSRegisterFromIntruder(intruderNum, eIType);
-                    for (int index = 0; index < rowArray2.Length; ++index)
+                    DataRow[] bdsRegisterRows = currentScenario.GetBDSRegisterFromIntruder(intruderNum, eIType);
+                    for (int index = 0; index < bdsRegisterRows.Length; ++index)
                     {
-                        if (Convert.ToInt16(rowArray2[index].ItemArray[2].ToString()) == 9)
+                        if (Convert.ToInt16(bdsRegisterRows[index].ItemArray[2].ToString()) == 9)
                         {
-                            currentScenario.dataSetScenario.Tables[nTableIndex1].Rows.Remove(rowArray2[index]);
+                            currentScenario.dataSetScenario.Tables[bdsRegisterTableIndex].Rows.Remove(bdsRegisterRows[index]);
                             break;
                         }
                     }
-                    DataRow[] rowArray3 = currentScenario.dataSetScenario.Tables[nTableIndex2].Select("Number = " + intruderNum.ToString());
-                    for (int index = 0; index < rowArray3.Length; ++index)
+                    DataRow[] intruderRows = currentScenario.dataSetScenario.Tables[intruderTableIndex].Select("Number = " + intruderNum.ToString());
+                    for (int index = 0; index < intruderRows.Length; ++index)
                     {
-                        nextExtDF = Convert.ToInt16(rowArray3[index].ItemArray[num1].ToString());
+                        nextExtDF = Convert.ToInt16(intruderRows[index].ItemArray[dfColumn].ToString());
                         defaultSquitters = myContainer.GetDefaultSquitters(nextExtDF);
-                        currentScenario.CreateDefaultSquitters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, nextExtDF, Convert.ToInt16(rowArray3[index].ItemArray[num2].ToString()), rowArray3[index].ItemArray, defaultSquitters, eIType, imf, updatemsschedule);
+                        currentScenario.CreateDefaultSquitters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, nextExtDF, Convert.ToInt16(intruderRows[index].ItemArray[afcaColumn].ToString()), intruderRows[index].ItemArray, defaultSquitters, eIType, imf, updatemsschedule);
                         // BDS defaults are only rebuilt when the intruder's DF equals the extended
                         // DF.
                         if (nextExtDF == mytools.ExtendedDF)
-                            currentScenario.CreateDefaultBDSRegisters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, rowArray3[index].ItemArray, eIType, imf);
+                            currentScenario.CreateDefaultBDSRegisters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, intruderRows[index].ItemArray, eIType, imf);
                     }
                     break;
             }
@@ -409,86 +409,86 @@ namespace PelsaDex
         /// </summary>
         private void UpdateIdentificationSquitterOfIntruder(short intruderNum, int intruderMode, string intruderType, uint iaddress,bool updatemsschedule)
         {
-            Type type1 = typeof(eIType);
+            Type intruderTypeEnum = typeof(eIType);
             eIType eIType = eIType.Ground;
-            int nTableIndex = 0;
-            int nTableIndex1 = 0;
-            int nTableIndex2 = 0;
-            int num1 = 0;
-            int num2 = 0;
+            int squitterTableIndex = 0;
+            int bdsRegisterTableIndex = 0;
+            int intruderTableIndex = 0;
+            int dfColumn = 0;
+            int afcaColumn = 0;
             short nextExtDF;
-            short num8 = 0;
+            short registerNumber = 0;
             switch (intruderMode)
             {
                 case 0:
                 case 5:
                 case 1:
                 case 2:
-                    if (intruderType == Enum.GetName(type1, 0))
+                    if (intruderType == Enum.GetName(intruderTypeEnum, 0))
                     {
                         eIType = eIType.Air;
-                        nTableIndex = 6;
-                        nTableIndex1 = 8;
-                        nTableIndex2 = 3;
-                        num1 = 32;
-                        num2 = 33;
+                        squitterTableIndex = 6;
+                        bdsRegisterTableIndex = 8;
+                        intruderTableIndex = 3;
+                        dfColumn = 32;
+                        afcaColumn = 33;
                     }
-                    if (intruderType == Enum.GetName(type1, 1))
+                    if (intruderType == Enum.GetName(intruderTypeEnum, 1))
                     {
                         eIType = eIType.Ground;
-                        nTableIndex = 5;
-                        nTableIndex1 = 7;
-                        nTableIndex2 = 2;
-                        num1 = 30;
-                        num2 = 31;
+                        squitterTableIndex = 5;
+                        bdsRegisterTableIndex = 7;
+                        intruderTableIndex = 2;
+                        dfColumn = 30;
+                        afcaColumn = 31;
                     }
                     DataTable defaultSquitters;
-                    DataRow[] rowArray1 = currentScenario.GetSquittersFromIntruder(intruderNum, eIType, "MaskID ASC");
-                    for (int index = 0; index < rowArray1.Length; ++index)
+                    DataRow[] squitterRows = currentScenario.GetSquittersFromIntruder(intruderNum, eIType, "MaskID ASC");
+                    for (int index = 0; index < squitterRows.Length; ++index)
                     {
-                        if (rowArray1[index].ItemArray[3].ToString().ToUpper().Contains("IDENTIFICATION"))
+                        if (squitterRows[index].ItemArray[3].ToString().ToUpper().Contains("IDENTIFICATION"))
                         {
                             if (!updatemsschedule)
-                                currentScenario.RemoveMSSchedule("INumber = " + intruderNum.ToString() + " AND MaskID = " + rowArray1[index].ItemArray[7].ToString(), eIType);
-                            currentScenario.dataSetScenario.Tables[nTableIndex].Rows.Remove(rowArray1[index]);
+                                currentScenario.RemoveMSSchedule("INumber = " + intruderNum.ToString() + " AND MaskID = " + squitterRows[index].ItemArray[7].ToString(), eIType);
+                            currentScenario.dataSetScenario.Tables[squitterTableIndex].Rows.Remove(squitterRows[index]);
                             break;
                         }
                     }
-                    DataRow[] rowArray2 = currentScenario.GetBDSRegisterFromIntruder(intruderNum, eIType);
-                    for (int index = 0; index < rowArray2.Length; ++index)
+                    DataRow[] bdsRegisterRows = currentScenario.GetBDSRegisterFromIntruder(intruderNum, eIType);
+                    for (int index = 0; index < bdsRegisterRows.Length; ++index)
                     {
-                        num8 = Convert.ToInt16(rowArray2[index].ItemArray[2].ToString());
-                        if (num8 == 8)
+                        registerNumber = Convert.ToInt16(bdsRegisterRows[index].ItemArray[2].ToString());
+                        if (registerNumber == 8)
                         {
-                            currentScenario.dataSetScenario.Tables[nTableIndex1].Rows.Remove(rowArray2[index]);
+                            currentScenario.dataSetScenario.Tables[bdsRegisterTableIndex].Rows.Remove(bdsRegisterRows[index]);
                             break;
                         }
                     }
-                    DataRow[] rowArray3 = currentScenario.dataSetScenario.Tables[nTableIndex2].Select("Number = " + intruderNum.ToString());
-                    for (int index = 0; index < rowArray3.Length; ++index)
+                    DataRow[] intruderRows = currentScenario.dataSetScenario.Tables[intruderTableIndex].Select("Number = " + intruderNum.ToString());
+                    for (int index = 0; index < intruderRows.Length; ++index)
                     {
-                        nextExtDF = Convert.ToInt16(rowArray3[index].ItemArray[num1].ToString());
+                        nextExtDF = Convert.ToInt16(intruderRows[index].ItemArray[dfColumn].ToString());
                         defaultSquitters = myContainer.GetDefaultSquitters(nextExtDF);
-                        currentScenario.CreateDefaultSquitters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, nextExtDF, Convert.ToInt16(rowArray3[index].ItemArray[num2].ToString()), rowArray3[index].ItemArray, defaultSquitters, eIType, 8, updatemsschedule);
+                        currentScenario.CreateDefaultSquitters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, nextExtDF, Convert.ToInt16(intruderRows[index].ItemArray[afcaColumn].ToString()), intruderRows[index].ItemArray, defaultSquitters, eIType, 8, updatemsschedule);
                         if (nextExtDF == mytools.ExtendedDF)
                         {
-                            currentScenario.CreateDefaultBDSRegisters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, rowArray3[index].ItemArray, eIType, 8);
+                            currentScenario.CreateDefaultBDSRegisters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, intruderRows[index].ItemArray, eIType, 8);
 
-                            // This lookup reuses rowArray2. It has to come after
+                            // This lookup reuses bdsRegisterRows. It has to come after
                             // CreateDefaultBDSRegisters so it sees the register 8 row that call
                             // just created.
-                            rowArray2 = currentScenario.GetBDSRegisterByRegisterNumber(intruderNum, 8, eIType);
-                            string strValue1 = "";
-                            for (int index3 = 0; index3 < rowArray2.Length; ++index3)
+                            bdsRegisterRows = currentScenario.GetBDSRegisterByRegisterNumber(intruderNum, 8, eIType);
+                            string register8Data = "";
+                            for (int registerIndex = 0; registerIndex < bdsRegisterRows.Length; ++registerIndex)
                             {
-                                DataRow dataRow = rowArray2[index3];
-                                // Only the last row found for register 8 sets strValue1. Its bits
+                                DataRow registerRow = bdsRegisterRows[registerIndex];
+                                // Only the last row found for register 8 sets register8Data. Its bits
                                 // 40 to 87 become the source for the copy below.
-                                strValue1 = mytools.GetHexFormat(mytools.GetBinFormat(dataRow[4].ToString(), 112).Substring(40, 56 - 8));
+                                register8Data = mytools.GetHexFormat(mytools.GetBinFormat(registerRow[4].ToString(), 112).Substring(40, 56 - 8));
                             }
-                            // If there is no register 8 row, strValue1 stays empty and the
+                            // If there is no register 8 row, register8Data stays empty and the
                             // register 32 rows are left as they are.
-                            if (strValue1.Length > 0)
+                            if (register8Data.Length > 0)
                             {
                                 uint ulAA = 0;
                                 byte capability = 0;
@@ -497,31 +497,31 @@ namespace PelsaDex
                                 // Register number 32 is taken from the constant at line 52. Every
                                 // row found for it gets the 48 payload bits copied out of register
                                 // 8, and is then re-split with this intruder's address.
-                                rowArray2 = currentScenario.GetBDSRegisterByRegisterNumber(intruderNum, TOKEN_ADJUST_PRIVILEGES, eIType);
-                                for (int index3 = 0; index3 < rowArray2.Length; ++index3)
+                                bdsRegisterRows = currentScenario.GetBDSRegisterByRegisterNumber(intruderNum, TOKEN_ADJUST_PRIVILEGES, eIType);
+                                for (int registerIndex = 0; registerIndex < bdsRegisterRows.Length; ++registerIndex)
                                 {
-                                    DataRow dataRow = rowArray2[index3];
-                                    dataRow.BeginEdit();
-                                    short nLength1 = Convert.ToInt16(dataRow[6].ToString());
-                                    string strValue2 = mytools.GetBinFormat(dataRow[4].ToString(), nLength1);
+                                    DataRow registerRow = bdsRegisterRows[registerIndex];
+                                    registerRow.BeginEdit();
+                                    short frameLength = Convert.ToInt16(registerRow[6].ToString());
+                                    string frame = mytools.GetBinFormat(registerRow[4].ToString(), frameLength);
                                     // Replace bits 40 to 87 (48 bits, since 56 - 8 = 48) of this
                                     // register's frame with the same span from register 8. For a
                                     // 112-bit frame this leaves the first 40 bits and the last 24
                                     // bits untouched.
-                                    strValue2 = strValue2.Remove(40, 56 - 8).Insert(40, mytools.GetBinFormat(strValue1, 56 - 8));
-                                    imf = Convert.ToByte(dataRow[5].ToString());
+                                    frame = frame.Remove(40, 56 - 8).Insert(40, mytools.GetBinFormat(register8Data, 56 - 8));
+                                    imf = Convert.ToByte(registerRow[5].ToString());
                                     // SplitFrameMessage rebuilds the frame around the intruder
                                     // address and the own Mode S address. Its result comes back
                                     // through the last ref argument, and that value is what is
-                                    // stored in columns 3 and 4. strValue1 is also passed by ref,
+                                    // stored in columns 3 and 4. register8Data is also passed by ref,
                                     // so it may be overwritten inside the loop.
-                                    mytools.SplitFrameMessage(iaddress, (uint)mytools.OwnModeSAA, imf, (byte)nLength1, mytools.GetHexFormat(strValue2), ref df, ref capability, ref strValue1, ref ulAA, ref strValue2);
+                                    mytools.SplitFrameMessage(iaddress, (uint)mytools.OwnModeSAA, imf, (byte)frameLength, mytools.GetHexFormat(frame), ref df, ref capability, ref register8Data, ref ulAA, ref frame);
                                     // Column 3 holds the frame as bytes and column 4 holds it as
-                                    // hex. Both must be written from the same strValue2 so they
+                                    // hex. Both must be written from the same frame so they
                                     // stay in step.
-                                    dataRow[3] = mytools.GetBytes(mytools.GetBinFormat(strValue2, nLength1));
-                                    dataRow[4] = strValue2;
-                                    dataRow.EndEdit();
+                                    registerRow[3] = mytools.GetBytes(mytools.GetBinFormat(frame, frameLength));
+                                    registerRow[4] = frame;
+                                    registerRow.EndEdit();
                                 }
                             }
                         }
