@@ -537,18 +537,18 @@ namespace PelsaDex
         /// </summary>
         private void UpdateSquitterOfIntruder(short intruderNum, int intruderMode, string intruderType,  bool updatemsschedule)
         {
-            Type type1 = typeof(eIType);
+            Type intruderTypeEnum = typeof(eIType);
             eIType eIType = eIType.Ground;
-            int nTableIndex = 0;
-            int nTableIndex1 = 0;
-            int nTableIndex2 = 0;
-            int num1 = 0;
-            int num2 = 0;
-            int num3 = 0;
-            int num4 = 0;
-            int num5 = 0;
-            int num6 = 0;
-            short extDF = 0, num7 = 0, nMaskID = 0;
+            int squitterTableIndex = 0;
+            int bdsRegisterTableIndex = 0;
+            int intruderTableIndex = 0;
+            int dfColumn = 0;
+            int afcaColumn = 0;
+            int startingAtColumn = 0;
+            int stoppingAtColumn = 0;
+            int powerSquitterColumn = 0;
+            int txIdColumn = 0;
+            short extDF = 0, fieldsMaskID = 0, nMaskID = 0;
             long ulSquitterId = 0;
             DataTable defaultSquitters;
             DataTable maskIdFieldsCollection = new DataTable();
@@ -559,59 +559,59 @@ namespace PelsaDex
                 case 5:
                 case 1:
                 case 2:
-                    if (intruderType == Enum.GetName(type1, 0))
+                    if (intruderType == Enum.GetName(intruderTypeEnum, 0))
                     {
                         eIType = eIType.Air;
-                        nTableIndex = 6;
-                        nTableIndex1 = 8;
-                        nTableIndex2 = 3;
-                        num1 = 32;
-                        num2 = 33;
-                        num3 = 3;
-                        num4 = 4;
-                        num5 = 13;
-                        num6 = 38;
+                        squitterTableIndex = 6;
+                        bdsRegisterTableIndex = 8;
+                        intruderTableIndex = 3;
+                        dfColumn = 32;
+                        afcaColumn = 33;
+                        startingAtColumn = 3;
+                        stoppingAtColumn = 4;
+                        powerSquitterColumn = 13;
+                        txIdColumn = 38;
                     }
-                    if (intruderType == Enum.GetName(type1, 1))
+                    if (intruderType == Enum.GetName(intruderTypeEnum, 1))
                     {
                         eIType = eIType.Ground;
-                        nTableIndex = 5;
-                        nTableIndex1 = 7;
-                        nTableIndex2 = 2;
-                        num1 = 30;
-                        num2 = 31;
-                        num3 = 48;
-                        num4 = 49;
-                        num5 = 11;
-                        num6 = 36;
+                        squitterTableIndex = 5;
+                        bdsRegisterTableIndex = 7;
+                        intruderTableIndex = 2;
+                        dfColumn = 30;
+                        afcaColumn = 31;
+                        startingAtColumn = 48;
+                        stoppingAtColumn = 49;
+                        powerSquitterColumn = 11;
+                        txIdColumn = 36;
                     }
-                    DataRow[] relatedMSsquitter1 = currentScenario.GetSquittersFromIntruder(intruderNum, eIType, "MaskID ASC");
-                    for (int index = 0; index < relatedMSsquitter1.Length; ++index)
+                    DataRow[] relatedMSsquitters = currentScenario.GetSquittersFromIntruder(intruderNum, eIType, "MaskID ASC");
+                    for (int index = 0; index < relatedMSsquitters.Length; ++index)
                     {
                         if (!updatemsschedule)
-                            currentScenario.RemoveMSSchedule("INumber = " + intruderNum.ToString() + " AND MaskID = " + relatedMSsquitter1[index].ItemArray[7].ToString(), eIType);
+                            currentScenario.RemoveMSSchedule("INumber = " + intruderNum.ToString() + " AND MaskID = " + relatedMSsquitters[index].ItemArray[7].ToString(), eIType);
                         // DeleteFMS runs before the row is removed, while its ItemArray can still
                         // be read.
-                        mytools.DeleteFMS(currentScenario.dataSetScenario, relatedMSsquitter1[index].ItemArray, eIType);
-                        currentScenario.dataSetScenario.Tables[nTableIndex].Rows.Remove(relatedMSsquitter1[index]);
+                        mytools.DeleteFMS(currentScenario.dataSetScenario, relatedMSsquitters[index].ItemArray, eIType);
+                        currentScenario.dataSetScenario.Tables[squitterTableIndex].Rows.Remove(relatedMSsquitters[index]);
                     }
                     DataRow[] bdsRegisterFromIntruder = currentScenario.GetBDSRegisterFromIntruder(intruderNum, eIType);
-                    DataRow[] rowArray3 = currentScenario.dataSetScenario.Tables[nTableIndex2].Select("Number = " + intruderNum.ToString());
+                    DataRow[] intruderRows = currentScenario.dataSetScenario.Tables[intruderTableIndex].Select("Number = " + intruderNum.ToString());
                     for (int index = 0; index < bdsRegisterFromIntruder.Length; ++index)
                     {
                         if (mytools.IsDefaultBDSRegister(Convert.ToInt16(bdsRegisterFromIntruder[index].ItemArray[2].ToString())))
-                            currentScenario.dataSetScenario.Tables[nTableIndex1].Rows.Remove(bdsRegisterFromIntruder[index]);
+                            currentScenario.dataSetScenario.Tables[bdsRegisterTableIndex].Rows.Remove(bdsRegisterFromIntruder[index]);
                         else
                         {
-                            num7 = Convert.ToInt16(bdsRegisterFromIntruder[index][8].ToString());
-                            maskIdFieldsCollection = myContainer.GetMaskIDFieldsCollection(num7, (byte[])bdsRegisterFromIntruder[index][3]);
-                            // rowArray3[0] is the intruder's own row, so this assumes Select found
+                            fieldsMaskID = Convert.ToInt16(bdsRegisterFromIntruder[index][8].ToString());
+                            maskIdFieldsCollection = myContainer.GetMaskIDFieldsCollection(fieldsMaskID, (byte[])bdsRegisterFromIntruder[index][3]);
+                            // intruderRows[0] is the intruder's own row, so this assumes Select found
                             // the intruder.
-                            currentScenario.EditBDSRow(eIType, maskIdFieldsCollection, rowArray3[0].ItemArray, bdsRegisterFromIntruder[index]);                          
+                            currentScenario.EditBDSRow(eIType, maskIdFieldsCollection, intruderRows[0].ItemArray, bdsRegisterFromIntruder[index]);                          
                         }
 
                     }
-                    for (int index1 = 0; index1 < rowArray3.Length; ++index1)
+                    for (int intruderIndex = 0; intruderIndex < intruderRows.Length; ++intruderIndex)
                     {
                         if (currentScenario.ScenarioType == eScenarioType.Intruder || currentScenario.ScenarioType == eScenarioType.ADSB || currentScenario.ScenarioType == eScenarioType.Trackfile || currentScenario.ScenarioType == eScenarioType.AircraftState)
                         {
@@ -620,23 +620,23 @@ namespace PelsaDex
                             if (intruderMode == 0)
                             {
                                 df11Squitter = myContainer.GetSquitterByMaskID(5);
-                                num7 = Convert.ToInt16(df11Squitter.Rows[0][0]);
-                                maskIdFieldsCollection = myContainer.GetMaskIDFieldsCollection(num7, (byte[])df11Squitter.Rows[0][2]);
+                                fieldsMaskID = Convert.ToInt16(df11Squitter.Rows[0][0]);
+                                maskIdFieldsCollection = myContainer.GetMaskIDFieldsCollection(fieldsMaskID, (byte[])df11Squitter.Rows[0][2]);
                                 // These checks run after row 0 and the field collection have
                                 // already been read, so they only guard the CreateDF11 call.
                                 if (df11Squitter != null && df11Squitter.Rows.Count > 0 && maskIdFieldsCollection != null && maskIdFieldsCollection.Rows.Count > 0)
                                 {
-                                    currentScenario.CreateDF11(intruderNum, eIType, Convert.ToInt16(df11Squitter.Rows[0][0].ToString()), df11Squitter.Rows[0][1].ToString(), Convert.ToInt16(df11Squitter.Rows[0][5].ToString()), Convert.ToInt16(df11Squitter.Rows[0][4].ToString()), maskIdFieldsCollection, rowArray3[index1].ItemArray, ref ulSquitterId);
+                                    currentScenario.CreateDF11(intruderNum, eIType, Convert.ToInt16(df11Squitter.Rows[0][0].ToString()), df11Squitter.Rows[0][1].ToString(), Convert.ToInt16(df11Squitter.Rows[0][5].ToString()), Convert.ToInt16(df11Squitter.Rows[0][4].ToString()), maskIdFieldsCollection, intruderRows[intruderIndex].ItemArray, ref ulSquitterId);
                                     // A new schedule is created only if none exists for this
                                     // intruder and MaskID, or if a rebuild was asked for. This
                                     // avoids duplicate DF11 entries.
                                     if (currentScenario.GetWptMSScheduleCount("INumber = " + intruderNum.ToString() + " And MaskID = " + df11Squitter.Rows[0][0].ToString(), "", eIType) <= 0 || updatemsschedule)
-                                        currentScenario.CreateMSSchedule(intruderNum, rowArray3[index1][num6].ToString(), eIType, Convert.ToInt16(df11Squitter.Rows[0][0].ToString()), Convert.ToDouble(rowArray3[index1].ItemArray[num3].ToString()), Convert.ToDouble(rowArray3[index1].ItemArray[num4].ToString()), (currentScenario.ScenarioType == eScenarioType.ADSB || currentScenario.ScenarioType == eScenarioType.AircraftState), 1.0, Convert.ToInt16(rowArray3[index1].ItemArray[num5].ToString()), ulSquitterId, updatemsschedule, mytools.DF11MaskID, false, 0, df11Squitter.Rows[0][1].ToString());
+                                        currentScenario.CreateMSSchedule(intruderNum, intruderRows[intruderIndex][txIdColumn].ToString(), eIType, Convert.ToInt16(df11Squitter.Rows[0][0].ToString()), Convert.ToDouble(intruderRows[intruderIndex].ItemArray[startingAtColumn].ToString()), Convert.ToDouble(intruderRows[intruderIndex].ItemArray[stoppingAtColumn].ToString()), (currentScenario.ScenarioType == eScenarioType.ADSB || currentScenario.ScenarioType == eScenarioType.AircraftState), 1.0, Convert.ToInt16(intruderRows[intruderIndex].ItemArray[powerSquitterColumn].ToString()), ulSquitterId, updatemsschedule, mytools.DF11MaskID, false, 0, df11Squitter.Rows[0][1].ToString());
 
                                 }
                             }
                         }
-                        short nextExtDF = Convert.ToInt16(rowArray3[index1].ItemArray[num1].ToString());
+                        short nextExtDF = Convert.ToInt16(intruderRows[intruderIndex].ItemArray[dfColumn].ToString());
                         defaultSquitters = myContainer.GetDefaultSquitters(nextExtDF);
                         if (defaultSquitters != null && defaultSquitters.Rows.Count > 0)
                         {
@@ -644,13 +644,13 @@ namespace PelsaDex
                             // ground speed settings. That branch never builds BDS defaults.
                             if (currentScenario.ddlScenarios.SelectedIndex == 58)
                             {
-                                currentScenario.CreatePriorityDefaultSquitters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, nextExtDF, Convert.ToInt16(rowArray3[index1].ItemArray[num2].ToString()), rowArray3[index1].ItemArray, defaultSquitters, eIType, 255, updatemsschedule, currentScenario.IGroundSpeedModifier, currentScenario.IGlobe_GroundSpeed);
+                                currentScenario.CreatePriorityDefaultSquitters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, nextExtDF, Convert.ToInt16(intruderRows[intruderIndex].ItemArray[afcaColumn].ToString()), intruderRows[intruderIndex].ItemArray, defaultSquitters, eIType, 255, updatemsschedule, currentScenario.IGroundSpeedModifier, currentScenario.IGlobe_GroundSpeed);
                             }
                             else
                             {
-                                currentScenario.CreateDefaultSquitters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, nextExtDF, Convert.ToInt16(rowArray3[index1].ItemArray[num2].ToString()), rowArray3[index1].ItemArray, defaultSquitters, eIType, 255, updatemsschedule);
+                                currentScenario.CreateDefaultSquitters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, nextExtDF, Convert.ToInt16(intruderRows[intruderIndex].ItemArray[afcaColumn].ToString()), intruderRows[intruderIndex].ItemArray, defaultSquitters, eIType, 255, updatemsschedule);
                                 if (nextExtDF == mytools.ExtendedDF)
-                                    currentScenario.CreateDefaultBDSRegisters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, rowArray3[index1].ItemArray, eIType, 255);
+                                    currentScenario.CreateDefaultBDSRegisters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, intruderRows[intruderIndex].ItemArray, eIType, 255);
                             }
                         }
                     }
@@ -692,76 +692,76 @@ namespace PelsaDex
         /// </summary>
         private void ThruMSSquitterGridForChangingDF(short intruderNum, string intruderType, int intruderMode, int intruderPosType, uint intruderMSAA, int intruderDO260, bool intruderGround, byte df, bool populate,  bool updatemschedule, short intruderIMF)
         {
-            Type type1 = typeof(eIType);
+            Type intruderTypeEnum = typeof(eIType);
             eIType eIType = eIType.Ground;
-            int nTableIndex = 0;
-            int nTableIndex1 = 0;
-            int nTableIndex2 = 0;
-            int num1 = 0;
-            int num3 = 0;
-            int num4 = 0;
-            int num8 = 0;
-            int num9 = 0;
+            int squitterTableIndex = 0;
+            int bdsRegisterTableIndex = 0;
+            int intruderTableIndex = 0;
+            int afcaColumn = 0;
+            int startingAtColumn = 0;
+            int stoppingAtColumn = 0;
+            int txIdColumn = 0;
+            int powerSquitterColumn = 0;
             long ulSquitterId = 0;
             DataTable defaultSquitters;
-            DataTable dataTable1 = new DataTable();
-            DataTable dataTable2 = new DataTable();
+            DataTable df11Squitter = new DataTable();
+            DataTable df11Fields = new DataTable();
 
             if (tcasIntruder != null)
                 tcasIntruder.numDF.Value = df;
 
-            if (intruderType == Enum.GetName(type1, 0))
+            if (intruderType == Enum.GetName(intruderTypeEnum, 0))
             {
                 eIType = eIType.Air;
-                nTableIndex = 6;
-                nTableIndex1 = 8;
-                nTableIndex2 = 3;
-                num1 = 33;
-                num3 = 3;
-                num4 = 4;
-                num9 = 13;
-                num8 = 38;
+                squitterTableIndex = 6;
+                bdsRegisterTableIndex = 8;
+                intruderTableIndex = 3;
+                afcaColumn = 33;
+                startingAtColumn = 3;
+                stoppingAtColumn = 4;
+                powerSquitterColumn = 13;
+                txIdColumn = 38;
             }
-            if (intruderType == Enum.GetName(type1, 1))
+            if (intruderType == Enum.GetName(intruderTypeEnum, 1))
             {
                 eIType = eIType.Ground;
-                nTableIndex = 5;
-                nTableIndex1 = 7;
-                nTableIndex2 = 2;
-                num1 = 31;
-                num3 = 48;
-                num4 = 49;
-                num9 = 11;
-                num8 = 36;
+                squitterTableIndex = 5;
+                bdsRegisterTableIndex = 7;
+                intruderTableIndex = 2;
+                afcaColumn = 31;
+                startingAtColumn = 48;
+                stoppingAtColumn = 49;
+                powerSquitterColumn = 11;
+                txIdColumn = 36;
             }
 
-            DataRow[] rowArray1 = currentScenario.GetSquittersFromIntruder(intruderNum, eIType, "MaskID ASC");
-            for (int index = 0; index < rowArray1.Length; ++index)
+            DataRow[] squitterRows = currentScenario.GetSquittersFromIntruder(intruderNum, eIType, "MaskID ASC");
+            for (int index = 0; index < squitterRows.Length; ++index)
             {
                 if (!updatemschedule)
-                    currentScenario.RemoveMSSchedule("INumber = " + intruderNum.ToString() + " AND MaskID = " + rowArray1[index].ItemArray[7].ToString(), eIType);
-                mytools.DeleteFMS(currentScenario.dataSetScenario, rowArray1[index].ItemArray, eIType);
-                currentScenario.dataSetScenario.Tables[nTableIndex].Rows.Remove(rowArray1[index]);
+                    currentScenario.RemoveMSSchedule("INumber = " + intruderNum.ToString() + " AND MaskID = " + squitterRows[index].ItemArray[7].ToString(), eIType);
+                mytools.DeleteFMS(currentScenario.dataSetScenario, squitterRows[index].ItemArray, eIType);
+                currentScenario.dataSetScenario.Tables[squitterTableIndex].Rows.Remove(squitterRows[index]);
             }
             DataRow[] bdsRegisterFromIntruder = currentScenario.GetBDSRegisterFromIntruder(intruderNum, eIType);
             for (int index = 0; index < bdsRegisterFromIntruder.Length; ++index)
             {
                 if (mytools.IsDefaultBDSRegister(Convert.ToInt16(bdsRegisterFromIntruder[index].ItemArray[2].ToString())))
-                    currentScenario.dataSetScenario.Tables[nTableIndex1].Rows.Remove(bdsRegisterFromIntruder[index]);
+                    currentScenario.dataSetScenario.Tables[bdsRegisterTableIndex].Rows.Remove(bdsRegisterFromIntruder[index]);
             }
-            DataRow[] rowArray2 = currentScenario.dataSetScenario.Tables[nTableIndex2].Select("Number = " + intruderNum.ToString());
-            for (int index = 0; index < rowArray2.Length; ++index)
+            DataRow[] intruderRows = currentScenario.dataSetScenario.Tables[intruderTableIndex].Select("Number = " + intruderNum.ToString());
+            for (int index = 0; index < intruderRows.Length; ++index)
             {
                 if (currentScenario.ScenarioType == eScenarioType.Intruder || currentScenario.ScenarioType == eScenarioType.ADSB || currentScenario.ScenarioType == eScenarioType.Trackfile || currentScenario.ScenarioType == eScenarioType.AircraftState)
                 {
                     if (intruderMode == 0)
                     {
-                        dataTable1 = myContainer.GetSquitterByMaskID(5);
-                        dataTable2 = myContainer.GetMaskIDFieldsCollection((int)dataTable1.Rows[0][0], (byte[])dataTable1.Rows[0][2]);
+                        df11Squitter = myContainer.GetSquitterByMaskID(5);
+                        df11Fields = myContainer.GetMaskIDFieldsCollection((int)df11Squitter.Rows[0][0], (byte[])df11Squitter.Rows[0][2]);
 
-                        currentScenario.CreateDF11(intruderNum, eIType, Convert.ToInt16(dataTable1.Rows[0][0].ToString()), dataTable1.Rows[0][1].ToString(), Convert.ToInt16(dataTable1.Rows[0][5].ToString()), Convert.ToInt16(dataTable1.Rows[0][4].ToString()), dataTable2, rowArray2[index].ItemArray, ref ulSquitterId);
-                        if (currentScenario.GetWptMSScheduleCount("INumber = " + intruderNum.ToString() + " And MaskID = " + dataTable1.Rows[0][0].ToString(), "", eIType) <= 0 || updatemschedule)
-                            currentScenario.CreateMSSchedule(intruderNum, rowArray2[index][num8].ToString(), eIType, Convert.ToInt16(dataTable1.Rows[0][0].ToString()), Convert.ToDouble(rowArray2[index].ItemArray[num3].ToString()), Convert.ToDouble(rowArray2[index].ItemArray[num4].ToString()), (currentScenario.ScenarioType == eScenarioType.ADSB || currentScenario.ScenarioType == eScenarioType.AircraftState), 1.0, Convert.ToInt16(rowArray2[index].ItemArray[num9].ToString()), ulSquitterId, updatemschedule, mytools.DF11MaskID, false, 0, dataTable1.Rows[0][1].ToString());
+                        currentScenario.CreateDF11(intruderNum, eIType, Convert.ToInt16(df11Squitter.Rows[0][0].ToString()), df11Squitter.Rows[0][1].ToString(), Convert.ToInt16(df11Squitter.Rows[0][5].ToString()), Convert.ToInt16(df11Squitter.Rows[0][4].ToString()), df11Fields, intruderRows[index].ItemArray, ref ulSquitterId);
+                        if (currentScenario.GetWptMSScheduleCount("INumber = " + intruderNum.ToString() + " And MaskID = " + df11Squitter.Rows[0][0].ToString(), "", eIType) <= 0 || updatemschedule)
+                            currentScenario.CreateMSSchedule(intruderNum, intruderRows[index][txIdColumn].ToString(), eIType, Convert.ToInt16(df11Squitter.Rows[0][0].ToString()), Convert.ToDouble(intruderRows[index].ItemArray[startingAtColumn].ToString()), Convert.ToDouble(intruderRows[index].ItemArray[stoppingAtColumn].ToString()), (currentScenario.ScenarioType == eScenarioType.ADSB || currentScenario.ScenarioType == eScenarioType.AircraftState), 1.0, Convert.ToInt16(intruderRows[index].ItemArray[powerSquitterColumn].ToString()), ulSquitterId, updatemschedule, mytools.DF11MaskID, false, 0, df11Squitter.Rows[0][1].ToString());
 
 
                     }
@@ -769,11 +769,11 @@ namespace PelsaDex
                 // Here the defaults come from the df argument, not from the DF stored in the
                 // intruder row as in the other update methods.
                 defaultSquitters = myContainer.GetDefaultSquitters(df);
-                currentScenario.CreateDefaultSquitters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, df, Convert.ToInt16(rowArray2[index].ItemArray[num1].ToString()), rowArray2[index].ItemArray, defaultSquitters, eIType, 255, updatemschedule);
+                currentScenario.CreateDefaultSquitters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, df, Convert.ToInt16(intruderRows[index].ItemArray[afcaColumn].ToString()), intruderRows[index].ItemArray, defaultSquitters, eIType, 255, updatemschedule);
                 // BDS defaults are skipped for the Intruder, DF4Intruder and Trackfile scenario
                 // types even when the DF is the extended one.
                 if (df == mytools.ExtendedDF && currentScenario.ScenarioType != eScenarioType.Intruder && currentScenario.ScenarioType != eScenarioType.DF4Intruder && currentScenario.ScenarioType != eScenarioType.Trackfile)
-                    currentScenario.CreateDefaultBDSRegisters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, rowArray2[index].ItemArray, eIType, 255);
+                    currentScenario.CreateDefaultBDSRegisters(intruderNum, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, intruderRows[index].ItemArray, eIType, 255);
             }
             // The grid is only refilled when asked. CreateModeSSquitters always passes false, so
             // its callers refresh the grid themselves.
