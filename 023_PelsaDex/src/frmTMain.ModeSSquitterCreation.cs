@@ -664,24 +664,24 @@ namespace PelsaDex
         /// </summary>
         private void UpdateOneShotAAOfIntruder(short inumber, string itype, int imode, int oldaa, int newaa)
         {
-            Type type1 = typeof(eIType);
-            int num1 = 0;
-            // With a type name other than the two enum names, num1 stays 0 and table 0 is
-            // searched.
+            Type intruderTypeEnum = typeof(eIType);
+            int oneShotTableIndex = 0;
+            // With a type name other than the two enum names, oneShotTableIndex stays 0 and table 0
+            // is searched.
             if (panelDisplay.Controls.Count > 0 && panelDisplay.Controls.Contains(tcasIntruder) && imode == 3)
             {
-                if (itype == Enum.GetName(type1, 0))
-                    num1 = 36;
-                if (itype == Enum.GetName(type1, 1))
-                    num1 = 35;
-                DataRow[] rowArray = currentScenario.dataSetScenario.Tables[num1].Select("INumber = " + inumber.ToString());
-                for (int index = 0; index < rowArray.Length; ++index)
+                if (itype == Enum.GetName(intruderTypeEnum, 0))
+                    oneShotTableIndex = 36;
+                if (itype == Enum.GetName(intruderTypeEnum, 1))
+                    oneShotTableIndex = 35;
+                DataRow[] oneShotRows = currentScenario.dataSetScenario.Tables[oneShotTableIndex].Select("INumber = " + inumber.ToString());
+                for (int index = 0; index < oneShotRows.Length; ++index)
                 {
-                    if (Convert.ToInt32(rowArray[index].ItemArray[8].ToString()) == oldaa)
+                    if (Convert.ToInt32(oneShotRows[index].ItemArray[8].ToString()) == oldaa)
                     {
-                        rowArray[index].BeginEdit();
-                        rowArray[index][8] = newaa;
-                        rowArray[index].EndEdit();
+                        oneShotRows[index].BeginEdit();
+                        oneShotRows[index][8] = newaa;
+                        oneShotRows[index].EndEdit();
                     }
                 }
             }
