@@ -494,7 +494,7 @@ namespace PelsaDex
                                 byte capability = 0;
                                 byte df = 0;
                                 byte imf;
-                                // Register number 32 is taken from the constant at line 52. Every
+                                // Register number 32 is the value of TOKEN_ADJUST_PRIVILEGES. Every
                                 // row found for it gets the 48 payload bits copied out of register
                                 // 8, and is then re-split with this intruder's address.
                                 bdsRegisterRows = currentScenario.GetBDSRegisterByRegisterNumber(intruderNum, TOKEN_ADJUST_PRIVILEGES, eIType);
