@@ -17,33 +17,33 @@ namespace PelsaDex
             // The tag holds four comma-separated integers: menu page, soft-key position on that
             // page, data-set table index and column index. Convert.ToInt16 throws on a non-numeric
             // part or a value outside the short range.
-            Type eIType2 = typeof(eIType);
+            Type intruderTypeEnum = typeof(eIType);
             ComboBox sdrNumList = (ComboBox)sender;
             NumericEdit knbIndication = (NumericEdit)relative;
             // Fewer than four tag parts throws IndexOutOfRangeException before any state is
             // touched.
-            string[] array = sdrNumList.Tag.ToString().Split(',');
-            int num = Convert.ToInt16(array[0]);
-            int num2 = Convert.ToInt16(array[1]);
-            int index = Convert.ToInt16(array[2]);
-            int num3 = Convert.ToInt16(array[3]);
-            int num4 = 0;
-            bool flag = false;
+            string[] tagParts = sdrNumList.Tag.ToString().Split(',');
+            int page = Convert.ToInt16(tagParts[0]);
+            int keyIndex = Convert.ToInt16(tagParts[1]);
+            int index = Convert.ToInt16(tagParts[2]);
+            int column = Convert.ToInt16(tagParts[3]);
+            int hitIndex = 0;
+            bool valueWritten = false;
             // A negative page or key position marks a control with no soft key behind it, so
             // nothing is written and only the refresh below runs.
-            if (num >= 0 && num2 >= 0)
+            if (page >= 0 && keyIndex >= 0)
             {
                 // The name suffix after the last underscore identifies the control within the
                 // page. When the key is not on the page, the else branch further down still writes
                 // the bound value.
-                if (IsSoftKeyInPage((byte)num, sdrNumList.Name.Substring(sdrNumList.Name.LastIndexOf('_') + 1), ref num4))
+                if (IsSoftKeyInPage((byte)page, sdrNumList.Name.Substring(sdrNumList.Name.LastIndexOf('_') + 1), ref hitIndex))
                 {
-                    ArrayList arrayList = (ArrayList)collectionSoftkeyByMenuSplittedinPages[num];
-                    SoftKey softKey = (SoftKey)arrayList[num2];
+                    ArrayList arrayList = (ArrayList)collectionSoftkeyByMenuSplittedinPages[page];
+                    SoftKey softKey = (SoftKey)arrayList[keyIndex];
                     // A static intruder in mode index 4 cannot use the third reply-antenna entry.
                     // The check reads the intruder screen's own combo boxes, so that screen must
                     // exist and have a selected type.
-                    if (collectionMenus[currentMenu].ToString().Contains("Intruders Menu") && softKey.Name.Contains("Reply Antenna") && softKey.Control.Binding.Contains("Display.ReplyAntenna") && tcasIntruder != null && tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(eIType2, eIType.Static) && tcasIntruder.cboMode.SelectedIndex == 4 && sdrNumList.SelectedIndex == 2)
+                    if (collectionMenus[currentMenu].ToString().Contains("Intruders Menu") && softKey.Name.Contains("Reply Antenna") && softKey.Control.Binding.Contains("Display.ReplyAntenna") && tcasIntruder != null && tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(intruderTypeEnum, eIType.Static) && tcasIntruder.cboMode.SelectedIndex == 4 && sdrNumList.SelectedIndex == 2)
                     {
                         MessageBox.Show("Selection not available for Static Intruder", AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         // ReadValue pulls the stored value back into the list, so the rejected
@@ -115,60 +115,60 @@ namespace PelsaDex
                         }
                         // The soft key goes back into its page list and the page list into the
                         // collection before UpdateSourceCollection, which reads the stored key.
-                        arrayList[num2] = softKey;
-                        collectionSoftkeyByMenuSplittedinPages[num] = arrayList;
+                        arrayList[keyIndex] = softKey;
+                        collectionSoftkeyByMenuSplittedinPages[page] = arrayList;
                         UpdateSourceCollection(softKey);
-                        if (sdrNumList.DataBindings != null && sdrNumList.DataBindings.Count > 0 && sdrNumList.DataBindings[0] != null && sdrNumList.SelectedItem != null && index >= 0 && num3 >= 0)
+                        if (sdrNumList.DataBindings != null && sdrNumList.DataBindings.Count > 0 && sdrNumList.DataBindings[0] != null && sdrNumList.SelectedItem != null && index >= 0 && column >= 0)
                         {
                             // The write happens only when row 0 differs from the selection. This
-                            // keeps AcceptChanges from running on a no-op, and flag records that a
+                            // keeps AcceptChanges from running on a no-op, and valueWritten records that a
                             // real change happened.
-                            if (currentDataSet.Tables[index].Rows[0].ItemArray[num3].ToString() != sdrNumList.SelectedItem.ToString())
+                            if (currentDataSet.Tables[index].Rows[0].ItemArray[column].ToString() != sdrNumList.SelectedItem.ToString())
                             {
                                 sdrNumList.DataBindings["SelectedItem"].WriteValue();
                                 currentDataSet.AcceptChanges();
-                                flag = true;
+                                valueWritten = true;
                             }
-                            // Flag or a row change in progress triggers rebuilding the
+                            // valueWritten or a row change in progress triggers rebuilding the
                             // parameter-value key. Without a real change, the key is not rebuilt
                             // on every refresh.
                             if (collectionMenus[currentMenu].ToString().CompareTo("Waypoints Menu") == 0 || collectionMenus[currentMenu].ToString().CompareTo("Behavioral Parameters Menu") == 0)
                             {
-                                if (softKey.Name.Contains("Parameter Name") && softKey.Control.Binding.Contains("Display.ParameterName") && softKey.Control.Source.Contains("Display.IMode") && (flag || (tcasWaypoints != null && tcasWaypoints.ChangingRow)))
+                                if (softKey.Name.Contains("Parameter Name") && softKey.Control.Binding.Contains("Display.ParameterName") && softKey.Control.Source.Contains("Display.IMode") && (valueWritten || (tcasWaypoints != null && tcasWaypoints.ChangingRow)))
                                 {
                                     // The item position selects the matching WaypointsBDSInfo
                                     // entry, so both lists must share order. A missing item gives
                                     // null info.
-                                    int num5 = softKey.Control.Items.IndexOf(sdrNumList.SelectedItem.ToString());
-                                    object[] obj = (num5 >= 0) ? ((object[])mytools.WaypointsBDSInfo[num5]) : null;
+                                    int infoIndex = softKey.Control.Items.IndexOf(sdrNumList.SelectedItem.ToString());
+                                    object[] bdsInfo = (infoIndex >= 0) ? ((object[])mytools.WaypointsBDSInfo[infoIndex]) : null;
                                     // Slot 4 of the info array is overwritten with the grid's
                                     // column-7 text for the selected row. This changes the shared
                                     // WaypointsBDSInfo entry in place.
-                                    if (obj != null && tcasWaypoints.dgdWaypoints[7, WaypointGridRowSelectedIndex()].Value != null)
+                                    if (bdsInfo != null && tcasWaypoints.dgdWaypoints[7, WaypointGridRowSelectedIndex()].Value != null)
                                     {
-                                        obj[4] = tcasWaypoints.dgdWaypoints[7, WaypointGridRowSelectedIndex()].Value.ToString();
+                                        bdsInfo[4] = tcasWaypoints.dgdWaypoints[7, WaypointGridRowSelectedIndex()].Value.ToString();
                                     }
-                                    DefineParameterValueSoftKey(num, "Intruders Menu", num2, sdrNumList.SelectedItem.ToString(), obj, 1);
+                                    DefineParameterValueSoftKey(page, "Intruders Menu", keyIndex, sdrNumList.SelectedItem.ToString(), bdsInfo, 1);
                                 }
                             }
-                            if (collectionMenus[currentMenu].ToString().CompareTo("Video Waypoints Menu") == 0 && softKey.Name.Contains("Parameter Name") && softKey.Control.Binding.Contains("Display.ParameterName") && softKey.Control.Source.Contains("Display.IMode") && (flag || (tcasVTWaypoints != null && tcasVTWaypoints.ChangingRow)))
+                            if (collectionMenus[currentMenu].ToString().CompareTo("Video Waypoints Menu") == 0 && softKey.Name.Contains("Parameter Name") && softKey.Control.Binding.Contains("Display.ParameterName") && softKey.Control.Source.Contains("Display.IMode") && (valueWritten || (tcasVTWaypoints != null && tcasVTWaypoints.ChangingRow)))
                             {
-                                int num6 = softKey.Control.Items.IndexOf(sdrNumList.SelectedItem.ToString());
-                                object[] obj2 = (num6 >= 0) ? ((object[])mytools.WaypointsBDSInfo[num6]) : null;
-                                if (obj2 != null && tcasVTWaypoints.dgdWaypoints[7, VTWaypointGridRowSelectedIndex()].Value != null)
+                                int infoIndex = softKey.Control.Items.IndexOf(sdrNumList.SelectedItem.ToString());
+                                object[] bdsInfo = (infoIndex >= 0) ? ((object[])mytools.WaypointsBDSInfo[infoIndex]) : null;
+                                if (bdsInfo != null && tcasVTWaypoints.dgdWaypoints[7, VTWaypointGridRowSelectedIndex()].Value != null)
                                 {
-                                    obj2[4] = tcasVTWaypoints.dgdWaypoints[7, VTWaypointGridRowSelectedIndex()].Value.ToString();
+                                    bdsInfo[4] = tcasVTWaypoints.dgdWaypoints[7, VTWaypointGridRowSelectedIndex()].Value.ToString();
                                 }
-                                DefineVTParameterValueSoftKey(num, "Video Blocks Definition Menu", num2, sdrNumList.SelectedItem.ToString(), obj2, 1);
+                                DefineVTParameterValueSoftKey(page, "Video Blocks Definition Menu", keyIndex, sdrNumList.SelectedItem.ToString(), bdsInfo, 1);
                             }
                         }
                     }
                 }
-                else if (sdrNumList.DataBindings != null && sdrNumList.DataBindings.Count > 0 && sdrNumList.DataBindings[0] != null && sdrNumList.SelectedItem != null && index >= 0 && num3 >= 0 && currentDataSet.Tables[index].Rows[0].ItemArray[num3].ToString() != sdrNumList.SelectedItem.ToString())
+                else if (sdrNumList.DataBindings != null && sdrNumList.DataBindings.Count > 0 && sdrNumList.DataBindings[0] != null && sdrNumList.SelectedItem != null && index >= 0 && column >= 0 && currentDataSet.Tables[index].Rows[0].ItemArray[column].ToString() != sdrNumList.SelectedItem.ToString())
                 {
                     sdrNumList.DataBindings["SelectedItem"].WriteValue();
                     currentDataSet.AcceptChanges();
-                    flag = true;
+                    valueWritten = true;
                 }
             }
             // The refresh is signalled on every path, including rejected and skipped selections.
@@ -180,20 +180,20 @@ namespace PelsaDex
         void HandleKnobAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
             Knob knob = (Knob)sender;
-            string[] array = knob.Tag.ToString().Split(',');
-            int num = Convert.ToInt16(array[0]);
-            int num2 = Convert.ToInt16(array[1]);
-            int index = Convert.ToInt16(array[2]);
-            int num3 = Convert.ToInt16(array[3]);
-            int num4 = 0;
-            if (num >= 0 && num2 >= 0)
+            string[] tagParts = knob.Tag.ToString().Split(',');
+            int page = Convert.ToInt16(tagParts[0]);
+            int keyIndex = Convert.ToInt16(tagParts[1]);
+            int index = Convert.ToInt16(tagParts[2]);
+            int column = Convert.ToInt16(tagParts[3]);
+            int hitIndex = 0;
+            if (page >= 0 && keyIndex >= 0)
             {
                 // The name suffix after the last underscore locates the control on the page. Knob
                 // tags use the same four-part layout as list tags.
-                if (IsSoftKeyInPage((byte)num, knob.Name.Substring(knob.Name.LastIndexOf('_') + 1), ref num4))
+                if (IsSoftKeyInPage((byte)page, knob.Name.Substring(knob.Name.LastIndexOf('_') + 1), ref hitIndex))
                 {
-                    ArrayList arrayList = (ArrayList)collectionSoftkeyByMenuSplittedinPages[num];
-                    SoftKey softKey = (SoftKey)arrayList[num2];
+                    ArrayList arrayList = (ArrayList)collectionSoftkeyByMenuSplittedinPages[page];
+                    SoftKey softKey = (SoftKey)arrayList[keyIndex];
                     // Format is dereferenced without a null check here, unlike the list handler,
                     // so knob keys must carry a format.
                     if (softKey.Control.Format.ToUpper().Contains("discrete".ToUpper()))
@@ -207,14 +207,14 @@ namespace PelsaDex
                     {
                         softKey.Control.InitialValue = knob.Value.ToString();
                     }
-                    arrayList[num2] = softKey;
-                    collectionSoftkeyByMenuSplittedinPages[num] = arrayList;
+                    arrayList[keyIndex] = softKey;
+                    collectionSoftkeyByMenuSplittedinPages[page] = arrayList;
                     UpdateSourceCollection(softKey);
                     // While the knob is being held, only the soft key is updated. The data set is
                     // written on release, or on a hold that ends with lost focus.
                     if (e.Action != NationalInstruments.UI.Action.Hold || (e.Action == NationalInstruments.UI.Action.Hold && actionTouchEvent == eActionEvent.eLostFocus))
                     {
-                        if (knob.DataBindings != null && knob.DataBindings.Count > 0 && knob.DataBindings[0] != null && index >= 0 && num3 >= 0 && currentDataSet.Tables[index].Rows[0].ItemArray[num3].ToString() != knob.Value.ToString())
+                        if (knob.DataBindings != null && knob.DataBindings.Count > 0 && knob.DataBindings[0] != null && index >= 0 && column >= 0 && currentDataSet.Tables[index].Rows[0].ItemArray[column].ToString() != knob.Value.ToString())
                         {
                             knob.DataBindings["Value"].WriteValue();
                             currentDataSet.AcceptChanges();
@@ -229,7 +229,7 @@ namespace PelsaDex
                 }
                 else if (e.Action != NationalInstruments.UI.Action.Hold || (e.Action == NationalInstruments.UI.Action.Hold && actionTouchEvent == eActionEvent.eLostFocus))
                 {
-                    if (knob.DataBindings != null && knob.DataBindings.Count > 0 && knob.DataBindings[0] != null && index >= 0 && num3 >= 0 && currentDataSet.Tables[index].Rows[0].ItemArray[num3].ToString() != knob.Value.ToString())
+                    if (knob.DataBindings != null && knob.DataBindings.Count > 0 && knob.DataBindings[0] != null && index >= 0 && column >= 0 && currentDataSet.Tables[index].Rows[0].ItemArray[column].ToString() != knob.Value.ToString())
                     {
                         knob.DataBindings["Value"].WriteValue();
                         currentDataSet.AcceptChanges();
@@ -245,18 +245,18 @@ namespace PelsaDex
         void HandleSwitchStateChanged(object sender, ActionEventArgs e)
         {
             Switch @switch = (Switch)sender;
-            string[] array = @switch.Tag.ToString().Split(',');
-            int num = Convert.ToInt16(array[0]);
-            int num2 = Convert.ToInt16(array[1]);
-            int index = Convert.ToInt16(array[2]);
-            int num3 = Convert.ToInt16(array[3]);
-            int num4 = 0;
-            if (num >= 0 && num2 >= 0)
+            string[] tagParts = @switch.Tag.ToString().Split(',');
+            int page = Convert.ToInt16(tagParts[0]);
+            int keyIndex = Convert.ToInt16(tagParts[1]);
+            int index = Convert.ToInt16(tagParts[2]);
+            int column = Convert.ToInt16(tagParts[3]);
+            int hitIndex = 0;
+            if (page >= 0 && keyIndex >= 0)
             {
-                if (IsSoftKeyInPage((byte)num, @switch.Name.Substring(@switch.Name.LastIndexOf('_') + 1), ref num4))
+                if (IsSoftKeyInPage((byte)page, @switch.Name.Substring(@switch.Name.LastIndexOf('_') + 1), ref hitIndex))
                 {
-                    ArrayList arrayList = (ArrayList)collectionSoftkeyByMenuSplittedinPages[num];
-                    SoftKey softKey = (SoftKey)arrayList[num2];
+                    ArrayList arrayList = (ArrayList)collectionSoftkeyByMenuSplittedinPages[page];
+                    SoftKey softKey = (SoftKey)arrayList[keyIndex];
                     // A switch maps off to Items[0] and on to Items[1], so its key needs at least
                     // two items.
                     if (@switch.Value)
@@ -267,17 +267,17 @@ namespace PelsaDex
                     {
                         softKey.Control.InitialValue = softKey.Control.Items[0].ToString();
                     }
-                    arrayList[num2] = softKey;
-                    collectionSoftkeyByMenuSplittedinPages[num] = arrayList;
+                    arrayList[keyIndex] = softKey;
+                    collectionSoftkeyByMenuSplittedinPages[page] = arrayList;
                     UpdateSourceCollection(softKey);
                     // As with the knob, a held switch does not write to the data set.
-                    if (e.Action != NationalInstruments.UI.Action.Hold && @switch.DataBindings != null && @switch.DataBindings.Count > 0 && @switch.DataBindings[0] != null && index >= 0 && num3 >= 0 && currentDataSet.Tables[index].Rows[0].ItemArray[num3].ToString() != @switch.Value.ToString())
+                    if (e.Action != NationalInstruments.UI.Action.Hold && @switch.DataBindings != null && @switch.DataBindings.Count > 0 && @switch.DataBindings[0] != null && index >= 0 && column >= 0 && currentDataSet.Tables[index].Rows[0].ItemArray[column].ToString() != @switch.Value.ToString())
                     {
                         @switch.DataBindings["Value"].WriteValue();
                         currentDataSet.AcceptChanges();
                     }
                 }
-                else if (e.Action != NationalInstruments.UI.Action.Hold && @switch.DataBindings != null && @switch.DataBindings.Count > 0 && @switch.DataBindings[0] != null && index >= 0 && num3 >= 0 && currentDataSet.Tables[index].Rows[0].ItemArray[num3].ToString() != @switch.Value.ToString())
+                else if (e.Action != NationalInstruments.UI.Action.Hold && @switch.DataBindings != null && @switch.DataBindings.Count > 0 && @switch.DataBindings[0] != null && index >= 0 && column >= 0 && currentDataSet.Tables[index].Rows[0].ItemArray[column].ToString() != @switch.Value.ToString())
                 {
                     @switch.DataBindings["Value"].WriteValue();
                     currentDataSet.AcceptChanges();
@@ -293,14 +293,14 @@ namespace PelsaDex
             CheckBox checkBox = (CheckBox)sender;
             // This tag has only page and key position; the bool goes to the soft key and grid, not
             // to a data-set column.
-            string[] array = checkBox.Tag.ToString().Split(',');
-            int index = Convert.ToInt16(array[0]);
-            int num = Convert.ToInt16(array[1]);
-            int num2 = 0;
-            if (index >= 0 && num >= 0 && IsSoftKeyInPage((byte)index, checkBox.Name.Substring(checkBox.Name.LastIndexOf('_') + 1), ref num2))
+            string[] tagParts = checkBox.Tag.ToString().Split(',');
+            int index = Convert.ToInt16(tagParts[0]);
+            int keyIndex = Convert.ToInt16(tagParts[1]);
+            int hitIndex = 0;
+            if (index >= 0 && keyIndex >= 0 && IsSoftKeyInPage((byte)index, checkBox.Name.Substring(checkBox.Name.LastIndexOf('_') + 1), ref hitIndex))
             {
                 ArrayList ArrayList = (ArrayList)collectionSoftkeyByMenuSplittedinPages[index];
-                SoftKey softKey = (SoftKey)ArrayList[num];
+                SoftKey softKey = (SoftKey)ArrayList[keyIndex];
                 if (softKey.Control.Sender != null && softKey.Control.Sender.GetType().Name == "DataGridViewRow")
                 {
                     softKey.Control.RelativeBoolControl = checkBox.Checked;
@@ -325,7 +325,7 @@ namespace PelsaDex
                             dataGridViewRow.Cells[2].Value = GetValueFormatted(softKey.Control.DisplayFormat, softKey.Control.InitialValue, softKey.Control.DisplayPadding);
                             break;
                     }
-                    ArrayList[num] = softKey;
+                    ArrayList[keyIndex] = softKey;
                     collectionSoftkeyByMenuSplittedinPages[index] = ArrayList;
                     UpdateSourceCollection(softKey);
                 }
@@ -341,23 +341,23 @@ namespace PelsaDex
             tPGERecord.cmdStop.Enabled = true;
             // Page and key come from the container's tag, but the table and column come from the
             // action button's tag, in positions 2 and 3.
-            string[] array = tPGERecord.Tag.ToString().Split(',');
-            int num = Convert.ToInt16(array[0]);
-            int num2 = Convert.ToInt16(array[1]);
-            string[] array2 = tPGERecord.cmdAction.Tag.ToString().Split(',');
-            int index = Convert.ToInt16(array2[2]);
-            int num3 = Convert.ToInt16(array2[3]);
-            if (num >= 0 && num2 >= 0)
+            string[] tagParts = tPGERecord.Tag.ToString().Split(',');
+            int page = Convert.ToInt16(tagParts[0]);
+            int keyIndex = Convert.ToInt16(tagParts[1]);
+            string[] actionTagParts = tPGERecord.cmdAction.Tag.ToString().Split(',');
+            int index = Convert.ToInt16(actionTagParts[2]);
+            int column = Convert.ToInt16(actionTagParts[3]);
+            if (page >= 0 && keyIndex >= 0)
             {
-                ArrayList arrayList = (ArrayList)collectionSoftkeyByMenuSplittedinPages[num];
-                SoftKey value = (SoftKey)arrayList[num2];
-                arrayList[num2] = value;
-                collectionSoftkeyByMenuSplittedinPages[num] = arrayList;
+                ArrayList arrayList = (ArrayList)collectionSoftkeyByMenuSplittedinPages[page];
+                SoftKey value = (SoftKey)arrayList[keyIndex];
+                arrayList[keyIndex] = value;
+                collectionSoftkeyByMenuSplittedinPages[page] = arrayList;
                 UpdateSourceCollection(value);
                 // The action text is the value that gets stored, so it must be set before
                 // WriteValue.
                 tPGERecord.cmdAction.Text = "Recording";
-                if (tPGERecord.cmdAction.DataBindings != null && tPGERecord.cmdAction.DataBindings.Count > 0 && tPGERecord.cmdAction.DataBindings[0] != null && index >= 0 && num3 >= 0)
+                if (tPGERecord.cmdAction.DataBindings != null && tPGERecord.cmdAction.DataBindings.Count > 0 && tPGERecord.cmdAction.DataBindings[0] != null && index >= 0 && column >= 0)
                 {
                     tPGERecord.cmdAction.DataBindings["Text"].WriteValue();
                     currentDataSet.AcceptChanges();
@@ -372,21 +372,21 @@ namespace PelsaDex
             pbxStop.Enabled = false;
             tPGERecord.cmdRecord.Image = Resources.Record_Hot;
             tPGERecord.cmdRecord.Enabled = true;
-            string[] array = tPGERecord.Tag.ToString().Split(',');
-            int num = Convert.ToInt16(array[0]);
-            int num2 = Convert.ToInt16(array[1]);
-            string[] array2 = tPGERecord.cmdAction.Tag.ToString().Split(',');
-            int index = Convert.ToInt16(array2[2]);
-            int num3 = Convert.ToInt16(array2[3]);
-            if (num >= 0 && num2 >= 0)
+            string[] tagParts = tPGERecord.Tag.ToString().Split(',');
+            int page = Convert.ToInt16(tagParts[0]);
+            int keyIndex = Convert.ToInt16(tagParts[1]);
+            string[] actionTagParts = tPGERecord.cmdAction.Tag.ToString().Split(',');
+            int index = Convert.ToInt16(actionTagParts[2]);
+            int column = Convert.ToInt16(actionTagParts[3]);
+            if (page >= 0 && keyIndex >= 0)
             {
-                ArrayList arrayList = (ArrayList)collectionSoftkeyByMenuSplittedinPages[num];
-                SoftKey value = (SoftKey)arrayList[num2];
-                arrayList[num2] = value;
-                collectionSoftkeyByMenuSplittedinPages[num] = arrayList;
+                ArrayList arrayList = (ArrayList)collectionSoftkeyByMenuSplittedinPages[page];
+                SoftKey value = (SoftKey)arrayList[keyIndex];
+                arrayList[keyIndex] = value;
+                collectionSoftkeyByMenuSplittedinPages[page] = arrayList;
                 UpdateSourceCollection(value);
                 tPGERecord.cmdAction.Text = "Paused";
-                if (tPGERecord.cmdAction.DataBindings != null && tPGERecord.cmdAction.DataBindings.Count > 0 && tPGERecord.cmdAction.DataBindings[0] != null && index >= 0 && num3 >= 0)
+                if (tPGERecord.cmdAction.DataBindings != null && tPGERecord.cmdAction.DataBindings.Count > 0 && tPGERecord.cmdAction.DataBindings[0] != null && index >= 0 && column >= 0)
                 {
                     tPGERecord.cmdAction.DataBindings["Text"].WriteValue();
                     currentDataSet.AcceptChanges();
@@ -421,51 +421,51 @@ namespace PelsaDex
         public void HandleOnClickOnButtonOptionEvent(object sender, EventArgs e)
         {
             Button button = (Button)sender;
-            string[] array = button.Tag.ToString().Split(',');
+            string[] tagParts = button.Tag.ToString().Split(',');
             string cmdname = "";
             Cursor = Cursors.WaitCursor;
             // Hyperlink tags carry the target menu in position 1. Index 0 is excluded by "> 0", so
             // the first menu cannot be a link target.
-            if (array.Length > 0 && button.Tag.ToString().Contains("Hyperlink") && collectionMenus.IndexOf(array[1]) > 0)
+            if (tagParts.Length > 0 && button.Tag.ToString().Contains("Hyperlink") && collectionMenus.IndexOf(tagParts[1]) > 0)
             {
                 cmdname = button.Text;
                 // In a multilateration scenario with the channel enabled, the Targets link opens
                 // the multilateration menu under the command name "Scenario".
-                if (currentScenario != null && panelDisplay.Controls.Count > 0 && panelDisplay.Controls.Contains(currentScenario) && currentScenario.ScenarioType == eScenarioType.Multilateration && array[1].CompareTo("Targets Menu") == 0 && currentScenario.EnableMLatChannel(currentScenario.cboChannel.SelectedIndex))
+                if (currentScenario != null && panelDisplay.Controls.Count > 0 && panelDisplay.Controls.Contains(currentScenario) && currentScenario.ScenarioType == eScenarioType.Multilateration && tagParts[1].CompareTo("Targets Menu") == 0 && currentScenario.EnableMLatChannel(currentScenario.cboChannel.SelectedIndex))
                 {
-                    array[1] = "PELRIZA Multilateration Menu";
+                    tagParts[1] = "PELRIZA Multilateration Menu";
                     cmdname = "Scenario";
                 }
                 if (currentScenario != null && panelDisplay.Controls.Count > 0 && panelDisplay.Controls.Contains(currentScenario) && currentScenario.ScenarioType == eScenarioType.SSR)
                 {
                     // In an SSR scenario the chosen target menu selects the channel: 1090 uses
                     // index 0, UAT uses index 4.
-                    switch (array[1].CompareTo("1090 Targets Menu"))
+                    switch (tagParts[1].CompareTo("1090 Targets Menu"))
                     {
                         case 0:
                             currentScenario.cboChannel.SelectedIndex = 0;
                             break;
                     }
-                    switch (array[1].CompareTo("UAT Targets Menu"))
+                    switch (tagParts[1].CompareTo("UAT Targets Menu"))
                     {
                         case 0:
                             currentScenario.cboChannel.SelectedIndex = 4;
                             break;
                     }
                 }
-                ClickOnHyperlink(array[1], cmdname);
+                ClickOnHyperlink(tagParts[1], cmdname);
             }
-            if (array.Length > 0 && button.Tag.ToString().Contains("Command"))
+            if (tagParts.Length > 0 && button.Tag.ToString().Contains("Command"))
             {
                 // Command tags use position 1 for page, 2 for key position and 4 for format. A tag
                 // with "Command" needs at least five parts.
-                int num = Convert.ToInt16(array[1]);
-                int num2 = Convert.ToInt16(array[2]);
-                string commandFormat = array[4];
-                if (num >= 0 && num2 >= 0)
+                int page = Convert.ToInt16(tagParts[1]);
+                int keyIndex = Convert.ToInt16(tagParts[2]);
+                string commandFormat = tagParts[4];
+                if (page >= 0 && keyIndex >= 0)
                 {
-                    ArrayList softKeysAtIndex = (ArrayList)collectionSoftkeyByMenuSplittedinPages[num];
-                    SoftKey softKey = (SoftKey)softKeysAtIndex[num2];
+                    ArrayList softKeysAtIndex = (ArrayList)collectionSoftkeyByMenuSplittedinPages[page];
+                    SoftKey softKey = (SoftKey)softKeysAtIndex[keyIndex];
                     button.Text = softKey.Control.InitialValue;
                     if (button.DataBindings != null && button.DataBindings.Count > 0 && button.DataBindings[0] != null)
                     {
@@ -484,7 +484,7 @@ namespace PelsaDex
         public void HandleOnTextChangedOnButtonOptionEvent(object sender, EventArgs e)
         {
             Button button = (Button)sender;
-            string[] array = button.Tag.ToString().Split(',');
+            string[] tagParts = button.Tag.ToString().Split(',');
         }
         void HandleClickCharDownIncrementEvent(object sender, EventArgs e)
         {
@@ -498,25 +498,25 @@ namespace PelsaDex
         void HandleTBoxControlOnTextChanged(object sender, EventArgs e)
         {
             TextBox txtCntrlControl = (TextBox)sender;
-            string[] array = txtCntrlControl.Tag.ToString().Split(',');
-            int num = Convert.ToInt16(array[0]);
-            int num2 = Convert.ToInt16(array[1]);
-            int index = Convert.ToInt16(array[2]);
-            int num3 = Convert.ToInt16(array[3]);
-            int num4 = 0;
-            if (num >= 0 && num2 >= 0)
+            string[] tagParts = txtCntrlControl.Tag.ToString().Split(',');
+            int page = Convert.ToInt16(tagParts[0]);
+            int keyIndex = Convert.ToInt16(tagParts[1]);
+            int index = Convert.ToInt16(tagParts[2]);
+            int column = Convert.ToInt16(tagParts[3]);
+            int hitIndex = 0;
+            if (page >= 0 && keyIndex >= 0)
             {
                 // The binding is written before the grid update, on every change and without
                 // comparing values.
-                if (txtCntrlControl.DataBindings != null && txtCntrlControl.DataBindings.Count > 0 && txtCntrlControl.DataBindings[0] != null && index >= 0 && num3 >= 0)
+                if (txtCntrlControl.DataBindings != null && txtCntrlControl.DataBindings.Count > 0 && txtCntrlControl.DataBindings[0] != null && index >= 0 && column >= 0)
                 {
                     txtCntrlControl.DataBindings["Text"].WriteValue();
                     currentDataSet.AcceptChanges();
                 }
-                if (IsSoftKeyInPage((byte)num, txtCntrlControl.Name.Substring(txtCntrlControl.Name.LastIndexOf('_') + 1), ref num4))
+                if (IsSoftKeyInPage((byte)page, txtCntrlControl.Name.Substring(txtCntrlControl.Name.LastIndexOf('_') + 1), ref hitIndex))
                 {
-                    ArrayList arrayList = (ArrayList)collectionSoftkeyByMenuSplittedinPages[num];
-                    SoftKey softKey = (SoftKey)arrayList[num2];
+                    ArrayList arrayList = (ArrayList)collectionSoftkeyByMenuSplittedinPages[page];
+                    SoftKey softKey = (SoftKey)arrayList[keyIndex];
                     if (softKey.Control.Sender != null && softKey.Control.Sender.GetType().Name == "DataGridViewRow")
                     {
                         DataGridViewRow dataGridViewRow = (DataGridViewRow)softKey.Control.Sender;
@@ -528,17 +528,17 @@ namespace PelsaDex
         void HandleEventTxtOnValidated(object sender, EventArgs e)
         {
             TextBox textBox = (TextBox)sender;
-            string[] array = textBox.Tag.ToString().Split(',');
-            int num = Convert.ToInt16(array[0]);
-            int num2 = Convert.ToInt16(array[1]);
-            int num3 = Convert.ToInt16(array[2]);
-            int num4 = Convert.ToInt16(array[3]);
-            if (num >= 0 && num2 >= 0 && textBox.DataBindings != null && textBox.DataBindings.Count > 0 && textBox.DataBindings[0] != null && num3 >= 0 && num4 >= 0)
+            string[] tagParts = textBox.Tag.ToString().Split(',');
+            int page = Convert.ToInt16(tagParts[0]);
+            int keyIndex = Convert.ToInt16(tagParts[1]);
+            int table = Convert.ToInt16(tagParts[2]);
+            int column = Convert.ToInt16(tagParts[3]);
+            if (page >= 0 && keyIndex >= 0 && textBox.DataBindings != null && textBox.DataBindings.Count > 0 && textBox.DataBindings[0] != null && table >= 0 && column >= 0)
             {
                 // The text is zero-padded to MaxLength before it is stored directly in row 0. For
                 // example, "7F" with MaxLength 4 becomes "007F".
-                string text = textBox.Text.PadLeft(textBox.MaxLength, '0');
-                currentDataSet.Tables[num3].Rows[0][num4] = text;
+                string paddedText = textBox.Text.PadLeft(textBox.MaxLength, '0');
+                currentDataSet.Tables[table].Rows[0][column] = paddedText;
                 currentDataSet.AcceptChanges();
             }
         }
@@ -548,13 +548,13 @@ namespace PelsaDex
         void HandleTBoxControlOnKeyPress(object sender, KeyPressEventArgs e)
         {
             TextBox textBox = (TextBox)sender;
-            Regex regex = new Regex("[0-9a-fA-F]+");
+            Regex hexDigit = new Regex("[0-9a-fA-F]+");
             new Regex("[0-1]+");
-            Regex regex2 = new Regex("[0-7]+");
+            Regex octalDigit = new Regex("[0-7]+");
             new Regex("[0-9]+");
-            Regex regex3 = new Regex("[0-9A-Z ]+");
-            Regex regex4 = new Regex("[0-9A-Z.]+");
-            string[] array = textBox.Tag.ToString().Split(',');
+            Regex alphanumericChar = new Regex("[0-9A-Z ]+");
+            Regex ipAddressChar = new Regex("[0-9A-Z.]+");
+            string[] tagParts = textBox.Tag.ToString().Split(',');
             // Backspace is always let through so input can be deleted in every format.
             if (e.KeyChar == mytools.KeyCharBackSpace)
             {
@@ -563,21 +563,21 @@ namespace PelsaDex
             // Each format test is independent, and each match tests one key; if a tag names
             // several formats, the last matching test decides. Alphanumeric and IP input accept
             // uppercase letters only.
-            if (array[4].Contains("hexadecimal"))
+            if (tagParts[4].Contains("hexadecimal"))
             {
-                e.Handled = !regex.Match(e.KeyChar.ToString()).Success;
+                e.Handled = !hexDigit.Match(e.KeyChar.ToString()).Success;
             }
-            if (array[4].Contains("octal"))
+            if (tagParts[4].Contains("octal"))
             {
-                e.Handled = !regex2.Match(e.KeyChar.ToString()).Success;
+                e.Handled = !octalDigit.Match(e.KeyChar.ToString()).Success;
             }
-            if (array[4].Contains("alfanumeric"))
+            if (tagParts[4].Contains("alfanumeric"))
             {
-                e.Handled = !regex3.Match(e.KeyChar.ToString()).Success;
+                e.Handled = !alphanumericChar.Match(e.KeyChar.ToString()).Success;
             }
-            if (array[4].Contains("ipaddress"))
+            if (tagParts[4].Contains("ipaddress"))
             {
-                e.Handled = !regex4.Match(e.KeyChar.ToString()).Success;
+                e.Handled = !ipAddressChar.Match(e.KeyChar.ToString()).Success;
             }
         }
         void HandleTBoxControlOSKOnClick(object sender, EventArgs e)
@@ -625,14 +625,14 @@ namespace PelsaDex
         void HandleEventItemTextOnTextChanged(object sender, EventArgs e)
         {
             TextBox textBox = (TextBox)sender;
-            string[] array = textBox.Tag.ToString().Split(',');
-            int num = Convert.ToInt16(array[0]);
-            int num2 = Convert.ToInt16(array[1]);
-            int num3 = Convert.ToInt16(array[2]);
-            int num4 = Convert.ToInt16(array[3]);
+            string[] tagParts = textBox.Tag.ToString().Split(',');
+            int page = Convert.ToInt16(tagParts[0]);
+            int keyIndex = Convert.ToInt16(tagParts[1]);
+            int table = Convert.ToInt16(tagParts[2]);
+            int column = Convert.ToInt16(tagParts[3]);
             // The write happens only when the text differs from row 0, so repeated text events do
             // not reset the data set.
-            if (num >= 0 && num2 >= 0 && textBox.DataBindings != null && textBox.DataBindings.Count > 0 && textBox.DataBindings[0] != null && num3 >= 0 && num4 >= 0 && currentDataSet.Tables[num3].Rows[0].ItemArray[num4].ToString() != textBox.Text)
+            if (page >= 0 && keyIndex >= 0 && textBox.DataBindings != null && textBox.DataBindings.Count > 0 && textBox.DataBindings[0] != null && table >= 0 && column >= 0 && currentDataSet.Tables[table].Rows[0].ItemArray[column].ToString() != textBox.Text)
             {
                 textBox.DataBindings["Text"].WriteValue();
                 currentDataSet.AcceptChanges();
@@ -646,12 +646,12 @@ namespace PelsaDex
         void HandleEventLItemTextOnTextChanged(object sender, EventArgs e)
         {
             TextBox textBox = (TextBox)sender;
-            string[] array = textBox.Tag.ToString().Split(',');
-            int num = Convert.ToInt16(array[0]);
-            int num2 = Convert.ToInt16(array[1]);
-            int num3 = Convert.ToInt16(array[2]);
-            int num4 = Convert.ToInt16(array[3]);
-            if (num >= 0 && num2 >= 0 && textBox.DataBindings != null && textBox.DataBindings.Count > 0 && textBox.DataBindings[0] != null && num3 >= 0 && num4 >= 0 && currentDataSet.Tables[num3].Rows[0].ItemArray[num4].ToString() != textBox.Text)
+            string[] tagParts = textBox.Tag.ToString().Split(',');
+            int page = Convert.ToInt16(tagParts[0]);
+            int keyIndex = Convert.ToInt16(tagParts[1]);
+            int table = Convert.ToInt16(tagParts[2]);
+            int column = Convert.ToInt16(tagParts[3]);
+            if (page >= 0 && keyIndex >= 0 && textBox.DataBindings != null && textBox.DataBindings.Count > 0 && textBox.DataBindings[0] != null && table >= 0 && column >= 0 && currentDataSet.Tables[table].Rows[0].ItemArray[column].ToString() != textBox.Text)
             {
                 textBox.DataBindings["Text"].WriteValue();
                 currentDataSet.AcceptChanges();
