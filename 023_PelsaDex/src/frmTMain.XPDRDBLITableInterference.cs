@@ -24,16 +24,16 @@ namespace PelsaDex
 
             if (tpgeXPDRSDX != null)
             {
-                string[] strArray = Encoding.ASCII.GetString(data, 0, data.Length).Split(',');
+                string[] fields = Encoding.ASCII.GetString(data, 0, data.Length).Split(',');
                 // Double settings live in test mode index 1. The combo box is switched only while
                 // the transponder test menu is showing. On any other menu the value is still
                 // applied, but the visible mode is left as it is.
                 if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0 && tpgeXPDRSDX.cboTestMode.SelectedIndex != 1)
                     tpgeXPDRSDX.cboTestMode.SelectedIndex = 1;
                 // Convert.ToByte throws on a non-numeric code or one above 255. A message without
-                // a comma makes strArray[1] throw. Either exception skips the
+                // a comma makes fields[1] throw. Either exception skips the
                 // doScenarioMember.Set() at the end.
-                byte settingCode = Convert.ToByte(strArray[0]);
+                byte settingCode = Convert.ToByte(fields[0]);
                 if (settingCode != 6)
                 {
                     if (settingCode != 7)
@@ -44,19 +44,19 @@ namespace PelsaDex
                             // comma because the message is already split on commas, so decimals
                             // must use a point. A value that fails to parse is ignored without any
                             // message.
-                            if (double.TryParse(strArray[1], out d))
+                            if (double.TryParse(fields[1], out d))
                                 tpgeXPDRSDX.SetDoubleP1ToP1Spacing(d);
                         }
                         else if (settingCode == 30)
                         {
-                            if (int.TryParse(strArray[1], out powerMode))
+                            if (int.TryParse(fields[1], out powerMode))
                                 tpgeXPDRSDX.SetDoublePowerMode(powerMode);
                         }
                     }
-                    else if (double.TryParse(strArray[1], out d))
+                    else if (double.TryParse(fields[1], out d))
                         tpgeXPDRSDX.SetDoubleInterlaceRatio(d);
                 }
-                else if (bool.TryParse(strArray[1], out flag))
+                else if (bool.TryParse(fields[1], out flag))
                     tpgeXPDRSDX.SetDoubleInterlace(flag);
             }
             // Signalled on every path that does not throw, even when nothing was applied. A
@@ -86,39 +86,39 @@ namespace PelsaDex
                 // the transponder test menu is showing.
                 if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0 && tpgeXPDRSDX.cboTestMode.SelectedIndex != 2)
                     tpgeXPDRSDX.cboTestMode.SelectedIndex = 2;
-                string[] strArray = Encoding.ASCII.GetString(data, 0, data.Length).Split(',');
+                string[] fields = Encoding.ASCII.GetString(data, 0, data.Length).Split(',');
                 // A non-numeric entry field drops the whole command. Only the Set() at the end
                 // still runs.
-                if (int.TryParse(strArray[0], out tableEntry))
+                if (int.TryParse(fields[0], out tableEntry))
                 {
                     // An entry of 0 or less does not change the selected table entry. It is still
                     // passed as the entry number to the setters below.
                     if (tableEntry > 0)
                         tpgeXPDRSDX.SetModeSTableEntry(tableEntry);
-                    string[] strArray2 = strArray;
+                    string[] commandFields = fields;
                     // The command byte is not range-checked. Codes with no case fall through to
                     // default and do nothing.
-                    byte Command = Convert.ToByte(strArray2[1]);
+                    byte Command = Convert.ToByte(commandFields[1]);
 
                     switch (Command)
                     {
                         case 0:
 
-                            if (int.TryParse(strArray2[2], out entryNumbr))
+                            if (int.TryParse(commandFields[2], out entryNumbr))
                                 tpgeXPDRSDX.SetTTGModeSTableType(tableEntry, (byte)entryNumbr);
 
                             break;
 
                         case 2:
 
-                            if (double.TryParse(strArray2[2], out d))
+                            if (double.TryParse(commandFields[2], out d))
                                 tpgeXPDRSDX.SetPRF(tableEntry, d);
 
                             break;
 
                         case 3:
 
-                            tpgeXPDRSDX.SetTTGModeSTableData(tableEntry, strArray2[2]);
+                            tpgeXPDRSDX.SetTTGModeSTableData(tableEntry, commandFields[2]);
 
                             break;
 
@@ -128,9 +128,9 @@ namespace PelsaDex
                             // separately. With only three fields the single value is used for
                             // both. For example "3,4,0.8" sends 0.8 and 0.8 for entry 3. If either
                             // of the two numbers fails to parse, nothing is applied.
-                            if (strArray2.Length >= 4)
+                            if (commandFields.Length >= 4)
                             {
-                                if (double.TryParse(strArray2[2], out d) && double.TryParse(strArray2[3], out secondValue))
+                                if (double.TryParse(commandFields[2], out d) && double.TryParse(commandFields[3], out secondValue))
                                 {
                                     // Pulse index 28 selects the pulse for command 4. Commands 5,
                                     // 6 and 7 use indexes 0, 1 and 2.
@@ -140,7 +140,7 @@ namespace PelsaDex
                             }
                             else
                             {
-                                if (double.TryParse(strArray2[2], out d))
+                                if (double.TryParse(commandFields[2], out d))
                                 {
                                     tpgeXPDRSDX.PulseVariable = 28;
                                     tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
@@ -151,9 +151,9 @@ namespace PelsaDex
 
                         case 5:
 
-                            if (strArray2.Length >= 4)
+                            if (commandFields.Length >= 4)
                             {
-                                if (double.TryParse(strArray2[2], out d) && double.TryParse(strArray2[3], out secondValue))
+                                if (double.TryParse(commandFields[2], out d) && double.TryParse(commandFields[3], out secondValue))
                                 {
                                     tpgeXPDRSDX.PulseVariable = 0;
                                     tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, secondValue, false);
@@ -161,7 +161,7 @@ namespace PelsaDex
                             }
                             else
                             {
-                                if (double.TryParse(strArray2[2], out d))
+                                if (double.TryParse(commandFields[2], out d))
                                 {
                                     tpgeXPDRSDX.PulseVariable = 0;
                                     tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
@@ -172,9 +172,9 @@ namespace PelsaDex
 
                         case 6:
 
-                            if (strArray2.Length >= 4)
+                            if (commandFields.Length >= 4)
                             {
-                                if (double.TryParse(strArray2[2], out d) && double.TryParse(strArray2[3], out secondValue))
+                                if (double.TryParse(commandFields[2], out d) && double.TryParse(commandFields[3], out secondValue))
                                 {
                                     tpgeXPDRSDX.PulseVariable = 1;
                                     tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, secondValue, false);
@@ -182,7 +182,7 @@ namespace PelsaDex
                             }
                             else
                             {
-                                if (double.TryParse(strArray2[2], out d))
+                                if (double.TryParse(commandFields[2], out d))
                                 {
                                     tpgeXPDRSDX.PulseVariable = 1;
                                     tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
@@ -196,14 +196,14 @@ namespace PelsaDex
                             // Looks up the entry's row in table 17 by its Number column. If no row
                             // matches, the width is not applied. Column 2 holds the interrogation
                             // type.
-                            DataRow[] rowArray = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                            DataRow[] widthEntryRows = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
                             // Width for pulse index 2 is applied here only when the type is not 6.
                             // For type 6, command 9 sets the same pulse index instead.
-                            if (rowArray.Length > 0 && mytools.GetXPDRInterrogationType(rowArray[0][2].ToString()) != 6)
+                            if (widthEntryRows.Length > 0 && mytools.GetXPDRInterrogationType(widthEntryRows[0][2].ToString()) != 6)
                             {
-                                if (strArray2.Length >= 4)
+                                if (commandFields.Length >= 4)
                                 {
-                                    if (double.TryParse(strArray2[2], out d) && double.TryParse(strArray2[3], out secondValue))
+                                    if (double.TryParse(commandFields[2], out d) && double.TryParse(commandFields[3], out secondValue))
                                     {
                                         tpgeXPDRSDX.PulseVariable = 2;
                                         tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, secondValue, false);
@@ -211,7 +211,7 @@ namespace PelsaDex
                                 }
                                 else
                                 {
-                                    if (double.TryParse(strArray2[2], out d))
+                                    if (double.TryParse(commandFields[2], out d))
                                     {
                                         tpgeXPDRSDX.PulseVariable = 2;
                                         tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
@@ -222,12 +222,12 @@ namespace PelsaDex
 
                         case 8:
 
-                            if (double.TryParse(strArray2[2], out d))
+                            if (double.TryParse(commandFields[2], out d))
                             {
-                                DataRow[] rowArray6 = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                                DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
                                 // Pulse index 3 through command 8 applies only when the type is
                                 // not 6. Command 20 covers type 6 for the same index.
-                                if (rowArray6.Length > 0 && mytools.GetXPDRInterrogationType(rowArray6[0][2].ToString()) != 6)
+                                if (entryRows.Length > 0 && mytools.GetXPDRInterrogationType(entryRows[0][2].ToString()) != 6)
                                 {
                                     tpgeXPDRSDX.PulseVariable = 3;
                                     tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
@@ -239,10 +239,10 @@ namespace PelsaDex
 
                             // Commands 9 and 20 apply only to type 6 entries. They take a single
                             // value used for both width arguments.
-                            if (double.TryParse(strArray2[2], out d))
+                            if (double.TryParse(commandFields[2], out d))
                             {
-                                DataRow[] rowArray7 = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
-                                if (rowArray7.Length > 0 && mytools.GetXPDRInterrogationType(rowArray7[0][2].ToString()) == 6)
+                                DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                                if (entryRows.Length > 0 && mytools.GetXPDRInterrogationType(entryRows[0][2].ToString()) == 6)
                                 {
                                     tpgeXPDRSDX.PulseVariable = 2;
                                     tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
@@ -252,10 +252,10 @@ namespace PelsaDex
 
                         case 20:
 
-                            if (double.TryParse(strArray2[2], out d))
+                            if (double.TryParse(commandFields[2], out d))
                             {
-                                DataRow[] rowArray8 = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
-                                if (rowArray8.Length > 0 && mytools.GetXPDRInterrogationType(rowArray8[0][2].ToString()) == 6)
+                                DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                                if (entryRows.Length > 0 && mytools.GetXPDRInterrogationType(entryRows[0][2].ToString()) == 6)
                                 {
                                     tpgeXPDRSDX.PulseVariable = 3;
                                     tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
@@ -269,7 +269,7 @@ namespace PelsaDex
                         // and 14 is P6. These map to pulse indexes 0 to 5. A numeric value is a
                         // deviation applied under the level named by value 1 of
                         // eXPDRSDXPulseLevel.
-                        if (double.TryParse(strArray2[2], out d))
+                        if (double.TryParse(commandFields[2], out d))
                         {
                             // ValidPowerLevel writes the value to use into correctedVal. When it
                             // reports the value invalid, a message is logged. The corrected value
@@ -282,14 +282,14 @@ namespace PelsaDex
                         else
                         {
                             tpgeXPDRSDX.PulseVariable = 0;
-                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, strArray2[2], 0.0, strArray2[2], 0.0);
+                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, commandFields[2], 0.0, commandFields[2], 0.0);
                         }
 
                         break;
 
                     case 11:
 
-                        if (double.TryParse(strArray2[2], out d))
+                        if (double.TryParse(commandFields[2], out d))
                         {
                             if (!tpgeXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
                                 TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P2.", false);
@@ -299,13 +299,13 @@ namespace PelsaDex
                         else
                         {
                             tpgeXPDRSDX.PulseVariable = 1;
-                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, strArray2[2], 0.0, strArray2[2], 0.0);
+                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, commandFields[2], 0.0, commandFields[2], 0.0);
                         }
                         break;
 
                     case 12:
 
-                        if (double.TryParse(strArray2[2], out d))
+                        if (double.TryParse(commandFields[2], out d))
                         {
                             if (!tpgeXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
                                 TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P3.", false);
@@ -315,14 +315,14 @@ namespace PelsaDex
                         else
                         {
                             tpgeXPDRSDX.PulseVariable = 2;
-                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, strArray2[2], 0.0, strArray2[2], 0.0);
+                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, commandFields[2], 0.0, commandFields[2], 0.0);
                         }
 
                         break;
 
                     case 13:
 
-                        if (double.TryParse(strArray2[2], out d))
+                        if (double.TryParse(commandFields[2], out d))
                         {
                             if (!tpgeXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
                                 TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P4.", false);
@@ -332,14 +332,14 @@ namespace PelsaDex
                         else
                         {
                             tpgeXPDRSDX.PulseVariable = 3;
-                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, strArray2[2], 0.0, strArray2[2], 0.0);
+                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, commandFields[2], 0.0, commandFields[2], 0.0);
                         }
 
                         break;
 
                     case 14:
 
-                        if (double.TryParse(strArray2[2], out d))
+                        if (double.TryParse(commandFields[2], out d))
                         {
                             if (!tpgeXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
                                 TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P6.", false);
@@ -349,14 +349,14 @@ namespace PelsaDex
                         else
                         {
                             tpgeXPDRSDX.PulseVariable = 5;
-                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, strArray2[2], 0.0, strArray2[2], 0.0);
+                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, commandFields[2], 0.0, commandFields[2], 0.0);
                         }
 
                         break;
 
                     case 21:
 
-                        if (double.TryParse(strArray2[2], out d))
+                        if (double.TryParse(commandFields[2], out d))
                         {
                             if (!tpgeXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
                                 TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P5.", false);
@@ -366,7 +366,7 @@ namespace PelsaDex
                         else
                         {
                             tpgeXPDRSDX.PulseVariable = 4;
-                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, strArray2[2], 0.0, strArray2[2], 0.0);
+                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, commandFields[2], 0.0, commandFields[2], 0.0);
                         }
                         break;
 
@@ -374,7 +374,7 @@ namespace PelsaDex
 
                         // Spacing commands take one value, used for both arguments. Command 15
                         // (pulse index 1) applies regardless of the block mode.
-                        if (double.TryParse(strArray2[2], out d))
+                        if (double.TryParse(commandFields[2], out d))
                         {
                             tpgeXPDRSDX.PulseVariable = 1;
                             tpgeXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);
@@ -383,14 +383,14 @@ namespace PelsaDex
 
                     case 16:
 
-                        if (double.TryParse(strArray2[2], out d))
+                        if (double.TryParse(commandFields[2], out d))
                         {
-                            DataRow[] rowArray2 = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                            DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
                             // Column 1 of the entry's row holds the transmit block mode. Commands
                             // 16 and 17 (indexes 2 and 3) apply only when that mode is not 0.
                             // Commands 18, 19 and 22 (indexes 5, 6 and 4) apply only when it is 0.
                             // A missing row blocks all of them.
-                            if (rowArray2.Length > 0 && mytools.GetSDXTxBlockMode(rowArray2[0][1].ToString()) != 0)
+                            if (entryRows.Length > 0 && mytools.GetSDXTxBlockMode(entryRows[0][1].ToString()) != 0)
                             {
                                 tpgeXPDRSDX.PulseVariable = 2;
                                 tpgeXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);
@@ -400,10 +400,10 @@ namespace PelsaDex
 
                     case 17:
 
-                        if (double.TryParse(strArray2[2], out d))
+                        if (double.TryParse(commandFields[2], out d))
                         {
-                            DataRow[] rowArray9 = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
-                            if (rowArray9.Length > 0 && mytools.GetSDXTxBlockMode(rowArray9[0][1].ToString()) != 0)
+                            DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                            if (entryRows.Length > 0 && mytools.GetSDXTxBlockMode(entryRows[0][1].ToString()) != 0)
                             {
                                 tpgeXPDRSDX.PulseVariable = 3;
                                 tpgeXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);
@@ -413,10 +413,10 @@ namespace PelsaDex
 
                     case 18:
 
-                        if (double.TryParse(strArray2[2], out d))
+                        if (double.TryParse(commandFields[2], out d))
                         {
-                            DataRow[] rowArray3 = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
-                            if (rowArray3.Length > 0 && mytools.GetSDXTxBlockMode(rowArray3[0][1].ToString()) == 0)
+                            DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                            if (entryRows.Length > 0 && mytools.GetSDXTxBlockMode(entryRows[0][1].ToString()) == 0)
                             {
                                 tpgeXPDRSDX.PulseVariable = 5;
                                 tpgeXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);
@@ -426,10 +426,10 @@ namespace PelsaDex
 
                     case 19:
 
-                        if (double.TryParse(strArray2[2], out d))
+                        if (double.TryParse(commandFields[2], out d))
                         {
-                            DataRow[] rowArray4 = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
-                            if (rowArray4.Length > 0 && mytools.GetSDXTxBlockMode(rowArray4[0][1].ToString()) == 0)
+                            DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                            if (entryRows.Length > 0 && mytools.GetSDXTxBlockMode(entryRows[0][1].ToString()) == 0)
                             {
                                 tpgeXPDRSDX.PulseVariable = 6;
                                 tpgeXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);
@@ -440,10 +440,10 @@ namespace PelsaDex
 
                     case 22:
 
-                        if (double.TryParse(strArray2[2], out d))
+                        if (double.TryParse(commandFields[2], out d))
                         {
-                            DataRow[] rowArray5 = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
-                            if (rowArray5.Length > 0 && mytools.GetSDXTxBlockMode(rowArray5[0][1].ToString()) == 0)
+                            DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                            if (entryRows.Length > 0 && mytools.GetSDXTxBlockMode(entryRows[0][1].ToString()) == 0)
                             {
                                 tpgeXPDRSDX.PulseVariable = 4;
                                 tpgeXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);
@@ -453,7 +453,7 @@ namespace PelsaDex
 
                     case 23:
                             
-                        if (double.TryParse(strArray2[2], out d))
+                        if (double.TryParse(commandFields[2], out d))
                             tpgeXPDRSDX.SetAntennaPowerDeviation(tableEntry, d, d);
 
                         break;
@@ -462,7 +462,7 @@ namespace PelsaDex
                         
                         // The first argument is the value coerced by GetCoercionValue with a step
                         // of 0.025. The second argument is the raw parsed value.
-                        if (double.TryParse(strArray2[2], out d))
+                        if (double.TryParse(commandFields[2], out d))
                             tpgeXPDRSDX.SetAntennaTimeDeviation(tableEntry, (double)mytools.GetCoercionValue((decimal)d, 0.025M), d);
 
                         break;
@@ -471,7 +471,7 @@ namespace PelsaDex
                        
                         // bool.TryParse accepts only "true" or "false", in any case. "1" and "0"
                         // are rejected and the command is ignored.
-                        if (bool.TryParse(strArray2[2], out flag))
+                        if (bool.TryParse(commandFields[2], out flag))
                             tpgeXPDRSDX.SetPulseSLS(tableEntry, flag, flag);
                         break;
 
@@ -479,41 +479,41 @@ namespace PelsaDex
 
                             // Burst commands 26 to 29 ignore the entry number and act on the
                             // generator as a whole.
-                            if (bool.TryParse(strArray2[2], out flag))
+                            if (bool.TryParse(commandFields[2], out flag))
                             tpgeXPDRSDX.SetBurstOperation(flag);
 
                         break;
 
                     case 27:
                        
-                        if (double.TryParse(strArray2[2], out d))
+                        if (double.TryParse(commandFields[2], out d))
                             tpgeXPDRSDX.SetBurstCount(d);
                         break;
 
                     case 28:
                         
-                        if (double.TryParse(strArray2[2], out d))
+                        if (double.TryParse(commandFields[2], out d))
                             tpgeXPDRSDX.SetBurstGap(d);
 
                         break;
 
                     case 29:
                        
-                        if (bool.TryParse(strArray2[2], out flag))
+                        if (bool.TryParse(commandFields[2], out flag))
                             tpgeXPDRSDX.SetSDXModeSBurstSwitch(flag);
 
                         break;
 
                     case 30:
                        
-                        if (int.TryParse(strArray2[2], out entryNumbr))
+                        if (int.TryParse(commandFields[2], out entryNumbr))
                             tpgeXPDRSDX.SetEntrySync(entryNumbr);
 
                         break;
 
                     case 32:
                         
-                        if (int.TryParse(strArray2[2], out entryNumbr))
+                        if (int.TryParse(commandFields[2], out entryNumbr))
                         {
                         // Command 32 clears the cached rows of table 17 before selecting the entry
                         // given in the value field and syncing entry 1. Until the rows are filled
@@ -526,13 +526,13 @@ namespace PelsaDex
                         break;
                     case 1:
                         
-                            if (double.TryParse(strArray2[2], out d))
+                            if (double.TryParse(commandFields[2], out d))
                                 tpgeXPDRSDX.SetInterrPower(tableEntry, d);
                             break;
 
                         case 31:
                       
-                            if (bool.TryParse(strArray2[2], out flag))
+                            if (bool.TryParse(commandFields[2], out flag))
                             {
                                 if (flag)
                                     tpgeXPDRSDX.SetInterrEnable(tableEntry, true);
@@ -545,7 +545,7 @@ namespace PelsaDex
                         // XPDRDBL_Settings.
                         case 33:
                             
-                            if (int.TryParse(strArray2[2], out entryNumbr))
+                            if (int.TryParse(commandFields[2], out entryNumbr))
                                 tpgeXPDRSDX.SetDoublePowerMode(entryNumbr);
                             break;
                         default:
@@ -570,46 +570,46 @@ namespace PelsaDex
 
             if (tpgeXPDRSDX != null)
             {
-                string[] strArray = Encoding.ASCII.GetString(data, 0, data.Length).Split(',');
+                string[] fields = Encoding.ASCII.GetString(data, 0, data.Length).Split(',');
                 // Throws on a non-numeric command or one above 255. When that happens, the Set()
                 // below is skipped.
-                byte command = Convert.ToByte(strArray[0]);
+                byte command = Convert.ToByte(fields[0]);
                 if (collectionMenus[currentMenu].ToString().CompareTo("Transponder Test Menu") == 0)
                 {
                     switch (command)
                     {
                         case (byte)XpdrInterferenceCommand.InterferenceOnOff:
-                            if (bool.TryParse(strArray[1], out flag))
+                            if (bool.TryParse(fields[1], out flag))
                                 tpgeXPDRSDX.SetInterferenceOnOff(flag);
                             break;
 
                         case (byte)XpdrInterferenceCommand.InterferencePRF:
-                            if (double.TryParse(strArray[1], out d))
+                            if (double.TryParse(fields[1], out d))
                                 tpgeXPDRSDX.SetInterferencePRF(d);
                             break;
 
                         case (byte)XpdrInterferenceCommand.InterferencePosition:
-                            if (double.TryParse(strArray[1], out d))
+                            if (double.TryParse(fields[1], out d))
                                 tpgeXPDRSDX.SetInterferencePosition(d);
                             break;
 
                         case (byte)XpdrInterferenceCommand.InterferenceP2Onoff:
-                            if (bool.TryParse(strArray[1], out flag))
+                            if (bool.TryParse(fields[1], out flag))
                                 tpgeXPDRSDX.SetInterferenceP2State(flag);
                             break;
 
                         case (byte)XpdrInterferenceCommand.InterferenceP2P1Spacing:
-                            if (double.TryParse(strArray[1], out d))
+                            if (double.TryParse(fields[1], out d))
                                 tpgeXPDRSDX.SetInterferenceP2Spacing(d);
                             break;
 
                         case (byte)XpdrInterferenceCommand.InterferenceP1Width:
-                            if (double.TryParse(strArray[1], out d))
+                            if (double.TryParse(fields[1], out d))
                                 tpgeXPDRSDX.SetInterferenceP1Width(d);
                             break;
 
                         case (byte)XpdrInterferenceCommand.InterferenceP2Width:
-                            if (double.TryParse(strArray[1], out d))
+                            if (double.TryParse(fields[1], out d))
                                 tpgeXPDRSDX.SetInterferenceP2Width(d);
                             break;
 
@@ -618,10 +618,10 @@ namespace PelsaDex
                             // eXPDRSDXPulseLevel. Any other text is passed as the level name with
                             // a 0.0 value. Unlike the table power commands, there is no validity
                             // check here.
-                            if (double.TryParse(strArray[1], out d))
+                            if (double.TryParse(fields[1], out d))
                                 tpgeXPDRSDX.SetInterferenceAmplitude(Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), d);
                             else
-                                tpgeXPDRSDX.SetInterferenceAmplitude(strArray[1], 0.0);
+                                tpgeXPDRSDX.SetInterferenceAmplitude(fields[1], 0.0);
                             break;
                     }
                 }
