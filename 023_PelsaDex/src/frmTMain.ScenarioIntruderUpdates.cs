@@ -617,52 +617,52 @@ namespace PelsaDex
                                             );
 
                     // Static ID replies go into table 35, and dynamic ones into table 36.
-                    DataRow row2 = currentScenario.dataSetScenario.Tables[35].NewRow();
+                    DataRow idReplyRow = currentScenario.dataSetScenario.Tables[35].NewRow();
 
-                    row2[0]     = Convert.ToInt16(sATOut);
+                    idReplyRow[0]     = Convert.ToInt16(sATOut);
                     // The last 6 hex characters (24 bits) are dropped. For a 112-bit pattern this
                     // keeps 22 of its 28 hex digits.
                     string sRIS = mytools.GetHexFormat(sDF16PatternID);
-                    row2[5]     = sRIS.Substring(0, sRIS.Length - 6);
+                    idReplyRow[5]     = sRIS.Substring(0, sRIS.Length - 6);
 
                     // Masking Parameters
-                    row2[4]     = objMaskableMessageInfo[3].ToString();
+                    idReplyRow[4]     = objMaskableMessageInfo[3].ToString();
                     // The mask type selects the one-shot data mode. Types 0x18 and 0x0A both map
                     // to entry 4, and unlisted types fall back to entry 0.
                     switch (Convert.ToByte(objMaskableMessageInfo[1]))
                     {
                         case 0x01:
                         case 0x02:
-                            row2[3] = mytools.OneShotDataModes[0];
+                            idReplyRow[3] = mytools.OneShotDataModes[0];
                             break;
                         case 0x09:
-                            row2[3] = mytools.OneShotDataModes[2];
+                            idReplyRow[3] = mytools.OneShotDataModes[2];
                             break;
                         case 0x03:
                         case 0x04:
                         case 0x08:
                         case 0x0B:
-                            row2[3] = mytools.OneShotDataModes[1];
+                            idReplyRow[3] = mytools.OneShotDataModes[1];
                             break;
                         case 0x18:
-                            row2[3] = mytools.OneShotDataModes[4];
+                            idReplyRow[3] = mytools.OneShotDataModes[4];
                             break;
                         case 0x0A:
-                            row2[3] = mytools.OneShotDataModes[4];
+                            idReplyRow[3] = mytools.OneShotDataModes[4];
                             break;
                         default:
-                            row2[3] = mytools.OneShotDataModes[0];
+                            idReplyRow[3] = mytools.OneShotDataModes[0];
                             break;
                     }
 
-                    row2[1]     = fRIL;
-                    row2[2]     = true;
+                    idReplyRow[1]     = fRIL;
+                    idReplyRow[2]     = true;
 
 
                     // Add PI Parameters to table for later use
-                    row2[8]     = iAddress;
+                    idReplyRow[8]     = iAddress;
 
-                    currentScenario.dataSetScenario.Tables[35].Rows.Add(row2);
+                    currentScenario.dataSetScenario.Tables[35].Rows.Add(idReplyRow);
 
                     #endregion
                 }
@@ -1046,45 +1046,45 @@ namespace PelsaDex
                                             ref outPI
                                             );
 
-                    DataRow row2 = currentScenario.dataSetScenario.Tables[36].NewRow();
+                    DataRow idReplyRow = currentScenario.dataSetScenario.Tables[36].NewRow();
 
-                    row2[0]     = Convert.ToInt16(sATOut);
+                    idReplyRow[0]     = Convert.ToInt16(sATOut);
                     string sRIS = mytools.GetHexFormat(sDF16PatternID);
-                    row2[5]     = sRIS.Substring(0, sRIS.Length - 6);
+                    idReplyRow[5]     = sRIS.Substring(0, sRIS.Length - 6);
 
                     // Masking Parameters
-                    row2[4]     = objMaskableMessageInfo[3].ToString();
+                    idReplyRow[4]     = objMaskableMessageInfo[3].ToString();
                     switch (Convert.ToByte(objMaskableMessageInfo[1]))
                     {
                         case 0x01:
                         case 0x02:
-                            row2[3] = mytools.OneShotDataModes[0];
+                            idReplyRow[3] = mytools.OneShotDataModes[0];
                             break;
                         case 0x09:
-                            row2[3] = mytools.OneShotDataModes[2];
+                            idReplyRow[3] = mytools.OneShotDataModes[2];
                             break;
                         case 0x03:
                         case 0x04:
                         case 0x08:
                         case 0x0B:
-                            row2[3] = mytools.OneShotDataModes[1];
+                            idReplyRow[3] = mytools.OneShotDataModes[1];
                             break;
                         case 0x18:
-                            row2[3] = mytools.OneShotDataModes[4];
+                            idReplyRow[3] = mytools.OneShotDataModes[4];
                             break;
                         case 0x0A:
-                            row2[3] = mytools.OneShotDataModes[4];
+                            idReplyRow[3] = mytools.OneShotDataModes[4];
                             break;
                         default:
-                            row2[3] = mytools.OneShotDataModes[0];
+                            idReplyRow[3] = mytools.OneShotDataModes[0];
                             break;
                     }
 
-                    row2[1]     = fRIL;
-                    row2[2]     = true;
-                    row2[8]     = iAddress;
+                    idReplyRow[1]     = fRIL;
+                    idReplyRow[2]     = true;
+                    idReplyRow[8]     = iAddress;
 
-                    currentScenario.dataSetScenario.Tables[36].Rows.Add(row2);
+                    currentScenario.dataSetScenario.Tables[36].Rows.Add(idReplyRow);
 
                     #endregion
                 }
