@@ -130,7 +130,7 @@ namespace PelsaDex
                                     // stack on stale rows.
                                     currentScenario.RemoveUATADSB("INumber = " + INumber.ToString(), eIType.Dynamic);
                                     currentScenario.RemoveDUATADSBMsgSchedule("INumber = " + INumber.ToString());
-                                    for (short index1 = 1; index1 <= MaxMNumber; ++index1)
+                                    for (short mNumber = 1; mNumber <= MaxMNumber; ++mNumber)
                                     {
                                         this.CreatePayLoadMsgData((short)INumber, "Dynamic", 0, A14State, false, false);
                                         currentScenario.UpdateUATADSBMsgScheduleRate((short)INumber, currentScenario.SelectUATADSBMsg("INumber = " + (short)INumber, "", eIType.Dynamic).Length);
@@ -142,23 +142,23 @@ namespace PelsaDex
                                 // MNumber + 1 up to MaxMNumber. For example, with a highest
                                 // MNumber of 2 and MaxMNumber 4, two payloads are created; with no
                                 // rows it starts at 1.
-                                DataRow[] dataRowArray2 = currentScenario.dataSetScenario.Tables[49].Select("INumber = " + INumber.ToString() + " AND MNumber = " + MaxMNumber.ToString());
-                                if (dataRowArray2.Length <= 0)
+                                DataRow[] messageRows = currentScenario.dataSetScenario.Tables[49].Select("INumber = " + INumber.ToString() + " AND MNumber = " + MaxMNumber.ToString());
+                                if (messageRows.Length <= 0)
                                 {
-                                    short num4 = 0;
+                                    short highestMNumber = 0;
 
                                     DataRow[] mNumberRows = currentScenario.dataSetScenario.Tables[49].Select("INumber = " + INumber.ToString(), "MNumber DESC");
                                     if (mNumberRows.Length > 0)
-                                        num4 = Convert.ToInt16(mNumberRows[0][1].ToString());
+                                        highestMNumber = Convert.ToInt16(mNumberRows[0][1].ToString());
 
-                                    int num5 = INumber;
+                                    int intruderNumber = INumber;
 
-                                    for (short mNumber = (short)(num4 + 1); mNumber <= MaxMNumber; ++mNumber)
+                                    for (short mNumber = (short)(highestMNumber + 1); mNumber <= MaxMNumber; ++mNumber)
                                     {
-                                        this.CreatePayLoadMsgData((short)num5, "Dynamic", 0, A14State, false, false);
-                                        currentScenario.UpdateUATADSBMsgScheduleRate((short)num5, currentScenario.SelectUATADSBMsg("INumber = " + (short)num5, "", eIType.Dynamic).Length);
+                                        this.CreatePayLoadMsgData((short)intruderNumber, "Dynamic", 0, A14State, false, false);
+                                        currentScenario.UpdateUATADSBMsgScheduleRate((short)intruderNumber, currentScenario.SelectUATADSBMsg("INumber = " + (short)intruderNumber, "", eIType.Dynamic).Length);
                                     }
-                                    dataRowArray2 = currentScenario.dataSetScenario.Tables[49].Select("INumber = " + INumber.ToString() + " AND MNumber = " + MaxMNumber.ToString());
+                                    messageRows = currentScenario.dataSetScenario.Tables[49].Select("INumber = " + INumber.ToString() + " AND MNumber = " + MaxMNumber.ToString());
                                 }
 
                                 if (doMSGS)
@@ -187,21 +187,21 @@ namespace PelsaDex
 
                                 // Looks up interval MNumber of message MaxMNumber in table 50.
                                 // Only that row is edited by the switch below.
-                                DataRow[] dataRowArray3 = currentScenario.dataSetScenario.Tables[50].Select("INumber = " + INumber.ToString() + " AND MNumber = " + MaxMNumber.ToString() + " AND NInterval = " + MNumber.ToString());
-                                if (dataRowArray3.Length <= 0)
+                                DataRow[] intervalRows = currentScenario.dataSetScenario.Tables[50].Select("INumber = " + INumber.ToString() + " AND MNumber = " + MaxMNumber.ToString() + " AND NInterval = " + MNumber.ToString());
+                                if (intervalRows.Length <= 0)
                                 {
-                                    short num5 = 0;
+                                    short lastNInterval = 0;
                                     double startX = 0;
                                     double stopX = 0;
 
                                     // When intervals already exist, numbering continues after the
                                     // highest NInterval. The start is taken from that row's column
                                     // 4, and intervals are added up to MNumber.
-                                    DataRow[] dataRowArray4 = currentScenario.dataSetScenario.Tables[50].Select("INumber = " + INumber.ToString() + " AND MNumber = " + MaxMNumber.ToString(), "NInterval DESC");
-                                    if (dataRowArray4.Length > 0)
+                                    DataRow[] existingIntervalRows = currentScenario.dataSetScenario.Tables[50].Select("INumber = " + INumber.ToString() + " AND MNumber = " + MaxMNumber.ToString(), "NInterval DESC");
+                                    if (existingIntervalRows.Length > 0)
                                     {
-                                        num5 = Convert.ToInt16(dataRowArray4[0][2].ToString());
-                                        startX = Convert.ToDouble(dataRowArray4[0][4].ToString());
+                                        lastNInterval = Convert.ToInt16(existingIntervalRows[0][2].ToString());
+                                        startX = Convert.ToDouble(existingIntervalRows[0][4].ToString());
                                         AddRecs = MNumber;
                                     }
                                     else
@@ -222,13 +222,13 @@ namespace PelsaDex
                                         // intervals meet. For example, a last start of 60 at rate
                                         // 30 gives 90; with a stop of 100 the last row's column 4
                                         // becomes 90.
-                                        startX = Convert.ToDouble(dataRowArray4[0][3]) + Convert.ToDouble(currentScenario.numUATADSBRate.Value);
+                                        startX = Convert.ToDouble(existingIntervalRows[0][3]) + Convert.ToDouble(currentScenario.numUATADSBRate.Value);
 
                                         if (startX < IStopXRange)
                                         {
-                                            dataRowArray4[0].BeginEdit();
-                                            dataRowArray4[0][4] = startX;
-                                            dataRowArray4[0].EndEdit();
+                                            existingIntervalRows[0].BeginEdit();
+                                            existingIntervalRows[0][4] = startX;
+                                            existingIntervalRows[0].EndEdit();
                                         }
                                     }
 
@@ -236,7 +236,7 @@ namespace PelsaDex
                                     if (startX < IStopXRange)
                                     {
                                         // Calculate the UAT ADS-B message intervals
-                                        for (index = num5; index < AddRecs - 1; ++index)
+                                        for (index = lastNInterval; index < AddRecs - 1; ++index)
                                         {
                                             stopX = startX + Convert.ToDouble(currentScenario.numUATADSBRate.Value);
                                             AddDUATADSBScheduleScenarioTable(INumber, MaxMNumber, true, Convert.ToDouble(currentScenario.numUATADSBRate.Value), startX, stopX, (short)(index + 1), txPower);
@@ -248,19 +248,19 @@ namespace PelsaDex
                                         AddDUATADSBScheduleScenarioTable(INumber, MaxMNumber, true, Convert.ToDouble(currentScenario.numUATADSBRate.Value), startX, stopX, (short)(index + 1), txPower);
 
                                         // Refresh the DataTable
-                                        dataRowArray3 = currentScenario.dataSetScenario.Tables[50].Select("INumber = " + INumber.ToString() + " AND MNumber = " + MaxMNumber.ToString() + " AND NInterval = " + MNumber.ToString());
+                                        intervalRows = currentScenario.dataSetScenario.Tables[50].Select("INumber = " + INumber.ToString() + " AND MNumber = " + MaxMNumber.ToString() + " AND NInterval = " + MNumber.ToString());
                                     }
                                     else
                                     {
                                         // When no interval can fit before IStopXRange, only this
-                                        // message is raised. dataRowArray3 stays empty, so the
+                                        // message is raised. intervalRows stays empty, so the
                                         // field edit below is skipped.
                                         TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Interval Defintion (out of range). Review the UAT ADS-B Intervals Definition for the Dynamic Target (" +
                                             target_type + " Target #" + nargs[0] + " ADS-B #" + MaxMNumber.ToString() + ").", false);
                                     }
                                 }
 
-                                if (dataRowArray3.Length > 0)
+                                if (intervalRows.Length > 0)
                                 {
                                     // nargs[2] picks the column: 4 writes column 3, 5 writes
                                     // column 4, 6 writes column 5 as a bool (any non-zero byte is
@@ -268,24 +268,24 @@ namespace PelsaDex
                                     switch (Convert.ToByte(nargs[2]))
                                     {
                                         case 4:
-                                            dataRowArray3[0].BeginEdit();
-                                            dataRowArray3[0][3] = Convert.ToDouble(nargs[4]);
-                                            dataRowArray3[0].EndEdit();
+                                            intervalRows[0].BeginEdit();
+                                            intervalRows[0][3] = Convert.ToDouble(nargs[4]);
+                                            intervalRows[0].EndEdit();
                                             break;
                                         case 5:
-                                            dataRowArray3[0].BeginEdit();
-                                            dataRowArray3[0][4] = Convert.ToDouble(nargs[4]);
-                                            dataRowArray3[0].EndEdit();
+                                            intervalRows[0].BeginEdit();
+                                            intervalRows[0][4] = Convert.ToDouble(nargs[4]);
+                                            intervalRows[0].EndEdit();
                                             break;
                                         case 6:
-                                            dataRowArray3[0].BeginEdit();
-                                            dataRowArray3[0][5] = Convert.ToBoolean(Convert.ToByte(nargs[4]));
-                                            dataRowArray3[0].EndEdit();
+                                            intervalRows[0].BeginEdit();
+                                            intervalRows[0][5] = Convert.ToBoolean(Convert.ToByte(nargs[4]));
+                                            intervalRows[0].EndEdit();
                                             break;
                                         case 7:
-                                            dataRowArray3[0].BeginEdit();
-                                            dataRowArray3[0][7] = Convert.ToDouble(nargs[4]);
-                                            dataRowArray3[0].EndEdit();
+                                            intervalRows[0].BeginEdit();
+                                            intervalRows[0][7] = Convert.ToDouble(nargs[4]);
+                                            intervalRows[0].EndEdit();
                                             break;
                                         default:
                                             break;
@@ -328,30 +328,30 @@ namespace PelsaDex
                             {
                                 currentScenario.RemoveUATADSB("INumber = " + INumber.ToString(), eIType.Dynamic);
                                 currentScenario.RemoveDUATADSBMsgSchedule("INumber = " + INumber.ToString());
-                                for (short index1 = 1; index1 <= MaxMNumber; ++index1)
+                                for (short mNumber = 1; mNumber <= MaxMNumber; ++mNumber)
                                 {
                                     this.CreatePayLoadMsgData((short)INumber, "Dynamic", 0, A14State, false, false);
                                     currentScenario.UpdateUATADSBMsgScheduleRate((short)INumber, currentScenario.SelectUATADSBMsg("INumber = " + (short)INumber, "", eIType.Dynamic).Length);
                                 }
                             }
 
-                            DataRow[] dataRowArray2 = currentScenario.dataSetScenario.Tables[49].Select("INumber = " + INumber.ToString() + " AND MNumber = " + MaxMNumber.ToString());
-                            if (dataRowArray2.Length <= 0)
+                            DataRow[] messageRows = currentScenario.dataSetScenario.Tables[49].Select("INumber = " + INumber.ToString() + " AND MNumber = " + MaxMNumber.ToString());
+                            if (messageRows.Length <= 0)
                             {
-                                short num4 = 0;
+                                short highestMNumber = 0;
 
                                 DataRow[] mNumberRows = currentScenario.dataSetScenario.Tables[49].Select("INumber = " + INumber.ToString(), "MNumber DESC");
                                 if (mNumberRows.Length > 0)
-                                    num4 = Convert.ToInt16(mNumberRows[0][1].ToString());
+                                    highestMNumber = Convert.ToInt16(mNumberRows[0][1].ToString());
 
-                                int num5 = INumber;
+                                int intruderNumber = INumber;
 
-                                for (short mNumber = (short)(num4 + 1); mNumber <= MaxMNumber; ++mNumber)
+                                for (short mNumber = (short)(highestMNumber + 1); mNumber <= MaxMNumber; ++mNumber)
                                 {
-                                    this.CreatePayLoadMsgData((short)num5, "Dynamic", 0, A14State, false, false);
-                                    currentScenario.UpdateUATADSBMsgScheduleRate((short)num5, currentScenario.SelectUATADSBMsg("INumber = " + (short)num5, "", eIType.Dynamic).Length);
+                                    this.CreatePayLoadMsgData((short)intruderNumber, "Dynamic", 0, A14State, false, false);
+                                    currentScenario.UpdateUATADSBMsgScheduleRate((short)intruderNumber, currentScenario.SelectUATADSBMsg("INumber = " + (short)intruderNumber, "", eIType.Dynamic).Length);
                                 }
-                                dataRowArray2 = currentScenario.dataSetScenario.Tables[49].Select("INumber = " + INumber.ToString() + " AND MNumber = " + MaxMNumber.ToString());
+                                messageRows = currentScenario.dataSetScenario.Tables[49].Select("INumber = " + INumber.ToString() + " AND MNumber = " + MaxMNumber.ToString());
                             }
 
                             if (doMSGS)
@@ -373,20 +373,20 @@ namespace PelsaDex
                                 AddDUATADSBScheduleScenarioTable(INumber, MaxMNumber, true, Convert.ToDouble(currentScenario.numUATADSBRate.Value), startX, stopX, (short)(index + 1), txPower);
                             }
 
-                            DataRow[] dataRowArray3 = currentScenario.dataSetScenario.Tables[50].Select("INumber = " + INumber.ToString() + " AND MNumber = " + MaxMNumber.ToString() + " AND NInterval = " + MNumber.ToString());
-                            if (dataRowArray3.Length <= 0)
+                            DataRow[] intervalRows = currentScenario.dataSetScenario.Tables[50].Select("INumber = " + INumber.ToString() + " AND MNumber = " + MaxMNumber.ToString() + " AND NInterval = " + MNumber.ToString());
+                            if (intervalRows.Length <= 0)
                             {
-                                short num5 = 0;
+                                short lastNInterval = 0;
                                 double startX = 0;
                                 double stopX = 0;
 
                                 // Continues after the highest existing NInterval, or starts fresh
                                 // at IStartXRange, the same as the channel branch.
-                                DataRow[] dataRowArray4 = currentScenario.dataSetScenario.Tables[50].Select("INumber = " + INumber.ToString() + " AND MNumber = " + MaxMNumber.ToString(), "NInterval DESC");
-                                if (dataRowArray4.Length > 0)
+                                DataRow[] existingIntervalRows = currentScenario.dataSetScenario.Tables[50].Select("INumber = " + INumber.ToString() + " AND MNumber = " + MaxMNumber.ToString(), "NInterval DESC");
+                                if (existingIntervalRows.Length > 0)
                                 {
-                                    num5 = Convert.ToInt16(dataRowArray4[0][2].ToString());
-                                    startX = Convert.ToDouble(dataRowArray4[0][4].ToString());
+                                    lastNInterval = Convert.ToInt16(existingIntervalRows[0][2].ToString());
+                                    startX = Convert.ToDouble(existingIntervalRows[0][4].ToString());
                                     AddRecs = MNumber;
                                 }
                                 else
@@ -401,13 +401,13 @@ namespace PelsaDex
                                     // The new start is the last interval's column 3 plus one rate
                                     // step. If it fits, the last interval's column 4 is trimmed to
                                     // it.
-                                    startX = Convert.ToDouble(dataRowArray4[0][3]) + Convert.ToDouble(currentScenario.numUATADSBRate.Value);
+                                    startX = Convert.ToDouble(existingIntervalRows[0][3]) + Convert.ToDouble(currentScenario.numUATADSBRate.Value);
 
                                     if (startX < IStopXRange)
                                     {
-                                        dataRowArray4[0].BeginEdit();
-                                        dataRowArray4[0][4] = startX;
-                                        dataRowArray4[0].EndEdit();
+                                        existingIntervalRows[0].BeginEdit();
+                                        existingIntervalRows[0][4] = startX;
+                                        existingIntervalRows[0].EndEdit();
                                     }
                                 }
 
@@ -415,7 +415,7 @@ namespace PelsaDex
                                 if (startX < IStopXRange)
                                 {
                                     // Calculate the UAT ADS-B message intervals
-                                    for (index = num5; index < AddRecs - 1; ++index)
+                                    for (index = lastNInterval; index < AddRecs - 1; ++index)
                                     {
                                         stopX = startX + Convert.ToDouble(currentScenario.numUATADSBRate.Value);
                                         AddDUATADSBScheduleScenarioTable(INumber, MaxMNumber, true, Convert.ToDouble(currentScenario.numUATADSBRate.Value), startX, stopX, (short)(index + 1), txPower);
@@ -427,7 +427,7 @@ namespace PelsaDex
                                     AddDUATADSBScheduleScenarioTable(INumber, MaxMNumber, true, Convert.ToDouble(currentScenario.numUATADSBRate.Value), startX, stopX, (short)(index + 1), txPower);
 
                                     // Refresh the DataTable
-                                    dataRowArray3 = currentScenario.dataSetScenario.Tables[50].Select("INumber = " + INumber.ToString() + " AND MNumber = " + MaxMNumber.ToString() + " AND NInterval = " + MNumber.ToString());
+                                    intervalRows = currentScenario.dataSetScenario.Tables[50].Select("INumber = " + INumber.ToString() + " AND MNumber = " + MaxMNumber.ToString() + " AND NInterval = " + MNumber.ToString());
                                 }
                                 else
                                 {
@@ -436,31 +436,31 @@ namespace PelsaDex
                                 }
                             }
 
-                            if (dataRowArray3.Length > 0)
+                            if (intervalRows.Length > 0)
                             {
                                 // nargs[2] picks the column the same way as above: 4 to column 3,
                                 // 5 to column 4, 6 to column 5 as a bool, 7 to column 7.
                                 switch (Convert.ToByte(nargs[2]))
                                 {
                                     case 4:
-                                        dataRowArray3[0].BeginEdit();
-                                        dataRowArray3[0][3] = Convert.ToDouble(nargs[4]);
-                                        dataRowArray3[0].EndEdit();
+                                        intervalRows[0].BeginEdit();
+                                        intervalRows[0][3] = Convert.ToDouble(nargs[4]);
+                                        intervalRows[0].EndEdit();
                                         break;
                                     case 5:
-                                        dataRowArray3[0].BeginEdit();
-                                        dataRowArray3[0][4] = Convert.ToDouble(nargs[4]);
-                                        dataRowArray3[0].EndEdit();
+                                        intervalRows[0].BeginEdit();
+                                        intervalRows[0][4] = Convert.ToDouble(nargs[4]);
+                                        intervalRows[0].EndEdit();
                                         break;
                                     case 6:
-                                        dataRowArray3[0].BeginEdit();
-                                        dataRowArray3[0][5] = Convert.ToBoolean(Convert.ToByte(nargs[4]));
-                                        dataRowArray3[0].EndEdit();
+                                        intervalRows[0].BeginEdit();
+                                        intervalRows[0][5] = Convert.ToBoolean(Convert.ToByte(nargs[4]));
+                                        intervalRows[0].EndEdit();
                                         break;
                                     case 7:
-                                        dataRowArray3[0].BeginEdit();
-                                        dataRowArray3[0][7] = Convert.ToDouble(nargs[4]);
-                                        dataRowArray3[0].EndEdit();
+                                        intervalRows[0].BeginEdit();
+                                        intervalRows[0][7] = Convert.ToDouble(nargs[4]);
+                                        intervalRows[0].EndEdit();
                                         break;
                                     default:
                                         break;
