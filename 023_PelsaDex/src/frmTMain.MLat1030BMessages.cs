@@ -21,10 +21,10 @@ namespace PelsaDex
 			NumericEdit numericEdit = (NumericEdit)sender;
 			// The Tag holds comma-separated fields; field 1 must parse as a short and field 2 must
 			// be present, or Split/Convert throws before any check is made.
-			string[] array = numericEdit.Tag.ToString().Split(',');
-			short num = Convert.ToInt16(array[1]);
-			string text = array[2];
-			if (num >= 0 && text.Length > 0)
+			string[] tagParts = numericEdit.Tag.ToString().Split(',');
+			short tableIndex = Convert.ToInt16(tagParts[1]);
+			string columnName = tagParts[2];
+			if (tableIndex >= 0 && columnName.Length > 0)
 			{
 				// Pushing the bound value before AcceptChanges makes the edit part of the data
 				// set's accepted state.
@@ -36,10 +36,10 @@ namespace PelsaDex
 		private void HandleEventMLatOSMissingOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
 		{
 			NumericEdit numericEdit = (NumericEdit)sender;
-			string[] array = numericEdit.Tag.ToString().Split(',');
-			short num = Convert.ToInt16(array[1]);
-			string text = array[2];
-			if (num >= 0 && text.Length > 0)
+			string[] tagParts = numericEdit.Tag.ToString().Split(',');
+			short tableIndex = Convert.ToInt16(tagParts[1]);
+			string columnName = tagParts[2];
+			if (tableIndex >= 0 && columnName.Length > 0)
 			{
 				numericEdit.DataBindings["Value"].WriteValue();
 				currentDataSet.AcceptChanges();
@@ -49,10 +49,10 @@ namespace PelsaDex
 		private void HandleEventMLatOSTxFramePeriodOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
 		{
 			NumericEdit numericEdit = (NumericEdit)sender;
-			string[] array = numericEdit.Tag.ToString().Split(',');
-			short num = Convert.ToInt16(array[1]);
-			string text = array[2];
-			if (num >= 0 && text.Length > 0)
+			string[] tagParts = numericEdit.Tag.ToString().Split(',');
+			short tableIndex = Convert.ToInt16(tagParts[1]);
+			string columnName = tagParts[2];
+			if (tableIndex >= 0 && columnName.Length > 0)
 			{
 				numericEdit.DataBindings["Value"].WriteValue();
 				currentDataSet.AcceptChanges();
@@ -62,10 +62,10 @@ namespace PelsaDex
 		private void HandleEventSOSTxIDOnSelectedIndexChanged(object sender, EventArgs e)
 		{
 			ComboBox comboBox = (ComboBox)sender;
-			string[] array = comboBox.Tag.ToString().Split(',');
-			short num = Convert.ToInt16(array[1]);
-			string text = array[2];
-			if (num >= 0 && text.Length > 0)
+			string[] tagParts = comboBox.Tag.ToString().Split(',');
+			short tableIndex = Convert.ToInt16(tagParts[1]);
+			string columnName = tagParts[2];
+			if (tableIndex >= 0 && columnName.Length > 0)
 			{
 				// The action event is read once and then always reset to Neutral, so a pending
 				// refresh request is handled by only one selection change.
@@ -85,10 +85,10 @@ namespace PelsaDex
 		private void HandleEventSQuantityOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
 		{
 			NumericEdit numericEdit = (NumericEdit)sender;
-			string[] array = numericEdit.Tag.ToString().Split(',');
-			short num = Convert.ToInt16(array[1]);
-			string text = array[2];
-			if (num >= 0 && text.Length > 0)
+			string[] tagParts = numericEdit.Tag.ToString().Split(',');
+			short tableIndex = Convert.ToInt16(tagParts[1]);
+			string columnName = tagParts[2];
+			if (tableIndex >= 0 && columnName.Length > 0)
 			{
 				numericEdit.DataBindings["Value"].WriteValue();
 				currentDataSet.AcceptChanges();
@@ -118,91 +118,91 @@ namespace PelsaDex
 
 		private void UpdateScenarioS1030BMessages()
 		{
-			int result = 0;
-			short result2 = 0;
-			double result3 = 0.0;
+			int address = 0;
+			short rowNumber = 0;
+			double power = 0.0;
 			Cursor = Cursors.WaitCursor;
-			DataRow dataRow = currentScenario.dataSetScenario.Tables[0].Rows[0];
-			dataRow.BeginEdit();
+			DataRow scenarioRow = currentScenario.dataSetScenario.Tables[0].Rows[0];
+			scenarioRow.BeginEdit();
 			// The frame period is written into the scenario's first row under BeginEdit/EndEdit so
 			// the column change is committed as one edit.
-			dataRow[52] = tpgeMLat1030BlockMsg.numFramePeriod.Value;
-			dataRow.EndEdit();
+			scenarioRow[52] = tpgeMLat1030BlockMsg.numFramePeriod.Value;
+			scenarioRow.EndEdit();
 			// The block message table is rebuilt from the grid on every save, so a row removed
 			// from the grid disappears from the scenario as well.
 			currentScenario.dataSetScenario.Tables[44].Rows.Clear();
 			for (int i = 0; i < tpgeMLat1030BlockMsg.dgdTransmitter.Rows.Count; i++)
 			{
-				DataRow dataRow2 = currentScenario.dataSetScenario.Tables[44].NewRow();
-				dataRow2[1] = tpgeMLat1030BlockMsg.dgdTransmitter[1, i].Value.ToString();
-				dataRow2[2] = tpgeMLat1030BlockMsg.dgdTransmitter[2, i].Value.ToString();
-				dataRow2[3] = tpgeMLat1030BlockMsg.dgdTransmitter[3, i].Value.ToString();
+				DataRow blockRow = currentScenario.dataSetScenario.Tables[44].NewRow();
+				blockRow[1] = tpgeMLat1030BlockMsg.dgdTransmitter[1, i].Value.ToString();
+				blockRow[2] = tpgeMLat1030BlockMsg.dgdTransmitter[2, i].Value.ToString();
+				blockRow[3] = tpgeMLat1030BlockMsg.dgdTransmitter[3, i].Value.ToString();
 				// The grid holds the address as hex text, so it is parsed as hex; text that does
 				// not parse is stored as address 0.
-				dataRow2[4] = ((!int.TryParse(tpgeMLat1030BlockMsg.dgdTransmitter[5, i].Value.ToString(), System.Globalization.NumberStyles.HexNumber, null, out result)) ? 0 : result);
+				blockRow[4] = ((!int.TryParse(tpgeMLat1030BlockMsg.dgdTransmitter[5, i].Value.ToString(), System.Globalization.NumberStyles.HexNumber, null, out address)) ? 0 : address);
 				// Power text that does not parse is stored as -20.0 rather than failing the save.
-				dataRow2[6] = ((!double.TryParse(tpgeMLat1030BlockMsg.dgdTransmitter[10, i].Value.ToString(), out result3)) ? (-20.0) : result3);
+				blockRow[6] = ((!double.TryParse(tpgeMLat1030BlockMsg.dgdTransmitter[10, i].Value.ToString(), out power)) ? (-20.0) : power);
 				// A row number that does not parse falls back to 1.
-				dataRow2[0] = (short.TryParse(tpgeMLat1030BlockMsg.dgdTransmitter[0, i].Value.ToString(), out result2) ? result2 : ((short)1));
-				dataRow2[5] = tpgeMLat1030BlockMsg.dgdTransmitter[6, i].Value.ToString();
-				currentScenario.dataSetScenario.Tables[44].Rows.Add(dataRow2);
+				blockRow[0] = (short.TryParse(tpgeMLat1030BlockMsg.dgdTransmitter[0, i].Value.ToString(), out rowNumber) ? rowNumber : ((short)1));
+				blockRow[5] = tpgeMLat1030BlockMsg.dgdTransmitter[6, i].Value.ToString();
+				currentScenario.dataSetScenario.Tables[44].Rows.Add(blockRow);
 			}
 			Cursor = ((!ActivatedTouchCtrls) ? Cursors.Default : Cursors.Hand);
 		}
 
 		private void PopulateS1030BMessagesGrid()
 		{
-			int num = -1;
-			string[] array = new string[tpgeMLat1030BlockMsg.dgdTransmitter.Columns.Count];
+			int selectedRowIndex = -1;
+			string[] cellValues = new string[tpgeMLat1030BlockMsg.dgdTransmitter.Columns.Count];
 			Cursor = Cursors.WaitCursor;
 			// Rows are shown ordered by NInterval ascending, not in the order they were stored.
-			DataRow[] array2 = currentScenario.dataSetScenario.Tables[44].Select("", "NInterval Asc");
+			DataRow[] blockRows = currentScenario.dataSetScenario.Tables[44].Select("", "NInterval Asc");
 			// The current row index is kept before the grid is cleared so the same position can be
 			// selected again after it is refilled.
 			if (tpgeMLat1030BlockMsg.dgdTransmitter.Rows.Count > 0)
 			{
-				num = tpgeMLat1030BlockMsg.dgdTransmitter.CurrentRow.Index;
+				selectedRowIndex = tpgeMLat1030BlockMsg.dgdTransmitter.CurrentRow.Index;
 			}
 			tpgeMLat1030BlockMsg.dgdTransmitter.Rows.Clear();
-			for (int i = 0; i < array2.Length; i++)
+			for (int i = 0; i < blockRows.Length; i++)
 			{
-				array[0] = ((short)array2[i][0]).ToString();
-				array[1] = array2[i][1].ToString();
-				array[2] = array2[i][2].ToString();
-				array[3] = array2[i][3].ToString();
+				cellValues[0] = ((short)blockRows[i][0]).ToString();
+				cellValues[1] = blockRows[i][1].ToString();
+				cellValues[2] = blockRows[i][2].ToString();
+				cellValues[3] = blockRows[i][3].ToString();
 				// The address is shown as upper-case hex padded to six digits, e.g. 0xABC becomes
 				// "000ABC"; columns 4 and 5 both get this value.
-				array[4] = ((int)array2[i][4]).ToString("X").ToUpper().PadLeft(6, '0');
-				array[5] = ((int)array2[i][4]).ToString("X").ToUpper().PadLeft(6, '0');
+				cellValues[4] = ((int)blockRows[i][4]).ToString("X").ToUpper().PadLeft(6, '0');
+				cellValues[5] = ((int)blockRows[i][4]).ToString("X").ToUpper().PadLeft(6, '0');
 				// The displayed power is derived from the stored power together with two values
 				// from the first row of transmitter table 2.
-				array[10] = mytools.GetCorrectPower(Convert.ToDouble(tpgeMLat1030BlockMsg.dataSetTransmitter.Tables[2].Rows[0][12]), Convert.ToDouble(tpgeMLat1030BlockMsg.dataSetTransmitter.Tables[2].Rows[0][13]), Convert.ToDouble(array2[i][6])).ToString();
-				array[6] = array2[i][5].ToString();
-				array[7] = "1";
-				array[8] = "1";
-				array[11] = "0";
-				array[12] = "0";
-				array[13] = "1";
-				array[14] = "0";
-				array[15] = "T1";
-				array[16] = "False";
-				array[9] = "0";
-				array[17] = "1";
-				tpgeMLat1030BlockMsg.dgdTransmitter.Rows.Add(array);
+				cellValues[10] = mytools.GetCorrectPower(Convert.ToDouble(tpgeMLat1030BlockMsg.dataSetTransmitter.Tables[2].Rows[0][12]), Convert.ToDouble(tpgeMLat1030BlockMsg.dataSetTransmitter.Tables[2].Rows[0][13]), Convert.ToDouble(blockRows[i][6])).ToString();
+				cellValues[6] = blockRows[i][5].ToString();
+				cellValues[7] = "1";
+				cellValues[8] = "1";
+				cellValues[11] = "0";
+				cellValues[12] = "0";
+				cellValues[13] = "1";
+				cellValues[14] = "0";
+				cellValues[15] = "T1";
+				cellValues[16] = "False";
+				cellValues[9] = "0";
+				cellValues[17] = "1";
+				tpgeMLat1030BlockMsg.dgdTransmitter.Rows.Add(cellValues);
 			}
 			if (tpgeMLat1030BlockMsg.dgdTransmitter.Rows.Count > 0)
 			{
 				// If there was no selection, or the old index is now past the end because rows
 				// were removed, the selection falls back to the first row.
-				if (num == -1 || num >= tpgeMLat1030BlockMsg.dgdTransmitter.Rows.Count)
+				if (selectedRowIndex == -1 || selectedRowIndex >= tpgeMLat1030BlockMsg.dgdTransmitter.Rows.Count)
 				{
-					num = 0;
+					selectedRowIndex = 0;
 				}
 				tpgeMLat1030BlockMsg.dgdTransmitter.ClearSelection();
 				if (tpgeMLat1030BlockMsg.dgdTransmitter.Rows.Count > 0)
 				{
-					tpgeMLat1030BlockMsg.dgdTransmitter.Rows[num].Selected = true;
-					tpgeMLat1030BlockMsg.dgdTransmitter.CurrentCell = tpgeMLat1030BlockMsg.dgdTransmitter.Rows[num].Cells[2];
+					tpgeMLat1030BlockMsg.dgdTransmitter.Rows[selectedRowIndex].Selected = true;
+					tpgeMLat1030BlockMsg.dgdTransmitter.CurrentCell = tpgeMLat1030BlockMsg.dgdTransmitter.Rows[selectedRowIndex].Cells[2];
 				}
 			}
 			// The message controls are enabled only while the grid has at least one message.
@@ -212,22 +212,22 @@ namespace PelsaDex
 
 		private void HandleEventMLat1030BModeOnSelectedIndexChanged(object sender, EventArgs e)
 		{
-			Type typeFromHandle = typeof(eTransmitterDataSetTables);
+			Type tablesEnum = typeof(eTransmitterDataSetTables);
 			ComboBox comboBox = (ComboBox)sender;
-			string[] array = comboBox.Tag.ToString().Split(',');
+			string[] tagParts = comboBox.Tag.ToString().Split(',');
 			// The Tag index selects an enum name, and together with field 2 this gives the source
 			// string that soft keys are matched against.
-			int index = Convert.ToInt16(array[1]);
-			string funcSrc = array[2];
+			int index = Convert.ToInt16(tagParts[1]);
+			string funcSrc = tagParts[2];
 			ArrayList arrayList;
-			string text = Enum.GetName(typeFromHandle, index) + "." + funcSrc;
+			string source = Enum.GetName(tablesEnum, index) + "." + funcSrc;
 			for (int i = 0; i < collectionSoftkeyByMenuSplittedinPages.Count; i++)
 			{
 				arrayList = (ArrayList)collectionSoftkeyByMenuSplittedinPages[i];
 				for (int j = 0; j < arrayList.Count; j++)
 				{
 					SoftKey softKey = (SoftKey)arrayList[j];
-					if (!(softKey.Control.Source == text))
+					if (!(softKey.Control.Source == source))
 					{
 						continue;
 					}
@@ -298,10 +298,10 @@ namespace PelsaDex
 		private void HandleEventS1030BTxIDOnSelectedIndexChanged(object sender, EventArgs e)
 		{
 			ComboBox comboBox = (ComboBox)sender;
-			string[] array = comboBox.Tag.ToString().Split(',');
-			short num = Convert.ToInt16(array[1]);
-			string text = array[2];
-			if (num >= 0 && text.Length > 0)
+			string[] tagParts = comboBox.Tag.ToString().Split(',');
+			short tableIndex = Convert.ToInt16(tagParts[1]);
+			string columnName = tagParts[2];
+			if (tableIndex >= 0 && columnName.Length > 0)
 			{
 				switch (tpgeMLat1030BlockMsg.actionEvent)
 				{
@@ -342,8 +342,8 @@ namespace PelsaDex
 				{
 					if (tpgeMLat1030BlockMsg.dgdTransmitter.CurrentRow != null)
 					{
-						string text = "Are you sure want to remove the message " + tpgeMLat1030BlockMsg.dgdTransmitter[2, tpgeMLat1030BlockMsg.dgdTransmitter.CurrentRow.Index].Value.ToString() + "?";
-						DialogResult dialogResult = MessageBox.Show(text, AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+						string question = "Are you sure want to remove the message " + tpgeMLat1030BlockMsg.dgdTransmitter[2, tpgeMLat1030BlockMsg.dgdTransmitter.CurrentRow.Index].Value.ToString() + "?";
+						DialogResult dialogResult = MessageBox.Show(question, AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 						if (dialogResult == DialogResult.Yes)
 						{
 							tpgeMLat1030BlockMsg.dgdTransmitter.Rows.Remove(tpgeMLat1030BlockMsg.dgdTransmitter.CurrentRow);
@@ -380,17 +380,17 @@ namespace PelsaDex
 			{
 				// Any exception during removal is caught and its message is only kept in a local
 				// variable, so the user sees no error.
-				string text2 = ex.Message;
+				string errorMessage = ex.Message;
 			}
 		}
 
 		private void HandleEventMLat1030BTxFramePeriodOnAfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
 		{
 			NumericEdit numericEdit = (NumericEdit)sender;
-			string[] array = numericEdit.Tag.ToString().Split(',');
-			short num = Convert.ToInt16(array[1]);
-			string text = array[2];
-			if (num >= 0 && text.Length > 0)
+			string[] tagParts = numericEdit.Tag.ToString().Split(',');
+			short tableIndex = Convert.ToInt16(tagParts[1]);
+			string columnName = tagParts[2];
+			if (tableIndex >= 0 && columnName.Length > 0)
 			{
 				numericEdit.DataBindings["Value"].WriteValue();
 				currentDataSet.AcceptChanges();
@@ -409,11 +409,11 @@ namespace PelsaDex
 				}
 				else
 				{
-					string text = tpgeMLatOneShotMsg.dataSetTransmitter.Tables[1].Rows[tpgeMLatOneShotMsg.cboMasks.SelectedIndex][1]
+					string maskName = tpgeMLatOneShotMsg.dataSetTransmitter.Tables[1].Rows[tpgeMLatOneShotMsg.cboMasks.SelectedIndex][1]
 						.ToString();
 					// Target state and status messages of subtype 1 need their table refreshed
 					// before the fields are decoded.
-					if (text.ToUpper().Contains("TARGET STATE AND STATUS") && text.ToUpper().Contains("SUBTYPE 1"))
+					if (maskName.ToUpper().Contains("TARGET STATE AND STATUS") && maskName.ToUpper().Contains("SUBTYPE 1"))
 					{
 						tpgeMLatOneShotFrameDetails.UpdateTargetStateDataTable();
 					}
