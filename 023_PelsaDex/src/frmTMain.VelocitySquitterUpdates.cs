@@ -293,14 +293,14 @@ namespace PelsaDex
                     // The edited field values must be written back before GetEncodingFrame, which
                     // builds the frame from the decoded fields for this type code.
                     myContainer.UpdateDecodedFields(table);
-                    ArrayList list = myContainer.GetEncodingFrame(dFTypeCode);
+                    ArrayList squitterFrame = myContainer.GetEncodingFrame(dFTypeCode);
                     // An empty frame list leaves the stored message bytes unchanged. Otherwise,
                     // element 0 replaces the mask bytes and element 1 replaces column 2.
-                    if (list.Count > 0)
+                    if (squitterFrame.Count > 0)
                     {
                         row.BeginEdit();
-                        row[1] = list[0];
-                        row[2] = list[1];
+                        row[1] = squitterFrame[0];
+                        row[2] = squitterFrame[1];
                         row.EndEdit();
                     }
                 }
@@ -483,12 +483,12 @@ namespace PelsaDex
                     myContainer.UpdateDecodedFields(table);
                     // Column 3 receives the new mask bytes so that the next
                     // GetMaskIDFieldsCollection call decodes the updated values.
-                    ArrayList list2 = myContainer.GetEncodingFrame(dFTypeCode);
-                    if (list2.Count > 0)
+                    ArrayList registerFrame = myContainer.GetEncodingFrame(dFTypeCode);
+                    if (registerFrame.Count > 0)
                     {
                         register.BeginEdit();
-                        register[3] = list2[0];
-                        register[4] = list2[1];
+                        register[3] = registerFrame[0];
+                        register[4] = registerFrame[1];
                         register.EndEdit();
                     }
                 }
