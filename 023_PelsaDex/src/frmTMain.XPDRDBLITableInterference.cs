@@ -95,30 +95,29 @@ namespace PelsaDex
                     // passed as the entry number to the setters below.
                     if (tableEntry > 0)
                         tpgeXPDRSDX.SetModeSTableEntry(tableEntry);
-                    string[] commandFields = fields;
                     // The command byte is not range-checked. Codes with no case fall through to
                     // default and do nothing.
-                    byte Command = Convert.ToByte(commandFields[1]);
+                    byte Command = Convert.ToByte(fields[1]);
 
                     switch (Command)
                     {
                         case 0:
 
-                            if (int.TryParse(commandFields[2], out entryNumbr))
+                            if (int.TryParse(fields[2], out entryNumbr))
                                 tpgeXPDRSDX.SetTTGModeSTableType(tableEntry, (byte)entryNumbr);
 
                             break;
 
                         case 2:
 
-                            if (double.TryParse(commandFields[2], out d))
+                            if (double.TryParse(fields[2], out d))
                                 tpgeXPDRSDX.SetPRF(tableEntry, d);
 
                             break;
 
                         case 3:
 
-                            tpgeXPDRSDX.SetTTGModeSTableData(tableEntry, commandFields[2]);
+                            tpgeXPDRSDX.SetTTGModeSTableData(tableEntry, fields[2]);
 
                             break;
 
@@ -128,9 +127,9 @@ namespace PelsaDex
                             // separately. With only three fields the single value is used for
                             // both. For example "3,4,0.8" sends 0.8 and 0.8 for entry 3. If either
                             // of the two numbers fails to parse, nothing is applied.
-                            if (commandFields.Length >= 4)
+                            if (fields.Length >= 4)
                             {
-                                if (double.TryParse(commandFields[2], out d) && double.TryParse(commandFields[3], out secondValue))
+                                if (double.TryParse(fields[2], out d) && double.TryParse(fields[3], out secondValue))
                                 {
                                     // Pulse index 28 selects the pulse for command 4. Commands 5,
                                     // 6 and 7 use indexes 0, 1 and 2.
@@ -140,7 +139,7 @@ namespace PelsaDex
                             }
                             else
                             {
-                                if (double.TryParse(commandFields[2], out d))
+                                if (double.TryParse(fields[2], out d))
                                 {
                                     tpgeXPDRSDX.PulseVariable = 28;
                                     tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
@@ -151,9 +150,9 @@ namespace PelsaDex
 
                         case 5:
 
-                            if (commandFields.Length >= 4)
+                            if (fields.Length >= 4)
                             {
-                                if (double.TryParse(commandFields[2], out d) && double.TryParse(commandFields[3], out secondValue))
+                                if (double.TryParse(fields[2], out d) && double.TryParse(fields[3], out secondValue))
                                 {
                                     tpgeXPDRSDX.PulseVariable = 0;
                                     tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, secondValue, false);
@@ -161,7 +160,7 @@ namespace PelsaDex
                             }
                             else
                             {
-                                if (double.TryParse(commandFields[2], out d))
+                                if (double.TryParse(fields[2], out d))
                                 {
                                     tpgeXPDRSDX.PulseVariable = 0;
                                     tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
@@ -172,9 +171,9 @@ namespace PelsaDex
 
                         case 6:
 
-                            if (commandFields.Length >= 4)
+                            if (fields.Length >= 4)
                             {
-                                if (double.TryParse(commandFields[2], out d) && double.TryParse(commandFields[3], out secondValue))
+                                if (double.TryParse(fields[2], out d) && double.TryParse(fields[3], out secondValue))
                                 {
                                     tpgeXPDRSDX.PulseVariable = 1;
                                     tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, secondValue, false);
@@ -182,7 +181,7 @@ namespace PelsaDex
                             }
                             else
                             {
-                                if (double.TryParse(commandFields[2], out d))
+                                if (double.TryParse(fields[2], out d))
                                 {
                                     tpgeXPDRSDX.PulseVariable = 1;
                                     tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
@@ -201,9 +200,9 @@ namespace PelsaDex
                             // For type 6, command 9 sets the same pulse index instead.
                             if (widthEntryRows.Length > 0 && mytools.GetXPDRInterrogationType(widthEntryRows[0][2].ToString()) != 6)
                             {
-                                if (commandFields.Length >= 4)
+                                if (fields.Length >= 4)
                                 {
-                                    if (double.TryParse(commandFields[2], out d) && double.TryParse(commandFields[3], out secondValue))
+                                    if (double.TryParse(fields[2], out d) && double.TryParse(fields[3], out secondValue))
                                     {
                                         tpgeXPDRSDX.PulseVariable = 2;
                                         tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, secondValue, false);
@@ -211,7 +210,7 @@ namespace PelsaDex
                                 }
                                 else
                                 {
-                                    if (double.TryParse(commandFields[2], out d))
+                                    if (double.TryParse(fields[2], out d))
                                     {
                                         tpgeXPDRSDX.PulseVariable = 2;
                                         tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
@@ -222,7 +221,7 @@ namespace PelsaDex
 
                         case 8:
 
-                            if (double.TryParse(commandFields[2], out d))
+                            if (double.TryParse(fields[2], out d))
                             {
                                 DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
                                 // Pulse index 3 through command 8 applies only when the type is
@@ -239,7 +238,7 @@ namespace PelsaDex
 
                             // Commands 9 and 20 apply only to type 6 entries. They take a single
                             // value used for both width arguments.
-                            if (double.TryParse(commandFields[2], out d))
+                            if (double.TryParse(fields[2], out d))
                             {
                                 DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
                                 if (entryRows.Length > 0 && mytools.GetXPDRInterrogationType(entryRows[0][2].ToString()) == 6)
@@ -252,7 +251,7 @@ namespace PelsaDex
 
                         case 20:
 
-                            if (double.TryParse(commandFields[2], out d))
+                            if (double.TryParse(fields[2], out d))
                             {
                                 DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
                                 if (entryRows.Length > 0 && mytools.GetXPDRInterrogationType(entryRows[0][2].ToString()) == 6)
@@ -269,7 +268,7 @@ namespace PelsaDex
                         // and 14 is P6. These map to pulse indexes 0 to 5. A numeric value is a
                         // deviation applied under the level named by value 1 of
                         // eXPDRSDXPulseLevel.
-                        if (double.TryParse(commandFields[2], out d))
+                        if (double.TryParse(fields[2], out d))
                         {
                             // ValidPowerLevel writes the value to use into correctedVal. When it
                             // reports the value invalid, a message is logged. The corrected value
@@ -282,14 +281,14 @@ namespace PelsaDex
                         else
                         {
                             tpgeXPDRSDX.PulseVariable = 0;
-                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, commandFields[2], 0.0, commandFields[2], 0.0);
+                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, fields[2], 0.0, fields[2], 0.0);
                         }
 
                         break;
 
                     case 11:
 
-                        if (double.TryParse(commandFields[2], out d))
+                        if (double.TryParse(fields[2], out d))
                         {
                             if (!tpgeXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
                                 TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P2.", false);
@@ -299,13 +298,13 @@ namespace PelsaDex
                         else
                         {
                             tpgeXPDRSDX.PulseVariable = 1;
-                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, commandFields[2], 0.0, commandFields[2], 0.0);
+                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, fields[2], 0.0, fields[2], 0.0);
                         }
                         break;
 
                     case 12:
 
-                        if (double.TryParse(commandFields[2], out d))
+                        if (double.TryParse(fields[2], out d))
                         {
                             if (!tpgeXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
                                 TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P3.", false);
@@ -315,14 +314,14 @@ namespace PelsaDex
                         else
                         {
                             tpgeXPDRSDX.PulseVariable = 2;
-                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, commandFields[2], 0.0, commandFields[2], 0.0);
+                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, fields[2], 0.0, fields[2], 0.0);
                         }
 
                         break;
 
                     case 13:
 
-                        if (double.TryParse(commandFields[2], out d))
+                        if (double.TryParse(fields[2], out d))
                         {
                             if (!tpgeXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
                                 TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P4.", false);
@@ -332,14 +331,14 @@ namespace PelsaDex
                         else
                         {
                             tpgeXPDRSDX.PulseVariable = 3;
-                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, commandFields[2], 0.0, commandFields[2], 0.0);
+                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, fields[2], 0.0, fields[2], 0.0);
                         }
 
                         break;
 
                     case 14:
 
-                        if (double.TryParse(commandFields[2], out d))
+                        if (double.TryParse(fields[2], out d))
                         {
                             if (!tpgeXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
                                 TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P6.", false);
@@ -349,14 +348,14 @@ namespace PelsaDex
                         else
                         {
                             tpgeXPDRSDX.PulseVariable = 5;
-                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, commandFields[2], 0.0, commandFields[2], 0.0);
+                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, fields[2], 0.0, fields[2], 0.0);
                         }
 
                         break;
 
                     case 21:
 
-                        if (double.TryParse(commandFields[2], out d))
+                        if (double.TryParse(fields[2], out d))
                         {
                             if (!tpgeXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
                                 TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P5.", false);
@@ -366,7 +365,7 @@ namespace PelsaDex
                         else
                         {
                             tpgeXPDRSDX.PulseVariable = 4;
-                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, commandFields[2], 0.0, commandFields[2], 0.0);
+                            tpgeXPDRSDX.SetPulseVarAmplitude(tableEntry, fields[2], 0.0, fields[2], 0.0);
                         }
                         break;
 
@@ -374,7 +373,7 @@ namespace PelsaDex
 
                         // Spacing commands take one value, used for both arguments. Command 15
                         // (pulse index 1) applies regardless of the block mode.
-                        if (double.TryParse(commandFields[2], out d))
+                        if (double.TryParse(fields[2], out d))
                         {
                             tpgeXPDRSDX.PulseVariable = 1;
                             tpgeXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);
@@ -383,7 +382,7 @@ namespace PelsaDex
 
                     case 16:
 
-                        if (double.TryParse(commandFields[2], out d))
+                        if (double.TryParse(fields[2], out d))
                         {
                             DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
                             // Column 1 of the entry's row holds the transmit block mode. Commands
@@ -400,7 +399,7 @@ namespace PelsaDex
 
                     case 17:
 
-                        if (double.TryParse(commandFields[2], out d))
+                        if (double.TryParse(fields[2], out d))
                         {
                             DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
                             if (entryRows.Length > 0 && mytools.GetSDXTxBlockMode(entryRows[0][1].ToString()) != 0)
@@ -413,7 +412,7 @@ namespace PelsaDex
 
                     case 18:
 
-                        if (double.TryParse(commandFields[2], out d))
+                        if (double.TryParse(fields[2], out d))
                         {
                             DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
                             if (entryRows.Length > 0 && mytools.GetSDXTxBlockMode(entryRows[0][1].ToString()) == 0)
@@ -426,7 +425,7 @@ namespace PelsaDex
 
                     case 19:
 
-                        if (double.TryParse(commandFields[2], out d))
+                        if (double.TryParse(fields[2], out d))
                         {
                             DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
                             if (entryRows.Length > 0 && mytools.GetSDXTxBlockMode(entryRows[0][1].ToString()) == 0)
@@ -440,7 +439,7 @@ namespace PelsaDex
 
                     case 22:
 
-                        if (double.TryParse(commandFields[2], out d))
+                        if (double.TryParse(fields[2], out d))
                         {
                             DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
                             if (entryRows.Length > 0 && mytools.GetSDXTxBlockMode(entryRows[0][1].ToString()) == 0)
@@ -453,7 +452,7 @@ namespace PelsaDex
 
                     case 23:
                             
-                        if (double.TryParse(commandFields[2], out d))
+                        if (double.TryParse(fields[2], out d))
                             tpgeXPDRSDX.SetAntennaPowerDeviation(tableEntry, d, d);
 
                         break;
@@ -462,7 +461,7 @@ namespace PelsaDex
                         
                         // The first argument is the value coerced by GetCoercionValue with a step
                         // of 0.025. The second argument is the raw parsed value.
-                        if (double.TryParse(commandFields[2], out d))
+                        if (double.TryParse(fields[2], out d))
                             tpgeXPDRSDX.SetAntennaTimeDeviation(tableEntry, (double)mytools.GetCoercionValue((decimal)d, 0.025M), d);
 
                         break;
@@ -471,7 +470,7 @@ namespace PelsaDex
                        
                         // bool.TryParse accepts only "true" or "false", in any case. "1" and "0"
                         // are rejected and the command is ignored.
-                        if (bool.TryParse(commandFields[2], out flag))
+                        if (bool.TryParse(fields[2], out flag))
                             tpgeXPDRSDX.SetPulseSLS(tableEntry, flag, flag);
                         break;
 
@@ -479,41 +478,41 @@ namespace PelsaDex
 
                             // Burst commands 26 to 29 ignore the entry number and act on the
                             // generator as a whole.
-                            if (bool.TryParse(commandFields[2], out flag))
+                            if (bool.TryParse(fields[2], out flag))
                             tpgeXPDRSDX.SetBurstOperation(flag);
 
                         break;
 
                     case 27:
                        
-                        if (double.TryParse(commandFields[2], out d))
+                        if (double.TryParse(fields[2], out d))
                             tpgeXPDRSDX.SetBurstCount(d);
                         break;
 
                     case 28:
                         
-                        if (double.TryParse(commandFields[2], out d))
+                        if (double.TryParse(fields[2], out d))
                             tpgeXPDRSDX.SetBurstGap(d);
 
                         break;
 
                     case 29:
                        
-                        if (bool.TryParse(commandFields[2], out flag))
+                        if (bool.TryParse(fields[2], out flag))
                             tpgeXPDRSDX.SetSDXModeSBurstSwitch(flag);
 
                         break;
 
                     case 30:
                        
-                        if (int.TryParse(commandFields[2], out entryNumbr))
+                        if (int.TryParse(fields[2], out entryNumbr))
                             tpgeXPDRSDX.SetEntrySync(entryNumbr);
 
                         break;
 
                     case 32:
                         
-                        if (int.TryParse(commandFields[2], out entryNumbr))
+                        if (int.TryParse(fields[2], out entryNumbr))
                         {
                         // Command 32 clears the cached rows of table 17 before selecting the entry
                         // given in the value field and syncing entry 1. Until the rows are filled
@@ -526,13 +525,13 @@ namespace PelsaDex
                         break;
                     case 1:
                         
-                            if (double.TryParse(commandFields[2], out d))
+                            if (double.TryParse(fields[2], out d))
                                 tpgeXPDRSDX.SetInterrPower(tableEntry, d);
                             break;
 
                         case 31:
                       
-                            if (bool.TryParse(commandFields[2], out flag))
+                            if (bool.TryParse(fields[2], out flag))
                             {
                                 if (flag)
                                     tpgeXPDRSDX.SetInterrEnable(tableEntry, true);
@@ -545,7 +544,7 @@ namespace PelsaDex
                         // XPDRDBL_Settings.
                         case 33:
                             
-                            if (int.TryParse(commandFields[2], out entryNumbr))
+                            if (int.TryParse(fields[2], out entryNumbr))
                                 tpgeXPDRSDX.SetDoublePowerMode(entryNumbr);
                             break;
                         default:
