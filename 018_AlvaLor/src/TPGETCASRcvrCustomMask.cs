@@ -35,7 +35,7 @@ namespace AlvaLor
         public TPGETCASRcvrCustomMask()
         {
             dataSetCustomMask = ScreenDataSet.Build("dataSetCustomMask", typeof(eTCASRcvrCustomMaskTables), typeof(eTCASRcvrCustomMaskTableCols));
-            dataSetCustomMask.Tables[0].Rows.Add("", "", "112", "Set All Bits Mask", "Clear All Bits Mask", "Set 1's Pattern", "Set 0's Pattern");
+            dataSetCustomMask.Tables[(int)eTCASRcvrCustomMaskTables.CustomMask].Rows.Add("", "", "112", "Set All Bits Mask", "Clear All Bits Mask", "Set 1's Pattern", "Set 0's Pattern");
 
             FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
             cboNBits = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };

@@ -70,7 +70,7 @@ namespace AlvaLor
             dgdGroups.SelectionChanged += (s, e) => EventGroupsOnSelectionChanged?.Invoke(s, e);
             cmdHiLiteSelectAll.TextChanged += (s, e) => EventHiLiteSelectAllOnTextChanged?.Invoke(s, e);
             cmdHiLiteUnselectAll.TextChanged += (s, e) => EventHiLiteUnselectAllOnTextChanged?.Invoke(s, e);
-            dataSetTrapOptions.Tables[0].Rows.Add("Select All", "Unselect All", "Select All", "Unselect All");
+            dataSetTrapOptions.Tables[(int)eTCASRcvrTrapTables.TrapOptions].Rows.Add("Select All", "Unselect All", "Select All", "Unselect All");
         }
     }
 }

@@ -493,7 +493,7 @@ namespace AlvaLor
             cboOEM.Items.Clear();
             cboOEM.Items.AddRange(oems.ToArray());
             if (oemIndex < cboOEM.Items.Count)
-                datasetTCASMenu.Tables[0].Rows[0][(int)eTCASMenuTableCols.OEMSelect] = cboOEM.Items[oemIndex];
+                datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.TCASMenu].Rows[0][(int)eTCASMenuTableCols.OEMSelect] = cboOEM.Items[oemIndex];
             if (readyVeryLow) SetupLowPower();
             else if (chamber) SetupChamber(release);
             else SetupNormal(release, avidyne);
