@@ -351,12 +351,12 @@ namespace CYVIDOR
                     break;
                 case 1:
                     // Only row 0 of table 13 is read, and column 3 is converted to a Double.
-                    _interrprf = Convert.ToDouble(dataSetSDX.Tables[13].Rows[0][3]);
+                    _interrprf = Convert.ToDouble(dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.DBLInterr].Rows[0][(int)eXPDRSDXDBLInterrTableCols.PRF]);
                     // Unlike the other cases, this period string has no space before "sec".
                     prfstring = style == 1 ? ((Int16)_interrprf).ToString() + " Hz" : (_interrprf != 0) ? ((double)(1.0 / _interrprf)).ToString("0.0000") + "sec" : ((Int16)_interrprf).ToString() + " Hz";
                     break;
                 case 2:
-                    _interrprf = Convert.ToDouble(dataSetSDX.Tables[17].Rows[0][9]);
+                    _interrprf = Convert.ToDouble(dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.InterrTable].Rows[0][(int)eXPDRSDXInterrTblTableCols.PRF]);
                     prfstring = style == 1 ? ((Int16)_interrprf).ToString() + " Hz" : (_interrprf != 0) ? ((double)(1.0 / _interrprf)).ToString("0.0000") + " sec" : ((Int16)_interrprf).ToString() + " Hz";
                     break;
             }

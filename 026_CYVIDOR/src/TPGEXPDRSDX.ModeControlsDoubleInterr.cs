@@ -268,7 +268,7 @@ namespace CYVIDOR
     /// </summary>
     public void SetDBLDelay(double value)
     {
-      DataRow[] rows = dataSetSDX.Tables[13].Select("TopBot = " + 0.ToString());
+      DataRow[] rows = dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.DBLInterr].Select("TopBot = " + 0.ToString());
       // Only the first matching row is edited. A missing row is skipped without an error.
       if (rows.Length > 0)
       {
@@ -277,7 +277,7 @@ namespace CYVIDOR
         rows[0].EndEdit();
       }
       // add spacing
-      rows = dataSetSDX.Tables[13].Select("TopBot = " + 1.ToString());
+      rows = dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.DBLInterr].Select("TopBot = " + 1.ToString());
       if (rows.Length > 0)
       {
         rows[0].BeginEdit();

@@ -138,8 +138,8 @@ namespace CYVIDOR
                             // All rows of table 13 are reset here, top and bottom, as in every
                             // other sub-mode's DLS branch. totaltopinterr holds their count, so
                             // only the last row can carry the interference flag.
-                            totaltopinterr = dataSetSDX.Tables[13].Rows.Count;
-                            DataRow[] toprows = dataSetSDX.Tables[13].Rows.Cast<DataRow>().ToArray();
+                            totaltopinterr = dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.DBLInterr].Rows.Count;
+                            DataRow[] toprows = dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.DBLInterr].Rows.Cast<DataRow>().ToArray();
                             foreach (DataRow dr in toprows)
                             {
                                 // Column 12 holds this row's index. It is the RowIndex key into

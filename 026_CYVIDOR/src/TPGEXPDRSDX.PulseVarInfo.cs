@@ -255,7 +255,7 @@ namespace CYVIDOR
                                         sb.Append("AMPLITUDE=" + ((double)dataSetSDX.Tables[0].Rows[0].ItemArray[33]).ToString("0.0") + ";");//TriggerCh4VLevel
 
                                     sb.Append("POSITION=" + ((double)dataSetSDX.Tables[0].Rows[0].ItemArray[4] - (double)dataSetSDX.Tables[1].Rows[0].ItemArray[4]).ToString("0.000") + ";");// TriggerCh4OnOffset - MatchedPosn
-                                    sb.Append("WIDTH=" + ((double)dataSetSDX.Tables[0].Rows[0].ItemArray[8] - (double)dataSetSDX.Tables[1].Rows[0].ItemArray[11]).ToString("0.000") + ";");// TriggerCh4Width
+                                    sb.Append("WIDTH=" + ((double)dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.Display].Rows[0].ItemArray[(int)eXPDRSDXDisplaytableCols.PWP4] - (double)dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.Defaults].Rows[0].ItemArray[(int)eXPDRSDXDefaultsTableCols.MAPWP4]).ToString("0.000") + ";");// TriggerCh4Width
 
                                     if (String.Compare((String)dataSetSDX.Tables[0].Rows[0].ItemArray[29], "OFF") == 0) // TriggerCh4Polarity
                                         sb.Append("STATE=OFF");

@@ -942,7 +942,7 @@ namespace CYVIDOR
                             // DBNull.ToString() gives, therefore produces "Continuous". This
                             // mapping writes a word rather than the raw value into the Mode
                             // column.
-                            if (bool.TryParse(dataSetSDX.Tables[15].Rows[0][2].ToString(), out fault) == false)
+                            if (bool.TryParse(dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.BlockTx].Rows[0][(int)eXPDRSDXBlockTxTableCols.Continuous].ToString(), out fault) == false)
                                 fault = true;
 
                             if (fault)

@@ -389,7 +389,7 @@ namespace CYVIDOR
                 // GetCorrectPower, and the PRF is not included. The frequency comes from setting
                 // 46 and defaults to 1030 when that value cannot be parsed.
                 int switchpath = mytools.GetAntennaPwrSwitch(releasenumber, ready25, pwr, 0);
-                sdxtemp = (ushort)GetCorrectPower(switchpath, pwr, 0, 0, 0, mytools.GetFrequencyGroup(short.TryParse(dataSetSDX.Tables[0].Rows[0][46].ToString(), out fraction) ? fraction : 1030), precoded);
+                sdxtemp = (ushort)GetCorrectPower(switchpath, pwr, 0, 0, 0, mytools.GetFrequencyGroup(short.TryParse(dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.Display].Rows[0][(int)eXPDRSDXDisplaytableCols.Frequency].ToString(), out fraction) ? fraction : 1030), precoded);
             }
             else
             {
