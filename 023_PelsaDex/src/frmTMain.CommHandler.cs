@@ -6,6 +6,7 @@ using NationalInstruments.UI.WindowsForms;
 using TPGEUtilities;
 using TalsaVex;
 using CYVIDOR;
+using AlvaLor;
 
 namespace PelsaDex;
 
@@ -27,39 +28,39 @@ public partial class frmTMain : Form
 		int rowIndex = tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index;
 		// Source is always the first row of the transponder transmitter table, and the grid
 		// columns do not follow its column order, so each pairing below must be kept as written.
-		tpgeXPDRSDXITable.dgdTransmitter[10, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][2];
-		tpgeXPDRSDXITable.dgdTransmitter[11, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][3];
-		tpgeXPDRSDXITable.dgdTransmitter[12, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][4];
-		tpgeXPDRSDXITable.dgdTransmitter[13, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][74];
-		tpgeXPDRSDXITable.dgdTransmitter[14, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][5];
-		tpgeXPDRSDXITable.dgdTransmitter[15, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][6];
-		tpgeXPDRSDXITable.dgdTransmitter[16, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][7];
-		tpgeXPDRSDXITable.dgdTransmitter[17, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][8];
-		tpgeXPDRSDXITable.dgdTransmitter[18, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][9];
-		tpgeXPDRSDXITable.dgdTransmitter[19, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][10];
-		tpgeXPDRSDXITable.dgdTransmitter[20, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][11];
-		tpgeXPDRSDXITable.dgdTransmitter[21, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][12];
-		tpgeXPDRSDXITable.dgdTransmitter[22, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][13];
-		tpgeXPDRSDXITable.dgdTransmitter[23, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][22];
-		tpgeXPDRSDXITable.dgdTransmitter[24, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][47];
-		tpgeXPDRSDXITable.dgdTransmitter[25, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][48];
-		tpgeXPDRSDXITable.dgdTransmitter[26, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][49];
-		tpgeXPDRSDXITable.dgdTransmitter[27, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][50];
-		tpgeXPDRSDXITable.dgdTransmitter[28, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][55];
-		tpgeXPDRSDXITable.dgdTransmitter[29, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][56];
-		tpgeXPDRSDXITable.dgdTransmitter[30, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][57];
-		tpgeXPDRSDXITable.dgdTransmitter[31, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][58];
-		tpgeXPDRSDXITable.dgdTransmitter[37, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][68];
-		tpgeXPDRSDXITable.dgdTransmitter[38, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][17];
-		tpgeXPDRSDXITable.dgdTransmitter[39, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][69];
+		tpgeXPDRSDXITable.dgdTransmitter[10, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PSP1];
+		tpgeXPDRSDXITable.dgdTransmitter[11, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PSP2];
+		tpgeXPDRSDXITable.dgdTransmitter[12, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PSP3];
+		tpgeXPDRSDXITable.dgdTransmitter[13, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PSP5];
+		tpgeXPDRSDXITable.dgdTransmitter[14, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PWP1];
+		tpgeXPDRSDXITable.dgdTransmitter[15, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PWP2];
+		tpgeXPDRSDXITable.dgdTransmitter[16, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PWP3];
+		tpgeXPDRSDXITable.dgdTransmitter[17, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PWP4];
+		tpgeXPDRSDXITable.dgdTransmitter[18, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.Suppression];
+		tpgeXPDRSDXITable.dgdTransmitter[19, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.SLS];
+		tpgeXPDRSDXITable.dgdTransmitter[20, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.SLSPwrDev];
+		tpgeXPDRSDXITable.dgdTransmitter[21, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.TBPwrDev];
+		tpgeXPDRSDXITable.dgdTransmitter[22, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.TBTime];
+		tpgeXPDRSDXITable.dgdTransmitter[23, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.P4PwrDev];
+		tpgeXPDRSDXITable.dgdTransmitter[24, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP1Level];
+		tpgeXPDRSDXITable.dgdTransmitter[25, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP2Level];
+		tpgeXPDRSDXITable.dgdTransmitter[26, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP3Level];
+		tpgeXPDRSDXITable.dgdTransmitter[27, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP4Level];
+		tpgeXPDRSDXITable.dgdTransmitter[28, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP1PwrDev];
+		tpgeXPDRSDXITable.dgdTransmitter[29, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP2PwrDev];
+		tpgeXPDRSDXITable.dgdTransmitter[30, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP3PwrDev];
+		tpgeXPDRSDXITable.dgdTransmitter[31, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP4PwrDev];
+		tpgeXPDRSDXITable.dgdTransmitter[37, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.ElementaryEnhanced];
+		tpgeXPDRSDXITable.dgdTransmitter[38, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.BDS];
+		tpgeXPDRSDXITable.dgdTransmitter[39, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.IIS];
 		// Column 45 must hold a boxed int; the cast throws for any other type. The value is shown
 		// in lowercase hex without padding, so 255 becomes "ff".
-		tpgeXPDRSDXITable.dgdTransmitter[5, rowIndex].Value = Convert.ToString((int)tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][45], 16);
-		tpgeXPDRSDXITable.dgdTransmitter[8, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][1];
+		tpgeXPDRSDXITable.dgdTransmitter[5, rowIndex].Value = Convert.ToString((int)tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.AAInt], 16);
+		tpgeXPDRSDXITable.dgdTransmitter[8, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.Power];
 		// Only interrogation type 6 carries the three interrogation-grid columns across, and only
 		// when that grid exists, has rows and has a current row; otherwise columns 1 to 3 keep
 		// their old values.
-		if (mytools.GetXPDRInterrogationType(tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0][21].ToString()) == 6 && tpgeXPDRTx.dgdInterrogation != null && tpgeXPDRTx.dgdInterrogation.Rows.Count > 0 && tpgeXPDRTx.dgdInterrogation.CurrentRow != null)
+		if (mytools.GetXPDRInterrogationType(tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.Mode].ToString()) == 6 && tpgeXPDRTx.dgdInterrogation != null && tpgeXPDRTx.dgdInterrogation.Rows.Count > 0 && tpgeXPDRTx.dgdInterrogation.CurrentRow != null)
 		{
 			tpgeXPDRSDXITable.dgdTransmitter[1, rowIndex].Value = tpgeXPDRTx.dgdInterrogation[0, tpgeXPDRTx.dgdInterrogation.CurrentRow.Index].Value;
 			tpgeXPDRSDXITable.dgdTransmitter[2, rowIndex].Value = tpgeXPDRTx.dgdInterrogation[1, tpgeXPDRTx.dgdInterrogation.CurrentRow.Index].Value;
@@ -74,9 +75,9 @@ public partial class frmTMain : Form
 	/// </summary>
 	private void CreateXPDRBlockTx()
 	{
-		tpgeTransponder.dataSetXPDRMain.Tables[8].Rows.Clear();
-		DataRow dataRow = tpgeTransponder.dataSetXPDRMain.Tables[8].NewRow();
-		tpgeTransponder.dataSetXPDRMain.Tables[8].Rows.Add(dataRow);
+		tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.BlockTx].Rows.Clear();
+		DataRow dataRow = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.BlockTx].NewRow();
+		tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.BlockTx].Rows.Add(dataRow);
 	}
 
 	private void SendXPDRSDXTxBlockBitmap()
@@ -144,7 +145,7 @@ public partial class frmTMain : Form
 				UpdateXPDRSDXFromXPDRDBLInterr();
 				tpgeXPDRSDX.PopulateDBLInterrGrid();
 			}
-			else if (tpgeXPDRSDX.dataSetSDX.Tables[13].Select().Length <= 0 || tpgeXPDRSDX.ImportFromITable || tpgeXPDRSDX.DefineTestModeBySDXCmd)
+			else if (tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.DBLInterr].Select().Length <= 0 || tpgeXPDRSDX.ImportFromITable || tpgeXPDRSDX.DefineTestModeBySDXCmd)
 			{
 				tpgeXPDRSDX.SetDoubleInterrogationSchema();
 			}
@@ -152,7 +153,7 @@ public partial class frmTMain : Form
 		case 3:
 			// Existing block data in table 8 is carried into the SDX page; with none, a default
 			// block at 100.0 is made on the SDX side and the single empty row is created to match.
-			if (tpgeTransponder.dataSetXPDRMain.Tables[8].Select().Length > 0)
+			if (tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.BlockTx].Select().Length > 0)
 			{
 				UpdateXPDRSDXFromXPDRBlockTx(bSelectedTXChange: false);
 			}
@@ -166,7 +167,7 @@ public partial class frmTMain : Form
 		case 2:
 			// The interrogation table is built only once, when table 17 is empty, so operator
 			// edits survive switching modes.
-			if (tpgeXPDRSDX.dataSetSDX.Tables[17].Select().Length <= 0)
+			if (tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.InterrTable].Select().Length <= 0)
 			{
 				tpgeXPDRSDX.CreateInterrTable();
 			}
@@ -443,7 +444,7 @@ public partial class frmTMain : Form
 			{
 				// With no active binding the flag is written straight into table 0, column 36 of
 				// the SDX dataset so the setting is still kept.
-				tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][36] = obj.Checked;
+				tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.Display].Rows[0][(int)eXPDRSDXDisplaytableCols.Capture] = obj.Checked;
 			}
 			currentDataSet.AcceptChanges();
 		}
