@@ -125,85 +125,85 @@ namespace PelsaDex
             this.Cursor = Cursors.WaitCursor;
             DataRow row;
             //XS-2XPDR-300a UPDATE
-            row = tpgeTransponder.dataSetXPDRMain.Tables[0].Rows[0];
+            row = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.XPDRSetup].Rows[0];
             // BeginEdit and EndEdit group each row's assignments into one edit, so bound controls
             // see the finished row rather than each column change in turn.
             row.BeginEdit();
             // Table 0 does not map column for column. Menu columns 0, 1 and 4 go to main columns
             // 0, 2 and 7. Keep this mapping the same as the reverse one in
             // UpdateXPDRSettingFromMainScreen, or a round trip will move values between fields.
-            row[0] = tpgeXPDRSettings.datasetXPDRMenu.Tables[0].Rows[0][0];
-            row[2] = tpgeXPDRSettings.datasetXPDRMenu.Tables[0].Rows[0][1];
-            row[7] = tpgeXPDRSettings.datasetXPDRMenu.Tables[0].Rows[0][4];
+            row[0] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.XPDRMenu].Rows[0][(int)eXPDRMenuTableCols.ReceiverPath];
+            row[2] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.XPDRMenu].Rows[0][(int)eXPDRMenuTableCols.SuppressionOut];
+            row[7] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.XPDRMenu].Rows[0][(int)eXPDRMenuTableCols.AntennaPwrSwitch];
             row.EndEdit();
-            row = tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0];
+            row = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorA].Rows[0];
             row.BeginEdit();
             // For tables 1 to 6, only columns 0 to 7 are copied from the menu. The reverse
             // direction copies columns 0 to 9, so columns 8 and 9 only ever flow from main to
             // menu.
-            row[0] = tpgeXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][0];
-            row[1] = tpgeXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][1];
-            row[2] = tpgeXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][2];
-            row[3] = tpgeXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][3];
-            row[4] = tpgeXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][4];
-            row[5] = tpgeXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][5];
-            row[6] = tpgeXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][6];
-            row[7] = tpgeXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][7];
+            row[0] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorA].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Frequency];
+            row[1] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorA].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Modulation];
+            row[2] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorA].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Path];
+            row[3] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorA].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Power];
+            row[4] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorA].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.RiseFall];
+            row[5] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorA].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.ExtMod];
+            row[6] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorA].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.SRiseFall];
+            row[7] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorA].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.OnOff];
             row.EndEdit();
-            row = tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0];
+            row = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorB].Rows[0];
             row.BeginEdit();
-            row[0] = tpgeXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][0];
-            row[1] = tpgeXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][1];
-            row[2] = tpgeXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][2];
-            row[3] = tpgeXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][3];
-            row[4] = tpgeXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][4];
-            row[5] = tpgeXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][5];
-            row[6] = tpgeXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][6];
-            row[7] = tpgeXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][7];
+            row[0] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorB].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Frequency];
+            row[1] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorB].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Modulation];
+            row[2] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorB].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Path];
+            row[3] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorB].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Power];
+            row[4] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorB].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.RiseFall];
+            row[5] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorB].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.ExtMod];
+            row[6] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorB].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.SRiseFall];
+            row[7] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorB].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.OnOff];
             row.EndEdit();
-            row = tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0];
+            row = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorC].Rows[0];
             row.BeginEdit();
-            row[0] = tpgeXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][0];
-            row[1] = tpgeXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][1];
-            row[2] = tpgeXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][2];
-            row[3] = tpgeXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][3];
-            row[4] = tpgeXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][4];
-            row[5] = tpgeXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][5];
-            row[6] = tpgeXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][6];
-            row[7] = tpgeXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][7];
+            row[0] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorC].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Frequency];
+            row[1] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorC].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Modulation];
+            row[2] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorC].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Path];
+            row[3] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorC].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Power];
+            row[4] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorC].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.RiseFall];
+            row[5] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorC].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.ExtMod];
+            row[6] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorC].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.SRiseFall];
+            row[7] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorC].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.OnOff];
             row.EndEdit();
-            row = tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0];
+            row = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorD].Rows[0];
             row.BeginEdit();
-            row[0] = tpgeXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][0];
-            row[1] = tpgeXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][1];
-            row[2] = tpgeXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][2];
-            row[3] = tpgeXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][3];
-            row[4] = tpgeXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][4];
-            row[5] = tpgeXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][5];
-            row[6] = tpgeXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][6];
-            row[7] = tpgeXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][7];
+            row[0] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorD].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Frequency];
+            row[1] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorD].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Modulation];
+            row[2] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorD].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Path];
+            row[3] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorD].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Power];
+            row[4] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorD].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.RiseFall];
+            row[5] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorD].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.ExtMod];
+            row[6] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorD].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.SRiseFall];
+            row[7] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorD].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.OnOff];
             row.EndEdit();
-            row = tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0];
+            row = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorE].Rows[0];
             row.BeginEdit();
-            row[0] = tpgeXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][0];
-            row[1] = tpgeXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][1];
-            row[2] = tpgeXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][2];
-            row[3] = tpgeXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][3];
-            row[4] = tpgeXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][4];
-            row[5] = tpgeXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][5];
-            row[6] = tpgeXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][6];
-            row[7] = tpgeXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][7];
+            row[0] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorE].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Frequency];
+            row[1] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorE].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Modulation];
+            row[2] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorE].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Path];
+            row[3] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorE].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Power];
+            row[4] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorE].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.RiseFall];
+            row[5] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorE].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.ExtMod];
+            row[6] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorE].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.SRiseFall];
+            row[7] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorE].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.OnOff];
             row.EndEdit();
-            row = tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0];
+            row = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorF].Rows[0];
             row.BeginEdit();
-            row[0] = tpgeXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][0];
-            row[1] = tpgeXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][1];
-            row[2] = tpgeXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][2];
-            row[3] = tpgeXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][3];
-            row[4] = tpgeXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][4];
-            row[5] = tpgeXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][5];
-            row[6] = tpgeXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][6];
-            row[7] = tpgeXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][7];
+            row[0] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorF].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Frequency];
+            row[1] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorF].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Modulation];
+            row[2] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorF].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Path];
+            row[3] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorF].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Power];
+            row[4] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorF].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.RiseFall];
+            row[5] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorF].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.ExtMod];
+            row[6] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorF].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.SRiseFall];
+            row[7] = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorF].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.OnOff];
             row.EndEdit();
             // The cursor goes back to Hand when touch controls are active and to Default
             // otherwise.
@@ -216,94 +216,94 @@ namespace PelsaDex
 
             DataRow row;
             //XS-2XPDR-300a UPDATE
-            row = tpgeXPDRSettings.datasetXPDRMenu.Tables[0].Rows[0];
+            row = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.XPDRMenu].Rows[0];
             row.BeginEdit();
             // This is the reverse of the table 0 mapping in UpdateXPDRSettingFromMenuScreen. Main
             // columns 0, 2 and 7 go to menu columns 0, 1 and 4.
-            row[0] = tpgeTransponder.dataSetXPDRMain.Tables[0].Rows[0][0];
-            row[1] = tpgeTransponder.dataSetXPDRMain.Tables[0].Rows[0][2];
-            row[4] = tpgeTransponder.dataSetXPDRMain.Tables[0].Rows[0][7];
+            row[0] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.XPDRSetup].Rows[0][0];
+            row[1] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.XPDRSetup].Rows[0][2];
+            row[4] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.XPDRSetup].Rows[0][7];
             row.EndEdit();
-            row = tpgeXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0];
+            row = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorA].Rows[0];
             row.BeginEdit();
             // Columns 0 to 9 are copied here, two more than the menu-to-main direction. Both
             // datasets must have at least ten columns in tables 1 to 6, and Rows[0] must exist in
             // every table.
-            row[0] = tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][0];
-            row[1] = tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][1];
-            row[2] = tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][2];
-            row[3] = tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][3];
-            row[4] = tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][4];
-            row[5] = tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][5];
-            row[6] = tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][6];
-            row[7] = tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][7];
-            row[8] = tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][8];
-            row[9] = tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][9];
+            row[0] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorA].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Frequency];
+            row[1] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorA].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Modulation];
+            row[2] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorA].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Path];
+            row[3] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorA].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Power];
+            row[4] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorA].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.RiseFall];
+            row[5] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorA].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.ExtMod];
+            row[6] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorA].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.SRiseFall];
+            row[7] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorA].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.OnOff];
+            row[8] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorA].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.PowerMax];
+            row[9] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorA].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.PowerMin];
             row.EndEdit();
-            row = tpgeXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0];
+            row = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorB].Rows[0];
             row.BeginEdit();
-            row[0] = tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][0];
-            row[1] = tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][1];
-            row[2] = tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][2];
-            row[3] = tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][3];
-            row[4] = tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][4];
-            row[5] = tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][5];
-            row[6] = tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][6];
-            row[7] = tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][7];
-            row[8] = tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][8];
-            row[9] = tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][9];
+            row[0] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorB].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Frequency];
+            row[1] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorB].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Modulation];
+            row[2] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorB].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Path];
+            row[3] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorB].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Power];
+            row[4] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorB].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.RiseFall];
+            row[5] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorB].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.ExtMod];
+            row[6] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorB].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.SRiseFall];
+            row[7] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorB].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.OnOff];
+            row[8] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorB].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.PowerMax];
+            row[9] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorB].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.PowerMin];
             row.EndEdit();
-            row = tpgeXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0];
+            row = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorC].Rows[0];
             row.BeginEdit();
-            row[0] = tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][0];
-            row[1] = tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][1];
-            row[2] = tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][2];
-            row[3] = tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][3];
-            row[4] = tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][4];
-            row[5] = tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][5];
-            row[6] = tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][6];
-            row[7] = tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][7];
-            row[8] = tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][8];
-            row[9] = tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][9];
+            row[0] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorC].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Frequency];
+            row[1] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorC].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Modulation];
+            row[2] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorC].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Path];
+            row[3] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorC].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Power];
+            row[4] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorC].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.RiseFall];
+            row[5] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorC].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.ExtMod];
+            row[6] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorC].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.SRiseFall];
+            row[7] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorC].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.OnOff];
+            row[8] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorC].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.PowerMax];
+            row[9] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorC].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.PowerMin];
             row.EndEdit();
-            row = tpgeXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0];
+            row = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorD].Rows[0];
             row.BeginEdit();
-            row[0] = tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][0];
-            row[1] = tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][1];
-            row[2] = tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][2];
-            row[3] = tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][3];
-            row[4] = tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][4];
-            row[5] = tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][5];
-            row[6] = tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][6];
-            row[7] = tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][7];
-            row[8] = tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][8];
-            row[9] = tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][9];
+            row[0] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorD].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Frequency];
+            row[1] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorD].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Modulation];
+            row[2] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorD].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Path];
+            row[3] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorD].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Power];
+            row[4] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorD].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.RiseFall];
+            row[5] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorD].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.ExtMod];
+            row[6] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorD].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.SRiseFall];
+            row[7] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorD].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.OnOff];
+            row[8] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorD].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.PowerMax];
+            row[9] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorD].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.PowerMin];
             row.EndEdit();
-            row = tpgeXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0];
+            row = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorE].Rows[0];
             row.BeginEdit();
-            row[0] = tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][0];
-            row[1] = tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][1];
-            row[2] = tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][2];
-            row[3] = tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][3];
-            row[4] = tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][4];
-            row[5] = tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][5];
-            row[6] = tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][6];
-            row[7] = tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][7];
-            row[8] = tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][8];
-            row[9] = tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][9];
+            row[0] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorE].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Frequency];
+            row[1] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorE].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Modulation];
+            row[2] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorE].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Path];
+            row[3] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorE].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Power];
+            row[4] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorE].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.RiseFall];
+            row[5] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorE].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.ExtMod];
+            row[6] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorE].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.SRiseFall];
+            row[7] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorE].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.OnOff];
+            row[8] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorE].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.PowerMax];
+            row[9] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorE].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.PowerMin];
             row.EndEdit();
-            row = tpgeXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0];
+            row = tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorF].Rows[0];
             row.BeginEdit();
-            row[0] = tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][0];
-            row[1] = tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][1];
-            row[2] = tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][2];
-            row[3] = tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][3];
-            row[4] = tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][4];
-            row[5] = tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][5];
-            row[6] = tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][6];
-            row[7] = tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][7];
-            row[8] = tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][8];
-            row[9] = tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][9];
+            row[0] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorF].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Frequency];
+            row[1] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorF].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Modulation];
+            row[2] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorF].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Path];
+            row[3] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorF].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Power];
+            row[4] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorF].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.RiseFall];
+            row[5] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorF].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.ExtMod];
+            row[6] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorF].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.SRiseFall];
+            row[7] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorF].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.OnOff];
+            row[8] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorF].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.PowerMax];
+            row[9] = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorF].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.PowerMin];
             row.EndEdit();
             // The non-short-circuit | makes this true unless a scenario is running and that
             // scenario is VHFAntCalCheck. Only during that scenario is the antenna power switch
@@ -318,7 +318,7 @@ namespace PelsaDex
                     // The switch setting comes from main table 0 column 7. That is the same cell
                     // copied to menu column 4 above, so the menu and the hardware switch agree
                     // after this call.
-                    SetAntennaPowerSwitch((byte)mytools.GetAntennaPowerSwitch(tpgeTransponder.dataSetXPDRMain.Tables[0].Rows[0][7].ToString()));
+                    SetAntennaPowerSwitch((byte)mytools.GetAntennaPowerSwitch(tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.XPDRSetup].Rows[0][7].ToString()));
                 }
             }
 
@@ -336,25 +336,25 @@ namespace PelsaDex
             {
                 case eScenarioType.XPDRAntCalCheck:
 
-                    row = tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0];
+                    row = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorA].Rows[0];
                     row.BeginEdit();
                     // Is7000 picks between the TxPaths table, indexed by Path, and the
                     // TTG5000TxPaths table, indexed by XPDRTxPath. Both index enums must stay in
                     // step with their tables.
                     row[2] = (mytools.Is7000(TxReleaseNumber)) ? mytools.TxPaths[(int)Path.path5] : mytools.TTG5000TxPaths[(int)XPDRTxPath.Path1];
                     row.EndEdit();
-                    row = tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0];
+                    row = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorB].Rows[0];
                     row.BeginEdit();
                     row[2] = (mytools.Is7000(TxReleaseNumber)) ? mytools.TxPaths[(int)Path.path5] : mytools.TTG5000TxPaths[(int)XPDRTxPath.Path1];
                     row.EndEdit();
-                    row = tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0];
+                    row = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorC].Rows[0];
                     row.BeginEdit();
                     // For the transponder antenna check, tables 3 and 4 go to a second path
                     // (path10 or Path2), while tables 1 and 2 share the first. Only column 2 of
                     // each table changes, and tables 0, 5 and 6 are never touched.
                     row[2] = (mytools.Is7000(TxReleaseNumber)) ? mytools.TxPaths[(int)Path.path10] : mytools.TTG5000TxPaths[(int)XPDRTxPath.Path2];
                     row.EndEdit();
-                    row = tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0];
+                    row = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorD].Rows[0];
                     row.BeginEdit();
                     row[2] = (mytools.Is7000(TxReleaseNumber)) ? mytools.TxPaths[(int)Path.path10] : mytools.TTG5000TxPaths[(int)XPDRTxPath.Path2];
                     row.EndEdit();
@@ -363,19 +363,19 @@ namespace PelsaDex
                 // type leaves the paths as they were.
                 case eScenarioType.VHFLowPowerCalCheck:
                 case eScenarioType.VHFAntCheck:
-                    row = tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0];
+                    row = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorA].Rows[0];
                     row.BeginEdit();
                     row[2] = (mytools.Is7000(TxReleaseNumber)) ? mytools.TxPaths[(int)Path.path5] : mytools.TTG5000TxPaths[(int)XPDRTxPath.Path1];
                     row.EndEdit();
-                    row = tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0];
+                    row = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorB].Rows[0];
                     row.BeginEdit();
                     row[2] = (mytools.Is7000(TxReleaseNumber)) ? mytools.TxPaths[(int)Path.path5] : mytools.TTG5000TxPaths[(int)XPDRTxPath.Path1];
                     row.EndEdit();
-                    row = tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0];
+                    row = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorC].Rows[0];
                     row.BeginEdit();
                     row[2] = (mytools.Is7000(TxReleaseNumber)) ? mytools.TxPaths[(int)Path.path5] : mytools.TTG5000TxPaths[(int)XPDRTxPath.Path1];
                     row.EndEdit();
-                    row = tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0];
+                    row = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorD].Rows[0];
                     row.BeginEdit();
                     row[2] = (mytools.Is7000(TxReleaseNumber)) ? mytools.TxPaths[(int)Path.path5] : mytools.TTG5000TxPaths[(int)XPDRTxPath.Path1];
                     row.EndEdit();
