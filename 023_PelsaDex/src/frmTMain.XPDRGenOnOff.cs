@@ -2,6 +2,7 @@ using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using System;
 using System.Windows.Forms;
+using AlvaLor;
 
 namespace PelsaDex
 {
@@ -55,15 +56,15 @@ namespace PelsaDex
 							// Columns 0..5 of row 0 are one enable flag per setting control, set
 							// in the same order as the controls above. Row 0 must exist or
 							// indexing throws.
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][0] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][1] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][2] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][3] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][4] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][5] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Frequency] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Modulation] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Path] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Power] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.ExtMod] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.SRiseFall] = tgl.Value;
 							// Committing right away leaves the flag row Unchanged, so these writes
 							// never show as pending edits.
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[8].AcceptChanges();
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorAEnable].AcceptChanges();
 
 							break;
 						case 1:
@@ -74,13 +75,13 @@ namespace PelsaDex
                             tpgeXPDRSettings.numSignalBPower.Enabled = tgl.Value;
 							tpgeXPDRSettings.cboSignalBRiseFall.Enabled = tgl.Value;
 
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][0] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][1] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][2] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][3] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][4] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][5] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[9].AcceptChanges();
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Frequency] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Modulation] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Path] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Power] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.ExtMod] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.SRiseFall] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorBEnable].AcceptChanges();
 
 							break;
 						case 2:
@@ -91,13 +92,13 @@ namespace PelsaDex
                             tpgeXPDRSettings.numSignalCPower.Enabled = tgl.Value;
 							tpgeXPDRSettings.cboSignalCRiseFall.Enabled = tgl.Value;
 
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][0] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][1] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][2] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][3] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][4] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][5] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[10].AcceptChanges();
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Frequency] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Modulation] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Path] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Power] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.ExtMod] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.SRiseFall] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorCEnable].AcceptChanges();
 
 							break;
 						case 3:
@@ -108,13 +109,13 @@ namespace PelsaDex
                             tpgeXPDRSettings.numSignalDPower.Enabled = tgl.Value;
 							tpgeXPDRSettings.cboSignalDRiseFall.Enabled = tgl.Value;
 
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][0] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][1] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][2] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][3] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][4] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][5] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[11].AcceptChanges();
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Frequency] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Modulation] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Path] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Power] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.ExtMod] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.SRiseFall] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorDEnable].AcceptChanges();
 
 							break;
 						case 4:
@@ -125,13 +126,13 @@ namespace PelsaDex
                             tpgeXPDRSettings.numSignalEPower.Enabled = tgl.Value;
 							tpgeXPDRSettings.cboSignalERiseFall.Enabled = tgl.Value;
 
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][0] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][1] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][2] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][3] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][4] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][5] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[12].AcceptChanges();
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Frequency] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Modulation] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Path] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Power] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.ExtMod] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.SRiseFall] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorEEnable].AcceptChanges();
 
 							break;
 						case 5:
@@ -142,13 +143,13 @@ namespace PelsaDex
                             tpgeXPDRSettings.numSignalFPower.Enabled = tgl.Value;
 							tpgeXPDRSettings.cboSignalFRiseFall.Enabled = tgl.Value;
 
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][0] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][1] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][2] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][3] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][4] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][5] = tgl.Value;
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[13].AcceptChanges();
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Frequency] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Modulation] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Path] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Power] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.ExtMod] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.SRiseFall] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorFEnable].AcceptChanges();
 
 							break;
 						default:
@@ -165,22 +166,22 @@ namespace PelsaDex
 						case 0:
 							// Only the stored state changes here. The setting controls and the
 							// flag table were already updated above, as for a bound switch.
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][7] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorA].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.OnOff] = tgl.Value;
 							break;
 						case 1:
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][7] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorB].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.OnOff] = tgl.Value;
 							break;
 						case 2:
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][7] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorC].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.OnOff] = tgl.Value;
 							break;
 						case 3:
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][7] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorD].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.OnOff] = tgl.Value;
 							break;
 						case 4:
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][7] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorE].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.OnOff] = tgl.Value;
 							break;
 						case 5:
-							tpgeXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][7] = tgl.Value;
+							tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorF].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.OnOff] = tgl.Value;
 							break;
 						default:
 							break;
@@ -196,34 +197,34 @@ namespace PelsaDex
 				switch (idx)
 				{
 					case 0:
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[1].AcceptChanges();
-						tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][7] = tgl.Value;
-						tpgeTransponder.dataSetXPDRMain.Tables[1].AcceptChanges();
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorA].AcceptChanges();
+						tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorA].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.OnOff] = tgl.Value;
+						tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorA].AcceptChanges();
 						break;
 					case 1:
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[2].AcceptChanges();
-						tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][7] = tgl.Value;
-						tpgeTransponder.dataSetXPDRMain.Tables[2].AcceptChanges();
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorB].AcceptChanges();
+						tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorB].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.OnOff] = tgl.Value;
+						tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorB].AcceptChanges();
 						break;
 					case 2:
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[3].AcceptChanges();
-						tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][7] = tgl.Value;
-						tpgeTransponder.dataSetXPDRMain.Tables[3].AcceptChanges();
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorC].AcceptChanges();
+						tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorC].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.OnOff] = tgl.Value;
+						tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorC].AcceptChanges();
 						break;
 					case 3:
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[4].AcceptChanges();
-						tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][7] = tgl.Value;
-						tpgeTransponder.dataSetXPDRMain.Tables[4].AcceptChanges();
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorD].AcceptChanges();
+						tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorD].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.OnOff] = tgl.Value;
+						tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorD].AcceptChanges();
 						break;
 					case 4:
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[5].AcceptChanges();
-						tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][7] = tgl.Value;
-						tpgeTransponder.dataSetXPDRMain.Tables[5].AcceptChanges();
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorE].AcceptChanges();
+						tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorE].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.OnOff] = tgl.Value;
+						tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorE].AcceptChanges();
 						break;
 					case 5:
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[6].AcceptChanges();
-						tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][7] = tgl.Value;
-						tpgeTransponder.dataSetXPDRMain.Tables[6].AcceptChanges();
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorF].AcceptChanges();
+						tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorF].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.OnOff] = tgl.Value;
+						tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorF].AcceptChanges();
 						break;
 				}
 
@@ -240,22 +241,22 @@ namespace PelsaDex
 						switch (Convert.ToByte(arr[0]))
 						{
 							case 0:
-								freq_ = (double)tpgeXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][0];
+								freq_ = (double)tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorA].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Frequency];
 								break;
 							case 1:
-								freq_ = (double)tpgeXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][0];
+								freq_ = (double)tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorB].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Frequency];
 								break;
 							case 2:
-								freq_ = (double)tpgeXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][0];
+								freq_ = (double)tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorC].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Frequency];
 								break;
 							case 3:
-								freq_ = (double)tpgeXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][0];
+								freq_ = (double)tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorD].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Frequency];
 								break;
 							case 4:
-								freq_ = (double)tpgeXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][0];
+								freq_ = (double)tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorE].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Frequency];
 								break;
 							case 5:
-								freq_ = (double)tpgeXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][0];
+								freq_ = (double)tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorF].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Frequency];
 								break;
 							// A generator number outside 0..5 leaves freq_ at 0. SetSignalOnOff
 							// below is still called with that number.
@@ -291,13 +292,13 @@ namespace PelsaDex
 
 						// Same per-control flag columns 0..5 as the handled path, committed at
 						// once so loading a page leaves no pending changes.
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][0] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][1] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][2] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][3] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][4] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[8].Rows[0][5] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[8].AcceptChanges();
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Frequency] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Modulation] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Path] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Power] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.ExtMod] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.SRiseFall] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorAEnable].AcceptChanges();
 
 						break;
 					case 1:
@@ -308,13 +309,13 @@ namespace PelsaDex
                         tpgeXPDRSettings.numSignalBPower.Enabled = tgl.Value;
 						tpgeXPDRSettings.cboSignalBRiseFall.Enabled = tgl.Value;
 
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][0] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][1] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][2] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][3] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][4] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[9].Rows[0][5] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[9].AcceptChanges();
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Frequency] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Modulation] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Path] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Power] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.ExtMod] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.SRiseFall] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorBEnable].AcceptChanges();
 
 						break;
 					case 2:
@@ -325,13 +326,13 @@ namespace PelsaDex
                         tpgeXPDRSettings.numSignalCPower.Enabled = tgl.Value;
 						tpgeXPDRSettings.cboSignalCRiseFall.Enabled = tgl.Value;
 
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][0] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][1] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][2] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][3] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][4] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[10].Rows[0][5] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[10].AcceptChanges();
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Frequency] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Modulation] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Path] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Power] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.ExtMod] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.SRiseFall] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorCEnable].AcceptChanges();
 
 						break;
 					case 3:
@@ -342,13 +343,13 @@ namespace PelsaDex
                         tpgeXPDRSettings.numSignalDPower.Enabled = tgl.Value;
 						tpgeXPDRSettings.cboSignalDRiseFall.Enabled = tgl.Value;
 
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][0] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][1] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][2] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][3] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][4] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[11].Rows[0][5] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[11].AcceptChanges();
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Frequency] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Modulation] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Path] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Power] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.ExtMod] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.SRiseFall] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorDEnable].AcceptChanges();
 
 						break;
 					case 4:
@@ -359,13 +360,13 @@ namespace PelsaDex
                         tpgeXPDRSettings.numSignalEPower.Enabled = tgl.Value;
 						tpgeXPDRSettings.cboSignalERiseFall.Enabled = tgl.Value;
 
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][0] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][1] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][2] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][3] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][4] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[12].Rows[0][5] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[12].AcceptChanges();
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Frequency] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Modulation] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Path] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Power] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.ExtMod] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.SRiseFall] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorEEnable].AcceptChanges();
 
 						break;
 					case 5:
@@ -376,13 +377,13 @@ namespace PelsaDex
                         tpgeXPDRSettings.numSignalFPower.Enabled = tgl.Value;
 						tpgeXPDRSettings.cboSignalFRiseFall.Enabled = tgl.Value;
 
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][0] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][1] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][2] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][3] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][4] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[13].Rows[0][5] = tgl.Value;
-						tpgeXPDRSettings.datasetXPDRMenu.Tables[13].AcceptChanges();
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Frequency] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Modulation] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Path] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Power] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.ExtMod] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.SRiseFall] = tgl.Value;
+						tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorFEnable].AcceptChanges();
 
 						break;
 					default:

@@ -442,22 +442,22 @@ namespace PelsaDex
                     switch (Convert.ToByte(strTag[0]))
                     {
                         case 0:
-                            tpgeXPDRSettings.datasetXPDRMenu.Tables[1].Rows[0][1] = mySwh.Value;
+                            tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorA].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Modulation] = mySwh.Value;
                             break;
                         case 1:
-                            tpgeXPDRSettings.datasetXPDRMenu.Tables[2].Rows[0][1] = mySwh.Value;
+                            tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorB].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Modulation] = mySwh.Value;
                             break;
                         case 2:
-                            tpgeXPDRSettings.datasetXPDRMenu.Tables[3].Rows[0][1] = mySwh.Value;
+                            tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorC].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Modulation] = mySwh.Value;
                             break;
                         case 3:
-                            tpgeXPDRSettings.datasetXPDRMenu.Tables[4].Rows[0][1] = mySwh.Value;
+                            tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorD].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Modulation] = mySwh.Value;
                             break;
                         case 4:
-                            tpgeXPDRSettings.datasetXPDRMenu.Tables[5].Rows[0][1] = mySwh.Value;
+                            tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorE].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Modulation] = mySwh.Value;
                             break;
                         case 5:
-                            tpgeXPDRSettings.datasetXPDRMenu.Tables[6].Rows[0][1] = mySwh.Value;
+                            tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorF].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Modulation] = mySwh.Value;
                             break;
                     }
 
@@ -465,32 +465,32 @@ namespace PelsaDex
                 {
                     case 0:
                         tpgeXPDRSettings.datasetXPDRMenu.Tables[1].AcceptChanges();
-                        tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][1] = mySwh.Value;
+                        tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorA].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Modulation] = mySwh.Value;
                         tpgeTransponder.dataSetXPDRMain.Tables[1].AcceptChanges();
                         break;
                     case 1:
                         tpgeXPDRSettings.datasetXPDRMenu.Tables[2].AcceptChanges();
-                        tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][1] = mySwh.Value;
+                        tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorB].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Modulation] = mySwh.Value;
                         tpgeTransponder.dataSetXPDRMain.Tables[2].AcceptChanges();
                         break;
                     case 2:
                         tpgeXPDRSettings.datasetXPDRMenu.Tables[3].AcceptChanges();
-                        tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][1] = mySwh.Value;
+                        tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorC].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Modulation] = mySwh.Value;
                         tpgeTransponder.dataSetXPDRMain.Tables[3].AcceptChanges();
                         break;
                     case 3:
                         tpgeXPDRSettings.datasetXPDRMenu.Tables[4].AcceptChanges();
-                        tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][1] = mySwh.Value;
+                        tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorD].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Modulation] = mySwh.Value;
                         tpgeTransponder.dataSetXPDRMain.Tables[4].AcceptChanges();
                         break;
                     case 4:
                         tpgeXPDRSettings.datasetXPDRMenu.Tables[5].AcceptChanges();
-                        tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][1] = mySwh.Value;
+                        tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorE].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Modulation] = mySwh.Value;
                         tpgeTransponder.dataSetXPDRMain.Tables[5].AcceptChanges();
                         break;
                     case 5:
                         tpgeXPDRSettings.datasetXPDRMenu.Tables[6].AcceptChanges();
-                        tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][1] = mySwh.Value;
+                        tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorF].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Modulation] = mySwh.Value;
                         tpgeTransponder.dataSetXPDRMain.Tables[6].AcceptChanges();
                         break;
                 }
