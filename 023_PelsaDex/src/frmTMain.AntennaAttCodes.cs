@@ -66,7 +66,7 @@ namespace PelsaDex
                     {
                         case 0:     // tx1
                             // antennaPort 0 = TX1, 1 = TX2
-                            dbmPower = Double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][3].ToString(), out dpower) ? dpower : -20;
+                            dbmPower = Double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorA].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Power].ToString(), out dpower) ? dpower : -20;
                             // An unparsable frequency cell falls back to 1030.
                             freq = Int32.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             // Two path conventions exist. For a 7000 release the path text maps to
@@ -85,7 +85,7 @@ namespace PelsaDex
                             }
                             break;
                         case 1:     // tx2
-                            dbmPower = Double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][3].ToString(), out dpower) ? dpower : -20;
+                            dbmPower = Double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorB].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Power].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -97,7 +97,7 @@ namespace PelsaDex
                             }
                             break;
                         case 2:     // tx3
-                            dbmPower = Double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][3].ToString(), out dpower) ? dpower : -20;
+                            dbmPower = Double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorC].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Power].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -109,7 +109,7 @@ namespace PelsaDex
                             }
                             break;
                         case 3:     // tx4
-                            dbmPower = Double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][3].ToString(), out dpower) ? dpower : -20;
+                            dbmPower = Double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorD].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Power].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -121,7 +121,7 @@ namespace PelsaDex
                             }
                             break;
                         case 4:     // tx5
-                            dbmPower = Double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][3].ToString(), out dpower) ? dpower : -20;
+                            dbmPower = Double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorE].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Power].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -133,7 +133,7 @@ namespace PelsaDex
                             }
                             break;
                         case 5:     // tx6
-                            dbmPower = Double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][3].ToString(), out dpower) ? dpower : -20;
+                            dbmPower = Double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorF].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Power].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -153,7 +153,7 @@ namespace PelsaDex
                     {
                         case 0:     // tx1
                             // antennaPort 0 = TX1, 1 = TX2
-                            dbmPower = Double.TryParse(tcasmainScreen.dataSetTCASMain.Tables[4].Rows[0][3].ToString(), out dpower) ? dpower : -20;
+                            dbmPower = Double.TryParse(tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorA].Rows[0][(int)eTCASSignalGeneratorTableCols.Power].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tcasmainScreen.dataSetTCASMain.Tables[4].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -165,7 +165,7 @@ namespace PelsaDex
                             }
                             break;
                         case 1:     // tx2
-                            dbmPower = Double.TryParse(tcasmainScreen.dataSetTCASMain.Tables[5].Rows[0][3].ToString(), out dpower) ? dpower : -20;
+                            dbmPower = Double.TryParse(tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorB].Rows[0][(int)eTCASSignalGeneratorTableCols.Power].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tcasmainScreen.dataSetTCASMain.Tables[5].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -177,7 +177,7 @@ namespace PelsaDex
                             }
                             break;
                         case 2:     // tx3
-                            dbmPower = Double.TryParse(tcasmainScreen.dataSetTCASMain.Tables[6].Rows[0][3].ToString(), out dpower) ? dpower : -20;
+                            dbmPower = Double.TryParse(tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorC].Rows[0][(int)eTCASSignalGeneratorTableCols.Power].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tcasmainScreen.dataSetTCASMain.Tables[6].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -189,7 +189,7 @@ namespace PelsaDex
                             }
                             break;
                         case 3:     // tx4
-                            dbmPower = Double.TryParse(tcasmainScreen.dataSetTCASMain.Tables[7].Rows[0][3].ToString(), out dpower) ? dpower : -20;
+                            dbmPower = Double.TryParse(tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorD].Rows[0][(int)eTCASSignalGeneratorTableCols.Power].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tcasmainScreen.dataSetTCASMain.Tables[7].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -201,7 +201,7 @@ namespace PelsaDex
                             }
                             break;
                         case 4:     // tx5
-                            dbmPower = Double.TryParse(tcasmainScreen.dataSetTCASMain.Tables[8].Rows[0][3].ToString(), out dpower) ? dpower : -20;
+                            dbmPower = Double.TryParse(tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorE].Rows[0][(int)eTCASSignalGeneratorTableCols.Power].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tcasmainScreen.dataSetTCASMain.Tables[8].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -213,7 +213,7 @@ namespace PelsaDex
                             }
                             break;
                         case 5:     // tx6
-                            dbmPower = Double.TryParse(tcasmainScreen.dataSetTCASMain.Tables[9].Rows[0][3].ToString(), out dpower) ? dpower : -20;
+                            dbmPower = Double.TryParse(tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorF].Rows[0][(int)eTCASSignalGeneratorTableCols.Power].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tcasmainScreen.dataSetTCASMain.Tables[9].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -312,7 +312,7 @@ namespace PelsaDex
                     {
                         case 0:     // tx1
                             // antennaPort 0 = TX1, 1 = TX2
-                            dbmPower = Double.TryParse(tpgemulti.datasetMultiRx.Tables[2].Rows[0][3].ToString(), out dpower) ? dpower : -20;
+                            dbmPower = Double.TryParse(tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorA].Rows[0][(int)eMultiRxSignalGenTableCols.Power].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tpgemulti.datasetMultiRx.Tables[2].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -324,7 +324,7 @@ namespace PelsaDex
                             }
                             break;
                         case 1:     // tx2
-                            dbmPower = Double.TryParse(tpgemulti.datasetMultiRx.Tables[3].Rows[0][3].ToString(), out dpower) ? dpower : -20;
+                            dbmPower = Double.TryParse(tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorB].Rows[0][(int)eMultiRxSignalGenTableCols.Power].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tpgemulti.datasetMultiRx.Tables[3].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -336,7 +336,7 @@ namespace PelsaDex
                             }
                             break;
                         case 2:     // tx3
-                            dbmPower = Double.TryParse(tpgemulti.datasetMultiRx.Tables[4].Rows[0][3].ToString(), out dpower) ? dpower : -20;
+                            dbmPower = Double.TryParse(tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorC].Rows[0][(int)eMultiRxSignalGenTableCols.Power].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tpgemulti.datasetMultiRx.Tables[4].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -348,7 +348,7 @@ namespace PelsaDex
                             }
                             break;
                         case 3:     // tx4
-                            dbmPower = Double.TryParse(tpgemulti.datasetMultiRx.Tables[5].Rows[0][3].ToString(), out dpower) ? dpower : -20;
+                            dbmPower = Double.TryParse(tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorD].Rows[0][(int)eMultiRxSignalGenTableCols.Power].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tpgemulti.datasetMultiRx.Tables[5].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -360,7 +360,7 @@ namespace PelsaDex
                             }
                             break;
                         case 4:     // tx5
-                            dbmPower = Double.TryParse(tpgemulti.datasetMultiRx.Tables[6].Rows[0][3].ToString(), out dpower) ? dpower : -20;
+                            dbmPower = Double.TryParse(tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorE].Rows[0][(int)eMultiRxSignalGenTableCols.Power].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tpgemulti.datasetMultiRx.Tables[6].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {
@@ -372,7 +372,7 @@ namespace PelsaDex
                             }
                             break;
                         case 5:     // tx6
-                            dbmPower = Double.TryParse(tpgemulti.datasetMultiRx.Tables[7].Rows[0][3].ToString(), out dpower) ? dpower : -20;
+                            dbmPower = Double.TryParse(tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorF].Rows[0][(int)eMultiRxSignalGenTableCols.Power].ToString(), out dpower) ? dpower : -20;
                             freq = Int32.TryParse(tpgemulti.datasetMultiRx.Tables[7].Rows[0][0].ToString(), out ifreq) ? ifreq : 1030;
                             if (mytools.Is7000(TxReleaseNumber))
                             {

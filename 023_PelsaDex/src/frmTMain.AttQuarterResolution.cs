@@ -92,7 +92,7 @@ namespace PelsaDex
                 case eEProcessor.XPDR:
                     {
                         //vacuum state, but need to be referenced from the correct Tx.
-                        tt = mytools.GetAntennaPowerSwitch(tpgeTransponder.dataSetXPDRMain.Tables[0].Rows[0][7].ToString());
+                        tt = mytools.GetAntennaPowerSwitch(tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.XPDRSetup].Rows[0][7].ToString());
 
                         // A txnum outside 0..5 matches no case, so pwr, p and f keep their initial
                         // value of 0 and the lookup still runs with those values. The antenna
@@ -104,11 +104,11 @@ namespace PelsaDex
                                 // A power cell that does not parse as a double falls back to -20.
                                 // Parsing uses the current culture, so a decimal separator that
                                 // does not match that culture also produces -20.
-                                pwr = double.TryParse( tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][3].ToString(), out dpwr) ? dpwr : -20;
+                                pwr = double.TryParse( tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorA].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Power].ToString(), out dpwr) ? dpwr : -20;
                                 // A frequency that is not a plain integer falls back to 1030 for
                                 // this mode. A fractional entry such as "1030.5" fails
                                 // int.TryParse and so also becomes 1030.
-                                f =  int.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][0].ToString(), out u) ? u : 1030;
+                                f =  int.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorA].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Frequency].ToString(), out u) ? u : 1030;
                                 // Path is reduced to 0 or 1. On 7000-type releases, any path
                                 // number from GetPath up to 3 maps to 0 and anything higher maps
                                 // to 1. On other releases, the path text maps to 0 only if it
@@ -118,79 +118,79 @@ namespace PelsaDex
                                 {
                                     // The comparison is <= 3, so any path number from GetPath that
                                     // is 3 or lower selects path 0.
-                                    p = mytools.GetPath(TxReleaseNumber, tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][2].ToString())<=3 ? 0 : 1;
+                                    p = mytools.GetPath(TxReleaseNumber, tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorA].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Path].ToString())<=3 ? 0 : 1;
                                 }
                                 else
                                 {
                                     // The Contains test matches the entry anywhere in the cell
                                     // text, so longer path names that include it also select path
                                     // 0.
-                                    p = tpgeTransponder.dataSetXPDRMain.Tables[1].Rows[0][2].ToString().ToUpper()
+                                    p = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorA].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Path].ToString().ToUpper()
                                         .Contains(mytools.TTG5000TxPaths[0].ToUpper()) ? 0 : 1;
                                 }
                                 break;
                             case 1:
-                                pwr = double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][3].ToString(), out dpwr) ? dpwr : -20;
-                                f = int.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][0].ToString(), out u) ? u : 1030;
+                                pwr = double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorB].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Power].ToString(), out dpwr) ? dpwr : -20;
+                                f = int.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorB].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Frequency].ToString(), out u) ? u : 1030;
                                 if (mytools.Is7000(TxReleaseNumber))
                                 {
-                                    p = mytools.GetPath(TxReleaseNumber, tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][2].ToString()) <= 3 ? 0 : 1;
+                                    p = mytools.GetPath(TxReleaseNumber, tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorB].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Path].ToString()) <= 3 ? 0 : 1;
                                 }
                                 else
                                 {
-                                    p = tpgeTransponder.dataSetXPDRMain.Tables[2].Rows[0][2].ToString().ToUpper()
+                                    p = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorB].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Path].ToString().ToUpper()
                                         .Contains(mytools.TTG5000TxPaths[0].ToUpper()) ? 0 : 1;
                                 }
                                 break;
                             case 2:
-                                pwr = double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][3].ToString(), out dpwr) ? dpwr : -20;
-                                f = int.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][0].ToString(), out u) ? u : 1030;
+                                pwr = double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorC].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Power].ToString(), out dpwr) ? dpwr : -20;
+                                f = int.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorC].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Frequency].ToString(), out u) ? u : 1030;
                                 if (mytools.Is7000(TxReleaseNumber))
                                 {
-                                    p = mytools.GetPath(TxReleaseNumber, tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][2].ToString()) <= 3 ? 0 : 1;
+                                    p = mytools.GetPath(TxReleaseNumber, tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorC].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Path].ToString()) <= 3 ? 0 : 1;
                                 }
                                 else
                                 {
-                                    p = tpgeTransponder.dataSetXPDRMain.Tables[3].Rows[0][2].ToString().ToUpper()
+                                    p = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorC].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Path].ToString().ToUpper()
                                         .Contains(mytools.TTG5000TxPaths[0].ToUpper()) ? 0 : 1;
                                 }
                                 break;
                             case 3:
-                                pwr = double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][3].ToString(), out dpwr) ? dpwr : -20;
-                                f = int.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][0].ToString(), out u) ? u : 1030;
+                                pwr = double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorD].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Power].ToString(), out dpwr) ? dpwr : -20;
+                                f = int.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorD].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Frequency].ToString(), out u) ? u : 1030;
                                 if (mytools.Is7000(TxReleaseNumber))
                                 {
-                                    p = mytools.GetPath(TxReleaseNumber, tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][2].ToString()) <= 3 ? 0 : 1;
+                                    p = mytools.GetPath(TxReleaseNumber, tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorD].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Path].ToString()) <= 3 ? 0 : 1;
                                 }
                                 else
                                 {
-                                    p = tpgeTransponder.dataSetXPDRMain.Tables[4].Rows[0][2].ToString().ToUpper()
+                                    p = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorD].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Path].ToString().ToUpper()
                                         .Contains(mytools.TTG5000TxPaths[0].ToUpper()) ? 0 : 1;
                                 }
                                 break;
                             case 4:
-                                pwr = double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][3].ToString(), out dpwr) ? dpwr : -20;
-                                f = int.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][0].ToString(), out u) ? u : 1030;
+                                pwr = double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorE].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Power].ToString(), out dpwr) ? dpwr : -20;
+                                f = int.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorE].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Frequency].ToString(), out u) ? u : 1030;
                                 if (mytools.Is7000(TxReleaseNumber))
                                 {
-                                    p = mytools.GetPath(TxReleaseNumber, tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][2].ToString()) <= 3 ? 0 : 1;
+                                    p = mytools.GetPath(TxReleaseNumber, tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorE].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Path].ToString()) <= 3 ? 0 : 1;
                                 }
                                 else
                                 {
-                                    p = tpgeTransponder.dataSetXPDRMain.Tables[5].Rows[0][2].ToString().ToUpper()
+                                    p = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorE].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Path].ToString().ToUpper()
                                         .Contains(mytools.TTG5000TxPaths[0].ToUpper()) ? 0 : 1;
                                 }
                                 break;
                             case 5:
-                                pwr = double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][3].ToString(), out dpwr) ? dpwr : -20;
-                                f = int.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][0].ToString(), out u) ? u : 1030;
+                                pwr = double.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorF].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Power].ToString(), out dpwr) ? dpwr : -20;
+                                f = int.TryParse(tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorF].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Frequency].ToString(), out u) ? u : 1030;
                                 if (mytools.Is7000(TxReleaseNumber))
                                 {
-                                    p = mytools.GetPath(TxReleaseNumber, tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][2].ToString()) <= 3 ? 0 : 1;
+                                    p = mytools.GetPath(TxReleaseNumber, tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorF].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Path].ToString()) <= 3 ? 0 : 1;
                                 }
                                 else
                                 {
-                                    p = tpgeTransponder.dataSetXPDRMain.Tables[6].Rows[0][2].ToString().ToUpper()
+                                    p = tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.SignalGeneratorF].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.Path].ToString().ToUpper()
                                         .Contains(mytools.TTG5000TxPaths[0].ToUpper()) ? 0 : 1;
                                 }
                                 break;
