@@ -15,6 +15,7 @@ using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using System.Diagnostics;
 using TPGEReedSol;
+using AlvaLor;
 
 namespace PelsaDex
 {
@@ -60,13 +61,13 @@ namespace PelsaDex
                         tcasSettingScreen.numSignalAPower.Enabled = thisSwitch.Value;
                         tcasSettingScreen.cboSignalARiseFall.Enabled = thisSwitch.Value;
 
-                        tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][0] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][1] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][2] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][3] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][4] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][6] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][8] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Frequency] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Modulation] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Path] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Power] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Phase] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.ExtMod] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.SRiseFall] = thisSwitch.Value;
 
                         tcasSettingScreen.datasetTCASMenu.Tables[9].AcceptChanges();
                     }
@@ -80,13 +81,13 @@ namespace PelsaDex
                         tcasSettingScreen.numSignalBPower.Enabled = thisSwitch.Value;
                         tcasSettingScreen.cboSignalBRiseFall.Enabled = thisSwitch.Value;
 
-                        tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][0] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][1] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][2] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][3] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][4] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][6] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][8] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Frequency] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Modulation] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Path] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Power] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Phase] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.ExtMod] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.SRiseFall] = thisSwitch.Value;
 
                         tcasSettingScreen.datasetTCASMenu.Tables[10].AcceptChanges();
                     }
@@ -100,13 +101,13 @@ namespace PelsaDex
                         tcasSettingScreen.numSignalCPower.Enabled = thisSwitch.Value;
                         tcasSettingScreen.cboSignalCRiseFall.Enabled = thisSwitch.Value;
 
-                        tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][0] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][1] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][2] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][3] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][4] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][6] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][8] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Frequency] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Modulation] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Path] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Power] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Phase] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.ExtMod] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.SRiseFall] = thisSwitch.Value;
 
                         tcasSettingScreen.datasetTCASMenu.Tables[11].AcceptChanges();
                     }
@@ -120,13 +121,13 @@ namespace PelsaDex
                         tcasSettingScreen.numSignalDPower.Enabled = thisSwitch.Value;
                         tcasSettingScreen.cboSignalDRiseFall.Enabled = thisSwitch.Value;
 
-                        tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][0] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][1] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][2] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][3] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][4] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][6] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][8] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Frequency] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Modulation] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Path] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Power] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Phase] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.ExtMod] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.SRiseFall] = thisSwitch.Value;
 
                         tcasSettingScreen.datasetTCASMenu.Tables[12].AcceptChanges();
                     }
@@ -140,13 +141,13 @@ namespace PelsaDex
                         tcasSettingScreen.numSignalEPower.Enabled = thisSwitch.Value;
                         tcasSettingScreen.cboSignalERiseFall.Enabled = thisSwitch.Value;
 
-                        tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][0] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][1] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][2] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][3] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][4] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][6] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][8] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Frequency] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Modulation] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Path] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Power] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Phase] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.ExtMod] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.SRiseFall] = thisSwitch.Value;
 
                         tcasSettingScreen.datasetTCASMenu.Tables[13].AcceptChanges();
                     }
@@ -160,13 +161,13 @@ namespace PelsaDex
                         tcasSettingScreen.numSignalFPower.Enabled = thisSwitch.Value;
                         tcasSettingScreen.cboSignalFRiseFall.Enabled = thisSwitch.Value;
 
-                        tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][0] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][1] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][2] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][3] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][4] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][6] = thisSwitch.Value;
-                        tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][8] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Frequency] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Modulation] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Path] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Power] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Phase] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.ExtMod] = thisSwitch.Value;
+                        tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.SRiseFall] = thisSwitch.Value;
 
                         tcasSettingScreen.datasetTCASMenu.Tables[14].AcceptChanges();
                     }
@@ -178,27 +179,27 @@ namespace PelsaDex
                     switch (Convert.ToByte(thisArray[0]))
                     {
                         case 0:
-                            tcasSettingScreen.datasetTCASMenu.Tables[1].Rows[0][9] = thisSwitch.Value;
+                            tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorA].Rows[0][(int)eSignalGeneratorTableCols.OnOff] = thisSwitch.Value;
                             break;
 
                         case 1:
-                            tcasSettingScreen.datasetTCASMenu.Tables[2].Rows[0][9] = thisSwitch.Value;
+                            tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorB].Rows[0][(int)eSignalGeneratorTableCols.OnOff] = thisSwitch.Value;
                             break;
 
                         case 2:
-                            tcasSettingScreen.datasetTCASMenu.Tables[3].Rows[0][9] = thisSwitch.Value;
+                            tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorC].Rows[0][(int)eSignalGeneratorTableCols.OnOff] = thisSwitch.Value;
                             break;
 
                         case 3:
-                            tcasSettingScreen.datasetTCASMenu.Tables[4].Rows[0][9] = thisSwitch.Value;
+                            tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorD].Rows[0][(int)eSignalGeneratorTableCols.OnOff] = thisSwitch.Value;
                             break;
 
                         case 4:
-                            tcasSettingScreen.datasetTCASMenu.Tables[5].Rows[0][9] = thisSwitch.Value;
+                            tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorE].Rows[0][(int)eSignalGeneratorTableCols.OnOff] = thisSwitch.Value;
                             break;
 
                         case 5:
-                            tcasSettingScreen.datasetTCASMenu.Tables[6].Rows[0][9] = thisSwitch.Value;
+                            tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorF].Rows[0][(int)eSignalGeneratorTableCols.OnOff] = thisSwitch.Value;
                             break;
                     }
                 }
@@ -207,37 +208,37 @@ namespace PelsaDex
                 {
                     case 0:
                         tcasSettingScreen.datasetTCASMenu.Tables[1].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[4].Rows[0][9] = thisSwitch.Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorA].Rows[0][(int)eTCASSignalGeneratorTableCols.OnOff] = thisSwitch.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[4].AcceptChanges();
                         break;
 
                     case 1:
                         tcasSettingScreen.datasetTCASMenu.Tables[2].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[5].Rows[0][9] = thisSwitch.Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorB].Rows[0][(int)eTCASSignalGeneratorTableCols.OnOff] = thisSwitch.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[5].AcceptChanges();
                         break;
 
                     case 2:
                         tcasSettingScreen.datasetTCASMenu.Tables[3].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[6].Rows[0][9] = thisSwitch.Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorC].Rows[0][(int)eTCASSignalGeneratorTableCols.OnOff] = thisSwitch.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[6].AcceptChanges();
                         break;
 
                     case 3:
                         tcasSettingScreen.datasetTCASMenu.Tables[4].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[7].Rows[0][9] = thisSwitch.Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorD].Rows[0][(int)eTCASSignalGeneratorTableCols.OnOff] = thisSwitch.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[7].AcceptChanges();
                         break;
 
                     case 4:
                         tcasSettingScreen.datasetTCASMenu.Tables[5].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[8].Rows[0][9] = thisSwitch.Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorE].Rows[0][(int)eTCASSignalGeneratorTableCols.OnOff] = thisSwitch.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[8].AcceptChanges();
                         break;
 
                     case 5:
                         tcasSettingScreen.datasetTCASMenu.Tables[6].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[9].Rows[0][9] = thisSwitch.Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorF].Rows[0][(int)eTCASSignalGeneratorTableCols.OnOff] = thisSwitch.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[9].AcceptChanges();
                         break;
                 }
@@ -280,27 +281,27 @@ namespace PelsaDex
                         switch (Convert.ToByte(thisArray[0]))
                         {
                             case 0:
-                                tcasSettingScreen.datasetTCASMenu.Tables[1].Rows[0][1] = thisSwitch.Value;
+                                tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorA].Rows[0][(int)eSignalGeneratorTableCols.Modulation] = thisSwitch.Value;
                                 break;
 
                             case 1:
-                                tcasSettingScreen.datasetTCASMenu.Tables[2].Rows[0][1] = thisSwitch.Value;
+                                tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorB].Rows[0][(int)eSignalGeneratorTableCols.Modulation] = thisSwitch.Value;
                                 break;
 
                             case 2:
-                                tcasSettingScreen.datasetTCASMenu.Tables[3].Rows[0][1] = thisSwitch.Value;
+                                tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorC].Rows[0][(int)eSignalGeneratorTableCols.Modulation] = thisSwitch.Value;
                                 break;
 
                             case 3:
-                                tcasSettingScreen.datasetTCASMenu.Tables[4].Rows[0][1] = thisSwitch.Value;
+                                tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorD].Rows[0][(int)eSignalGeneratorTableCols.Modulation] = thisSwitch.Value;
                                 break;
 
                             case 4:
-                                tcasSettingScreen.datasetTCASMenu.Tables[5].Rows[0][1] = thisSwitch.Value;
+                                tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorE].Rows[0][(int)eSignalGeneratorTableCols.Modulation] = thisSwitch.Value;
                                 break;
 
                             case 5:
-                                tcasSettingScreen.datasetTCASMenu.Tables[6].Rows[0][1] = thisSwitch.Value;
+                                tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorF].Rows[0][(int)eSignalGeneratorTableCols.Modulation] = thisSwitch.Value;
                                 break;
                         }
                     }
@@ -327,13 +328,13 @@ namespace PelsaDex
                     tcasSettingScreen.numSignalAPower.Enabled = thisSwitch.Value;
                     tcasSettingScreen.cboSignalARiseFall.Enabled = thisSwitch.Value;
 
-                    tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][0] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][1] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][2] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][3] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][4] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][6] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[9].Rows[0][8] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Frequency] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Modulation] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Path] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Power] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Phase] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.ExtMod] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.SRiseFall] = thisSwitch.Value;
 
                     tcasSettingScreen.datasetTCASMenu.Tables[9].AcceptChanges();
                     break;
@@ -347,13 +348,13 @@ namespace PelsaDex
                     tcasSettingScreen.numSignalBPower.Enabled = thisSwitch.Value;
                     tcasSettingScreen.cboSignalBRiseFall.Enabled = thisSwitch.Value;
 
-                    tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][0] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][1] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][2] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][3] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][4] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][6] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[10].Rows[0][8] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Frequency] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Modulation] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Path] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Power] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Phase] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.ExtMod] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.SRiseFall] = thisSwitch.Value;
 
                     tcasSettingScreen.datasetTCASMenu.Tables[10].AcceptChanges();
                     break;
@@ -367,13 +368,13 @@ namespace PelsaDex
                     tcasSettingScreen.numSignalCPower.Enabled = thisSwitch.Value;
                     tcasSettingScreen.cboSignalCRiseFall.Enabled = thisSwitch.Value;
 
-                    tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][0] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][1] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][2] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][3] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][4] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][6] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[11].Rows[0][8] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Frequency] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Modulation] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Path] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Power] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Phase] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.ExtMod] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.SRiseFall] = thisSwitch.Value;
 
                     tcasSettingScreen.datasetTCASMenu.Tables[11].AcceptChanges();
                     break;
@@ -387,13 +388,13 @@ namespace PelsaDex
                     tcasSettingScreen.numSignalDPower.Enabled = thisSwitch.Value;
                     tcasSettingScreen.cboSignalDRiseFall.Enabled = thisSwitch.Value;
 
-                    tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][0] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][1] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][2] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][3] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][4] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][6] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[12].Rows[0][8] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Frequency] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Modulation] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Path] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Power] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Phase] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.ExtMod] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.SRiseFall] = thisSwitch.Value;
 
                     tcasSettingScreen.datasetTCASMenu.Tables[12].AcceptChanges();
                     break;
@@ -407,13 +408,13 @@ namespace PelsaDex
                     tcasSettingScreen.numSignalEPower.Enabled = thisSwitch.Value;
                     tcasSettingScreen.cboSignalERiseFall.Enabled = thisSwitch.Value;  
 
-                    tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][0] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][1] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][2] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][3] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][4] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][6] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[13].Rows[0][8] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Frequency] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Modulation] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Path] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Power] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Phase] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.ExtMod] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.SRiseFall] = thisSwitch.Value;
 
                     tcasSettingScreen.datasetTCASMenu.Tables[13].AcceptChanges();
                     break;
@@ -426,13 +427,13 @@ namespace PelsaDex
                     tcasSettingScreen.numSignalFPower.Enabled = thisSwitch.Value;
                     tcasSettingScreen.cboSignalFRiseFall.Enabled = thisSwitch.Value;
 
-                    tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][0] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][1] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][2] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][3] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][4] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][6] = thisSwitch.Value;
-                    tcasSettingScreen.datasetTCASMenu.Tables[14].Rows[0][8] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Frequency] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Modulation] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Path] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Power] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Phase] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.ExtMod] = thisSwitch.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.SRiseFall] = thisSwitch.Value;
 
                     tcasSettingScreen.datasetTCASMenu.Tables[14].AcceptChanges();
                     break;

@@ -104,7 +104,7 @@ namespace PelsaDex
             if (cb.DataBindings["SelectedItem"] != null && cb.DataBindings["SelectedItem"].IsBinding)
                 cb.DataBindings["SelectedItem"].WriteValue();
             else
-                currentSettings.datasetTCASMenu.Tables[0].Rows[0][column] = cb.SelectedItem.ToString();
+                currentSettings.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.TCASMenu].Rows[0][column] = cb.SelectedItem.ToString();
             currentSettings.datasetTCASMenu.AcceptChanges();
             return true;
         }

@@ -31,6 +31,7 @@ using SoltaVel;
 using DorbeVan;
 using TPGEUtilities;
 using TPGEMessage;
+using AlvaLor;
 
  
 
@@ -126,10 +127,10 @@ namespace PelsaDex
                 if (swh.DataBindings["Value"].IsBinding)
                     swh.DataBindings["Value"].WriteValue();
                 else
-                    tcasSettingScreen.datasetTCASMenu.Tables[0].Rows[0][1] = swh.Value;
+                    tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.TCASMenu].Rows[0][(int)eTCASMenuTableCols.AntennaDecode] = swh.Value;
                 tcasSettingScreen.datasetTCASMenu.Tables[0].AcceptChanges();
                 //
-                tcasmainScreen.dataSetTCASMain.Tables[3].Rows[0][1] = swh.Value;
+                tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.TCASSetup].Rows[0][(int)eTCASSetupTableCols.AntennaDecode] = swh.Value;
                 tcasmainScreen.dataSetTCASMain.Tables[3].AcceptChanges();
             }
         }

@@ -141,7 +141,7 @@ namespace PelsaDex
                                         // txnum 0, 2 and 4. The cell is read as a string, so its
                                         // text must parse as a boolean, or Convert.ToBoolean
                                         // throws.
-                                        if ((this.currentSettings == null) || !Convert.ToBoolean(this.currentSettings.datasetTCASMenu.Tables[8].Rows[0][2].ToString())) {
+                                        if ((this.currentSettings == null) || !Convert.ToBoolean(this.currentSettings.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.Enable].Rows[0][(int)eTCASEnableTableCols.GenB].ToString())) {
                                             if (this.doBackProcessWaitOne && this.doBackProcessForSettings) {
                                                 this.collectionCommandsToDSP.Add(new object[] { eTcasSysSettingsFields.TransmitterSettings_TxCWPulse, new object[] { (byte)0x01, Convert.ToByte(value) } });
                                             }
@@ -153,7 +153,7 @@ namespace PelsaDex
 
                                         break;
                                     case (2):
-                                        if ((this.currentSettings == null) || !Convert.ToBoolean(this.currentSettings.datasetTCASMenu.Tables[8].Rows[0][4].ToString()))
+                                        if ((this.currentSettings == null) || !Convert.ToBoolean(this.currentSettings.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.Enable].Rows[0][(int)eTCASEnableTableCols.GenD].ToString()))
                                         {
                                             if (this.doBackProcessWaitOne && this.doBackProcessForSettings)
                                             {
@@ -167,7 +167,7 @@ namespace PelsaDex
                                         }
                                         break;
                                     case (4):
-                                        if ((this.currentSettings == null) || !Convert.ToBoolean(this.currentSettings.datasetTCASMenu.Tables[8].Rows[0][6].ToString()))
+                                        if ((this.currentSettings == null) || !Convert.ToBoolean(this.currentSettings.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.Enable].Rows[0][(int)eTCASEnableTableCols.GenF].ToString()))
                                         {
                                             if (this.doBackProcessWaitOne && this.doBackProcessForSettings)
                                             {
@@ -395,7 +395,7 @@ namespace PelsaDex
                                     case (0):
                                         // Column 2, 4 or 6 of Tables[8], row 0, disables the
                                         // partner for txnum 0, 2 or 4. The partner is 1, 3 or 5.
-                                        if ((uatSettingScreen == null) || !Convert.ToBoolean(uatSettingScreen.datasetTCASMenu.Tables[8].Rows[0][2].ToString())) {
+                                        if ((uatSettingScreen == null) || !Convert.ToBoolean(uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.Enable].Rows[0][(int)eTCASEnableTableCols.GenB].ToString())) {
                                             if (doBackProcessWaitOne && doBackProcessForSettings) {
                                                 collectionCommandsToDSP.Add(new object[] { eTcasSysSettingsFields.TransmitterSettings_TxCWPulse, new object[] { (byte)0x01, Convert.ToByte(value) } });
                                             }
@@ -406,7 +406,7 @@ namespace PelsaDex
                                         }
                                         break;
                                     case (2):
-                                        if ((uatSettingScreen == null) || !Convert.ToBoolean(uatSettingScreen.datasetTCASMenu.Tables[8].Rows[0][4].ToString())) {
+                                        if ((uatSettingScreen == null) || !Convert.ToBoolean(uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.Enable].Rows[0][(int)eTCASEnableTableCols.GenD].ToString())) {
                                             if (doBackProcessWaitOne && doBackProcessForSettings) {
                                                 collectionCommandsToDSP.Add(new object[] { eTcasSysSettingsFields.TransmitterSettings_TxCWPulse, new object[] { (byte)0x03, Convert.ToByte(value) } });
                                             }
@@ -417,7 +417,7 @@ namespace PelsaDex
                                         }
                                         break;
                                     case (4):
-                                        if ((uatSettingScreen == null) || !Convert.ToBoolean(uatSettingScreen.datasetTCASMenu.Tables[8].Rows[0][6].ToString())) {
+                                        if ((uatSettingScreen == null) || !Convert.ToBoolean(uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.Enable].Rows[0][(int)eTCASEnableTableCols.GenF].ToString())) {
                                             if (doBackProcessWaitOne && doBackProcessForSettings) {
                                                 collectionCommandsToDSP.Add(new object[] { eTcasSysSettingsFields.TransmitterSettings_TxCWPulse, new object[] { (byte)0x05, Convert.ToByte(value) } });
                                             }

@@ -63,12 +63,12 @@ namespace PelsaDex
                         // Generator n lives in settings table n+1 and main table n+4. For example,
                         // generator 2 uses settings table 3 and main table 6. Frequency is column
                         // 0 in both tables.
-                        case 0: tcasSettingScreen.datasetTCASMenu.Tables[1].Rows[0][0] = st.Value; break;
-                        case 1: tcasSettingScreen.datasetTCASMenu.Tables[2].Rows[0][0] = st.Value; break;
-                        case 2: tcasSettingScreen.datasetTCASMenu.Tables[3].Rows[0][0] = st.Value; break;
-                        case 3: tcasSettingScreen.datasetTCASMenu.Tables[4].Rows[0][0] = st.Value; break;
-                        case 4: tcasSettingScreen.datasetTCASMenu.Tables[5].Rows[0][0] = st.Value; break;
-                        case 5: tcasSettingScreen.datasetTCASMenu.Tables[6].Rows[0][0] = st.Value; break;
+                        case 0: tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorA].Rows[0][(int)eSignalGeneratorTableCols.Frequency] = st.Value; break;
+                        case 1: tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorB].Rows[0][(int)eSignalGeneratorTableCols.Frequency] = st.Value; break;
+                        case 2: tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorC].Rows[0][(int)eSignalGeneratorTableCols.Frequency] = st.Value; break;
+                        case 3: tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorD].Rows[0][(int)eSignalGeneratorTableCols.Frequency] = st.Value; break;
+                        case 4: tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorE].Rows[0][(int)eSignalGeneratorTableCols.Frequency] = st.Value; break;
+                        case 5: tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorF].Rows[0][(int)eSignalGeneratorTableCols.Frequency] = st.Value; break;
                         default: break;
                     }
                 }
@@ -80,32 +80,32 @@ namespace PelsaDex
                         // The settings table is accepted first, then the same value is copied into
                         // the main screen table so both screens show one value.
                         tcasSettingScreen.datasetTCASMenu.Tables[1].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[4].Rows[0][0] = st.Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorA].Rows[0][(int)eTCASSignalGeneratorTableCols.Frequency] = st.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[4].AcceptChanges();
                         break;
                     case 1:
                         tcasSettingScreen.datasetTCASMenu.Tables[2].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[5].Rows[0][0] = st.Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorB].Rows[0][(int)eTCASSignalGeneratorTableCols.Frequency] = st.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[5].AcceptChanges();
                         break;
                     case 2:
                         tcasSettingScreen.datasetTCASMenu.Tables[3].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[6].Rows[0][0] = st.Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorC].Rows[0][(int)eTCASSignalGeneratorTableCols.Frequency] = st.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[6].AcceptChanges();
                         break;
                     case 3:
                         tcasSettingScreen.datasetTCASMenu.Tables[4].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[7].Rows[0][0] = st.Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorD].Rows[0][(int)eTCASSignalGeneratorTableCols.Frequency] = st.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[7].AcceptChanges();
                         break;
                     case 4:
                         tcasSettingScreen.datasetTCASMenu.Tables[5].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[8].Rows[0][0] = st.Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorE].Rows[0][(int)eTCASSignalGeneratorTableCols.Frequency] = st.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[8].AcceptChanges();
                         break;
                     case 5:
                         tcasSettingScreen.datasetTCASMenu.Tables[6].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[9].Rows[0][0] = st.Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorF].Rows[0][(int)eTCASSignalGeneratorTableCols.Frequency] = st.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[9].AcceptChanges();
                         break;
                     default: break;
@@ -160,12 +160,12 @@ namespace PelsaDex
                     switch (Convert.ToByte(sarr[0]))
                     {
                         // Modulation is kept as a boolean in column 1 of settings tables 1 to 6.
-                        case 0: tcasSettingScreen.datasetTCASMenu.Tables[1].Rows[0][1] = st.Value; break;
-                        case 1: tcasSettingScreen.datasetTCASMenu.Tables[2].Rows[0][1] = st.Value; break;
-                        case 2: tcasSettingScreen.datasetTCASMenu.Tables[3].Rows[0][1] = st.Value; break;
-                        case 3: tcasSettingScreen.datasetTCASMenu.Tables[4].Rows[0][1] = st.Value; break;
-                        case 4: tcasSettingScreen.datasetTCASMenu.Tables[5].Rows[0][1] = st.Value; break;
-                        case 5: tcasSettingScreen.datasetTCASMenu.Tables[6].Rows[0][1] = st.Value; break;
+                        case 0: tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorA].Rows[0][(int)eSignalGeneratorTableCols.Modulation] = st.Value; break;
+                        case 1: tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorB].Rows[0][(int)eSignalGeneratorTableCols.Modulation] = st.Value; break;
+                        case 2: tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorC].Rows[0][(int)eSignalGeneratorTableCols.Modulation] = st.Value; break;
+                        case 3: tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorD].Rows[0][(int)eSignalGeneratorTableCols.Modulation] = st.Value; break;
+                        case 4: tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorE].Rows[0][(int)eSignalGeneratorTableCols.Modulation] = st.Value; break;
+                        case 5: tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorF].Rows[0][(int)eSignalGeneratorTableCols.Modulation] = st.Value; break;
                         default: break;
                     }
                 }
@@ -173,32 +173,32 @@ namespace PelsaDex
                 {
                     case 0:
                         tcasSettingScreen.datasetTCASMenu.Tables[1].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[4].Rows[0][1] = st.Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorA].Rows[0][(int)eTCASSignalGeneratorTableCols.Modulation] = st.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[4].AcceptChanges();
                         break;
                     case 1:
                         tcasSettingScreen.datasetTCASMenu.Tables[2].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[5].Rows[0][1] = st.Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorB].Rows[0][(int)eTCASSignalGeneratorTableCols.Modulation] = st.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[5].AcceptChanges();
                         break;
                     case 2:
                         tcasSettingScreen.datasetTCASMenu.Tables[3].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[6].Rows[0][1] = st.Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorC].Rows[0][(int)eTCASSignalGeneratorTableCols.Modulation] = st.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[6].AcceptChanges();
                         break;
                     case 3:
                         tcasSettingScreen.datasetTCASMenu.Tables[4].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[7].Rows[0][1] = st.Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorD].Rows[0][(int)eTCASSignalGeneratorTableCols.Modulation] = st.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[7].AcceptChanges();
                         break;
                     case 4:
                         tcasSettingScreen.datasetTCASMenu.Tables[5].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[8].Rows[0][1] = st.Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorE].Rows[0][(int)eTCASSignalGeneratorTableCols.Modulation] = st.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[8].AcceptChanges();
                         break;
                     case 5:
                         tcasSettingScreen.datasetTCASMenu.Tables[6].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[9].Rows[0][1] = st.Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorF].Rows[0][(int)eTCASSignalGeneratorTableCols.Modulation] = st.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[9].AcceptChanges();
                         break;
                     default: break;
@@ -344,12 +344,12 @@ namespace PelsaDex
                     switch (Convert.ToByte(sarr[0]))
                     {
                         // Power is kept as a double in column 3 of settings tables 1 to 6.
-                        case 0: tcasSettingScreen.datasetTCASMenu.Tables[1].Rows[0][3] = st.Value; break;
-                        case 1: tcasSettingScreen.datasetTCASMenu.Tables[2].Rows[0][3] = st.Value; break;
-                        case 2: tcasSettingScreen.datasetTCASMenu.Tables[3].Rows[0][3] = st.Value; break;
-                        case 3: tcasSettingScreen.datasetTCASMenu.Tables[4].Rows[0][3] = st.Value; break;
-                        case 4: tcasSettingScreen.datasetTCASMenu.Tables[5].Rows[0][3] = st.Value; break;
-                        case 5: tcasSettingScreen.datasetTCASMenu.Tables[6].Rows[0][3] = st.Value; break;
+                        case 0: tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorA].Rows[0][(int)eSignalGeneratorTableCols.Power] = st.Value; break;
+                        case 1: tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorB].Rows[0][(int)eSignalGeneratorTableCols.Power] = st.Value; break;
+                        case 2: tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorC].Rows[0][(int)eSignalGeneratorTableCols.Power] = st.Value; break;
+                        case 3: tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorD].Rows[0][(int)eSignalGeneratorTableCols.Power] = st.Value; break;
+                        case 4: tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorE].Rows[0][(int)eSignalGeneratorTableCols.Power] = st.Value; break;
+                        case 5: tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorF].Rows[0][(int)eSignalGeneratorTableCols.Power] = st.Value; break;
                         default: break;
                     }
                 }
@@ -357,32 +357,32 @@ namespace PelsaDex
                 {
                     case 0:
                         tcasSettingScreen.datasetTCASMenu.Tables[1].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[4].Rows[0][3] = st.Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorA].Rows[0][(int)eTCASSignalGeneratorTableCols.Power] = st.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[4].AcceptChanges();
                         break;
                     case 1:
                         tcasSettingScreen.datasetTCASMenu.Tables[2].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[5].Rows[0][3] = st.Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorB].Rows[0][(int)eTCASSignalGeneratorTableCols.Power] = st.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[5].AcceptChanges();
                         break;
                     case 2:
                         tcasSettingScreen.datasetTCASMenu.Tables[3].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[6].Rows[0][3] = st.Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorC].Rows[0][(int)eTCASSignalGeneratorTableCols.Power] = st.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[6].AcceptChanges();
                         break;
                     case 3:
                         tcasSettingScreen.datasetTCASMenu.Tables[4].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[7].Rows[0][3] = st.Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorD].Rows[0][(int)eTCASSignalGeneratorTableCols.Power] = st.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[7].AcceptChanges();
                         break;
                     case 4:
                         tcasSettingScreen.datasetTCASMenu.Tables[5].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[8].Rows[0][3] = st.Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorE].Rows[0][(int)eTCASSignalGeneratorTableCols.Power] = st.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[8].AcceptChanges();
                         break;
                     case 5:
                         tcasSettingScreen.datasetTCASMenu.Tables[6].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[9].Rows[0][3] = st.Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorF].Rows[0][(int)eTCASSignalGeneratorTableCols.Power] = st.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[9].AcceptChanges();
                         break;
                     default: break;
@@ -435,12 +435,12 @@ namespace PelsaDex
                     {
                         // The tables keep the full double phase, while the instrument gets a whole
                         // number.
-                        case 0: tcasSettingScreen.datasetTCASMenu.Tables[1].Rows[0][4] = st.Value; break;
-                        case 1: tcasSettingScreen.datasetTCASMenu.Tables[2].Rows[0][4] = st.Value; break;
-                        case 2: tcasSettingScreen.datasetTCASMenu.Tables[3].Rows[0][4] = st.Value; break;
-                        case 3: tcasSettingScreen.datasetTCASMenu.Tables[4].Rows[0][4] = st.Value; break;
-                        case 4: tcasSettingScreen.datasetTCASMenu.Tables[5].Rows[0][4] = st.Value; break;
-                        case 5: tcasSettingScreen.datasetTCASMenu.Tables[6].Rows[0][4] = st.Value; break;
+                        case 0: tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorA].Rows[0][(int)eSignalGeneratorTableCols.Phase] = st.Value; break;
+                        case 1: tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorB].Rows[0][(int)eSignalGeneratorTableCols.Phase] = st.Value; break;
+                        case 2: tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorC].Rows[0][(int)eSignalGeneratorTableCols.Phase] = st.Value; break;
+                        case 3: tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorD].Rows[0][(int)eSignalGeneratorTableCols.Phase] = st.Value; break;
+                        case 4: tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorE].Rows[0][(int)eSignalGeneratorTableCols.Phase] = st.Value; break;
+                        case 5: tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorF].Rows[0][(int)eSignalGeneratorTableCols.Phase] = st.Value; break;
                         default: break;
                     }
                 }
@@ -448,32 +448,32 @@ namespace PelsaDex
                 {
                     case 0:
                         tcasSettingScreen.datasetTCASMenu.Tables[1].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[4].Rows[0][4] = st.Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorA].Rows[0][(int)eTCASSignalGeneratorTableCols.Phase] = st.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[4].AcceptChanges();
                         break;
                     case 1:
                         tcasSettingScreen.datasetTCASMenu.Tables[2].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[5].Rows[0][4] = st.Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorB].Rows[0][(int)eTCASSignalGeneratorTableCols.Phase] = st.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[5].AcceptChanges();
                         break;
                     case 2:
                         tcasSettingScreen.datasetTCASMenu.Tables[3].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[6].Rows[0][4] = st.Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorC].Rows[0][(int)eTCASSignalGeneratorTableCols.Phase] = st.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[6].AcceptChanges();
                         break;
                     case 3:
                         tcasSettingScreen.datasetTCASMenu.Tables[4].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[7].Rows[0][4] = st.Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorD].Rows[0][(int)eTCASSignalGeneratorTableCols.Phase] = st.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[7].AcceptChanges();
                         break;
                     case 4:
                         tcasSettingScreen.datasetTCASMenu.Tables[5].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[8].Rows[0][4] = st.Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorE].Rows[0][(int)eTCASSignalGeneratorTableCols.Phase] = st.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[8].AcceptChanges();
                         break;
                     case 5:
                         tcasSettingScreen.datasetTCASMenu.Tables[6].AcceptChanges();
-                        tcasmainScreen.dataSetTCASMain.Tables[9].Rows[0][4] = st.Value;
+                        tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.SignalGeneratorF].Rows[0][(int)eTCASSignalGeneratorTableCols.Phase] = st.Value;
                         tcasmainScreen.dataSetTCASMain.Tables[9].AcceptChanges();
                         break;
                     default: break;

@@ -515,7 +515,7 @@ namespace PelsaDex
                 if (cb.DataBindings["SelectedItem"] != null && cb.DataBindings["SelectedItem"].IsBinding)
                     cb.DataBindings["SelectedItem"].WriteValue();
                 else
-                    this.tcasSettingScreen.datasetTCASMenu.Tables[0].Rows[0][13] = cb.SelectedItem.ToString();
+                    this.tcasSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.TCASMenu].Rows[0][(int)eTCASMenuTableCols.AntennaPath] = cb.SelectedItem.ToString();
                 this.tcasSettingScreen.datasetTCASMenu.AcceptChanges();
 
                 // switching of power Range vs Antenna Path
