@@ -19,6 +19,7 @@ using System.Text.RegularExpressions;
 using System.Deployment.Application;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
+using AlvaLor;
 
 namespace PelsaDex
 {
@@ -67,13 +68,13 @@ namespace PelsaDex
                             uatSettingScreen.numSignalAPhase.Enabled = sw.Value;
                             uatSettingScreen.numSignalAPower.Enabled = sw.Value;
                             uatSettingScreen.cboSignalARiseFall.Enabled = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[9].Rows[0][0] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[9].Rows[0][1] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[9].Rows[0][2] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[9].Rows[0][3] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[9].Rows[0][4] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[9].Rows[0][6] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[9].Rows[0][8] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Frequency] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Modulation] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Path] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Power] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Phase] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.ExtMod] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.SRiseFall] = sw.Value;
                             // Commits the mirrored flags at once so the row shows no pending
                             // edits.
                             uatSettingScreen.datasetTCASMenu.Tables[9].AcceptChanges();
@@ -86,13 +87,13 @@ namespace PelsaDex
                             uatSettingScreen.numSignalBPhase.Enabled = sw.Value;
                             uatSettingScreen.numSignalBPower.Enabled = sw.Value;
                             uatSettingScreen.cboSignalBRiseFall.Enabled = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[10].Rows[0][0] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[10].Rows[0][1] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[10].Rows[0][2] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[10].Rows[0][3] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[10].Rows[0][4] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[10].Rows[0][6] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[10].Rows[0][8] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Frequency] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Modulation] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Path] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Power] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Phase] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.ExtMod] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.SRiseFall] = sw.Value;
                             uatSettingScreen.datasetTCASMenu.Tables[10].AcceptChanges();
                             break;
                         case 2: //  Group C
@@ -103,13 +104,13 @@ namespace PelsaDex
                             uatSettingScreen.numSignalCPhase.Enabled = sw.Value;
                             uatSettingScreen.numSignalCPower.Enabled = sw.Value;
                             uatSettingScreen.cboSignalCRiseFall.Enabled = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[11].Rows[0][0] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[11].Rows[0][1] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[11].Rows[0][2] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[11].Rows[0][3] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[11].Rows[0][4] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[11].Rows[0][6] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[11].Rows[0][8] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Frequency] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Modulation] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Path] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Power] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Phase] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.ExtMod] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.SRiseFall] = sw.Value;
                             uatSettingScreen.datasetTCASMenu.Tables[11].AcceptChanges();
                             break;
                         case 3: //  Group D
@@ -120,13 +121,13 @@ namespace PelsaDex
                             uatSettingScreen.numSignalDPhase.Enabled = sw.Value;
                             uatSettingScreen.numSignalDPower.Enabled = sw.Value;
                             uatSettingScreen.cboSignalDRiseFall.Enabled = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[12].Rows[0][0] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[12].Rows[0][1] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[12].Rows[0][2] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[12].Rows[0][3] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[12].Rows[0][4] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[12].Rows[0][6] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[12].Rows[0][8] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Frequency] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Modulation] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Path] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Power] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Phase] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.ExtMod] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.SRiseFall] = sw.Value;
                             uatSettingScreen.datasetTCASMenu.Tables[12].AcceptChanges();
                             break;
                         case 4: //  Group E
@@ -137,13 +138,13 @@ namespace PelsaDex
                             uatSettingScreen.numSignalEPhase.Enabled = sw.Value;
                             uatSettingScreen.numSignalEPower.Enabled = sw.Value;
                             uatSettingScreen.cboSignalERiseFall.Enabled = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[13].Rows[0][0] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[13].Rows[0][1] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[13].Rows[0][2] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[13].Rows[0][3] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[13].Rows[0][4] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[13].Rows[0][6] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[13].Rows[0][8] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Frequency] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Modulation] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Path] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Power] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Phase] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.ExtMod] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.SRiseFall] = sw.Value;
                             uatSettingScreen.datasetTCASMenu.Tables[13].AcceptChanges();
                             break;
                         case 5: //  Group F
@@ -154,13 +155,13 @@ namespace PelsaDex
                             uatSettingScreen.numSignalFPhase.Enabled = sw.Value;
                             uatSettingScreen.numSignalFPower.Enabled = sw.Value;
                             uatSettingScreen.cboSignalFRiseFall.Enabled = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[14].Rows[0][0] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[14].Rows[0][1] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[14].Rows[0][2] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[14].Rows[0][3] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[14].Rows[0][4] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[14].Rows[0][6] = sw.Value;
-                            uatSettingScreen.datasetTCASMenu.Tables[14].Rows[0][8] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Frequency] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Modulation] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Path] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Power] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Phase] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.ExtMod] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.SRiseFall] = sw.Value;
                             uatSettingScreen.datasetTCASMenu.Tables[14].AcceptChanges();
                             break;
 
@@ -176,22 +177,22 @@ namespace PelsaDex
                         // Unbound switch: column 9 of the channel's menu table (table 1 + group)
                         // holds the on/off flag.
                         case 0:
-                            uatSettingScreen.datasetTCASMenu.Tables[1].Rows[0][9] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorA].Rows[0][(int)eSignalGeneratorTableCols.OnOff] = sw.Value;
                             break;
                         case 1:
-                            uatSettingScreen.datasetTCASMenu.Tables[2].Rows[0][9] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorB].Rows[0][(int)eSignalGeneratorTableCols.OnOff] = sw.Value;
                             break;
                         case 2:
-                            uatSettingScreen.datasetTCASMenu.Tables[3].Rows[0][9] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorC].Rows[0][(int)eSignalGeneratorTableCols.OnOff] = sw.Value;
                             break;
                         case 3:
-                            uatSettingScreen.datasetTCASMenu.Tables[4].Rows[0][9] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorD].Rows[0][(int)eSignalGeneratorTableCols.OnOff] = sw.Value;
                             break;
                         case 4:
-                            uatSettingScreen.datasetTCASMenu.Tables[5].Rows[0][9] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorE].Rows[0][(int)eSignalGeneratorTableCols.OnOff] = sw.Value;
                             break;
                         case 5:
-                            uatSettingScreen.datasetTCASMenu.Tables[6].Rows[0][9] = sw.Value;
+                            uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorF].Rows[0][(int)eSignalGeneratorTableCols.OnOff] = sw.Value;
                             break;
                         default:
                             break;
@@ -273,22 +274,22 @@ namespace PelsaDex
                             // write follows that table's AcceptChanges above, so it stays as a
                             // pending change in the row.
                             case 0:
-                                uatSettingScreen.datasetTCASMenu.Tables[1].Rows[0][1] = sw.Value;
+                                uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorA].Rows[0][(int)eSignalGeneratorTableCols.Modulation] = sw.Value;
                                 break;
                             case 1:
-                                uatSettingScreen.datasetTCASMenu.Tables[2].Rows[0][1] = sw.Value;
+                                uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorB].Rows[0][(int)eSignalGeneratorTableCols.Modulation] = sw.Value;
                                 break;
                             case 2:
-                                uatSettingScreen.datasetTCASMenu.Tables[3].Rows[0][1] = sw.Value;
+                                uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorC].Rows[0][(int)eSignalGeneratorTableCols.Modulation] = sw.Value;
                                 break;
                             case 3:
-                                uatSettingScreen.datasetTCASMenu.Tables[4].Rows[0][1] = sw.Value;
+                                uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorD].Rows[0][(int)eSignalGeneratorTableCols.Modulation] = sw.Value;
                                 break;
                             case 4:
-                                uatSettingScreen.datasetTCASMenu.Tables[5].Rows[0][1] = sw.Value;
+                                uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorE].Rows[0][(int)eSignalGeneratorTableCols.Modulation] = sw.Value;
                                 break;
                             case 5:
-                                uatSettingScreen.datasetTCASMenu.Tables[6].Rows[0][1] = sw.Value;
+                                uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorF].Rows[0][(int)eSignalGeneratorTableCols.Modulation] = sw.Value;
                                 break;
                         }
                     // Sends the channel index, frequency and 0x01 for on or 0x00 for off. Groups
@@ -311,13 +312,13 @@ namespace PelsaDex
                         uatSettingScreen.numSignalAPhase.Enabled = sw.Value;
                         uatSettingScreen.numSignalAPower.Enabled = sw.Value;
                         uatSettingScreen.cboSignalARiseFall.Enabled = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[9].Rows[0][0] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[9].Rows[0][1] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[9].Rows[0][2] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[9].Rows[0][3] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[9].Rows[0][4] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[9].Rows[0][6] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[9].Rows[0][8] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Frequency] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Modulation] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Path] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Power] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Phase] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.ExtMod] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.SRiseFall] = sw.Value;
                         // Committed at once, as in the bound path.
                         uatSettingScreen.datasetTCASMenu.Tables[9].AcceptChanges();
                         break;
@@ -329,13 +330,13 @@ namespace PelsaDex
                         uatSettingScreen.numSignalBPhase.Enabled = sw.Value;
                         uatSettingScreen.numSignalBPower.Enabled = sw.Value;
                         uatSettingScreen.cboSignalBRiseFall.Enabled = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[10].Rows[0][0] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[10].Rows[0][1] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[10].Rows[0][2] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[10].Rows[0][3] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[10].Rows[0][4] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[10].Rows[0][6] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[10].Rows[0][8] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Frequency] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Modulation] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Path] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Power] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Phase] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.ExtMod] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.SRiseFall] = sw.Value;
                         uatSettingScreen.datasetTCASMenu.Tables[10].AcceptChanges();
                         break;
                     case 2:
@@ -346,13 +347,13 @@ namespace PelsaDex
                         uatSettingScreen.numSignalCPhase.Enabled = sw.Value;
                         uatSettingScreen.numSignalCPower.Enabled = sw.Value;
                         uatSettingScreen.cboSignalCRiseFall.Enabled = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[11].Rows[0][0] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[11].Rows[0][1] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[11].Rows[0][2] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[11].Rows[0][3] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[11].Rows[0][4] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[11].Rows[0][6] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[11].Rows[0][8] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Frequency] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Modulation] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Path] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Power] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Phase] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.ExtMod] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.SRiseFall] = sw.Value;
                         uatSettingScreen.datasetTCASMenu.Tables[11].AcceptChanges();
                         break;
                     case 3:
@@ -363,13 +364,13 @@ namespace PelsaDex
                         uatSettingScreen.numSignalDPhase.Enabled = sw.Value;
                         uatSettingScreen.numSignalDPower.Enabled = sw.Value;
                         uatSettingScreen.cboSignalDRiseFall.Enabled = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[12].Rows[0][0] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[12].Rows[0][1] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[12].Rows[0][2] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[12].Rows[0][3] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[12].Rows[0][4] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[12].Rows[0][6] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[12].Rows[0][8] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Frequency] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Modulation] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Path] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Power] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Phase] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.ExtMod] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.SRiseFall] = sw.Value;
                         uatSettingScreen.datasetTCASMenu.Tables[12].AcceptChanges();
                         break;
                     case 4:
@@ -380,13 +381,13 @@ namespace PelsaDex
                         uatSettingScreen.numSignalEPhase.Enabled = sw.Value;
                         uatSettingScreen.numSignalEPower.Enabled = sw.Value;
                         uatSettingScreen.cboSignalERiseFall.Enabled = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[13].Rows[0][0] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[13].Rows[0][1] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[13].Rows[0][2] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[13].Rows[0][3] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[13].Rows[0][4] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[13].Rows[0][6] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[13].Rows[0][8] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Frequency] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Modulation] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Path] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Power] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Phase] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.ExtMod] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.SRiseFall] = sw.Value;
                         uatSettingScreen.datasetTCASMenu.Tables[13].AcceptChanges();
                         break;
                     case 5:
@@ -397,13 +398,13 @@ namespace PelsaDex
                         uatSettingScreen.numSignalFPhase.Enabled = sw.Value;
                         uatSettingScreen.numSignalFPower.Enabled = sw.Value;
                         uatSettingScreen.cboSignalFRiseFall.Enabled = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[14].Rows[0][0] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[14].Rows[0][1] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[14].Rows[0][2] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[14].Rows[0][3] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[14].Rows[0][4] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[14].Rows[0][6] = sw.Value;
-                        uatSettingScreen.datasetTCASMenu.Tables[14].Rows[0][8] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Frequency] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Modulation] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Path] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Power] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.Phase] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.ExtMod] = sw.Value;
+                        uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eSignalGeneratorEnableTableCols.SRiseFall] = sw.Value;
                         uatSettingScreen.datasetTCASMenu.Tables[14].AcceptChanges();
                         break;
 

@@ -6,6 +6,7 @@ using System.IO.Ports;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using AlvaLor;
 
 namespace PelsaDex
 {
@@ -220,7 +221,7 @@ namespace PelsaDex
                 }
                 else
                 {
-                    uatSettingScreen.datasetTCASMenu.Tables[0].Rows[0][13] = myComboBox.SelectedItem.ToString();
+                    uatSettingScreen.datasetTCASMenu.Tables[(int)eTCASMenuDataSetTables.TCASMenu].Rows[0][(int)eTCASMenuTableCols.AntennaPath] = myComboBox.SelectedItem.ToString();
                 }
                 uatSettingScreen.datasetTCASMenu.AcceptChanges();
                 FromUIToKernel.Debugging_PowerRangePath((byte)myComboBox.SelectedIndex);
@@ -273,8 +274,8 @@ namespace PelsaDex
             // The scenario row is edited inside BeginEdit and EndEdit so that bound controls see a
             // single change rather than one per column.
             thisScenarioRow.BeginEdit();
-            thisScenarioRow[22] = tpgeUAT.datasetUAT.Tables[1].Rows[0][8];
-            thisScenarioRow[77] = tpgeUAT.datasetUAT.Tables[1].Rows[0][11];
+            thisScenarioRow[(int)eScenarioTableCols.ScenarioMode] = tpgeUAT.datasetUAT.Tables[1].Rows[0][8];
+            thisScenarioRow[(int)eScenarioTableCols.UATTestMode] = tpgeUAT.datasetUAT.Tables[1].Rows[0][11];
             switch (tpgeUAT.GetUATTestMode())
             {
                 case 5:
@@ -282,11 +283,11 @@ namespace PelsaDex
                     // Tests 5 and 12 read their power from table 3, and tests 2 and 10 from table
                     // 4. A value that does not parse falls back to -20. Other test modes leave
                     // column 81 unchanged.
-                    thisScenarioRow[81] = (Double.TryParse(tpgeUAT.datasetUAT.Tables[3].Rows[0][3].ToString(), out tempvalue)) ? tempvalue : -20.0f;
+                    thisScenarioRow[(int)eScenarioTableCols.PPower] = (Double.TryParse(tpgeUAT.datasetUAT.Tables[3].Rows[0][3].ToString(), out tempvalue)) ? tempvalue : -20.0f;
                     break;
                 case 2:
                 case 10:
-                    thisScenarioRow[81] = (Double.TryParse(tpgeUAT.datasetUAT.Tables[4].Rows[0][3].ToString(), out tempvalue)) ? tempvalue : -20.0f;
+                    thisScenarioRow[(int)eScenarioTableCols.PPower] = (Double.TryParse(tpgeUAT.datasetUAT.Tables[4].Rows[0][3].ToString(), out tempvalue)) ? tempvalue : -20.0f;
                     break;
                 default:
                     break;
@@ -350,7 +351,7 @@ namespace PelsaDex
                 }
                 else
                 {
-                    tpgeUATScenario.dataSetScenario.Tables[0].Rows[0][6] = myCheckBox.Checked;
+                    tpgeUATScenario.dataSetScenario.Tables[(int)eTPGEScenarioDataset.Scenario].Rows[0][(int)eScenarioTableCols.StartStop] = myCheckBox.Checked;
                 }
                 tpgeUATScenario.dataSetScenario.AcceptChanges();
                 mainScreen.dataSetVersions.Tables[0].Rows[0][3] = myCheckBox.Checked;
