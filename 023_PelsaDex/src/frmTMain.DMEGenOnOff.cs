@@ -61,11 +61,11 @@ namespace PelsaDex
 							dmeSettingScreen.swhSignalAExtMod.Enabled = obj.Value;
 							dmeSettingScreen.numSignalAPower.Enabled = obj.Value;
                             // update XPDR dataset
-                            dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][0] = obj.Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][1] = obj.Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][2] = obj.Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][3] = obj.Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][4] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Frequency] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Modulation] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Path] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Power] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.ExtMod] = obj.Value;
                             dmeSettingScreen.datasetXPDRMenu.Tables[8].AcceptChanges();
 							break;
 						case 1:
@@ -75,11 +75,11 @@ namespace PelsaDex
 							dmeSettingScreen.swhSignalBExtMod.Enabled = obj.Value;
 							dmeSettingScreen.numSignalBPower.Enabled = obj.Value;
 							// update XPDR dataset
-                            dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][0] = obj.Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][1] = obj.Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][2] = obj.Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][3] = obj.Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][4] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Frequency] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Modulation] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Path] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Power] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.ExtMod] = obj.Value;
                             dmeSettingScreen.datasetXPDRMenu.Tables[9].AcceptChanges();
 							break;
 						case 2:
@@ -89,11 +89,11 @@ namespace PelsaDex
 							dmeSettingScreen.swhSignalCExtMod.Enabled = obj.Value;
 							dmeSettingScreen.numSignalCPower.Enabled = obj.Value;
 							// update XPDR dataset
-                            dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][0] = obj.Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][1] = obj.Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][2] = obj.Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][3] = obj.Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][4] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Frequency] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Modulation] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Path] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Power] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.ExtMod] = obj.Value;
                             dmeSettingScreen.datasetXPDRMenu.Tables[10].AcceptChanges();
 							break;
 						case 3:
@@ -103,11 +103,11 @@ namespace PelsaDex
 							dmeSettingScreen.swhSignalDExtMod.Enabled = obj.Value;
 							dmeSettingScreen.numSignalDPower.Enabled = obj.Value;
 							// update XPDR dataset
-                            dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][0] = obj.Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][1] = obj.Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][2] = obj.Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][3] = obj.Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][4] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Frequency] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Modulation] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Path] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Power] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.ExtMod] = obj.Value;
                             dmeSettingScreen.datasetXPDRMenu.Tables[11].AcceptChanges();
 							break;
 						case 4:
@@ -117,11 +117,11 @@ namespace PelsaDex
 							dmeSettingScreen.swhSignalEExtMod.Enabled = obj.Value;
 							dmeSettingScreen.numSignalEPower.Enabled = obj.Value;
 							// update XPDR dataset
-                            dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][0] = obj.Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][1] = obj.Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][2] = obj.Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][3] = obj.Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][4] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Frequency] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Modulation] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Path] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Power] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.ExtMod] = obj.Value;
                             dmeSettingScreen.datasetXPDRMenu.Tables[12].AcceptChanges();
 							break;
 						case 5:
@@ -131,11 +131,11 @@ namespace PelsaDex
 							dmeSettingScreen.swhSignalFExtMod.Enabled = obj.Value;
 							dmeSettingScreen.numSignalFPower.Enabled = obj.Value;
 							// update XPDR dataset
-                            dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][0] = obj.Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][1] = obj.Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][2] = obj.Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][3] = obj.Value;
-                            dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][4] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Frequency] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Modulation] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Path] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Power] = obj.Value;
+                            dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.ExtMod] = obj.Value;
                             dmeSettingScreen.datasetXPDRMenu.Tables[13].AcceptChanges();
 							break;
 					}
@@ -148,22 +148,22 @@ namespace PelsaDex
 					switch (index)
 					{
 						case 0:
-							dmeSettingScreen.datasetXPDRMenu.Tables[1].Rows[0][7] = obj.Value;
+							dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorA].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.OnOff] = obj.Value;
 							break;
 						case 1:
-							dmeSettingScreen.datasetXPDRMenu.Tables[2].Rows[0][7] = obj.Value;
+							dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorB].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.OnOff] = obj.Value;
 							break;
 						case 2:
-							dmeSettingScreen.datasetXPDRMenu.Tables[3].Rows[0][7] = obj.Value;
+							dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorC].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.OnOff] = obj.Value;
 							break;
 						case 3:
-							dmeSettingScreen.datasetXPDRMenu.Tables[4].Rows[0][7] = obj.Value;
+							dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorD].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.OnOff] = obj.Value;
 							break;
 						case 4:
-							dmeSettingScreen.datasetXPDRMenu.Tables[5].Rows[0][7] = obj.Value;
+							dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorE].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.OnOff] = obj.Value;
 							break;
 						case 5:
-							dmeSettingScreen.datasetXPDRMenu.Tables[6].Rows[0][7] = obj.Value;
+							dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorF].Rows[0][(int)eXPDRMenuSignalGeneratorTableCols.OnOff] = obj.Value;
 							break;
 					}
 				}
@@ -258,12 +258,12 @@ namespace PelsaDex
 						dmeSettingScreen.numSignalAPower.Enabled = obj.Value;
 						dmeSettingScreen.cboSignalARiseFall.Enabled = obj.Value;
 						// update XPDR dataset
-                        dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][0] = obj.Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][1] = obj.Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][2] = obj.Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][3] = obj.Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][4] = obj.Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[8].Rows[0][5] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Frequency] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Modulation] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Path] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Power] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.ExtMod] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorAEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.SRiseFall] = obj.Value;
                         dmeSettingScreen.datasetXPDRMenu.Tables[8].AcceptChanges();
 						break;
 					case 1:
@@ -274,12 +274,12 @@ namespace PelsaDex
 						dmeSettingScreen.numSignalBPower.Enabled = obj.Value;
 						dmeSettingScreen.cboSignalBRiseFall.Enabled = obj.Value;
 						// update XPDR dataset
-                        dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][0] = obj.Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][1] = obj.Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][2] = obj.Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][3] = obj.Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][4] = obj.Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[9].Rows[0][5] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Frequency] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Modulation] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Path] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Power] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.ExtMod] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorBEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.SRiseFall] = obj.Value;
                         dmeSettingScreen.datasetXPDRMenu.Tables[9].AcceptChanges();
 						break;
 					case 2:
@@ -290,12 +290,12 @@ namespace PelsaDex
 						dmeSettingScreen.numSignalCPower.Enabled = obj.Value;
 						dmeSettingScreen.cboSignalCRiseFall.Enabled = obj.Value;
 						// update XPDR dataset
-                        dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][0] = obj.Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][1] = obj.Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][2] = obj.Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][3] = obj.Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][4] = obj.Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[10].Rows[0][5] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Frequency] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Modulation] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Path] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Power] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.ExtMod] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorCEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.SRiseFall] = obj.Value;
                         dmeSettingScreen.datasetXPDRMenu.Tables[10].AcceptChanges();
 						break;
 					case 3:
@@ -306,12 +306,12 @@ namespace PelsaDex
 						dmeSettingScreen.numSignalDPower.Enabled = obj.Value;
 						dmeSettingScreen.cboSignalDRiseFall.Enabled = obj.Value;
 						// update XPDR dataset
-                        dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][0] = obj.Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][1] = obj.Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][2] = obj.Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][3] = obj.Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][4] = obj.Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[11].Rows[0][5] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Frequency] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Modulation] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Path] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Power] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.ExtMod] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorDEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.SRiseFall] = obj.Value;
                         dmeSettingScreen.datasetXPDRMenu.Tables[11].AcceptChanges();
 						break;
 					case 4:
@@ -322,12 +322,12 @@ namespace PelsaDex
 						dmeSettingScreen.numSignalEPower.Enabled = obj.Value;
 						dmeSettingScreen.cboSignalERiseFall.Enabled = obj.Value;
 						// update XPDR dataset
-                        dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][0] = obj.Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][1] = obj.Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][2] = obj.Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][3] = obj.Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][4] = obj.Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[12].Rows[0][5] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Frequency] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Modulation] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Path] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Power] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.ExtMod] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorEEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.SRiseFall] = obj.Value;
                         dmeSettingScreen.datasetXPDRMenu.Tables[12].AcceptChanges();
 						break;
 					case 5:
@@ -338,12 +338,12 @@ namespace PelsaDex
 						dmeSettingScreen.numSignalFPower.Enabled = obj.Value;
 						dmeSettingScreen.cboSignalFRiseFall.Enabled = obj.Value;
 						// update XPDR dataset
-                        dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][0] = obj.Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][1] = obj.Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][2] = obj.Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][3] = obj.Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][4] = obj.Value;
-                        dmeSettingScreen.datasetXPDRMenu.Tables[13].Rows[0][5] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Frequency] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Modulation] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Path] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.Power] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.ExtMod] = obj.Value;
+                        dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.SignalGeneratorFEnable].Rows[0][(int)eXPDRMenuSignalGeneratorEnableTableCols.SRiseFall] = obj.Value;
                         dmeSettingScreen.datasetXPDRMenu.Tables[13].AcceptChanges();
 						break;
 				}

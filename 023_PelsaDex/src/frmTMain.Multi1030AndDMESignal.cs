@@ -373,7 +373,7 @@ namespace PelsaDex
 		private void UpdateDMESettingFromMenuScreen()
 		{
 			Cursor = System.Windows.Forms.Cursors.WaitCursor;
-			this.tpgeDME.Setup(this.dmeSettingScreen.datasetXPDRMenu.Tables[0].Rows[0],
+			this.tpgeDME.Setup(this.dmeSettingScreen.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.XPDRMenu].Rows[0],
                                this.dmeSettingScreen.datasetXPDRMenu.Tables[1].Rows[0],
                                this.dmeSettingScreen.datasetXPDRMenu.Tables[2].Rows[0],
                                this.dmeSettingScreen.datasetXPDRMenu.Tables[3].Rows[0],
