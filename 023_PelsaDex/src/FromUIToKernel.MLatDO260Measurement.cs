@@ -10,6 +10,7 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.IO.Ports;
 using System.Text;
+using AlvaLor;
 
 namespace PelsaDex
 {    
@@ -47,7 +48,7 @@ namespace PelsaDex
             // simple/advanced flag (true whenever ScenarioMode is not ADVANCED), the TTG7000 flag,
             // the scenario and the current E-processor's very-low flag. The resulting UInt16 is
             // then sent big-endian.
-            UInt16 efpower = frmTMain.mytools.GetAdjustedPower(frmTMain.TxReleaseNumber, Convert.ToInt16(frmTMain.tpgeTrueMLat.datasetTrueMLat.Tables[2].Rows[0][3].ToString()), 0, frmTMain.ScenarioMode == eTTGScenarioMode.ADVANCED ? false : true, frmTMain.TTG7000Mode == 1, scenario, frmTMain.ReadyVeryLowByEProcessor[(int)frmTMain.WhichEProcessor]);
+            UInt16 efpower = frmTMain.mytools.GetAdjustedPower(frmTMain.TxReleaseNumber, Convert.ToInt16(frmTMain.tpgeTrueMLat.datasetTrueMLat.Tables[(int)eTrueMLatDataSetTables.SignalGeneratorA].Rows[0][(int)eTrueMLatSignalGenTableCols.Power].ToString()), 0, frmTMain.ScenarioMode == eTTGScenarioMode.ADVANCED ? false : true, frmTMain.TTG7000Mode == 1, scenario, frmTMain.ReadyVeryLowByEProcessor[(int)frmTMain.WhichEProcessor]);
             bytes = BitConverter.GetBytes(efpower);
             System.Array.Reverse(bytes);
             Buffer.BlockCopy(bytes, 0, TransmitMessage.Packet, 2, 2);       //R1 POWER SAVED
@@ -66,7 +67,7 @@ namespace PelsaDex
             bytes = BitConverter.GetBytes(Convert.ToInt16(frmTMain.tpgeTrueMLat.datasetTrueMLat.Tables[3].Rows[0][9]));
             System.Array.Reverse(bytes);
             Buffer.BlockCopy(bytes, 0, TransmitMessage.Packet, 16, 2);      //R2 DELAY
-            efpower = frmTMain.mytools.GetAdjustedPower(frmTMain.TxReleaseNumber, Convert.ToInt16(frmTMain.tpgeTrueMLat.datasetTrueMLat.Tables[3].Rows[0][3].ToString()), 0, frmTMain.ScenarioMode == eTTGScenarioMode.ADVANCED ? false : true, frmTMain.TTG7000Mode == 1, scenario, frmTMain.ReadyVeryLowByEProcessor[(int)frmTMain.WhichEProcessor]);
+            efpower = frmTMain.mytools.GetAdjustedPower(frmTMain.TxReleaseNumber, Convert.ToInt16(frmTMain.tpgeTrueMLat.datasetTrueMLat.Tables[(int)eTrueMLatDataSetTables.SignalGeneratorB].Rows[0][(int)eTrueMLatSignalGenTableCols.Power].ToString()), 0, frmTMain.ScenarioMode == eTTGScenarioMode.ADVANCED ? false : true, frmTMain.TTG7000Mode == 1, scenario, frmTMain.ReadyVeryLowByEProcessor[(int)frmTMain.WhichEProcessor]);
             bytes = BitConverter.GetBytes(efpower);
             System.Array.Reverse(bytes);
             Buffer.BlockCopy(bytes, 0, TransmitMessage.Packet, 18, 2);      //R2 POWER SAVED
@@ -80,7 +81,7 @@ namespace PelsaDex
             bytes = BitConverter.GetBytes(Convert.ToInt16(frmTMain.tpgeTrueMLat.datasetTrueMLat.Tables[4].Rows[0][9]));
             System.Array.Reverse(bytes);
             Buffer.BlockCopy(bytes, 0, TransmitMessage.Packet, 32, 2);      //R3 DELAY
-            efpower = frmTMain.mytools.GetAdjustedPower(frmTMain.TxReleaseNumber, Convert.ToInt16(frmTMain.tpgeTrueMLat.datasetTrueMLat.Tables[4].Rows[0][3].ToString()), 0, frmTMain.ScenarioMode == eTTGScenarioMode.ADVANCED ? false : true, frmTMain.TTG7000Mode == 1, scenario, frmTMain.ReadyVeryLowByEProcessor[(int)frmTMain.WhichEProcessor]);
+            efpower = frmTMain.mytools.GetAdjustedPower(frmTMain.TxReleaseNumber, Convert.ToInt16(frmTMain.tpgeTrueMLat.datasetTrueMLat.Tables[(int)eTrueMLatDataSetTables.SignalGeneratorC].Rows[0][(int)eTrueMLatSignalGenTableCols.Power].ToString()), 0, frmTMain.ScenarioMode == eTTGScenarioMode.ADVANCED ? false : true, frmTMain.TTG7000Mode == 1, scenario, frmTMain.ReadyVeryLowByEProcessor[(int)frmTMain.WhichEProcessor]);
             bytes = BitConverter.GetBytes(efpower);
             System.Array.Reverse(bytes);
             Buffer.BlockCopy(bytes, 0, TransmitMessage.Packet, 34, 2);      //R3 POWER SAVED
@@ -94,7 +95,7 @@ namespace PelsaDex
             bytes = BitConverter.GetBytes(Convert.ToInt16(frmTMain.tpgeTrueMLat.datasetTrueMLat.Tables[5].Rows[0][9]));
             System.Array.Reverse(bytes);
             Buffer.BlockCopy(bytes, 0, TransmitMessage.Packet, 48, 2);      //R4 DELAY
-            efpower = frmTMain.mytools.GetAdjustedPower(frmTMain.TxReleaseNumber, Convert.ToInt16(frmTMain.tpgeTrueMLat.datasetTrueMLat.Tables[5].Rows[0][3].ToString()), 0, frmTMain.ScenarioMode == eTTGScenarioMode.ADVANCED ? false : true, frmTMain.TTG7000Mode == 1, scenario, frmTMain.ReadyVeryLowByEProcessor[(int)frmTMain.WhichEProcessor]);
+            efpower = frmTMain.mytools.GetAdjustedPower(frmTMain.TxReleaseNumber, Convert.ToInt16(frmTMain.tpgeTrueMLat.datasetTrueMLat.Tables[(int)eTrueMLatDataSetTables.SignalGeneratorD].Rows[0][(int)eTrueMLatSignalGenTableCols.Power].ToString()), 0, frmTMain.ScenarioMode == eTTGScenarioMode.ADVANCED ? false : true, frmTMain.TTG7000Mode == 1, scenario, frmTMain.ReadyVeryLowByEProcessor[(int)frmTMain.WhichEProcessor]);
             bytes = BitConverter.GetBytes(efpower);
             System.Array.Reverse(bytes);
             Buffer.BlockCopy(bytes, 0, TransmitMessage.Packet, 50, 2);      //R4 POWER SAVED
@@ -108,7 +109,7 @@ namespace PelsaDex
             bytes = BitConverter.GetBytes(Convert.ToInt16(frmTMain.tpgeTrueMLat.datasetTrueMLat.Tables[6].Rows[0][9]));
             System.Array.Reverse(bytes);
             Buffer.BlockCopy(bytes, 0, TransmitMessage.Packet, 64, 2);      //R5 DELAY
-            efpower = frmTMain.mytools.GetAdjustedPower(frmTMain.TxReleaseNumber, Convert.ToInt16(frmTMain.tpgeTrueMLat.datasetTrueMLat.Tables[6].Rows[0][3].ToString()), 0, frmTMain.ScenarioMode == eTTGScenarioMode.ADVANCED ? false : true, frmTMain.TTG7000Mode == 1, scenario, frmTMain.ReadyVeryLowByEProcessor[(int)frmTMain.WhichEProcessor]);
+            efpower = frmTMain.mytools.GetAdjustedPower(frmTMain.TxReleaseNumber, Convert.ToInt16(frmTMain.tpgeTrueMLat.datasetTrueMLat.Tables[(int)eTrueMLatDataSetTables.SignalGeneratorE].Rows[0][(int)eTrueMLatSignalGenTableCols.Power].ToString()), 0, frmTMain.ScenarioMode == eTTGScenarioMode.ADVANCED ? false : true, frmTMain.TTG7000Mode == 1, scenario, frmTMain.ReadyVeryLowByEProcessor[(int)frmTMain.WhichEProcessor]);
             bytes = BitConverter.GetBytes(efpower);
             System.Array.Reverse(bytes);
             Buffer.BlockCopy(bytes, 0, TransmitMessage.Packet, 66, 2);      //R5 POWER SAVED
@@ -122,7 +123,7 @@ namespace PelsaDex
             bytes = BitConverter.GetBytes(Convert.ToInt16(frmTMain.tpgeTrueMLat.datasetTrueMLat.Tables[7].Rows[0][9]));
             System.Array.Reverse(bytes);
             Buffer.BlockCopy(bytes, 0, TransmitMessage.Packet, 80, 2);      //R6 DELAY
-            efpower = frmTMain.mytools.GetAdjustedPower(frmTMain.TxReleaseNumber, Convert.ToInt16(frmTMain.tpgeTrueMLat.datasetTrueMLat.Tables[7].Rows[0][3].ToString()), 0, frmTMain.ScenarioMode == eTTGScenarioMode.ADVANCED ? false : true, frmTMain.TTG7000Mode == 1, scenario, frmTMain.ReadyVeryLowByEProcessor[(int)frmTMain.WhichEProcessor]);
+            efpower = frmTMain.mytools.GetAdjustedPower(frmTMain.TxReleaseNumber, Convert.ToInt16(frmTMain.tpgeTrueMLat.datasetTrueMLat.Tables[(int)eTrueMLatDataSetTables.SignalGeneratorF].Rows[0][(int)eTrueMLatSignalGenTableCols.Power].ToString()), 0, frmTMain.ScenarioMode == eTTGScenarioMode.ADVANCED ? false : true, frmTMain.TTG7000Mode == 1, scenario, frmTMain.ReadyVeryLowByEProcessor[(int)frmTMain.WhichEProcessor]);
             bytes = BitConverter.GetBytes(efpower);
             System.Array.Reverse(bytes);
             Buffer.BlockCopy(bytes, 0, TransmitMessage.Packet, 82, 2);      //R6 POWER SAVED

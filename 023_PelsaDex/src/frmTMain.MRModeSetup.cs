@@ -9,6 +9,7 @@ using TPGEMessage;
 using SoltaVel;
 using GarneVik;
 using TPGEFruitPower;
+using AlvaLor;
 using _Runtime_ = System.Runtime;
 namespace PelsaDex
 {
@@ -120,12 +121,12 @@ namespace PelsaDex
 				// Multi-receiver tables 2 to 7 map, in order, to generator channels 0 to 5. Column
 				// 9 is the on/off flag and column 0 the frequency. A channel that is off is sent
 				// 0.0 with state 0. Column 9 must hold a boxed bool, or the cast throws.
-				SetSignalOnOff(0, (bool) tpgemulti.datasetMultiRx.Tables[2].Rows[0][9] ? Convert.ToDouble(tpgemulti.datasetMultiRx.Tables[2].Rows[0][0]) : 0.0, (bool) tpgemulti.datasetMultiRx.Tables[2].Rows[0][9] ? (byte) 1 : (byte) 0);
-				SetSignalOnOff(1, (bool) tpgemulti.datasetMultiRx.Tables[3].Rows[0][9] ? Convert.ToDouble(tpgemulti.datasetMultiRx.Tables[3].Rows[0][0]) : 0.0, (bool) tpgemulti.datasetMultiRx.Tables[3].Rows[0][9] ? (byte) 1 : (byte) 0);
-				SetSignalOnOff(2, (bool) tpgemulti.datasetMultiRx.Tables[4].Rows[0][9] ? Convert.ToDouble(tpgemulti.datasetMultiRx.Tables[4].Rows[0][0]) : 0.0, (bool) tpgemulti.datasetMultiRx.Tables[4].Rows[0][9] ? (byte) 1 : (byte) 0);
-				SetSignalOnOff(3, (bool) tpgemulti.datasetMultiRx.Tables[5].Rows[0][9] ? Convert.ToDouble(tpgemulti.datasetMultiRx.Tables[5].Rows[0][0]) : 0.0, (bool) tpgemulti.datasetMultiRx.Tables[5].Rows[0][9] ? (byte) 1 : (byte) 0);
-				SetSignalOnOff(4, (bool) tpgemulti.datasetMultiRx.Tables[6].Rows[0][9] ? Convert.ToDouble(tpgemulti.datasetMultiRx.Tables[6].Rows[0][0]) : 0.0, (bool) tpgemulti.datasetMultiRx.Tables[6].Rows[0][9] ? (byte) 1 : (byte) 0);
-				SetSignalOnOff(5, (bool) tpgemulti.datasetMultiRx.Tables[7].Rows[0][9] ? Convert.ToDouble(tpgemulti.datasetMultiRx.Tables[7].Rows[0][0]) : 0.0, (bool) tpgemulti.datasetMultiRx.Tables[7].Rows[0][9] ? (byte) 1 : (byte) 0);
+				SetSignalOnOff(0, (bool) tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorA].Rows[0][(int)eMultiRxSignalGenTableCols.OnOff] ? Convert.ToDouble(tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorA].Rows[0][(int)eMultiRxSignalGenTableCols.Frequency]) : 0.0, (bool) tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorA].Rows[0][(int)eMultiRxSignalGenTableCols.OnOff] ? (byte) 1 : (byte) 0);
+				SetSignalOnOff(1, (bool) tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorB].Rows[0][(int)eMultiRxSignalGenTableCols.OnOff] ? Convert.ToDouble(tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorB].Rows[0][(int)eMultiRxSignalGenTableCols.Frequency]) : 0.0, (bool) tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorB].Rows[0][(int)eMultiRxSignalGenTableCols.OnOff] ? (byte) 1 : (byte) 0);
+				SetSignalOnOff(2, (bool) tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorC].Rows[0][(int)eMultiRxSignalGenTableCols.OnOff] ? Convert.ToDouble(tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorC].Rows[0][(int)eMultiRxSignalGenTableCols.Frequency]) : 0.0, (bool) tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorC].Rows[0][(int)eMultiRxSignalGenTableCols.OnOff] ? (byte) 1 : (byte) 0);
+				SetSignalOnOff(3, (bool) tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorD].Rows[0][(int)eMultiRxSignalGenTableCols.OnOff] ? Convert.ToDouble(tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorD].Rows[0][(int)eMultiRxSignalGenTableCols.Frequency]) : 0.0, (bool) tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorD].Rows[0][(int)eMultiRxSignalGenTableCols.OnOff] ? (byte) 1 : (byte) 0);
+				SetSignalOnOff(4, (bool) tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorE].Rows[0][(int)eMultiRxSignalGenTableCols.OnOff] ? Convert.ToDouble(tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorE].Rows[0][(int)eMultiRxSignalGenTableCols.Frequency]) : 0.0, (bool) tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorE].Rows[0][(int)eMultiRxSignalGenTableCols.OnOff] ? (byte) 1 : (byte) 0);
+				SetSignalOnOff(5, (bool) tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorF].Rows[0][(int)eMultiRxSignalGenTableCols.OnOff] ? Convert.ToDouble(tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorF].Rows[0][(int)eMultiRxSignalGenTableCols.Frequency]) : 0.0, (bool) tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorF].Rows[0][(int)eMultiRxSignalGenTableCols.OnOff] ? (byte) 1 : (byte) 0);
 				SetSignalPath(0, mytools.GetPath(TxReleaseNumber, tpgemulti.datasetMultiRx.Tables[2].Rows[0][2].ToString()));
 				SetSignalPath(1, mytools.GetPath(TxReleaseNumber, tpgemulti.datasetMultiRx.Tables[3].Rows[0][2].ToString()));
 				SetSignalPath(2, mytools.GetPath(TxReleaseNumber, tpgemulti.datasetMultiRx.Tables[4].Rows[0][2].ToString()));
@@ -134,27 +135,27 @@ namespace PelsaDex
 				SetSignalPath(5, mytools.GetPath(TxReleaseNumber, tpgemulti.datasetMultiRx.Tables[7].Rows[0][2].ToString()));
 				// An unparsable power cell falls back to -20.0. The out variable named freq is
 				// reused here only to hold the power value.
-				SetSignalPower(0, double.TryParse(tpgemulti.datasetMultiRx.Tables[2].Rows[0][3].ToString(), out freq) ? freq : -20.0);
-				SetSignalPower(1, double.TryParse(tpgemulti.datasetMultiRx.Tables[3].Rows[0][3].ToString(), out freq) ? freq : -20.0);
-				SetSignalPower(2, double.TryParse(tpgemulti.datasetMultiRx.Tables[4].Rows[0][3].ToString(), out freq) ? freq : -20.0);
-				SetSignalPower(3, double.TryParse(tpgemulti.datasetMultiRx.Tables[5].Rows[0][3].ToString(), out freq) ? freq : -20.0);
-				SetSignalPower(4, double.TryParse(tpgemulti.datasetMultiRx.Tables[6].Rows[0][3].ToString(), out freq) ? freq : -20.0);
-				SetSignalPower(5, double.TryParse(tpgemulti.datasetMultiRx.Tables[7].Rows[0][3].ToString(), out freq) ? freq : -20.0);
+				SetSignalPower(0, double.TryParse(tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorA].Rows[0][(int)eMultiRxSignalGenTableCols.Power].ToString(), out freq) ? freq : -20.0);
+				SetSignalPower(1, double.TryParse(tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorB].Rows[0][(int)eMultiRxSignalGenTableCols.Power].ToString(), out freq) ? freq : -20.0);
+				SetSignalPower(2, double.TryParse(tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorC].Rows[0][(int)eMultiRxSignalGenTableCols.Power].ToString(), out freq) ? freq : -20.0);
+				SetSignalPower(3, double.TryParse(tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorD].Rows[0][(int)eMultiRxSignalGenTableCols.Power].ToString(), out freq) ? freq : -20.0);
+				SetSignalPower(4, double.TryParse(tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorE].Rows[0][(int)eMultiRxSignalGenTableCols.Power].ToString(), out freq) ? freq : -20.0);
+				SetSignalPower(5, double.TryParse(tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorF].Rows[0][(int)eMultiRxSignalGenTableCols.Power].ToString(), out freq) ? freq : -20.0);
 				// Column 1 must hold a boxed bool. The second flag is always false for every
 				// channel.
-				SetSignalModulation(0, (bool) tpgemulti.datasetMultiRx.Tables[2].Rows[0][1], false);
-				SetSignalModulation(1, (bool) tpgemulti.datasetMultiRx.Tables[3].Rows[0][1], false);
-				SetSignalModulation(2, (bool) tpgemulti.datasetMultiRx.Tables[4].Rows[0][1], false);
-				SetSignalModulation(3, (bool) tpgemulti.datasetMultiRx.Tables[5].Rows[0][1], false);
-				SetSignalModulation(4, (bool) tpgemulti.datasetMultiRx.Tables[6].Rows[0][1], false);
-				SetSignalModulation(5, (bool) tpgemulti.datasetMultiRx.Tables[7].Rows[0][1], false);
+				SetSignalModulation(0, (bool) tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorA].Rows[0][(int)eMultiRxSignalGenTableCols.Modulation], false);
+				SetSignalModulation(1, (bool) tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorB].Rows[0][(int)eMultiRxSignalGenTableCols.Modulation], false);
+				SetSignalModulation(2, (bool) tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorC].Rows[0][(int)eMultiRxSignalGenTableCols.Modulation], false);
+				SetSignalModulation(3, (bool) tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorD].Rows[0][(int)eMultiRxSignalGenTableCols.Modulation], false);
+				SetSignalModulation(4, (bool) tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorE].Rows[0][(int)eMultiRxSignalGenTableCols.Modulation], false);
+				SetSignalModulation(5, (bool) tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorF].Rows[0][(int)eMultiRxSignalGenTableCols.Modulation], false);
 				// An unparsable phase, or one outside 0 to 65535, falls back to 0.
-				SetSignalPhase(0, (ushort) (ushort.TryParse(tpgemulti.datasetMultiRx.Tables[2].Rows[0][4].ToString(), out pha) ? pha : 0));
-				SetSignalPhase(1, (ushort) (ushort.TryParse(tpgemulti.datasetMultiRx.Tables[3].Rows[0][4].ToString(), out pha) ? pha : 0));
-				SetSignalPhase(2, (ushort) (ushort.TryParse(tpgemulti.datasetMultiRx.Tables[4].Rows[0][4].ToString(), out pha) ? pha : 0));
-				SetSignalPhase(3, (ushort) (ushort.TryParse(tpgemulti.datasetMultiRx.Tables[5].Rows[0][4].ToString(), out pha) ? pha : 0));
-				SetSignalPhase(4, (ushort) (ushort.TryParse(tpgemulti.datasetMultiRx.Tables[6].Rows[0][4].ToString(), out pha) ? pha : 0));
-				SetSignalPhase(5, (ushort) (ushort.TryParse(tpgemulti.datasetMultiRx.Tables[7].Rows[0][4].ToString(), out pha) ? pha : 0));
+				SetSignalPhase(0, (ushort) (ushort.TryParse(tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorA].Rows[0][(int)eMultiRxSignalGenTableCols.Phase].ToString(), out pha) ? pha : 0));
+				SetSignalPhase(1, (ushort) (ushort.TryParse(tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorB].Rows[0][(int)eMultiRxSignalGenTableCols.Phase].ToString(), out pha) ? pha : 0));
+				SetSignalPhase(2, (ushort) (ushort.TryParse(tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorC].Rows[0][(int)eMultiRxSignalGenTableCols.Phase].ToString(), out pha) ? pha : 0));
+				SetSignalPhase(3, (ushort) (ushort.TryParse(tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorD].Rows[0][(int)eMultiRxSignalGenTableCols.Phase].ToString(), out pha) ? pha : 0));
+				SetSignalPhase(4, (ushort) (ushort.TryParse(tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorE].Rows[0][(int)eMultiRxSignalGenTableCols.Phase].ToString(), out pha) ? pha : 0));
+				SetSignalPhase(5, (ushort) (ushort.TryParse(tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorF].Rows[0][(int)eMultiRxSignalGenTableCols.Phase].ToString(), out pha) ? pha : 0));
 				// Rise/fall is set only for channels 0, 2 and 4 (tables 2, 4 and 6). Channels 1, 3
 				// and 5 are left as they are.
 				SetSignalRiseFall(0, mytools.GetRiseFall(tpgemulti.datasetMultiRx.Tables[2].Rows[0][8].ToString()));

@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using TPGEUtilities;
+using AlvaLor;
 
 namespace PelsaDex
 {
@@ -169,9 +170,9 @@ namespace PelsaDex
         /// </summary>
         private void ReSetMRRiseFall()
         {
-            SetSignalRiseFall(0, mytools.GetRiseFall(tpgemulti.datasetMultiRx.Tables[2].Rows[0][8].ToString()));
-            SetSignalRiseFall(2, mytools.GetRiseFall(tpgemulti.datasetMultiRx.Tables[4].Rows[0][8].ToString()));
-            SetSignalRiseFall(4, mytools.GetRiseFall(tpgemulti.datasetMultiRx.Tables[6].Rows[0][8].ToString()));
+            SetSignalRiseFall(0, mytools.GetRiseFall(tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorA].Rows[0][(int)eMultiRxSignalGenTableCols.SRiseFall].ToString()));
+            SetSignalRiseFall(2, mytools.GetRiseFall(tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorC].Rows[0][(int)eMultiRxSignalGenTableCols.SRiseFall].ToString()));
+            SetSignalRiseFall(4, mytools.GetRiseFall(tpgemulti.datasetMultiRx.Tables[(int)eMultiRxDataSetTables.SignalGeneratorE].Rows[0][(int)eMultiRxSignalGenTableCols.SRiseFall].ToString()));
         }
 
         /// <summary>
@@ -180,9 +181,9 @@ namespace PelsaDex
         /// </summary>
         private void ReSetPELRIZARiseFall()
         {
-            SetSignalRiseFall(0, mytools.GetRiseFall(tpgemlat.datasetMLAT.Tables[2].Rows[0][8].ToString()));
-            SetSignalRiseFall(2, mytools.GetRiseFall(tpgemlat.datasetMLAT.Tables[4].Rows[0][8].ToString()));
-            SetSignalRiseFall(4, mytools.GetRiseFall(tpgemlat.datasetMLAT.Tables[6].Rows[0][8].ToString()));
+            SetSignalRiseFall(0, mytools.GetRiseFall(tpgemlat.datasetMLAT.Tables[(int)eMLATPosDataSetTables.SignalGeneratorA].Rows[0][(int)eMLATPosSignalGenTableCols.SRiseFall].ToString()));
+            SetSignalRiseFall(2, mytools.GetRiseFall(tpgemlat.datasetMLAT.Tables[(int)eMLATPosDataSetTables.SignalGeneratorC].Rows[0][(int)eMLATPosSignalGenTableCols.SRiseFall].ToString()));
+            SetSignalRiseFall(4, mytools.GetRiseFall(tpgemlat.datasetMLAT.Tables[(int)eMLATPosDataSetTables.SignalGeneratorE].Rows[0][(int)eMLATPosSignalGenTableCols.SRiseFall].ToString()));
         }
     }
 }
