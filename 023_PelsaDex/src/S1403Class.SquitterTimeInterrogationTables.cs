@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using CYVIDOR;
 #pragma warning disable CA1416 // Validate platform compatibility
 
 namespace PelsaDex
@@ -677,7 +678,7 @@ namespace PelsaDex
         {
             int row = 1;
 
-            frmTMain.tpgeXPDRSDX.dataSetSDX.Tables[17].Rows.Clear();
+            frmTMain.tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.InterrTable].Rows.Clear();
 
             // The scan covers 1000 menu slots, and row stops growing at
             // MaximumInterrogationTableRows, so entries past that limit are skipped.

@@ -7,6 +7,7 @@ using TPGEUtilities;
 using DorbeVan;
 using System.Linq;
 using System.Data;
+using CYVIDOR;
 
 
 namespace PelsaDex
@@ -369,7 +370,7 @@ namespace PelsaDex
 
                     // Rows of table 20 are scanned in order, and the last DF11 row whose column 6
                     // is above zero wins.
-                    foreach (DataRow row in frmTMain.tpgeXPDRSDX.dataSetSDX.Tables[20].Rows)
+                    foreach (DataRow row in frmTMain.tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.RateData].Rows)
                     {
                         string srow = (string)row.ItemArray[1];
                         //inter一次后，源地址会置为16次integliation后的xpdr，如果之后进行其他获取组地区的操作，无法准确返回，所以加判断DF11
@@ -386,7 +387,7 @@ namespace PelsaDex
                 {
                     message = "#Q00000000";
 
-                    foreach (DataRow row in frmTMain.tpgeXPDRSDX.dataSetSDX.Tables[20].Rows)
+                    foreach (DataRow row in frmTMain.tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.RateData].Rows)
                     {
                         string srow = (string)row.ItemArray[1];
                         if (srow.Contains("DF11"))

@@ -3,6 +3,7 @@ using System;
 using System.Data;
 using System.Globalization;
 using CYVIDOR;
+using AlvaLor;
 
 namespace PelsaDex
 {
@@ -34,7 +35,7 @@ namespace PelsaDex
                     SetSDXCell(table.Rows[i], DBLInterrSDXColumns[c], Convert.ToString(tpgeXPDRDBLInterr.dgdTransmitter[c, i].Value));
             }
             DataRow sdx = tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.Display].Rows[0];
-            DataRow dbl = tpgeXPDRDBLInterr.dataSetDblInterr.Tables[0].Rows[0];
+            DataRow dbl = tpgeXPDRDBLInterr.dataSetDblInterr.Tables[(int)eXPDRDBLInterrDataSetTables.Display].Rows[0];
             int[,] general = { { 64, 18 }, { 65, 19 }, { 66, 20 }, { 62, 24 }, { 63, 25 }, { 78, 29 } };
             for (int g = 0; g < general.GetLength(0); g++)
                 SetSDXCell(sdx, general[g, 0], Convert.ToString(dbl[general[g, 1]]));

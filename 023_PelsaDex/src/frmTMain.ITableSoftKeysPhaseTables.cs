@@ -7,6 +7,7 @@ using NationalInstruments.UI.WindowsForms;
 using System.IO.Ports;
 using GarneVik;
 using System.ServiceModel;
+using CYVIDOR;
 
 namespace PelsaDex
 {
@@ -33,8 +34,8 @@ namespace PelsaDex
 			if (frmTMain.tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null)
 			{
 
-				byte NumOfBits = Convert.ToByte(tpgeXPDRSDXITable.dataSetITable.Tables[1].Rows[tpgeXPDRSDXITable.cboMasks.SelectedIndex][4].ToString());
-				byte maskcodingID = Convert.ToByte(tpgeXPDRSDXITable.dataSetITable.Tables[1].Rows[tpgeXPDRSDXITable.cboMasks.SelectedIndex][5].ToString());
+				byte NumOfBits = Convert.ToByte(tpgeXPDRSDXITable.dataSetITable.Tables[(int)eXPDRSDXITableDataSetTables.Masks].Rows[tpgeXPDRSDXITable.cboMasks.SelectedIndex][(int)eXPDRSDXITableMasksTableCols.Length].ToString());
+				byte maskcodingID = Convert.ToByte(tpgeXPDRSDXITable.dataSetITable.Tables[(int)eXPDRSDXITableDataSetTables.Masks].Rows[tpgeXPDRSDXITable.cboMasks.SelectedIndex][(int)eXPDRSDXITableMasksTableCols.Type].ToString());
 
 				if (maskcodingID == 1
                     || maskcodingID == 2
@@ -67,7 +68,7 @@ namespace PelsaDex
 
 					}
 
-                    Int16 maskID = Convert.ToInt16(tpgeXPDRSDXITable.dataSetITable.Tables[1].Rows[tpgeXPDRSDXITable.cboMasks.SelectedIndex][0].ToString());
+                    Int16 maskID = Convert.ToInt16(tpgeXPDRSDXITable.dataSetITable.Tables[(int)eXPDRSDXITableDataSetTables.Masks].Rows[tpgeXPDRSDXITable.cboMasks.SelectedIndex][(int)eXPDRSDXITableMasksTableCols.MaskID].ToString());
 
                     // Both the field table and the fields grid are refreshed before the loop. The
                     // loop then addresses grid row i as the same field as table row i, so this

@@ -46,7 +46,7 @@ namespace PelsaDex
                         InitializeTPGEXPDRTxControlEvents();
                         CreateInitialRow(tpgeXPDRTx.datasetXPDRTx);
                         // its alternate table holds the Mode A and Mode C rows (RowIndex 1 the second), which the SDX's are copied from
-                        tpgeXPDRTx.datasetXPDRTx.Tables[(int)AlvaLor.eTPGEXPDRTxDataSetTables.Alternate].Rows[0][1] = "Mode A";
+                        tpgeXPDRTx.datasetXPDRTx.Tables[(int)AlvaLor.eTPGEXPDRTxDataSetTables.Alternate].Rows[0][(int)AlvaLor.eTPGEXPDRTxAlternateTableCols.Mode] = "Mode A";
                         tpgeXPDRTx.datasetXPDRTx.Tables[(int)AlvaLor.eTPGEXPDRTxDataSetTables.Alternate].Rows.Add(1, "Mode C");
                     }
                     currentDataSet = tpgeXPDRTx.datasetXPDRTx;

@@ -393,7 +393,7 @@ namespace PelsaDex
 
             // Interrogation rows are loaded in ascending Number order, so grid position follows
             // the message number.
-            DataRow[] interrFoundRows = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("", "Number ASC");
+            DataRow[] interrFoundRows = tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.InterrTable].Select("", "Number ASC");
 
             for (int idx = 0; idx < interrFoundRows.Length; idx++)
             {
@@ -459,7 +459,7 @@ namespace PelsaDex
                 tpgeXPDRSDXITable.dgdTransmitter.CurrentCell = tpgeXPDRSDXITable.dgdTransmitter.Rows[ischema].Cells[0];
 
                 // Update the values
-                DataRow iremote = tpgeXPDRSDXITable.dataSetITable.Tables[0].Rows[0];
+                DataRow iremote = tpgeXPDRSDXITable.dataSetITable.Tables[(int)eXPDRSDXITableDataSetTables.Display].Rows[0];
 
                 // Edits are grouped between BeginEdit and EndEdit so the row is updated as one
                 // change.
@@ -468,10 +468,10 @@ namespace PelsaDex
                 // A cell that does not parse as a number falls back to -20.0.
                 ispa = double.TryParse(tpgeXPDRSDXITable.dgdTransmitter[8, ischema].Value.ToString(), out ispa) ? ispa : -20.0d;
                 iremote[9] = ispa;
-                iremote[16] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][46];
-                iremote[17] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][62];
-                iremote[18] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][63];
-                iremote[8] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][0];
+                iremote[(int)eXPDRSDXITableDisplayTableCols.Frequency] = tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.Display].Rows[0][(int)eXPDRSDXDisplaytableCols.Frequency];
+                iremote[(int)eXPDRSDXITableDisplayTableCols.CableLoss] = tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.Display].Rows[0][(int)eXPDRSDXDisplaytableCols.CableLoss];
+                iremote[(int)eXPDRSDXITableDisplayTableCols.CableLossBot] = tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.Display].Rows[0][(int)eXPDRSDXDisplaytableCols.CableLossBot];
+                iremote[(int)eXPDRSDXITableDisplayTableCols.PRF] = tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.Display].Rows[0][(int)eXPDRSDXDisplaytableCols.PRF];
 
                 iremote.EndEdit();        // 06/02/19
             }

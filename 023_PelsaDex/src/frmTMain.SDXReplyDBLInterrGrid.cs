@@ -421,14 +421,14 @@ namespace PelsaDex
             // This assumes table 0 of the double-interrogation set already has at least one row.
             // It is filled from the general-parameters sheet whether or not the interrogator sheet
             // had any rows.
-            DataRow currentRow = tpgeXPDRDBLInterr.dataSetDblInterr.Tables[0].Rows[0];
+            DataRow currentRow = tpgeXPDRDBLInterr.dataSetDblInterr.Tables[(int)eXPDRDBLInterrDataSetTables.Display].Rows[0];
             currentRow.BeginEdit();
-            currentRow[18] = tpgeXPDRSDX.dataSetSDX.Tables[(int)eSheetRecords.GeneralsParameters].Rows[0][64];
-            currentRow[19] = tpgeXPDRSDX.dataSetSDX.Tables[(int)eSheetRecords.GeneralsParameters].Rows[0][65];
-            currentRow[20] = tpgeXPDRSDX.dataSetSDX.Tables[(int)eSheetRecords.GeneralsParameters].Rows[0][66];
-            currentRow[24] = tpgeXPDRSDX.dataSetSDX.Tables[(int)eSheetRecords.GeneralsParameters].Rows[0][62];
-            currentRow[25] = tpgeXPDRSDX.dataSetSDX.Tables[(int)eSheetRecords.GeneralsParameters].Rows[0][63];
-            currentRow[29] = tpgeXPDRSDX.dataSetSDX.Tables[(int)eSheetRecords.GeneralsParameters].Rows[0][78];
+            currentRow[(int)eXPDRDBLInterrDisplayTableCols.DoubleSpacing] = tpgeXPDRSDX.dataSetSDX.Tables[(int)eSheetRecords.GeneralsParameters].Rows[0][64];
+            currentRow[(int)eXPDRDBLInterrDisplayTableCols.Interlaced] = tpgeXPDRSDX.dataSetSDX.Tables[(int)eSheetRecords.GeneralsParameters].Rows[0][65];
+            currentRow[(int)eXPDRDBLInterrDisplayTableCols.IRatio] = tpgeXPDRSDX.dataSetSDX.Tables[(int)eSheetRecords.GeneralsParameters].Rows[0][66];
+            currentRow[(int)eXPDRDBLInterrDisplayTableCols.CableLoss] = tpgeXPDRSDX.dataSetSDX.Tables[(int)eSheetRecords.GeneralsParameters].Rows[0][62];
+            currentRow[(int)eXPDRDBLInterrDisplayTableCols.CableLossBot] = tpgeXPDRSDX.dataSetSDX.Tables[(int)eSheetRecords.GeneralsParameters].Rows[0][63];
+            currentRow[(int)eXPDRDBLInterrDisplayTableCols.PMode] = tpgeXPDRSDX.dataSetSDX.Tables[(int)eSheetRecords.GeneralsParameters].Rows[0][78];
             currentRow.EndEdit();
             tpgeXPDRDBLInterr.dataSetDblInterr.Tables[(int)eSheetRecords.DoubleInterr].Rows.Clear();
             // Rows are copied sorted by TopBot and then by RowIndex, so the table order does not

@@ -1,5 +1,7 @@
 // The transponder block test copied between the transponder screen (its BlockTx messages, table 8, and Block transmission settings, table 10) and the SDX page (Block messages, table 14, and BlockTx settings, table 15): the message tables match column for column, the settings share their first seven columns.
 using System.Data;
+using AlvaLor;
+using CYVIDOR;
 
 namespace PelsaDex
 {
@@ -14,8 +16,8 @@ namespace PelsaDex
         private void UpdateXPDRSDXFromXPDRBlockTx(bool bSelectedTXChange)
         {
             tpgeXPDRSDX.LoadingPage = true;
-            CopyXPDRBlock(tpgeTransponder.dataSetXPDRMain.Tables[8], tpgeTransponder.dataSetXPDRMain.Tables[10],
-                          tpgeXPDRSDX.dataSetSDX.Tables[14], tpgeXPDRSDX.dataSetSDX.Tables[15]);
+            CopyXPDRBlock(tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.BlockTx], tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.Block],
+                          tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.Block], tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.BlockTx]);
             tpgeXPDRSDX.LoadingPage = false;
         }
 
@@ -24,8 +26,8 @@ namespace PelsaDex
         /// </summary>
         private void UpdateXPDRBlockTxFromXPDRSDX()
         {
-            CopyXPDRBlock(tpgeXPDRSDX.dataSetSDX.Tables[14], tpgeXPDRSDX.dataSetSDX.Tables[15],
-                          tpgeTransponder.dataSetXPDRMain.Tables[8], tpgeTransponder.dataSetXPDRMain.Tables[10]);
+            CopyXPDRBlock(tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.Block], tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.BlockTx],
+                          tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.BlockTx], tpgeTransponder.dataSetXPDRMain.Tables[(int)eXPDRMainDataSetTables.Block]);
         }
 
         private static void CopyXPDRBlock(DataTable messages, DataTable settings, DataTable tomessages, DataTable tosettings)

@@ -195,7 +195,7 @@ namespace PelsaDex
                             // Looks up the entry's row in table 17 by its Number column. If no row
                             // matches, the width is not applied. Column 2 holds the interrogation
                             // type.
-                            DataRow[] widthEntryRows = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                            DataRow[] widthEntryRows = tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.InterrTable].Select("Number = " + tableEntry);
                             // Width for pulse index 2 is applied here only when the type is not 6.
                             // For type 6, command 9 sets the same pulse index instead.
                             if (widthEntryRows.Length > 0 && mytools.GetXPDRInterrogationType(widthEntryRows[0][2].ToString()) != 6)
@@ -223,7 +223,7 @@ namespace PelsaDex
 
                             if (double.TryParse(fields[2], out d))
                             {
-                                DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                                DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.InterrTable].Select("Number = " + tableEntry);
                                 // Pulse index 3 through command 8 applies only when the type is
                                 // not 6. Command 20 covers type 6 for the same index.
                                 if (entryRows.Length > 0 && mytools.GetXPDRInterrogationType(entryRows[0][2].ToString()) != 6)
@@ -240,7 +240,7 @@ namespace PelsaDex
                             // value used for both width arguments.
                             if (double.TryParse(fields[2], out d))
                             {
-                                DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                                DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.InterrTable].Select("Number = " + tableEntry);
                                 if (entryRows.Length > 0 && mytools.GetXPDRInterrogationType(entryRows[0][2].ToString()) == 6)
                                 {
                                     tpgeXPDRSDX.PulseVariable = 2;
@@ -253,7 +253,7 @@ namespace PelsaDex
 
                             if (double.TryParse(fields[2], out d))
                             {
-                                DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                                DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.InterrTable].Select("Number = " + tableEntry);
                                 if (entryRows.Length > 0 && mytools.GetXPDRInterrogationType(entryRows[0][2].ToString()) == 6)
                                 {
                                     tpgeXPDRSDX.PulseVariable = 3;
@@ -384,7 +384,7 @@ namespace PelsaDex
 
                         if (double.TryParse(fields[2], out d))
                         {
-                            DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                            DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.InterrTable].Select("Number = " + tableEntry);
                             // Column 1 of the entry's row holds the transmit block mode. Commands
                             // 16 and 17 (indexes 2 and 3) apply only when that mode is not 0.
                             // Commands 18, 19 and 22 (indexes 5, 6 and 4) apply only when it is 0.
@@ -401,7 +401,7 @@ namespace PelsaDex
 
                         if (double.TryParse(fields[2], out d))
                         {
-                            DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                            DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.InterrTable].Select("Number = " + tableEntry);
                             if (entryRows.Length > 0 && mytools.GetSDXTxBlockMode(entryRows[0][1].ToString()) != 0)
                             {
                                 tpgeXPDRSDX.PulseVariable = 3;
@@ -414,7 +414,7 @@ namespace PelsaDex
 
                         if (double.TryParse(fields[2], out d))
                         {
-                            DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                            DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.InterrTable].Select("Number = " + tableEntry);
                             if (entryRows.Length > 0 && mytools.GetSDXTxBlockMode(entryRows[0][1].ToString()) == 0)
                             {
                                 tpgeXPDRSDX.PulseVariable = 5;
@@ -427,7 +427,7 @@ namespace PelsaDex
 
                         if (double.TryParse(fields[2], out d))
                         {
-                            DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                            DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.InterrTable].Select("Number = " + tableEntry);
                             if (entryRows.Length > 0 && mytools.GetSDXTxBlockMode(entryRows[0][1].ToString()) == 0)
                             {
                                 tpgeXPDRSDX.PulseVariable = 6;
@@ -441,7 +441,7 @@ namespace PelsaDex
 
                         if (double.TryParse(fields[2], out d))
                         {
-                            DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[17].Select("Number = " + tableEntry);
+                            DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.InterrTable].Select("Number = " + tableEntry);
                             if (entryRows.Length > 0 && mytools.GetSDXTxBlockMode(entryRows[0][1].ToString()) == 0)
                             {
                                 tpgeXPDRSDX.PulseVariable = 4;
@@ -518,7 +518,7 @@ namespace PelsaDex
                         // given in the value field and syncing entry 1. Until the rows are filled
                         // again, lookups by Number above find nothing, so the conditional width
                         // and spacing commands do nothing.
-                        tpgeXPDRSDX.dataSetSDX.Tables[17].Rows.Clear();
+                        tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.InterrTable].Rows.Clear();
                         tpgeXPDRSDX.SetModeSTableEntry(entryNumbr);
                         tpgeXPDRSDX.SetEntrySync(1);
                         }

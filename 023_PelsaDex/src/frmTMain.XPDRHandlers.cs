@@ -326,7 +326,7 @@ namespace PelsaDex
             {
                 string message = ex.Message;
                 button.Text = "Factory Setup";
-                tpgeXPDRSettings.datasetXPDRMenu.Tables[0].Rows[0][3] = "Factory Setup";
+                tpgeXPDRSettings.datasetXPDRMenu.Tables[(int)eXPDRMenuDataSetTables.XPDRMenu].Rows[0][(int)eXPDRMenuTableCols.FactorySetup] = "Factory Setup";
             }
             this.Cursor = (ActivatedTouchCtrls) ? Cursors.Hand : Cursors.Default;
         }

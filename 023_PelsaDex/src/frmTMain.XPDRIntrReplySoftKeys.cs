@@ -85,8 +85,8 @@ namespace PelsaDex
                 // downlink format. Both go through Convert.ToByte, so each stored value must lie
                 // in 0..255. If cboMasks has no selection, SelectedIndex is -1 and the row lookup
                 // throws.
-                byte messageLength = Convert.ToByte(tpgeXPDRTx.datasetXPDRTx.Tables[(int)TPGEUtilities.DataTableName.MaskMessage].Rows[tpgeXPDRTx.cboMasks.SelectedIndex][4].ToString());
-                byte downLinkFormat = Convert.ToByte(tpgeXPDRTx.datasetXPDRTx.Tables[(int)TPGEUtilities.DataTableName.MaskMessage].Rows[tpgeXPDRTx.cboMasks.SelectedIndex][5].ToString());
+                byte messageLength = Convert.ToByte(tpgeXPDRTx.datasetXPDRTx.Tables[(int)TPGEUtilities.DataTableName.MaskMessage].Rows[tpgeXPDRTx.cboMasks.SelectedIndex][(int)eTPGEXPDRTxMasksTableCols.Length].ToString());
+                byte downLinkFormat = Convert.ToByte(tpgeXPDRTx.datasetXPDRTx.Tables[(int)TPGEUtilities.DataTableName.MaskMessage].Rows[tpgeXPDRTx.cboMasks.SelectedIndex][(int)eTPGEXPDRTxMasksTableCols.Type].ToString());
                 // Field details are built only for these downlink format values. For any other
                 // value the method returns the empty list, and the field grid is not refreshed.
                 if ((downLinkFormat == 1) || (downLinkFormat == 2) || (downLinkFormat == 8) || (downLinkFormat == 11) || (downLinkFormat == 9) || (downLinkFormat == 24) || (downLinkFormat == 10))
@@ -116,9 +116,9 @@ namespace PelsaDex
                     }
                     // Column 1 of the mask row is the message text. The UF rule further down looks
                     // for "Short Message" or "Long Message" in it.
-                    string strTextUF = tpgeXPDRTx.datasetXPDRTx.Tables[(int)TPGEUtilities.DataTableName.MaskMessage].Rows[tpgeXPDRTx.cboMasks.SelectedIndex][1].ToString();
+                    string strTextUF = tpgeXPDRTx.datasetXPDRTx.Tables[(int)TPGEUtilities.DataTableName.MaskMessage].Rows[tpgeXPDRTx.cboMasks.SelectedIndex][(int)eTPGEXPDRTxMasksTableCols.MaskName].ToString();
                     // Column 0 of the mask row is the mask ID. It must fit in Int16.
-                    int fieldIDTemp = Convert.ToInt16(tpgeXPDRTx.datasetXPDRTx.Tables[(int)TPGEUtilities.DataTableName.MaskMessage].Rows[tpgeXPDRTx.cboMasks.SelectedIndex][0].ToString());
+                    int fieldIDTemp = Convert.ToInt16(tpgeXPDRTx.datasetXPDRTx.Tables[(int)TPGEUtilities.DataTableName.MaskMessage].Rows[tpgeXPDRTx.cboMasks.SelectedIndex][(int)eTPGEXPDRTxMasksTableCols.MaskID].ToString());
                     dtFieldDetails = myContainer.GetMaskIDFieldsCollection(fieldIDTemp, binArraySquitter);
                     // The grid table is refreshed from dtFieldDetails before the loop runs. The
                     // loop then writes into dgdTxFields by the same row index, counter, so grid

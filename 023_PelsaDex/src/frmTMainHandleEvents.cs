@@ -317,7 +317,7 @@ namespace PelsaDex
 			FromUIToKernel.ReceiverSettings_RcvdOnOff(System.Convert.ToByte(ctrl.Checked));
             // When the box has no "Checked" binding, the value goes straight into row 0, column 12
             // of the page's own data set, so the stored setting still follows the box.
-            if (ctrl.DataBindings["Checked"].IsBinding) ctrl.DataBindings["Checked"].WriteValue(); else tpgeXPDRDBLInterr.dataSetDblInterr.Tables[0].Rows[0][12] = ctrl.Checked;
+            if (ctrl.DataBindings["Checked"].IsBinding) ctrl.DataBindings["Checked"].WriteValue(); else tpgeXPDRDBLInterr.dataSetDblInterr.Tables[(int)eXPDRDBLInterrDataSetTables.Display].Rows[0][(int)eXPDRDBLInterrDisplayTableCols.Capture] = ctrl.Checked;
 			currentDataSet.AcceptChanges();
 		}
 	}
