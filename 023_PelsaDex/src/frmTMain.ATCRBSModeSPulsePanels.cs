@@ -465,7 +465,7 @@ namespace PelsaDex
             // GetPelrizaScenarioMode into an index into IModePELRIZAScenario before it is shown.
             if (currentScenarioType == eScenarioType.PelrizaHarness)
             {
-                datarowSchema[5] = mytools.IModePELRIZAScenario[mytools.GetPelrizaScenarioMode(currentScenario.dataSetScenario.Tables[51].Rows[0][17].ToString())];
+                datarowSchema[(int)eSceSchemaDisplayTableCols.Mode] = mytools.IModePELRIZAScenario[mytools.GetPelrizaScenarioMode(currentScenario.dataSetScenario.Tables[(int)eTPGEScenarioDataset.RandomSchema].Rows[0][(int)eScenarioRandomSchematableCols.SelectMode].ToString())];
             }
             else
             {

@@ -353,7 +353,7 @@ namespace PelsaDex
                     // Puts the grid's value back in the control and in the bound start cell (table
                     // 0, column 4).
                     ncs.Value = Convert.ToDouble(this.tcasCoordinations.dgdCoordinations[1, tcasCoordinations.dgdCoordinations.CurrentRow.Index].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
-                    this.tcasCoordinations.dataSetCoordination.Tables[0].Rows[0][4] = Convert.ToDouble(this.tcasCoordinations.dgdCoordinations[1, this.tcasCoordinations.dgdCoordinations.CurrentRow.Index].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                    this.tcasCoordinations.dataSetCoordination.Tables[(int)eCoordinationsDataSetTables.Display].Rows[0][(int)eCoordinationsDisplayTableCols.StartTime] = Convert.ToDouble(this.tcasCoordinations.dgdCoordinations[1, this.tcasCoordinations.dgdCoordinations.CurrentRow.Index].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
                     currentDataSet.AcceptChanges();
                 }
             }
@@ -428,7 +428,7 @@ namespace PelsaDex
                     MessageBox.Show("Invalid Value.", AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     nce.Value = Convert.ToDouble(this.tcasCoordinations.dgdCoordinations[2, tcasCoordinations.dgdCoordinations.CurrentRow.Index].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
                     // Restores the bound stop cell (table 0, column 5) from the grid.
-                    this.tcasCoordinations.dataSetCoordination.Tables[0].Rows[0][5] = Convert.ToDouble(this.tcasCoordinations.dgdCoordinations[2, this.tcasCoordinations.dgdCoordinations.CurrentRow.Index].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                    this.tcasCoordinations.dataSetCoordination.Tables[(int)eCoordinationsDataSetTables.Display].Rows[0][(int)eCoordinationsDisplayTableCols.StopTime] = Convert.ToDouble(this.tcasCoordinations.dgdCoordinations[2, this.tcasCoordinations.dgdCoordinations.CurrentRow.Index].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
                     currentDataSet.AcceptChanges();
                 }
             }

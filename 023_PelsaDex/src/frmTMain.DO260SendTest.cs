@@ -549,7 +549,7 @@ namespace PelsaDex
 			this.Cursor = Cursors.WaitCursor;
 			DataRow tmpRowPelrizaSetting = tpgemlat.datasetMLAT.Tables[1].Rows[0];
 			tmpRowPelrizaSetting.BeginEdit();
-			tmpRowPelrizaSetting[8] = tpgeTxDO260.datasetTxDO260.Tables[0].Rows[0][8];
+			tmpRowPelrizaSetting[(int)ePELRIZASetupTableCols.ScenarioMode] = tpgeTxDO260.datasetTxDO260.Tables[0].Rows[0][8];
 			tmpRowPelrizaSetting.EndEdit();
 			this.Cursor = this.ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default;
 		}
@@ -559,7 +559,7 @@ namespace PelsaDex
 			this.Cursor = Cursors.WaitCursor;
 			DataRow tmpRowTCASSetting = tcasmainScreen.dataSetTCASMain.Tables[3].Rows[0];
 			tmpRowTCASSetting.BeginEdit();
-			tmpRowTCASSetting[8] = tpgeTxDO260.datasetTxDO260.Tables[0].Rows[0][8];
+			tmpRowTCASSetting[(int)eTCASSetupTableCols.ScenarioMode] = tpgeTxDO260.datasetTxDO260.Tables[0].Rows[0][8];
 			tmpRowTCASSetting.EndEdit();
 			this.Cursor = this.ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default;
 		}
@@ -569,7 +569,7 @@ namespace PelsaDex
 			this.Cursor = Cursors.WaitCursor;
 			DataRow tmpRowMRSetting = tpgemulti.datasetMultiRx.Tables[1].Rows[0];
 			tmpRowMRSetting.BeginEdit();
-			tmpRowMRSetting[8] = tpgeTxDO260.datasetTxDO260.Tables[0].Rows[0][8];
+			tmpRowMRSetting[(int)eMultiRxSetupTableCols.ScenarioMode] = tpgeTxDO260.datasetTxDO260.Tables[0].Rows[0][8];
 			tmpRowMRSetting.EndEdit();
 			this.Cursor = this.ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default;
 		}

@@ -47,7 +47,7 @@ namespace PelsaDex
                 if (checkBox.DataBindings["Checked"].IsBinding)
                     checkBox.DataBindings["Checked"].WriteValue();
                 else
-                    frmTMain.currentScenario.dataSetScenario.Tables[0].Rows[0][6] = checkBox.Checked;
+                    frmTMain.currentScenario.dataSetScenario.Tables[(int)eTPGEScenarioDataset.Scenario].Rows[0][(int)eScenarioTableCols.StartStop] = checkBox.Checked;
                 frmTMain.currentScenario.dataSetScenario.AcceptChanges();
                 frmTMain.mainScreen.dataSetVersions.Tables[0].Rows[0][3] = checkBox.Checked;
                 frmTMain.mainScreen.dataSetVersions.Tables[0].AcceptChanges();

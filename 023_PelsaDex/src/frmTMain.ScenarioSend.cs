@@ -2,6 +2,7 @@
 using System.ComponentModel;
 using System.Data;
 using TPGEUtilities;
+using AlvaLor;
 
 namespace PelsaDex
 {
@@ -27,8 +28,8 @@ namespace PelsaDex
         {
             if (tcasmainScreen == null)
                 return;
-            DataRow atcrbs = tcasmainScreen.dataSetTCASMain.Tables[1].Rows[0];
-            DataRow modes = tcasmainScreen.dataSetTCASMain.Tables[2].Rows[0];
+            DataRow atcrbs = tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.ATCRBSPosStartEnd].Rows[0];
+            DataRow modes = tcasmainScreen.dataSetTCASMain.Tables[(int)eTCASMainDataSetTables.ModeSPosStartEnd].Rows[0];
             short[] startPulses = new short[20];
             short[] stopPulses = new short[20];
             short[] amplitudePulses = new short[20];
