@@ -28,43 +28,43 @@ public partial class frmTMain : Form
 		int rowIndex = tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index;
 		// Source is always the first row of the transponder transmitter table, and the grid
 		// columns do not follow its column order, so each pairing below must be kept as written.
-		tpgeXPDRSDXITable.dgdTransmitter[10, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PSP1];
-		tpgeXPDRSDXITable.dgdTransmitter[11, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PSP2];
-		tpgeXPDRSDXITable.dgdTransmitter[12, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PSP3];
-		tpgeXPDRSDXITable.dgdTransmitter[13, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PSP5];
-		tpgeXPDRSDXITable.dgdTransmitter[14, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PWP1];
-		tpgeXPDRSDXITable.dgdTransmitter[15, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PWP2];
-		tpgeXPDRSDXITable.dgdTransmitter[16, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PWP3];
-		tpgeXPDRSDXITable.dgdTransmitter[17, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PWP4];
-		tpgeXPDRSDXITable.dgdTransmitter[18, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.Suppression];
-		tpgeXPDRSDXITable.dgdTransmitter[19, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.SLS];
-		tpgeXPDRSDXITable.dgdTransmitter[20, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.SLSPwrDev];
-		tpgeXPDRSDXITable.dgdTransmitter[21, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.TBPwrDev];
-		tpgeXPDRSDXITable.dgdTransmitter[22, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.TBTime];
-		tpgeXPDRSDXITable.dgdTransmitter[23, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.P4PwrDev];
-		tpgeXPDRSDXITable.dgdTransmitter[24, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP1Level];
-		tpgeXPDRSDXITable.dgdTransmitter[25, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP2Level];
-		tpgeXPDRSDXITable.dgdTransmitter[26, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP3Level];
-		tpgeXPDRSDXITable.dgdTransmitter[27, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP4Level];
-		tpgeXPDRSDXITable.dgdTransmitter[28, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP1PwrDev];
-		tpgeXPDRSDXITable.dgdTransmitter[29, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP2PwrDev];
-		tpgeXPDRSDXITable.dgdTransmitter[30, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP3PwrDev];
-		tpgeXPDRSDXITable.dgdTransmitter[31, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP4PwrDev];
-		tpgeXPDRSDXITable.dgdTransmitter[37, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.ElementaryEnhanced];
-		tpgeXPDRSDXITable.dgdTransmitter[38, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.BDS];
-		tpgeXPDRSDXITable.dgdTransmitter[39, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.IIS];
+		tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.PSP1, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PSP1];
+		tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.PSP2, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PSP2];
+		tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.PSP3, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PSP3];
+		tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.PSP5, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PSP5];
+		tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.PWP1, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PWP1];
+		tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.PWP2, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PWP2];
+		tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.PWP3, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PWP3];
+		tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.PWP4, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PWP4];
+		tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.Suppression, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.Suppression];
+		tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.SLS, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.SLS];
+		tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.SLSPwrDev, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.SLSPwrDev];
+		tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.TBPwrDev, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.TBPwrDev];
+		tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.TBTime, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.TBTime];
+		tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.P4PwrDev, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.P4PwrDev];
+		tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.PLP1Level, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP1Level];
+		tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.PLP2Level, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP2Level];
+		tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.PLP3Level, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP3Level];
+		tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.PLP4Level, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP4Level];
+		tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.PLP1PwrDev, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP1PwrDev];
+		tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.PLP2PwrDev, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP2PwrDev];
+		tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.PLP3PwrDev, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP3PwrDev];
+		tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.PLP4PwrDev, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP4PwrDev];
+		tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.ElemEnhanced, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.ElementaryEnhanced];
+		tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.BDS, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.BDS];
+		tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.IIS, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.IIS];
 		// Column 45 must hold a boxed int; the cast throws for any other type. The value is shown
 		// in lowercase hex without padding, so 255 becomes "ff".
-		tpgeXPDRSDXITable.dgdTransmitter[5, rowIndex].Value = Convert.ToString((int)tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.AAInt], 16);
-		tpgeXPDRSDXITable.dgdTransmitter[8, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.Power];
+		tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.AAInt, rowIndex].Value = Convert.ToString((int)tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.AAInt], 16);
+		tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.Power, rowIndex].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.Power];
 		// Only interrogation type 6 carries the three interrogation-grid columns across, and only
 		// when that grid exists, has rows and has a current row; otherwise columns 1 to 3 keep
 		// their old values.
 		if (mytools.GetXPDRInterrogationType(tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.Mode].ToString()) == 6 && tpgeXPDRTx.dgdInterrogation != null && tpgeXPDRTx.dgdInterrogation.Rows.Count > 0 && tpgeXPDRTx.dgdInterrogation.CurrentRow != null)
 		{
-			tpgeXPDRSDXITable.dgdTransmitter[1, rowIndex].Value = tpgeXPDRTx.dgdInterrogation[0, tpgeXPDRTx.dgdInterrogation.CurrentRow.Index].Value;
-			tpgeXPDRSDXITable.dgdTransmitter[2, rowIndex].Value = tpgeXPDRTx.dgdInterrogation[1, tpgeXPDRTx.dgdInterrogation.CurrentRow.Index].Value;
-			tpgeXPDRSDXITable.dgdTransmitter[3, rowIndex].Value = tpgeXPDRTx.dgdInterrogation[2, tpgeXPDRTx.dgdInterrogation.CurrentRow.Index].Value;
+			tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.Mode, rowIndex].Value = tpgeXPDRTx.dgdInterrogation[0, tpgeXPDRTx.dgdInterrogation.CurrentRow.Index].Value;
+			tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.Name, rowIndex].Value = tpgeXPDRTx.dgdInterrogation[1, tpgeXPDRTx.dgdInterrogation.CurrentRow.Index].Value;
+			tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.Frame, rowIndex].Value = tpgeXPDRTx.dgdInterrogation[2, tpgeXPDRTx.dgdInterrogation.CurrentRow.Index].Value;
 		}
 		tpgeXPDRSDXITable.LoadingPage = false;
 	}
