@@ -227,51 +227,51 @@ namespace PelsaDex
 
             // These are written to grid cells directly rather than through the dataset, so they
             // depend on the grid having at least 35 columns.
-            tpgeXPDRDBLInterr.dgdTransmitter[13, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PSP1];
-            tpgeXPDRDBLInterr.dgdTransmitter[14, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PSP2];
-            tpgeXPDRDBLInterr.dgdTransmitter[15, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PSP3];
-            tpgeXPDRDBLInterr.dgdTransmitter[16, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PSP5];
+            tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.PSP1, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PSP1];
+            tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.PSP2, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PSP2];
+            tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.PSP3, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PSP3];
+            tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.PSP5, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PSP5];
 
-            tpgeXPDRDBLInterr.dgdTransmitter[17, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PWP1];
-            tpgeXPDRDBLInterr.dgdTransmitter[18, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PWP2];
-            tpgeXPDRDBLInterr.dgdTransmitter[19, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PWP3];
-            tpgeXPDRDBLInterr.dgdTransmitter[20, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PWP4];
-            tpgeXPDRDBLInterr.dgdTransmitter[21, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.Suppression];
-            tpgeXPDRDBLInterr.dgdTransmitter[22, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.SLS];
-            tpgeXPDRDBLInterr.dgdTransmitter[23, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.SLSPwrDev];
-            tpgeXPDRDBLInterr.dgdTransmitter[24, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.TBPwrDev];
-            tpgeXPDRDBLInterr.dgdTransmitter[25, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.TBTime];
+            tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.PWP1, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PWP1];
+            tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.PWP2, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PWP2];
+            tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.PWP3, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PWP3];
+            tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.PWP4, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PWP4];
+            tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.Suppression, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.Suppression];
+            tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.SLS, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.SLS];
+            tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.SLSPwrDev, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.SLSPwrDev];
+            tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.TBPwrDev, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.TBPwrDev];
+            tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.TBTime, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.TBTime];
 
-            tpgeXPDRDBLInterr.dgdTransmitter[0, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.Mode];
-            tpgeXPDRDBLInterr.dgdTransmitter[26, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.P4PwrDev];
-            tpgeXPDRDBLInterr.dgdTransmitter[27, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP1Level];
-            tpgeXPDRDBLInterr.dgdTransmitter[28, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP2Level];
-            tpgeXPDRDBLInterr.dgdTransmitter[29, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP3Level];
-            tpgeXPDRDBLInterr.dgdTransmitter[30, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP4Level];
-            tpgeXPDRDBLInterr.dgdTransmitter[31, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP1PwrDev];
+            tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.Mode, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.Mode];
+            tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.P4PwrDev, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.P4PwrDev];
+            tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.PLP1Level, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP1Level];
+            tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.PLP2Level, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP2Level];
+            tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.PLP3Level, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP3Level];
+            tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.PLP4Level, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP4Level];
+            tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.PLP1PwrDev, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP1PwrDev];
             // TOKEN_ADJUST_PRIVILEGES is 0x20, so this is grid column 32. Grid columns 31 to 34
             // take transmitter columns 55 to 58 in order.
             tpgeXPDRDBLInterr.dgdTransmitter[TOKEN_ADJUST_PRIVILEGES, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP2PwrDev];
-            tpgeXPDRDBLInterr.dgdTransmitter[33, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP3PwrDev];         
-            tpgeXPDRDBLInterr.dgdTransmitter[34, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP4PwrDev];
-            tpgeXPDRDBLInterr.dgdTransmitter[9, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.ElementaryEnhanced];
-            tpgeXPDRDBLInterr.dgdTransmitter[10, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.BDS];
-            tpgeXPDRDBLInterr.dgdTransmitter[11, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.IIS];
+            tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.PLP3PwrDev, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP3PwrDev];         
+            tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.PLP4PwrDev, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP4PwrDev];
+            tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.ElemEnhanced, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.ElementaryEnhanced];
+            tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.BDS, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.BDS];
+            tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.IIS, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.IIS];
 
             // Writes column 21 into the other transmitter's grid row, so both rows carry the same
             // value. (n + 1) % 2 maps row 0 to 1 and row 1 to 0, which assumes the grid has
             // exactly two transmitter rows.
-            tpgeXPDRDBLInterr.dgdTransmitter[21, (iXPDRTx + 1) % 2].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.Suppression];            
+            tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.Suppression, (iXPDRTx + 1) % 2].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.Suppression];            
 
             if (tpgeXPDRTx.dgdInterrogation != null && tpgeXPDRTx.dgdInterrogation.Rows.Count > 0 && tpgeXPDRTx.dgdInterrogation.CurrentRow != null 
-                && mytools.GetXPDRInterrogationType(tpgeXPDRDBLInterr.dgdTransmitter[0, iXPDRTx].Value.ToString()) == 6)
+                && mytools.GetXPDRInterrogationType(tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.Mode, iXPDRTx].Value.ToString()) == 6)
             {
-                tpgeXPDRDBLInterr.dgdTransmitter[1, iXPDRTx].Value = tpgeXPDRTx.dgdInterrogation[1, tpgeXPDRTx.dgdInterrogation.CurrentRow.Index].Value;
+                tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.Interrogation, iXPDRTx].Value = tpgeXPDRTx.dgdInterrogation[1, tpgeXPDRTx.dgdInterrogation.CurrentRow.Index].Value;
                 string scode = tpgeXPDRTx.dgdInterrogation[2, tpgeXPDRTx.dgdInterrogation.CurrentRow.Index].Value.ToString();
                 // A code longer than 14 characters gets a space at position 14. For example, a
                 // 20-character code becomes 21 characters, with the space after the 14th. A code
                 // of 14 characters or fewer is left unchanged.
-                tpgeXPDRDBLInterr.dgdTransmitter[2, iXPDRTx].Value = scode.Length > 14 ? scode.Insert(14, " ") : scode;
+                tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.Frame, iXPDRTx].Value = scode.Length > 14 ? scode.Insert(14, " ") : scode;
             }
 
             // Both Mode A and Mode C rows are read from Tables[13], so at least two rows are
