@@ -415,7 +415,7 @@ namespace PelsaDex
                     tpgeXPDRDBLInterr.dgdTransmitter.CurrentCell = tpgeXPDRDBLInterr.dgdTransmitter.Rows[0].Cells[0];
                     // Control visibility follows the mode of the first row, which has just been
                     // made current.
-                    tpgeXPDRDBLInterr.SetVisibleControlsByMode(mytools.GetXPDRInterrogationType(tpgeXPDRDBLInterr.dgdTransmitter[0, tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Value.ToString()));
+                    tpgeXPDRDBLInterr.SetVisibleControlsByMode(mytools.GetXPDRInterrogationType(tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.Mode, tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Value.ToString()));
                 }
             }
             // This assumes table 0 of the double-interrogation set already has at least one row.
@@ -490,7 +490,7 @@ namespace PelsaDex
         /// </summary>
         private void DBLInterr_UpdatePulseSchema(Int32 index, eXPDRSDXEditableFields field, bool dobitmap)
         {
-            if (mytools.GetXPDRInterrogationType(tpgeXPDRDBLInterr.dgdTransmitter[0, index].Value.ToString()) == (byte)eMode.DualInterr)
+            if (mytools.GetXPDRInterrogationType(tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.Mode, index].Value.ToString()) == (byte)eMode.DualInterr)
             {
                 // FindIndex returns -1 when no entry matches. That value is passed through to
                 // UpdateITable unchanged.
@@ -518,7 +518,7 @@ namespace PelsaDex
             if (rowi >= 0 && currField.Length > 0 && !tpgeXPDRDBLInterr.LoadingPage)
             {
                 if ((tpgeXPDRSDX.ITable.Count > 0) && !tpgeXPDRDBLInterr.changingRow && (tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count > 0) && (tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow != null) &&
-                    (tpgeXPDRDBLInterr.dgdTransmitter[0, tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Value != null))
+                    (tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.Mode, tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Value != null))
                 {
                     // Every I-table entry is first refreshed for the mode change. Each row's
                     // schema is then reapplied, and only the final pass redraws.
@@ -577,16 +577,16 @@ namespace PelsaDex
                     tpgeXPDRSDX.SetPowerRange(1/*Modo 24BPS*/, Ctrl.SelectedIndex);
                     // An unparsable power cell falls back to the minimum of the power control's
                     // range.
-                    SetXPDRGensPower(new Double[] { mytools.IgnoredPowerLevel, ((Double.TryParse(tpgeXPDRDBLInterr.dgdTransmitter[4, 0].Value.ToString(), out auxPower)) ? auxPower : tpgeXPDRDBLInterr.numPower.Range.Minimum),
-                                                    mytools.IgnoredPowerLevel, ((Double.TryParse(tpgeXPDRDBLInterr.dgdTransmitter[4, 1].Value.ToString(), out auxPower)) ? auxPower : tpgeXPDRDBLInterr.numPower.Range.Minimum),
+                    SetXPDRGensPower(new Double[] { mytools.IgnoredPowerLevel, ((Double.TryParse(tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.Power, 0].Value.ToString(), out auxPower)) ? auxPower : tpgeXPDRDBLInterr.numPower.Range.Minimum),
+                                                    mytools.IgnoredPowerLevel, ((Double.TryParse(tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.Power, 1].Value.ToString(), out auxPower)) ? auxPower : tpgeXPDRDBLInterr.numPower.Range.Minimum),
                                                     mytools.IgnoredPowerLevel, mytools.IgnoredPowerLevel}, Ctrl.SelectedIndex);
                     if (tpgeXPDRDBLInterr.TopRowChanged)
-                        tpgeXPDRSDX.SetInterferencePower((Double.TryParse(tpgeXPDRDBLInterr.dgdTransmitter[4, 0].Value.ToString(), out auxPower)) ? auxPower : tpgeXPDRDBLInterr.numPower.Range.Minimum);
-                    tpgeXPDRDBLInterr.SetPowerDevRange(0/*Fila Superior*/, (Double.TryParse(tpgeXPDRDBLInterr.dgdTransmitter[4, 0].Value.ToString(), out auxPower)) ? auxPower : tpgeXPDRDBLInterr.numPower.Range.Minimum);
-                    tpgeXPDRDBLInterr.SetPowerDevRange(1/*Fila Inferior*/, (Double.TryParse(tpgeXPDRDBLInterr.dgdTransmitter[4, 1].Value.ToString(), out auxPower)) ? auxPower : tpgeXPDRDBLInterr.numPower.Range.Minimum);
+                        tpgeXPDRSDX.SetInterferencePower((Double.TryParse(tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.Power, 0].Value.ToString(), out auxPower)) ? auxPower : tpgeXPDRDBLInterr.numPower.Range.Minimum);
+                    tpgeXPDRDBLInterr.SetPowerDevRange(0/*Fila Superior*/, (Double.TryParse(tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.Power, 0].Value.ToString(), out auxPower)) ? auxPower : tpgeXPDRDBLInterr.numPower.Range.Minimum);
+                    tpgeXPDRDBLInterr.SetPowerDevRange(1/*Fila Inferior*/, (Double.TryParse(tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.Power, 1].Value.ToString(), out auxPower)) ? auxPower : tpgeXPDRDBLInterr.numPower.Range.Minimum);
                 }
                 if ((tpgeXPDRSDX.ITable.Count > 0) && !tpgeXPDRDBLInterr.changingRow && (tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count > 0) && (tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow != null) &&
-                    (tpgeXPDRDBLInterr.dgdTransmitter[4, tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Value != null))
+                    (tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.Power, tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Value != null))
                 {
                     DBLInterr_UpdatePulseSchema(0, eXPDRSDXEditableFields.PowerP2, false);   //SOFTKEY IN ROW 0 HAS PriorityPower
                     if (tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count > 1)

@@ -42,9 +42,9 @@ namespace PelsaDex
 				// PMode AA, *A, *B, **
 				double[] p0p1 = new double[] {
 					mytools.IgnoredPowerLevel,
-					double.TryParse(tpgeXPDRDBLInterr.dgdTransmitter[4, 0].Value.ToString(), out double ptemp1) ? ptemp1 : tpgeXPDRDBLInterr.numPower.Range.Minimum,
+					double.TryParse(tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.Power, 0].Value.ToString(), out double ptemp1) ? ptemp1 : tpgeXPDRDBLInterr.numPower.Range.Minimum,
 					mytools.IgnoredPowerLevel,
-					double.TryParse(tpgeXPDRDBLInterr.dgdTransmitter[4, 1].Value.ToString(), out double ptemp2) ? ptemp2 : tpgeXPDRDBLInterr.numPower.Range.Minimum,
+					double.TryParse(tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.Power, 1].Value.ToString(), out double ptemp2) ? ptemp2 : tpgeXPDRDBLInterr.numPower.Range.Minimum,
 					mytools.IgnoredPowerLevel,
 					mytools.IgnoredPowerLevel
 				};
@@ -61,7 +61,7 @@ namespace PelsaDex
 			}
 
 			if (tpgeXPDRSDX.ITable.Count > 0 && tpgeXPDRDBLInterr.changingRow == false && tpgeXPDRDBLInterr.ChangingPowerRange == false
-				&& tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow != null && tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[4].Value != null)
+				&& tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow != null && tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[(int)eXPDRDBLInterrGridCols.Power].Value != null)
 			{
 				// In each sequence of schema updates, only the last call passes true. For row
 				// rowIntIvaChnGndxA the power update passes false and the interference-power
@@ -89,10 +89,10 @@ namespace PelsaDex
 			currentDataSet.AcceptChanges();
 
 			if (tpgeXPDRDBLInterr.changingRow == false && tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow != null
-				&& tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[3].Value != null)
+				&& tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[(int)eXPDRDBLInterrGridCols.PRF].Value != null)
 			{
 				// if reply mode is RF -  start
-				bool.TryParse(tpgeXPDRDBLInterr.dgdTransmitter[36, tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Value.ToString(), out bool tempset);
+				bool.TryParse(tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.Synchronized, tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Value.ToString(), out bool tempset);
 				// If column 36 does not parse as a bool, tempset stays false and the reply-rate
 				// update below is skipped.
 				bool chkPercentRF = tempset ? true : false;
@@ -128,7 +128,7 @@ namespace PelsaDex
 			currentDataSet.AcceptChanges();
 
 			if (tpgeXPDRSDX.ITable.Count > 0 && tpgeXPDRDBLInterr.changingRow == false && tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow != null
-				 && tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[7].Value != null)
+				 && tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[(int)eXPDRDBLInterrGridCols.Width].Value != null)
 			{
 				// The field passed is Power, even though this handler reacts to a pulse edit.
 				DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, eXPDRSDXEditableFields.Power, true);
@@ -187,7 +187,7 @@ namespace PelsaDex
 			currentDataSet.AcceptChanges();
 
 			if (tpgeXPDRSDX.ITable.Count > 0 && tpgeXPDRDBLInterr.changingRow == false && tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow != null
-				&& tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[6].Value != null)
+				&& tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[(int)eXPDRDBLInterrGridCols.Sync].Value != null)
 			{
 				DBLInterr_UpdatePulseSchema(tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index, eXPDRSDXEditableFields.Power, true);
 			}
@@ -338,7 +338,7 @@ namespace PelsaDex
 			currentDataSet.AcceptChanges();
 
 			if (tpgeXPDRSDX.ITable.Count > 0 && tpgeXPDRDBLInterr.changingRow == false && tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow != null
-				 && tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[8].Value != null)
+				 && tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[(int)eXPDRDBLInterrGridCols.Delay].Value != null)
 			{
 				// A delay on row rowIntIvaChnGndxA also affects the row after it. Both rows are
 				// updated, and only the second call passes true.
@@ -371,7 +371,7 @@ namespace PelsaDex
 			currentDataSet.AcceptChanges();
 
 			if (tpgeXPDRSDX.ITable.Count > 0 && tpgeXPDRDBLInterr.changingRow == false && tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow != null
-				 && tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[8].Value != null)
+				 && tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[(int)eXPDRDBLInterrGridCols.Delay].Value != null)
 			{
 				// Double spacing always updates row 0 and the row after rowIntIvaChnGndxA,
 				// whatever row is current.
@@ -426,7 +426,7 @@ namespace PelsaDex
 			tpgeXPDRDBLInterr.actionEvent = eActionEvent.None;
 
 			if (tpgeXPDRSDX.ITable.Count > 0 && tpgeXPDRDBLInterr.changingRow == false && tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow != null
-				&& tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[0].Value != null)
+				&& tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[(int)eXPDRDBLInterrGridCols.Mode].Value != null)
 			{
 				// Interlacing is applied to every element, using the schema of row
 				// rowIntIvaChnGndxA.
@@ -451,7 +451,7 @@ namespace PelsaDex
 			currentDataSet.AcceptChanges();
 
 			if (tpgeXPDRSDX.ITable.Count > 0 && tpgeXPDRDBLInterr.changingRow == false && tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow != null
-				 && tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[0].Value != null)
+				 && tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[(int)eXPDRDBLInterrGridCols.Mode].Value != null)
 			{
 				// The ratio is applied to every element, using the schema of row
 				// rowIntIvaChnGndxB.
@@ -494,7 +494,7 @@ namespace PelsaDex
 
 
 			if (tpgeXPDRSDX.ITable.Count > 0 && tpgeXPDRDBLInterr.changingRow == false && tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow != null
-				 && tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[5].Value != null)
+				 && tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[(int)eXPDRDBLInterrGridCols.Frequency].Value != null)
 			{
 				// The generator frequencies are set before the pulse schema is refreshed below.
 				TTG7000_XPDRMode_GensFrequency();
@@ -510,7 +510,7 @@ namespace PelsaDex
 	private void HandleEventXPDRDBLTransmitterOnCellValueChanged(object sender, DataGridViewCellEventArgs e)
 	{
 		if (tpgeXPDRSDX.ITable.Count > 0 && tpgeXPDRDBLInterr.changingRow == false && tpgeXPDRDBLInterr.dgdTransmitter.Rows.Count > 0 && tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow != null
-			 && tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[0].Value != null)
+			 && tpgeXPDRDBLInterr.dgdTransmitter.Rows[tpgeXPDRDBLInterr.dgdTransmitter.CurrentRow.Index].Cells[(int)eXPDRDBLInterrGridCols.Mode].Value != null)
 		{
 			// Any cell edit refreshes the schema for the current row, not necessarily for the row
 			// that was edited.
