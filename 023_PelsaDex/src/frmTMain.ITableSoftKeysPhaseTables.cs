@@ -47,7 +47,7 @@ namespace PelsaDex
 				{
                     myContainer.SetDO260(1);
                     
-                    String data = tpgeXPDRSDXITable.dgdTransmitter[3, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value.ToString();
+                    String data = tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.Frame, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value.ToString();
 
 					string messageData = mytools.GetBinFormat(data, NumOfBits);
 

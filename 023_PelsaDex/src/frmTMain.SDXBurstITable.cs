@@ -466,7 +466,7 @@ namespace PelsaDex
                 iremote.BeginEdit();        // 05/02/19
 
                 // A cell that does not parse as a number falls back to -20.0.
-                ispa = double.TryParse(tpgeXPDRSDXITable.dgdTransmitter[8, ischema].Value.ToString(), out ispa) ? ispa : -20.0d;
+                ispa = double.TryParse(tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.Power, ischema].Value.ToString(), out ispa) ? ispa : -20.0d;
                 iremote[9] = ispa;
                 iremote[(int)eXPDRSDXITableDisplayTableCols.Frequency] = tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.Display].Rows[0][(int)eXPDRSDXDisplaytableCols.Frequency];
                 iremote[(int)eXPDRSDXITableDisplayTableCols.CableLoss] = tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.Display].Rows[0][(int)eXPDRSDXDisplaytableCols.CableLoss];
@@ -573,7 +573,7 @@ namespace PelsaDex
                 tpgeXPDRSDXITable.actionEvent = eActionEvent.Nothing;
 
                 // Added 13/09/19
-                if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && !tpgeXPDRSDXITable.LoadingPage && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter[1, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
+                if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && !tpgeXPDRSDXITable.LoadingPage && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.Mode, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
                 {
                     tpgeXPDRSDX.UpdateITable(tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index, eXPDRSDXEditableFields.fldMessageType, true, tpgeXPDRSDXITable.GetSingleInterrSchema(tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
                 }
@@ -589,7 +589,7 @@ namespace PelsaDex
             ThruCollectionForEnablingSoftKeys();
 
             // 10/02/19 - ChangingMessageType is set to true when XPDR_Trigger_Received method is not processing its data received
-            if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && !tpgeXPDRSDXITable.LoadingPage && !tpgeXPDRSDXITable.ChangingMessageType && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter[1, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
+            if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && !tpgeXPDRSDXITable.LoadingPage && !tpgeXPDRSDXITable.ChangingMessageType && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.Mode, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
             {
                 // The table entry is found by RowIndex, not by list position.
                 tpgeXPDRSDX.UpdateITable(tpgeXPDRSDX.ITable.FindIndex(it => it.RowIndex == (Int16)tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index), eXPDRSDXEditableFields.fldMessageType, true, tpgeXPDRSDXITable.GetSingleInterrSchema(tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
@@ -658,13 +658,13 @@ namespace PelsaDex
                         if (tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 1)
                         {
                             // Formatting message
-                            imessage = "Are you sure want to remove the message " + tpgeXPDRSDXITable.dgdTransmitter[2, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value.ToString() + "?";
+                            imessage = "Are you sure want to remove the message " + tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.Name, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value.ToString() + "?";
                             iresult = MessageBox.Show(imessage, AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
                             if (iresult == DialogResult.Yes)
                             {
                                 // Added 13/09/19
-                                if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter[9, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
+                                if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.PRF, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
                                 {
                                     // The table entry is cleared before the grid row is removed,
                                     // while CurrentRow still points at it.
@@ -682,15 +682,15 @@ namespace PelsaDex
                                 for (ivalue = 0; ivalue < tpgeXPDRSDXITable.dgdTransmitter.Rows.Count; ivalue++)
                                 {
                                     // Added 13/09/19
-                                    if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter[9, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
+                                    if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.PRF, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
                                     {
                                         tpgeXPDRSDX.UpdateITable(tpgeXPDRSDX.ITable.FindIndex(it => it.RowIndex == (Int16)ivalue), eXPDRSDXEditableFields.fldMessageType, false, tpgeXPDRSDXITable.GetSingleInterrSchema(ivalue));
                                     }
-                                    tpgeXPDRSDXITable.dgdTransmitter[0, ivalue].Value = ((Int16)(ivalue + 1)).ToString();
+                                    tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.NInterval, ivalue].Value = ((Int16)(ivalue + 1)).ToString();
                                 }
 
                                 // Re-send data because If the only row that remains is 0, it is 1 and it needs to be 0
-                                if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter[9, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
+                                if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.PRF, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
                                 {
                                     // Both schemas are sent again so the remaining rows reach the
                                     // processor with their new indices.

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using CYVIDOR;
 
 namespace PelsaDex
 {
@@ -30,7 +31,7 @@ namespace PelsaDex
 
                             // And... if that's not happening right now && there IS a collection && there are rows in the data grid && one of them is the current one... 
                             // Populate the new row in the Interrogation table with the transponder, reply, and interference information/pointer
-                            if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter[9, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
+                            if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.PRF, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
                             {
                                 // FindIndex returns -1 when no ITable entry has a RowIndex equal
                                 // to the current grid row.
@@ -97,7 +98,7 @@ namespace PelsaDex
 
                 // Populate the appropriate Interrogation Table entry (item) to reflect the newly updated value
                 // And... if that's not happening right now && there IS a collection && there are rows in the data grid && one of them is the current one... 
-                if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter[9, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
+                if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.PRF, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
                 {
                     tpgeXPDRSDX.UpdateITable(tpgeXPDRSDX.ITable.FindIndex(it => it.RowIndex == tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index), TPGEUtilities.eXPDRSDXEditableFields.InterferencePower, true, tpgeXPDRSDXITable.GetSingleInterrSchema(tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
                 }
@@ -122,7 +123,7 @@ namespace PelsaDex
                 // Populate the collection to reflect the newly updated value
                 // And...
                 // If that's not happening right now && there IS a collection && that collection is filled && there are rows in the grid && there IS a current row...
-                if (!tpgeXPDRSDXITable.changingRow && tpgeXPDRSDX.ITable.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter[7, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
+                if (!tpgeXPDRSDXITable.changingRow && tpgeXPDRSDX.ITable.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.Sync, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
                 {
                     // Every row except the last is updated with false, and the last row is updated
                     // on its own below with true, so true is passed only once per change. With a
@@ -159,14 +160,14 @@ namespace PelsaDex
                 currentDataSet.AcceptChanges();
 
                 // If that's not happening right now && there are rows in the grid && there IS a current row...
-                if (!tpgeXPDRSDXITable.changingRow && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter[9, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
+                if (!tpgeXPDRSDXITable.changingRow && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.PRF, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
                 {
                     // Update the reply time based upon the PRF
                     bool blnContShutDown;
                     // Column 7 counts as true only when its text parses as a bool and equals true.
                     // Any other value, including unparsable text, is treated as false, so the
                     // periodic query rate is left unchanged.
-                    bool blnIsContShutDown = bool.TryParse(tpgeXPDRSDXITable.dgdTransmitter[7, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value.ToString(), out blnContShutDown) ? blnContShutDown : false;
+                    bool blnIsContShutDown = bool.TryParse(tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.Sync, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value.ToString(), out blnContShutDown) ? blnContShutDown : false;
                     // Only if we are in auto percent
                     if (blnIsContShutDown == true)
                     {
@@ -213,7 +214,7 @@ namespace PelsaDex
 
                 // And... if that's not happening right now && there IS a collection && we're not updating power ranges right now && there are rows in the data grid && one of them is the current one... 
                 // Update the Interrogation Table to reflect the newly updated value
-                if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && !tpgeXPDRSDXITable.ChangingPowerRange && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Cells[8].Value != null)
+                if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && !tpgeXPDRSDXITable.ChangingPowerRange && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Cells[(int)eXPDRSDXITableDataGrid.Power].Value != null)
                 {
                     // The third argument is true for every row except the top one. The top row
                     // first gets false here, and then a second SingleTimeAndSignal update with
@@ -254,7 +255,7 @@ namespace PelsaDex
                     {
                         // If column 8 of the top row doesn't parse as a double, the interference
                         // power falls back to the lower bound of numPower's range.
-                        tpgeXPDRSDX.SetInterferencePower(double.TryParse(tpgeXPDRSDXITable.dgdTransmitter[8, 0].Value.ToString(), out dblData) ? dblData : tpgeXPDRSDXITable.numPower.Range.Minimum);
+                        tpgeXPDRSDX.SetInterferencePower(double.TryParse(tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.Power, 0].Value.ToString(), out dblData) ? dblData : tpgeXPDRSDXITable.numPower.Range.Minimum);
                     }
                     // For all cases...
                     // Update the interference amplitude range for the user controls accordingly
@@ -263,7 +264,7 @@ namespace PelsaDex
 
                 // And... if that's not happening right now && there IS a collection && there are rows in the grid && one of them is the current one... 
                 // Update the Interrogation Table to reflect the newly updated value
-                if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Cells[8].Value != null)
+                if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Cells[(int)eXPDRSDXITableDataGrid.Power].Value != null)
                 {
                     // Update all rows
                     for (int i = 0; i < tpgeXPDRSDXITable.dgdTransmitter.Rows.Count; i++)
@@ -333,7 +334,7 @@ namespace PelsaDex
         {
             // If that's not happening right now && there IS a collection && there are rows in the data grid && one of them is the current one... 
             // Update the current row in the Interrogation table
-            if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && !tpgeXPDRSDXITable.ChangingMessageType && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter[1, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
+            if (tpgeXPDRSDX.ITable.Count > 0 && !tpgeXPDRSDXITable.changingRow && !tpgeXPDRSDXITable.ChangingMessageType && tpgeXPDRSDXITable.dgdTransmitter.Rows.Count > 0 && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null && tpgeXPDRSDXITable.dgdTransmitter[(int)eXPDRSDXITableDataGrid.Mode, tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index].Value != null)
             {
                 tpgeXPDRSDX.UpdateITable(tpgeXPDRSDX.ITable.FindIndex(it => it.RowIndex == tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index), TPGEUtilities.eXPDRSDXEditableFields.InterferencePower, true, tpgeXPDRSDXITable.GetSingleInterrSchema(tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index));
             }
