@@ -519,7 +519,7 @@ namespace AlvaLor
                             dgdTransmitter[(int)MessageControlIndex.Data, dgdTransmitter.CurrentRow.Index].Value = myTools.GetHexFormat(GetFrameMessage((uint)numAAOrig.Value, ownaddress, al[1].ToString()));
                             break;
                         case (int)eTransmitMode.ModeC:
-                            // ModeC only stores the hex frame again, which line 442 already set,
+                            // ModeC only stores the hex frame again, which is already set above,
                             // and leaves the grid cell unchanged.
                             dataSetTransmitter.Tables[(int)DataSetsControlTransmitter.TransmitterMasksConfig].Rows[cboMasks.SelectedIndex][(int)TransmitterMasksConfigIndex.HexFrame] = al[1];
                             break;

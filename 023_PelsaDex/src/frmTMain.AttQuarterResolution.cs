@@ -53,7 +53,7 @@ namespace PelsaDex
         /// <summary>
         /// Builds the four-byte quarter-dB attenuation argument for generator txnum (0 = Gen A
         /// through 5 = Gen F) from the active test mode's configuration tables. The result is
-        /// always four bytes. It is either the all-0xFF array from line 63 or { txnum, 0, high
+        /// always four bytes. It is either the all-0xFF array it starts with or { txnum, 0, high
         /// byte, low byte } of the looked-up attenuation code.
         /// </summary>
         private byte[] SetAttQuarterResolution(byte txnum)

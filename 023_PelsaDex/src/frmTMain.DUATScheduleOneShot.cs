@@ -265,7 +265,7 @@ namespace PelsaDex
                 short nMaskID = Convert.ToInt16(tbMaskType.Rows[0][0].ToString());
                 string strMaskName = tbMaskType.Rows[0][1].ToString();
                 // The direct (int) cast needs column 0 to hold a boxed Int32, otherwise it throws
-                // InvalidCastException; line 231 goes through a string instead.
+                // InvalidCastException; nMaskID above goes through a string instead.
                 int nMaskData = (int)tbMaskType.Rows[0][0];
                 byte[] bMaskVisualization = (byte[])tbMaskType.Rows[0][2];
                 DataTable tbDF0I = myContainer.GetMaskIDFieldsCollection(nMaskData, bMaskVisualization);

@@ -609,7 +609,7 @@ namespace PelsaDex
                             cadena = tpgeMLatSquitters.dgdSquitter[2, tpgeMLatSquitters.dgdSquitter.CurrentRow.Index].Value.ToString();
                             // Only in this mode are bits 5 to 7 of the binary message forced to a
                             // code that depends on the position type and the AFCA and IMF values.
-                            // These are the three bits after the five-bit DF read at line 563. For
+                            // These are the three bits after the five-bit DF. For
                             // example, position type 2 with AFCA 0 writes "011".
                             if (tcasIntruder.cboMode.SelectedIndex == 1) //Only for messages coming from the intruder
                             {
@@ -790,7 +790,7 @@ namespace PelsaDex
                             tcasIntruder.UpdateIntruderFromSquitters(iNumber, mytools.OwnLatitude, mytools.OwnLongitude, mytools.OwnAltitude, mytools.OwnHeading, (int)lsSquitter[0], lsSquitter[3].ToString(), mytools.GetBytes(mytools.GetBinFormat(cadena, startBit)), this.tpgeMLatMSSquitterDetails.CellValueChanged);
 
                             // The edited squitter's rows are found by its mask id and timestamp
-                            // from before the edit. They store the bytes taken at line 510 and the
+                            // from before the edit. They store bytesMsg, taken before the edit, and the
                             // hex from the grid, not the bits 5 to 7 variant.
                             foreach (DataRow curRow in currentScenario.GetSquittersFromIntruderRowId(iNumber, lastMaskId, lastTimestamp, iType))
                             {
