@@ -706,7 +706,7 @@ namespace PelsaDex
     }
 
     /// <summary>
-    /// The intruder columns the ADS-B target state and aircraft operational status handlers (frmTMain.82) write, in
+    /// The intruder columns the ADS-B target state and aircraft operational status handlers (frmTMain.IntruderAOSCapabilities) write, in
     /// their order: TargetLMG to AOSTC, alike in the dynamic and static intruders' tables.
     /// </summary>
     public enum eJV
@@ -1559,7 +1559,7 @@ namespace PelsaDex
     }
 
     /// <summary>
-    /// The intruder columns the slot ID and TIS-B ID handlers (frmTMain.82) write, alike in the dynamic and static
+    /// The intruder columns the slot ID and TIS-B ID handlers (frmTMain.IntruderAOSCapabilities) write, alike in the dynamic and static
     /// intruders' tables.
     /// </summary>
     public enum eVI

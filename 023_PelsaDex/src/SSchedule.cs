@@ -1,4 +1,4 @@
-// A squitter schedule entry the scenario's squitter flag updates are sent by (frmTMain.159): its time, the squitter it maps to, the waypoint parameter and the mask.
+// A squitter schedule entry the scenario's squitter flag updates are sent by (frmTMain.SquitterScheduleWaypoints): its time, the squitter it maps to, the waypoint parameter and the mask.
 using TPGEUtilities;
 
 namespace PelsaDex

@@ -1,4 +1,4 @@
-// The words the DME and SDX2000 command emulation (frmTMain.25/29/30) compares and answers with: the command-set marker beside ATCCommand, replies, RF power words, formats, the pages' names.
+// The words the DME and SDX2000 command emulation (frmTMain.DMESetControls, frmTMain.SDX2000Gen, frmTMain.SDX2000Measure) compares and answers with: the command-set marker beside ATCCommand, replies, RF power words, formats, the pages' names.
 namespace PelsaDex
 {
     public partial class frmTMain

@@ -1,4 +1,4 @@
-// The table, column and generator names the TCAS generator setup (frmTMain.58) reads the screens' data sets by (the TCAS main, MLat, UAT and versions screens' tables and columns), and its generators' ushort numbers.
+// The table, column and generator names the TCAS generator setup (frmTMain.TTG7000SetupModes) reads the screens' data sets by (the TCAS main, MLat, UAT and versions screens' tables and columns), and its generators' ushort numbers.
 using AlvaLor;
 using TPGEUtilities;
 
