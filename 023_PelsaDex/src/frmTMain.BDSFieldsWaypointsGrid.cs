@@ -268,7 +268,7 @@ namespace PelsaDex
                                 aSoftKey.Control.DisplayPadding = aSoftKey.Control.MaxBits / 4;
 
                                 //To Identify pure list or least list of Discrete Items
-                                if (mytools.IsStrictlyList(aSoftKey.Control.Items.Count, aSoftKey.Control.MaxBits) || aSoftKey.Control.CodingID == TOKEN_ADJUST_PRIVILEGES || aSoftKey.Control.CodingID == 33 || aSoftKey.Control.CodingID == 34)
+                                if (mytools.IsStrictlyList(aSoftKey.Control.Items.Count, aSoftKey.Control.MaxBits) || aSoftKey.Control.CodingID == 32 || aSoftKey.Control.CodingID == 33 || aSoftKey.Control.CodingID == 34)
                                 {
                                     #region Nam uctrl
 

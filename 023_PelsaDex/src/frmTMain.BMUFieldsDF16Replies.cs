@@ -252,7 +252,7 @@ namespace PelsaDex
                                 // listed here. Any other field is shown as a numeric entry with
                                 // discrete names.
                                 if (mytools.IsStrictlyList(tmpSF.Control.Items.Count, tmpSF.Control.MaxBits) ||
-                                    tmpSF.Control.CodingID == TOKEN_ADJUST_PRIVILEGES ||
+                                    tmpSF.Control.CodingID == 32 ||
                                     tmpSF.Control.CodingID == 33 || tmpSF.Control.CodingID == 34)
                                 {
                                     tmpSF.Control.Name = "UCtrlDiscreteText";

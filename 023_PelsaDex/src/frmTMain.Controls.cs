@@ -336,7 +336,7 @@ namespace PelsaDex
                                     // These CodingIDs always use the text discrete editor,
                                     // whatever IsStrictlyList returns.
                                     if (mytools.IsStrictlyList(sfksquitters.Control.Items.Count, sfksquitters.Control.MaxBits) ||
-                                       (sfksquitters.Control.CodingID == TOKEN_ADJUST_PRIVILEGES) ||
+                                       (sfksquitters.Control.CodingID == 32) ||
                                        (sfksquitters.Control.CodingID == 33) ||
                                        (sfksquitters.Control.CodingID == 34))
                                     {

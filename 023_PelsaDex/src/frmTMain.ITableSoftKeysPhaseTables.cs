@@ -258,7 +258,7 @@ namespace PelsaDex
 									// Discrete fields that count as a strict list, or that use one
 									// of these coding IDs, are shown as text choices. All others
 									// use a numeric discrete control.
-									if (mytools.IsStrictlyList(sk.Control.Items.Count, sk.Control.MaxBits) || sk.Control.CodingID == TOKEN_ADJUST_PRIVILEGES || sk.Control.CodingID == 33 || sk.Control.CodingID == 34)
+									if (mytools.IsStrictlyList(sk.Control.Items.Count, sk.Control.MaxBits) || sk.Control.CodingID == 32 || sk.Control.CodingID == 33 || sk.Control.CodingID == 34)
 										{
 										sk.Control.Name = "UCtrlDiscreteText";
 										sk.Control.Format = "discrete";

@@ -376,7 +376,7 @@ namespace PelsaDex {
                                 // three listed. Every other text field becomes a numeric-discrete
                                 // control that takes its range from the branch below.
                                 if (mytools.IsStrictlyList(controlsMLatMSquitter.Control.Items.Count, controlsMLatMSquitter.Control.MaxBits)
-                                || controlsMLatMSquitter.Control.CodingID == TOKEN_ADJUST_PRIVILEGES
+                                || controlsMLatMSquitter.Control.CodingID == 32
                                 || controlsMLatMSquitter.Control.CodingID == 33
                                 || controlsMLatMSquitter.Control.CodingID == 34) {        
                                     controlsMLatMSquitter.Control.Name = "UCtrlDiscreteText";

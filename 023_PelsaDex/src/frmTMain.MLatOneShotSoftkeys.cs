@@ -277,7 +277,7 @@ namespace PelsaDex
 									// The field is shown as a text list when IsStrictlyList holds
 									// for the item count and bit width, or when the coding id is
 									// one of the listed ids. Otherwise it is edited as a number.
-									if (mytools.IsStrictlyList(Field.Control.Items.Count, Field.Control.MaxBits) | Field.Control.CodingID == TOKEN_ADJUST_PRIVILEGES | Field.Control.CodingID == (int)FaultArrayId.DV_SAID | Field.Control.CodingID == (int)FaultArrayId.DV_SYNC_CODE) {
+									if (mytools.IsStrictlyList(Field.Control.Items.Count, Field.Control.MaxBits) | Field.Control.CodingID == 32 | Field.Control.CodingID == (int)FaultArrayId.DV_SAID | Field.Control.CodingID == (int)FaultArrayId.DV_SYNC_CODE) {
 										Field.Control.Name = "UCtrlDiscreteText";
 										Field.Control.Format = "discrete";
 										// A text list starts from the note (column 8), not from

@@ -352,7 +352,7 @@ namespace PelsaDex
                                 // IsStrictlyList test passes. Coding ids 32, Sensitivity_level and
                                 // Heading_Range are also always shown as a list, whatever that
                                 // test returns.
-                                if (mytools.IsStrictlyList(curSK.Control.Items.Count, curSK.Control.MaxBits) || curSK.Control.CodingID == TOKEN_ADJUST_PRIVILEGES || curSK.Control.CodingID == (int)eFieldIDs.Sensitivity_level || curSK.Control.CodingID == (int)eFieldIDs.Heading_Range)
+                                if (mytools.IsStrictlyList(curSK.Control.Items.Count, curSK.Control.MaxBits) || curSK.Control.CodingID == 32 || curSK.Control.CodingID == (int)eFieldIDs.Sensitivity_level || curSK.Control.CodingID == (int)eFieldIDs.Heading_Range)
                                 {
                                     curSK.Control.Name = "UCtrlDiscreteText";
                                     curSK.Control.Format = "discrete";

@@ -253,7 +253,7 @@ namespace PelsaDex
                                 // its coding ID is 32, 33 or 34; every other field gets a numeric
                                 // discrete control.
                                 if ( mytools.IsStrictlyList(newsoftkey.Control.Items.Count, newsoftkey.Control.MaxBits) ||
-                                    newsoftkey.Control.CodingID == TOKEN_ADJUST_PRIVILEGES ||
+                                    newsoftkey.Control.CodingID == 32 ||
                                     newsoftkey.Control.CodingID == 33 ||
                                     newsoftkey.Control.CodingID == 34
                                     )                                    

@@ -692,7 +692,7 @@ namespace PelsaDex
                                         ThruCollectionForEnablingSoftKeys();
                                     }
                                 }
-                                else if (softkeyObject.Control.CodingID == TOKEN_ADJUST_PRIVILEGES ||
+                                else if (softkeyObject.Control.CodingID == 32 ||
                                          softkeyObject.Control.CodingID == 33 || softkeyObject.Control.CodingID == 34)
                                 {
                                     // Cell 8 receives the item text in both of these branches.

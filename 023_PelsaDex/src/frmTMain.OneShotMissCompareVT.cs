@@ -470,7 +470,7 @@ namespace PelsaDex
                                 // a list for its bit width, or when its coding ID is one of the
                                 // listed values. Otherwise it becomes a numeric discrete control.
                                 if (mytools.IsStrictlyList(_SKitem.Control.Items.Count, _SKitem.Control.MaxBits)
-                                    || _SKitem.Control.CodingID == TOKEN_ADJUST_PRIVILEGES
+                                    || _SKitem.Control.CodingID == 32
                                     || _SKitem.Control.CodingID == 33
                                     || _SKitem.Control.CodingID == 34)
                                 {

@@ -434,7 +434,7 @@ namespace PelsaDex
                                 // The text control is used when the coding lists every value the
                                 // bit width allows, or for the listed coding ids. All other
                                 // discrete fields get a numeric entry control.
-                                if (mytools.IsStrictlyList(tmp.Control.Items.Count, tmp.Control.MaxBits) || tmp.Control.CodingID == TOKEN_ADJUST_PRIVILEGES || tmp.Control.CodingID == 0x21 || tmp.Control.CodingID == 0x22)
+                                if (mytools.IsStrictlyList(tmp.Control.Items.Count, tmp.Control.MaxBits) || tmp.Control.CodingID == 0x20 || tmp.Control.CodingID == 0x21 || tmp.Control.CodingID == 0x22)
                                 {
                                     tmp.Control.Name = "UCtrlDiscreteText";
                                     tmp.Control.Format = "discrete";

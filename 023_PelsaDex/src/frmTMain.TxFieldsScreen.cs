@@ -871,7 +871,7 @@ namespace PelsaDex
                                     // A list control is chosen when the attribute list fully
                                     // describes the field, or when the coding ID is one of these
                                     // special IDs. Otherwise a numeric discrete control is built.
-                                    if (mytools.IsStrictlyList(sfield.Control.Items.Count, sfield.Control.MaxBits) || sfield.Control.CodingID == TOKEN_ADJUST_PRIVILEGES || sfield.Control.CodingID == (int)(eLoadSaveActions.loadSimulatedPE) || sfield.Control.CodingID == (int)(eLoadSaveActions.saveSimulatedPE))
+                                    if (mytools.IsStrictlyList(sfield.Control.Items.Count, sfield.Control.MaxBits) || sfield.Control.CodingID == 32 || sfield.Control.CodingID == (int)(eLoadSaveActions.loadSimulatedPE) || sfield.Control.CodingID == (int)(eLoadSaveActions.saveSimulatedPE))
                                     { 
                                         sfield.Control.Name = "UCtrlDiscreteText";
                                         sfield.Control.Format = "discrete";

@@ -320,7 +320,7 @@ namespace PelsaDex
                                     item.Control.DisplayPadding = item.Control.MaxBits / 4;
                                     // These CodingIDs are always shown as a text list, whatever
                                     // IsStrictlyList returns.
-                                    if ((mytools.IsStrictlyList(item.Control.Items.Count, item.Control.MaxBits)) || (item.Control.CodingID == TOKEN_ADJUST_PRIVILEGES) || (item.Control.CodingID == 33) || (item.Control.CodingID == 34))
+                                    if ((mytools.IsStrictlyList(item.Control.Items.Count, item.Control.MaxBits)) || (item.Control.CodingID == 32) || (item.Control.CodingID == 33) || (item.Control.CodingID == 34))
                                     {
                                         item.Control.Name = "UCtrlDiscreteText";
                                         item.Control.Format = "discrete";
@@ -604,7 +604,7 @@ namespace PelsaDex
                                 item.Control.DisplayPadding = item.Control.MaxBits / 4;
                                 // For replies, CodingIDs 103 and 104 also force the text-list
                                 // control, in addition to those listed for interrogations.
-                                if ((mytools.IsStrictlyList(item.Control.Items.Count, item.Control.MaxBits)) || (item.Control.CodingID == 103) || (item.Control.CodingID == 104) || (item.Control.CodingID == TOKEN_ADJUST_PRIVILEGES) || (item.Control.CodingID == 33) || (item.Control.CodingID == 34))
+                                if ((mytools.IsStrictlyList(item.Control.Items.Count, item.Control.MaxBits)) || (item.Control.CodingID == 103) || (item.Control.CodingID == 104) || (item.Control.CodingID == 32) || (item.Control.CodingID == 33) || (item.Control.CodingID == 34))
                                 {
                                     item.Control.Name = "UCtrlDiscreteText";
                                     item.Control.Format = "discrete";
