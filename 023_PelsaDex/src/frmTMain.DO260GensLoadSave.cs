@@ -425,9 +425,9 @@ namespace PelsaDex
                             {
                                 // Converts a 56-bit message whose label (16, 17, 20, 21 or 24)
                                 // needs the long layout: 56 zero bits are inserted at bit offset
-                                // 32 (the constant's value, 0x20), giving 112 bits. Example: 14
+                                // 32, giving 112 bits. Example: 14
                                 // hex digits become 28.
-                                WorkBits = WorkBits.Insert(TOKEN_ADJUST_PRIVILEGES, "0".PadLeft(56, '0'));
+                                WorkBits = WorkBits.Insert(32, "0".PadLeft(56, '0'));
                                 NewMessage = mytools.GetHexFormat(WorkBits);
                             }
                         }
@@ -439,7 +439,7 @@ namespace PelsaDex
                                 // loses the 56 bits that start at bit offset 32 and goes back to
                                 // 56 bits. The insert and the remove use the same offset, so one
                                 // undoes the other.
-                                WorkBits = WorkBits.Remove(TOKEN_ADJUST_PRIVILEGES, 56);
+                                WorkBits = WorkBits.Remove(32, 56);
                                 NewMessage = mytools.GetHexFormat(WorkBits);
                             }
                         }

@@ -597,11 +597,11 @@ namespace PelsaDex
                                 FormatValue = System.Convert.ToByte(rowsIntruders[0][5].ToString());
                                 LengthValue = System.Convert.ToByte(rowsIntruders[0][4].ToString());
                                 bStringData = PelsaDex.frmTMain.mytools.GetBinFormat(rowsIntruders[0][2].ToString(), FormatValue);
-                                // 56 bits starting at TOKEN_ADJUST_PRIVILEGES are replaced by
+                                // 56 bits starting at bit 32 are replaced by
                                 // field 3, which is left-padded to 14 characters before
                                 // conversion. After re-encoding, column 1 is refreshed too, so the
                                 // stored bytes match the new string.
-                                bStringData = bStringData.Remove(TOKEN_ADJUST_PRIVILEGES, 56).Insert(TOKEN_ADJUST_PRIVILEGES, PelsaDex.frmTMain.mytools.GetBinFormat(stringsTempData[3].PadLeft(14, '0'), 56));
+                                bStringData = bStringData.Remove(32, 56).Insert(32, PelsaDex.frmTMain.mytools.GetBinFormat(stringsTempData[3].PadLeft(14, '0'), 56));
                                 PelsaDex.frmTMain.mytools.SplitFrameMessage((UInt32)PelsaDex.frmTMain.mytools.OwnModeSAA, (UInt32)PelsaDex.frmTMain.mytools.OwnModeSAA, LengthValue, FormatValue, PelsaDex.frmTMain.mytools.GetHexFormat(bStringData), ref TypeValue, ref PayloadLengthValue, ref rowPayloadMessageData, ref AddressAnnouncementValue, ref bStringData);
                                 rowsIntruders[0].BeginEdit();
                                 rowsIntruders[0][2] = bStringData;
@@ -775,7 +775,7 @@ namespace PelsaDex
                                 FormatValue = System.Convert.ToByte(rowsIntruders[0][5].ToString());
                                 LengthValue = System.Convert.ToByte(rowsIntruders[0][4].ToString());
                                 bStringData = PelsaDex.frmTMain.mytools.GetBinFormat(rowsIntruders[0][2].ToString(), FormatValue);
-                                bStringData = bStringData.Remove(TOKEN_ADJUST_PRIVILEGES, 56).Insert(TOKEN_ADJUST_PRIVILEGES, PelsaDex.frmTMain.mytools.GetBinFormat(stringsTempData[3].PadLeft(14, '0'), 56));
+                                bStringData = bStringData.Remove(32, 56).Insert(32, PelsaDex.frmTMain.mytools.GetBinFormat(stringsTempData[3].PadLeft(14, '0'), 56));
                                 PelsaDex.frmTMain.mytools.SplitFrameMessage((UInt32)PelsaDex.frmTMain.mytools.OwnModeSAA, (UInt32)PelsaDex.frmTMain.mytools.OwnModeSAA, LengthValue, FormatValue, PelsaDex.frmTMain.mytools.GetHexFormat(bStringData), ref TypeValue, ref PayloadLengthValue, ref rowPayloadMessageData, ref AddressAnnouncementValue, ref bStringData);
                                 rowsIntruders[0].BeginEdit();
                                 rowsIntruders[0][2] = bStringData;
