@@ -494,10 +494,10 @@ namespace PelsaDex
                                 byte capability = 0;
                                 byte df = 0;
                                 byte imf;
-                                // Register number 32 is the value of TOKEN_ADJUST_PRIVILEGES. Every
-                                // row found for it gets the 48 payload bits copied out of register
-                                // 8, and is then re-split with this intruder's address.
-                                bdsRegisterRows = currentScenario.GetBDSRegisterByRegisterNumber(intruderNum, TOKEN_ADJUST_PRIVILEGES, eIType);
+                                // Every row found for register 32 gets the 48 payload bits copied
+                                // out of register 8, and is then re-split with this intruder's
+                                // address.
+                                bdsRegisterRows = currentScenario.GetBDSRegisterByRegisterNumber(intruderNum, 32, eIType);
                                 for (int registerIndex = 0; registerIndex < bdsRegisterRows.Length; ++registerIndex)
                                 {
                                     DataRow registerRow = bdsRegisterRows[registerIndex];
