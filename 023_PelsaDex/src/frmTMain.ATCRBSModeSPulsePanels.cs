@@ -441,7 +441,7 @@ namespace PelsaDex
             datarowSchema[14] = currentScenario.dataSetScenario.Tables[51].Rows[0][27];
             datarowSchema[15] = currentScenario.dataSetScenario.Tables[51].Rows[0][28];
             datarowSchema[16] = currentScenario.dataSetScenario.Tables[51].Rows[0][30];
-            datarowSchema[17] = currentScenario.dataSetScenario.Tables[51].Rows[0][TOKEN_ADJUST_PRIVILEGES];
+            datarowSchema[17] = currentScenario.dataSetScenario.Tables[51].Rows[0][(int)eScenarioRandomSchematableCols.Latitude];
             datarowSchema[18] = currentScenario.dataSetScenario.Tables[51].Rows[0][34];
             datarowSchema[19] = currentScenario.dataSetScenario.Tables[51].Rows[0][36];
 
@@ -580,7 +580,7 @@ namespace PelsaDex
                     }
                     else if (thisColumnName == Enum.GetName(enumEScenarioDataRanPg, eScenarioDataRandom.TCAS_Message_Synchronizer))
                     {
-                        currentScenario.UpdateDataRandomSchema(TOKEN_ADJUST_PRIVILEGES, cBox.Value.ToString());
+                        currentScenario.UpdateDataRandomSchema((int)eScenarioRandomSchematableCols.Latitude, cBox.Value.ToString());
                     }
                     else if (thisColumnName == Enum.GetName(enumEScenarioDataRanPg, eScenarioDataRandom.Velocity_UAT))
                     {

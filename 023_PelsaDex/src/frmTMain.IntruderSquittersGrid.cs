@@ -434,7 +434,7 @@ namespace PelsaDex
                         myFormattedMessageTableIndex = 6;
                         myIntruderMessageTableIndex = 3;
                         myBDSRMessageTableIndex = 8;
-                        myIntruderMessageDataSetIndex = TOKEN_ADJUST_PRIVILEGES;
+                        myIntruderMessageDataSetIndex = (int)eScenarioDynamicTableCols.DF;
                         myPayloadIndex = 33;
                     }
                     if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(myTypeE, eIType.Static))
@@ -662,7 +662,7 @@ namespace PelsaDex
                             myFormattedMessageTableIndex = 6;
                             myIntruderMessageTableIndex = 3;
                             myBDSRMessageTableIndex = 8;
-                            myIntruderMessageDataSetIndex = TOKEN_ADJUST_PRIVILEGES;
+                            myIntruderMessageDataSetIndex = (int)eScenarioDynamicTableCols.DF;
                             myPayloadIndex = 33;                         
                         }
                         if (tcasIntruder.cboType.SelectedItem.ToString() == Enum.GetName(myTypeE, eIType.Static))
@@ -759,7 +759,7 @@ namespace PelsaDex
                         myFormattedMessageTableIndex = 6;
                         myFormattedPairMessageTableIndex = 8;
                         myIntruderMessageTableIndex = 3;
-                        myAltitudeMessageTableSetIndex = TOKEN_ADJUST_PRIVILEGES;
+                        myAltitudeMessageTableSetIndex = (int)eScenarioDynamicTableCols.DF;
                         myPositionMessageSetIndex = 33;
                         myGroundIndex = 6;
                     }
@@ -875,7 +875,7 @@ namespace PelsaDex
                 mySType = eIType.Mode_S;
 
                 myIntruderMessageTableIndex = 3;
-                myAltitudeMessageTableSetIndex = TOKEN_ADJUST_PRIVILEGES;
+                myAltitudeMessageTableSetIndex = (int)eScenarioDynamicTableCols.DF;
                 myAltitudeTableIndex = 5;
                 myAltitudePositionIndex = 8;
                 myPositiveIndex = 15;

@@ -584,8 +584,7 @@ namespace PelsaDex
                 currentScenario.dataSetScenario.Tables[28].Rows.Clear();
                 currentScenario.dataSetScenario.Tables[29].Rows.Clear();
                 currentScenario.dataSetScenario.Tables[31].Rows.Clear();
-                // The constant's value, 32, is the table index used here.
-                currentScenario.dataSetScenario.Tables[TOKEN_ADJUST_PRIVILEGES].Rows.Clear();
+                currentScenario.dataSetScenario.Tables[(int)eTPGEScenarioDataset.DMBSquitters].Rows.Clear();
                 currentScenario.dataSetScenario.Tables[33].Rows.Clear();
 
                 currentScenario.dataSetScenario.Tables[39].Rows.Clear();
@@ -632,7 +631,7 @@ namespace PelsaDex
                 currentScenario.dataSetScenario.Tables[35].Rows.Clear();
                 currentScenario.dataSetScenario.Tables[36].Rows.Clear();
                 currentScenario.dataSetScenario.Tables[31].Rows.Clear();
-                currentScenario.dataSetScenario.Tables[TOKEN_ADJUST_PRIVILEGES].Rows.Clear();
+                currentScenario.dataSetScenario.Tables[(int)eTPGEScenarioDataset.DMBSquitters].Rows.Clear();
                 currentScenario.dataSetScenario.Tables[33].Rows.Clear();
                 currentScenario.dataSetScenario.Tables[39].Rows.Clear();
                 currentScenario.dataSetScenario.Tables[40].Rows.Clear();
