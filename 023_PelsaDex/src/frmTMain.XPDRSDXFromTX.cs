@@ -72,9 +72,8 @@ namespace PelsaDex
             rSDX[(int)eXPDRSDXDisplaytableCols.PLP4Level] = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP4Level];
             rSDX[(int)eXPDRSDXDisplaytableCols.PLP1PwrDev] = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP1PwrDev];
             rSDX[(int)eXPDRSDXDisplaytableCols.PLP2PwrDev] = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP2PwrDev];
-            // TOKEN_ADJUST_PRIVILEGES is 0x20, so this writes column 32. SDX columns 30 to 33
-            // therefore take transmitter columns 55 to 58 in order.
-            rSDX[TOKEN_ADJUST_PRIVILEGES] = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP3PwrDev];
+            // SDX columns 30 to 33 take transmitter columns 55 to 58 in order.
+            rSDX[(int)eXPDRSDXDisplaytableCols.PLP3PwrDev] = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP3PwrDev];
             rSDX[(int)eXPDRSDXDisplaytableCols.PLP4PwrDev] = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP4PwrDev];
             rSDX[(int)eXPDRSDXDisplaytableCols.ElementaryEnhanced] = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.ElementaryEnhanced];
             rSDX[(int)eXPDRSDXDisplaytableCols.IIS] = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.IIS];
@@ -249,9 +248,8 @@ namespace PelsaDex
             tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.PLP3Level, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP3Level];
             tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.PLP4Level, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP4Level];
             tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.PLP1PwrDev, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP1PwrDev];
-            // TOKEN_ADJUST_PRIVILEGES is 0x20, so this is grid column 32. Grid columns 31 to 34
-            // take transmitter columns 55 to 58 in order.
-            tpgeXPDRDBLInterr.dgdTransmitter[TOKEN_ADJUST_PRIVILEGES, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP2PwrDev];
+            // Grid columns 31 to 34 take transmitter columns 55 to 58 in order.
+            tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.PLP2PwrDev, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP2PwrDev];
             tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.PLP3PwrDev, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP3PwrDev];         
             tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.PLP4PwrDev, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.PLP4PwrDev];
             tpgeXPDRDBLInterr.dgdTransmitter[(int)eXPDRDBLInterrGridCols.ElemEnhanced, iXPDRTx].Value = tpgeXPDRTx.datasetXPDRTx.Tables[(int)eTPGEXPDRTxDataSetTables.Display].Rows[0][(int)eTPGEXPDRTxDisplayTableCols.ElementaryEnhanced];

@@ -70,9 +70,7 @@ namespace PelsaDex
                     drXPDR[11] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][13];
                     drXPDR[12] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][30];
                     drXPDR[13] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][31];
-                    // The constant is used here only for its value 32, as a column index between
-                    // 31 and 33.
-                    drXPDR[14] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][TOKEN_ADJUST_PRIVILEGES];
+                    drXPDR[14] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][(int)CYVIDOR.eXPDRSDXDisplaytableCols.PLP3PwrDev];
                     drXPDR[15] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][26];
                     drXPDR[16] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][27];
                     drXPDR[17] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][28];
@@ -102,7 +100,7 @@ namespace PelsaDex
                     drXPDR[14] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][22];
                     drXPDR[15] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][30];
                     drXPDR[16] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][31];
-                    drXPDR[17] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][TOKEN_ADJUST_PRIVILEGES];
+                    drXPDR[17] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][(int)CYVIDOR.eXPDRSDXDisplaytableCols.PLP3PwrDev];
                     drXPDR[18] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][33];
                     drXPDR[19] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][26];
                     drXPDR[20] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][27];
@@ -133,7 +131,7 @@ namespace PelsaDex
                     drXPDR[14] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][22];
                     drXPDR[15] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][30];
                     drXPDR[16] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][31];
-                    drXPDR[17] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][TOKEN_ADJUST_PRIVILEGES];
+                    drXPDR[17] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][(int)CYVIDOR.eXPDRSDXDisplaytableCols.PLP3PwrDev];
                     drXPDR[18] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][33];
                     drXPDR[19] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][26];
                     drXPDR[20] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][27];
@@ -164,7 +162,7 @@ namespace PelsaDex
                     drXPDR[11] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][13];
                     drXPDR[12] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][30];
                     drXPDR[13] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][31];
-                    drXPDR[14] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][TOKEN_ADJUST_PRIVILEGES];
+                    drXPDR[14] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][(int)CYVIDOR.eXPDRSDXDisplaytableCols.PLP3PwrDev];
                     drXPDR[15] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][26];
                     drXPDR[16] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][27];
                     drXPDR[17] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][28];
@@ -192,7 +190,7 @@ namespace PelsaDex
                     drXPDR[14] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][22];
                     drXPDR[15] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][30];
                     drXPDR[16] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][31];
-                    drXPDR[17] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][TOKEN_ADJUST_PRIVILEGES];
+                    drXPDR[17] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][(int)CYVIDOR.eXPDRSDXDisplaytableCols.PLP3PwrDev];
                     drXPDR[18] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][33];
                     drXPDR[19] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][26];
                     drXPDR[20] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][27];
@@ -223,7 +221,7 @@ namespace PelsaDex
                     drXPDR[14] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][22];
                     drXPDR[15] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][30];
                     drXPDR[16] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][31];
-                    drXPDR[17] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][TOKEN_ADJUST_PRIVILEGES];
+                    drXPDR[17] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][(int)CYVIDOR.eXPDRSDXDisplaytableCols.PLP3PwrDev];
                     drXPDR[18] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][33];
                     drXPDR[19] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][26];
                     drXPDR[20] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][27];
@@ -259,7 +257,7 @@ namespace PelsaDex
                     drXPDR[17] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][18];
                     drXPDR[18] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][30];
                     drXPDR[19] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][31];
-                    drXPDR[20] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][TOKEN_ADJUST_PRIVILEGES];
+                    drXPDR[20] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][(int)CYVIDOR.eXPDRSDXDisplaytableCols.PLP3PwrDev];
                     drXPDR[21] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][26];
                     drXPDR[22] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][27];
                     drXPDR[23] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][28];
@@ -386,7 +384,7 @@ namespace PelsaDex
             drXPDR[50] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][29];
             drXPDR[55] = it == 11 ? tpgeXPDRSDX.dataSetSDX.Tables[18].Rows[tpgeXPDRTx.tabPulse.SelectedIndex][19] : tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][30];
             drXPDR[56] = it == 11 ? tpgeXPDRSDX.dataSetSDX.Tables[18].Rows[tpgeXPDRTx.tabPulse.SelectedIndex][20] : tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][31];
-            drXPDR[57] = it == 11 ? tpgeXPDRSDX.dataSetSDX.Tables[18].Rows[tpgeXPDRTx.tabPulse.SelectedIndex][21] : tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][TOKEN_ADJUST_PRIVILEGES];
+            drXPDR[57] = it == 11 ? tpgeXPDRSDX.dataSetSDX.Tables[18].Rows[tpgeXPDRTx.tabPulse.SelectedIndex][21] : tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][(int)CYVIDOR.eXPDRSDXDisplaytableCols.PLP3PwrDev];
             drXPDR[58] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][33];
             drXPDR[68] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][37];
             drXPDR[69] = tpgeXPDRSDX.dataSetSDX.Tables[0].Rows[0][38];
