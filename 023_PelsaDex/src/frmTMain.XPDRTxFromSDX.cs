@@ -16,8 +16,6 @@ namespace PelsaDex
 {
     public partial class frmTMain : System.Windows.Forms.Form
     {
-        internal const int TOKEN_ADJUST_PRIVILEGES = 32;
-
         private bool FromXPDRSDX;
 
         public AlvaLor.TPGEXPDRTx tpgeXPDRTx;
