@@ -739,12 +739,12 @@ namespace PelsaDex
                 {
                     // Throws when no row is current; the catch below then resets the button.
                     int CurRow = this.tcasGndInterrogation.dgdGndInterrogation.CurrentRow.Index;
-                    DialogResult result1;
+                    DialogResult answer;
 
                     string MyDisplay = "Are you sure want to remove the interrogation selected?";
-                    result1 = MessageBox.Show(MyDisplay, this.AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                    answer = MessageBox.Show(MyDisplay, this.AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
-                    if (result1 == DialogResult.Yes)
+                    if (answer == DialogResult.Yes)
                     {
                         this.tcasGndInterrogation.RemoveFrameMessage(CurRow);
                         btn1.Text = "Remove";

@@ -18,7 +18,7 @@ namespace PelsaDex
             int value = 0;
             short imask = 0;
             short result = 0;
-            double result2 = 0;
+            double parsedValue = 0;
             bool newTarget = false;
             bool bCanStart = true;
             string strSelChannel = "";
@@ -99,9 +99,9 @@ namespace PelsaDex
                             // Unparsable epochs fall back to 0 and unparsable power falls back to
                             // -20, so a bad record gives a zero-length span instead of an
                             // exception.
-                            double intStart = double.TryParse(drIntruderInfo["EpochStart"].ToString(), out result2) ? result2 : 0;
-                            double intStop = double.TryParse(drIntruderInfo["EpochStop"].ToString(), out result2) ? result2 : 0;
-                            double intPower = double.TryParse(drIntruderInfo["Power_Level"].ToString(), out result2) ? result2 : -20;
+                            double intStart = double.TryParse(drIntruderInfo["EpochStart"].ToString(), out parsedValue) ? parsedValue : 0;
+                            double intStop = double.TryParse(drIntruderInfo["EpochStop"].ToString(), out parsedValue) ? parsedValue : 0;
+                            double intPower = double.TryParse(drIntruderInfo["Power_Level"].ToString(), out parsedValue) ? parsedValue : -20;
                             // The mask comes from the target's own Target State and Status
                             // squitter row when one exists. Otherwise the default TSSMaskID is
                             // used, and the same value keys every schedule query below.
@@ -267,7 +267,7 @@ namespace PelsaDex
             short iInterval = 1;
             short imask = 0;
             short result = 0;
-            double result2 = 0;
+            double parsedValue = 0;
             bool newTarget = false;
             bool bCanStart = true;
             string strSelChannel = "";
@@ -329,9 +329,9 @@ namespace PelsaDex
                         strSelChannel = scenarioTypeSelected == eScenarioType.MPXClassAttack || scenarioTypeSelected == eScenarioType.SSXMPXPlusClassAttack ? mytools.PELRIZAAllChannels[(byte)currentScenario.ChannelGrouping] : drIntruderInfo["Channel"].ToString();
                         if((drIntruderInfo["Intruder_Mode"].ToString().CompareTo(mytools.AllIntruderModeScenario[(int)eIntruder_Mode_Scenario.AirImSv]) == 0) || (drIntruderInfo["Intruder_Mode"].ToString().CompareTo(mytools.AllIntruderModeScenario[(int)eIntruder_Mode_Scenario.Mode_5]) == 0) ||
                             (drIntruderInfo["Intruder_Mode"].ToString().CompareTo(mytools.AllIntruderModeScenario[(int)eIntruder_Mode_Scenario.Mode_5_Level1]) == 0)) {
-                            double intStart = double.TryParse(drIntruderInfo["EpochStart"].ToString(), out result2) ? result2 : 0;
-                            double intStop = double.TryParse(drIntruderInfo["EpochStop"].ToString(), out result2) ? result2 : 0;
-                            double intPower = double.TryParse(drIntruderInfo["Power_Level"].ToString(), out result2) ? result2 : -20;
+                            double intStart = double.TryParse(drIntruderInfo["EpochStart"].ToString(), out parsedValue) ? parsedValue : 0;
+                            double intStop = double.TryParse(drIntruderInfo["EpochStop"].ToString(), out parsedValue) ? parsedValue : 0;
+                            double intPower = double.TryParse(drIntruderInfo["Power_Level"].ToString(), out parsedValue) ? parsedValue : -20;
                             DataRow[] drTSSMaskID = currentScenario.SelectSquitters("INumber = " + iTarget.ToString() + " And " + " Name LIKE '%TARGET STATE AND STATUS%'", eIType.Static);
                             if(drTSSMaskID.Length > 0) {
                                 imask = short.TryParse(drTSSMaskID[0]["MaskID"].ToString(), out result) ? result : mytools.TSSMaskID;
@@ -393,7 +393,7 @@ namespace PelsaDex
             string[] sAOSInfo = System.Text.Encoding.ASCII.GetString(data).Split(new char[] { ',' });
             short imask = 0;
             short result = 0;
-            double result2 = 0;
+            double parsedValue = 0;
             string strSelChannel = "";
             bool bCanStart = true;
 
@@ -445,9 +445,9 @@ namespace PelsaDex
                         strSelChannel = scenarioTypeSelected == eScenarioType.MPXClassAttack || scenarioTypeSelected == eScenarioType.SSXMPXPlusClassAttack ? mytools.PELRIZAAllChannels[(byte)currentScenario.ChannelGrouping] : drIntruderInfo["TxChannel"].ToString();
                         if ((drIntruderInfo["Intruder_Mode"].ToString().CompareTo(mytools.AllIntruderModeScenario[(int)eIntruder_Mode_Scenario.AirImSv]) == 0) || (drIntruderInfo["Intruder_Mode"].ToString().CompareTo(mytools.AllIntruderModeScenario[(int)eIntruder_Mode_Scenario.Mode_5]) == 0) ||
                             (drIntruderInfo["Intruder_Mode"].ToString().CompareTo(mytools.AllIntruderModeScenario[(int)eIntruder_Mode_Scenario.Mode_5_Level1]) == 0)) {
-                            double intStart = double.TryParse(drIntruderInfo["EpochStart"].ToString(), out result2) ? result2 : 0;
-                            double intStop = double.TryParse(drIntruderInfo["EpochStop"].ToString(), out result2) ? result2 : 0;
-                            double intPower = double.TryParse(drIntruderInfo["Power_Level"].ToString(), out result2) ? result2 : -20;
+                            double intStart = double.TryParse(drIntruderInfo["EpochStart"].ToString(), out parsedValue) ? parsedValue : 0;
+                            double intStop = double.TryParse(drIntruderInfo["EpochStop"].ToString(), out parsedValue) ? parsedValue : 0;
+                            double intPower = double.TryParse(drIntruderInfo["Power_Level"].ToString(), out parsedValue) ? parsedValue : -20;
                             // The mask comes from the target's Aircraft Operational Status
                             // squitter row, or else the default AOSMaskID is used.
                             DataRow[] drTSSMaskID = currentScenario.SelectSquitters("INumber = " + iTarget.ToString() + " And " + " Name LIKE '%AIRCRAFT OPERATIONAL STATUS%'", eIType.Dynamic);
