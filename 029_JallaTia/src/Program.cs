@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data.SqlClient;
 
 using Microsoft.SqlServer.Management.Common;
@@ -37,7 +38,7 @@ namespace JallaTia
             login.PasswordExpirationEnabled = false;
             login.PasswordPolicyEnforced = false;
             login.Enable();
-            login.ChangePassword("CHANGE_ME");
+            login.ChangePassword(ConfigurationManager.AppSettings["SaPassword"]);
             // The login mode is a server setting and is written only by this Alter call.
             srv.Alter();
 		}
