@@ -53,5 +53,15 @@ namespace Tests
             eRGSTypeOfQuery query;
             Assert.Equal("S1403CMDS 30,ON,\"CAL\"", Last(set, "SPR=ON;CAL", out query));
         }
+
+        // A long sequence message: prefix, 28 octal digits and the 8-digit last field, sent as two
+        // 56-bit words in hex.
+        [Fact]
+        public void S1403C_LongSequenceMessage_IsSentAsItsTwoWords()
+        {
+            S1403DLCommands set = new S1403DLCommands { s1403c_mode = true };
+            eRGSTypeOfQuery query;
+            Assert.Equal("XPDR_SEQ L,885397705397705397705329CBB8", Last(set, "SQ1;\"L\";17;0123456701234567012345670123;12345670", out query));
+        }
     }
 }

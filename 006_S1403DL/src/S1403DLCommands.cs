@@ -2869,14 +2869,9 @@ namespace S1403DL
                                                 command_string = command_string.Substring((pos_1 + 1));
                                                 pos_1 = command_string.IndexOf(';');
 
-                                                // A 28-character field is skipped so that the
-                                                // following field is parsed.
+                                                // The long form needs exactly 28 octal digits before
+                                                // the final field.
                                                 if (pos_1 == 28)
-                                                {
-                                                    command_string = command_string.Substring((pos_1 + 1));
-                                                }
-
-                                                if (pos_1 == 21)
                                                 {
                                                     // The long form takes 17 octal digits into word 1
                                                     // from bit 1. The 18th digit's high bit goes to bit
