@@ -55,13 +55,14 @@ namespace Tests
         }
 
         // A long sequence message: prefix, 28 octal digits and the 8-digit last field, sent as two
-        // 56-bit words in hex.
+        // 56-bit words in hex, the second kept at its 14 digits.
         [Fact]
         public void S1403C_LongSequenceMessage_IsSentAsItsTwoWords()
         {
             S1403DLCommands set = new S1403DLCommands { s1403c_mode = true };
             eRGSTypeOfQuery query;
             Assert.Equal("XPDR_SEQ L,885397705397705397705329CBB8", Last(set, "SQ1;\"L\";17;0123456701234567012345670123;12345670", out query));
+            Assert.Equal("XPDR_SEQ L,885397705397700029CBB829CBB8", Last(set, "SQ1;\"L\";17;0123456701234567000012345670;12345670", out query));
         }
     }
 }

@@ -2884,9 +2884,9 @@ namespace S1403DL
                                                     command_string = command_string.Substring((pos_1 + 1));
                                                     seq_message_2 |= Convert.ToInt64(command_string, 8);
 
-                                                    // The two words are joined as hex without zero
-                                                    // padding, so word 2 is not padded to a fixed width.
-                                                    command = Encoding.ASCII.GetBytes("XPDR_SEQ L," + Convert.ToString(seq_message_1, 16).ToUpper() + Convert.ToString(seq_message_2, 16).ToUpper());
+                                                    // The two words are joined as hex, word 2 padded
+                                                    // to its 14 digits.
+                                                    command = Encoding.ASCII.GetBytes("XPDR_SEQ L," + Convert.ToString(seq_message_1, 16).ToUpper() + Convert.ToString(seq_message_2, 16).ToUpper().PadLeft(14, '0'));
                                                 }
                                             }
                                         }
