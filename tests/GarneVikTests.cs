@@ -40,6 +40,17 @@ namespace Tests
             Assert.Throws<NullReferenceException>(() => ApplicationConfig.GetConfigValueFromPathName(path, "Chamber", "PathLoss0"));
         }
 
+        // A comment and an entry without a key, such as clear, are passed over on reads and writes.
+        [Fact]
+        public void ACommentAndAClearEntryArePassedOver()
+        {
+            string path = WriteSettings();
+            File.WriteAllText(path, File.ReadAllText(path).Replace("<Kernel>", "<Kernel><!-- kernel link --><clear/>"));
+            Assert.Equal("2050", ApplicationConfig.GetConfigValueFromPathName(path, "Kernel", "PortNumber"));
+            ApplicationConfig.SetConfigValueFromPathName(path, "Kernel", "PortNumber", "2051");
+            Assert.Equal("2051", ApplicationConfig.GetConfigValueFromPathName(path, "Kernel", "PortNumber"));
+        }
+
         // A value written is read back, the section's other entries kept (the front end writes its
         // scope ports, then reads every setting at its next start).
         [Fact]

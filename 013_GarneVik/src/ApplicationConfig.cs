@@ -14,8 +14,8 @@ namespace GarneVik
     public class ApplicationConfig
     {
         /// <summary>
-        /// These attribute names must match the entries in the section exactly. An entry without a
-        /// "key" attribute cannot be compared.
+        /// These attribute names must match the entries in the section exactly. A comment or an
+        /// entry without a "key" attribute, such as clear, is passed over.
         /// </summary>
         private const string SETTING_KEY_NAME = "key";
         private const string SETTING_VALUE_NAME = "value";
@@ -48,14 +48,14 @@ namespace GarneVik
 
                 if (ConfigurationSectionXml.DocumentElement.Attributes["file"] == null)
                 {
-                    // ChildNodes[0] is the section's root element, and each of its children is
-                    // taken as an entry. The first entry whose "key" matches wins, so later
-                    // duplicates are never read.
-                    foreach (XmlElement ApplicationSettingsValue in ConfigurationSectionXml.ChildNodes[0])
+                    // ChildNodes[0] is the section's root element, and each of its children with
+                    // a "key" is taken as an entry. The first entry whose "key" matches wins, so
+                    // later duplicates are never read.
+                    foreach (XmlNode ApplicationSettingsValue in ConfigurationSectionXml.ChildNodes[0])
                     {
                         // The comparison is ordinal and case-sensitive, so "Port" and "port" are
                         // different keys.
-                        if (ApplicationSettingsValue.Attributes[SETTING_KEY_NAME].Value == KeyName)
+                        if (ApplicationSettingsValue.Attributes?[SETTING_KEY_NAME]?.Value == KeyName)
                         {
                             return ApplicationSettingsValue.Attributes[SETTING_VALUE_NAME].Value;
                         }
@@ -107,9 +107,9 @@ namespace GarneVik
 
                 if (ConfigurationSectionXml.DocumentElement.Attributes["file"] == null)
                 {
-                    foreach (XmlElement ApplicationSettingsValue in ConfigurationSectionXml.ChildNodes[0])
+                    foreach (XmlNode ApplicationSettingsValue in ConfigurationSectionXml.ChildNodes[0])
                     {
-                        if (ApplicationSettingsValue.Attributes[SETTING_KEY_NAME].Value == KeyName)
+                        if (ApplicationSettingsValue.Attributes?[SETTING_KEY_NAME]?.Value == KeyName)
                         {
                             return ApplicationSettingsValue.Attributes[SETTING_VALUE_NAME].Value;
                         }
@@ -153,9 +153,9 @@ namespace GarneVik
 
                 if (ConfigurationSectionXml.DocumentElement.Attributes["file"] == null)
                 {
-                    foreach (XmlElement ApplicationSettingsValue in ConfigurationSectionXml.ChildNodes[0])
+                    foreach (XmlNode ApplicationSettingsValue in ConfigurationSectionXml.ChildNodes[0])
                     {
-                        if (ApplicationSettingsValue.Attributes[SETTING_KEY_NAME].Value == KeyName)
+                        if (ApplicationSettingsValue.Attributes?[SETTING_KEY_NAME]?.Value == KeyName)
                         {
                             return ApplicationSettingsValue.Attributes[SETTING_VALUE_NAME].Value;
                         }
@@ -211,9 +211,9 @@ namespace GarneVik
                 {
                     // Every entry with a matching key is updated, not only the first one. If no
                     // key matches, nothing is added, but the section is still saved.
-                    foreach (XmlElement ApplicationSettingsValue in ConfigurationSectionXml.ChildNodes[0])
+                    foreach (XmlNode ApplicationSettingsValue in ConfigurationSectionXml.ChildNodes[0])
                     {
-                        if (ApplicationSettingsValue.Attributes[SETTING_KEY_NAME].Value == KeyName)
+                        if (ApplicationSettingsValue.Attributes?[SETTING_KEY_NAME]?.Value == KeyName)
                         {
                             ApplicationSettingsValue.Attributes[SETTING_VALUE_NAME].Value = Value;
                         }
@@ -257,9 +257,9 @@ namespace GarneVik
 
                 if (ConfigurationSectionXml.DocumentElement.Attributes["file"] == null)
                 {
-                    foreach (XmlElement ApplicationSettingsValue in ConfigurationSectionXml.ChildNodes[0])
+                    foreach (XmlNode ApplicationSettingsValue in ConfigurationSectionXml.ChildNodes[0])
                     {
-                        if (ApplicationSettingsValue.Attributes[SETTING_KEY_NAME].Value == KeyName)
+                        if (ApplicationSettingsValue.Attributes?[SETTING_KEY_NAME]?.Value == KeyName)
                         {
                             ApplicationSettingsValue.Attributes[SETTING_VALUE_NAME].Value = Value;
                         }
@@ -298,9 +298,9 @@ namespace GarneVik
 
                 if (ConfigurationSectionXml.DocumentElement.Attributes["file"] == null)
                 {
-                    foreach (XmlElement ApplicationSettingsValue in ConfigurationSectionXml.ChildNodes[0])
+                    foreach (XmlNode ApplicationSettingsValue in ConfigurationSectionXml.ChildNodes[0])
                     {
-                        if (ApplicationSettingsValue.Attributes[SETTING_KEY_NAME].Value == KeyName)
+                        if (ApplicationSettingsValue.Attributes?[SETTING_KEY_NAME]?.Value == KeyName)
                         {
                             ApplicationSettingsValue.Attributes[SETTING_VALUE_NAME].Value = Value;
                         }
