@@ -153,6 +153,18 @@ namespace Tests
             File.Delete(file);
         }
 
+        // Initialising with an empty special-test table still leaves it its one blank row.
+        [Fact]
+        public void Do260_InitializeTest_OnAnEmptySpecialTestTable_LeavesItsBlankRow()
+        {
+            using (TPGETxDO260 t = new TPGETxDO260(new TPGEContainer()))
+            {
+                t.InitializeTest();
+                Assert.Single(t.datasetTxDO260.Tables[3].Rows);
+                Assert.Equal(56, t.GetChipsSize());
+            }
+        }
+
         [Fact]
         public void MR1030_BdsSetWithNoGridRow_ReachesTheFrontEnd()
         {

@@ -480,14 +480,14 @@ namespace AlvaLor
                 this.datasetTxDO260.Tables[0].Rows[0].EndEdit();
             }
             System.Data.DataRow InitRow;
-            // The blank row replaces existing content only when the table already had rows. An
-            // empty table stays empty, and GetChipsSize would then fail on Rows[0].
+            // The blank row replaces any existing content, and an empty table gets it too, so
+            // GetChipsSize always finds Rows[0].
             if (this.datasetTxDO260.Tables[3].Rows.Count > 0)
             {
                 this.datasetTxDO260.Tables[3].Rows.Clear();
-                InitRow = this.datasetTxDO260.Tables[3].NewRow();
-                this.datasetTxDO260.Tables[3].Rows.Add(InitRow);
             }
+            InitRow = this.datasetTxDO260.Tables[3].NewRow();
+            this.datasetTxDO260.Tables[3].Rows.Add(InitRow);
             // Clearing first keeps the loop below from adding a second set of generator rows.
             if (this.datasetTxDO260.Tables[2].Rows.Count > 0)
             {
