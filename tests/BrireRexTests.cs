@@ -259,6 +259,37 @@ namespace Tests
             listener.Stop();
         }
 
+        /// <summary>A dynamic Mode S intruder whose reply probability changes from pattern 5 (1) to 2 (0.4)
+        /// at its next waypoint: the front end is told that waypoint's pattern.</summary>
+        [Fact]
+        public void ADynamicIntrudersChangedReplyProbabilityReachesTheFrontEndAsItsPattern()
+        {
+            frmMain k = Kernel();
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            TcpClient ui = new TcpClient("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+            k.myUserConnection = new ArrayList { new ListenerClass.UserConnection(listener.AcceptTcpClient()) };
+            k.myUserConnectionName = new ArrayList { "Touch" };
+            foreach (string lockName in new[] { "BroadcastLock", "thisLock" })
+                typeof(frmMain).GetField(lockName, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(k, new object());
+            k.mytools = new TPGEUtility();
+            k.myRGS2000Parser = new RGS2000.RGSCommands();
+            RGS2000.intruder_settings intruder = new RGS2000.intruder_settings(1) { type = (byte)'S', waypoints = 2, stop_time = 20 };
+            intruder.time[1] = 10;
+            intruder.reply_probability[0] = 5;
+            intruder.reply_probability[1] = intruder.reply_probability[2] = 2;
+            k.myRGS2000Parser.intruder[0] = intruder;
+
+            typeof(IRSParser).GetMethod("DoExtractIntruderFromStructure", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new IRSParser(k), null);
+            NetworkStream s = ui.GetStream();
+            s.ReadTimeout = 5000;
+            string waypoint = "";
+            for (TMessage m; !waypoint.StartsWith("Reply Prob. Pattern") && (m = Receive(s, 0x53, 0x22, 5)) != null;)
+                waypoint = Encoding.ASCII.GetString(m.Packet, 22, m.Packet.Length - 22);
+            Assert.Equal("Reply Prob. Pattern:0.4:", waypoint);
+            listener.Stop();
+        }
+
         [Fact]
         public void AnUnknownCommandIsTakenByNoCommandSetAndAnsweredWithTheCommandError()
         {

@@ -506,14 +506,12 @@ namespace BrireRex
                                         {
                                             if (intruder[index].dyn_static == true)
                                             {
-                                                // The value passed to GetProbabilityPatternName is
-                                                // reduced by the range check: only 0 passes through
-                                                // as itself, and any other value becomes 0.
-                                                myform.FromKernelToUI_Scenario_DynamicWaypoint(n, intruder[index].time[i], 0, 0, System.Convert.ToByte(true), "Reply Prob. Pattern", myform.mytools.GetProbabilityPatternName((intruder[index].reply_probability[i] >= 0) && (intruder[index].reply_probability[i] <= 0) ? ((byte)intruder[index].reply_probability[i]) : ((byte)0)), 0, 0, "", 0, 0, 0);
+                                                // A pattern outside 0-5 is sent as pattern 0.
+                                                myform.FromKernelToUI_Scenario_DynamicWaypoint(n, intruder[index].time[i], 0, 0, System.Convert.ToByte(true), "Reply Prob. Pattern", myform.mytools.GetProbabilityPatternName((intruder[index].reply_probability[i] >= 0) && (intruder[index].reply_probability[i] <= 0x05) ? ((byte)intruder[index].reply_probability[i]) : ((byte)0)), 0, 0, "", 0, 0, 0);
                                             }
                                             else
                                             {
-                                                myform.FromKernelToUI_Scenario_StaticWaypoint(m, intruder[index].time[i], 0, 0, System.Convert.ToByte(true), "Reply Prob. Pattern", myform.mytools.GetProbabilityPatternName((intruder[index].reply_probability[i] >= 0) && (intruder[index].reply_probability[i] <= 0) ? ((byte)intruder[index].reply_probability[i]) : ((byte)0)), 0, 0, "", 0, 0, 0);
+                                                myform.FromKernelToUI_Scenario_StaticWaypoint(m, intruder[index].time[i], 0, 0, System.Convert.ToByte(true), "Reply Prob. Pattern", myform.mytools.GetProbabilityPatternName((intruder[index].reply_probability[i] >= 0) && (intruder[index].reply_probability[i] <= 0x05) ? ((byte)intruder[index].reply_probability[i]) : ((byte)0)), 0, 0, "", 0, 0, 0);
                                             }
                                         }
 
@@ -522,11 +520,11 @@ namespace BrireRex
                                             if (intruder[index].dyn_static == true)
                                             {
 
-                                                myform.FromKernelToUI_Scenario_DynamicWaypoint(n, intruder[index].time[i], 0, 0, System.Convert.ToByte(true), "Squitter Prob. Pattern", myform.mytools.GetProbabilityPatternName((intruder[index].squitter_probability[i] >= 0) && (intruder[index].squitter_probability[i] <= 0) ? ((byte)intruder[index].squitter_probability[i]) : ((byte)0)), 0, 0, "", 0, 0, 0);
+                                                myform.FromKernelToUI_Scenario_DynamicWaypoint(n, intruder[index].time[i], 0, 0, System.Convert.ToByte(true), "Squitter Prob. Pattern", myform.mytools.GetProbabilityPatternName((intruder[index].squitter_probability[i] >= 0) && (intruder[index].squitter_probability[i] <= 0x05) ? ((byte)intruder[index].squitter_probability[i]) : ((byte)0)), 0, 0, "", 0, 0, 0);
                                             }
                                             else
                                             {
-                                                myform.FromKernelToUI_Scenario_StaticWaypoint(m, intruder[index].time[i], 0, 0, System.Convert.ToByte(true), "Squitter Prob. Pattern", myform.mytools.GetProbabilityPatternName((intruder[index].squitter_probability[i] >= 0) && (intruder[index].squitter_probability[i] <= 0) ? ((byte)intruder[index].squitter_probability[i]) : ((byte)0)), 0, 0, "", 0, 0, 0);
+                                                myform.FromKernelToUI_Scenario_StaticWaypoint(m, intruder[index].time[i], 0, 0, System.Convert.ToByte(true), "Squitter Prob. Pattern", myform.mytools.GetProbabilityPatternName((intruder[index].squitter_probability[i] >= 0) && (intruder[index].squitter_probability[i] <= 0x05) ? ((byte)intruder[index].squitter_probability[i]) : ((byte)0)), 0, 0, "", 0, 0, 0);
                                             }
                                         }
 
