@@ -546,10 +546,8 @@ namespace CYVIDOR
                                     TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
                                     false, 
                                     GetSingleDoubleInterrSchema(r));
-                                // Unlike the high power call above, this TB refresh passes x
-                                // itself as the index, not the result of FindIndex.
                                 if (j == rc)
-                                    UpdateITable(x, TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
+                                    UpdateITable(ITable.FindIndex(it => it.RowIndex == x && it.Mode == mode), TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
                                         true, 
                                         GetSingleDoubleInterrSchema(r));
                                 break;
@@ -588,9 +586,8 @@ namespace CYVIDOR
                                         .FindIndex(it => it.RowIndex == x && it.Mode == mode),
                                     TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevel_dBW, 
                                     false, GetSingleDoubleInterrSchema(r));
-                                // The TB refresh here also passes x directly, matching mode 127.
                                 if (j == rc)
-                                    UpdateITable(x, TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
+                                    UpdateITable(ITable.FindIndex(it => it.RowIndex == x && it.Mode == mode), TPGEUtilities.eXPDRSDXEditableFields.HighPwrLevelTB_dBW, 
                                         true, 
                                         GetSingleDoubleInterrSchema(r));
                                 break;
