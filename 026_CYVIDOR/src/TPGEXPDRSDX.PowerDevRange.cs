@@ -481,10 +481,7 @@ namespace CYVIDOR
 
                                         if (DBSCLRowCounter == DBSCLInterrTableRowCount)
                                         {
-                                            // These after-pulse cases pass the top/bottom marker
-                                            // itself as the index, instead of searching by marker
-                                            // and mode as the other cases do.
-                                            UpdateITable(TopBotVal, eXPDRSDXEditableFields.TBPwrDevMin, true, GetSingleDoubleInterrSchema(DBSCLInterrRow));
+                                            UpdateITable(ITable.FindIndex(it => it.RowIndex == TopBotVal && it.Mode == (int)TempMode), eXPDRSDXEditableFields.TBPwrDevMin, true, GetSingleDoubleInterrSchema(DBSCLInterrRow));
                                         }
                                     }
 
@@ -521,7 +518,7 @@ namespace CYVIDOR
 
                                         if (DBSCLRowCounter == DBSCLInterrTableRowCount)
                                         {
-                                            UpdateITable(TopBotVal, eXPDRSDXEditableFields.TBPwrDevMin, true, GetSingleDoubleInterrSchema(DBSCLInterrRow));
+                                            UpdateITable(ITable.FindIndex(it => it.RowIndex == TopBotVal && it.Mode == (int)TempMode), eXPDRSDXEditableFields.TBPwrDevMin, true, GetSingleDoubleInterrSchema(DBSCLInterrRow));
                                         }
                                     }
 
