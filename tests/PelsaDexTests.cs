@@ -13,8 +13,6 @@ namespace Tests
 {
     public class PelsaDexTests
     {
-        static readonly string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "023_PelsaDex", "bin", "Debug", "PelsaDex.exe"));
-
         /// <summary>A loopback listener in the kernel's place on 127.0.0.1:2050, as App.config names it.</summary>
         static TcpListener Kernel()
         {
@@ -163,6 +161,45 @@ namespace Tests
             byte[] b = new byte[n];
             for (int got = 0; got < n;) got += s.Read(b, got, n - got);
             return b;
+        }
+    }
+
+    /// <summary>Values the front end reads back or sends on from a screen: a burst spacing, the transponder's last state, the
+    /// traffic generator's addresses.</summary>
+    [Collection("FrontEnd")]
+    public class PelsaDexFaultTestsC
+    {
+        readonly FrontEnd frontEnd;
+
+        public PelsaDexFaultTestsC(FrontEnd frontEnd) { this.frontEnd = frontEnd; }
+
+        /// <summary>
+        /// A burst spacing entered on the keypad while a single interrogation runs goes to the kernel in whole 0.1 steps
+        /// (54 A4, its last byte): 0.3 as 3 and 2.3 as 23.
+        /// </summary>
+        [Fact]
+        public void ABurstSpacingEnteredIsSentInItsWholeTenths()
+        {
+            frontEnd.Open("Transponder Test Menu");
+            frontEnd.Set("panelMenu.Controls.pnl_Test Mode.Controls.cbo_Test Mode.SelectedItem", "Single Interrogation");
+            frontEnd.Set("panelMenu.Controls.pnl_Interrogation.Controls.cbo_Interrogation.SelectedItem", "Mode A");
+            frontEnd.Set("panelMenu.Controls.pnl_PRF.Controls.num_PRF.Value", 100.0);
+            FrontEnd.Wait(() => (double)frontEnd.Get("tpgeXPDRSDX.numPRF.Value") == 100.0, "PRF not on the SDX screen", 10);
+            int mark = frontEnd.Sent;
+            frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", true);
+            frontEnd.WaitFrame(mark, "54 96");
+            FrontEnd.Wait(() => (bool)frontEnd.Get("tpgeXPDRSDX.grpTestMode.Enabled"), "the SDX controls not back once sent", 20);
+            foreach (string[] spacing in new[] { new[] { "bnZero", "bnPeriod", "bnThree", "03" }, new[] { "bnTwo", "bnPeriod", "bnThree", "17" } })
+            {
+                mark = frontEnd.Sent;
+                frontEnd.Tap("tpgeXPDRSDX.numBurstSpacing");
+                for (int i = 0; i < 3; i++)
+                    frontEnd.Tap("tpgeNumEntry." + spacing[i]);
+                frontEnd.Tap("tpgeNumEntry.bnEnter");
+                Assert.EndsWith(" 00 " + spacing[3], frontEnd.WaitFrame(mark, "54 A4"));
+            }
+            frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", false);
+            frontEnd.Open("Main Menu");
         }
     }
 }

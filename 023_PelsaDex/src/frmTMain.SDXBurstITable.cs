@@ -155,7 +155,7 @@ namespace PelsaDex
                 if (tpgeXPDRSDX.ITable.Count > 0)
                 {
                     // Nothing is sent while the interrogation table is empty.
-                    FromUIToKernel.TransmitterSettings_SetXPDRBurstDefinition((UInt16)SDXControl.Value, (byte)Math.Floor(tpgeXPDRSDX.numBurstSpacing.Value / 0.100));
+                    FromUIToKernel.TransmitterSettings_SetXPDRBurstDefinition((UInt16)SDXControl.Value, (byte)Math.Floor((decimal)tpgeXPDRSDX.numBurstSpacing.Value / 0.100m));
                 }
             }
         }
@@ -177,7 +177,7 @@ namespace PelsaDex
                 if (tpgeXPDRSDX.ITable.Count > 0)
                 {
                     // Spacing is expressed in 0.1 steps, for example 1.0 gives 10.
-                    FromUIToKernel.TransmitterSettings_SetXPDRBurstDefinition((UInt16)tpgeXPDRSDX.numIPerBurst.Value, (byte)Math.Floor(SDXControl.Value / 0.100));
+                    FromUIToKernel.TransmitterSettings_SetXPDRBurstDefinition((UInt16)tpgeXPDRSDX.numIPerBurst.Value, (byte)Math.Floor((decimal)SDXControl.Value / 0.100m));
                 }
             }
         }
