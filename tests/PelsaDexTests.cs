@@ -13,6 +13,8 @@ namespace Tests
 {
     public class PelsaDexTests
     {
+        static readonly string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "023_PelsaDex", "bin", "Debug", "PelsaDex.exe"));
+
         /// <summary>A loopback listener in the kernel's place on 127.0.0.1:2050, as App.config names it.</summary>
         static TcpListener Kernel()
         {
@@ -201,5 +203,36 @@ namespace Tests
             frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", false);
             frontEnd.Open("Main Menu");
         }
+
+        /// <summary>
+        /// The transponder's last state read from a settings file that has no suppression value still restores the
+        /// signal generators' saved frequencies (A's and F's).
+        /// </summary>
+        [Fact]
+        public void TheLastStateWithoutASuppressionValueRestoresTheGenerators()
+        {
+            frontEnd.Open("Transponder Settings Menu");
+            string settings = (string)frontEnd.Get("TTG7000XPDRSettingFile");
+            string file = Path.Combine(Path.GetTempPath(), "TTGXPDRSettings.config");
+            File.Copy(Path.Combine(Path.GetDirectoryName(exe), "Settings", "TTGXPDRSettings.config"), file, true);
+            GarneVik.ApplicationConfig.SetConfigValueFromPathName(file, "SuppressionOut", "Suppression", "");
+            GarneVik.ApplicationConfig.SetConfigValueFromPathName(file, "SignalGeneratorA", "Frequency", "1050");
+            GarneVik.ApplicationConfig.SetConfigValueFromPathName(file, "SignalGeneratorF", "Frequency", "1090");
+            try
+            {
+                frontEnd.Set("TTG7000XPDRSettingFile", file);
+                frontEnd.Set("tpgeXPDRSettings.cmdLastState.Text", "Resettings");
+                Assert.Equal("1050", frontEnd.Get("tpgeXPDRSettings.datasetXPDRMenu.Tables.1.Rows.0.ItemArray.0").ToString());
+                Assert.Equal("1090", frontEnd.Get("tpgeXPDRSettings.datasetXPDRMenu.Tables.6.Rows.0.ItemArray.0").ToString());
+            }
+            finally
+            {
+                frontEnd.Set("TTG7000XPDRSettingFile", settings);
+                File.Delete(file);
+            }
+            frontEnd.Open("Main Menu");
+        }
+
+        static readonly string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "023_PelsaDex", "bin", "Debug", "PelsaDex.exe"));
     }
 }

@@ -44,11 +44,11 @@ namespace PelsaDex
             // fallback to the control value, unlike the generator Path and RiseFall fields below.
             dtRow[0] = GarneVik.ApplicationConfig.GetConfigValueFromPathName
                         (TTG7000XPDRSettingFile, "ReceiverPath", "Path");
-            // Convert.ToBoolean throws on text other than "True" or "False", for example an empty
-            // entry, and the exception leaves this method. The caller's catch then resets the
-            // button caption without reloading the remaining tables.
-            dtRow[1] = Convert.ToBoolean(GarneVik.ApplicationConfig.GetConfigValueFromPathName
-                        (TTG7000XPDRSettingFile, "SuppressionOut", "Suppression"));
+            // Suppression is stored only when the entry is "true" or "false" (case ignored); an
+            // empty or missing entry leaves the value the switch already shows.
+            if (bool.TryParse(GarneVik.ApplicationConfig.GetConfigValueFromPathName
+                        (TTG7000XPDRSettingFile, "SuppressionOut", "Suppression"), out zValue))
+                dtRow[1] = zValue;
             dtRow[4] = GarneVik.ApplicationConfig.GetConfigValueFromPathName
                         (TTG7000XPDRSettingFile, "AntennaPowerSwitch", "Path");
             dtRow.EndEdit();
