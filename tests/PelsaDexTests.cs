@@ -233,6 +233,36 @@ namespace Tests
             frontEnd.Open("Main Menu");
         }
 
+        /// <summary>
+        /// When the address format turns from hex to octal, the traffic generator's addresses shown in hex are shown
+        /// again in octal (00ABCD as 00125715, 001234 as 00011064).
+        /// </summary>
+        [Fact]
+        public void TheTrafficGeneratorsHexAddressesAreShownInOctalWhenTheFormatTurns()
+        {
+            frontEnd.Open("Traffic Generator Mode Menu");
+            int own = (int)frontEnd.Get("ownRowNumber");
+            object address = frontEnd.Get("tcasATGMode.dgdIntruders.Rows." + own + ".Cells.3.Value");
+            object hex = frontEnd.Get("MSAddressHexFormat");
+            try
+            {
+                foreach (string[] value in new[] { new[] { "00ABCD", "00125715" }, new[] { "001234", "00011064" } })
+                {
+                    frontEnd.Set("tcasATGMode.dgdIntruders.Rows." + own + ".Cells.3.Value", value[0]);
+                    frontEnd.Set("MSAddressHexFormat", false);
+                    frontEnd.Call("ABTG_AllMSAddressFormattedIntruders");
+                    frontEnd.Set("MSAddressHexFormat", true);
+                    Assert.Equal(value[1], frontEnd.Get("tcasATGMode.dgdIntruders.Rows." + own + ".Cells.3.Value"));
+                }
+            }
+            finally
+            {
+                frontEnd.Set("MSAddressHexFormat", hex);
+                frontEnd.Set("tcasATGMode.dgdIntruders.Rows." + own + ".Cells.3.Value", address);
+            }
+            frontEnd.Open("Main Menu");
+        }
+
         static readonly string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "023_PelsaDex", "bin", "Debug", "PelsaDex.exe"));
     }
 }

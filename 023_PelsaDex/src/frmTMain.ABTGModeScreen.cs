@@ -261,12 +261,17 @@ namespace PelsaDex
 		{
 			int mValue = 0;
 
-			// Rows whose address does not parse as a decimal int are left unchanged.
+			// Each address is read in the format before the toggle (octal when hex is now selected,
+			// hex otherwise). Rows whose address does not parse are left unchanged.
 			for (int iRow = 0; iRow < tcasATGMode.dgdIntruders.Rows.Count; ++iRow)
 			{
-				if (int.TryParse(tcasATGMode.dgdIntruders[3, iRow].Value.ToString(), out mValue))
+				try
 				{
+					mValue = Convert.ToInt32(tcasATGMode.dgdIntruders[3, iRow].Value.ToString(), MSAddressHexFormat ? 8 : 16);
 					tcasATGMode.dgdIntruders[3, iRow].Value = MSAddressHexFormat ? mValue.ToString("X").PadLeft(6, '0') : Convert.ToString(mValue, 8).PadLeft(8, '0');
+				}
+				catch (Exception)
+				{
 				}
 			}
 		}
