@@ -165,4 +165,104 @@ namespace Tests
             return b;
         }
     }
+
+    /// <summary>Values the front end reads back or sends on from a screen: a burst spacing, the transponder's last state, the
+    /// traffic generator's addresses.</summary>
+    [Collection("FrontEnd")]
+    public class PelsaDexFaultTestsC
+    {
+        readonly FrontEnd frontEnd;
+
+        public PelsaDexFaultTestsC(FrontEnd frontEnd) { this.frontEnd = frontEnd; }
+
+        /// <summary>
+        /// A burst spacing entered on the keypad while a single interrogation runs goes to the kernel in whole 0.1 steps
+        /// (54 A4, its last byte): 0.3 as 3 and 2.3 as 23.
+        /// </summary>
+        [Fact]
+        public void ABurstSpacingEnteredIsSentInItsWholeTenths()
+        {
+            frontEnd.Open("Transponder Test Menu");
+            frontEnd.Set("panelMenu.Controls.pnl_Test Mode.Controls.cbo_Test Mode.SelectedItem", "Single Interrogation");
+            frontEnd.Set("panelMenu.Controls.pnl_Interrogation.Controls.cbo_Interrogation.SelectedItem", "Mode A");
+            frontEnd.Set("panelMenu.Controls.pnl_PRF.Controls.num_PRF.Value", 100.0);
+            FrontEnd.Wait(() => (double)frontEnd.Get("tpgeXPDRSDX.numPRF.Value") == 100.0, "PRF not on the SDX screen", 10);
+            int mark = frontEnd.Sent;
+            frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", true);
+            frontEnd.WaitFrame(mark, "54 96");
+            FrontEnd.Wait(() => (bool)frontEnd.Get("tpgeXPDRSDX.grpTestMode.Enabled"), "the SDX controls not back once sent", 20);
+            foreach (string[] spacing in new[] { new[] { "bnZero", "bnPeriod", "bnThree", "03" }, new[] { "bnTwo", "bnPeriod", "bnThree", "17" } })
+            {
+                mark = frontEnd.Sent;
+                frontEnd.Tap("tpgeXPDRSDX.numBurstSpacing");
+                for (int i = 0; i < 3; i++)
+                    frontEnd.Tap("tpgeNumEntry." + spacing[i]);
+                frontEnd.Tap("tpgeNumEntry.bnEnter");
+                Assert.EndsWith(" 00 " + spacing[3], frontEnd.WaitFrame(mark, "54 A4"));
+            }
+            frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", false);
+            frontEnd.Open("Main Menu");
+        }
+
+        /// <summary>
+        /// The transponder's last state read from a settings file that has no suppression value still restores the
+        /// signal generators' saved frequencies (A's and F's).
+        /// </summary>
+        [Fact]
+        public void TheLastStateWithoutASuppressionValueRestoresTheGenerators()
+        {
+            frontEnd.Open("Transponder Settings Menu");
+            string settings = (string)frontEnd.Get("TTG7000XPDRSettingFile");
+            string file = Path.Combine(Path.GetTempPath(), "TTGXPDRSettings.config");
+            File.Copy(Path.Combine(Path.GetDirectoryName(exe), "Settings", "TTGXPDRSettings.config"), file, true);
+            GarneVik.ApplicationConfig.SetConfigValueFromPathName(file, "SuppressionOut", "Suppression", "");
+            GarneVik.ApplicationConfig.SetConfigValueFromPathName(file, "SignalGeneratorA", "Frequency", "1050");
+            GarneVik.ApplicationConfig.SetConfigValueFromPathName(file, "SignalGeneratorF", "Frequency", "1090");
+            try
+            {
+                frontEnd.Set("TTG7000XPDRSettingFile", file);
+                frontEnd.Set("tpgeXPDRSettings.cmdLastState.Text", "Resettings");
+                Assert.Equal("1050", frontEnd.Get("tpgeXPDRSettings.datasetXPDRMenu.Tables.1.Rows.0.ItemArray.0").ToString());
+                Assert.Equal("1090", frontEnd.Get("tpgeXPDRSettings.datasetXPDRMenu.Tables.6.Rows.0.ItemArray.0").ToString());
+            }
+            finally
+            {
+                frontEnd.Set("TTG7000XPDRSettingFile", settings);
+                File.Delete(file);
+            }
+            frontEnd.Open("Main Menu");
+        }
+
+        /// <summary>
+        /// When the address format turns from hex to octal, the traffic generator's addresses shown in hex are shown
+        /// again in octal (00ABCD as 00125715, 001234 as 00011064).
+        /// </summary>
+        [Fact]
+        public void TheTrafficGeneratorsHexAddressesAreShownInOctalWhenTheFormatTurns()
+        {
+            frontEnd.Open("Traffic Generator Mode Menu");
+            int own = (int)frontEnd.Get("ownRowNumber");
+            object address = frontEnd.Get("tcasATGMode.dgdIntruders.Rows." + own + ".Cells.3.Value");
+            object hex = frontEnd.Get("MSAddressHexFormat");
+            try
+            {
+                foreach (string[] value in new[] { new[] { "00ABCD", "00125715" }, new[] { "001234", "00011064" } })
+                {
+                    frontEnd.Set("tcasATGMode.dgdIntruders.Rows." + own + ".Cells.3.Value", value[0]);
+                    frontEnd.Set("MSAddressHexFormat", false);
+                    frontEnd.Call("ABTG_AllMSAddressFormattedIntruders");
+                    frontEnd.Set("MSAddressHexFormat", true);
+                    Assert.Equal(value[1], frontEnd.Get("tcasATGMode.dgdIntruders.Rows." + own + ".Cells.3.Value"));
+                }
+            }
+            finally
+            {
+                frontEnd.Set("MSAddressHexFormat", hex);
+                frontEnd.Set("tcasATGMode.dgdIntruders.Rows." + own + ".Cells.3.Value", address);
+            }
+            frontEnd.Open("Main Menu");
+        }
+
+        static readonly string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "023_PelsaDex", "bin", "Debug", "PelsaDex.exe"));
+    }
 }
