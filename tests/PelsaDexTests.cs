@@ -177,7 +177,7 @@ namespace Tests
 
         /// <summary>
         /// A burst spacing entered on the keypad while a single interrogation runs goes to the kernel in whole 0.1 steps
-        /// (54 A4, its last byte): 0.3 as 3 and 2.3 as 23.
+        /// (54 A4, its last byte): 0.3 as 3 and 2.3 as 23, and so when the burst is turned on.
         /// </summary>
         [Fact]
         public void ABurstSpacingEnteredIsSentInItsWholeTenths()
@@ -200,6 +200,10 @@ namespace Tests
                 frontEnd.Tap("tpgeNumEntry.bnEnter");
                 Assert.EndsWith(" 00 " + spacing[3], frontEnd.WaitFrame(mark, "54 A4"));
             }
+            frontEnd.Set("tpgeXPDRSDX.chkBurst.Checked", false);
+            mark = frontEnd.Sent;
+            frontEnd.Set("tpgeXPDRSDX.chkBurst.Checked", true);
+            Assert.EndsWith(" 00 17", frontEnd.WaitFrame(mark, "54 A4"));
             frontEnd.Set("panelMenu.Controls.pnl_Start.Controls.swh_Start.Value", false);
             frontEnd.Open("Main Menu");
         }
@@ -235,7 +239,7 @@ namespace Tests
 
         /// <summary>
         /// When the address format turns from hex to octal, the traffic generator's addresses shown in hex are shown
-        /// again in octal (00ABCD as 00125715, 001234 as 00011064).
+        /// again in octal (00ABCD as 00125715, 001234 as 00011064), on the RTCA 317 screen too.
         /// </summary>
         [Fact]
         public void TheTrafficGeneratorsHexAddressesAreShownInOctalWhenTheFormatTurns()
@@ -259,6 +263,24 @@ namespace Tests
             {
                 frontEnd.Set("MSAddressHexFormat", hex);
                 frontEnd.Set("tcasATGMode.dgdIntruders.Rows." + own + ".Cells.3.Value", address);
+            }
+            frontEnd.Open("RTCA 317 Mode Menu");
+            byte[] status = new byte[47];
+            status[0] = 7;      // intruder 7
+            status[5] = 3;      // Dual, its Mode S address in bytes 6 to 11
+            frontEnd.Call("RTCA317_IntruderContent", status);
+            string cell = "tcasRTCAMode.dgdIntruders.Rows." + ((int)frontEnd.Get("tcasRTCAMode.dgdIntruders.Rows.Count") - 1) + ".Cells." + (int)AlvaLor.eTPGERTCAModeIntruderGrid.Address + ".Value";
+            try
+            {
+                frontEnd.Set(cell, "00ABCD");
+                frontEnd.Set("MSAddressHexFormat", false);
+                frontEnd.Call("RTCA_AllMSAddressFormattedIntruders");
+                Assert.Equal("00125715", frontEnd.Get(cell));
+            }
+            finally
+            {
+                frontEnd.Set("MSAddressHexFormat", hex);
+                frontEnd.Call("RTCA_ClearIntruderGrid");
             }
             frontEnd.Open("Main Menu");
         }

@@ -290,7 +290,7 @@ namespace PelsaDex
             {
                 // Burst spacing is sent in 0.1 steps, so 2.5 becomes 25. The quotient has to stay
                 // within 255 to fit the byte, and the count per burst has to fit a ushort.
-                FromUIToKernel.TransmitterSettings_SetXPDRBurstDefinition((ushort)tpgeXPDRSDX.numIPerBurst.Value, (byte)Math.Floor(tpgeXPDRSDX.numBurstSpacing.Value / 0.1));
+                FromUIToKernel.TransmitterSettings_SetXPDRBurstDefinition((ushort)tpgeXPDRSDX.numIPerBurst.Value, (byte)Math.Floor((decimal)tpgeXPDRSDX.numBurstSpacing.Value / 0.1m));
             }
             else
             {

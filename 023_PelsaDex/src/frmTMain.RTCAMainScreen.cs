@@ -301,11 +301,15 @@ namespace PelsaDex
 
 			for (int i = ownRowNumber + 1; i < tcasRTCAMode.dgdIntruders.Rows.Count; i++)
 			{
-				// Address text is parsed as a decimal Int32. Rows whose text does not parse, such
-				// as text already in hex, are left unchanged.
-				if (Int32.TryParse(tcasRTCAMode.dgdIntruders[(int)eTPGERTCAModeIntruderGrid.Address, i].Value.ToString(), out iTmp))
+				// Address text is read in the format before the toggle (octal when hex is now
+				// selected, hex otherwise). Rows whose text does not parse are left unchanged.
+				try
 				{
+					iTmp = Convert.ToInt32(tcasRTCAMode.dgdIntruders[(int)eTPGERTCAModeIntruderGrid.Address, i].Value.ToString(), MSAddressHexFormat ? 8 : 16);
 					tcasRTCAMode.dgdIntruders[(int)eTPGERTCAModeIntruderGrid.Address, i].Value = (MSAddressHexFormat ? iTmp.ToString("X").PadLeft(6, '0') : Convert.ToString(iTmp, 8).PadLeft(8, '0'));
+				}
+				catch (Exception)
+				{
 				}
 			}
 		}
