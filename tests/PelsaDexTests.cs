@@ -165,4 +165,57 @@ namespace Tests
             return b;
         }
     }
+
+    /// <summary>The touch front end (a front end of its own, as these cases change its scenario and its pages) on
+    /// ordinary input that reaches its faults.</summary>
+    public class PelsaDexFaultTestsB : IClassFixture<FrontEnd>
+    {
+        readonly FrontEnd frontEnd;
+
+        public PelsaDexFaultTestsB(FrontEnd frontEnd) { this.frontEnd = frontEnd; }
+
+        /// <summary>
+        /// An intruder's two UAT/ADS-B messages, loaded with a scenario and shown in the UAT/ADS-B message grid, are
+        /// each written back to their own scenario row when the details are updated: neither is lost, and each
+        /// keeps its hex frame, its frame bytes (four bits a hex digit) and its FEC.
+        /// </summary>
+        [Fact]
+        public void EachUATADSBMessageOfAnIntruderIsWrittenBackToItsOwnRow()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "uatadsb-scenario.xml");
+            System.Data.DataSet file = new System.Data.DataSet("dataSetScenario");
+            System.Data.DataTable messages = file.Tables.Add("DynamicUATADSB");
+            foreach (string column in new[] { "INumber", "MNumber", "MaskID", "Name", "LPayload", "SPayload", "FEC" })
+                messages.Columns.Add(column, column.EndsWith("Number") || column == "MaskID" ? typeof(int) : typeof(string));
+            messages.Rows.Add(1, 1, 7, "First", null, "0A0B0C", "11");
+            messages.Rows.Add(1, 2, 7, "Second", null, "0D0E0F", "22");
+            file.WriteXml(path, System.Data.XmlWriteMode.WriteSchema);
+            try
+            {
+                frontEnd.Open("UAT Scenario Menu");
+                Assert.Equal(true, frontEnd.Call("DoLoadScenario", path));
+                frontEnd.Open("UAT Targets Menu");
+                frontEnd.Set("tcasIntruder.numIntruder.Value", 1.0);
+                frontEnd.Open("UAT Payload Fields Menu");
+                frontEnd.Call("PopulateMLatUATADSBGrid", 1, "ADSB");
+                Assert.Equal(2, frontEnd.Get("tpgeMLatUATADSB.dgdSquitter.RowCount"));
+                // the fields of the message chosen, as the menu opened on it shows them
+                frontEnd.Open("Main Menu");
+                frontEnd.Open("UAT Payload Fields Menu");
+                frontEnd.Call("UpdateMLatUATADSBFrame");
+                string rows = "currentScenario.dataSetScenario.Tables." + (int)AlvaLor.eTPGEScenarioDataset.DynamicUATADSB + ".Rows.";
+                Assert.Equal("0A0B0C", frontEnd.Get(rows + "0.ItemArray.5"));
+                Assert.Equal("11", frontEnd.Get(rows + "0.ItemArray.6"));
+                Assert.Equal("0D0E0F", frontEnd.Get(rows + "1.ItemArray.5"));
+                Assert.Equal("22", frontEnd.Get(rows + "1.ItemArray.6"));
+                Assert.Equal(3, frontEnd.Get(rows + "1.ItemArray.4.Length"));
+                Assert.Equal((byte)0x0F, frontEnd.Get(rows + "1.ItemArray.4.2"));
+            }
+            finally
+            {
+                File.Delete(path);
+                frontEnd.Open("Main Menu");
+            }
+        }
+    }
 }

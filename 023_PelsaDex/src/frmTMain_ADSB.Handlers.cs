@@ -686,16 +686,16 @@ namespace PelsaDex
                 for (int i = 0; i < this.tpgeMLatUATADSB.dgdSquitter.Rows.Count; ++i)
                 {
                     ADSBFields = currentScenario.GetUATADSBFromIntruder("INumber = " + INUmber.ToString(),itype);
-                    if (ADSBFields.Length > 0)
+                    if (ADSBFields.Length > i)
                     {
-                        ADSBFields[0].BeginEdit();
+                        ADSBFields[i].BeginEdit();
                         // Column 5 holds the hex text, column 4 the frame bytes and column 6 the
-                        // value from grid column 5. The same scenario row, the first match for the
-                        // intruder number, is written for every grid row.
-                        ADSBFields[0][5] = this.tpgeMLatUATADSB.dgdSquitter[2, i].Value.ToString();
-                        ADSBFields[0][4] = mytools.GetBytes(mytools.GetBinFormat(this.tpgeMLatUATADSB.dgdSquitter[2, i].Value.ToString(), this.tpgeMLatUATADSB.dgdSquitter[2, i].Value.ToString().Length));
-                        ADSBFields[0][6] = this.tpgeMLatUATADSB.dgdSquitter[5, i].Value.ToString();
-                        ADSBFields[0].EndEdit();
+                        // value from grid column 5. Grid row i was filled from scenario row i of
+                        // the intruder (PopulateMLatUATADSBGrid), so it is written back there.
+                        ADSBFields[i][5] = this.tpgeMLatUATADSB.dgdSquitter[2, i].Value.ToString();
+                        ADSBFields[i][4] = mytools.GetBytes(mytools.GetBinFormat(this.tpgeMLatUATADSB.dgdSquitter[2, i].Value.ToString(), this.tpgeMLatUATADSB.dgdSquitter[2, i].Value.ToString().Length));
+                        ADSBFields[i][6] = this.tpgeMLatUATADSB.dgdSquitter[5, i].Value.ToString();
+                        ADSBFields[i].EndEdit();
                     }
                 }
 
