@@ -217,5 +217,19 @@ namespace Tests
                 frontEnd.Open("Main Menu");
             }
         }
+
+        /// <summary>
+        /// The DME test settings asked for by a remote source while the DME transmitter page does not exist are
+        /// answered as failed ("?"), with no exception.
+        /// </summary>
+        [Fact]
+        public void DMESettingsWithoutTheDMEPageAreAnsweredAsFailed()
+        {
+            frontEnd.Set("tpgeDMETx", null);
+            frontEnd.Set("sourceACT", (byte)5);
+            int mark = frontEnd.Sent;
+            frontEnd.Call("BeginWaitingForDMESettings");
+            frontEnd.WaitFrame(mark, "40 01 3F");
+        }
     }
 }

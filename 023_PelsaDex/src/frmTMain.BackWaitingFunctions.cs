@@ -1319,7 +1319,10 @@ namespace PelsaDex
             SetTARAStandByProgressBar("");
 
             //Enable back the controls
-            tpgeDMETx.EnableControls(true);
+            if (tpgeDMETx != null)
+            {
+                tpgeDMETx.EnableControls(true);
+            }
             ProceedThruCollectionForEnablingSoftKeys();
 
             if (sourceACT != (int)eCommSource.TARAPanel)
