@@ -364,13 +364,14 @@ namespace PelsaDex
 			int retries = 0;
 			do
 			{
-	            FromUIToKernel.BlockTransmission_BlockDefinitionMessages(data, length);
-
-				// The acknowledgement id is preset to 12 before waiting. A signal counts as
-				// success only if the acknowledgement handler has replaced it with 1. Any other id
-				// is treated as a failed send.
+				// The acknowledgement id is preset to 12 and the wait flag raised before sending, so
+				// an acknowledgement that comes back at once is kept and signals the wait. A signal
+				// counts as success only if the acknowledgement handler has replaced the id with 1.
+				// Any other id is treated as a failed send.
 				DSPIDAcknowledgement = 12;
 				WaitingForDSPACK = true;
+	            FromUIToKernel.BlockTransmission_BlockDefinitionMessages(data, length);
+
 				// Waits at most 2000 ms for the processor to signal the command event.
 				signaled = doDSPCmdSignalization.WaitOne(2000);
 				WaitingForDSPACK = false;
