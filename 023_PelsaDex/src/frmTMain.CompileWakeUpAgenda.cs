@@ -681,9 +681,11 @@ namespace PelsaDex
             byte attempts = 0;
             do
             {
-                FromUIToKernel.Scenario_PelrizaFruits(data);
+                // The wait is raised before sending, so an acknowledgement that comes back at once
+                // is kept and signals it.
                 DSPIDAcknowledgement = (int)eDSPAcks.None;
                 WaitingForDSPACK = true;
+                FromUIToKernel.Scenario_PelrizaFruits(data);
                 // The wait lasts up to 3000 ms for the DSP signal. A signal counts only if the
                 // acknowledgement id is 1.
                 acknowledged = doDSPCmdSignalization.WaitOne(3000);
