@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -163,6 +164,39 @@ namespace Tests
             byte[] b = new byte[n];
             for (int got = 0; got < n;) got += s.Read(b, got, n - got);
             return b;
+        }
+    }
+
+    [Collection("FrontEnd")]
+    public class PelsaDexFaultTestsA
+    {
+        readonly FrontEnd frontEnd;
+
+        public PelsaDexFaultTestsA(FrontEnd frontEnd) { this.frontEnd = frontEnd; }
+
+        /// <summary>
+        /// A double interrogation row copied into the transmitter's settings with its JRA cell empty is copied
+        /// whole: the common row takes address 0.
+        /// </summary>
+        [Fact]
+        public void ADoubleInterrogationRowWithAnEmptyJRACellIsCopied()
+        {
+            frontEnd.Open("Interrogation Definition Menu");
+            frontEnd.Open("Pulse Settings Menu");
+            int row = (int)frontEnd.Get("tpgeXPDRDBLInterr.dgdTransmitter.RowCount");
+            frontEnd.Set("tpgeXPDRDBLInterr.dgdTransmitter.RowCount", row + 1);
+            try
+            {
+                for (int c = 0; c < (int)frontEnd.Get("tpgeXPDRDBLInterr.dgdTransmitter.ColumnCount"); c++)
+                    frontEnd.Set("tpgeXPDRDBLInterr.dgdTransmitter.Rows." + row + ".Cells." + c + ".Value", c == (int)PelsaDex.TxCol.JRA ? "" : "0");
+                frontEnd.Call("UpdateXPDRTxFromXPDRDBLInterr", (short)row);
+                Assert.Equal(0u, frontEnd.Get("tpgeXPDRTx.datasetXPDRTx.Tables.0.Rows.0.ItemArray.45"));
+            }
+            finally
+            {
+                frontEnd.Set("tpgeXPDRDBLInterr.dgdTransmitter.RowCount", row);
+                frontEnd.Open("Main Menu");
+            }
         }
     }
 }

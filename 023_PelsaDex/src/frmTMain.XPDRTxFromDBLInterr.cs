@@ -29,6 +29,7 @@ namespace PelsaDex
         {
             short Iresult = 0;
             double Dresult = 0;
+            uint Uresult = 0;
             DataRow myrowT = tpgeXPDRTx.datasetXPDRTx.Tables[0].Rows[0];
 
             //First update the selection combobox
@@ -378,10 +379,8 @@ namespace PelsaDex
                 // range, -32768 to 32767.
                 myrowT[17] = (Int16.TryParse(tpgeXPDRDBLInterr.dgdTransmitter[(int)TxCol.RI, topbot].Value.ToString(), out Iresult)) ? Iresult : (Int16)0;
                 myrowT[69] = (Int16.TryParse(tpgeXPDRDBLInterr.dgdTransmitter[(int)TxCol.MA8, topbot].Value.ToString(), out Iresult)) ? Iresult : (Int16)0;
-                // Convert.ToUInt32 throws on empty, negative, non-numeric or too-large text.
-                // Nothing here catches it, so the row stays inside BeginEdit, and the refresh and
-                // the summary table below are skipped.
-                myrowT[45] = Convert.ToUInt32(tpgeXPDRDBLInterr.dgdTransmitter[(int)TxCol.JRA, topbot].Value.ToString());
+                // JRA falls back to 0 when the text is not a whole number from 0 to 4294967295.
+                myrowT[45] = (UInt32.TryParse(tpgeXPDRDBLInterr.dgdTransmitter[(int)TxCol.JRA, topbot].Value.ToString(), out Uresult)) ? Uresult : 0;
                 myrowT.EndEdit();
 
                 // Called after EndEdit on the common row, so it sees the values just committed
@@ -395,8 +394,8 @@ namespace PelsaDex
                     // Spaces are stripped from the ES levels text before it is passed on.
                     // Convert.ToBoolean accepts only "True" or "False" (any case) and throws on
                     // anything else, such as "ON". JRA is parsed a second time here with the same
-                    // throwing rule as above.
-                    tpgeXPDRTx.UpdateCurrentInterrogation(tpgeXPDRDBLInterr.dgdTransmitter[(int)TxCol.ESlevels, topbot].Value.ToString().Replace(" ", ""), Convert.ToUInt32(tpgeXPDRDBLInterr.dgdTransmitter[(int)TxCol.JRA, topbot].Value.ToString()), Convert.ToBoolean(tpgeXPDRDBLInterr.dgdTransmitter[(int)TxCol.PUOs, topbot].Value.ToString()));
+                    // fallback to 0 as above.
+                    tpgeXPDRTx.UpdateCurrentInterrogation(tpgeXPDRDBLInterr.dgdTransmitter[(int)TxCol.ESlevels, topbot].Value.ToString().Replace(" ", ""), (UInt32.TryParse(tpgeXPDRDBLInterr.dgdTransmitter[(int)TxCol.JRA, topbot].Value.ToString(), out Uresult)) ? Uresult : 0, Convert.ToBoolean(tpgeXPDRDBLInterr.dgdTransmitter[(int)TxCol.PUOs, topbot].Value.ToString()));
                 }
                 // This is the same query as in the military case, run again for every type so that
                 // the summary table follows the current row.
