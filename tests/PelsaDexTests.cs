@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -195,6 +196,48 @@ namespace Tests
             finally
             {
                 frontEnd.Set("tpgeXPDRDBLInterr.dgdTransmitter.RowCount", row);
+                frontEnd.Open("Main Menu");
+            }
+        }
+
+        /// <summary>
+        /// The three uplink messages of a UAT target (loaded with the scenario, shown in the UAT/ADS-B grid), each
+        /// row given a new frame, are each updated from their own row, and the scenario saved keeps them.
+        /// </summary>
+        [Fact]
+        public void EachUplinkMessageRowUpdatesItsOwnMessage()
+        {
+            frontEnd.Open("Multi-Receiver UAT Targets Menu");
+            frontEnd.Open("UAT Payload Fields Menu");
+            string before = Path.Combine(Path.GetTempPath(), "uplinks-before.xml"), path = Path.Combine(Path.GetTempPath(), "uplinks.xml");
+            frontEnd.Call("DoSaveScenario", before);
+            DataSet file = new DataSet();
+            file.ReadXml(before, XmlReadMode.ReadSchema);
+            for (int m = 1; m <= 3; m++)
+                file.Tables["DynamicUATADSB"].Rows.Add(77, m, 1, "Code 0 Airborne", "", "0" + m, "F" + m);
+            file.WriteXml(path, XmlWriteMode.WriteSchema);
+            object intruder = frontEnd.Get("tcasIntruder.numIntruder.Value");
+            try
+            {
+                Assert.Equal(true, frontEnd.Call("DoLoadScenario", path));
+                frontEnd.Set("tcasIntruder.numIntruder.Value", 77.0);
+                frontEnd.Call("PopulateMLatUATADSBGrid", 77, "ADSB");
+                for (int r = 0; r < 3; r++)
+                {
+                    frontEnd.Set("tpgeMLatUATADSB.dgdSquitter.Rows." + r + ".Cells.2.Value", "A" + r);
+                    frontEnd.Set("tpgeMLatUATADSB.dgdSquitter.Rows." + r + ".Cells.5.Value", "E" + r);
+                }
+                frontEnd.Call("UpdateMLatUATADSBMessage");
+                frontEnd.Call("DoSaveScenario", path);
+                file = new DataSet();
+                file.ReadXml(path, XmlReadMode.ReadSchema);
+                DataRow[] messages = file.Tables["DynamicUATADSB"].Select("INumber = 77");
+                Assert.Equal(new[] { "A0 E0", "A1 E1", "A2 E2" }, messages.Select(m => m["SPayload"] + " " + m["FEC"]));
+            }
+            finally
+            {
+                frontEnd.Call("DoLoadScenario", before);
+                frontEnd.Set("tcasIntruder.numIntruder.Value", intruder);
                 frontEnd.Open("Main Menu");
             }
         }

@@ -519,23 +519,24 @@ namespace PelsaDex {
 			short intruderNumber = currentScenario.GetINumber(intruderType, (short)tcasIntruder.numIntruder.Value, (short)tcasIntruder.numIReference.Value, currentScenario.cboChannel.SelectedItem.ToString());
 			for (int squitter = 0; squitter < tpgeMLatUATADSB.dgdSquitter.Rows.Count; squitter++)
             {
-					// The query depends only on the intruder, not on the grid row, so each pass
-					// edits the first matching row.
+					// The grid lists the intruder's messages in the order of this query, so grid
+					// row n edits the n-th matching message.
 					DataRow[] messageAddPrefix = currentScenario.GetUATADSBFromIntruder(
 						"INumber = " + intruderNumber.ToString(),
 						intruderType);
-					if (messageAddPrefix.Length > 0)
+					if (messageAddPrefix.Length > squitter)
 					{
-						messageAddPrefix[0].BeginEdit();
+						messageAddPrefix[squitter].BeginEdit();
 						// User-control of the datagridview we are adding only changes the ADDPrefix;
-						messageAddPrefix[0][5] = tpgeMLatUATADSB.dgdSquitter[2, squitter].Value.ToString();
+						messageAddPrefix[squitter][5] = tpgeMLatUATADSB.dgdSquitter[2, squitter].Value.ToString();
 
 						// Additional set of conditions to update data format inside tables;
-						messageAddPrefix[0][4] = (mytools.GetBytes(mytools.GetBinFormat(tpgeMLatUATADSB.dgdSquitter[2, squitter].Value.ToString(), tpgeMLatUATADSB.dgdSquitter[2, squitter].Value.ToString().Length)));
+						messageAddPrefix[squitter][4] = (mytools.GetBytes(mytools.GetBinFormat(tpgeMLatUATADSB.dgdSquitter[2, squitter].Value.ToString(), tpgeMLatUATADSB.dgdSquitter[2, squitter].Value.ToString().Length)));
 						// Only the prefix (column 5), its byte form (column 4) and grid column 5
 						// (stored in field 6) are changed. The other message fields stay as they
 						// are.
-						messageAddPrefix[0][6] = tpgeMLatUATADSB.dgdSquitter[5, squitter].Value.ToString();
+						messageAddPrefix[squitter][6] = tpgeMLatUATADSB.dgdSquitter[5, squitter].Value.ToString();
+						messageAddPrefix[squitter].EndEdit();
 					}
 			}
 			this.Cursor = ActivatedTouchCtrls ? Cursors.Hand : Cursors.Default;
