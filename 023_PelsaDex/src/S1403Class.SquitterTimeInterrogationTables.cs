@@ -364,9 +364,9 @@ namespace PelsaDex
                     // The top five bits of the first byte are printed as a decimal number. For
                     // example, 0x8D gives (0x8D & 0xF8) >> 3 = 17.
                     message += tosval + ",N," + (((pa[0] & 0xf8) >> 3)).ToString() + ",#";
-                    // The upper nibble is cleared after it has been printed, so the hex and octal
-                    // text that follows does not repeat those bits.
-                    pa[0] &= 0x0f;
+                    // The five printed bits are cleared after they have been printed, so the hex
+                    // and octal text that follows does not repeat those bits.
+                    pa[0] &= 0x07;
                     if (string.Compare(ldata[1], "\"DF11\"") == 0)
                     {
                         string str_data = BitConverter.ToString(pa, 7).Replace("-", "");
