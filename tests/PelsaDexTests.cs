@@ -184,6 +184,9 @@ namespace Tests
         {
             frontEnd.Open("Interrogation Definition Menu");
             frontEnd.Open("Pulse Settings Menu");
+            string before = Path.Combine(Path.GetTempPath(), "xpdrtx-before.xml"), dblBefore = Path.Combine(Path.GetTempPath(), "xpdrdbl-before.xml");
+            frontEnd.Call("DoSaveXPDRTest", before);
+            frontEnd.Call("DoSaveXPDRDBLInterrTest", dblBefore);
             int row = (int)frontEnd.Get("tpgeXPDRDBLInterr.dgdTransmitter.RowCount");
             frontEnd.Set("tpgeXPDRDBLInterr.dgdTransmitter.RowCount", row + 1);
             try
@@ -195,7 +198,8 @@ namespace Tests
             }
             finally
             {
-                frontEnd.Set("tpgeXPDRDBLInterr.dgdTransmitter.RowCount", row);
+                frontEnd.Call("DoLoadXPDRDBLInterrTest", dblBefore);
+                frontEnd.Call("DoLoadLoadXPDRTest", before);
                 frontEnd.Open("Main Menu");
             }
         }
@@ -211,17 +215,19 @@ namespace Tests
             frontEnd.Open("UAT Payload Fields Menu");
             string before = Path.Combine(Path.GetTempPath(), "uplinks-before.xml"), path = Path.Combine(Path.GetTempPath(), "uplinks.xml");
             frontEnd.Call("DoSaveScenario", before);
+            int intruder = Convert.ToInt32(frontEnd.Get("tcasIntruder.numIntruder.Value"));
             DataSet file = new DataSet();
             file.ReadXml(before, XmlReadMode.ReadSchema);
+            DataTable uplinks = file.Tables["DynamicUATADSB"];
+            foreach (DataRow old in uplinks.Select("INumber = " + intruder))
+                old.Delete();
             for (int m = 1; m <= 3; m++)
-                file.Tables["DynamicUATADSB"].Rows.Add(77, m, 1, "Code 0 Airborne", "", "0" + m, "F" + m);
+                uplinks.Rows.Add(intruder, m, 1, "Code 0 Airborne", "", "0" + m, "F" + m);
             file.WriteXml(path, XmlWriteMode.WriteSchema);
-            object intruder = frontEnd.Get("tcasIntruder.numIntruder.Value");
             try
             {
                 Assert.Equal(true, frontEnd.Call("DoLoadScenario", path));
-                frontEnd.Set("tcasIntruder.numIntruder.Value", 77.0);
-                frontEnd.Call("PopulateMLatUATADSBGrid", 77, "ADSB");
+                frontEnd.Call("PopulateMLatUATADSBGrid", intruder, "ADSB");
                 for (int r = 0; r < 3; r++)
                 {
                     frontEnd.Set("tpgeMLatUATADSB.dgdSquitter.Rows." + r + ".Cells.2.Value", "A" + r);
@@ -231,13 +237,12 @@ namespace Tests
                 frontEnd.Call("DoSaveScenario", path);
                 file = new DataSet();
                 file.ReadXml(path, XmlReadMode.ReadSchema);
-                DataRow[] messages = file.Tables["DynamicUATADSB"].Select("INumber = 77");
+                DataRow[] messages = file.Tables["DynamicUATADSB"].Select("INumber = " + intruder);
                 Assert.Equal(new[] { "A0 E0", "A1 E1", "A2 E2" }, messages.Select(m => m["SPayload"] + " " + m["FEC"]));
             }
             finally
             {
                 frontEnd.Call("DoLoadScenario", before);
-                frontEnd.Set("tcasIntruder.numIntruder.Value", intruder);
                 frontEnd.Open("Main Menu");
             }
         }
