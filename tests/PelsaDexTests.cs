@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -352,6 +354,86 @@ namespace Tests
             int mark = frontEnd.Sent;
             frontEnd.Call("BeginWaitingForDMESettings");
             frontEnd.WaitFrame(mark, "40 01 3F");
+        }
+    }
+
+    [Collection("FrontEnd")]
+    public class PelsaDexFaultTestsA
+    {
+        readonly FrontEnd frontEnd;
+
+        public PelsaDexFaultTestsA(FrontEnd frontEnd) { this.frontEnd = frontEnd; }
+
+        /// <summary>
+        /// A double interrogation row copied into the transmitter's settings with its JRA cell empty is copied
+        /// whole: the common row takes address 0.
+        /// </summary>
+        [Fact]
+        public void ADoubleInterrogationRowWithAnEmptyJRACellIsCopied()
+        {
+            frontEnd.Open("Interrogation Definition Menu");
+            frontEnd.Open("Pulse Settings Menu");
+            string before = Path.Combine(Path.GetTempPath(), "xpdrtx-before.xml"), dblBefore = Path.Combine(Path.GetTempPath(), "xpdrdbl-before.xml");
+            frontEnd.Call("DoSaveXPDRTest", before);
+            frontEnd.Call("DoSaveXPDRDBLInterrTest", dblBefore);
+            int row = (int)frontEnd.Get("tpgeXPDRDBLInterr.dgdTransmitter.RowCount");
+            frontEnd.Set("tpgeXPDRDBLInterr.dgdTransmitter.RowCount", row + 1);
+            try
+            {
+                for (int c = 0; c < (int)frontEnd.Get("tpgeXPDRDBLInterr.dgdTransmitter.ColumnCount"); c++)
+                    frontEnd.Set("tpgeXPDRDBLInterr.dgdTransmitter.Rows." + row + ".Cells." + c + ".Value", c == (int)PelsaDex.TxCol.JRA ? "" : "0");
+                frontEnd.Call("UpdateXPDRTxFromXPDRDBLInterr", (short)row);
+                Assert.Equal(0u, frontEnd.Get("tpgeXPDRTx.datasetXPDRTx.Tables.0.Rows.0.ItemArray.45"));
+            }
+            finally
+            {
+                frontEnd.Call("DoLoadXPDRDBLInterrTest", dblBefore);
+                frontEnd.Call("DoLoadLoadXPDRTest", before);
+                frontEnd.Open("Main Menu");
+            }
+        }
+
+        /// <summary>
+        /// The three uplink messages of a UAT target (loaded with the scenario, shown in the UAT/ADS-B grid), each
+        /// row given a new frame, are each updated from their own row, and the scenario saved keeps them.
+        /// </summary>
+        [Fact]
+        public void EachUplinkMessageRowUpdatesItsOwnMessage()
+        {
+            frontEnd.Open("Multi-Receiver UAT Targets Menu");
+            frontEnd.Open("UAT Payload Fields Menu");
+            string before = Path.Combine(Path.GetTempPath(), "uplinks-before.xml"), path = Path.Combine(Path.GetTempPath(), "uplinks.xml");
+            frontEnd.Call("DoSaveScenario", before);
+            int intruder = Convert.ToInt32(frontEnd.Get("tcasIntruder.numIntruder.Value"));
+            DataSet file = new DataSet();
+            file.ReadXml(before, XmlReadMode.ReadSchema);
+            DataTable uplinks = file.Tables["DynamicUATADSB"];
+            foreach (DataRow old in uplinks.Select("INumber = " + intruder))
+                old.Delete();
+            for (int m = 1; m <= 3; m++)
+                uplinks.Rows.Add(intruder, m, 1, "Code 0 Airborne", "", "0" + m, "F" + m);
+            file.WriteXml(path, XmlWriteMode.WriteSchema);
+            try
+            {
+                Assert.Equal(true, frontEnd.Call("DoLoadScenario", path));
+                frontEnd.Call("PopulateMLatUATADSBGrid", intruder, "ADSB");
+                for (int r = 0; r < 3; r++)
+                {
+                    frontEnd.Set("tpgeMLatUATADSB.dgdSquitter.Rows." + r + ".Cells.2.Value", "A" + r);
+                    frontEnd.Set("tpgeMLatUATADSB.dgdSquitter.Rows." + r + ".Cells.5.Value", "E" + r);
+                }
+                frontEnd.Call("UpdateMLatUATADSBMessage");
+                frontEnd.Call("DoSaveScenario", path);
+                file = new DataSet();
+                file.ReadXml(path, XmlReadMode.ReadSchema);
+                DataRow[] messages = file.Tables["DynamicUATADSB"].Select("INumber = " + intruder);
+                Assert.Equal(new[] { "A0 E0", "A1 E1", "A2 E2" }, messages.Select(m => m["SPayload"] + " " + m["FEC"]));
+            }
+            finally
+            {
+                frontEnd.Call("DoLoadScenario", before);
+                frontEnd.Open("Main Menu");
+            }
         }
     }
 }
