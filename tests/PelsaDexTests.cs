@@ -220,7 +220,7 @@ namespace Tests
             frontEnd.Open("Transponder Settings Menu");
             string settings = (string)frontEnd.Get("TTG7000XPDRSettingFile");
             string file = Path.Combine(Path.GetTempPath(), "TTGXPDRSettings.config");
-            File.Copy(Path.Combine(Path.GetDirectoryName(exe), "Settings", "TTGXPDRSettings.config"), file, true);
+            File.Copy(settings, file, true);
             GarneVik.ApplicationConfig.SetConfigValueFromPathName(file, "SuppressionOut", "Suppression", "");
             GarneVik.ApplicationConfig.SetConfigValueFromPathName(file, "SignalGeneratorA", "Frequency", "1050");
             GarneVik.ApplicationConfig.SetConfigValueFromPathName(file, "SignalGeneratorF", "Frequency", "1090");
@@ -286,8 +286,6 @@ namespace Tests
             }
             frontEnd.Open("Main Menu");
         }
-
-        static readonly string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "023_PelsaDex", "bin", "Debug", "PelsaDex.exe"));
     }
 
     /// <summary>The touch front end (a front end of its own, as these cases change its scenario and its pages) on

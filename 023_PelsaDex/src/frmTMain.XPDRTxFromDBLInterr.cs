@@ -393,9 +393,8 @@ namespace PelsaDex
                 {
                     // Spaces are stripped from the ES levels text before it is passed on.
                     // Convert.ToBoolean accepts only "True" or "False" (any case) and throws on
-                    // anything else, such as "ON". JRA is parsed a second time here with the same
-                    // fallback to 0 as above.
-                    tpgeXPDRTx.UpdateCurrentInterrogation(tpgeXPDRDBLInterr.dgdTransmitter[(int)TxCol.ESlevels, topbot].Value.ToString().Replace(" ", ""), (UInt32.TryParse(tpgeXPDRDBLInterr.dgdTransmitter[(int)TxCol.JRA, topbot].Value.ToString(), out Uresult)) ? Uresult : 0, Convert.ToBoolean(tpgeXPDRDBLInterr.dgdTransmitter[(int)TxCol.PUOs, topbot].Value.ToString()));
+                    // anything else, such as "ON". JRA is the value parsed above.
+                    tpgeXPDRTx.UpdateCurrentInterrogation(tpgeXPDRDBLInterr.dgdTransmitter[(int)TxCol.ESlevels, topbot].Value.ToString().Replace(" ", ""), Uresult, Convert.ToBoolean(tpgeXPDRDBLInterr.dgdTransmitter[(int)TxCol.PUOs, topbot].Value.ToString()));
                 }
                 // This is the same query as in the military case, run again for every type so that
                 // the summary table follows the current row.
