@@ -434,4 +434,33 @@ namespace Tests
             }
         }
     }
+
+    /// <summary>S1403 commands a remote host sends to the front end on the transponder test menu.</summary>
+    [Collection("FrontEnd")]
+    public class PelsaDexFaultTestsD
+    {
+        readonly FrontEnd frontEnd;
+
+        public PelsaDexFaultTestsD(FrontEnd frontEnd) { this.frontEnd = frontEnd; }
+
+        void S1403(params string[] commands)
+        {
+            foreach (string command in commands)
+                frontEnd.Call("S1403_Gen", (byte)1, System.Text.Encoding.ASCII.GetBytes(command));
+        }
+
+        /// <summary>
+        /// The double interrogation function gives the fourth pulse (A4) the P4 level sent before it (OFF), not P3's (CAL).
+        /// </summary>
+        [Fact]
+        public void TheDoubleInterrogationGivesTheFourthPulseTheP4Level()
+        {
+            frontEnd.Open("Transponder Test Menu");
+            frontEnd.Set("panelMenu.Controls.pnl_Test Mode.Controls.cbo_Test Mode.SelectedItem", "Single Interrogation");
+            frontEnd.Set("panelMenu.Controls.pnl_Interrogation.Controls.cbo_Interrogation.SelectedItem", "Mode A/Mode S All Call");
+            S1403((int)TPGEUtilities.eS1403Commands.P3 + ",CAL", (int)TPGEUtilities.eS1403Commands.P4 + ",OFF", ((int)TPGEUtilities.eS1403Commands.MODX).ToString());
+            Assert.Equal("OFF", frontEnd.Get("tpgeXPDRSDX.dataSetSDX.Tables.0.Rows.0.ItemArray.29"));
+            frontEnd.Open("Main Menu");
+        }
+    }
 }

@@ -724,7 +724,7 @@ namespace PelsaDex
             frmTMain.tpgeXPDRSDX.PulseVariable = 2;
             SetDIInterlacePulseLevel(frmTMain.tpgeXPDRSDX.S1403P3LEVEL);
             frmTMain.tpgeXPDRSDX.PulseVariable = 3;
-            SetDIInterlacePulseLevel(frmTMain.tpgeXPDRSDX.S1403P3LEVEL);
+            SetDIInterlacePulseLevel(frmTMain.tpgeXPDRSDX.S1403P4LEVEL);
             SetPulseMeasurement();
         }
 
