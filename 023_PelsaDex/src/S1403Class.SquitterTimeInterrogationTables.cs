@@ -699,12 +699,12 @@ namespace PelsaDex
                         SetSEQPulseLevel(row, frmTMain.tpgeXPDRSDX.S1403P2LEVEL);
                         frmTMain.tpgeXPDRSDX.PulseVariable = 5;
                         SetSEQPulseLevel(row, frmTMain.tpgeXPDRSDX.S1403P6LEVEL);
-                        // Width and spacing are keyed by the menu index plus one, while the levels
-                        // are keyed by the table row.
-                        SetSEQPulseWidth(i + 1, frmTMain.tpgeXPDRSDX.S1403P6WIDTH);
-                        SetSEQPulseSpacing(i + 1, frmTMain.tpgeXPDRSDX.S1403P6SPACING);
-                        frmTMain.tpgeXPDRSDX.PulseVariable = 5;
-                        SetSEQPulseSpacing(i + 1, frmTMain.tpgeXPDRSDX.S1403SPRSPACING);
+                        // Width and spacing go to the same table row as the levels; the SPR is
+                        // pulse variable 6, after P6's 5.
+                        SetSEQPulseWidth(row, frmTMain.tpgeXPDRSDX.S1403P6WIDTH);
+                        SetSEQPulseSpacing(row, frmTMain.tpgeXPDRSDX.S1403P6SPACING);
+                        frmTMain.tpgeXPDRSDX.PulseVariable = 6;
+                        SetSEQPulseSpacing(row, frmTMain.tpgeXPDRSDX.S1403SPRSPACING);
                     }
                     // row advances for every enabled entry even when the mode test fails, so the
                     // row numbers stay tied to the enabled-entry order.
