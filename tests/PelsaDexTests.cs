@@ -462,5 +462,20 @@ namespace Tests
             Assert.Equal("OFF", frontEnd.Get("tpgeXPDRSDX.dataSetSDX.Tables.0.Rows.0.ItemArray.29"));
             frontEnd.Open("Main Menu");
         }
+
+        /// <summary>
+        /// An S menu entry switched off while another is on is off: the menu holds the entries 0 to 999 that the
+        /// commands walk (and the Mode S sequence rebuilt after each).
+        /// </summary>
+        [Fact]
+        public void AnSMenuEntrySwitchedOffWhileAnotherIsOnIsOff()
+        {
+            frontEnd.Open("Transponder Test Menu");
+            int smenu = (int)TPGEUtilities.eS1403Commands.SMENU;
+            S1403(smenu + ",1,ON", smenu + ",2,ON", smenu + ",2,OFF");
+            Assert.Equal(true, frontEnd.Get("tpgeXPDRSDX.smenu.1.enable"));
+            Assert.Equal(false, frontEnd.Get("tpgeXPDRSDX.smenu.2.enable"));
+            frontEnd.Open("Main Menu");
+        }
     }
 }

@@ -260,8 +260,8 @@ namespace CYVIDOR
         // letters are held nowhere in the files, so they stay blank.
         private static readonly char[] GermanyNew1st = new char[9];
         /// <summary>
-        /// One menu set of Mode S reply settings; the control keeps ten of these, one per "Set"
-        /// entry in cboMenu.
+        /// One menu set of Mode S reply settings; the control keeps 1000 of these, the S1403
+        /// menu's entries, the first ten the "Set" entries in cboMenu.
         /// </summary>
         private struct s1403_smenu                
         {                    
@@ -363,11 +363,12 @@ namespace CYVIDOR
             }
         }
         /// <summary>
-        /// Ten slots, one for each of "Set 1" to "Set 10" in cboMenu, so the selected index is the
-        /// slot index. The array is filled with default structs, and the s1403_smenu constructor is
-        /// not run for them. Until a slot is assigned, data, addr and format are null rather than
-        /// the zero-filled strings, enable is false and df is 0.
+        /// 1000 slots, the S1403 menu's entries 0 to 999 that its commands walk; "Set 1" to "Set 10"
+        /// in cboMenu are the first ten, so the selected index is the slot index. The array is
+        /// filled with default structs, and the s1403_smenu constructor is not run for them. Until
+        /// a slot is assigned, data, addr and format are null rather than the zero-filled strings,
+        /// enable is false and df is 0.
         /// </summary>
-        private s1403_smenu[] smenu = new s1403_smenu[10];
+        private s1403_smenu[] smenu = new s1403_smenu[1000];
     }
 }
