@@ -110,8 +110,8 @@ namespace PelsaDex
 
                     tpgeMSSchedule.SetEnableControls(true,
                         tcasIntruder.cboType.SelectedItem.ToString(),
-                        tpgeMSSchedule.dataSetMSSchedule.Tables[0].Rows[0][12].ToString().ToUpper().Contains("VELOCITY OVER GROUND") ||
-                        tpgeMSSchedule.dataSetMSSchedule.Tables[0].Rows[0][12].ToString().ToUpper().Contains("AIRSPEED AND HEADING"), true, false);
+                        tpgeMSSchedule.dataSetMSSchedule.Tables[0].Rows[0][15].ToString().ToUpper().Contains("VELOCITY OVER GROUND") ||
+                        tpgeMSSchedule.dataSetMSSchedule.Tables[0].Rows[0][15].ToString().ToUpper().Contains("AIRSPEED AND HEADING"), true, false);
 
                     ThruCollectionForEnablingSoftKeys();
 
