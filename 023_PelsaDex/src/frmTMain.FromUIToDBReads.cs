@@ -134,10 +134,11 @@ namespace PelsaDex
                         tpgeXPDRSDX.MinDelay = avgDelay;
 
                     // Row 1 of ModeMaxMinDelay holds the extended/binary types (UF24, DF16, DF17)
-                    // and row 0 holds every other type. Column 1 is max and column 0 is min. The
-                    // global Min/MaxDelay are written into whichever row the type selects.
-                    tpgeXPDRSDX.ModeMaxMinDelay[new List<byte> { (byte)eModeSType.Mode_S_UF24_BIN_UDS, (byte)eModeSType.Mode_S_DF16_BIN_ES, (byte)eModeSType.Mode_S_DF17_BIN_ES1090 }.Contains(type) ? 1 : 0][1] = tpgeXPDRSDX.MaxDelay;
-                    tpgeXPDRSDX.ModeMaxMinDelay[new List<byte> { (byte)eModeSType.Mode_S_UF24_BIN_UDS, (byte)eModeSType.Mode_S_DF16_BIN_ES, (byte)eModeSType.Mode_S_DF17_BIN_ES1090 }.Contains(type) ? 1 : 0][0] = tpgeXPDRSDX.MinDelay;
+                    // and row 0 holds every other type. Column 1 is max and column 0 is min. Each
+                    // row keeps the extremes of its own types' delays.
+                    int[] modeMaxMin = tpgeXPDRSDX.ModeMaxMinDelay[new List<byte> { (byte)eModeSType.Mode_S_UF24_BIN_UDS, (byte)eModeSType.Mode_S_DF16_BIN_ES, (byte)eModeSType.Mode_S_DF17_BIN_ES1090 }.Contains(type) ? 1 : 0];
+                    modeMaxMin[1] = Math.Max(modeMaxMin[1], avgDelay);
+                    modeMaxMin[0] = Math.Min(modeMaxMin[0], avgDelay);
                 }
             }
             catch (Exception e)
@@ -241,8 +242,9 @@ namespace PelsaDex
                     if (avgDelay < tpgeXPDRSDX.MinDelay)
                         tpgeXPDRSDX.MinDelay = avgDelay;
 
-                    tpgeXPDRSDX.ModeMaxMinDelay[new List<byte> { (byte)eModeSType.Mode_S_UF24_BIN_UDS, (byte)eModeSType.Mode_S_DF16_BIN_ES, (byte)eModeSType.Mode_S_DF17_BIN_ES1090 }.Contains(type) ? 1 : 0][1] = tpgeXPDRSDX.MaxDelay;
-                    tpgeXPDRSDX.ModeMaxMinDelay[new List<byte> { (byte)eModeSType.Mode_S_UF24_BIN_UDS, (byte)eModeSType.Mode_S_DF16_BIN_ES, (byte)eModeSType.Mode_S_DF17_BIN_ES1090 }.Contains(type) ? 1 : 0][0] = tpgeXPDRSDX.MinDelay;
+                    int[] modeMaxMin = tpgeXPDRSDX.ModeMaxMinDelay[new List<byte> { (byte)eModeSType.Mode_S_UF24_BIN_UDS, (byte)eModeSType.Mode_S_DF16_BIN_ES, (byte)eModeSType.Mode_S_DF17_BIN_ES1090 }.Contains(type) ? 1 : 0];
+                    modeMaxMin[1] = Math.Max(modeMaxMin[1], avgDelay);
+                    modeMaxMin[0] = Math.Min(modeMaxMin[0], avgDelay);
                 }
                 if (avgJitter > 0)
                 {
