@@ -184,6 +184,35 @@ namespace Tests
             Assert.True(Returns(() => analyze.Invoke(null, new object[] { c, 12 })));
         }
 
+        /// <summary>Hands each read to the client's decoder as its read callback does; gives back the first frame queued.</summary>
+        static byte[] AbtgQueuedAfterReads(Func<frmMain, object> client, params int[][] reads)
+        {
+            frmMain k = Abtg();
+            k.bufferAliens = new TAliens[16384];
+            k.doInterpret = new System.Threading.AutoResetEvent(false);
+            typeof(frmMain).GetField("AliensFlagLock", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(k, new object());
+            object c = client(k);
+            byte[] read = (byte[])c.GetType().GetField("bufferRead", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(c);
+            MethodInfo analyze = c.GetType().GetMethod("AnalyzeBufferRead", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static);
+            foreach (int[] r in reads)
+            {
+                Buffer.BlockCopy(r, 0, read, 0, r.Length * 4);
+                analyze.Invoke(analyze.IsStatic ? null : c, analyze.IsStatic ? new object[] { c, r.Length * 4 } : new object[] { r.Length * 4 });
+            }
+            return ((TMessage)k.bufferAliens[0].Object).Packet;
+        }
+
+        [Fact]
+        public void AnAbtgTrafficFrameReadAfterItsHeaderFrameIsQueuedWithThatHeader()
+        {
+            // A 0x04 frame of 20 bytes (contents length 123, TGID 1, threat count 7) ends one read;
+            // its 0x05 frame of 12 bytes comes in the next.
+            int[] frame04 = { 4, 20, 123, 0x070001, 0 }, frame05 = { 5, 12, 0 };
+            byte[] queued = { 4, 0, 0, 0, 20, 0, 0, 0, 123, 0, 0, 0, 1, 0, 7, 5, 0, 0, 0, 12, 0, 0, 0, 0, 0, 0, 0 };
+            Assert.Equal(queued, AbtgQueuedAfterReads(k => new ClientClass(k), frame04, frame05));
+            Assert.Equal(queued, AbtgQueuedAfterReads(k => new TClientClass(k), frame04, frame05));
+        }
+
         // Text commands: every reader (GPIB, USB, external API) stops at the product-key check, which
         // no key passes here, so these enter the kernel just behind it, where AnalyzeGPIBBufferRead
         // hands a command set's result to the kernel's action, and read the GPIB reply from its

@@ -150,6 +150,14 @@ namespace BrireRex
 
         private int dstOffset;
 
+        // The fields of the last 0x04 frame, kept across reads for the 0x05 frames that follow
+        // it. 15 is the size of the 0x04 header.
+        private Int32 iLengthOfJunk = 15;
+
+        private Int32 dwordContentsLength = 0;
+
+        private byte byteThreatCount = 0;
+
         private static frmMain frm;
 
         /// <summary>
@@ -299,18 +307,9 @@ namespace BrireRex
 
             byte[] arrDwords = new byte[4];
 
-            // 15 is the size of the 0x04 header. These locals start fresh on every call, so a 0x05
-            // frame is wrapped with the 0x04 fields decoded earlier in the same call, or with 15,
-            // 0 and 0 if there were none.
-            Int32 iLengthOfJunk = 15;
-
             Int32 dwordHeaderID05 = 0;
 
-            Int32 dwordContentsLength = 0;
-
             Int16 wordTGID = 0;
-
-            byte byteThreatCount = 0;
 
             //Append the new data to any previous unused data.
             Buffer.BlockCopy(bufferRead, 0, bufferDecoding, dstOffset, nbytes);

@@ -35,6 +35,10 @@ namespace BrireRex
         private Byte[] bufferTruncate = new Byte[65535+1];
 
         private int dstOffset;
+        // the last 0x04 block's fields, kept across reads for the 0x05 blocks that follow it
+        private Int32 ABTGBlocklengthValue = 15;
+        private Int32 packetIDValue = 0;
+        private byte versionValue = 0;
         private IPEndPoint ipEndPoint;
 
         static frmMain frm;
@@ -401,11 +405,8 @@ namespace BrireRex
 
             //protocol definition for the timing and test generator (ABTG) board
             byte[] UINT32value = new byte[4];
-            Int32 ABTGBlocklengthValue = 15;
-            Int32 packetIDValue = 0;
             Int32 sequenceIDValue = 0;
             Int16 contentTypeValue = 0;
-            byte versionValue = 0;
 
             System.Buffer.BlockCopy(viPtr.bufferRead, 0, viPtr.bufferDecoding, viPtr.dstOffset, nbytes);
             nTerminate = viPtr.dstOffset + nbytes;
@@ -421,22 +422,22 @@ namespace BrireRex
                         if (indexdecoding + 8 < nTerminate)
                         {
                             System.Buffer.BlockCopy(viPtr.bufferDecoding, indexdecoding + 4, UINT32value, 0, 4);
-                            ABTGBlocklengthValue = BitConverter.ToInt32(UINT32value,0);
+                            viPtr.ABTGBlocklengthValue = BitConverter.ToInt32(UINT32value,0);
 
-                            if ((ABTGBlocklengthValue <= nTerminate - indexdecoding) && (ABTGBlocklengthValue > 0))
+                            if ((viPtr.ABTGBlocklengthValue <= nTerminate - indexdecoding) && (viPtr.ABTGBlocklengthValue > 0))
                             {
                                 System.Buffer.BlockCopy(viPtr.bufferDecoding, indexdecoding+8, UINT32value, 0, 4);
-                                packetIDValue = BitConverter.ToInt32(UINT32value, 0);
+                                viPtr.packetIDValue = BitConverter.ToInt32(UINT32value, 0);
 
                                 System.Buffer.BlockCopy(viPtr.bufferDecoding, indexdecoding + 12, UINT32value, 0, 2);
                                 contentTypeValue = BitConverter.ToInt16(UINT32value, 0);
 
                                 System.Buffer.BlockCopy(viPtr.bufferDecoding, indexdecoding + 14, UINT32value, 0, 1);
-                                versionValue = UINT32value[0];
+                                viPtr.versionValue = UINT32value[0];
 
-                                indexdecoding = indexdecoding + ABTGBlocklengthValue; 
+                                indexdecoding = indexdecoding + viPtr.ABTGBlocklengthValue; 
                             }
-                            else if (ABTGBlocklengthValue > nTerminate - indexdecoding)  //verificar a acumulação somente quando tem o tamanho visivel indicado
+                            else if (viPtr.ABTGBlocklengthValue > nTerminate - indexdecoding)  //verificar a acumulação somente quando tem o tamanho visivel indicado
                             {
                                 if (nBytesKept + (nTerminate - indexdecoding) < 16384)
                                 {
@@ -473,13 +474,13 @@ namespace BrireRex
                                 msgValue.Packet = new byte[sequenceIDValue + 15];
                                 byte[] UINT32headersignature = BitConverter.GetBytes(frm.ABTGHeaderID04);
                                 System.Buffer.BlockCopy(UINT32headersignature, 0, msgValue.Packet, 0, UINT32headersignature.Length);
-                                byte[] SetABTGBlocklengthValue = BitConverter.GetBytes(ABTGBlocklengthValue);
+                                byte[] SetABTGBlocklengthValue = BitConverter.GetBytes(viPtr.ABTGBlocklengthValue);
                                 System.Buffer.BlockCopy(SetABTGBlocklengthValue, 0, msgValue.Packet, 4, SetABTGBlocklengthValue.Length);
-                                byte[] setpacketIDValue = BitConverter.GetBytes(packetIDValue);
+                                byte[] setpacketIDValue = BitConverter.GetBytes(viPtr.packetIDValue);
                                 System.Buffer.BlockCopy(setpacketIDValue, 0, msgValue.Packet, 8, setpacketIDValue.Length);
                                 byte[] setcontentTypeValue = BitConverter.GetBytes((Int16)0x1);
                                 System.Buffer.BlockCopy(setcontentTypeValue, 0, msgValue.Packet, 12, setcontentTypeValue.Length);
-                                msgValue.Packet[14] = versionValue;
+                                msgValue.Packet[14] = viPtr.versionValue;
                                 System.Buffer.BlockCopy(viPtr.bufferDecoding, indexdecoding, msgValue.Packet, 15, sequenceIDValue);
                                 msgValue.Checksum = msgValue.GetChecksum();
 
