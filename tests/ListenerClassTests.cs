@@ -76,6 +76,26 @@ namespace Tests
             Assert.Equal(0, closedWith);
         }
 
+        // A client that sends at once after connecting, before the connection's handler is
+        // attached: its first chunk still reaches the handler.
+        [Fact]
+        public void AChunkSentBeforeTheHandlerIsAttachedIsReceived()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            TcpClient client = new TcpClient("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+            client.GetStream().Write(Encoding.ASCII.GetBytes("HELLO\r\n"), 0, 7);
+            UserConnection server = new UserConnection(listener.AcceptTcpClient());
+            Thread.Sleep(200);
+            string line = null;
+            ManualResetEvent got = new ManualResetEvent(false);
+            server.LineReceived += (s, buf, n) => { line = Encoding.ASCII.GetString(buf, 0, n); got.Set(); };
+            Assert.True(got.WaitOne(5000));
+            Assert.Equal("HELLO\r\n", line);
+            client.Close();
+            listener.Stop();
+        }
+
         [Fact]
         public void DuplicateNameIsRefusedAndTheUserListHasEachNameOnce()
         {

@@ -6,12 +6,26 @@ using System.Net;
 namespace ListenerClass
 {
     /// <summary>
-    /// Wraps one accepted TcpClient. Reading starts as soon as it is constructed, and each chunk of
-    /// received bytes goes to LineReceived. A chunk is not split into lines.
+    /// Wraps one accepted TcpClient. Reading starts once the first LineReceived handler is attached,
+    /// and each chunk of received bytes goes to LineReceived. A chunk is not split into lines.
     /// </summary>
     public class UserConnection
     {
-        public event LineReceive LineReceived;
+        private LineReceive lineReceived;
+        private bool reading;
+        public event LineReceive LineReceived
+        {
+            add
+            {
+                lineReceived += value;
+                if (reading)
+                    return;
+                reading = true;
+                client.GetStream().BeginRead(readBuffer, 0, READ_BUFFER_SIZE,
+                    new AsyncCallback(StreamReceiver), null);
+            }
+            remove { lineReceived -= value; }
+        }
         private string strName;
 
         private int _portNumber;
@@ -58,11 +72,6 @@ namespace ListenerClass
             IPEndPoint currentEp = (IPEndPoint)client.Client.RemoteEndPoint;
             _ipAddress = currentEp.Address.ToString();
             _portNumber = currentEp.Port;
-
-            // The read starts before the caller can attach LineReceived, so the first chunk may
-            // reach no handler.
-            client.GetStream().BeginRead(readBuffer, 0, READ_BUFFER_SIZE,
-                new AsyncCallback(StreamReceiver), null);
         }
 
         //Send Data Text
@@ -113,7 +122,7 @@ namespace ListenerClass
                     BytesRead = client.GetStream().EndRead(ar);
                     // Copying the delegate first means a handler that unsubscribes at the same
                     // moment cannot null it between the check and the call.
-                    LineReceive handler = LineReceived;
+                    LineReceive handler = lineReceived;
                     if (handler != null)
                         handler(this, readBuffer, BytesRead);
 
@@ -132,7 +141,7 @@ namespace ListenerClass
                 {
                     // The read itself failed (a reset, or a socket that a failed send has left
                     // unconnected): the connection ends as a close does, the handler told 0.
-                    LineReceive handler = LineReceived;
+                    LineReceive handler = lineReceived;
                     if (handler != null)
                         handler(this, readBuffer, 0);
                     client.Close();
