@@ -63,12 +63,11 @@ namespace GarneVik
                 }
                 else
                 {
-                    // A section with a "file" attribute is re-read from that file. The folder is
-                    // always the entry assembly's folder, never the folder of FileName. Everything
-                    // from the last ".config" onward is cut off, because OpenExeConfiguration adds
-                    // ".config" back. For example, with the entry at C:\App\run.exe and
+                    // A section with a "file" attribute is re-read from that file, named in full.
+                    // The folder is always the entry assembly's folder, never the folder of
+                    // FileName. For example, with the entry at C:\App\run.exe and
                     // file="shared.exe.config", this opens C:\App\shared.exe.config.
-                    return GetConfigValue(Assembly.GetEntryAssembly().Location.Remove(Assembly.GetEntryAssembly().Location.LastIndexOf(@"\")) + @"\" + ConfigurationSectionXml.DocumentElement.Attributes["file"].Value.Remove(ConfigurationSectionXml.DocumentElement.Attributes["file"].Value.LastIndexOf(".config")), SectionName, KeyName);
+                    return GetConfigValueFromPathName(Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), ConfigurationSectionXml.DocumentElement.Attributes["file"].Value), SectionName, KeyName);
                 }
             }
             catch (XmlException XmlException)
@@ -117,10 +116,9 @@ namespace GarneVik
                 }
                 else
                 {
-                    // The redirect goes to the exe-path overload, so the target is looked up in
-                    // the entry assembly's folder, not the current directory this method started
-                    // from.
-                    return GetConfigValue(Assembly.GetEntryAssembly().Location.Remove(Assembly.GetEntryAssembly().Location.LastIndexOf(@"\")) + @"\" + ConfigurationSectionXml.DocumentElement.Attributes["file"].Value.Remove(ConfigurationSectionXml.DocumentElement.Attributes["file"].Value.LastIndexOf(".config")), SectionName, KeyName);
+                    // The redirect target is looked up in the entry assembly's folder, not the
+                    // current directory this method started from.
+                    return GetConfigValueFromPathName(Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), ConfigurationSectionXml.DocumentElement.Attributes["file"].Value), SectionName, KeyName);
                 }
             }
             catch (XmlException XmlException)
@@ -165,7 +163,7 @@ namespace GarneVik
                 {
                     // The redirect resolves against the entry assembly's folder, not against the
                     // folder of PathName.
-                    return GetConfigValue(Assembly.GetEntryAssembly().Location.Remove(Assembly.GetEntryAssembly().Location.LastIndexOf(@"\")) + @"\" + ConfigurationSectionXml.DocumentElement.Attributes["file"].Value.Remove(ConfigurationSectionXml.DocumentElement.Attributes["file"].Value.LastIndexOf(".config")), SectionName, KeyName);
+                    return GetConfigValueFromPathName(Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), ConfigurationSectionXml.DocumentElement.Attributes["file"].Value), SectionName, KeyName);
                 }
             }
             catch (XmlException XmlException)
@@ -224,9 +222,9 @@ namespace GarneVik
                 }
                 else
                 {
-                    // Same redirect rule as on reads: the entry assembly's folder plus the "file"
-                    // value with ".config" removed, written through the exe-path overload.
-                    SetConfigValue(Assembly.GetEntryAssembly().Location.Remove(Assembly.GetEntryAssembly().Location.LastIndexOf(@"\")) + @"\" + ConfigurationSectionXml.DocumentElement.Attributes["file"].Value.Remove(ConfigurationSectionXml.DocumentElement.Attributes["file"].Value.LastIndexOf(".config")), SectionName, KeyName, Value);
+                    // Same redirect rule as on reads: the file the "file" value names, in the
+                    // entry assembly's folder.
+                    SetConfigValueFromPathName(Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), ConfigurationSectionXml.DocumentElement.Attributes["file"].Value), SectionName, KeyName, Value);
                 }
             }
             catch (XmlException XmlException)
@@ -271,7 +269,7 @@ namespace GarneVik
                     // The write goes to the entry assembly's folder, not
                     // Environment.CurrentDirectory, even though the section itself was found
                     // through the current directory.
-                    SetConfigValue(Assembly.GetEntryAssembly().Location.Remove(Assembly.GetEntryAssembly().Location.LastIndexOf(@"\")) + @"\" + ConfigurationSectionXml.DocumentElement.Attributes["file"].Value.Remove(ConfigurationSectionXml.DocumentElement.Attributes["file"].Value.LastIndexOf(".config")), SectionName, KeyName, Value);
+                    SetConfigValueFromPathName(Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), ConfigurationSectionXml.DocumentElement.Attributes["file"].Value), SectionName, KeyName, Value);
                 }
             }
             catch (XmlException XmlException)
@@ -310,7 +308,7 @@ namespace GarneVik
                 else
                 {
                     // The write goes to the entry assembly's folder, not the folder of PathName.
-                    SetConfigValue(Assembly.GetEntryAssembly().Location.Remove(Assembly.GetEntryAssembly().Location.LastIndexOf(@"\")) + @"\" + ConfigurationSectionXml.DocumentElement.Attributes["file"].Value.Remove(ConfigurationSectionXml.DocumentElement.Attributes["file"].Value.LastIndexOf(".config")), SectionName, KeyName, Value);
+                    SetConfigValueFromPathName(Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), ConfigurationSectionXml.DocumentElement.Attributes["file"].Value), SectionName, KeyName, Value);
                 }
             }
             catch (XmlException XmlException)
