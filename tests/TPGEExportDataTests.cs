@@ -41,5 +41,15 @@ namespace Tests
             Assert.False(File.Exists(ReportingExportData.databaseFile));
             Assert.ThrowsAny<IOException>(() => ReportingExportData.OpenCEConnection());
         }
+
+        [Fact]
+        public void ExportData_WhoseSourceReadFails_ReturnsFalse()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".sdf");
+            ReportingExportData.databaseFile = file;
+            ReportingExportData.ConnectionString = string.Empty;
+            Assert.False(ReportingExportData.ExportData(false));
+            File.Delete(file);
+        }
     }
 }

@@ -40,10 +40,13 @@ namespace TPGEExportData
 
     /// <summary>
     /// The compact file is deleted and rebuilt on every call. When domaster is true, the recorded
-    /// MasterData rows are copied as well. Exceptions are caught here and not passed to the caller.
+    /// MasterData rows are copied as well. Exceptions are caught here and not passed to the caller;
+    /// it returns false if any step failed, the MasterData table and copy included.
     /// </summary>
-    public static void ExportData(bool domaster)
+    public static bool ExportData(bool domaster)
     {
+      bool result = false;
+      bool built = false;
       SqlConnection sConn = new SqlConnection(ConnectionString);
       SqlCommand cmdsql = new SqlCommand();
       String cmdtxt = string.Empty;
@@ -59,10 +62,10 @@ namespace TPGEExportData
       {
         // Must run first. It creates the file and the MasterData table that ExportMasterData
         // writes into.
-        CreateDataBase();
+        built = CreateDataBase();
         if (domaster)
         {
-          ExportMasterData();
+          built = ExportMasterData() && built;
         }
         //read mask table
         SqlDataAdapter da = new SqlDataAdapter();
@@ -156,6 +159,7 @@ namespace TPGEExportData
         CreateCeSupportTables();
         PopulateCeSupportTables();
 
+        result = built;
       }
       catch (Exception ex)
       {
@@ -165,6 +169,7 @@ namespace TPGEExportData
       {
         sConn.Close();
       }
+      return result;
     }
 
     private static bool ExportMasterData()
