@@ -434,4 +434,44 @@ namespace Tests
             }
         }
     }
+
+    /// <summary>The touch front end (one of its own, as these cases change its processor, its versions and its culture) on
+    /// ordinary input that reaches its faults.</summary>
+    public class PelsaDexFaultTestsE : IClassFixture<FrontEnd>
+    {
+        readonly FrontEnd frontEnd;
+
+        public PelsaDexFaultTestsE(FrontEnd frontEnd) { this.frontEnd = frontEnd; }
+
+        /// <summary>
+        /// Under a culture whose decimal separator is a comma, values sent with a point (the fields are split on commas)
+        /// are taken as sent: the double interrogation's interlace ratio 0.5 and P1 to P1 spacing 2.5, the interference's
+        /// position 12.5.
+        /// </summary>
+        [Fact]
+        public void ValuesSentWithAPointAreTakenUnderACommaCulture()
+        {
+            frontEnd.Open("Transponder Test Menu");
+            // the front end's threads' culture, as a system set to it gives it (one set on the form's thread within a call
+            // does not outlast the call); its number format read here, so that it goes along to the front end's domain
+            string culture = "tpgeXPDRSDX.dataSetSDX.Locale.DefaultThreadCurrentCulture";
+            System.Globalization.CultureInfo de = new System.Globalization.CultureInfo("de-DE");
+            Assert.Equal(",", de.NumberFormat.NumberDecimalSeparator);
+            frontEnd.Set(culture, de);
+            try
+            {
+                frontEnd.Call("XPDRDBL_Settings", System.Text.Encoding.ASCII.GetBytes("7,0.5"));
+                frontEnd.Call("XPDRDBL_Settings", System.Text.Encoding.ASCII.GetBytes("8,2.5"));
+                frontEnd.Call("XPDRInterference_SetInterrogations", System.Text.Encoding.ASCII.GetBytes((int)PelsaDex.XpdrInterferenceCommand.InterferencePosition + ",12.5"));
+            }
+            finally
+            {
+                frontEnd.Set(culture, null);
+            }
+            Assert.Equal(0.5, frontEnd.Get("tpgeXPDRSDX.numIRatio.Value"));
+            Assert.Equal(2.5, frontEnd.Get("tpgeXPDRSDX.numDBLSpacing.Value"));
+            Assert.Equal(12.5, frontEnd.Get("tpgeXPDRSDX.pulseinterfpos"));
+            frontEnd.Open("Main Menu");
+        }
+    }
 }

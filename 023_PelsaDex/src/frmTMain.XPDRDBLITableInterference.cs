@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
+using System.Globalization;
 using System.IO.Ports;
 using System.Text;
 using System.Windows.Forms;
@@ -40,11 +41,10 @@ namespace PelsaDex
                     {
                         if (settingCode == 8)
                         {
-                            // double.TryParse uses the current culture. The value cannot contain a
-                            // comma because the message is already split on commas, so decimals
-                            // must use a point. A value that fails to parse is ignored without any
-                            // message.
-                            if (double.TryParse(fields[1], out d))
+                            // The value cannot contain a comma because the message is already split
+                            // on commas, so decimals must use a point, whatever the current culture.
+                            // A value that fails to parse is ignored without any message.
+                            if (double.TryParse(fields[1], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                                 tpgeXPDRSDX.SetDoubleP1ToP1Spacing(d);
                         }
                         else if (settingCode == 30)
@@ -53,7 +53,7 @@ namespace PelsaDex
                                 tpgeXPDRSDX.SetDoublePowerMode(powerMode);
                         }
                     }
-                    else if (double.TryParse(fields[1], out d))
+                    else if (double.TryParse(fields[1], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                         tpgeXPDRSDX.SetDoubleInterlaceRatio(d);
                 }
                 else if (bool.TryParse(fields[1], out flag))
@@ -110,7 +110,7 @@ namespace PelsaDex
 
                         case 2:
 
-                            if (double.TryParse(fields[2], out d))
+                            if (double.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                                 tpgeXPDRSDX.SetPRF(tableEntry, d);
 
                             break;
@@ -129,7 +129,7 @@ namespace PelsaDex
                             // of the two numbers fails to parse, nothing is applied.
                             if (fields.Length >= 4)
                             {
-                                if (double.TryParse(fields[2], out d) && double.TryParse(fields[3], out secondValue))
+                                if (double.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out d) && double.TryParse(fields[3], NumberStyles.Float, CultureInfo.InvariantCulture, out secondValue))
                                 {
                                     // Pulse index 28 selects the pulse for command 4. Commands 5,
                                     // 6 and 7 use indexes 0, 1 and 2.
@@ -139,7 +139,7 @@ namespace PelsaDex
                             }
                             else
                             {
-                                if (double.TryParse(fields[2], out d))
+                                if (double.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                                 {
                                     tpgeXPDRSDX.PulseVariable = 28;
                                     tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
@@ -152,7 +152,7 @@ namespace PelsaDex
 
                             if (fields.Length >= 4)
                             {
-                                if (double.TryParse(fields[2], out d) && double.TryParse(fields[3], out secondValue))
+                                if (double.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out d) && double.TryParse(fields[3], NumberStyles.Float, CultureInfo.InvariantCulture, out secondValue))
                                 {
                                     tpgeXPDRSDX.PulseVariable = 0;
                                     tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, secondValue, false);
@@ -160,7 +160,7 @@ namespace PelsaDex
                             }
                             else
                             {
-                                if (double.TryParse(fields[2], out d))
+                                if (double.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                                 {
                                     tpgeXPDRSDX.PulseVariable = 0;
                                     tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
@@ -173,7 +173,7 @@ namespace PelsaDex
 
                             if (fields.Length >= 4)
                             {
-                                if (double.TryParse(fields[2], out d) && double.TryParse(fields[3], out secondValue))
+                                if (double.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out d) && double.TryParse(fields[3], NumberStyles.Float, CultureInfo.InvariantCulture, out secondValue))
                                 {
                                     tpgeXPDRSDX.PulseVariable = 1;
                                     tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, secondValue, false);
@@ -181,7 +181,7 @@ namespace PelsaDex
                             }
                             else
                             {
-                                if (double.TryParse(fields[2], out d))
+                                if (double.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                                 {
                                     tpgeXPDRSDX.PulseVariable = 1;
                                     tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
@@ -202,7 +202,7 @@ namespace PelsaDex
                             {
                                 if (fields.Length >= 4)
                                 {
-                                    if (double.TryParse(fields[2], out d) && double.TryParse(fields[3], out secondValue))
+                                    if (double.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out d) && double.TryParse(fields[3], NumberStyles.Float, CultureInfo.InvariantCulture, out secondValue))
                                     {
                                         tpgeXPDRSDX.PulseVariable = 2;
                                         tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, secondValue, false);
@@ -210,7 +210,7 @@ namespace PelsaDex
                                 }
                                 else
                                 {
-                                    if (double.TryParse(fields[2], out d))
+                                    if (double.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                                     {
                                         tpgeXPDRSDX.PulseVariable = 2;
                                         tpgeXPDRSDX.SetPulseVarWidth(tableEntry, d, d, false);
@@ -221,7 +221,7 @@ namespace PelsaDex
 
                         case 8:
 
-                            if (double.TryParse(fields[2], out d))
+                            if (double.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                             {
                                 DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.InterrTable].Select("Number = " + tableEntry);
                                 // Pulse index 3 through command 8 applies only when the type is
@@ -238,7 +238,7 @@ namespace PelsaDex
 
                             // Commands 9 and 20 apply only to type 6 entries. They take a single
                             // value used for both width arguments.
-                            if (double.TryParse(fields[2], out d))
+                            if (double.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                             {
                                 DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.InterrTable].Select("Number = " + tableEntry);
                                 if (entryRows.Length > 0 && mytools.GetXPDRInterrogationType(entryRows[0][2].ToString()) == 6)
@@ -251,7 +251,7 @@ namespace PelsaDex
 
                         case 20:
 
-                            if (double.TryParse(fields[2], out d))
+                            if (double.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                             {
                                 DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.InterrTable].Select("Number = " + tableEntry);
                                 if (entryRows.Length > 0 && mytools.GetXPDRInterrogationType(entryRows[0][2].ToString()) == 6)
@@ -268,7 +268,7 @@ namespace PelsaDex
                         // and 14 is P6. These map to pulse indexes 0 to 5. A numeric value is a
                         // deviation applied under the level named by value 1 of
                         // eXPDRSDXPulseLevel.
-                        if (double.TryParse(fields[2], out d))
+                        if (double.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                         {
                             // ValidPowerLevel writes the value to use into correctedVal. When it
                             // reports the value invalid, a message is logged. The corrected value
@@ -288,7 +288,7 @@ namespace PelsaDex
 
                     case 11:
 
-                        if (double.TryParse(fields[2], out d))
+                        if (double.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                         {
                             if (!tpgeXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
                                 TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P2.", false);
@@ -304,7 +304,7 @@ namespace PelsaDex
 
                     case 12:
 
-                        if (double.TryParse(fields[2], out d))
+                        if (double.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                         {
                             if (!tpgeXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
                                 TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P3.", false);
@@ -321,7 +321,7 @@ namespace PelsaDex
 
                     case 13:
 
-                        if (double.TryParse(fields[2], out d))
+                        if (double.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                         {
                             if (!tpgeXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
                                 TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P4.", false);
@@ -338,7 +338,7 @@ namespace PelsaDex
 
                     case 14:
 
-                        if (double.TryParse(fields[2], out d))
+                        if (double.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                         {
                             if (!tpgeXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
                                 TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P6.", false);
@@ -355,7 +355,7 @@ namespace PelsaDex
 
                     case 21:
 
-                        if (double.TryParse(fields[2], out d))
+                        if (double.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                         {
                             if (!tpgeXPDRSDX.ValidPowerLevel(tableEntry, d, ref correctedVal))
                                 TTGInterface_Messages(DateTime.Now.ToString() + " - Invalid Power Level Deviation Value for P5.", false);
@@ -373,7 +373,7 @@ namespace PelsaDex
 
                         // Spacing commands take one value, used for both arguments. Command 15
                         // (pulse index 1) applies regardless of the block mode.
-                        if (double.TryParse(fields[2], out d))
+                        if (double.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                         {
                             tpgeXPDRSDX.PulseVariable = 1;
                             tpgeXPDRSDX.SetPulseVarSpacing(tableEntry, d, d, false);
@@ -382,7 +382,7 @@ namespace PelsaDex
 
                     case 16:
 
-                        if (double.TryParse(fields[2], out d))
+                        if (double.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                         {
                             DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.InterrTable].Select("Number = " + tableEntry);
                             // Column 1 of the entry's row holds the transmit block mode. Commands
@@ -399,7 +399,7 @@ namespace PelsaDex
 
                     case 17:
 
-                        if (double.TryParse(fields[2], out d))
+                        if (double.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                         {
                             DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.InterrTable].Select("Number = " + tableEntry);
                             if (entryRows.Length > 0 && mytools.GetSDXTxBlockMode(entryRows[0][1].ToString()) != 0)
@@ -412,7 +412,7 @@ namespace PelsaDex
 
                     case 18:
 
-                        if (double.TryParse(fields[2], out d))
+                        if (double.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                         {
                             DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.InterrTable].Select("Number = " + tableEntry);
                             if (entryRows.Length > 0 && mytools.GetSDXTxBlockMode(entryRows[0][1].ToString()) == 0)
@@ -425,7 +425,7 @@ namespace PelsaDex
 
                     case 19:
 
-                        if (double.TryParse(fields[2], out d))
+                        if (double.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                         {
                             DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.InterrTable].Select("Number = " + tableEntry);
                             if (entryRows.Length > 0 && mytools.GetSDXTxBlockMode(entryRows[0][1].ToString()) == 0)
@@ -439,7 +439,7 @@ namespace PelsaDex
 
                     case 22:
 
-                        if (double.TryParse(fields[2], out d))
+                        if (double.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                         {
                             DataRow[] entryRows = tpgeXPDRSDX.dataSetSDX.Tables[(int)eXPDRSDXDataSetTables.InterrTable].Select("Number = " + tableEntry);
                             if (entryRows.Length > 0 && mytools.GetSDXTxBlockMode(entryRows[0][1].ToString()) == 0)
@@ -452,7 +452,7 @@ namespace PelsaDex
 
                     case 23:
                             
-                        if (double.TryParse(fields[2], out d))
+                        if (double.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                             tpgeXPDRSDX.SetAntennaPowerDeviation(tableEntry, d, d);
 
                         break;
@@ -461,7 +461,7 @@ namespace PelsaDex
                         
                         // The first argument is the value coerced by GetCoercionValue with a step
                         // of 0.025. The second argument is the raw parsed value.
-                        if (double.TryParse(fields[2], out d))
+                        if (double.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                             tpgeXPDRSDX.SetAntennaTimeDeviation(tableEntry, (double)mytools.GetCoercionValue((decimal)d, 0.025M), d);
 
                         break;
@@ -485,13 +485,13 @@ namespace PelsaDex
 
                     case 27:
                        
-                        if (double.TryParse(fields[2], out d))
+                        if (double.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                             tpgeXPDRSDX.SetBurstCount(d);
                         break;
 
                     case 28:
                         
-                        if (double.TryParse(fields[2], out d))
+                        if (double.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                             tpgeXPDRSDX.SetBurstGap(d);
 
                         break;
@@ -525,7 +525,7 @@ namespace PelsaDex
                         break;
                     case 1:
                         
-                            if (double.TryParse(fields[2], out d))
+                            if (double.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                                 tpgeXPDRSDX.SetInterrPower(tableEntry, d);
                             break;
 
@@ -583,12 +583,12 @@ namespace PelsaDex
                             break;
 
                         case (byte)XpdrInterferenceCommand.InterferencePRF:
-                            if (double.TryParse(fields[1], out d))
+                            if (double.TryParse(fields[1], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                                 tpgeXPDRSDX.SetInterferencePRF(d);
                             break;
 
                         case (byte)XpdrInterferenceCommand.InterferencePosition:
-                            if (double.TryParse(fields[1], out d))
+                            if (double.TryParse(fields[1], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                                 tpgeXPDRSDX.SetInterferencePosition(d);
                             break;
 
@@ -598,17 +598,17 @@ namespace PelsaDex
                             break;
 
                         case (byte)XpdrInterferenceCommand.InterferenceP2P1Spacing:
-                            if (double.TryParse(fields[1], out d))
+                            if (double.TryParse(fields[1], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                                 tpgeXPDRSDX.SetInterferenceP2Spacing(d);
                             break;
 
                         case (byte)XpdrInterferenceCommand.InterferenceP1Width:
-                            if (double.TryParse(fields[1], out d))
+                            if (double.TryParse(fields[1], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                                 tpgeXPDRSDX.SetInterferenceP1Width(d);
                             break;
 
                         case (byte)XpdrInterferenceCommand.InterferenceP2Width:
-                            if (double.TryParse(fields[1], out d))
+                            if (double.TryParse(fields[1], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                                 tpgeXPDRSDX.SetInterferenceP2Width(d);
                             break;
 
@@ -617,7 +617,7 @@ namespace PelsaDex
                             // eXPDRSDXPulseLevel. Any other text is passed as the level name with
                             // a 0.0 value. Unlike the table power commands, there is no validity
                             // check here.
-                            if (double.TryParse(fields[1], out d))
+                            if (double.TryParse(fields[1], NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                                 tpgeXPDRSDX.SetInterferenceAmplitude(Enum.GetName(typeof(eXPDRSDXPulseLevel), 1), d);
                             else
                                 tpgeXPDRSDX.SetInterferenceAmplitude(fields[1], 0.0);
