@@ -444,6 +444,30 @@ namespace Tests
         public PelsaDexFaultTestsE(FrontEnd frontEnd) { this.frontEnd = frontEnd; }
 
         /// <summary>
+        /// A power entered on the interrogation table's screen while its grid has rows but none is current is taken into
+        /// the screen's data set, with no exception.
+        /// </summary>
+        [Fact]
+        public void APowerEnteredWithNoCurrentRowIsTaken()
+        {
+            frontEnd.Open("Interrogation Table Menu");
+            int rows = (int)frontEnd.Get("tpgeXPDRSDXITable.dgdTransmitter.RowCount");
+            if (rows == 0)
+                frontEnd.Set("tpgeXPDRSDXITable.dgdTransmitter.RowCount", 1);
+            frontEnd.Set("tpgeXPDRSDXITable.dgdTransmitter.CurrentCell", null);
+            try
+            {
+                frontEnd.Set("tpgeXPDRSDXITable.numPower.Value", -30.0);
+                Assert.Equal(-30.0, Convert.ToDouble(frontEnd.Get("tpgeXPDRSDXITable.dataSetITable.Tables.0.Rows.0.ItemArray." + (int)CYVIDOR.eXPDRSDXITableDisplayTableCols.Power)));
+            }
+            finally
+            {
+                frontEnd.Set("tpgeXPDRSDXITable.dgdTransmitter.RowCount", rows);
+                frontEnd.Open("Main Menu");
+            }
+        }
+
+        /// <summary>
         /// Under a culture whose decimal separator is a comma, values sent with a point (the fields are split on commas)
         /// are taken as sent: the double interrogation's interlace ratio 0.5 and P1 to P1 spacing 2.5, the interference's
         /// position 12.5.

@@ -200,7 +200,7 @@ namespace PelsaDex
                 currentDataSet.AcceptChanges();
 
                 // If there are rows in the grid && that's not happening right now...
-                if (tpgeXPDRSDXITable.dgdTransmitter.Rows.Count >= 1 && !tpgeXPDRSDXITable.changingRow)
+                if (tpgeXPDRSDXITable.dgdTransmitter.Rows.Count >= 1 && !tpgeXPDRSDXITable.changingRow && tpgeXPDRSDXITable.dgdTransmitter.CurrentRow != null)
                 {
                     // Is this the top row?
                     if (tpgeXPDRSDXITable.dgdTransmitter.CurrentRow.Index == 0)
