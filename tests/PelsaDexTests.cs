@@ -444,6 +444,37 @@ namespace Tests
         public PelsaDexFaultTestsE(FrontEnd frontEnd) { this.frontEnd = frontEnd; }
 
         /// <summary>
+        /// Attenuation tables cleared while the TrueMLat processor is selected: its controls, turned off when the clearing
+        /// is sent, are turned on again once the DSP acknowledges it (54 0E).
+        /// </summary>
+        [Fact]
+        public void TheTrueMLatControlsAreBackOnceTheTablesAreCleared()
+        {
+            byte[] versions = new byte[28];
+            for (int i = 0; i < 26; i++) versions[i] = (byte)(i == 24 ? '2' : '1');
+            frontEnd.Send(0x43, 0x0A, versions);
+            FrontEnd.Wait(() => (bool)frontEnd.Get("VersionsAnswered"), "versions not answered");
+            AlvaLor.TPGETrueMLat screen = new AlvaLor.TPGETrueMLat();
+            int processor = (int)frontEnd.Get("WhichEProcessor.value__");
+            frontEnd.Set("WhichEProcessor", TPGEUtilities.eEProcessor.TrueMLat);
+            frontEnd.Set("tpgeTrueMLat", screen);
+            try
+            {
+                int mark = frontEnd.Sent;
+                frontEnd.Call("BeginWaitingForRestoreClearTables", (byte)0);
+                Assert.Equal(false, screen.datasetTrueMLat.Tables[(int)AlvaLor.eTrueMLatDataSetTables.Enable].Rows[0][0]);
+                frontEnd.Acknowledge(mark, "54 0E 00");
+                FrontEnd.Wait(() => !(bool)frontEnd.Get("backRestoreClearTables.IsBusy"), "the clearing not acknowledged");
+                Assert.Equal(true, screen.datasetTrueMLat.Tables[(int)AlvaLor.eTrueMLatDataSetTables.Enable].Rows[0][0]);
+            }
+            finally
+            {
+                frontEnd.Set("tpgeTrueMLat", null);
+                frontEnd.Set("WhichEProcessor", (TPGEUtilities.eEProcessor)processor);
+            }
+        }
+
+        /// <summary>
         /// A power entered on the interrogation table's screen while its grid has rows but none is current is taken into
         /// the screen's data set, with no exception.
         /// </summary>

@@ -597,6 +597,9 @@ namespace PelsaDex
                 case eEProcessor.UAT:
                     tpgeUAT.EnableControls(true);
                     break;
+                case eEProcessor.TrueMLat:
+                    tpgeTrueMLat.EnableControls(true);
+                    break;
                 case eEProcessor.multiModes:
                     tpgemulti.EnableControls(true);
                     break;
