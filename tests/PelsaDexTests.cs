@@ -478,4 +478,68 @@ namespace Tests
             frontEnd.Open("Main Menu");
         }
     }
+
+    /// <summary>The touch front end (one of its own, as a case changes its culture) on
+    /// ordinary input that reaches its faults.</summary>
+    public class PelsaDexFaultTestsE : IClassFixture<FrontEnd>
+    {
+        readonly FrontEnd frontEnd;
+
+        public PelsaDexFaultTestsE(FrontEnd frontEnd) { this.frontEnd = frontEnd; }
+
+        /// <summary>
+        /// A power entered on the interrogation table's screen while its grid has rows but none is current is taken into
+        /// the screen's data set, with no exception.
+        /// </summary>
+        [Fact]
+        public void APowerEnteredWithNoCurrentRowIsTaken()
+        {
+            frontEnd.Open("Interrogation Table Menu");
+            int rows = (int)frontEnd.Get("tpgeXPDRSDXITable.dgdTransmitter.RowCount");
+            if (rows == 0)
+                frontEnd.Set("tpgeXPDRSDXITable.dgdTransmitter.RowCount", 1);
+            frontEnd.Set("tpgeXPDRSDXITable.dgdTransmitter.CurrentCell", null);
+            try
+            {
+                frontEnd.Set("tpgeXPDRSDXITable.numPower.Value", -30.0);
+                Assert.Equal(-30.0, Convert.ToDouble(frontEnd.Get("tpgeXPDRSDXITable.dataSetITable.Tables.0.Rows.0.ItemArray." + (int)CYVIDOR.eXPDRSDXITableDisplayTableCols.Power)));
+            }
+            finally
+            {
+                frontEnd.Set("tpgeXPDRSDXITable.dgdTransmitter.RowCount", rows);
+                frontEnd.Open("Main Menu");
+            }
+        }
+
+        /// <summary>
+        /// Under a culture whose decimal separator is a comma, values sent with a point (the fields are split on commas)
+        /// are taken as sent: the double interrogation's interlace ratio 0.5 and P1 to P1 spacing 2.5, the interference's
+        /// position 12.5.
+        /// </summary>
+        [Fact]
+        public void ValuesSentWithAPointAreTakenUnderACommaCulture()
+        {
+            frontEnd.Open("Transponder Test Menu");
+            // the front end's threads' culture, as a system set to it gives it (one set on the form's thread within a call
+            // does not outlast the call); its number format read here, so that it goes along to the front end's domain
+            string culture = "tpgeXPDRSDX.dataSetSDX.Locale.DefaultThreadCurrentCulture";
+            System.Globalization.CultureInfo de = new System.Globalization.CultureInfo("de-DE");
+            Assert.Equal(",", de.NumberFormat.NumberDecimalSeparator);
+            frontEnd.Set(culture, de);
+            try
+            {
+                frontEnd.Call("XPDRDBL_Settings", System.Text.Encoding.ASCII.GetBytes("7,0.5"));
+                frontEnd.Call("XPDRDBL_Settings", System.Text.Encoding.ASCII.GetBytes("8,2.5"));
+                frontEnd.Call("XPDRInterference_SetInterrogations", System.Text.Encoding.ASCII.GetBytes((int)PelsaDex.XpdrInterferenceCommand.InterferencePosition + ",12.5"));
+            }
+            finally
+            {
+                frontEnd.Set(culture, null);
+            }
+            Assert.Equal(0.5, frontEnd.Get("tpgeXPDRSDX.numIRatio.Value"));
+            Assert.Equal(2.5, frontEnd.Get("tpgeXPDRSDX.numDBLSpacing.Value"));
+            Assert.Equal(12.5, frontEnd.Get("tpgeXPDRSDX.pulseinterfpos"));
+            frontEnd.Open("Main Menu");
+        }
+    }
 }
