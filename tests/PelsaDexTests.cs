@@ -471,10 +471,15 @@ namespace Tests
         public void AnSMenuEntrySwitchedOffWhileAnotherIsOnIsOff()
         {
             frontEnd.Open("Transponder Test Menu");
+            frontEnd.Set("panelMenu.Controls.pnl_PRF.Controls.num_PRF.Value", 100.0);
             int smenu = (int)TPGEUtilities.eS1403Commands.SMENU;
             S1403(smenu + ",1,ON", smenu + ",2,ON", smenu + ",2,OFF");
             Assert.Equal(true, frontEnd.Get("tpgeXPDRSDX.smenu.1.enable"));
             Assert.Equal(false, frontEnd.Get("tpgeXPDRSDX.smenu.2.enable"));
+            FrontEnd.Wait(() => (bool)frontEnd.Get("tpgeXPDRSDX.grpTestMode.Enabled"), "the SDX controls not back once sent", 20);
+            frontEnd.Tap("tpgeXPDRSDX.chkStartStop");
+            frontEnd.Set("panelMenu.Controls.pnl_Test Mode.Controls.cbo_Test Mode.SelectedItem", "Interrogation Table");
+            frontEnd.Set("panelMenu.Controls.pnl_Test Mode.Controls.cbo_Test Mode.SelectedItem", "Single Interrogation");
             frontEnd.Open("Main Menu");
         }
     }
