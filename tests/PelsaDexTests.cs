@@ -458,8 +458,12 @@ namespace Tests
             frontEnd.Open("Transponder Test Menu");
             frontEnd.Set("panelMenu.Controls.pnl_Test Mode.Controls.cbo_Test Mode.SelectedItem", "Single Interrogation");
             frontEnd.Set("panelMenu.Controls.pnl_Interrogation.Controls.cbo_Interrogation.SelectedItem", "Mode A/Mode S All Call");
+            frontEnd.Set("panelMenu.Controls.pnl_PRF.Controls.num_PRF.Value", 100.0);
             S1403((int)TPGEUtilities.eS1403Commands.P3 + ",CAL", (int)TPGEUtilities.eS1403Commands.P4 + ",OFF", ((int)TPGEUtilities.eS1403Commands.MODX).ToString());
             Assert.Equal("OFF", frontEnd.Get("tpgeXPDRSDX.dataSetSDX.Tables.0.Rows.0.ItemArray.29"));
+            // each command started the SDX test: it is stopped as a user stops it
+            FrontEnd.Wait(() => (bool)frontEnd.Get("tpgeXPDRSDX.grpTestMode.Enabled"), "the SDX controls not back once sent", 20);
+            frontEnd.Tap("tpgeXPDRSDX.chkStartStop");
             frontEnd.Open("Main Menu");
         }
 
