@@ -443,10 +443,15 @@ namespace Tests
 
         public PelsaDexFaultTestsD(FrontEnd frontEnd) { this.frontEnd = frontEnd; }
 
+        /// <summary>Sends the commands as a remote host does. Each starts the SDX test, at a PRF set first (at 0 the start
+        /// throws), which is then stopped as a user stops it.</summary>
         void S1403(params string[] commands)
         {
+            frontEnd.Set("panelMenu.Controls.pnl_PRF.Controls.num_PRF.Value", 100.0);
             foreach (string command in commands)
                 frontEnd.Call("S1403_Gen", (byte)1, System.Text.Encoding.ASCII.GetBytes(command));
+            FrontEnd.Wait(() => (bool)frontEnd.Get("tpgeXPDRSDX.grpTestMode.Enabled"), "the SDX controls not back once sent", 20);
+            frontEnd.Tap("tpgeXPDRSDX.chkStartStop");
         }
 
         /// <summary>
@@ -458,12 +463,8 @@ namespace Tests
             frontEnd.Open("Transponder Test Menu");
             frontEnd.Set("panelMenu.Controls.pnl_Test Mode.Controls.cbo_Test Mode.SelectedItem", "Single Interrogation");
             frontEnd.Set("panelMenu.Controls.pnl_Interrogation.Controls.cbo_Interrogation.SelectedItem", "Mode A/Mode S All Call");
-            frontEnd.Set("panelMenu.Controls.pnl_PRF.Controls.num_PRF.Value", 100.0);
             S1403((int)TPGEUtilities.eS1403Commands.P3 + ",CAL", (int)TPGEUtilities.eS1403Commands.P4 + ",OFF", ((int)TPGEUtilities.eS1403Commands.MODX).ToString());
             Assert.Equal("OFF", frontEnd.Get("tpgeXPDRSDX.dataSetSDX.Tables.0.Rows.0.ItemArray.29"));
-            // each command started the SDX test: it is stopped as a user stops it
-            FrontEnd.Wait(() => (bool)frontEnd.Get("tpgeXPDRSDX.grpTestMode.Enabled"), "the SDX controls not back once sent", 20);
-            frontEnd.Tap("tpgeXPDRSDX.chkStartStop");
             frontEnd.Open("Main Menu");
         }
 
@@ -475,13 +476,10 @@ namespace Tests
         public void AnSMenuEntrySwitchedOffWhileAnotherIsOnIsOff()
         {
             frontEnd.Open("Transponder Test Menu");
-            frontEnd.Set("panelMenu.Controls.pnl_PRF.Controls.num_PRF.Value", 100.0);
             int smenu = (int)TPGEUtilities.eS1403Commands.SMENU;
             S1403(smenu + ",1,ON", smenu + ",2,ON", smenu + ",2,OFF");
             Assert.Equal(true, frontEnd.Get("tpgeXPDRSDX.smenu.1.enable"));
             Assert.Equal(false, frontEnd.Get("tpgeXPDRSDX.smenu.2.enable"));
-            FrontEnd.Wait(() => (bool)frontEnd.Get("tpgeXPDRSDX.grpTestMode.Enabled"), "the SDX controls not back once sent", 20);
-            frontEnd.Tap("tpgeXPDRSDX.chkStartStop");
             frontEnd.Set("panelMenu.Controls.pnl_Test Mode.Controls.cbo_Test Mode.SelectedItem", "Interrogation Table");
             frontEnd.Set("panelMenu.Controls.pnl_Test Mode.Controls.cbo_Test Mode.SelectedItem", "Single Interrogation");
             frontEnd.Open("Main Menu");
